@@ -1,0 +1,151 @@
+using UnityEngine;
+using rpc;
+using config;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.App;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.Extension;
+
+/// <summary>
+/// ArtifactLotteryItem
+/// </summary>
+public class ArtifactLotteryItem : MonoBehaviour
+{
+    private PBArtifactLotteryConf mArtifactLotteryConf;
+    public UILabel LabCost;
+    public UISprite SpBackground;
+    public UIButton BtnOnClick;
+
+    public bool IsTen { get; set; }
+
+    public PBArtifactLotteryConf ArtifactLotteryConf
+    {
+        get { return mArtifactLotteryConf; }
+        // Setting the config refreshes cost and button state at once, so IsTen must be set before
+        // this.
+        set { mArtifactLotteryConf = value; Refresh(); }
+    }
+
+    #region Prefab_Serialize
+    private void Awake()
+    {
+
+        XDataArtifactLotteryItem XData = GetComponent<XDataArtifactLotteryItem>();
+        if (XData != null)
+        {
+            enabled = XData.enabled;  
+            LabCost = XData.LabCost; 
+            SpBackground = XData.SpBackground; 
+            BtnOnClick = XData.BtnOnClick; 
+        } 
+    }
+    #endregion 
+    
+    private bool isSending = false;
+    /// <summary>
+    /// True when the player cannot afford the draw, despite the name.
+    /// </summary>
+    private bool isCostable = false;
+    private void Start()
+    {
+        UIEventListener.Get(BtnOnClick.gameObject).onClick = (go) => 
+            {
+
+                // isSending blocks a second request only while this handler runs; it is reset
+                // right after the send, before the response callback.
+                if (!isSending && !isCostable)
+                {
+                    isSending = true;
+                    HttpShopSender.SendPBArtifactLotteryMessageRequest(ArtifactLotteryConf.type, IsTen,
+                                                                       (msgReq, msgRsp) =>
+                    {
+                        // Draw results go only to the single or ten-draw frame, chosen by type and
+                        // IsTen; failed responses show nothing here.
+                        if (msgRsp.artifactLottery.commonResponse.success)
+                        {
+                            if (ArtifactLotteryConf.type == (int)ArtifactLotteryType.EArtifactOne)
+                            {
+                                BistroLotteryOneFrame.Instance.rewards.Clear();
+                                BistroLotteryOneFrame.Instance.rewards.AddRange(msgRsp.artifactLottery.response.rewards);
+                                BistroLotteryOneFrame.Instance.type = BistroLotteryType.EArtifactOne;
+                                if (!App.Game.GUIFrameMgr.IsActive((int)FrameResID.UR_BISTROLOTTERY_ONE_ID))
+                                {
+                                    App.Game.GUIFrameMgr.Active((int)FrameResID.UR_BISTROLOTTERY_ONE_ID);
+                                }
+                            }
+                            else if (ArtifactLotteryConf.type == (int)ArtifactLotteryType.EArtifactOneAndTen)
+                            {
+                                if (!IsTen)
+                                {
+                                    BistroLotteryOneFrame.Instance.rewards.Clear();
+                                    BistroLotteryOneFrame.Instance.rewards.AddRange(
+                                        msgRsp.artifactLottery.response.rewards);
+                                    BistroLotteryOneFrame.Instance.type = BistroLotteryType.EArtifactOneEx;
+                                    if (!App.Game.GUIFrameMgr.IsActive((int)FrameResID.UR_BISTROLOTTERY_ONE_ID))
+                                    {
+                                        App.Game.GUIFrameMgr.Active((int)FrameResID.UR_BISTROLOTTERY_ONE_ID);
+                                    }
+                                }
+                                else
+                                {
+                                    BistroLotteryTenFrame.Instance.rewards.Clear();
+                                    BistroLotteryTenFrame.Instance.rewards.AddRange(
+                                        msgRsp.artifactLottery.response.rewards);
+                                    BistroLotteryTenFrame.Instance.type = BistroLotteryType.EArtifactTen;
+                                    if (!App.Game.GUIFrameMgr.IsActive((int)FrameResID.UR_BISTROLOTTERY_TEN_ID))
+                                    {
+                                        App.Game.GUIFrameMgr.Active((int)FrameResID.UR_BISTROLOTTERY_TEN_ID);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                        );
+                    // Runs right after the request is queued, not after its response.
+                    ArtifactSynthesisFrame.Instance.CallWapperFunction("RefreshLotteryPanel", null);
+                    
+
+                    isSending = false;
+                    return;
+                }
+                else if(isCostable)
+                {
+                    // Reachable only through a listener when BtnOnClick is disabled, since
+                    // disabling UIButton does not remove this onClick.
+                    UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2362"));
+                    ArtifactSynthesisFrame.Instance.CallWapperFunction("RefreshLotteryPanel", null);
+                }
+                    
+
+            };
+    }
+
+    private void Refresh()
+    {
+        DataSysUser DataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)SystemType.SysUser));
+
+        // Type 1 always uses the single cost, whatever IsTen says.
+        if (ArtifactLotteryConf.type == 1)
+        {
+            // The cost count is cast to int before comparing it with the player's artifact coins.
+            isCostable = (DataUser.ViewUser.artifactCoin < (int)(ArtifactLotteryConf.cost.count))?true:false;
+            LabCost.text = ArtifactLotteryConf.cost.count.ToString();
+        }
+        else if (IsTen == false)
+        {
+            isCostable = (DataUser.ViewUser.artifactCoin < (int)(ArtifactLotteryConf.cost.count)) ? true : false;
+            LabCost.text = ArtifactLotteryConf.cost.count.ToString();   
+        }
+        else
+        {
+            isCostable = (DataUser.ViewUser.artifactCoin < (int)(ArtifactLotteryConf.tenCost.count)) ? true : false;
+            LabCost.text = ArtifactLotteryConf.tenCost.count.ToString();
+        }
+
+        // An unaffordable button is greyed and disabled together.
+        SpBackground.SetSpriteInGray(isCostable);
+        BtnOnClick.enabled = !isCostable;
+    }
+
+}

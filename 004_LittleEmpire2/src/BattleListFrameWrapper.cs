@@ -1,0 +1,258 @@
+using config;
+using LittleEmpire2;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.UnityEx;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// The arena screen, showing the reward timer, score, rank, opponent list, top list and exchange
+/// shop.
+/// </summary>
+public class BattleListFrameWrapper : MonoBehaviour
+{
+    public UILabel RewardTime;
+
+    public UILabel Score;
+
+    public UILabel No;
+
+    public UILabel Cost;
+
+    public GameObject Grid;
+
+    public GameObject BattleItemObj;
+
+    public GameObject TopGrid;
+
+    public GameObject TopItem;
+
+    public Dictionary<BattleItemInfo, GameObject> Objs = new Dictionary<BattleItemInfo, GameObject>();
+
+    public Dictionary<TopListItemInfo, GameObject> TopObjs = new Dictionary<TopListItemInfo, GameObject>();
+
+    public UIGrid GridBattleShop;
+
+    public GameObject BattleShopItemGO;
+
+    public Dictionary<int, GameObject> shopObjs = new Dictionary<int, GameObject>();
+
+    public UILabel RefreshNeedGem;
+
+    public UILabel Power;
+
+    public GameObject RefreshBtn;
+
+    public GameObject MysteriousShop;
+
+    private int SelfPower;
+
+    /// <summary>
+    /// Refreshes the labels every tenth frame instead of every frame. The rank is stored from zero,
+    /// so 1 is added for display.
+    /// </summary>
+    private void Update()
+    {
+        if (Time.frameCount % 10 == 0)
+        {
+            DataSysBattleList dataSysBattleList = App.Game.DataSysMgr.GetDataSys(106) as DataSysBattleList;
+            RewardTime.text = SysUtil.SecToStr(dataSysBattleList.RewardLeftTime);
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            if (dataSysUser.ViewUser.arena != null)
+            {
+                Score.text = dataSysUser.ViewUser.arena.score.ToString();
+                No.text = (dataSysUser.ViewUser.arena.rank + 1).ToString();
+            }
+        }
+    }
+
+    private void SetSelfInfo()
+    {
+    }
+
+    private void ClearBattleList()
+    {
+        if (Objs.Count == 0)
+        {
+            return;
+        }
+        foreach (GameObject value in Objs.Values)
+        {
+            UnityEngine.Object.Destroy(value);
+        }
+        Objs.Clear();
+    }
+
+    private void ClearShopList()
+    {
+        if (shopObjs.Count == 0)
+        {
+            return;
+        }
+        foreach (GameObject value in shopObjs.Values)
+        {
+            UnityEngine.Object.Destroy(value);
+        }
+        shopObjs.Clear();
+    }
+
+    private void ClearTopList()
+    {
+        if (TopObjs.Count == 0)
+        {
+            return;
+        }
+        foreach (GameObject value in TopObjs.Values)
+        {
+            UnityEngine.Object.Destroy(value);
+        }
+        TopObjs.Clear();
+    }
+
+    private void ArenaShopExchangeReq(int gid)
+    {
+        HttpShopSender.BattleShopExchangeRequest(gid);
+    }
+
+    private void ShowRefreshBtn(bool Show)
+    {
+        if (Show)
+        {
+            RefreshBtn.SetActive(value: true);
+        }
+        else
+        {
+            RefreshBtn.SetActive(value: false);
+        }
+    }
+
+    /// <summary>
+    /// Rebuilds the whole shop from config each time. Items that have a buy record get it, and the
+    /// others get null.
+    /// </summary>
+    private void InitShopItemList()
+    {
+        ClearShopList();
+        Dictionary<int, config.PBArenaShopConf> battleShopDic = App.Game.ConfigureMgr.GetBattleShopDic();
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        // ToDictionary throws if buyRecord repeats a gid.
+        Dictionary<int, view.PBViewUserBuyRecord> buyRecords = dataSysUser.ViewUser.buyRecord.ToDictionary((view.PBViewUserBuyRecord dic) => dic.gid);
+        foreach (KeyValuePair<int, PBArenaShopConf> item in battleShopDic)
+        {
+            PBArenaShopConf value = item.Value;
+            view.PBViewUserBuyRecord value2 = null;
+            if (buyRecords.ContainsKey(value.gid))
+            {
+                value2 = buyRecords[value.gid];
+            }
+            GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(BattleShopItemGO);
+            gameObject.SetActive(value: true);
+            gameObject.transform.parent = GridBattleShop.transform;
+            gameObject.transform.ResetLocalTRS();
+            // Add throws on a duplicate gid, so the shop must be cleared first.
+            shopObjs.Add(value.gid, gameObject);
+            BattleShopItem component = gameObject.GetComponent<BattleShopItem>();
+            component.InitBattleShopItem(value, value2);
+        }
+        // The grid is repositioned and the scroll view reset so newly added items are laid out
+        // from the top.
+        GridBattleShop.repositionNow = true;
+        UIScrollView component2 = GridBattleShop.transform.parent.gameObject.GetComponent<UIScrollView>();
+        component2.ResetPosition();
+    }
+
+    private void AddTopItem(TopListItemInfo Info)
+    {
+        GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(TopItem);
+        gameObject.SetActive(value: true);
+        gameObject.transform.parent = TopGrid.transform;
+        gameObject.transform.localPosition = Vector3.zero;
+        gameObject.transform.localScale = Vector3.one;
+        // RequireReceiver logs an error when the prefab has no InitTopItemInfo handler.
+        gameObject.SendMessage("InitTopItemInfo", Info, SendMessageOptions.RequireReceiver);
+        TopObjs.Add(Info, gameObject);
+    }
+
+    private void ResetTopItem()
+    {
+        UIGrid component = TopGrid.GetComponent<UIGrid>();
+        component.repositionNow = true;
+        UIScrollView component2 = TopGrid.transform.parent.gameObject.GetComponent<UIScrollView>();
+        component2.ResetPosition();
+    }
+
+    private void AddBattleItem(BattleItemInfo Info)
+    {
+        GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(BattleItemObj);
+        gameObject.SetActive(value: true);
+        gameObject.transform.parent = Grid.transform;
+        gameObject.transform.localPosition = Vector3.zero;
+        gameObject.transform.localScale = Vector3.one;
+        gameObject.SendMessage("InitBattleItemInfo", Info, SendMessageOptions.RequireReceiver);
+        Objs.Add(Info, gameObject);
+        // The player's own entry also fills in the score, rank, power and MyIndex on the frame.
+        if (Info.Self)
+        {
+            Score.text = Info.Opponent.pvpRank.score.ToString();
+            No.text = (Info.Opponent.pvpRank.rank + 1).ToString();
+            SelfPower = Info.Opponent.powerRank;
+            BattleListFrame.Instance.MyIndex = Info.Index;
+        }
+    }
+
+    private void ResetBattleItem()
+    {
+        UIGrid component = Grid.GetComponent<UIGrid>();
+        component.repositionNow = true;
+        UIScrollView component2 = Grid.transform.parent.gameObject.GetComponent<UIScrollView>();
+        component2.ResetPosition();
+    }
+
+    private void SetCost()
+    {
+        string mutiText = MultilanguageMgr.GetMutiText("text_688");
+        // The template's {0} is filled with the fixed number 2.
+        mutiText = mutiText.Replace("{0}", 2.ToString());
+        Cost.text = mutiText;
+        RefreshNeedGem.text = App.Game.ConfigureMgr.Cfg.globalConf.arenaRefreshMojo.ToString();
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        Power.text = string.Empty;
+        // A bestRank of -1 means no best rank yet, and the label stays empty. Otherwise it is
+        // shown counting from one.
+        if (dataSysUser.ViewUser.arena.bestRank != -1)
+        {
+            Power.text = (dataSysUser.ViewUser.arena.bestRank + 1).ToString();
+        }
+    }
+
+    private void Awake()
+    {
+        XDataBattleListFrameWrapper component = GetComponent<XDataBattleListFrameWrapper>();
+        if (component != null)
+        {
+            this.enabled = component.enabled;
+            RewardTime = component.RewardTime;
+            Score = component.Score;
+            No = component.No;
+            Cost = component.Cost;
+            Grid = component.Grid;
+            BattleItemObj = component.BattleItemObj;
+            TopGrid = component.TopGrid;
+            TopItem = component.TopItem;
+            // Takes over the XData component's shop dictionary as well, so both share the same
+            // instance.
+            shopObjs = component.shopObjs;
+            GridBattleShop = component.GridBattleShop;
+            BattleShopItemGO = component.BattleShopItemGO;
+            RefreshNeedGem = component.RefreshNeedGem;
+            Power = component.Power;
+            RefreshBtn = component.RefreshBtn;
+            MysteriousShop = component.MysteriousShop;
+        }
+    }
+}

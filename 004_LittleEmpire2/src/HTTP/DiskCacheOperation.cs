@@ -1,0 +1,13 @@
+namespace HTTP
+{
+    /// <summary>
+    /// Holds state only; nothing in this class sets these fields.
+    /// </summary>
+    public class DiskCacheOperation
+    {
+        public bool isDone;
+        public bool fromCache;
+
+        public Request request;
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class LatestLoginAccountFrameWrapper : MonoBehaviour
+{
+	void Start()
+	{
+	}
+	
+	void Update()
+	{
+	}
+}

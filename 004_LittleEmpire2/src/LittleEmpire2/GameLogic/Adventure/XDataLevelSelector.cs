@@ -1,0 +1,20 @@
+using UnityEngine;
+using com.zenmera.framework;
+namespace LittleEmpire2.GameLogic.Adventure
+{
+    /// <summary>
+    /// Has no fields; its only job is to register its GameObject on Awake.
+    /// </summary>
+    public class XDataLevelSelector : MonoBehaviour
+    {
+        void Awake()
+        {
+            SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, this.gameObject);
+        }
+
+        void Start()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace LittleEmpire2.GameLogic.DataSystem
+{
+    /// <summary>
+    /// Starts at 1, so Decoration is 4 and 0 names no member.
+    /// </summary>
+    public enum EquipType
+    {
+        Weapon = 1,
+        Armor,
+        Helmet,
+        Decoration
+    }
+}

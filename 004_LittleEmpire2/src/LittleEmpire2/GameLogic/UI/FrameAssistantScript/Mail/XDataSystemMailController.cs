@@ -1,0 +1,21 @@
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
+{
+    /// <summary>
+    /// Holds the empty indicator for system mail.
+    /// </summary>
+    public class XDataSystemMailController : MonoBehaviour
+    {
+        public GameObject NoMailIndicator;
+        // Use this for initialization
+        void Awake()
+        {
+            // Binds by the short runtime class name on wake.
+            SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, this.gameObject);
+        }
+        void Start()
+        {
+        }
+    }
+}

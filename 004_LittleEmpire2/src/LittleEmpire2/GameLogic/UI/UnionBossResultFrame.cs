@@ -1,0 +1,58 @@
+using LittleEmpire2.Base;
+using LittleEmpire2.Base.Asset;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.Config;
+using LittleEmpire2.Base.Audio;
+using LittleEmpire2.Base.Math;
+using LittleEmpire2.Base.SMRTTimer;
+using LittleEmpire2.Base.Socket;
+using LittleEmpire2.GameLogic.Map.RenderMap;
+using LittleEmpire2.GameLogic.GreenHandTask;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.Map.Entities;
+using LittleEmpire2.GameLogic.Map.MapDataDefine;
+using LittleEmpire2.GameLogic.Map.RanchMap;
+using LittleEmpire2.GameLogic.Map.RenderMap.MapEntities;
+using LittleEmpire2.GameLogic.PlayerModel;
+using LittleEmpire2.GameLogic.RanchAnimals;
+using rpc;
+using DataModel;
+using UnityEngine;
+using LittleEmpire2.GameLogic.UI.Utils;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Modal frame showing an alliance boss fight result. The caller must set BattleResult before
+    /// activating, because Active hands straight over to the wrapper's InitUI.
+    /// </summary>
+    public class UnionBossResultFrame : GUIFrame
+    {
+		public static UnionBossResultFrame	Instance               = null;
+		public PBAllianceBossFightMessage.PBResponse BattleResult;
+		
+        public UnionBossResultFrame(int id):base(id)
+        {
+            Instance = this;
+            this.isModal = true;
+            this.needBlurScene = false;
+        }
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.RegisterHandlers(mgr);
+        }
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.UnRegisterHandlers(mgr);
+        }
+        public override void Active()
+        {
+            base.Active();
+            // Nothing is passed to the wrapper, so InitUI has to read BattleResult from this
+            // instance itself.
+            CallWapperFunction("InitUI", null);
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using System;
+using UnityEngine;
+using config;
+using LittleEmpire2;
+
+public class RecruitmentItem : MonoBehaviour
+{
+	public SoldierProduceInfo Info;
+
+	public GameObject Icon;
+
+	public GameObject NumLabel;
+
+	public GameObject LeftTimeLabel;
+
+	private void Start()
+	{
+	}
+
+	/// <summary>
+	/// Rewrites the countdown every frame, truncating LeftTime to whole units.
+	/// </summary>
+	private void Update()
+	{
+		if (this.Info == null)
+		{
+			return;
+		}
+		UILabel component = this.LeftTimeLabel.GetComponent<UILabel>();
+		component.text = ((int)this.Info.LeftTime).ToString();
+	}
+
+	/// <summary>
+	/// Receives the produce info by message; clamps a negative count to zero on the shared object
+	/// itself.
+	/// </summary>
+	private void InitRecruitmentItem(SoldierProduceInfo In)
+	{
+		this.Info = In;
+		UILabel component = this.NumLabel.GetComponent<UILabel>();
+		if (In.ProduceNum <= 0)
+		{
+			In.ProduceNum = 0;
+		}
+		component.text = In.ProduceNum.ToString();
+		component = this.LeftTimeLabel.GetComponent<UILabel>();
+		// Initial text is not truncated; the next Update replaces it with the integer form.
+		component.text = In.LeftTime.ToString();
+		UISprite component2 = this.Icon.GetComponent<UISprite>();
+		PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(this.Info.Type);
+		if (warriorConf != null)
+		{
+			component2.spriteName = warriorConf.icon;
+		}
+	}
+
+	private void OnClick()
+	{
+		// Broadcasts this queue entry so the owning frame can react to the tap.
+		RecruitmentItemMsg recruitmentItemMsg = new RecruitmentItemMsg("RecruitmentItemMsg");
+		recruitmentItemMsg.Info = this.Info;
+		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(recruitmentItemMsg);
+	}
+
+	private void Awake()
+	{
+		XDataRecruitmentItem component = base.GetComponent<XDataRecruitmentItem>();
+		if (component != null)
+		{
+			base.enabled = component.enabled;
+			this.Icon = component.Icon;
+			this.NumLabel = component.NumLabel;
+			this.LeftTimeLabel = component.LeftTimeLabel;
+			return;
+		}
+	}
+}

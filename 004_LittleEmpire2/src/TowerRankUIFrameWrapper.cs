@@ -1,0 +1,58 @@
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameMessage;
+using UnityEngine;
+using sys_def;
+using config;
+using view;
+using protocol;
+using LittleEmpire2.GameLogic.Conf.Extension;
+
+/// <summary>
+/// Shows the player's current tower stage and ranking.
+/// </summary>
+public class TowerRankUIFrameWrapper : MonoBehaviour
+{
+    public UILabel LabFrameTitle;
+    public UILabel LabCurLevel;
+    public UILabel LabCurRanking;
+
+    void Awake()
+    {
+        var wrapper = base.GetComponent<XDataTowerRankUIFrameWrapper>();
+        if (wrapper != null)
+        {
+            enabled = wrapper.enabled;
+            LabFrameTitle = wrapper.LabFrameTitle;
+            LabCurLevel = wrapper.LabCurLevel;
+            LabCurRanking = wrapper.LabCurRanking;
+        }
+    }
+
+    /// <summary>
+    /// Assumes an active stage exists. GetCurActiveData returning null would fail here.
+    /// </summary>
+    void Start()
+    {
+        var data = App.Game.DataSysMgr.GetDataSys(def.SystemTowerRaid) as DataSysTowerRaid;
+        var curView = data.GetCurActiveData();
+
+        LabCurLevel.text = App.Game.ConfigureMgr.GetRaidTowerConf(curView.FightGid).GetCurrentLevelStr();
+    }
+
+    /// <summary>
+    /// The rank is zero-based, so 0 shows as "1". A rank of -1 means unranked and shows a text
+    /// instead.
+    /// </summary>
+    public void RefreshRank(int rank)
+    {
+        if (rank == -1)
+        {
+            LabCurRanking.text = MultilanguageMgr.GetMutiText("text_1570");
+        }
+        else
+        {
+            LabCurRanking.text = (rank + 1).ToString();
+        }
+    }
+}

@@ -1,0 +1,330 @@
+using System.Collections.Generic;
+using UnityEngine;
+using LittleEmpire2;
+
+/// <summary>
+/// Screen wrapper for the guild boss event: lays out one slot per configured boss in rows of three,
+/// greys out locked, inactive or dead bosses, and shows health, attacks left and the damage
+/// ranking.
+/// </summary>
+public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
+{
+	private const float BossWidth = 250f;
+	private const float MinScreenSize = 880f;
+	public CountDownLabel EndTime;
+	public CountDownLabel OpenTime;
+	public GameObject RankGrid;
+	public GameObject RankItem;
+	public GameObject HistoryObj;
+	public GameObject InBattleObj;
+	public GameObject SelfRank;
+	public UILabel RankTitle;
+	public UILabel BossKiller;
+	public GameObject BossPosObj;
+	public GameObject BattlePosObj;
+	public UILabel BossName;
+	public UILabel AttackTimes;
+	public GameObject BossParent;
+	/// <summary>
+	/// Every method that reads this assumes it is already set, so InitUI must only run after
+	/// refreshBossData has stored a response.
+	/// </summary>
+	private rpc.PBAllianceBossRefreshMessage.PBResponse bossData;
+	private List<AllianceBossItem> bossItems = new List<AllianceBossItem>();
+	private int CurrentBossIndex;
+	private Vector3 orgBossPos;
+	private Dictionary<int, GameObject> bossModels = new Dictionary<int, GameObject>();
+	/// <summary>
+	/// Holds grey-state decisions for bosses whose slot exists but whose model has not finished
+	/// loading; the AddModel callback reads it so a late model still gets the newest state.
+	/// </summary>
+	private Dictionary<int, bool> greybossgids = new Dictionary<int, bool>();
+	private CountDownLabel CurrentTimeLabel
+	{
+		get
+		{
+			if (isInbattle()) {
+				return EndTime;
+			}
+			return OpenTime;
+		}
+	}
+	private void Start()
+	{
+		orgBossPos = BossParent.transform.localPosition;
+		// Below 880 units of screen width the boss area is shrunk and shifted. Example: width 730
+		// gives num -150, scale (750-150)/750 = 0.8, and an x shift of -150*0.8/2 = -60.
+		float num = NGUITools.screenSize.x - 880f;
+		if (num < 0f) {
+			float d = (750f + num) / 750f;
+			Vector3 a = Vector3.one * d;
+			BossParent.transform.localScale = a;
+			BossParent.transform.localPosition = orgBossPos + new Vector3(num * d / 2f, 0f, 0f);
+		}
+	}
+	private void Update()
+	{
+	}
+	private bool isInbattle()
+	{
+		return !bossData.isBossDead;
+	}
+	private void reqAllianceBossInfo()
+	{
+		// A cached response is drawn at once. It is refreshed from the server on every later entry
+		// but not on the first, where the cached data is used as it is.
+		rpc.PBAllianceBossRefreshMessage.PBResponse worldData = LittleEmpire2.GameLogic.UI.UnionBossMainFrame.Instance.WorldData;
+		if (worldData != null) {
+			refreshBossData(worldData);
+			if (!LittleEmpire2.GameLogic.UI.UnionBossMainFrame.Instance.First) {
+				sendHttpRefresh();
+			}
+			LittleEmpire2.GameLogic.UI.UnionBossMainFrame.Instance.First = false;
+		}
+		else {
+			sendHttpRefresh();
+		}
+	}
+	public void InitUI()
+	{
+		greybossgids.Clear();
+		bool flag = isInbattle();
+		InBattleObj.SetActive(flag);
+		HistoryObj.SetActive(!flag);
+		RankTitle.text = ((!flag) ? LittleEmpire2.MultilanguageMgr.GetMutiText("text_2121") : LittleEmpire2.MultilanguageMgr.GetMutiText("text_2120"));
+		view.PBViewUser viewUser = App.Game.DataSysMgr.DataSysUser.ViewUser;
+		List<view.PBViewAllianceBoss> allBossView = viewUser.userAllianceBossWar.allBossView;
+		List<config.PBAllianceBossConf> allianceBossConf = App.Game.ConfigureMgr.Cfg.allianceBossConf;
+		// Slot i sits at column i%3 and row i/3, 250 units apart across and 260 down. Example: i =
+		// 4 goes to column 1, row 1.
+		for (int i = 0; i < allianceBossConf.Count; i++) {
+			config.PBAllianceBossConf boss = allianceBossConf[i];
+			view.PBViewAllianceBoss pBViewAllianceBoss = allBossView.Find((view.PBViewAllianceBoss e) => e.gid == boss.gid);
+			// A boss is greyed when it is above the guild level or not active. The active boss is
+			// also greyed once it is dead, and it becomes CurrentBossIndex; if several are active,
+			// the last one wins.
+			bool flag2 = pBViewAllianceBoss != null && pBViewAllianceBoss.active;
+			bool flag3 = boss.allianceLevel > viewUser.alliance.allianceSimple.level;
+			bool flag4 = flag3 || !flag2;
+			if (flag2) {
+				CurrentBossIndex = i;
+				config.PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(boss.gid);
+				BossName.text = LittleEmpire2.MultilanguageMgr.GetMutiText(warriorConf.nameId);
+				flag4 = (flag4 || isBossDead());
+			}
+			// The first call builds the slot and starts loading the model. Until the model arrives
+			// the entry still holds the slot named "base", so later calls store the grey state in
+			// greybossgids instead of shading the placeholder.
+			if (!bossModels.ContainsKey(boss.gid)) {
+				GameObject gameObject = NGUITools.AddChild(BossParent, BossPosObj);
+				gameObject.SetActive(true);
+				gameObject.name = "base";
+				int num = i / 3;
+				int num2 = i % 3;
+				Vector3 localPosition = BossPosObj.transform.localPosition;
+				localPosition.x += (float)num2 * 250f;
+				localPosition.y -= (float)num * 260f;
+				gameObject.transform.localPosition = localPosition;
+				QuickIntMessage component = gameObject.GetComponent<QuickIntMessage>();
+				component.param = i;
+				AllianceBossItem component2 = gameObject.GetComponent<AllianceBossItem>();
+				bossItems.Add(component2);
+				component2.SetActiveState(flag2);
+				component2.SetLockState(flag3);
+				// The view level starts at zero, so it is shown plus one; a boss with no view
+				// shows Lv.1.
+				component2.Level.text = $"Lv.{((pBViewAllianceBoss != null) ? (pBViewAllianceBoss.level + 1) : 1)}";
+				bossModels.Add(boss.gid, gameObject);
+				// The model is drawn at 0.3 times the configured boss size.
+				AddModel(boss.gid, 0.3f * boss.bossSize, gameObject.transform, !flag4);
+			}
+			else if (bossModels[boss.gid].name != "base") {
+				setMaterial(bossModels[boss.gid], !flag4);
+			}
+			else {
+				// Add throws if the same gid comes twice in one pass; the list is cleared at the
+				// top of InitUI.
+				greybossgids.Add(boss.gid, flag4);
+			}
+		}
+		int guildBossFightTimes = App.Game.ConfigureMgr.Cfg.globalConf.guildBossFightTimes;
+		// Attacks left are shown as remaining/total, e.g. 2 used of 5 shows "3/5".
+		AttackTimes.text = $"{guildBossFightTimes - viewUser.userAllianceBossWar.fightCount}/{guildBossFightTimes}";
+		UpdateBossHP();
+		if (!string.IsNullOrEmpty(bossData.bossKillerName)) {
+			BossKiller.gameObject.SetActive(true);
+			BossKiller.text = string.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2343"), bossData.bossKillerName);
+		}
+		else {
+			BossKiller.gameObject.SetActive(false);
+		}
+	}
+	private void AddModel(int gid, float scale, Transform parent, bool normal)
+	{
+		config.PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(gid);
+		LittleEmpire2.SkillPlayer.CharMaker charMaker = new LittleEmpire2.SkillPlayer.CharMaker(warriorConf, true, false, delegate(GameObject go, bool hasNormalMap) {
+			go.transform.parent = parent;
+			go.transform.localPosition = new Vector3(0f, 0f, -200f);
+			go.transform.localRotation = Quaternion.Euler(new Vector3(0f, 180f, 0f));
+			Vector3 localScale = go.transform.localScale * scale;
+			go.transform.localScale = localScale;
+			// The model replaces the placeholder slot under the same gid, so later refreshes set
+			// the material directly.
+			if (bossModels.ContainsKey(gid)) {
+				bossModels[gid] = go;
+			}
+			else {
+				bossModels.Add(gid, go);
+			}
+			if (greybossgids.ContainsKey(gid)) {
+				normal = !greybossgids[gid];
+			}
+			setMaterial(go, normal);
+		});
+		charMaker.Make();
+	}
+	private void setMaterial(GameObject go, bool normal)
+	{
+		LittleEmpire2.GameLogic.LogicObjs.MaterialModifier.ModifySkinnedMeshMaterial(go, delegate(Material material) {
+			if (normal) {
+				material.shader = Shader.Find("Legacy Shaders/Self-Illumin/Diffuse");
+			}
+			else {
+				material.shader = Shader.Find("Custom/GrayColor");
+			}
+		});
+	}
+	private void CloseUI()
+	{
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GUIFrameType.UnionBossMainFrame, false);
+	}
+	private void RewardsClick()
+	{
+		LittleEmpire2.App.Game.GUIFrameMgr.Active(LittleEmpire2.GUIFrameType.UnionBossRewardFrame);
+	}
+	private void RankDetailClick()
+	{
+		LittleEmpire2.GameLogic.UI.WorldBossRankRewardFrame.Instance.AllianceBoss = true;
+		LittleEmpire2.App.Game.GUIFrameMgr.Active(LittleEmpire2.GUIFrameType.WorldBossRankRewardFrame);
+	}
+	private void DescriptClick()
+	{
+		string text = LittleEmpire2.MultilanguageMgr.GetMutiText("text_5042").Replace("\\n", "\n");
+		LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.Instance.ShowDescriptionDialog(text, string.Empty);
+	}
+	private void sendHttpRefresh()
+	{
+		LittleEmpire2.GameLogic.HttpMsgSender.HttpAllianceSender.SendPBAllianceBossRefreshMessage(delegate(rpc.PBBaseMessage req, rpc.PBBaseMessage res) {
+			rpc.PBAllianceBossRefreshMessage allianceBossRefresh = res.allianceBossRefresh;
+			if (allianceBossRefresh.commonResponse.success) {
+				refreshBossData(allianceBossRefresh.response);
+			}
+		});
+	}
+	private void refreshBossData(rpc.PBAllianceBossRefreshMessage.PBResponse data)
+	{
+		bossData = data;
+		InitUI();
+		UpdateBossHP();
+		RefreshRank(data.rank);
+		// leftTime is in milliseconds. Ten seconds are added so the reload runs just after the
+		// server's phase change, e.g. 60000 ms gives a 70 s countdown.
+		long seconds = data.leftTime / 1000 + 10;
+		CurrentTimeLabel.InitLeftTime(seconds, delegate {
+			CurrentTimeLabel.gameObject.SetActive(false);
+			reqAllianceBossInfo();
+		});
+	}
+	private bool isBossDead()
+	{
+		// bossHp[1] is read as the current health. A list shorter than two entries counts as
+		// alive.
+		return bossData.bossHp.Count >= 2 && bossData.bossHp[1] <= 0;
+	}
+	public void OnBossClick(int indx)
+	{
+		List<config.PBAllianceBossConf> allianceBossConf = App.Game.ConfigureMgr.Cfg.allianceBossConf;
+		config.PBAllianceBossConf pBAllianceBossConf = allianceBossConf[indx];
+		// Only the current boss can be fought; tapping any other boss opens its info screen.
+		if (indx == CurrentBossIndex) {
+			int guildBossFightTimes = App.Game.ConfigureMgr.Cfg.globalConf.guildBossFightTimes;
+			view.PBViewUser viewUser = App.Game.DataSysMgr.DataSysUser.ViewUser;
+			if (isBossDead()) {
+				LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_1188"), 0f);
+			}
+			else if (viewUser.userAllianceBossWar.fightCount >= guildBossFightTimes) {
+				LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_5057"), 0f);
+			}
+			else {
+				App.Game.GUIFrameMgr.PushStoreFrame();
+				LittleEmpire2.GameLogic.GameState.Battle3DState.EBattleType type = LittleEmpire2.GameLogic.GameState.Battle3DState.EBattleType.eAllianceBoss;
+				(LittleEmpire2.GameLogic.GameState.BattleTypeStateMgr.Instance.Get(type) as LittleEmpire2.GameLogic.GameState.BattleAllianceBossState).CurrentGid = pBAllianceBossConf.gid;
+				LittleEmpire2.GameLogic.GameState.Battle3DState.EnterBattle(LittleEmpire2.GameLogic.GameState.Battle3DState.EBattleType.eAllianceBoss, null, true, false, true);
+			}
+		}
+		else {
+			LittleEmpire2.GameLogic.UI.UnionBossIntelligenceFrame.Instance.Warrior = pBAllianceBossConf;
+			LittleEmpire2.App.Game.GUIFrameMgr.Active(LittleEmpire2.GUIFrameType.UnionBossIntelligenceFrame);
+		}
+	}
+	private void UpdateBossHP()
+	{
+		if (bossData.bossHp.Count >= 3) {
+			// The bar shows bossHp[1]/bossHp[2]. A zero maximum shows a full bar instead of
+			// dividing by zero.
+			float value = (bossData.bossHp[2] == 0) ? 1f : ((float)bossData.bossHp[1] / (float)bossData.bossHp[2]);
+			bossItems[CurrentBossIndex].Progress.value = value;
+		}
+	}
+	public void RefreshRank(List<view.PBViewRankItem> ranks)
+	{
+		LittleEmpire2.UnityEx.GameObjectExtension.RemoveAllChildren(RankGrid);
+		if (ranks.Count <= 0) {
+			SelfRank.SetActive(false);
+		}
+		else {
+			int num = ranks.Count;
+			// The server may add the player's own entry as the last item. It then goes to the
+			// SelfRank row and is left out of the grid.
+			view.PBViewRankItem pBViewRankItem = ranks[ranks.Count - 1];
+			if (pBViewRankItem.name == App.Game.DataSysMgr.DataSysUser.ViewUser.userInfo.name) {
+				SelfRank.SetActive(true);
+				// The score is cast to int, so values above int range wrap around.
+				SelfRank.GetComponent<RankItem>().InitRankItem(pBViewRankItem.name, pBViewRankItem.rank, (int)pBViewRankItem.score);
+				num = ranks.Count - 1;
+			}
+			else {
+				SelfRank.SetActive(false);
+			}
+			for (int i = 0; i < num; i++) {
+				view.PBViewRankItem pBViewRankItem2 = ranks[i];
+				GameObject gameObject = NGUITools.AddChild(RankGrid, RankItem);
+				gameObject.SetActive(true);
+				gameObject.GetComponent<RankItem>().InitRankItem(pBViewRankItem2.name, pBViewRankItem2.rank, (int)pBViewRankItem2.score);
+			}
+			RankGrid.GetComponent<UIGrid>().repositionNow = true;
+		}
+	}
+	private void Awake()
+	{
+		// Copies the serialized references from the companion data component when one is present.
+		XDataUnionBossMainFrameWrapper component = GetComponent<XDataUnionBossMainFrameWrapper>();
+		if (component != null) {
+			enabled = component.enabled;
+			EndTime = component.EndTime;
+			OpenTime = component.OpenTime;
+			RankGrid = component.RankGrid;
+			RankItem = component.RankItem;
+			HistoryObj = component.HistoryObj;
+			InBattleObj = component.InBattleObj;
+			SelfRank = component.SelfRank;
+			RankTitle = component.RankTitle;
+			BossKiller = component.BossKiller;
+			BossPosObj = component.BossPosObj;
+			BattlePosObj = component.BattlePosObj;
+			BossName = component.BossName;
+			AttackTimes = component.AttackTimes;
+			BossParent = component.BossParent;
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class WorldBossRankFrameWrapper : MonoBehaviour
+{
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+
+    /// <summary>
+    /// Closes this frame; the fields hold no state to clear.
+    /// </summary>
+    void CloseUI()
+    {
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GUIFrameKey.WorldBossRankFramePrefab, false);
+    }
+
+    void Awake()
+    {
+        XDataWorldBossRankFrameWrapper xdata = GetComponent<XDataWorldBossRankFrameWrapper>();
+        if (xdata != null)
+        {
+            enabled = xdata.enabled;
+        }
+    }
+}

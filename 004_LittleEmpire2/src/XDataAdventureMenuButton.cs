@@ -1,0 +1,16 @@
+using UnityEngine;
+using com.zenmera.framework;
+public class XDataAdventureMenuButton : MonoBehaviour
+{
+    public Transform ButtonGroup;
+
+    void Awake()
+    {
+        SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, this.gameObject);
+    }
+
+    void Start()
+    {
+
+    }
+}

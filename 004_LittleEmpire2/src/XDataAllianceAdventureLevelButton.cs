@@ -1,0 +1,19 @@
+using UnityEngine;
+using com.zenmera.framework;
+/// <summary>
+/// Registers its title label with the code-update manager under its own type name.
+/// </summary>
+public class XDataAllianceAdventureLevelButton : MonoBehaviour
+{
+    public UILabel LevelTitle;
+
+    void Awake()
+    {
+        SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, this.gameObject);
+    }
+
+    void Start()
+    {
+
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// 物品(item Def)显示组件，是显示物品的复合体预制。挂载本类作为管理。
+/// </summary>
+public class XDataArtifact2x1Item : MonoBehaviour
+{
+    public GameObject artifactListItem;
+
+    void Awake()
+    {
+        // Registers under "XDataArtifact2x1Item".
+        SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, gameObject);
+    }
+
+    // Use this for initialization
+    void Start ()
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using com.zenmera.framework;
+/// <summary>
+/// Has no fields; its only job is to register its GameObject on Awake.
+/// </summary>
+public class XDataLookPoint : MonoBehaviour
+{
+    void Awake()
+    {
+        SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, this.gameObject);
+    }
+
+    void Start()
+    {
+
+    }
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+using LittleEmpire2.Model.GameData;
+using LittleEmpire2.UtilityTools;
+
+/// <summary>
+/// Holds the red-packet list grid and its item template.
+/// </summary>
+public class XDataRedPacketlistFrameWrapper : MonoBehaviour
+{
+    public GameObject Grid;
+    public GameObject Item;
+
+    void Awake()
+    {
+        CodeUpdateManager.Instance.bind(GetType().Name, gameObject); 
+    }
+    
+    // Use this for initialization
+    void Start () {
+    
+    }
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+using System;
+using com.zenmera.framework;
+/// <summary>
+/// Holds the sprite and progress objects of the loading screen and binds them on Awake.
+/// </summary>
+public class XDataloadingController : MonoBehaviour
+{
+    public GameObject Sprite;
+
+    public GameObject Progress;
+
+    void Awake()
+    {
+        SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, this.gameObject);
+    }
+
+    void Start()
+    {
+
+    }
+}
