@@ -223,7 +223,7 @@ namespace com.zenmera.ralrorex
 		/// gives 7. Only groups 0 to 7 exist, covering numbers 0 to 1023; anything from 1024 up
 		/// returns null without reading.
 		/// </summary>
-		public override object Deserialize(int num, object obj, ProtoBuf.ProtoReader protoReader)
+		protected override object Deserialize(int num, object obj, ProtoBuf.ProtoReader protoReader)
 		{
 			int i = num;
 			// Integer division truncates toward zero, so a negative num from -127 to -1 also lands

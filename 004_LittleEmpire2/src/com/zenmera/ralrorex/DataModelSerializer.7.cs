@@ -976,7 +976,7 @@ namespace com.zenmera.ralrorex
         /// derived or unrelated type gets no key. Returns -1 for any type missing from knownTypes,
         /// which protobuf-net treats as "not a known type".
         /// </summary>
-        public override int GetKeyImpl(Type type)
+        protected override int GetKeyImpl(Type type)
         {
             int num;
             // TryGetValue avoids throwing KeyNotFoundException for types the model does not know.
@@ -991,7 +991,7 @@ namespace com.zenmera.ralrorex
         /// bands of 128. For example, key 800 / 128 = 6 goes to Serialize6, and key 992 / 128 = 7
         /// goes to Serialize7.
         /// </summary>
-        public override void Serialize(int num, object obj, global::ProtoBuf.ProtoWriter protoWriter)
+        protected override void Serialize(int num, object obj, global::ProtoBuf.ProtoWriter protoWriter)
         {
             int num1 = num;
             // The band number must match the numbered method that owns that key range. Changing
