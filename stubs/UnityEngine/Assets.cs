@@ -1,0 +1,170 @@
+// Stand-in for Unity's engine: the asset types (materials, shaders, textures, fonts, clips, meshes). The
+// project ships no art: each holds its name and the values set on it, and draws or plays nothing.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class Shader : Object
+	{
+		static readonly Dictionary<string, Shader> s_Shaders = new Dictionary<string, Shader>();
+
+		public static Shader Find(string name)
+		{
+			Shader s;
+			if (!s_Shaders.TryGetValue(name, out s))
+				s_Shaders[name] = s = new Shader { name = name };
+			return s;
+		}
+	}
+
+	public class Material : Object
+	{
+		readonly Dictionary<string, object> m_Properties = new Dictionary<string, object>();
+
+		public Material(Shader shader)
+		{
+			this.shader = shader;
+			name = shader == null ? "" : shader.name;
+		}
+
+		public Material(Material source)
+		{
+			shader = source.shader;
+			name = source.name;
+			m_Properties = new Dictionary<string, object>(source.m_Properties);
+		}
+
+		public Shader shader { get; set; }
+
+		public Color color
+		{
+			get { return GetColor("_Color"); }
+			set { SetColor("_Color", value); }
+		}
+
+		public Texture mainTexture
+		{
+			get { return GetTexture("_MainTex"); }
+			set { SetTexture("_MainTex", value); }
+		}
+
+		T Get<T>(string name)
+		{
+			object v;
+			return m_Properties.TryGetValue(name, out v) && v is T ? (T)v : default(T);
+		}
+
+		public bool HasProperty(string name)
+		{
+			return m_Properties.ContainsKey(name);
+		}
+
+		public Color GetColor(string name) { return HasProperty(name) ? Get<Color>(name) : Color.white; }
+		public void SetColor(string name, Color value) { m_Properties[name] = value; }
+		public float GetFloat(string name) { return Get<float>(name); }
+		public void SetFloat(string name, float value) { m_Properties[name] = value; }
+		public Texture GetTexture(string name) { return Get<Texture>(name); }
+		public void SetTexture(string name, Texture value) { m_Properties[name] = value; }
+		public Vector4 GetVector(string name) { return Get<Vector4>(name); }
+		public void SetVector(string name, Vector4 value) { m_Properties[name] = value; }
+	}
+
+	public class Texture : Object
+	{
+		public virtual int width { get; set; }
+		public virtual int height { get; set; }
+	}
+
+	public class Texture2D : Texture
+	{
+		public Texture2D(int width, int height)
+		{
+			this.width = width;
+			this.height = height;
+		}
+	}
+
+	public class Font : Object
+	{
+	}
+
+	public class TextAsset : Object
+	{
+		public string text { get; internal set; }
+		public byte[] bytes { get; internal set; }
+	}
+
+	public class AudioClip : Object
+	{
+		public float length { get; internal set; }
+	}
+
+	public class AnimationClip : Object
+	{
+		public float length { get; set; }
+		public WrapMode wrapMode { get; set; }
+	}
+
+	public class Mesh : Object
+	{
+		public Vector3[] vertices { get; set; }
+		public int[] triangles { get; set; }
+		public Bounds bounds { get; set; }
+	}
+
+	public class GUISkin : Object
+	{
+	}
+
+	public class LightmapData
+	{
+		public Texture2D lightmapFar { get; set; }
+		public Texture2D lightmapNear { get; set; }
+	}
+
+	public sealed class Keyframe
+	{
+		public Keyframe(float time, float value)
+		{
+			this.time = time;
+			this.value = value;
+		}
+
+		public float time { get; set; }
+		public float value { get; set; }
+	}
+
+	// A curve through its keys, evaluated linearly between them and held flat beyond them.
+	public class AnimationCurve
+	{
+		public AnimationCurve(params Keyframe[] keys)
+		{
+			this.keys = keys;
+		}
+
+		public Keyframe[] keys { get; set; }
+
+		public float Evaluate(float time)
+		{
+			if (keys == null || keys.Length == 0)
+				return 0f;
+			if (time <= keys[0].time)
+				return keys[0].value;
+			for (int i = 1; i < keys.Length; i++)
+				if (time <= keys[i].time)
+				{
+					Keyframe a = keys[i - 1], b = keys[i];
+					return a.value + (b.value - a.value) * (time - a.time) / (b.time - a.time);
+				}
+			return keys[keys.Length - 1].value;
+		}
+	}
+
+	public struct CharacterInfo
+	{
+		public int index;
+		public int size;
+		public int advance;
+	}
+}

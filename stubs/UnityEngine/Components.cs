@@ -1,0 +1,457 @@
+// Stand-in for Unity's engine: the rendering, audio, animation and physics components. They hold their
+// values; nothing is drawn, played or moved.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class Camera : Behaviour
+	{
+		public static Camera main
+		{
+			get
+			{
+				GameObject go = GameObject.FindGameObjectWithTag("MainCamera");
+				return go == null ? null : go.GetComponent<Camera>();
+			}
+		}
+
+		public float fieldOfView { get; set; } = 60f;
+		public float nearClipPlane { get; set; } = 0.3f;
+		public float farClipPlane { get; set; } = 1000f;
+		public bool orthographic { get; set; }
+		public float orthographicSize { get; set; } = 5f;
+		public float depth { get; set; }
+		public int cullingMask { get; set; } = -1;
+		public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+		public Color backgroundColor { get; set; }
+		public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
+
+		public float aspect
+		{
+			get { return (float)Screen.width / Screen.height; }
+		}
+
+		// Viewport (0..1) to world, through an orthographic or perspective view of the screen.
+		public Ray ViewportPointToRay(Vector3 position)
+		{
+			float x = position.x * 2f - 1f, y = position.y * 2f - 1f;
+			Transform t = transform;
+			if (orthographic)
+			{
+				Vector3 origin = t.position + t.right * (x * orthographicSize * aspect) + t.up * (y * orthographicSize);
+				return new Ray(origin, t.forward);
+			}
+			float h = (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2f);
+			Vector3 dir = t.forward + t.right * (x * h * aspect) + t.up * (y * h);
+			return new Ray(t.position, dir);
+		}
+
+		public Ray ScreenPointToRay(Vector3 position)
+		{
+			return ViewportPointToRay(ScreenToViewportPoint(position));
+		}
+
+		public Vector3 ScreenToViewportPoint(Vector3 position)
+		{
+			return new Vector3(position.x / Screen.width, position.y / Screen.height, position.z);
+		}
+
+		public Vector3 ViewportToScreenPoint(Vector3 position)
+		{
+			return new Vector3(position.x * Screen.width, position.y * Screen.height, position.z);
+		}
+
+		public Vector3 WorldToViewportPoint(Vector3 position)
+		{
+			Vector3 p = transform.InverseTransformPoint(position);
+			if (orthographic)
+				return new Vector3(p.x / (orthographicSize * aspect) / 2f + 0.5f, p.y / orthographicSize / 2f + 0.5f, p.z);
+			float h = (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2f);
+			float z = p.z == 0f ? 1e-5f : p.z;
+			return new Vector3(p.x / (z * h * aspect) / 2f + 0.5f, p.y / (z * h) / 2f + 0.5f, p.z);
+		}
+
+		public Vector3 WorldToScreenPoint(Vector3 position)
+		{
+			return ViewportToScreenPoint(WorldToViewportPoint(position));
+		}
+
+		public Vector3 ViewportToWorldPoint(Vector3 position)
+		{
+			Ray r = ViewportPointToRay(position);
+			if (orthographic)
+				return r.origin + r.direction * position.z;
+			Vector3 f = transform.forward;
+			float along = Vector3.Dot(r.direction, f);
+			return r.origin + r.direction * (position.z / (along == 0f ? 1f : along));
+		}
+
+		public Vector3 ScreenToWorldPoint(Vector3 position)
+		{
+			return ViewportToWorldPoint(ScreenToViewportPoint(position));
+		}
+	}
+
+	public class Renderer : Component
+	{
+		Material[] m_Materials = new Material[0];
+
+		public bool enabled { get; set; } = true;
+		public int lightmapIndex { get; set; } = -1;
+		public Vector4 lightmapScaleOffset { get; set; }
+		public int sortingOrder { get; set; }
+		public bool castShadows { get; set; }
+		public bool receiveShadows { get; set; }
+
+		public Bounds bounds
+		{
+			get { return new Bounds(transform.position, Vector3.zero); }
+		}
+
+		public Material material
+		{
+			get { return m_Materials.Length > 0 ? m_Materials[0] : null; }
+			set { m_Materials = new[] { value }; }
+		}
+
+		public Material sharedMaterial
+		{
+			get { return material; }
+			set { material = value; }
+		}
+
+		public Material[] materials
+		{
+			get { return m_Materials; }
+			set { m_Materials = value ?? new Material[0]; }
+		}
+
+		public Material[] sharedMaterials
+		{
+			get { return materials; }
+			set { materials = value; }
+		}
+
+		public bool isVisible
+		{
+			get { return enabled && gameObject.activeInHierarchy; }
+		}
+	}
+
+	public class MeshRenderer : Renderer
+	{
+	}
+
+	public class SkinnedMeshRenderer : Renderer
+	{
+		public Mesh sharedMesh { get; set; }
+	}
+
+	public class LineRenderer : Renderer
+	{
+		readonly List<Vector3> m_Positions = new List<Vector3>();
+
+		public bool useWorldSpace { get; set; } = true;
+
+		public void SetVertexCount(int count)
+		{
+			while (m_Positions.Count < count)
+				m_Positions.Add(Vector3.zero);
+			if (m_Positions.Count > count)
+				m_Positions.RemoveRange(count, m_Positions.Count - count);
+		}
+
+		public void SetPosition(int index, Vector3 position)
+		{
+			m_Positions[index] = position;
+		}
+
+		public void SetWidth(float start, float end)
+		{
+			startWidth = start;
+			endWidth = end;
+		}
+
+		public void SetColors(Color start, Color end)
+		{
+			startColor = start;
+			endColor = end;
+		}
+
+		public float startWidth { get; set; }
+		public float endWidth { get; set; }
+		public Color startColor { get; set; }
+		public Color endColor { get; set; }
+	}
+
+	public class MeshFilter : Component
+	{
+		public Mesh mesh { get; set; }
+		public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
+	}
+
+	public class Light : Behaviour
+	{
+		public LightType type { get; set; } = LightType.Point;
+		public Color color { get; set; } = Color.white;
+		public float intensity { get; set; } = 1f;
+		public float range { get; set; } = 10f;
+		public LightShadows shadows { get; set; }
+		public int cullingMask { get; set; } = -1;
+	}
+
+	public class Collider : Component
+	{
+		public bool enabled { get; set; } = true;
+		public bool isTrigger { get; set; }
+
+		public Bounds bounds
+		{
+			get { return new Bounds(transform.position, Vector3.zero); }
+		}
+	}
+
+	public class BoxCollider : Collider
+	{
+		public Vector3 center { get; set; }
+		public Vector3 size { get; set; } = Vector3.one;
+	}
+
+	public class Rigidbody : Component
+	{
+		public bool isKinematic { get; set; }
+		public bool useGravity { get; set; } = true;
+		public Vector3 velocity { get; set; }
+	}
+
+	// The stand-in has no physics: no ray hits anything.
+	public static class Physics
+	{
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
+		{
+			hitInfo = new RaycastHit();
+			return false;
+		}
+
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+		{
+			return Raycast(ray, out hitInfo);
+		}
+
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+		{
+			return Raycast(ray, out hitInfo);
+		}
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip { get; set; }
+		public float volume { get; set; } = 1f;
+		public float pitch { get; set; } = 1f;
+		public bool loop { get; set; }
+		public bool mute { get; set; }
+		public bool playOnAwake { get; set; } = true;
+		public bool isPlaying { get; private set; }
+
+		public void Play()
+		{
+			isPlaying = clip != null;
+		}
+
+		public void Stop()
+		{
+			isPlaying = false;
+		}
+
+		public void Pause()
+		{
+			isPlaying = false;
+		}
+
+		public void PlayOneShot(AudioClip clip)
+		{
+		}
+
+		public void PlayOneShot(AudioClip clip, float volumeScale)
+		{
+		}
+	}
+
+	public sealed class AnimationState
+	{
+		internal AnimationState(AnimationClip clip, string name)
+		{
+			this.clip = clip;
+			this.name = name;
+			speed = 1f;
+			weight = 1f;
+		}
+
+		public AnimationClip clip { get; private set; }
+		public string name { get; set; }
+		public float time { get; set; }
+		public float speed { get; set; }
+		public float weight { get; set; }
+		public bool enabled { get; set; }
+		public WrapMode wrapMode { get; set; }
+
+		public float length
+		{
+			get { return clip == null ? 0f : clip.length; }
+		}
+
+		public float normalizedTime
+		{
+			get { return length == 0f ? 0f : time / length; }
+			set { time = value * length; }
+		}
+	}
+
+	// Animation: the clips by name; Play marks a clip playing, and it runs out after its length on the frame loop.
+	public class Animation : Behaviour, IEnumerable
+	{
+		readonly List<AnimationState> m_States = new List<AnimationState>();
+
+		public AnimationClip clip { get; set; }
+		public bool playAutomatically { get; set; } = true;
+		public WrapMode wrapMode { get; set; }
+
+		public AnimationState this[string name]
+		{
+			get { return m_States.Find(s => s.name == name); }
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return m_States.GetEnumerator();
+		}
+
+		public int GetClipCount()
+		{
+			return m_States.Count;
+		}
+
+		public void AddClip(AnimationClip clip, string newName)
+		{
+			RemoveClip(newName);
+			m_States.Add(new AnimationState(clip, newName) { wrapMode = clip.wrapMode });
+		}
+
+		public void RemoveClip(string clipName)
+		{
+			m_States.RemoveAll(s => s.name == clipName);
+		}
+
+		public AnimationClip GetClip(string name)
+		{
+			AnimationState s = this[name];
+			return s == null ? null : s.clip;
+		}
+
+		public bool Play()
+		{
+			return clip != null && Play(clip.name);
+		}
+
+		public bool Play(string animation)
+		{
+			AnimationState s = this[animation];
+			if (s == null)
+				return false;
+			foreach (AnimationState other in m_States)
+				other.enabled = false;
+			s.enabled = true;
+			s.time = 0f;
+			return true;
+		}
+
+		public void CrossFade(string animation)
+		{
+			Play(animation);
+		}
+
+		public void CrossFade(string animation, float fadeLength)
+		{
+			Play(animation);
+		}
+
+		public void Stop()
+		{
+			foreach (AnimationState s in m_States)
+				s.enabled = false;
+		}
+
+		public void Stop(string name)
+		{
+			AnimationState s = this[name];
+			if (s != null)
+				s.enabled = false;
+		}
+
+		public bool IsPlaying(string name)
+		{
+			AnimationState s = this[name];
+			return s != null && s.enabled && (s.wrapMode == WrapMode.Loop || s.wrapMode == WrapMode.PingPong || s.time < s.length);
+		}
+
+		public bool isPlaying
+		{
+			get { return m_States.Exists(s => IsPlaying(s.name)); }
+		}
+
+		public void Sample()
+		{
+		}
+	}
+
+	public class Animator : Behaviour
+	{
+		readonly Dictionary<string, object> m_Parameters = new Dictionary<string, object>();
+
+		public float speed { get; set; } = 1f;
+
+		public void SetTrigger(string name) { m_Parameters[name] = true; }
+		public void ResetTrigger(string name) { m_Parameters.Remove(name); }
+		public void SetBool(string name, bool value) { m_Parameters[name] = value; }
+		public bool GetBool(string name) { object v; return m_Parameters.TryGetValue(name, out v) && (bool)v; }
+		public void SetInteger(string name, int value) { m_Parameters[name] = value; }
+		public int GetInteger(string name) { object v; return m_Parameters.TryGetValue(name, out v) ? (int)v : 0; }
+		public void SetFloat(string name, float value) { m_Parameters[name] = value; }
+		public float GetFloat(string name) { object v; return m_Parameters.TryGetValue(name, out v) ? (float)v : 0f; }
+
+		public void Play(string stateName)
+		{
+		}
+	}
+
+	public class ParticleSystem : Component
+	{
+		public bool isPlaying { get; private set; }
+		public bool loop { get; set; }
+		public float duration { get; set; }
+		public float startDelay { get; set; }
+		public float playbackSpeed { get; set; } = 1f;
+
+		public void Play()
+		{
+			isPlaying = true;
+		}
+
+		public void Stop()
+		{
+			isPlaying = false;
+		}
+
+		public void Clear()
+		{
+		}
+	}
+
+	public class ParticleEmitter : Component
+	{
+		public bool emit { get; set; }
+	}
+}
