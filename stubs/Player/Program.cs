@@ -1,12 +1,26 @@
-// The start program: does the engine's part for the game's first scene.
+// The start program: does the engine's part for the game's first scene. It makes the scene's object, adds
+// the game's Main component to it and runs frames until Application.Quit, or for `--frames N` frames.
 using System;
+using UnityEngine;
 
 public static class Program
 {
 	public static int Main(string[] args)
 	{
+		int frames = 0;
+		for (int i = 0; i < args.Length - 1; i++)
+			if (args[i] == "--frames")
+				frames = int.Parse(args[i + 1]);
 		Type main = Type.GetType("Main, Assembly-CSharp");
-		Console.WriteLine(main == null ? "Main does not build yet" : "Main: " + main.FullName);
-		return main == null ? 1 : 0;
+		if (main == null)
+		{
+			Console.Error.WriteLine("The Main component is not in the build.");
+			return 1;
+		}
+		GameObject scene = new GameObject("Main");
+		scene.AddComponent(main);
+		int ran = EngineLoop.Run(frames);
+		Console.WriteLine("Ran " + ran + " frames" + (EngineLoop.QuitRequested ? ", until Application.Quit." : "."));
+		return 0;
 	}
 }

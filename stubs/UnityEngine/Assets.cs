@@ -43,6 +43,10 @@ namespace UnityEngine
 			set { SetColor("_Color", value); }
 		}
 
+		public int renderQueue { get; set; } = 2000;
+
+		public Vector2 mainTextureOffset { get; set; }
+
 		public Texture mainTexture
 		{
 			get { return GetTexture("_MainTex"); }
@@ -62,6 +66,8 @@ namespace UnityEngine
 
 		public Color GetColor(string name) { return HasProperty(name) ? Get<Color>(name) : Color.white; }
 		public void SetColor(string name, Color value) { m_Properties[name] = value; }
+		public int GetInt(string name) { return Get<int>(name); }
+		public void SetInt(string name, int value) { m_Properties[name] = value; }
 		public float GetFloat(string name) { return Get<float>(name); }
 		public void SetFloat(string name, float value) { m_Properties[name] = value; }
 		public Texture GetTexture(string name) { return Get<Texture>(name); }
@@ -85,8 +91,15 @@ namespace UnityEngine
 		}
 	}
 
+	// Font: a stand-in font of fixed metrics, half the size wide for a narrow character and the whole size for a wide one.
 	public class Font : Object
 	{
+		public bool GetCharacterInfo(char ch, out CharacterInfo info, int size)
+		{
+			int width = ch >= 0x2E80 ? size : (size + 1) / 2;
+			info = new CharacterInfo { index = ch, size = size, advance = width, width = width };
+			return true;
+		}
 	}
 
 	public class TextAsset : Object
@@ -95,9 +108,42 @@ namespace UnityEngine
 		public byte[] bytes { get; internal set; }
 	}
 
+	// AudioClip: its samples, kept; nothing plays them.
 	public class AudioClip : Object
 	{
-		public float length { get; internal set; }
+		float[] m_Data = new float[0];
+
+		public int channels { get; internal set; } = 1;
+		public int frequency { get; internal set; } = 44100;
+
+		public int samples
+		{
+			get { return m_Data.Length / channels; }
+		}
+
+		public float length
+		{
+			get { return (float)samples / frequency; }
+		}
+
+		internal static AudioClip Create(string name, int lengthSamples, int channels, int frequency)
+		{
+			return new AudioClip { name = name, channels = channels, frequency = frequency, m_Data = new float[lengthSamples * channels] };
+		}
+
+		public bool GetData(float[] data, int offsetSamples)
+		{
+			int start = offsetSamples * channels;
+			Array.Copy(m_Data, start, data, 0, Math.Max(0, Math.Min(data.Length, m_Data.Length - start)));
+			return true;
+		}
+
+		public bool SetData(float[] data, int offsetSamples)
+		{
+			int start = offsetSamples * channels;
+			Array.Copy(data, 0, m_Data, start, Math.Max(0, Math.Min(data.Length, m_Data.Length - start)));
+			return true;
+		}
 	}
 
 	public class AnimationClip : Object
@@ -166,5 +212,6 @@ namespace UnityEngine
 		public int index;
 		public int size;
 		public int advance;
+		public float width;
 	}
 }

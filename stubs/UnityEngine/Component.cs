@@ -270,6 +270,11 @@ namespace UnityEngine
 			m_GameObject.SendMessageUpwards(methodName, value, options);
 		}
 
+		public void SendMessageUpwards(string methodName, object value)
+		{
+			m_GameObject.SendMessageUpwards(methodName, value);
+		}
+
 		public void SendMessageUpwards(string methodName, SendMessageOptions options)
 		{
 			m_GameObject.SendMessageUpwards(methodName, options);

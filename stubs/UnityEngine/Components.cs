@@ -28,6 +28,22 @@ namespace UnityEngine
 		public Color backgroundColor { get; set; }
 		public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 
+		public void CopyFrom(Camera other)
+		{
+			fieldOfView = other.fieldOfView;
+			nearClipPlane = other.nearClipPlane;
+			farClipPlane = other.farClipPlane;
+			orthographic = other.orthographic;
+			orthographicSize = other.orthographicSize;
+			depth = other.depth;
+			cullingMask = other.cullingMask;
+			clearFlags = other.clearFlags;
+			backgroundColor = other.backgroundColor;
+			rect = other.rect;
+			transform.position = other.transform.position;
+			transform.rotation = other.transform.rotation;
+		}
+
 		public float aspect
 		{
 			get { return (float)Screen.width / Screen.height; }
@@ -200,6 +216,7 @@ namespace UnityEngine
 		public float range { get; set; } = 10f;
 		public LightShadows shadows { get; set; }
 		public int cullingMask { get; set; } = -1;
+		public LightRenderMode renderMode { get; set; }
 	}
 
 	public class Collider : Component
@@ -211,12 +228,62 @@ namespace UnityEngine
 		{
 			get { return new Bounds(transform.position, Vector3.zero); }
 		}
+
+		// A ray against this collider's own shape alone (no physics scene is needed for that).
+		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+		{
+			hitInfo = new RaycastHit();
+			float distance;
+			if (!enabled || !gameObject.activeInHierarchy || !HitDistance(ray, out distance) || distance > maxDistance)
+				return false;
+			hitInfo.distance = distance;
+			hitInfo.point = ray.GetPoint(distance);
+			hitInfo.collider = this;
+			return true;
+		}
+
+		internal virtual bool HitDistance(Ray ray, out float distance)
+		{
+			distance = 0f;
+			return false;
+		}
 	}
 
 	public class BoxCollider : Collider
 	{
 		public Vector3 center { get; set; }
 		public Vector3 size { get; set; } = Vector3.one;
+
+		// The ray in the box's local space against its slabs.
+		internal override bool HitDistance(Ray ray, out float distance)
+		{
+			Vector3 o = transform.InverseTransformPoint(ray.origin) - center;
+			Vector3 d = transform.InverseTransformPoint(ray.origin + ray.direction) - center - o;
+			float near = float.NegativeInfinity, far = float.PositiveInfinity;
+			distance = 0f;
+			for (int i = 0; i < 3; i++)
+			{
+				float half = Math.Abs(size[i]) / 2f;
+				if (Math.Abs(d[i]) < 1e-8f)
+				{
+					if (o[i] < -half || o[i] > half)
+						return false;
+					continue;
+				}
+				float t1 = (-half - o[i]) / d[i], t2 = (half - o[i]) / d[i];
+				near = Math.Max(near, Math.Min(t1, t2));
+				far = Math.Min(far, Math.Max(t1, t2));
+			}
+			if (near > far || far < 0f)
+				return false;
+			distance = Math.Max(near, 0f);
+			return true;
+		}
+	}
+
+	public class MeshCollider : Collider
+	{
+		public Mesh sharedMesh { get; set; }
 	}
 
 	public class Rigidbody : Component
@@ -254,6 +321,7 @@ namespace UnityEngine
 		public bool loop { get; set; }
 		public bool mute { get; set; }
 		public bool playOnAwake { get; set; } = true;
+		public float spatialBlend { get; set; }
 		public bool isPlaying { get; private set; }
 
 		public void Play()
@@ -318,6 +386,7 @@ namespace UnityEngine
 		public AnimationClip clip { get; set; }
 		public bool playAutomatically { get; set; } = true;
 		public WrapMode wrapMode { get; set; }
+		public AnimationCullingType cullingType { get; set; }
 
 		public AnimationState this[string name]
 		{
@@ -412,6 +481,8 @@ namespace UnityEngine
 		readonly Dictionary<string, object> m_Parameters = new Dictionary<string, object>();
 
 		public float speed { get; set; } = 1f;
+		public AnimatorCullingMode cullingMode { get; set; }
+		string m_State = "";
 
 		public void SetTrigger(string name) { m_Parameters[name] = true; }
 		public void ResetTrigger(string name) { m_Parameters.Remove(name); }
@@ -422,14 +493,58 @@ namespace UnityEngine
 		public void SetFloat(string name, float value) { m_Parameters[name] = value; }
 		public float GetFloat(string name) { object v; return m_Parameters.TryGetValue(name, out v) ? (float)v : 0f; }
 
+		public static int StringToHash(string name)
+		{
+			int hash = 0;
+			foreach (char c in name)
+				hash = hash * 31 + c;
+			return hash;
+		}
+
 		public void Play(string stateName)
 		{
+			m_State = stateName;
+		}
+
+		public void CrossFade(string stateName, float transitionDuration)
+		{
+			m_State = stateName;
+		}
+
+		// The stand-in has no controller asset, so it knows no state until one is played.
+		public bool HasState(int layerIndex, int stateID)
+		{
+			return m_State.Length > 0 && StringToHash(m_State) == stateID;
+		}
+
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+		{
+			return new AnimatorStateInfo(m_State);
+		}
+	}
+
+	public struct AnimatorStateInfo
+	{
+		readonly string m_Name;
+
+		internal AnimatorStateInfo(string name)
+		{
+			m_Name = name;
+		}
+
+		public bool IsName(string name)
+		{
+			return m_Name == name;
 		}
 	}
 
 	public class ParticleSystem : Component
 	{
 		public bool isPlaying { get; private set; }
+		public bool isPaused { get; private set; }
+		public Color startColor { get; set; } = Color.white;
+		public ParticleSystemSimulationSpace simulationSpace { get; set; }
+		public float time { get; set; }
 		public bool loop { get; set; }
 		public float duration { get; set; }
 		public float startDelay { get; set; }
@@ -438,11 +553,28 @@ namespace UnityEngine
 		public void Play()
 		{
 			isPlaying = true;
+			isPaused = false;
 		}
 
 		public void Stop()
 		{
 			isPlaying = false;
+			isPaused = false;
+		}
+
+		public void Pause(bool withChildren)
+		{
+			if (isPlaying)
+				isPaused = true;
+			isPlaying = false;
+		}
+
+		// Fast-forwards the system to t seconds; drawing nothing, it only keeps the time.
+		public void Simulate(float t)
+		{
+			time = t;
+			isPlaying = false;
+			isPaused = true;
 		}
 
 		public void Clear()

@@ -68,6 +68,32 @@ namespace UnityEngine
 		Soft = 2
 	}
 
+	public enum LightRenderMode
+	{
+		Auto = 0,
+		ForcePixel = 1,
+		ForceVertex = 2
+	}
+
+	public enum AnimatorCullingMode
+	{
+		AlwaysAnimate = 0,
+		CullUpdateTransforms = 1,
+		CullCompletely = 2
+	}
+
+	public enum AnimationCullingType
+	{
+		AlwaysAnimate = 0,
+		BasedOnRenderers = 1
+	}
+
+	public enum ParticleSystemSimulationSpace
+	{
+		Local = 0,
+		World = 1
+	}
+
 	public sealed class SleepTimeout
 	{
 		public const int NeverSleep = -1;

@@ -331,6 +331,12 @@ namespace UnityEngine
 		// SendMessage: calls the named method on each enabled behaviour of this object, with the value when it takes one.
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
+			if (!Deliver(methodName, value) && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+		}
+
+		bool Deliver(string methodName, object value)
+		{
 			bool received = false;
 			foreach (Component c in m_Components.ToArray())
 			{
@@ -338,8 +344,7 @@ namespace UnityEngine
 				if (mb != null && !mb.m_Destroyed)
 					received |= mb.ReceiveMessage(methodName, value);
 			}
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			return received;
 		}
 
 		public void BroadcastMessage(string methodName)
@@ -368,8 +373,16 @@ namespace UnityEngine
 
 		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
 		{
+			bool received = false;
 			for (Transform t = m_Transform; t != null; t = t.parent)
-				t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
+				received |= t.gameObject.Deliver(methodName, value);
+			if (!received && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
+		}
+
+		public void SendMessageUpwards(string methodName, object value)
+		{
+			SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver);
 		}
 
 		public void SendMessageUpwards(string methodName, SendMessageOptions options)

@@ -70,6 +70,29 @@ namespace UnityEngine
 		}
 	}
 
+	public static class ColorUtility
+	{
+		// "#RGB", "#RGBA", "#RRGGBB" or "#RRGGBBAA".
+		public static bool TryParseHtmlString(string htmlString, out Color color)
+		{
+			color = Color.white;
+			if (string.IsNullOrEmpty(htmlString) || htmlString[0] != '#')
+				return false;
+			string hex = htmlString.Substring(1);
+			if (hex.Length == 3 || hex.Length == 4)
+				hex = string.Concat(System.Linq.Enumerable.Select(hex, c => new string(c, 2)));
+			if (hex.Length != 6 && hex.Length != 8)
+				return false;
+			uint v;
+			if (!uint.TryParse(hex, System.Globalization.NumberStyles.HexNumber, null, out v))
+				return false;
+			if (hex.Length == 6)
+				v = (v << 8) | 0xFF;
+			color = new Color((v >> 24) / 255f, ((v >> 16) & 0xFF) / 255f, ((v >> 8) & 0xFF) / 255f, (v & 0xFF) / 255f);
+			return true;
+		}
+	}
+
 	// JsonUtility: the public fields (and [SerializeField] ones) of a [Serializable] type, through System.Text.Json.
 	public static class JsonUtility
 	{
@@ -91,7 +114,7 @@ namespace UnityEngine
 	{
 		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
 		{
-			return new AudioClip { name = "Microphone", length = lengthSec };
+			return AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency);
 		}
 
 		public static void End(string deviceName)
