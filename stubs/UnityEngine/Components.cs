@@ -378,7 +378,7 @@ namespace UnityEngine
 		}
 	}
 
-	// Animation: the clips by name; Play marks a clip playing, and it runs out after its length on the frame loop.
+	// Animation: the clips by name; Play starts a clip, and the frame loop runs it out over its length.
 	public class Animation : Behaviour, IEnumerable
 	{
 		readonly List<AnimationState> m_States = new List<AnimationState>();
@@ -387,6 +387,25 @@ namespace UnityEngine
 		public bool playAutomatically { get; set; } = true;
 		public WrapMode wrapMode { get; set; }
 		public AnimationCullingType cullingType { get; set; }
+
+		internal override void Attach(GameObject go)
+		{
+			base.Attach(go);
+			EngineLoop.RegisterAnimation(this);
+		}
+
+		// Each frame the playing states move on; one that is not looped stops at the end of its clip.
+		internal void Advance(float deltaTime)
+		{
+			foreach (AnimationState s in m_States)
+			{
+				if (!s.enabled)
+					continue;
+				s.time += deltaTime * s.speed;
+				if (s.time >= s.length && s.wrapMode != WrapMode.Loop && s.wrapMode != WrapMode.PingPong && s.wrapMode != WrapMode.ClampForever)
+					s.enabled = false;
+			}
+		}
 
 		public AnimationState this[string name]
 		{
@@ -463,7 +482,7 @@ namespace UnityEngine
 		public bool IsPlaying(string name)
 		{
 			AnimationState s = this[name];
-			return s != null && s.enabled && (s.wrapMode == WrapMode.Loop || s.wrapMode == WrapMode.PingPong || s.time < s.length);
+			return s != null && s.enabled;
 		}
 
 		public bool isPlaying

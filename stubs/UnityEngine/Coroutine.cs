@@ -23,6 +23,8 @@ namespace UnityEngine
 		readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		object m_Waiting;
 		internal bool m_Done;
+		// The frame it started in: it goes on from its first yield in the next frame.
+		internal readonly int m_StartFrame = Time.frameCount;
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
 		{

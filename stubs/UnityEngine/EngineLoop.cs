@@ -45,6 +45,13 @@ namespace UnityEngine
 			s_Behaviours.Add(b);
 		}
 
+		static readonly List<Animation> s_Animations = new List<Animation>();
+
+		internal static void RegisterAnimation(Animation a)
+		{
+			s_Animations.Add(a);
+		}
+
 		internal static void Schedule(float delay, Action action)
 		{
 			s_Timed.Add(new Timed { action = action, due = s_Time + delay, repeat = -1f });
@@ -122,7 +129,12 @@ namespace UnityEngine
 					s_Timed.Remove(t);
 			}
 			foreach (Coroutine c in s_Coroutines.ToArray())
-				c.Step();
+				if (c.m_StartFrame != s_FrameCount)
+					c.Step();
+			s_Animations.RemoveAll(a => a.m_Destroyed);
+			foreach (Animation a in s_Animations.ToArray())
+				if (a.enabled && a.gameObject.activeInHierarchy)
+					a.Advance(deltaTime);
 			foreach (MonoBehaviour b in behaviours)
 				if (b.m_Started && Runs(b))
 					b.SendEngineMessage("LateUpdate");
@@ -157,6 +169,7 @@ namespace UnityEngine
 				foreach (MonoBehaviour b in s_Behaviours.ToArray())
 					if (!b.m_Destroyed)
 						b.SendEngineMessage("OnApplicationQuit");
+			PlayerPrefs.SaveIfLoaded();
 			return frames;
 		}
 	}

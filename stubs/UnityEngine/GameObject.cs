@@ -98,11 +98,10 @@ namespace UnityEngine
 				ActiveChanged(!was);
 		}
 
-		// Awake and OnEnable (or OnDisable) down the tree, for each object whose activeInHierarchy changed.
+		// Awake and OnEnable (or OnDisable) down the tree, for each object whose activeInHierarchy changed:
+		// this one and its children that are active themselves.
 		internal void ActiveChanged(bool nowActive)
 		{
-			if (!m_ActiveSelf)
-				return;
 			foreach (Component c in m_Components.ToArray())
 			{
 				Behaviour b = c as Behaviour;
@@ -112,7 +111,8 @@ namespace UnityEngine
 					b.SendEngineMessage("OnDisable");
 			}
 			foreach (Transform child in m_Transform.ChildList())
-				child.gameObject.ActiveChanged(nowActive);
+				if (child.gameObject.m_ActiveSelf)
+					child.gameObject.ActiveChanged(nowActive);
 		}
 
 		public bool CompareTag(string tag)
@@ -129,7 +129,7 @@ namespace UnityEngine
 			m_Components.Add(c);
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-					if (t != null && GetComponent(t) == null)
+					if (t != null && !t.IsAbstract && GetComponent(t) == null)
 						AddComponent(t);
 			if (activeInHierarchy)
 				c.OnBecameActive();

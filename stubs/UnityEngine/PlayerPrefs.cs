@@ -53,6 +53,13 @@ namespace UnityEngine
 			File.WriteAllLines(FilePath, lines);
 		}
 
+		// As in Unity, what was set is written when the application ends.
+		internal static void SaveIfLoaded()
+		{
+			if (s_Values != null)
+				Save();
+		}
+
 		static T Get<T>(string key, T defaultValue)
 		{
 			object v;
