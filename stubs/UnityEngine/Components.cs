@@ -407,9 +407,19 @@ namespace UnityEngine
 			}
 		}
 
+		// On a placeholder (no art), a clip asked for by name is a blank one made then.
 		public AnimationState this[string name]
 		{
-			get { return m_States.Find(s => s.name == name); }
+			get
+			{
+				AnimationState s = m_States.Find(st => st.name == name);
+				if (s == null && gameObject != null && gameObject.m_Placeholder)
+				{
+					AddClip(new AnimationClip { name = name }, name);
+					s = m_States.Find(st => st.name == name);
+				}
+				return s;
+			}
 		}
 
 		public IEnumerator GetEnumerator()
