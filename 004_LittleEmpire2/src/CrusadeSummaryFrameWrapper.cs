@@ -28,7 +28,6 @@ using LittleEmpire2.GameLogic.Quest;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Common;
 using LittleEmpire2.GameLogic.UnitSearch;
-using JsonFx.Json;
 using LittleEmpire2.GameLogic.UnitAction;
 using LittleEmpire2.UnityEx;
 

@@ -25,7 +25,6 @@ using LittleEmpire2.GameLogic.LogicObjs.Hero;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Common;
 using LittleEmpire2.GameLogic.UnitSearch;
-using JsonFx.Json;
 using LittleEmpire2.GameLogic.UnitAction;
 using LittleEmpire2.UnityEx;
 

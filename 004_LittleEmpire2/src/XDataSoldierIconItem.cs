@@ -1,7 +1,6 @@
 using UnityEngine;
 using Data;
 using Utility;
-using JsonFx.Json;
 
 /// <summary>
 /// Holds the name, level and count labels and icon sprite of one soldier icon.

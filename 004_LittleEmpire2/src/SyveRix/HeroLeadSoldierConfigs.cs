@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using VALRORIO.Data;
 using System;
 using LittleEmpire2.GameLogic.Resource;
-using JsonFx.Json;
 
 namespace SyveRix
 {

@@ -1,5 +1,4 @@
 using config;
-using JsonFx.Json;
 using LittleEmpire2.Base.GUIKit;
 using LittleEmpire2.Base.Server;
 using LittleEmpire2.Base.Util;

@@ -1,0 +1,67 @@
+// Stand-in for NGUI's UIPanel: the alpha, depth and clip region of the widgets under it.
+using UnityEngine;
+
+public class UIPanel : MonoBehaviour
+{
+	public enum Clipping
+	{
+		None,
+		SoftClip,
+		ConstrainButDontClip,
+	}
+
+	public Clipping clipping = Clipping.None;
+	public int depth;
+	public int sortingOrder;
+	public Vector4 baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
+	public Vector2 clipOffset = Vector2.zero;
+	public Vector2 clipSoftness = new Vector2(4f, 4f);
+
+	float mAlpha = 1f;
+	bool mChanged;
+
+	public float alpha
+	{
+		get { return mAlpha; }
+		set { float a = Mathf.Clamp01(value); if (a != mAlpha) { mAlpha = a; SetDirty(); } }
+	}
+
+	public Transform cachedTransform
+	{
+		get { return transform; }
+	}
+
+	public GameObject cachedGameObject
+	{
+		get { return gameObject; }
+	}
+
+	public float width
+	{
+		get { return baseClipRegion.z; }
+	}
+
+	public float height
+	{
+		get { return baseClipRegion.w; }
+	}
+
+	public bool isChanged
+	{
+		get { return mChanged; }
+	}
+
+	/// <summary>
+	/// The clip region: its centre and its size.
+	/// </summary>
+	public void SetRect(float x, float y, float width, float height)
+	{
+		baseClipRegion = new Vector4(x, y, width, height);
+		SetDirty();
+	}
+
+	public void SetDirty()
+	{
+		mChanged = true;
+	}
+}

@@ -1,0 +1,21 @@
+// Stand-in for NGUI's UIRoot: the top of a UI tree, scaling its content to a fixed height.
+using UnityEngine;
+
+public class UIRoot : MonoBehaviour
+{
+	public int manualHeight = 720;
+
+	/// <summary>
+	/// UI units for each screen pixel.
+	/// </summary>
+	public float pixelSizeAdjustment
+	{
+		get { return Screen.height > 0 ? (float)manualHeight / Screen.height : 1f; }
+	}
+
+	public static float GetPixelSizeAdjustment(GameObject go)
+	{
+		UIRoot root = NGUITools.FindInParents<UIRoot>(go);
+		return root != null ? root.pixelSizeAdjustment : 1f;
+	}
+}

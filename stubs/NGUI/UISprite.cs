@@ -1,0 +1,54 @@
+// Stand-in for NGUI's UISprite: a widget that shows one sprite of an atlas by name.
+using UnityEngine;
+
+public class UISprite : UIBasicSprite
+{
+	UIAtlas mAtlas;
+	string mSpriteName;
+
+	/// <summary>
+	/// Left, top, right and bottom trims of the sprite's rectangle, set by ChangeUVRectOffset.
+	/// </summary>
+	public int uvOffsetLeft;
+	public int uvOffsetTop;
+	public int uvOffsetRight;
+	public int uvOffsetBottom;
+
+	public UIAtlas atlas
+	{
+		get { return mAtlas; }
+		set { if (mAtlas != value) { mAtlas = value; MarkAsChanged(); } }
+	}
+
+	public string spriteName
+	{
+		get { return mSpriteName; }
+		set { if (mSpriteName != value) { mSpriteName = value; MarkAsChanged(); } }
+	}
+
+	public UISpriteData GetAtlasSprite()
+	{
+		return mAtlas != null ? mAtlas.GetSprite(mSpriteName) : null;
+	}
+
+	public override Vector4 border
+	{
+		get
+		{
+			UISpriteData sp = GetAtlasSprite();
+			return sp == null ? Vector4.zero : new Vector4(sp.borderLeft, sp.borderBottom, sp.borderRight, sp.borderTop);
+		}
+	}
+
+	/// <summary>
+	/// Trims the drawn part of the sprite by the given amounts on each side.
+	/// </summary>
+	public void ChangeUVRectOffset(int left, int top, int right, int bottom)
+	{
+		uvOffsetLeft = left;
+		uvOffsetTop = top;
+		uvOffsetRight = right;
+		uvOffsetBottom = bottom;
+		MarkAsChanged();
+	}
+}

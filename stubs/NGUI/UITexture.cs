@@ -1,0 +1,17 @@
+// Stand-in for NGUI's UITexture: a widget that shows a whole texture.
+using UnityEngine;
+
+public class UITexture : UIBasicSprite
+{
+	Texture mTexture;
+
+	public Material material;
+	public Shader shader;
+	public Rect uvRect = new Rect(0f, 0f, 1f, 1f);
+
+	public Texture mainTexture
+	{
+		get { return mTexture; }
+		set { if (mTexture != value) { mTexture = value; MarkAsChanged(); } }
+	}
+}

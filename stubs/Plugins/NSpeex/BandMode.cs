@@ -1,0 +1,8 @@
+// Stand-in for the NSpeex voice codec's BandMode.
+namespace NSpeex
+{
+	public enum BandMode
+	{
+		Narrow,
+	}
+}
