@@ -117,4 +117,19 @@ public static class NGUITools
 	{
 		if (go != null) go.SetActive(state);
 	}
+
+	/// <summary>
+	/// The world positions of the corners of the camera's view halfway between its clip planes: bottom left, top left, top right, bottom right.
+	/// </summary>
+	public static Vector3[] GetWorldCorners(this Camera cam)
+	{
+		float depth = Mathf.Lerp(cam.nearClipPlane, cam.farClipPlane, 0.5f);
+		return new Vector3[]
+		{
+			cam.ViewportToWorldPoint(new Vector3(0f, 0f, depth)),
+			cam.ViewportToWorldPoint(new Vector3(0f, 1f, depth)),
+			cam.ViewportToWorldPoint(new Vector3(1f, 1f, depth)),
+			cam.ViewportToWorldPoint(new Vector3(1f, 0f, depth)),
+		};
+	}
 }

@@ -44,6 +44,14 @@ public class UIGrid : MonoBehaviour
 		return index < list.Count ? list[index] : null;
 	}
 
+	/// <summary>
+	/// The child's place among the children that take a cell, or -1.
+	/// </summary>
+	public int GetIndex(Transform trans)
+	{
+		return GetChildList().IndexOf(trans);
+	}
+
 	void Update()
 	{
 		if (repositionNow)
