@@ -189,5 +189,30 @@ using System.Collections.Generic;
         , {typeof(config.PBWarriorItemConf), 182}
         , {typeof(config.PBWarriorLevelConf), 183}
     };
+
+    /// <summary>The key registered for type, or -1 for a type this model does not know.</summary>
+    protected override int GetKeyImpl(Type type) {
+      int num;
+      if (ConfigSerializer.knownTypes.TryGetValue(type, out num)) {
+        return num;
+      }
+      return -1;
+    }
+
+    /// <summary>Writes obj, of the type registered under num, field by field.</summary>
+    protected override void Serialize(int num, object obj, pb::ProtoWriter protoWriter) {
+      com.zenmera.ralrorex.ProtoFields.Write(obj, protoWriter);
+    }
+
+    /// <summary>Reads into obj, or into a new object of the type registered under num.</summary>
+    protected override object Deserialize(int num, object obj, pb::ProtoReader protoReader) {
+      foreach (KeyValuePair<Type, int> known in ConfigSerializer.knownTypes) {
+        if (known.Value == num) {
+          if (known.Key.IsEnum) return Enum.ToObject(known.Key, protoReader.ReadInt32());
+          return com.zenmera.ralrorex.ProtoFields.Read(obj ?? Activator.CreateInstance(known.Key), protoReader);
+        }
+      }
+      return null;
+    }
   }
 }

@@ -216,6 +216,15 @@ namespace com.zenmera.ralrorex
 			if (obj != null) return (object)view.PBViewUserSimpleUserSexSerializer.Read((view.PBViewUserSimple.UserSex)(int)obj, protoReader);
 			return (object)view.PBViewUserSimpleUserSexSerializer.Read((view.PBViewUserSimple.UserSex)0, protoReader);
 		}
+		/// <summary>
+		/// The enum readers that Deserialize0 calls on the model itself: each hands on to the
+		/// numbered routine above.
+		/// </summary>
+		private object Read1(object obj, ProtoBuf.ProtoReader protoReader) { return _1(obj, protoReader); }
+		private object Read35(object obj, ProtoBuf.ProtoReader protoReader) { return _35(obj, protoReader); }
+		private object Read37(object obj, ProtoBuf.ProtoReader protoReader) { return _37(obj, protoReader); }
+		private object Read38(object obj, ProtoBuf.ProtoReader protoReader) { return _38(obj, protoReader); }
+		private object Read41(object obj, ProtoBuf.ProtoReader protoReader) { return _41(obj, protoReader); }
 
 		/// <summary>
 		/// Routes a type number to the group method for its block of 128 numbers, so the group is

@@ -245,7 +245,7 @@ namespace com.zenmera.ralrorex
                 // pairing when renumbering.
                 case 821:
                     {
-                        return this._821(obj, protoReader);
+                        return _821(obj, protoReader);
                     }
                 // Keys 822 to 840 are configuration records, unlike the rpc messages before them
                 // and the view records after them. Cases are ordered by key, not grouped by
@@ -256,7 +256,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 823:
                     {
-                        return this._823(obj, protoReader);
+                        return _823(obj, protoReader);
                     }
                 case 824:
                     {
@@ -280,7 +280,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 829:
                     {
-                        return this._829(obj, protoReader);
+                        return _829(obj, protoReader);
                     }
                 case 830:
                     {
@@ -296,15 +296,15 @@ namespace com.zenmera.ralrorex
                     }
                 case 833:
                     {
-                        return this._833(obj, protoReader);
+                        return _833(obj, protoReader);
                     }
                 case 834:
                     {
-                        return this._834(obj, protoReader);
+                        return _834(obj, protoReader);
                     }
                 case 835:
                     {
-                        return this._835(obj, protoReader);
+                        return _835(obj, protoReader);
                     }
                 case 836:
                     {
@@ -312,19 +312,19 @@ namespace com.zenmera.ralrorex
                     }
                 case 837:
                     {
-                        return this._837(obj, protoReader);
+                        return _837(obj, protoReader);
                     }
                 case 838:
                     {
-                        return this._838(obj, protoReader);
+                        return _838(obj, protoReader);
                     }
                 case 839:
                     {
-                        return this._839(obj, protoReader);
+                        return _839(obj, protoReader);
                     }
                 case 840:
                     {
-                        return this._840(obj, protoReader);
+                        return _840(obj, protoReader);
                     }
                 // The view records start at 841. Keys run alphabetically by type name from here,
                 // and this band continues up to 895.
@@ -362,7 +362,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 849:
                     {
-                        return this._849(obj, protoReader);
+                        return _849(obj, protoReader);
                     }
                 case 850:
                     {
@@ -374,7 +374,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 852:
                     {
-                        return this._852(obj, protoReader);
+                        return _852(obj, protoReader);
                     }
                 case 853:
                     {
@@ -386,7 +386,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 855:
                     {
-                        return this._855(obj, protoReader);
+                        return _855(obj, protoReader);
                     }
                 case 856:
                     {
@@ -422,7 +422,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 864:
                     {
-                        return this._864(obj, protoReader);
+                        return _864(obj, protoReader);
                     }
                 case 865:
                     {
@@ -466,7 +466,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 875:
                     {
-                        return this._875(obj, protoReader);
+                        return _875(obj, protoReader);
                     }
                 case 876:
                     {
@@ -650,7 +650,7 @@ namespace com.zenmera.ralrorex
                 // this serializer instead of a static Read.
                 case 915:
                     {
-                        return this._915(obj, protoReader);
+                        return _915(obj, protoReader);
                     }
                 case 916:
                     {
@@ -662,7 +662,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 918:
                     {
-                        return this._918(obj, protoReader);
+                        return _918(obj, protoReader);
                     }
                 case 919:
                     {
@@ -690,7 +690,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 925:
                     {
-                        return this._925(obj, protoReader);
+                        return _925(obj, protoReader);
                     }
                 case 926:
                     {
@@ -854,7 +854,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 966:
                     {
-                        return this._966(obj, protoReader);
+                        return _966(obj, protoReader);
                     }
                 case 967:
                     {
@@ -918,7 +918,7 @@ namespace com.zenmera.ralrorex
                     }
                 case 982:
                     {
-                        return this._982(obj, protoReader);
+                        return _982(obj, protoReader);
                     }
                 case 983:
                     {

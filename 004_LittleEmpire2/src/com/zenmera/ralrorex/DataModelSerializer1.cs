@@ -136,7 +136,7 @@ namespace com.zenmera.ralrorex
                         // PBCrusadeFightMessage triplet (305 to 307) and the
                         // PBCrusadeFightNewMessage triplet (309 to 311). Moving it would shift one
                         // of those triplets.
-                        return this._308(obj, protoReader);
+                        return _308(obj, protoReader);
                     }
 		case 309:
 			return rpc.PBCrusadeFightNewMessageSerializer.Read((rpc.PBCrusadeFightNewMessage)obj, protoReader);
@@ -214,7 +214,7 @@ namespace com.zenmera.ralrorex
                         // sits between the PBEnlargeCityFightMessage triplet (340 to 342) and
                         // PBEnlargeCityPrepareMessage (344 to 346), so it keeps those two triplets
                         // one key apart.
-                        return this._343(obj, protoReader);
+                        return _343(obj, protoReader);
                     }
 		case 344:
 			return rpc.PBEnlargeCityPrepareMessageSerializer.Read((rpc.PBEnlargeCityPrepareMessage)obj, protoReader);
@@ -254,7 +254,7 @@ namespace com.zenmera.ralrorex
                         // PBEquipHeroMessage group, so the outer message is 359 while its
                         // PBRequest and PBResponse are 361 and 362, not 360 and 361. Code that
                         // derives a request key as "message key plus one" would be wrong here.
-                        return this._360(obj, protoReader);
+                        return _360(obj, protoReader);
                     }
 		case 361:
 			return rpc.PBEquipHeroMessagePBRequestSerializer.Read((rpc.PBEquipHeroMessage.PBRequest)obj, protoReader);

@@ -1,0 +1,11 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace config
+{
+
+    [global::ProtoBuf.ProtoContract(Name=@"PBAttackConfigType")]
+    public enum PBAttackConfigType
+    {
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,25 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace config
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBScenarioConf")]
+    public partial class PBScenarioConf : global::ProtoBuf.IExtensible
+    {
+
+        [global::ProtoBuf.ProtoContract(Name=@"PBGamePointType")]
+        public enum PBGamePointType
+        {
+        }
+
+        [global::ProtoBuf.ProtoContract(Name=@"PBInterlocutorType")]
+        public enum PBInterlocutorType
+        {
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,11 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace config
+{
+
+    [global::ProtoBuf.ProtoContract(Name=@"PBTargetGroup")]
+    public enum PBTargetGroup
+    {
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,20 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace view
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewAllianceInstance")]
+    public partial class PBViewAllianceInstance : global::ProtoBuf.IExtensible
+    {
+
+        [global::ProtoBuf.ProtoContract(Name=@"PBAllianceInstanceStatus")]
+        public enum PBAllianceInstanceStatus
+        {
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,33 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace view
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewArmy")]
+    public partial class PBViewArmy : global::ProtoBuf.IExtensible
+    {
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewArmySoldierCount")]
+        public partial class PBViewArmySoldierCount : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewArmySoldierLevel")]
+        public partial class PBViewArmySoldierLevel : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

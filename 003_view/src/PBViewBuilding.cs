@@ -1,0 +1,29 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace view
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewBuilding")]
+    public partial class PBViewBuilding : global::ProtoBuf.IExtensible
+    {
+
+        [global::ProtoBuf.ProtoContract(Name=@"PBProduceType")]
+        public enum PBProduceType
+        {
+        }
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewBuildingProduction")]
+        public partial class PBViewBuildingProduction : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,11 @@
+namespace com.zenmera.ralrorexserver.proto.chat
+{
+    /// <summary>Reads and writes PBChatLoginMessage.PBResponse for DataModelSerializer.</summary>
+    public static class PBChatLoginMessagePBResponseSerializer
+    {
+        public static global::com.zenmera.ralrorexserver.proto.chat.PBChatLoginMessage.PBResponse Read(global::com.zenmera.ralrorexserver.proto.chat.PBChatLoginMessage.PBResponse obj, global::ProtoBuf.ProtoReader protoReader)
+            => global::com.zenmera.ralrorex.ProtoFields.Read(obj ?? new global::com.zenmera.ralrorexserver.proto.chat.PBChatLoginMessage.PBResponse(), protoReader);
+        public static void Write(global::com.zenmera.ralrorexserver.proto.chat.PBChatLoginMessage.PBResponse obj, global::ProtoBuf.ProtoWriter protoWriter)
+            => global::com.zenmera.ralrorex.ProtoFields.Write(obj, protoWriter);
+    }
+}

@@ -1,0 +1,11 @@
+namespace com.zenmera.ralrorexserver.proto.chat
+{
+    /// <summary>Reads and writes PBChatMessageDownloadMessage.PBRequest for DataModelSerializer.</summary>
+    public static class PBChatMessageDownloadMessagePBRequestSerializer
+    {
+        public static global::com.zenmera.ralrorexserver.proto.chat.PBChatMessageDownloadMessage.PBRequest Read(global::com.zenmera.ralrorexserver.proto.chat.PBChatMessageDownloadMessage.PBRequest obj, global::ProtoBuf.ProtoReader protoReader)
+            => global::com.zenmera.ralrorex.ProtoFields.Read(obj ?? new global::com.zenmera.ralrorexserver.proto.chat.PBChatMessageDownloadMessage.PBRequest(), protoReader);
+        public static void Write(global::com.zenmera.ralrorexserver.proto.chat.PBChatMessageDownloadMessage.PBRequest obj, global::ProtoBuf.ProtoWriter protoWriter)
+            => global::com.zenmera.ralrorex.ProtoFields.Write(obj, protoWriter);
+    }
+}

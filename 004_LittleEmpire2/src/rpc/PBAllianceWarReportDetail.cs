@@ -1,0 +1,65 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace rpc
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceWarReportDetail")]
+    public partial class PBAllianceWarReportDetail : global::ProtoBuf.IExtensible
+    {
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
+        public partial class PBRequest : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
+        public partial class PBResponse : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBWarDetail")]
+        public partial class PBWarDetail : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBWarEvent")]
+        public partial class PBWarEvent : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        [global::ProtoBuf.ProtoContract(Name=@"PBWarEventType")]
+        public enum PBWarEventType
+        {
+        }
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBWarPlayer")]
+        public partial class PBWarPlayer : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,33 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace rpc
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBFriendRemBlackMessage")]
+    public partial class PBFriendRemBlackMessage : global::ProtoBuf.IExtensible
+    {
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
+        public partial class PBRequest : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
+        public partial class PBResponse : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006
