@@ -5,6 +5,12 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceLevelConf")]
     public partial class PBAllianceLevelConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"dailyRewards")]
+        public global::System.Collections.Generic.List<config.PBConfReward> dailyRewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"intensifyId")]
+        public string intensifyId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"level")]
+        public int level { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,18 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceShopConf")]
     public partial class PBAllianceShopConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"allianceLevel")]
+        public int allianceLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"dailyQuantity")]
+        public int dailyQuantity { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"itemCount")]
+        public int itemCount { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"itemGid")]
+        public int itemGid { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"scoreCount")]
+        public int scoreCount { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

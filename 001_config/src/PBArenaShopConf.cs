@@ -5,6 +5,22 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBArenaShopConf")]
     public partial class PBArenaShopConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"dailyQuantity")]
+        public int dailyQuantity { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"itemCount")]
+        public int itemCount { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"itemGid")]
+        public int itemGid { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"itemLevel")]
+        public int itemLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"scoreCount")]
+        public int scoreCount { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"totalQuantity")]
+        public int totalQuantity { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"userLevel")]
+        public int userLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

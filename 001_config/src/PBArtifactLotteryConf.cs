@@ -5,6 +5,12 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBArtifactLotteryConf")]
     public partial class PBArtifactLotteryConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"cost")]
+        public config.PBConfReward cost { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"tenCost")]
+        public config.PBConfReward tenCost { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"type")]
+        public int type { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfRecruitType")]
         public enum PBConfRecruitType

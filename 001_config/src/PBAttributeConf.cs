@@ -5,6 +5,14 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAttributeConf")]
     public partial class PBAttributeConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"attr")]
+        public string attr { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"nameId")]
+        public string nameId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"specialShow")]
+        public int specialShow { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,12 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBBossConf")]
     public partial class PBBossConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"killRewards")]
+        public int killRewards { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"lastBeatRewards")]
+        public int lastBeatRewards { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

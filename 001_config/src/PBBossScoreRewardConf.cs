@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBBossScoreRewardConf")]
     public partial class PBBossScoreRewardConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"highScore")]
+        public string highScore { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"reward")]
+        public global::System.Collections.Generic.List<config.PBConfReward> reward { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBBuildingCountConf")]
     public partial class PBBuildingCountConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"count")]
+        public int count { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"userLevel")]
+        public int userLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

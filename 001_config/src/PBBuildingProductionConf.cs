@@ -5,6 +5,16 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBBuildingProductionConf")]
     public partial class PBBuildingProductionConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"buildingLevel")]
+        public int buildingLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"cost")]
+        public global::System.Collections.Generic.List<config.PBConfReward> cost { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"productionId")]
+        public int productionId { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"productionLevel")]
+        public int productionLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"useTime")]
+        public float useTime { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,22 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBBuildingUpgradeConf")]
     public partial class PBBuildingUpgradeConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"cost")]
+        public global::System.Collections.Generic.List<config.PBConfReward> cost { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"effect")]
+        public string effect { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"level")]
+        public int level { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"model")]
+        public string model { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(6, Name=@"produceSoldierCount")]
+        public int produceSoldierCount { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"texture")]
+        public string texture { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"userLevel")]
+        public int userLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBComicConf")]
     public partial class PBComicConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"comic")]
+        public global::System.Collections.Generic.List<config.PBComicConf> comic { get; set; } = new global::System.Collections.Generic.List<config.PBComicConf>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"timePointType")]
+        public int timePointType { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

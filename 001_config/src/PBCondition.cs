@@ -5,6 +5,24 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBCondition")]
     public partial class PBCondition : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"comparator")]
+        public int comparator { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"leftAbility")]
+        public int leftAbility { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"leftDouble")]
+        public double leftDouble { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"leftInt")]
+        public int leftInt { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"leftVarEnum")]
+        public int leftVarEnum { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"rightAbility")]
+        public int rightAbility { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"rightDouble")]
+        public double rightDouble { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"rightInt")]
+        public int rightInt { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"rightVarEnum")]
+        public int rightVarEnum { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConditionVar")]
         public enum PBConditionVar

@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBConditionsConf")]
     public partial class PBConditionsConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"condition")]
+        public global::System.Collections.Generic.List<config.PBCondition> condition { get; set; } = new global::System.Collections.Generic.List<config.PBCondition>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+        public int gid { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

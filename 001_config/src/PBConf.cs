@@ -5,6 +5,142 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBConf")]
     public partial class PBConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"allianceInstanceBaseConf")]
+        public global::System.Collections.Generic.List<config.PBAllianceInstanceBaseConf> allianceInstanceBaseConf { get; set; } = new global::System.Collections.Generic.List<config.PBAllianceInstanceBaseConf>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"allianceLevelConf")]
+        public global::System.Collections.Generic.List<config.PBAllianceLevelConf> allianceLevelConf { get; set; } = new global::System.Collections.Generic.List<config.PBAllianceLevelConf>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"allianceShopConf")]
+        public global::System.Collections.Generic.List<config.PBAllianceShopConf> allianceShopConf { get; set; } = new global::System.Collections.Generic.List<config.PBAllianceShopConf>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"arenaShopConfs")]
+        public global::System.Collections.Generic.List<config.PBArenaShopConf> arenaShopConfs { get; set; } = new global::System.Collections.Generic.List<config.PBArenaShopConf>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"artStarAttributes")]
+        public global::System.Collections.Generic.List<config.PBArtifactStarAttributeConf> artStarAttributes { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactStarAttributeConf>();
+        [global::ProtoBuf.ProtoMember(6, Name=@"artiFragments")]
+        public global::System.Collections.Generic.List<int> artiFragments { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(7, Name=@"artifactLotteryConf")]
+        public global::System.Collections.Generic.List<config.PBArtifactLotteryConf> artifactLotteryConf { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactLotteryConf>();
+        [global::ProtoBuf.ProtoMember(8, Name=@"artifacts")]
+        public global::System.Collections.Generic.List<config.PBArtifactConf> artifacts { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactConf>();
+        [global::ProtoBuf.ProtoMember(9, Name=@"attrMapping")]
+        public config.PBAttrMappingConf attrMapping { get; set; }
+        [global::ProtoBuf.ProtoMember(10, Name=@"attributeConfs")]
+        public global::System.Collections.Generic.List<config.PBAttributeConf> attributeConfs { get; set; } = new global::System.Collections.Generic.List<config.PBAttributeConf>();
+        [global::ProtoBuf.ProtoMember(11, Name=@"buildingConf")]
+        public global::System.Collections.Generic.List<config.PBBuildingConf> buildingConf { get; set; } = new global::System.Collections.Generic.List<config.PBBuildingConf>();
+        [global::ProtoBuf.ProtoMember(12, Name=@"comicConf")]
+        public int comicConf { get; set; }
+        [global::ProtoBuf.ProtoMember(13, Name=@"conditionsConf")]
+        public global::System.Collections.Generic.List<config.PBConditionsConf> conditionsConf { get; set; } = new global::System.Collections.Generic.List<config.PBConditionsConf>();
+        [global::ProtoBuf.ProtoMember(14, Name=@"crusadeLevelConfs")]
+        public global::System.Collections.Generic.List<config.PBCrusadeLevelConf> crusadeLevelConfs { get; set; } = new global::System.Collections.Generic.List<config.PBCrusadeLevelConf>();
+        [global::ProtoBuf.ProtoMember(15, Name=@"crusadeShopConf")]
+        public global::System.Collections.Generic.List<config.PBCrusadeShopConf> crusadeShopConf { get; set; } = new global::System.Collections.Generic.List<config.PBCrusadeShopConf>();
+        [global::ProtoBuf.ProtoMember(16, Name=@"dailyTasks")]
+        public global::System.Collections.Generic.List<config.PBDailyTaskConf> dailyTasks { get; set; } = new global::System.Collections.Generic.List<config.PBDailyTaskConf>();
+        [global::ProtoBuf.ProtoMember(17, Name=@"enlargeInstanceItems")]
+        public global::System.Collections.Generic.List<config.PBEnlargeInstanceConf> enlargeInstanceItems { get; set; } = new global::System.Collections.Generic.List<config.PBEnlargeInstanceConf>();
+        [global::ProtoBuf.ProtoMember(18, Name=@"equipConf")]
+        public global::System.Collections.Generic.List<config.PBEquipConf> equipConf { get; set; } = new global::System.Collections.Generic.List<config.PBEquipConf>();
+        [global::ProtoBuf.ProtoMember(19, Name=@"equipFragmentConfs")]
+        public global::System.Collections.Generic.List<config.PBEquipFragmentConf> equipFragmentConfs { get; set; } = new global::System.Collections.Generic.List<config.PBEquipFragmentConf>();
+        [global::ProtoBuf.ProtoMember(20, Name=@"equipStar")]
+        public global::System.Collections.Generic.List<config.PBEquipStarConf> equipStar { get; set; } = new global::System.Collections.Generic.List<config.PBEquipStarConf>();
+        [global::ProtoBuf.ProtoMember(21, Name=@"equipSuitConfs")]
+        public global::System.Collections.Generic.List<config.PBEquipSuitConf> equipSuitConfs { get; set; } = new global::System.Collections.Generic.List<config.PBEquipSuitConf>();
+        [global::ProtoBuf.ProtoMember(22, Name=@"flagConfs")]
+        public global::System.Collections.Generic.List<int> flagConfs { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(23, Name=@"formationConf")]
+        public global::System.Collections.Generic.List<config.PBFormationConf> formationConf { get; set; } = new global::System.Collections.Generic.List<config.PBFormationConf>();
+        [global::ProtoBuf.ProtoMember(24, Name=@"formationFragmentConf")]
+        public global::System.Collections.Generic.List<config.PBFormationFragmentConf> formationFragmentConf { get; set; } = new global::System.Collections.Generic.List<config.PBFormationFragmentConf>();
+        [global::ProtoBuf.ProtoMember(25, Name=@"gemConf")]
+        public global::System.Collections.Generic.List<config.PBGemConf> gemConf { get; set; } = new global::System.Collections.Generic.List<config.PBGemConf>();
+        [global::ProtoBuf.ProtoMember(26, Name=@"gemFragmentConf")]
+        public global::System.Collections.Generic.List<config.PBGemFragmentConf> gemFragmentConf { get; set; } = new global::System.Collections.Generic.List<config.PBGemFragmentConf>();
+        [global::ProtoBuf.ProtoMember(27, Name=@"globalConf")]
+        public config.PBGlobalConf globalConf { get; set; }
+        [global::ProtoBuf.ProtoMember(28, Name=@"guideConfs")]
+        public global::System.Collections.Generic.List<config.PBGuideConf> guideConfs { get; set; } = new global::System.Collections.Generic.List<config.PBGuideConf>();
+        [global::ProtoBuf.ProtoMember(29, Name=@"guideDetails")]
+        public global::System.Collections.Generic.List<config.PBGuideDetailConf> guideDetails { get; set; } = new global::System.Collections.Generic.List<config.PBGuideDetailConf>();
+        [global::ProtoBuf.ProtoMember(30, Name=@"guideTasks")]
+        public global::System.Collections.Generic.List<config.PBGuideTaskConf> guideTasks { get; set; } = new global::System.Collections.Generic.List<config.PBGuideTaskConf>();
+        [global::ProtoBuf.ProtoMember(31, Name=@"heroArtifactConf")]
+        public global::System.Collections.Generic.List<config.PBHeroArtifactConf> heroArtifactConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroArtifactConf>();
+        [global::ProtoBuf.ProtoMember(32, Name=@"heroDestinyConf")]
+        public global::System.Collections.Generic.List<config.PBHeroDestinyConf> heroDestinyConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroDestinyConf>();
+        [global::ProtoBuf.ProtoMember(33, Name=@"heroEquipConfs")]
+        public global::System.Collections.Generic.List<config.PBHeroEquipConf> heroEquipConfs { get; set; } = new global::System.Collections.Generic.List<config.PBHeroEquipConf>();
+        [global::ProtoBuf.ProtoMember(34, Name=@"heroLevelConf")]
+        public global::System.Collections.Generic.List<config.PBHeroLevelConf> heroLevelConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroLevelConf>();
+        [global::ProtoBuf.ProtoMember(35, Name=@"heroMasterConf")]
+        public config.PBHeroMasterConf heroMasterConf { get; set; }
+        [global::ProtoBuf.ProtoMember(36, Name=@"heroRuneConf")]
+        public global::System.Collections.Generic.List<config.PBHeroRuneConf> heroRuneConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroRuneConf>();
+        [global::ProtoBuf.ProtoMember(37, Name=@"heroSkillConf")]
+        public global::System.Collections.Generic.List<config.PBHeroSkillConf> heroSkillConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroSkillConf>();
+        [global::ProtoBuf.ProtoMember(38, Name=@"iconConf")]
+        public global::System.Collections.Generic.List<config.PBIconConf> iconConf { get; set; } = new global::System.Collections.Generic.List<config.PBIconConf>();
+        [global::ProtoBuf.ProtoMember(39, Name=@"initConf")]
+        public config.PBUserInitConf initConf { get; set; }
+        [global::ProtoBuf.ProtoMember(40, Name=@"instanceChapterMapConfs")]
+        public global::System.Collections.Generic.List<config.PBInstanceChapterMapConf> instanceChapterMapConfs { get; set; } = new global::System.Collections.Generic.List<config.PBInstanceChapterMapConf>();
+        [global::ProtoBuf.ProtoMember(41, Name=@"instanceNewConf")]
+        public config.PBInstanceNewConf instanceNewConf { get; set; }
+        [global::ProtoBuf.ProtoMember(42, Name=@"items")]
+        public global::System.Collections.Generic.List<config.PBItemConf> items { get; set; } = new global::System.Collections.Generic.List<config.PBItemConf>();
+        [global::ProtoBuf.ProtoMember(43, Name=@"levelConf")]
+        public global::System.Collections.Generic.List<config.PBUserLevelConf> levelConf { get; set; } = new global::System.Collections.Generic.List<config.PBUserLevelConf>();
+        [global::ProtoBuf.ProtoMember(44, Name=@"mistyBaseConf")]
+        public global::System.Collections.Generic.List<int> mistyBaseConf { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(45, Name=@"mistyLevelConf")]
+        public global::System.Collections.Generic.List<int> mistyLevelConf { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(46, Name=@"monsterSkillConf")]
+        public global::System.Collections.Generic.List<config.PBHeroSkillConf> monsterSkillConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroSkillConf>();
+        [global::ProtoBuf.ProtoMember(47, Name=@"newWarriorConf")]
+        public config.PBNewWarriorConf newWarriorConf { get; set; }
+        [global::ProtoBuf.ProtoMember(48, Name=@"newerTaskConf")]
+        public global::System.Collections.Generic.List<config.PBNewerTaskConf> newerTaskConf { get; set; } = new global::System.Collections.Generic.List<config.PBNewerTaskConf>();
+        [global::ProtoBuf.ProtoMember(49, Name=@"powerRankConf")]
+        public config.PBPowerRankConf powerRankConf { get; set; }
+        [global::ProtoBuf.ProtoMember(50, Name=@"raidConfs")]
+        public global::System.Collections.Generic.List<config.PBRaidConf> raidConfs { get; set; } = new global::System.Collections.Generic.List<config.PBRaidConf>();
+        [global::ProtoBuf.ProtoMember(51, Name=@"raidTowerConf")]
+        public global::System.Collections.Generic.List<config.PBRaidTowerConf> raidTowerConf { get; set; } = new global::System.Collections.Generic.List<config.PBRaidTowerConf>();
+        [global::ProtoBuf.ProtoMember(52, Name=@"scenarioConfs")]
+        public int scenarioConfs { get; set; }
+        [global::ProtoBuf.ProtoMember(53, Name=@"scrolls")]
+        public global::System.Collections.Generic.List<config.PBScrollConf> scrolls { get; set; } = new global::System.Collections.Generic.List<config.PBScrollConf>();
+        [global::ProtoBuf.ProtoMember(54, Name=@"skillConf")]
+        public global::System.Collections.Generic.List<config.PBSkillConf> skillConf { get; set; } = new global::System.Collections.Generic.List<config.PBSkillConf>();
+        [global::ProtoBuf.ProtoMember(55, Name=@"skillEffectCompressed")]
+        public int skillEffectCompressed { get; set; }
+        [global::ProtoBuf.ProtoMember(56, Name=@"skillLevelCosts")]
+        public global::System.Collections.Generic.List<config.PBSkillLevelCost> skillLevelCosts { get; set; } = new global::System.Collections.Generic.List<config.PBSkillLevelCost>();
+        [global::ProtoBuf.ProtoMember(57, Name=@"skillNewLevelCosts")]
+        public global::System.Collections.Generic.List<config.PBSkillNewLevelCost> skillNewLevelCosts { get; set; } = new global::System.Collections.Generic.List<config.PBSkillNewLevelCost>();
+        [global::ProtoBuf.ProtoMember(58, Name=@"soulFragmentConf")]
+        public global::System.Collections.Generic.List<config.PBSoulFragmentConf> soulFragmentConf { get; set; } = new global::System.Collections.Generic.List<config.PBSoulFragmentConf>();
+        [global::ProtoBuf.ProtoMember(59, Name=@"starChestConfs")]
+        public global::System.Collections.Generic.List<config.PBStarChestConf> starChestConfs { get; set; } = new global::System.Collections.Generic.List<config.PBStarChestConf>();
+        [global::ProtoBuf.ProtoMember(60, Name=@"storeItems")]
+        public global::System.Collections.Generic.List<config.PBStoreConf> storeItems { get; set; } = new global::System.Collections.Generic.List<config.PBStoreConf>();
+        [global::ProtoBuf.ProtoMember(61, Name=@"strExtraConf")]
+        public int strExtraConf { get; set; }
+        [global::ProtoBuf.ProtoMember(62, Name=@"strExtraVersion")]
+        public int strExtraVersion { get; set; }
+        [global::ProtoBuf.ProtoMember(63, Name=@"tasks")]
+        public global::System.Collections.Generic.List<config.PBTaskConf> tasks { get; set; } = new global::System.Collections.Generic.List<config.PBTaskConf>();
+        [global::ProtoBuf.ProtoMember(64, Name=@"tavernConf")]
+        public global::System.Collections.Generic.List<config.PBTavernConf> tavernConf { get; set; } = new global::System.Collections.Generic.List<config.PBTavernConf>();
+        [global::ProtoBuf.ProtoMember(65, Name=@"tavernRewardConf")]
+        public global::System.Collections.Generic.List<config.PBTavernRewardConf> tavernRewardConf { get; set; } = new global::System.Collections.Generic.List<config.PBTavernRewardConf>();
+        [global::ProtoBuf.ProtoMember(66, Name=@"techConf")]
+        public global::System.Collections.Generic.List<config.PBTechConf> techConf { get; set; } = new global::System.Collections.Generic.List<config.PBTechConf>();
+        [global::ProtoBuf.ProtoMember(67, Name=@"version")]
+        public int version { get; set; }
+        [global::ProtoBuf.ProtoMember(68, Name=@"vipConf")]
+        public global::System.Collections.Generic.List<config.PBVipConf> vipConf { get; set; } = new global::System.Collections.Generic.List<config.PBVipConf>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,12 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBCrusadeLevelConf")]
     public partial class PBCrusadeLevelConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"energyRecoverRate")]
+        public int energyRecoverRate { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"hpRecoverRate")]
+        public int hpRecoverRate { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"type")]
+        public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,16 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBCrusadeShopConf")]
     public partial class PBCrusadeShopConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"itemCount")]
+        public int itemCount { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"itemGid")]
+        public int itemGid { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"itemLevel")]
+        public int itemLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"scoreCount")]
+        public int scoreCount { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,22 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBDailyTaskConf")]
     public partial class PBDailyTaskConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"condition")]
+        public config.PBCondition condition { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"nameId")]
+        public string nameId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"rewards")]
+        public global::System.Collections.Generic.List<view.PBViewReward> rewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"showId")]
+        public int showId { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"targetDesc")]
+        public string targetDesc { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(7, Name=@"taskIcon")]
+        public string taskIcon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"taskLink")]
+        public int taskLink { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

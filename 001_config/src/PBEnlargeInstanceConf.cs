@@ -5,6 +5,20 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEnlargeInstanceConf")]
     public partial class PBEnlargeInstanceConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"cityLevel")]
+        public int cityLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"descriptionId")]
+        public string descriptionId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"heroExp")]
+        public float heroExp { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"levelIndex")]
+        public int levelIndex { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"mapMasterId")]
+        public int mapMasterId { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"minUserLevel")]
+        public int minUserLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"uiMasterId")]
+        public int uiMasterId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

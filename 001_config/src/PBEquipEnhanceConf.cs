@@ -5,6 +5,8 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEquipEnhanceConf")]
     public partial class PBEquipEnhanceConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"enhanceGold")]
+        public global::System.Collections.Generic.List<int> enhanceGold { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

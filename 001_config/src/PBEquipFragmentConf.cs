@@ -5,6 +5,22 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEquipFragmentConf")]
     public partial class PBEquipFragmentConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"equipGid")]
+        public int equipGid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"flopGuideDifficuty")]
+        public global::System.Collections.Generic.List<int> flopGuideDifficuty { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"flopGuideInstance")]
+        public global::System.Collections.Generic.List<int> flopGuideInstance { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"getType")]
+        public int getType { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"info")]
+        public string info { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(7, Name=@"nameId")]
+        public string nameId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"synthesisCount")]
+        public int synthesisCount { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

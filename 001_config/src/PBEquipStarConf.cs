@@ -5,6 +5,20 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEquipStarConf")]
     public partial class PBEquipStarConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"attrType")]
+        public global::System.Collections.Generic.List<int> attrType { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"attrValue")]
+        public global::System.Collections.Generic.List<int> attrValue { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"extraNeedStar")]
+        public global::System.Collections.Generic.List<int> extraNeedStar { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"extraType")]
+        public global::System.Collections.Generic.List<int> extraType { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"extraValue")]
+        public global::System.Collections.Generic.List<int> extraValue { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(6, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"needEquipLevel")]
+        public int needEquipLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

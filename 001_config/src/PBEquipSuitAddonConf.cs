@@ -5,6 +5,14 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEquipSuitAddonConf")]
     public partial class PBEquipSuitAddonConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"attrTypes")]
+        public global::System.Collections.Generic.List<int> attrTypes { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"attrValues")]
+        public global::System.Collections.Generic.List<float> attrValues { get; set; } = new global::System.Collections.Generic.List<float>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"passiveSkillId")]
+        public int passiveSkillId { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"passiveSkillLv")]
+        public int passiveSkillLv { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEquipSuitConf")]
     public partial class PBEquipSuitConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"addons")]
+        public global::System.Collections.Generic.List<config.PBEquipSuitAddonConf> addons { get; set; } = new global::System.Collections.Generic.List<config.PBEquipSuitAddonConf>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"equips")]
+        public global::System.Collections.Generic.List<int> equips { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"nameId")]
+        public string nameId { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,16 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBFlagEffectConf")]
     public partial class PBFlagEffectConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"effectName")]
+        public string effectName { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"effectSpecialShow")]
+        public int effectSpecialShow { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"followBone")]
+        public bool followBone { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"mountType")]
+        public int mountType { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"offsetIgnoreType")]
+        public int offsetIgnoreType { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,12 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBFormationAttrConf")]
     public partial class PBFormationAttrConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"attrType")]
+        public string attrType { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"extra")]
+        public double extra { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"percent")]
+        public float percent { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

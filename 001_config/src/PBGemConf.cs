@@ -5,6 +5,22 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGemConf")]
     public partial class PBGemConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"ability")]
+        public int ability { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"abilityValue")]
+        public float abilityValue { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"description")]
+        public string description { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(6, Name=@"nameId")]
+        public string nameId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(7, Name=@"powerRank")]
+        public int powerRank { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"quality")]
+        public int quality { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,18 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGuideConf")]
     public partial class PBGuideConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"detailContent")]
+        public string detailContent { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"guideType")]
+        public int guideType { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"iconName")]
+        public string iconName { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(5, Name=@"loginDetailContent")]
+        public string loginDetailContent { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(6, Name=@"popText")]
+        public string popText { get; set; } = "";
 
         [global::ProtoBuf.ProtoContract(Name=@"PBGuideType")]
         public enum PBGuideType

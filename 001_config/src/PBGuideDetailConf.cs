@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGuideDetailConf")]
     public partial class PBGuideDetailConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"guideGid")]
+        public int guideGid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"step")]
+        public int step { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

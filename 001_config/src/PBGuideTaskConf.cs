@@ -5,6 +5,20 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGuideTaskConf")]
     public partial class PBGuideTaskConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"condition")]
+        public config.PBCondition condition { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"nameId")]
+        public string nameId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"otherTaskLink")]
+        public int otherTaskLink { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"rewards")]
+        public global::System.Collections.Generic.List<config.PBConfReward> rewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"targetDescId")]
+        public string targetDescId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(6, Name=@"taskLink")]
+        public int taskLink { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"unlockLevel")]
+        public int unlockLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,8 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHeroLevelConf")]
     public partial class PBHeroLevelConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"xp")]
+        public int xp { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,10 +5,41 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHeroRuneConf")]
     public partial class PBHeroRuneConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"ability")]
+        public global::System.Collections.Generic.List<config.PBAbilityType> ability { get; set; } = new global::System.Collections.Generic.List<config.PBAbilityType>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"descId")]
+        public int descId { get { return _descId ?? default(int); } set { _descId = value; } }
+        private int? _descId;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool descIdSpecified { get { return _descId != null; } set { if (value == (_descId == null)) _descId = value ? this.descId : (int?)null; } }
+        [global::ProtoBuf.ProtoMember(3, Name=@"descIdInt")]
+        public string descIdInt { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"heroId")]
+        public global::System.Collections.Generic.List<int> heroId { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(6, Name=@"icon")]
+        public string icon { get { return _icon ?? default(string); } set { _icon = value; } }
+        private string? _icon;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool iconSpecified { get { return _icon != null; } set { if (value == (_icon == null)) _icon = value ? this.icon : (string?)null; } }
+        [global::ProtoBuf.ProtoMember(7, Name=@"iconId")]
+        public string iconId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"nameId")]
+        public string nameId { get { return _nameId ?? default(string); } set { _nameId = value; } }
+        private string? _nameId;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string?)null; } }
+        [global::ProtoBuf.ProtoMember(9, Name=@"nameIdInt")]
+        public string nameIdInt { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(10, Name=@"qualityConf")]
+        public global::System.Collections.Generic.List<config.PBHeroRuneConf.PBRuneQualityConf> qualityConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroRuneConf.PBRuneQualityConf>();
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRuneQualityConf")]
         public partial class PBRuneQualityConf : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"values")]
+            public global::System.Collections.Generic.List<float> values { get; set; } = new global::System.Collections.Generic.List<float>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHeroSfConf")]
     public partial class PBHeroSfConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"sfTransformCount")]
+        public global::System.Collections.Generic.List<int> sfTransformCount { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"upSfCount")]
+        public global::System.Collections.Generic.List<int> upSfCount { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

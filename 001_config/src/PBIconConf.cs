@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBIconConf")]
     public partial class PBIconConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"iconId")]
+        public string iconId { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBInstanceChapterMapConf")]
     public partial class PBInstanceChapterMapConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"content")]
+        public string content { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"instanceId")]
+        public int instanceId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

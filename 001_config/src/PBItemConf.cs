@@ -5,6 +5,49 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBItemConf")]
     public partial class PBItemConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"boxGid")]
+        public int boxGid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"boxKey")]
+        public int boxKey { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"canUse")]
+        public bool canUse { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"descId")]
+        public string descId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(5, Name=@"exp")]
+        public int exp { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"giftMojo")]
+        public int giftMojo { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"gold")]
+        public int gold { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(10, Name=@"manyUse")]
+        public bool manyUse { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"maxUseNum")]
+        public int maxUseNum { get; set; }
+        [global::ProtoBuf.ProtoMember(12, Name=@"mojo")]
+        public string mojo { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(13, Name=@"nameId")]
+        public string nameId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(14, Name=@"power")]
+        public string power { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(15, Name=@"quality")]
+        public int quality { get; set; }
+        [global::ProtoBuf.ProtoMember(16, Name=@"sellPrice")]
+        public global::System.Collections.Generic.List<config.PBConfReward> sellPrice { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(17, Name=@"sp")]
+        public string sp { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(18, Name=@"type")]
+        public int type { get; set; }
+        [global::ProtoBuf.ProtoMember(19, Name=@"useLevel")]
+        public int useLevel { get; set; }
+
+        [global::ProtoBuf.ProtoContract(Name=@"EPBItemType")]
+        public enum EPBItemType
+        {
+        }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfItemType")]
         public enum PBConfItemType

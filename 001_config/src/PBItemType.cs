@@ -5,6 +5,8 @@ namespace config
     [global::ProtoBuf.ProtoContract(Name=@"PBItemType")]
     public enum PBItemType
     {
+        [global::ProtoBuf.ProtoEnum(Name=@"WARAVOID", Value=0)] WARAVOID = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"TelephoneCardType", Value=1)] TelephoneCardType = 1,
     }
 
 }

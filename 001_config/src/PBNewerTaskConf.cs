@@ -5,6 +5,16 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBNewerTaskConf")]
     public partial class PBNewerTaskConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"conditionList")]
+        public config.PBTaskConditionConf conditionList { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"rewards")]
+        public global::System.Collections.Generic.List<config.PBConfReward> rewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"target")]
+        public string target { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(5, Name=@"taskLink")]
+        public int taskLink { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBNewerTaskConditionConf")]
         public partial class PBNewerTaskConditionConf : global::ProtoBuf.IExtensible

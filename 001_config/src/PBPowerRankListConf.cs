@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBPowerRankListConf")]
     public partial class PBPowerRankListConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"id")]
+        public int id { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"powerRank")]
+        public global::System.Collections.Generic.List<config.PBPowerRankConf> powerRank { get; set; } = new global::System.Collections.Generic.List<config.PBPowerRankConf>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

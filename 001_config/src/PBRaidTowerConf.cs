@@ -5,6 +5,18 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRaidTowerConf")]
     public partial class PBRaidTowerConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"floor")]
+        public int floor { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"gold1")]
+        public int gold1 { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"monsterID")]
+        public int monsterID { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"opponentInfo")]
+        public global::System.Collections.Generic.List<int> opponentInfo { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(6, Name=@"reward")]
+        public global::System.Collections.Generic.List<config.PBConfReward> reward { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
 
         [global::ProtoBuf.ProtoContract(Name=@"PBRaidTowerType")]
         public enum PBRaidTowerType

@@ -5,6 +5,8 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBScenarioConf")]
     public partial class PBScenarioConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"serialNumber")]
+        public int serialNumber { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBGamePointType")]
         public enum PBGamePointType
@@ -14,6 +16,8 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"PBInterlocutorType")]
         public enum PBInterlocutorType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"TALKER_TYPE_OWNER_HERO", Value=0)] TALKER_TYPE_OWNER_HERO = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"TALKER_TYPE_NPC", Value=1)] TALKER_TYPE_NPC = 1,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

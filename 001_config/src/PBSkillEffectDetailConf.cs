@@ -5,6 +5,18 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBSkillEffectDetailConf")]
     public partial class PBSkillEffectDetailConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"boneName")]
+        public string boneName { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"followPoint")]
+        public bool followPoint { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"startEffectName")]
+        public string startEffectName { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"startPositionX")]
+        public int startPositionX { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"startPositionY")]
+        public int startPositionY { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"startPositionZ")]
+        public int startPositionZ { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

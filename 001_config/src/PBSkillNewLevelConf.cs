@@ -5,6 +5,36 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBSkillNewLevelConf")]
     public partial class PBSkillNewLevelConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"apRate_X10000")]
+        public int apRate_X10000 { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"attackRate_X10000")]
+        public int attackRate_X10000 { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"extraDamage")]
+        public float extraDamage { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"extraDamageGrowth")]
+        public float extraDamageGrowth { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"extraShootBase_X10000")]
+        public int extraShootBase_X10000 { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"extraShootGrowth_X10000")]
+        public int extraShootGrowth_X10000 { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"lvBaseValue1")]
+        public float lvBaseValue1 { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"lvBaseValue2")]
+        public float lvBaseValue2 { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"lvBaseValue3")]
+        public float lvBaseValue3 { get; set; }
+        [global::ProtoBuf.ProtoMember(10, Name=@"lvBaseValue4")]
+        public float lvBaseValue4 { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"lvGrowthValue1")]
+        public float lvGrowthValue1 { get; set; }
+        [global::ProtoBuf.ProtoMember(12, Name=@"lvGrowthValue2")]
+        public float lvGrowthValue2 { get; set; }
+        [global::ProtoBuf.ProtoMember(13, Name=@"lvGrowthValue3")]
+        public float lvGrowthValue3 { get; set; }
+        [global::ProtoBuf.ProtoMember(14, Name=@"lvGrowthValue4")]
+        public float lvGrowthValue4 { get; set; }
+        [global::ProtoBuf.ProtoMember(15, Name=@"maxLevelRange")]
+        public int maxLevelRange { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,19 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBStoreConf")]
     public partial class PBStoreConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"buyCosts")]
+        public int buyCosts { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"dailyQuantity")]
+        public int dailyQuantity { get { return _dailyQuantity ?? default(int); } set { _dailyQuantity = value; } }
+        private int? _dailyQuantity;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool dailyQuantitySpecified { get { return _dailyQuantity != null; } set { if (value == (_dailyQuantity == null)) _dailyQuantity = value ? this.dailyQuantity : (int?)null; } }
+        [global::ProtoBuf.ProtoMember(3, Name=@"display")]
+        public bool display { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"goodsLevel")]
+        public int goodsLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"itemGid")]
+        public int itemGid { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfStorePageType")]
         public enum PBConfStorePageType

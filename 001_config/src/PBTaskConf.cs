@@ -5,6 +5,20 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBTaskConf")]
     public partial class PBTaskConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"conditionList")]
+        public global::System.Collections.Generic.List<config.PBCondition> conditionList { get; set; } = new global::System.Collections.Generic.List<config.PBCondition>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"nameId")]
+        public string nameId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"rewards")]
+        public global::System.Collections.Generic.List<view.PBViewReward> rewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"targetDescId")]
+        public string targetDescId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(6, Name=@"taskLink")]
+        public int taskLink { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"type")]
+        public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,12 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBTavernConf")]
     public partial class PBTavernConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"cost")]
+        public config.PBConfReward cost { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"maxDailyCount")]
+        public int maxDailyCount { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"tenCost")]
+        public config.PBConfReward tenCost { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfRecruitType")]
         public enum PBConfRecruitType

@@ -5,6 +5,8 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBTavernRewardConf")]
     public partial class PBTavernRewardConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"level")]
+        public int level { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,38 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBUserLevelConf")]
     public partial class PBUserLevelConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"battleCount")]
+        public int battleCount { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"battleLeftDownX")]
+        public int battleLeftDownX { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"battleLeftDownY")]
+        public int battleLeftDownY { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"battleRightTopX")]
+        public int battleRightTopX { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"battleRightTopY")]
+        public int battleRightTopY { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"equipLevelLimit")]
+        public int equipLevelLimit { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"functionId")]
+        public string functionId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"gemLevelLimit")]
+        public int gemLevelLimit { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"goldenTouchBase")]
+        public int goldenTouchBase { get; set; }
+        [global::ProtoBuf.ProtoMember(10, Name=@"heroUpgradeLimit")]
+        public int heroUpgradeLimit { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"levelUpRewards")]
+        public global::System.Collections.Generic.List<config.PBConfReward> levelUpRewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(12, Name=@"rewardPower")]
+        public int rewardPower { get; set; }
+        [global::ProtoBuf.ProtoMember(13, Name=@"rewardStamina")]
+        public int rewardStamina { get; set; }
+        [global::ProtoBuf.ProtoMember(14, Name=@"runeCount")]
+        public int runeCount { get; set; }
+        [global::ProtoBuf.ProtoMember(15, Name=@"userLevel")]
+        public int userLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(16, Name=@"wallHp")]
+        public int wallHp { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,40 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBVipConf")]
     public partial class PBVipConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"airshipBattleCount")]
+        public int airshipBattleCount { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"copperBoxCount")]
+        public int copperBoxCount { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"diamondCount")]
+        public int diamondCount { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"displayInfo")]
+        public string displayInfo { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(5, Name=@"drumstickCount")]
+        public int drumstickCount { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"giftBagHighPrice")]
+        public int giftBagHighPrice { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"giftBagNameId")]
+        public string giftBagNameId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"giftBagPrice")]
+        public int giftBagPrice { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"giftRewards")]
+        public global::System.Collections.Generic.List<config.PBConfReward> giftRewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(10, Name=@"goldBoxCount")]
+        public int goldBoxCount { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"goldenTouchCount")]
+        public int goldenTouchCount { get; set; }
+        [global::ProtoBuf.ProtoMember(12, Name=@"masteryItemCount")]
+        public int masteryItemCount { get; set; }
+        [global::ProtoBuf.ProtoMember(13, Name=@"rumCount")]
+        public int rumCount { get; set; }
+        [global::ProtoBuf.ProtoMember(14, Name=@"towerBattleCost")]
+        public int towerBattleCost { get; set; }
+        [global::ProtoBuf.ProtoMember(15, Name=@"vipLevel")]
+        public int vipLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(16, Name=@"vipRewardIcon")]
+        public string vipRewardIcon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(17, Name=@"xpCheeseCount")]
+        public int xpCheeseCount { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,9 @@ namespace config
     [global::ProtoBuf.ProtoContract(Name=@"PBWarriorCategory")]
     public enum PBWarriorCategory
     {
+        [global::ProtoBuf.ProtoEnum(Name=@"Hero", Value=0)] Hero = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"Soldier", Value=1)] Soldier = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"Monster", Value=2)] Monster = 2,
     }
 
 }

@@ -5,6 +5,28 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBForwardBattleRankItem")]
     public partial class PBForwardBattleRankItem : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"destinyLevel")]
+        public int destinyLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"grading")]
+        public int grading { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"isTop16")]
+        public bool isTop16 { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"level")]
+        public int level { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"name")]
+        public string name { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(7, Name=@"power")]
+        public int power { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"score")]
+        public int score { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"server")]
+        public int server { get; set; }
+        [global::ProtoBuf.ProtoMember(10, Name=@"smallGrading")]
+        public int smallGrading { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"userId")]
+        public long userId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

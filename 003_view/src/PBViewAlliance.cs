@@ -5,10 +5,13 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewAlliance")]
     public partial class PBViewAlliance : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"allianceSimple")]
+        public view.PBViewAllianceSimple allianceSimple { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBAllianceTitle")]
         public enum PBAllianceTitle
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"PBAT_NORMAL", Value=0)] PBAT_NORMAL = 0,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

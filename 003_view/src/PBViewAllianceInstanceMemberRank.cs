@@ -5,6 +5,10 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewAllianceInstanceMemberRank")]
     public partial class PBViewAllianceInstanceMemberRank : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"dps")]
+        public int dps { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"userId")]
+        public long userId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

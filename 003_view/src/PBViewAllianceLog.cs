@@ -5,6 +5,16 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewAllianceLog")]
     public partial class PBViewAllianceLog : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"creatTime")]
+        public int creatTime { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"logId")]
+        public long logId { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"startPatternPos")]
+        public string startPatternPos { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"textId")]
+        public string textId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(5, Name=@"textValue")]
+        public global::System.Collections.Generic.List<int> textValue { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,32 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewAllianceMember")]
     public partial class PBViewAllianceMember : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"active")]
+        public int active { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"forwardBattleIcon")]
+        public string forwardBattleIcon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"honour")]
+        public int honour { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"icon")]
+        public int icon { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"id")]
+        public long id { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"lastContributeXp")]
+        public int lastContributeXp { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"level")]
+        public int level { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"name")]
+        public string name { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(9, Name=@"powerRank")]
+        public int powerRank { get; set; }
+        [global::ProtoBuf.ProtoMember(10, Name=@"title")]
+        public int title { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"totalContributeXp")]
+        public int totalContributeXp { get; set; }
+        [global::ProtoBuf.ProtoMember(12, Name=@"userDestiny")]
+        public int userDestiny { get; set; }
+        [global::ProtoBuf.ProtoMember(13, Name=@"userPower")]
+        public int userPower { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewArenaRevenge")]
     public partial class PBViewArenaRevenge : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"enemyId")]
+        public int enemyId { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"mailId")]
+        public int mailId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewFriendGift")]
     public partial class PBViewFriendGift : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"friendId")]
+        public long friendId { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"giftId")]
+        public long giftId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewFriendRelation")]
     public partial class PBViewFriendRelation : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"alreadySend")]
+        public bool alreadySend { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"friendId")]
+        public long friendId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

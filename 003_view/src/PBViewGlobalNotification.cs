@@ -5,6 +5,18 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewGlobalNotification")]
     public partial class PBViewGlobalNotification : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"content")]
+        public view.PBViewGlobalNotification.PBViewL10nKeyValue content { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"contentId")]
+        public string contentId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"contentParams")]
+        public global::System.Collections.Generic.List<string> contentParams { get; set; } = new global::System.Collections.Generic.List<string>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"contentSeperateIndex")]
+        public int contentSeperateIndex { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"endTime")]
+        public int endTime { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"priority")]
+        public int priority { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewL10nKeyValue")]
         public partial class PBViewL10nKeyValue : global::ProtoBuf.IExtensible

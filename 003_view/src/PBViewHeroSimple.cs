@@ -5,6 +5,12 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewHeroSimple")]
     public partial class PBViewHeroSimple : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"star")]
+        public int star { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"upgrade")]
+        public int upgrade { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,52 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewMailTransferContent")]
     public partial class PBViewMailTransferContent : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"attackUser")]
+        public int attackUser { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"content")]
+        public string content { get { return _content ?? default(string); } set { _content = value; } }
+        private string? _content;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool contentSpecified { get { return _content != null; } set { if (value == (_content == null)) _content = value ? this.content : (string?)null; } }
+        [global::ProtoBuf.ProtoMember(3, Name=@"contentId")]
+        public string contentId { get { return _contentId ?? default(string); } set { _contentId = value; } }
+        private string? _contentId;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool contentIdSpecified { get { return _contentId != null; } set { if (value == (_contentId == null)) _contentId = value ? this.contentId : (string?)null; } }
+        [global::ProtoBuf.ProtoMember(4, Name=@"contentParams")]
+        public global::System.Collections.Generic.List<string> contentParams { get; set; } = new global::System.Collections.Generic.List<string>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"contentSeperateIndex")]
+        public int contentSeperateIndex { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"data")]
+        public global::System.Collections.Generic.List<view.PBViewMailTransferContent.Pair> data { get; set; } = new global::System.Collections.Generic.List<view.PBViewMailTransferContent.Pair>();
+        [global::ProtoBuf.ProtoMember(7, Name=@"defenceUser")]
+        public int defenceUser { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"id")]
+        public int id { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"property")]
+        public global::System.Collections.Generic.List<view.PBViewReward> property { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+        [global::ProtoBuf.ProtoMember(10, Name=@"sender")]
+        public view.PBViewUserSimple sender { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"sendtime")]
+        public int sendtime { get; set; }
+        [global::ProtoBuf.ProtoMember(12, Name=@"status")]
+        public int status { get; set; }
+        [global::ProtoBuf.ProtoMember(13, Name=@"title")]
+        public string title { get { return _title ?? default(string); } set { _title = value; } }
+        private string? _title;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool titleSpecified { get { return _title != null; } set { if (value == (_title == null)) _title = value ? this.title : (string?)null; } }
+        [global::ProtoBuf.ProtoMember(14, Name=@"titleId")]
+        public string titleId { get { return _titleId ?? default(string); } set { _titleId = value; } }
+        private string? _titleId;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool titleIdSpecified { get { return _titleId != null; } set { if (value == (_titleId == null)) _titleId = value ? this.titleId : (string?)null; } }
+        [global::ProtoBuf.ProtoMember(15, Name=@"titleParams")]
+        public int titleParams { get; set; }
+        [global::ProtoBuf.ProtoMember(16, Name=@"titleSeperateIndex")]
+        public int titleSeperateIndex { get; set; }
+        [global::ProtoBuf.ProtoMember(17, Name=@"transferType")]
+        public int transferType { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Pair")]
         public partial class Pair : global::ProtoBuf.IExtensible

@@ -5,6 +5,14 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewNotification")]
     public partial class PBViewNotification : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"content")]
+        public string content { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"data")]
+        public global::System.Collections.Generic.List<view.PBViewNotification.PBViewNotificationData> data { get; set; } = new global::System.Collections.Generic.List<view.PBViewNotification.PBViewNotificationData>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"title")]
+        public string title { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"type")]
+        public int type { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBNotificationType")]
         public enum PBNotificationType

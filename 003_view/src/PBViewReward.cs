@@ -5,6 +5,15 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewReward")]
     public partial class PBViewReward : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"count")]
+        public int count { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"level")]
+        public int level { get { return _level ?? default(int); } set { _level = value; } }
+        private int? _level;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool levelSpecified { get { return _level != null; } set { if (value == (_level == null)) _level = value ? this.level : (int?)null; } }
+        [global::ProtoBuf.ProtoMember(3, Name=@"type")]
+        public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -9,6 +9,7 @@ namespace view
         [global::ProtoBuf.ProtoContract(Name=@"Status")]
         public enum Status
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"COMPLETE", Value=0)] COMPLETE = 0,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

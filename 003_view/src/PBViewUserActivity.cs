@@ -5,6 +5,24 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserActivity")]
     public partial class PBViewUserActivity : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"actitityType")]
+        public int actitityType { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"activityId")]
+        public int activityId { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"data")]
+        public view.PBViewUserActivity.PBUserExtendData data { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"isFinish")]
+        public bool isFinish { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"otherView")]
+        public view.PBViewUserActivity.PBActivityOtherView otherView { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"value1")]
+        public int value1 { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"value2")]
+        public int value2 { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"value3")]
+        public int value3 { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"value4")]
+        public int value4 { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBActivityOtherView")]
         public partial class PBActivityOtherView : global::ProtoBuf.IExtensible
@@ -22,6 +40,14 @@ namespace view
             [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBUserActivityEntry")]
             public partial class PBUserActivityEntry : global::ProtoBuf.IExtensible
             {
+                [global::ProtoBuf.ProtoMember(1, Name=@"key")]
+                public int key { get; set; }
+                [global::ProtoBuf.ProtoMember(2, Name=@"valueInt")]
+                public int valueInt { get; set; }
+                [global::ProtoBuf.ProtoMember(3, Name=@"valueIntArray")]
+                public global::System.Collections.Generic.List<int> valueIntArray { get; set; } = new global::System.Collections.Generic.List<int>();
+                [global::ProtoBuf.ProtoMember(4, Name=@"valueString")]
+                public string valueString { get; set; } = "";
 
                 private global::ProtoBuf.IExtension extensionObject;
                 global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

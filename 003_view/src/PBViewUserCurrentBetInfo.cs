@@ -5,6 +5,18 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserCurrentBetInfo")]
     public partial class PBViewUserCurrentBetInfo : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"leftHasBetGold")]
+        public string leftHasBetGold { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"leftUserBetCount")]
+        public int leftUserBetCount { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"leftUserTotalGold")]
+        public int leftUserTotalGold { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"rightHasBetGold")]
+        public string rightHasBetGold { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(5, Name=@"rightUserBetCount")]
+        public int rightUserBetCount { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"rightUserTotalGold")]
+        public int rightUserTotalGold { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -9,6 +9,7 @@ namespace view
         [global::ProtoBuf.ProtoContract(Name=@"PBGuideStatus")]
         public enum PBGuideStatus
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"COMPLETE", Value=0)] COMPLETE = 0,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -5,6 +5,22 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserMobileBundle")]
     public partial class PBViewUserMobileBundle : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"email")]
+        public string email { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"emaileStatus")]
+        public int emaileStatus { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"nameStatus")]
+        public int nameStatus { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"phone")]
+        public string phone { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(5, Name=@"phoneStatus")]
+        public int phoneStatus { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"qq")]
+        public int qq { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"qqStatus")]
+        public int qqStatus { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"trueName")]
+        public string trueName { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

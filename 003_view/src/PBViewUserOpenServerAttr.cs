@@ -5,6 +5,8 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserOpenServerAttr")]
     public partial class PBViewUserOpenServerAttr : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"newerTaskGotRewardLeftTime")]
+        public long newerTaskGotRewardLeftTime { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,16 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserRaidPalace")]
     public partial class PBViewUserRaidPalace : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"armyData")]
+        public global::System.Collections.Generic.List<view.PBViewUserArmyData> armyData { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserArmyData>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"constrainTime")]
+        public int constrainTime { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"playbackVersion")]
+        public int playbackVersion { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"score")]
+        public int score { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"waveCount")]
+        public int waveCount { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,16 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserTavern")]
     public partial class PBViewUserTavern : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"dailyCustomCount")]
+        public int dailyCustomCount { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"dailyElitCount")]
+        public int dailyElitCount { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"lotteryElitCount")]
+        public int lotteryElitCount { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"nextGetRewardCustomTime")]
+        public int nextGetRewardCustomTime { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"nextGetRewardElitTime")]
+        public int nextGetRewardElitTime { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -9,6 +9,10 @@ namespace view
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewTechLevel")]
         public partial class PBViewTechLevel : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"level")]
+            public int level { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"type")]
+            public int type { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

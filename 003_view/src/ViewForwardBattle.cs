@@ -5,6 +5,18 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ViewForwardBattle")]
     public partial class ViewForwardBattle : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"finalTime")]
+        public long finalTime { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"round")]
+        public int round { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"state")]
+        public int state { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"top2Time")]
+        public long top2Time { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"top4Time")]
+        public long top4Time { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"top8Time")]
+        public long top8Time { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceBossRefreshMessage")]
     public partial class PBAllianceBossRefreshMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"response")]
+        public rpc.PBAllianceBossRefreshMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -18,6 +22,16 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"bossHp")]
+            public global::System.Collections.Generic.List<int> bossHp { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"bossKillerName")]
+            public string bossKillerName { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(3, Name=@"isBossDead")]
+            public bool isBossDead { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"leftTime")]
+            public int leftTime { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"rank")]
+            public global::System.Collections.Generic.List<view.PBViewRankItem> rank { get; set; } = new global::System.Collections.Generic.List<view.PBViewRankItem>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,12 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceWarFight")]
     public partial class PBAllianceWarFight : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        public rpc.PBAllianceWarFight.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBAllianceWarFight.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -18,6 +24,14 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"alliances")]
+            public int alliances { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"attackedEnemy")]
+            public int attackedEnemy { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"endTime")]
+            public int endTime { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"remainAttack")]
+            public int remainAttack { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

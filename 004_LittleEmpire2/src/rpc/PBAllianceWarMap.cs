@@ -5,6 +5,12 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceWarMap")]
     public partial class PBAllianceWarMap : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        public rpc.PBAllianceWarMap.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBAllianceWarMap.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -18,6 +24,16 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"alliances")]
+            public global::System.Collections.Generic.List<view.PBViewAlliance> alliances { get; set; } = new global::System.Collections.Generic.List<view.PBViewAlliance>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"attackedEnemy")]
+            public global::System.Collections.Generic.List<int> attackedEnemy { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"endTime")]
+            public int endTime { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"remainAttack")]
+            public int remainAttack { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"warId")]
+            public long warId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceWarMemberList")]
     public partial class PBAllianceWarMemberList : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"response")]
+        public rpc.PBAllianceWarMemberList.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -18,6 +22,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"countDownTime")]
+            public long countDownTime { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"warLayout")]
+            public view.PBViewAllianceWarLayout warLayout { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

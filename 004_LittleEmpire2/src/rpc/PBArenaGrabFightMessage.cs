@@ -5,6 +5,12 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBArenaGrabFightMessage")]
     public partial class PBArenaGrabFightMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        public rpc.PBArenaGrabFightMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBArenaGrabFightMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -27,6 +33,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RewardArr")]
         public partial class RewardArr : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"rewards")]
+            public global::System.Collections.Generic.List<view.PBViewReward> rewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

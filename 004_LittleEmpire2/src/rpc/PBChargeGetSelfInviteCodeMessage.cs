@@ -5,6 +5,10 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBChargeGetSelfInviteCodeMessage")]
     public partial class PBChargeGetSelfInviteCodeMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        public rpc.PBChargeGetSelfInviteCodeMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"response")]
+        public rpc.PBChargeGetSelfInviteCodeMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible

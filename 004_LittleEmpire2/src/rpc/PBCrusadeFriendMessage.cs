@@ -5,10 +5,18 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBCrusadeFriendMessage")]
     public partial class PBCrusadeFriendMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"response")]
+        public rpc.PBCrusadeFriendMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FriendHero")]
         public partial class FriendHero : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"heroinfo")]
+            public global::System.Collections.Generic.List<string> heroinfo { get; set; } = new global::System.Collections.Generic.List<string>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"user")]
+            public view.PBViewUser user { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEquipHeroMessage")]
     public partial class PBEquipHeroMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        public rpc.PBEquipHeroMessage.PBRequest request { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"HeroEquipPos")]
         public enum HeroEquipPos

@@ -5,10 +5,19 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBForwardBattleFightMessage")]
     public partial class PBForwardBattleFightMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        public rpc.PBForwardBattleFightMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBForwardBattleFightMessage.PBResponse response { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"FightResultType")]
         public enum FightResultType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"win", Value=0)] win = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"jump", Value=1)] jump = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"lose", Value=2)] lose = 2,
         }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]

@@ -9,6 +9,18 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BattleHallItem")]
         public partial class BattleHallItem : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"destinyLevel")]
+            public int destinyLevel { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"icon")]
+            public string icon { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(3, Name=@"name")]
+            public string name { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(4, Name=@"number")]
+            public string number { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(5, Name=@"server")]
+            public int server { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"userId")]
+            public long userId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -18,6 +18,16 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"items")]
+            public global::System.Collections.Generic.List<view.PBViewItem> items { get; set; } = new global::System.Collections.Generic.List<view.PBViewItem>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"myGrading")]
+            public int myGrading { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"myRank")]
+            public int myRank { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"myScore")]
+            public int myScore { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"mySmallGrading")]
+            public int mySmallGrading { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

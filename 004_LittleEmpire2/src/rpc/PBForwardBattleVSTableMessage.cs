@@ -5,6 +5,10 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBForwardBattleVSTableMessage")]
     public partial class PBForwardBattleVSTableMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"response")]
+        public rpc.PBForwardBattleVSTableMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -18,6 +22,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"bettedUser")]
+            public global::System.Collections.Generic.List<long> bettedUser { get; set; } = new global::System.Collections.Generic.List<long>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"visId")]
+            public global::System.Collections.Generic.List<long> visId { get; set; } = new global::System.Collections.Generic.List<long>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"vs")]
+            public global::System.Collections.Generic.List<view.PBViewForwardBattleVSTable> vs { get; set; } = new global::System.Collections.Generic.List<view.PBViewForwardBattleVSTable>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

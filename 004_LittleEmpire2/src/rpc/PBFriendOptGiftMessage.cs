@@ -5,6 +5,15 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBFriendOptGiftMessage")]
     public partial class PBFriendOptGiftMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        public rpc.PBFriendOptGiftMessage.PBRequest request { get; set; }
+
+        [global::ProtoBuf.ProtoContract(Name=@"FrientOptType")]
+        public enum FrientOptType
+        {
+        }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible

@@ -5,6 +5,8 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGetActivityRankMessage")]
     public partial class PBGetActivityRankMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        public rpc.PBGetActivityRankMessage.PBRequest request { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -18,6 +20,16 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"myRank")]
+            public int myRank { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"name")]
+            public global::System.Collections.Generic.List<string> name { get; set; } = new global::System.Collections.Generic.List<string>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"rank")]
+            public global::System.Collections.Generic.List<int> rank { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(4, Name=@"score")]
+            public global::System.Collections.Generic.List<int> score { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(5, Name=@"userId")]
+            public global::System.Collections.Generic.List<long> userId { get; set; } = new global::System.Collections.Generic.List<long>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,10 +5,28 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGetServerListMessage")]
     public partial class PBGetServerListMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public rpc.PBCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
+        public rpc.PBGetServerListMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
+        public rpc.PBGetServerListMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"createNew")]
+            public bool createNew { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"deviceId")]
+            public int deviceId { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"deviceModel")]
+            public int deviceModel { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"email")]
+            public string email { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(5, Name=@"password")]
+            public string password { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

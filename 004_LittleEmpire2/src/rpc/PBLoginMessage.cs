@@ -5,10 +5,22 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBLoginMessage")]
     public partial class PBLoginMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public rpc.PBCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
+        public rpc.PBLoginMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
+        public rpc.PBLoginMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"countryCode")]
+            public string countryCode { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(2, Name=@"languageCode")]
+            public string languageCode { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

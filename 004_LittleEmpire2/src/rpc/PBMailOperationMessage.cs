@@ -5,10 +5,22 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBMailOperationMessage")]
     public partial class PBMailOperationMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        public rpc.PBMailOperationMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBMailOperationMessage.PBResponse response { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"Operation")]
         public enum Operation
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"DELETE", Value=0)] DELETE = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"DOWNLOAD", Value=1)] DOWNLOAD = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"ADD_FAVORITE", Value=2)] ADD_FAVORITE = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"DEL_FAVORITE", Value=3)] DEL_FAVORITE = 3,
+            [global::ProtoBuf.ProtoEnum(Name=@"MARK_READ", Value=4)] MARK_READ = 4,
+            [global::ProtoBuf.ProtoEnum(Name=@"GET_PROPERTY", Value=5)] GET_PROPERTY = 5,
         }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]

@@ -5,6 +5,8 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBMarkHighLightMessage")]
     public partial class PBMarkHighLightMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        public rpc.PBMarkHighLightMessage.PBRequest request { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"MarkHighLightType")]
         public enum MarkHighLightType

@@ -5,6 +5,8 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRaidInstanceFightMessage")]
     public partial class PBRaidInstanceFightMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        public rpc.PBRaidInstanceFightMessage.PBRequest request { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -18,6 +20,14 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"currentScore")]
+            public string currentScore { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(2, Name=@"monsterRewardRecord")]
+            public int monsterRewardRecord { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+            [global::ProtoBuf.ProtoMember(4, Name=@"waveCount")]
+            public int waveCount { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -27,6 +37,8 @@ namespace rpc
         [global::ProtoBuf.ProtoContract(Name=@"PBResultType")]
         public enum PBResultType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"eLeftWin", Value=0)] eLeftWin = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"eRightWin", Value=1)] eRightWin = 1,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -5,10 +5,24 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRegisterMessage")]
     public partial class PBRegisterMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public rpc.PBCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
+        public rpc.PBRegisterMessage.PBRequest request { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"accountId")]
+            public long accountId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"email")]
+            public string email { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(3, Name=@"newPassword")]
+            public string newPassword { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(4, Name=@"oldPassword")]
+            public string oldPassword { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

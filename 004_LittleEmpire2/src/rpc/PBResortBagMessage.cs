@@ -5,10 +5,14 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResortBagMessage")]
     public partial class PBResortBagMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        public rpc.PBResortBagMessage.PBRequest request { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"Category")]
         public enum Category
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"EQUIPMENT", Value=0)] EQUIPMENT = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"ITEM", Value=1)] ITEM = 1,
         }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]

@@ -5,6 +5,10 @@ namespace rpc
     [global::ProtoBuf.ProtoContract(Name=@"PBResultType")]
     public enum PBResultType
     {
+        [global::ProtoBuf.ProtoEnum(Name=@"Left", Value=0)] Left = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"Right", Value=1)] Right = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"eLeftWin", Value=2)] eLeftWin = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"eRightWin", Value=3)] eRightWin = 3,
     }
 
 }

@@ -5,6 +5,8 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBUseGoldenFingerMessage")]
     public partial class PBUseGoldenFingerMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        public rpc.PBUseGoldenFingerMessage.PBRequest request { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGoldInfo")]
         public partial class PBGoldInfo : global::ProtoBuf.IExtensible

@@ -5,6 +5,8 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBWorldBossReplayMessage")]
     public partial class PBWorldBossReplayMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        public rpc.PBWorldBossReplayMessage.PBRequest request { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
@@ -18,6 +20,20 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"bossGid")]
+            public int bossGid { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"dps")]
+            public string dps { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(3, Name=@"isKilled")]
+            public bool isKilled { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"killer")]
+            public view.PBViewUserSimple killer { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"score")]
+            public string score { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(6, Name=@"totalDps")]
+            public string totalDps { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(7, Name=@"warTime")]
+            public double warTime { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,20 @@ namespace userconfigs
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBActivityConf")]
     public partial class PBActivityConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"endTime")]
+        public long endTime { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"id")]
+        public int id { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"l10nDescMap")]
+        public global::System.Collections.Generic.List<int> l10nDescMap { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"l10nTitleMap")]
+        public global::System.Collections.Generic.List<int> l10nTitleMap { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(6, Name=@"rules")]
+        public global::System.Collections.Generic.List<userconfigs.PBActivityRuleConf> rules { get; set; } = new global::System.Collections.Generic.List<userconfigs.PBActivityRuleConf>();
+        [global::ProtoBuf.ProtoMember(7, Name=@"type")]
+        public int type { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
         public enum PBActivityType
@@ -14,6 +28,8 @@ namespace userconfigs
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEntry")]
         public partial class PBEntry : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"value")]
+            public string value { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,24 @@ namespace userconfigs
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBActivityRuleConf")]
     public partial class PBActivityRuleConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"activityId")]
+        public int activityId { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"id")]
+        public long id { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"packageMessage")]
+        public userconfigs.PBGiftpackageConf packageMessage { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"value1")]
+        public string value1 { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(5, Name=@"value2")]
+        public int value2 { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"value3")]
+        public int value3 { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"value4")]
+        public string value4 { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"value5")]
+        public string value5 { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(9, Name=@"value6")]
+        public string value6 { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace userconfigs
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBActivityRuleExtraConf")]
     public partial class PBActivityRuleExtraConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"l10nContent")]
+        public global::System.Collections.Generic.List<string> l10nContent { get; set; } = new global::System.Collections.Generic.List<string>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"l10nTitle")]
+        public global::System.Collections.Generic.List<string> l10nTitle { get; set; } = new global::System.Collections.Generic.List<string>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,10 @@ namespace userconfigs
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBMysterySummonConf")]
     public partial class PBMysterySummonConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"dailyReward")]
+        public global::System.Collections.Generic.List<config.PBConfReward> dailyReward { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"weeklyReward")]
+        public config.PBConfReward weeklyReward { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

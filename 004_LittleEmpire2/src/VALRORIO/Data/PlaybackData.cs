@@ -5,6 +5,20 @@ namespace VALRORIO.Data
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlaybackData")]
     public partial class PlaybackData : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"configVersionId")]
+        public int configVersionId { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"leftArmyData")]
+        public global::System.Collections.Generic.List<int> leftArmyData { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"manipulationsData")]
+        public global::System.Collections.Generic.List<int> manipulationsData { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"mode")]
+        public int mode { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"randomSeed")]
+        public int randomSeed { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"rightArmyData")]
+        public global::System.Collections.Generic.List<int> rightArmyData { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(7, Name=@"versionId")]
+        public int versionId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

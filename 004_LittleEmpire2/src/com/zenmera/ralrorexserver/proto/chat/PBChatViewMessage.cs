@@ -14,6 +14,14 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MessagePair")]
         public partial class MessagePair : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"key")]
+            public int key { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"valueInt")]
+            public int valueInt { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"valueLong")]
+            public int valueLong { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"valueString")]
+            public int valueString { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -33,6 +41,16 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBMessage")]
         public partial class PBMessage : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"id")]
+            public long id { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"message")]
+            public string message { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(3, Name=@"roomType")]
+            public int roomType { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"senderData")]
+            public com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent senderData { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"type")]
+            public int type { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -51,6 +69,8 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::ProtoBuf.ProtoContract(Name=@"RoomType")]
         public enum RoomType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"WORLD", Value=0)] WORLD = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"ALLIANCE", Value=1)] ALLIANCE = 1,
         }
 
         private global::ProtoBuf.IExtension extensionObject;
