@@ -49,7 +49,6 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"PBArtifactType")]
         public enum PBArtifactType
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"ArtifactTypeEquip", Value=0)] ArtifactTypeEquip = 0,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -5,6 +5,9 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHeroArtifactConf")]
     public partial class PBHeroArtifactConf : global::ProtoBuf.IExtensible
     {
+        public const int ARTIFACT = 3;
+        public const int SCROLL = 1;
+        public const int STATIC = 2;
         [global::ProtoBuf.ProtoMember(1, Name=@"discriptionId")]
         public string discriptionId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"gid")]

@@ -65,9 +65,9 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"PBInstanceType")]
         public enum PBInstanceType
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=0)] Normal = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"Boss", Value=0)] Boss = 0,
             [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=1)] Elite = 1,
-            [global::ProtoBuf.ProtoEnum(Name=@"Boss", Value=2)] Boss = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=2)] Normal = 2,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

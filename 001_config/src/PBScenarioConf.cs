@@ -16,8 +16,8 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"PBInterlocutorType")]
         public enum PBInterlocutorType
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"TALKER_TYPE_OWNER_HERO", Value=0)] TALKER_TYPE_OWNER_HERO = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"TALKER_TYPE_NPC", Value=1)] TALKER_TYPE_NPC = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"TALKER_TYPE_NPC", Value=0)] TALKER_TYPE_NPC = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"TALKER_TYPE_OWNER_HERO", Value=1)] TALKER_TYPE_OWNER_HERO = 1,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

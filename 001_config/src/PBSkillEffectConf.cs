@@ -105,8 +105,8 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"PBModifier")]
         public enum PBModifier
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"PhysicsCritical", Value=0)] PhysicsCritical = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"MagicCritical", Value=1)] MagicCritical = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"MagicCritical", Value=0)] MagicCritical = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"PhysicsCritical", Value=1)] PhysicsCritical = 1,
         }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBRegisterMoment")]

@@ -5,12 +5,12 @@ namespace config
     [global::ProtoBuf.ProtoContract(Name=@"PBTriggerType")]
     public enum PBTriggerType
     {
-        [global::ProtoBuf.ProtoEnum(Name=@"ActiveOnHit", Value=0)] ActiveOnHit = 0,
-        [global::ProtoBuf.ProtoEnum(Name=@"PASSIVE", Value=1)] PASSIVE = 1,
-        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVE", Value=2)] ACTIVE = 2,
-        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_ONLY_CD", Value=3)] PBTRIGGER_TYPE_ONLY_CD = 3,
-        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_PASSIVE", Value=4)] PBTRIGGER_TYPE_PASSIVE = 4,
-        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_ENERGY", Value=5)] PBTRIGGER_TYPE_ENERGY = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVE", Value=0)] ACTIVE = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActiveOnHit", Value=1)] ActiveOnHit = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"PASSIVE", Value=2)] PASSIVE = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_ENERGY", Value=3)] PBTRIGGER_TYPE_ENERGY = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_ONLY_CD", Value=4)] PBTRIGGER_TYPE_ONLY_CD = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_PASSIVE", Value=5)] PBTRIGGER_TYPE_PASSIVE = 5,
     }
 
 }

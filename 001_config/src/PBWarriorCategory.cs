@@ -6,8 +6,8 @@ namespace config
     public enum PBWarriorCategory
     {
         [global::ProtoBuf.ProtoEnum(Name=@"Hero", Value=0)] Hero = 0,
-        [global::ProtoBuf.ProtoEnum(Name=@"Soldier", Value=1)] Soldier = 1,
-        [global::ProtoBuf.ProtoEnum(Name=@"Monster", Value=2)] Monster = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"Monster", Value=1)] Monster = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"Soldier", Value=2)] Soldier = 2,
     }
 
 }

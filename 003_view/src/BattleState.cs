@@ -5,8 +5,6 @@ namespace view
     [global::ProtoBuf.ProtoContract(Name=@"BattleState")]
     public enum BattleState
     {
-        [global::ProtoBuf.ProtoEnum(Name=@"BattleState", Value=0)] BattleState = 0,
-        [global::ProtoBuf.ProtoEnum(Name=@"PauseBattle", Value=1)] PauseBattle = 1,
     }
 
 }

@@ -7,8 +7,8 @@ namespace view
     {
         [global::ProtoBuf.ProtoEnum(Name=@"FCR_Champion", Value=0)] FCR_Champion = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"ForwardChampionRound_Challenge", Value=1)] ForwardChampionRound_Challenge = 1,
-        [global::ProtoBuf.ProtoEnum(Name=@"ForwardChampionRound_Dim", Value=2)] ForwardChampionRound_Dim = 2,
-        [global::ProtoBuf.ProtoEnum(Name=@"ForwardChampionRound_Diamond", Value=3)] ForwardChampionRound_Diamond = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"ForwardChampionRound_Diamond", Value=2)] ForwardChampionRound_Diamond = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"ForwardChampionRound_Dim", Value=3)] ForwardChampionRound_Dim = 3,
         [global::ProtoBuf.ProtoEnum(Name=@"ForwardChampionRound_Platinum", Value=4)] ForwardChampionRound_Platinum = 4,
     }
 

@@ -5,6 +5,8 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceWarStatus")]
     public partial class PBAllianceWarStatus : global::ProtoBuf.IExtensible
     {
+        public const int PBAW_END = 4;
+        public const int PBAW_HOLDING = 3;
         [global::ProtoBuf.ProtoMember(1, Name=@"allianceId")]
         public long allianceId { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"icon")]

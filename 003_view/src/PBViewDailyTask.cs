@@ -9,8 +9,8 @@ namespace view
         [global::ProtoBuf.ProtoContract(Name=@"Status")]
         public enum Status
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"REWARDED", Value=0)] REWARDED = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"COMPLETE", Value=1)] COMPLETE = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"COMPLETE", Value=0)] COMPLETE = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"REWARDED", Value=1)] REWARDED = 1,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -19,9 +19,9 @@ namespace view
         [global::ProtoBuf.ProtoContract(Name=@"PBGrabProb")]
         public enum PBGrabProb
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"EASY_TARGET", Value=0)] EASY_TARGET = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"GENERAL_TARGET", Value=1)] GENERAL_TARGET = 1,
-            [global::ProtoBuf.ProtoEnum(Name=@"DECENT_TARGET", Value=2)] DECENT_TARGET = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"DECENT_TARGET", Value=0)] DECENT_TARGET = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"EASY_TARGET", Value=1)] EASY_TARGET = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"GENERAL_TARGET", Value=2)] GENERAL_TARGET = 2,
             [global::ProtoBuf.ProtoEnum(Name=@"HARD_TARGET", Value=3)] HARD_TARGET = 3,
         }
 

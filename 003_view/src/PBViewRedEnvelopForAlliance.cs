@@ -29,10 +29,10 @@ namespace view
         [global::ProtoBuf.ProtoContract(Name=@"PBRedEnvelopForAllianceStatusType")]
         public enum PBRedEnvelopForAllianceStatusType
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"REDENVELOPE_FORALLIANCE_WAITING_OPEN", Value=0)] REDENVELOPE_FORALLIANCE_WAITING_OPEN = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"REDENVELOPE_FORALLIANCE_OPEN_SUCCESS", Value=1)] REDENVELOPE_FORALLIANCE_OPEN_SUCCESS = 1,
-            [global::ProtoBuf.ProtoEnum(Name=@"HAVE_LOTTERY", Value=2)] HAVE_LOTTERY = 2,
-            [global::ProtoBuf.ProtoEnum(Name=@"HAVE_LOTTERY_END", Value=3)] HAVE_LOTTERY_END = 3,
+            [global::ProtoBuf.ProtoEnum(Name=@"HAVE_LOTTERY", Value=0)] HAVE_LOTTERY = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"HAVE_LOTTERY_END", Value=1)] HAVE_LOTTERY_END = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"REDENVELOPE_FORALLIANCE_OPEN_SUCCESS", Value=2)] REDENVELOPE_FORALLIANCE_OPEN_SUCCESS = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"REDENVELOPE_FORALLIANCE_WAITING_OPEN", Value=3)] REDENVELOPE_FORALLIANCE_WAITING_OPEN = 3,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

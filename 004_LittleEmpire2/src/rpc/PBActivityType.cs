@@ -5,9 +5,8 @@ namespace rpc
     [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
     public enum PBActivityType
     {
-        [global::ProtoBuf.ProtoEnum(Name=@"PHONE_CHARGE_RECRUIT_FRIEND", Value=0)] PHONE_CHARGE_RECRUIT_FRIEND = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TYPE_CHARGE_INVITE", Value=0)] ACTIVITY_TYPE_CHARGE_INVITE = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"MOBILE_BUND", Value=1)] MOBILE_BUND = 1,
-        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TYPE_CHARGE_INVITE", Value=2)] ACTIVITY_TYPE_CHARGE_INVITE = 2,
     }
 
 }

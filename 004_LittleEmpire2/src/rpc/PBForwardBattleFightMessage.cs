@@ -15,9 +15,6 @@ namespace rpc
         [global::ProtoBuf.ProtoContract(Name=@"FightResultType")]
         public enum FightResultType
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"win", Value=0)] win = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"jump", Value=1)] jump = 1,
-            [global::ProtoBuf.ProtoEnum(Name=@"lose", Value=2)] lose = 2,
         }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]

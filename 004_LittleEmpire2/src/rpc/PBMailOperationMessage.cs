@@ -15,12 +15,12 @@ namespace rpc
         [global::ProtoBuf.ProtoContract(Name=@"Operation")]
         public enum Operation
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"DELETE", Value=0)] DELETE = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"DOWNLOAD", Value=1)] DOWNLOAD = 1,
-            [global::ProtoBuf.ProtoEnum(Name=@"ADD_FAVORITE", Value=2)] ADD_FAVORITE = 2,
-            [global::ProtoBuf.ProtoEnum(Name=@"DEL_FAVORITE", Value=3)] DEL_FAVORITE = 3,
-            [global::ProtoBuf.ProtoEnum(Name=@"MARK_READ", Value=4)] MARK_READ = 4,
-            [global::ProtoBuf.ProtoEnum(Name=@"GET_PROPERTY", Value=5)] GET_PROPERTY = 5,
+            [global::ProtoBuf.ProtoEnum(Name=@"ADD_FAVORITE", Value=0)] ADD_FAVORITE = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"DEL_FAVORITE", Value=1)] DEL_FAVORITE = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"DELETE", Value=2)] DELETE = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"DOWNLOAD", Value=3)] DOWNLOAD = 3,
+            [global::ProtoBuf.ProtoEnum(Name=@"GET_PROPERTY", Value=4)] GET_PROPERTY = 4,
+            [global::ProtoBuf.ProtoEnum(Name=@"MARK_READ", Value=5)] MARK_READ = 5,
         }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]

@@ -5,10 +5,10 @@ namespace rpc
     [global::ProtoBuf.ProtoContract(Name=@"PBResultType")]
     public enum PBResultType
     {
-        [global::ProtoBuf.ProtoEnum(Name=@"Left", Value=0)] Left = 0,
-        [global::ProtoBuf.ProtoEnum(Name=@"Right", Value=1)] Right = 1,
-        [global::ProtoBuf.ProtoEnum(Name=@"eLeftWin", Value=2)] eLeftWin = 2,
-        [global::ProtoBuf.ProtoEnum(Name=@"eRightWin", Value=3)] eRightWin = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"eLeftWin", Value=0)] eLeftWin = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"eRightWin", Value=1)] eRightWin = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"Left", Value=2)] Left = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"Right", Value=3)] Right = 3,
     }
 
 }

@@ -217,7 +217,7 @@ namespace com.zenmera.ralrorex
 			return (object)view.PBViewUserSimpleUserSexSerializer.Read((view.PBViewUserSimple.UserSex)0, protoReader);
 		}
 		/// <summary>
-		/// The enum readers that Deserialize0 calls on the model itself: each hands on to the
+		/// The enum readers that Deserialize0 and Deserialize4 call on the model itself: each hands on to the
 		/// numbered routine above.
 		/// </summary>
 		private object Read1(object obj, ProtoBuf.ProtoReader protoReader) { return _1(obj, protoReader); }
@@ -225,6 +225,8 @@ namespace com.zenmera.ralrorex
 		private object Read37(object obj, ProtoBuf.ProtoReader protoReader) { return _37(obj, protoReader); }
 		private object Read38(object obj, ProtoBuf.ProtoReader protoReader) { return _38(obj, protoReader); }
 		private object Read41(object obj, ProtoBuf.ProtoReader protoReader) { return _41(obj, protoReader); }
+		private object Deserialize4_581(object obj, ProtoBuf.ProtoReader protoReader) { return _581(obj, protoReader); }
+		private object Deserialize4_591(object obj, ProtoBuf.ProtoReader protoReader) { return _591(obj, protoReader); }
 
 		/// <summary>
 		/// Routes a type number to the group method for its block of 128 numbers, so the group is
