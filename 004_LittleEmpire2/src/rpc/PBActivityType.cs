@@ -1,0 +1,13 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace rpc
+{
+
+    [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
+    public enum PBActivityType
+    {
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TYPE_CHARGE_INVITE", Value=0)] ACTIVITY_TYPE_CHARGE_INVITE = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"MOBILE_BUND", Value=1)] MOBILE_BUND = 1,
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,43 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace rpc
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBForwardBattleRankMessage")]
+    public partial class PBForwardBattleRankMessage : global::ProtoBuf.IExtensible
+    {
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
+        public partial class PBRequest : global::ProtoBuf.IExtensible
+        {
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
+        public partial class PBResponse : global::ProtoBuf.IExtensible
+        {
+            [global::ProtoBuf.ProtoMember(1, Name=@"items")]
+            public global::System.Collections.Generic.List<view.PBViewItem> items { get; set; } = new global::System.Collections.Generic.List<view.PBViewItem>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"myGrading")]
+            public int myGrading { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"myRank")]
+            public int myRank { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"myScore")]
+            public int myScore { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"mySmallGrading")]
+            public int mySmallGrading { get; set; }
+
+            private global::ProtoBuf.IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006
