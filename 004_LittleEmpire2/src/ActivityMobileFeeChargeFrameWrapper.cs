@@ -3,7 +3,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.Logic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.IO;
 using LittleEmpire2.GameLogic.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;

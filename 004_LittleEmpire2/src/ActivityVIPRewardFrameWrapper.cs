@@ -8,7 +8,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.Logic;
 using LittleEmpire2.GameLogic.Player;
 using LittleEmpire2.GameLogic.MapEntity;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.LogicFrame;

@@ -17,8 +17,6 @@ using LittleEmpire2.GameLogic.IO;
 using LittleEmpire2.LEUtils;
 using LittleEmpire2.GameLogic.GameUtils;
 using LittleEmpire2.GameLogic.Logic.NetworkUtils;
-using LittleEmpire2.App;
-using LittleEmpire2.App.Sys;
 using LittleEmpire2.Base;
 using LittleEmpire2.Core;
 using cfg;

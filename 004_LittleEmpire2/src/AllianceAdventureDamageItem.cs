@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 public class AllianceAdventureDamageItem : MonoBehaviour
 {

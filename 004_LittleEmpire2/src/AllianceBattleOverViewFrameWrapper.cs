@@ -11,7 +11,6 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using rpc;
 using view;
 using UnityEngine;
-using LittleEmpire2.App;
 
 /// <summary>
 /// War overview: own and opposing alliance, the selected fighters, the countdown and formation

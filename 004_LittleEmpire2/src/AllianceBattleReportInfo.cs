@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 public class AllianceBattleReportInfo : MonoBehaviour

@@ -10,7 +10,6 @@ using System;
 using UnityEngine;
 
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Normal;
 using LittleEmpire2.GameLogic.UI.Normal;

@@ -8,7 +8,7 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using rpc;
 using UnityEngine;
 
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.Normal;
 using LittleEmpire2.Normal.Component;
 

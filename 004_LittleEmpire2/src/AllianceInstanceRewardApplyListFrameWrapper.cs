@@ -9,7 +9,7 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using System.Collections.Generic;
 using UnityEngine;
 
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Normal;
 using LittleEmpire2.GameLogic.UI.Normal;

@@ -10,7 +10,7 @@ using rpc;
 using System.Collections.Generic;
 using UnityEngine;
 
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Normal;
 using LittleEmpire2.GameLogic.UI.Normal;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Audio;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;

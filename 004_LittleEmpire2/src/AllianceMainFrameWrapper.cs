@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Audio;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.Base.Util;

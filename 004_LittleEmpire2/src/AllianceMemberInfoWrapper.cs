@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Audio;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;

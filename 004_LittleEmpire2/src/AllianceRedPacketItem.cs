@@ -1,6 +1,5 @@
 using config;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GlobalLogic;
 using LittleEmpire2.GameLogic.HttpMsgSender;

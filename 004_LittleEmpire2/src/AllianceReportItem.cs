@@ -1,6 +1,5 @@
 using System;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GlobalLogic;
 using LittleEmpire2.GameLogic.UI.LogicFrame;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Audio;
 using LittleEmpire2.Base.Scene;
 using LittleEmpire2.GameLogic.DataSystem;

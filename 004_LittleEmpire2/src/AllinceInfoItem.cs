@@ -2,7 +2,7 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 public class AllinceInfoItem : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using config;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GlobalLogic;

@@ -5,7 +5,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;
 using config;
-using LittleEmpire2.App;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;

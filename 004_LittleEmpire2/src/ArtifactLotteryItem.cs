@@ -3,7 +3,7 @@ using rpc;
 using config;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Extension;
 

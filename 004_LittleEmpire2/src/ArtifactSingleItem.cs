@@ -2,7 +2,6 @@ using UnityEngine;
 using rpc;
 using config;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.GUIData;
 using LittleEmpire2.GameLogic.GUIRedPointCheckEngine;
 using LittleEmpire2.GameLogic.UI.LogicFrame;

@@ -1,5 +1,4 @@
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.HttpMsgSender;

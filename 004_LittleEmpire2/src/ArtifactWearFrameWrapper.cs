@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 
-using LittleEmpire2.App;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;

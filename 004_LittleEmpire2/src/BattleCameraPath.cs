@@ -1,4 +1,4 @@
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.GameState.StateHandlers;
 using UnityEngine;

@@ -3,7 +3,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.App;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using App = LittleEmpire2.App;

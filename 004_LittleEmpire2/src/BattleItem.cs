@@ -9,7 +9,6 @@ using LittleEmpire2.UnityEx;
 using view;
 using uicontrol;
 using config;
-using LittleEmpire2.App;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using App = LittleEmpire2.App;

@@ -18,7 +18,6 @@ using Assets.Scripts.GameLogic.UI.GUIWapper;
 using UnityEngine;
 using config;
 using LittleEmpire2.GameLogic.UI.Common;
-using LittleEmpire2.App.Sound;
 using view;
 using LittleEmpire2.GameLogic.GameState.Core;
 using LittleEmpire2.UnityEx;

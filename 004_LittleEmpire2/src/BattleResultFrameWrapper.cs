@@ -7,7 +7,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.App;
 using view;
 using config;
 using LittleEmpire2.GameLogic;
@@ -15,8 +14,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using System.Collections.Generic;
 using EventID;
-using LittleEmpire2.App.Message;
-using LittleEmpire2.App.Game;
 using LittleEmpire2.Base.Sound;
 
 /// <summary>

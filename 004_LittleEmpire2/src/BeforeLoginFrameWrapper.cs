@@ -1,6 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.MultilanguageMgr;
-using LittleEmpire2.App.Game;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
 
 public class BeforeLoginFrameWrapper : MonoBehaviour
@@ -41,7 +41,7 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         GUIFrameMgr.DeActive(GUIFrameMgr.FrameId.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
-        GameStateMgr.SwitchTo(GameStateMgr.GameStateId.LoginState, loginParam);
+        App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, loginParam);
     }
     //粤语
     public void OnZH_YueClick()
@@ -53,6 +53,6 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         GUIFrameMgr.DeActive(GUIFrameMgr.FrameId.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
-        GameStateMgr.SwitchTo(GameStateMgr.GameStateId.LoginState, loginParam);
+        App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, loginParam);
     }
 }

@@ -1,5 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.App.Game;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using D = LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic;

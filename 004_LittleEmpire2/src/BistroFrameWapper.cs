@@ -1,6 +1,6 @@
 using UnityEngine;
 using config;
-using LittleEmpire2.App.Game;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.MultilanguageMgr;

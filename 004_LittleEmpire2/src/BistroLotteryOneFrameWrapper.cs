@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.Base.Common;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using LittleEmpire2;
-using LittleEmpire2.App.Game;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameNet.Request;
 using LittleEmpire2.GameLogic.DataSystem;

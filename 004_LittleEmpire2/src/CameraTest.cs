@@ -1,4 +1,4 @@
-using LittleEmpire2.App.Config;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2;
-using LittleEmpire2.App.Game;
 using LittleEmpire2.GameNet.Request;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Castle;

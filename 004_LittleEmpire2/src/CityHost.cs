@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;

@@ -1,4 +1,4 @@
-using LittleEmpire2.App.Config;
+using LittleEmpire2;
 using UnityEngine;
 using System.Collections.Generic;
 

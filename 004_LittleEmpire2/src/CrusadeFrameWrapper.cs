@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.Structure;
 
 /// <summary>

@@ -2,7 +2,7 @@ using UnityEngine;
 using view;
 using config;
 using LittleEmpire2.GameLogic.Conf.Extension;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using config;
 using view;
 
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.Instance;
 using LittleEmpire2.GameLogic.DataSystem;

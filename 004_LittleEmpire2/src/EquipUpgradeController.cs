@@ -7,7 +7,6 @@ using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.Conf.Extension;
 
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
 using LittleEmpire2.MessageClass.Response;
 using view;
 using LittleEmpire2.GameLogic.UI.LogicFrame;

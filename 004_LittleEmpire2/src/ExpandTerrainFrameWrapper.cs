@@ -1,7 +1,6 @@
 using System;
 using config;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.Battle;
 using LittleEmpire2.GameLogic.DataSystem;

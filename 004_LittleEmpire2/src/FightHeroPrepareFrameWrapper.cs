@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using config;
 using LittleEmpire2;
-using LittleEmpire2.App.Game;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;

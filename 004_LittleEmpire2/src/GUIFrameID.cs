@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
+using LittleEmpire2;
 /// <summary>
 /// Registry of every screen. Each screen has a numeric id and a GUIFrameConf that holds its prefab
 /// path, its handler type name and the one handler instance. The static constructor fills Dict.

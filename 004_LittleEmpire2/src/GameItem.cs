@@ -1,6 +1,5 @@
 using UnityEngine;
 using view;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -1,6 +1,6 @@
 using UnityEngine;
 using view;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using config;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -2,7 +2,6 @@ using UnityEngine;
 using config;
 using view;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UpdateResource;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Utils;
 

@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using view;
 using config;
 using LittleEmpire2.GameLogic.PBAction;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.ServerResponse;
 
 /// <summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.Utils;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using view;
 using config;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -1,5 +1,4 @@
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.DataSystem;

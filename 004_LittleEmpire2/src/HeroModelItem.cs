@@ -1,6 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.SkillPlayer;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using config;
 using LittleEmpire2.GameLogic.UI;
 using view;

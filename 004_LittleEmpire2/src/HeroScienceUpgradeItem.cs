@@ -1,7 +1,7 @@
 using UnityEngine;
 using view;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Operation;
 

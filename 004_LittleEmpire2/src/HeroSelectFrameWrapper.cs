@@ -1,4 +1,3 @@
-using LittleEmpire2.App;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;

@@ -1,6 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 public class HeroToBattleBtn : MonoBehaviour {
 	

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 public class IndicatorButton : MonoBehaviour
 {

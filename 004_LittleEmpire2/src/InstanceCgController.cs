@@ -1,5 +1,5 @@
 using Assets.Scripts.Base.Util;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.Base.Sound;

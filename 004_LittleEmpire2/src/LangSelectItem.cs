@@ -1,4 +1,3 @@
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.MultilanguageMgr;

@@ -61,7 +61,7 @@ public class LanguageSelectionFrameWrapper : MonoBehaviour
 				sysLogin.TryInitLocalStringConfig();
 
 				// Reloading the home state makes the screens rebuild with the new language text.
-				LittleEmpire2.App.Game.GameStateMgr.SwitchTo((int)LittleEmpire2.GameLogic.Define.GameStateID.HomeState, new LittleEmpire2.GameLogic.GameState.HomeStateParam(), true);
+				LittleEmpire2.App.Game.GameStateMgr.SwitchTo((int)LittleEmpire2.GameLogic.GameState.GameStateID.ST_HOME, new LittleEmpire2.GameLogic.GameState.HomeStateParam(), true);
 				LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.Define.GameFrameID.IID_LANGUAGE_SELECTION_FRAME);
 			}
 		} else {

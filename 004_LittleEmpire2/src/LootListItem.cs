@@ -4,7 +4,7 @@ using System.Linq;
 using LittleEmpire2.GameLogic.MapWorld.LogicObjs;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.Camera;

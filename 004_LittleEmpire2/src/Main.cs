@@ -61,7 +61,7 @@ public class Main : UnityEngine.MonoBehaviour
 			connectingLabel.text = MultilanguageMgr.GetMutiText("text_1245");
 		}
 
-		this.gameObject.AddComponent<BuildInChannelMessageReceiver>();
+		this.gameObject.AddComponent<ChannelMessageReceiver>();
 	}
 
 	public void HideConnectingLabel()

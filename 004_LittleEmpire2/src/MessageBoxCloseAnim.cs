@@ -1,6 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.App;
-using LittleEmpire2.App.Game;
+using LittleEmpire2;
 
 
 public class MessageBoxCloseAnim : MonoBehaviour

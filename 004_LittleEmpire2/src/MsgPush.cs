@@ -5,7 +5,6 @@ using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
 using Object = UnityEngine.Object;
 
 using view;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.LogicObjs;
 
 public class PathGenerator : MonoBehaviour {

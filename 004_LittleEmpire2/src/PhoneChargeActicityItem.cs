@@ -4,7 +4,7 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using view;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.App.MsgHandler;
+using LittleEmpire2;
 using userconfigs;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.Sound;

@@ -8,7 +8,6 @@ using LittleEmpire2.Base.Sound;
 using rpc;
 using UnityEngine;
 using userconfigs;
-using LittleEmpire2.App.Scene.LittleEmpire;
 using LittleEmpire2.GameLogic.HeroManagement;
 
 

@@ -1,5 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using Base.Resource;
 using LittleEmpire2.Base.Sound;

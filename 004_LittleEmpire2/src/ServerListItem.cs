@@ -1,4 +1,4 @@
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameReadyState;
@@ -74,6 +74,6 @@ public class ServerListItem : MonoBehaviour
     {
     	QuickParamMsg msg = new QuickParamMsg("SelectServer");
     	msg._int = myItem.serverId;
-    	LittleEmpire2.App.App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(msg);
+    	LittleEmpire2.App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(msg);
     }
 }

@@ -1,4 +1,3 @@
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using view;
 using UnityEngine;

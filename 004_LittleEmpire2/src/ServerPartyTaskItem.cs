@@ -319,7 +319,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                         else
                         {
                             App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(163);
-                            App.Game.GameStateMgr.SwitchTo(GameStateDefine.HOMESTATE_ID, new HomeStateParam());
+                            App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam());
                         }
                     }
                     else
@@ -371,7 +371,7 @@ public class ServerPartyTaskItem : MonoBehaviour
             case 18:
                 {
                     // This link switches back to the login state.
-                    App.Game.GameStateMgr.SwitchTo(GameStateDefine.LOGINSTATE_ID, new LoginStateParam());
+                    App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, new LoginStateParam());
                     break;
                 }
             case 19:

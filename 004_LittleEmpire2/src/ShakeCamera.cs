@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.Camera;
 
 public class ShakeCamera : MonoBehaviour 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using UnityEngine;
 using com.zenmera.ralrorexserver.proto.chat;
-using LittleEmpire2.App.Game;
 using LittleEmpire2.Base.Proto;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Chat;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.Data;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 
 /// <summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using rpc;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.App;
 
 /// <summary>
 /// Reveals text one character at a time on RealTime, so the reveal continues while the game's time

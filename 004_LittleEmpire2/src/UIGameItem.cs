@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 
 /// <summary>

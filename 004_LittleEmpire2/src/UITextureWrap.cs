@@ -1,5 +1,5 @@
 using config;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using UnityEngine;
 
 [ExecuteInEditMode]

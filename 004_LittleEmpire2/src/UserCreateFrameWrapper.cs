@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;

@@ -1,5 +1,5 @@
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Sound;
 using UnityEngine;
@@ -55,7 +55,7 @@ public class VersionUpdateFrameWrapper : MonoBehaviour
             if (!(App.Game.GameStateMgr.ActiveState is LittleEmpire2.GameLogic.GameState.BundleDownLoadState))
             {
                 App.Game.OnBackToLogin();
-                App.Game.GameStateMgr.SwitchTo((int)LittleEmpire2.GameLogic.GameState.StateName.Login, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
+                App.Game.GameStateMgr.SwitchTo((int)LittleEmpire2.GameLogic.GameState.GameStateID.ST_LOGIN, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
             }
         }
         else

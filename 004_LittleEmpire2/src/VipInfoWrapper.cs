@@ -10,7 +10,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Sound;
 using LittleEmpire2.GameLogic.Conf;
 using UnityEngine;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Sound;
 
 public class VipInfoWrapper : MonoBehaviour

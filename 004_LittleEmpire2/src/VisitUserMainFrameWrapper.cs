@@ -2,7 +2,7 @@ using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
 using UnityEngine;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 public class VisitUserMainFrameWrapper : MonoBehaviour
 {

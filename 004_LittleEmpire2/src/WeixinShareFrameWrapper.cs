@@ -8,7 +8,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Sound;
 using LittleEmpire2.GameLogic.Conf;
 using UnityEngine;
-using LittleEmpire2.App;
 
 public class WeixinShareFrameWrapper : MonoBehaviour
 {

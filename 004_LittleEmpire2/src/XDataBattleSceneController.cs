@@ -1,5 +1,4 @@
 using Assets.Scripts.Battle;
-using LittleEmpire2.App;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataDefines;

@@ -1,6 +1,5 @@
 using System.Collections;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;

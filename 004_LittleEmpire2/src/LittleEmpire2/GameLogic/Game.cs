@@ -193,7 +193,7 @@ namespace LittleEmpire2.GameLogic
 		
 		private void InitState()
 		{
-			gameStMgr.SwitchTo(GameState.StateBase.EGameState.DownloadAssetBundleState, new BundleDownLoadStateParam(), true);
+			gameStMgr.SwitchTo(GameStateID.ST_BUNDLEDOWNLOAD, new BundleDownLoadStateParam(), true);
 		}
 		/// <summary>
 		/// Resets per-player state so another account can log in. The user, friends and recruitment

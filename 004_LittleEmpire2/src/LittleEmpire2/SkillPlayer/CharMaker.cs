@@ -2,7 +2,6 @@ using System;
 using id;
 using UnityEngine;
 using config;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.GameState;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using view;
 

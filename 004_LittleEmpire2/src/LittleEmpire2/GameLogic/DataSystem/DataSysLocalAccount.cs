@@ -97,7 +97,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             }
 
             string newDistUri = serverLists[serverID].url;
-            App.HttpMgr.ChangeServerURL(newDistUri);
+            App.HttpManager.Url = newDistUri;
         }
 
         /// <summary>

@@ -195,7 +195,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 return;
             }
-            Battle3DState battleState = App.Game.GameStateMgr.GetState((int)GameStateEnum.Battle_3D) as Battle3DState;
+            Battle3DState battleState = App.Game.GameStateMgr.GetState((int)GameStateID.ST_BATTLE3D) as Battle3DState;
             // EnterBattle assigns the type state on the shared state object before switching. So
             // Enter and later calls see the chosen battle type.
             battleState.BattleState = typeState;
@@ -232,7 +232,7 @@ namespace LittleEmpire2.GameLogic.GameState
             App.Game.LogicSceneMgr.Camera.CameraAI = null;
             CurrentBattleType = param.battleType;
             IsPlayingPlayBack = false;
-            App.Game.GameStateMgr.SwitchTo((int)GameStateEnum.Battle_3D, param, switchScene, reEnter);
+            App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_BATTLE3D, param, switchScene, reEnter);
         }
 
         public bool IsRepeatScene()
@@ -806,7 +806,7 @@ namespace LittleEmpire2.GameLogic.GameState
             camParam.far = App.Game.LogicSceneMgr.Camera.UnityCamera.farClipPlane;
             camParam.moveSpeed = 0.1f;
             camParam.OnCameraUpdate = OnBattleOBCameraUpdate;
-            App.Game.LogicSceneMgr.Camera.ActiveCameraAI((int)CameraAIType.BattleOB, camParam);
+            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CamAID.CAM_BATTLE_OB, camParam);
         }
 
         private void OnBattleOBCameraUpdate(float x)
@@ -896,7 +896,7 @@ namespace LittleEmpire2.GameLogic.GameState
         public void ActiveEmbattle()
         {
             CreateGameBoard();
-            App.Game.LogicSceneMgr.Camera.ActiveCameraAI((int)CameraAIType.Embattle, null);
+            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CamAID.CAM_EMBATTLE, null);
             App.Game.LogicSceneMgr.OperationMgr.AcceptInput = true;
             // Plays the start scenario when configured. Otherwise it goes straight to resetting
             // the battle UI.

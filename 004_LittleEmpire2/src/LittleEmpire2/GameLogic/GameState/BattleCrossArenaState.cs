@@ -80,7 +80,7 @@ public class BattleCrossArenaState : BattleTypeState
         App.Game.LogicSceneMgr.DestroyLogicObjsByType((int)LogicObjType.WARIOR);
         App.SoundMgr.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.city);
         // Unlike the ranked arena, quitting goes straight back to the home state.
-        App.Game.GameStateMgr.SwitchTo((int)GameStateType.Home, new HomeStateParam(), true, false);
+        App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam(), true, false);
     }
 
     public override void OnFight()

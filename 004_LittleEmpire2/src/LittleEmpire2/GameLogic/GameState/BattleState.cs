@@ -50,7 +50,7 @@ public class BattleState : GameState
         if (GUI.Button(new Rect(Screen.width - 200, Screen.height / 2 + 400, 256, 48), "To Home"))
         {
             HomeStateParam param = new HomeStateParam();
-            App.Game.GameStateMgr.SwitchTo((int)GameStateType.Home, param, true, false);
+            App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, param, true, false);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// Looked up on every access; it is null whenever the BATTLE_3D state is not a
         /// Battle3DState.
         /// </summary>
-        protected Battle3DState battle3DState{ get { return App.Game.GameStateMgr.GetState(GameStateType.BATTLE_3D) as Battle3DState; } }
+        protected Battle3DState battle3DState{ get { return App.Game.GameStateMgr.GetState(GameStateID.ST_BATTLE3D) as Battle3DState; } }
 
         public virtual string GetSceneName()
         {
@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public virtual void OnBattleQuit()
         {
-            App.Game.GameStateMgr.SwitchTo(GameStateType.HOME, new HomeStateParam(), true, false);
+            App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam(), true, false);
         }
 
         public virtual string SurrenderTipString()

@@ -145,7 +145,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     anchor.gameObject.SetActive(anchorActive);
                     anchor.parent = anchorParent;
 
-                    BuildingState state = App.Game.GameStateMgr.GetState((int)GameStateType.BuildingState) as BuildingState;
+                    BuildingState state = App.Game.GameStateMgr.GetState((int)GameStateID.ST_BUILDING) as BuildingState;
                     if (state != null)
                     {
                         state.ShowEverything(false);
@@ -986,7 +986,7 @@ namespace LittleEmpire2.GameLogic.GameState
             naiParam.moveSpeed = 2.5f;
             naiParam.movingIn = false;
 
-            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CameraAI.FIXED_VIEW, naiParam);
+            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CamAID.CAM_NORMAL, naiParam);
             NormalCamAI nAI = App.Game.LogicSceneMgr.Camera.CameraAI as NormalCamAI;
             nAI.rotateFlag = (int)CameraView.REGULAR_VIEW;
             nAI.ResetConstrain();

@@ -2,7 +2,6 @@ using LittleEmpire2.Base.ResMgr;
 using System.IO;
 using System.Collections.Generic;
 using LittleEmpire2.UI.Core;
-using LittleEmpire2.GameLogic.Data_Pattern;
 using System;
 using System.Text;
 
@@ -89,7 +88,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             UI.GuiAssetRegister.RegisterGuiFrameCommonAssetes();
             DataSystem.DataSysFact.Build(App.Game.DataSysMgr);
-            NetWork.HttpMsgFact.Build(App.HttpMgr.MsgMgr);
+            NetWork.HttpMsgFact.Build(App.HttpManager);
         }
 
         public void StartDownload()

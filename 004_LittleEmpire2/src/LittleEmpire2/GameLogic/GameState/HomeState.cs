@@ -7,7 +7,6 @@ using LittleEmpire2.UnityEx;
 using LittleEmpire2.Base.Input;
 using Guide;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.GameLogic.Data_Pattern;
 using LittleEmpire2.GameLogic.BuildingSystem;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.Base.Util;
@@ -100,7 +99,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void ResetNormalCamera()
         {
-            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CameraAIFact.HOME_SCENE, new HomeCamAIParam());
+            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CamAID.CAM_HOME, new HomeCamAIParam());
         }
 
         public override void Exit()

@@ -1,4 +1,3 @@
-using LittleEmpire2.GameLogic.Data_Pattern;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;

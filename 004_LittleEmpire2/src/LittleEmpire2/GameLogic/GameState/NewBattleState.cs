@@ -36,7 +36,7 @@ namespace LittleEmpire2.GameLogic.GameState
             param.rotation = mainCamGo.transform.localRotation;
             param.near = App.Game.LogicSceneMgr.Camera.UnityCamera.nearClipPlane;
             param.far = App.Game.LogicSceneMgr.Camera.UnityCamera.farClipPlane;
-            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(GameLogic.Camera.CameraAIFact.NORMAL,param);
+            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(GameLogic.Camera.CamAID.CAM_NORMAL,param);
         }
 
         public override void Update()

@@ -1,4 +1,3 @@
-using App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
@@ -26,12 +25,12 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // With no operation manager set, this state installs no player-input operations of its
             // own.
-            Game.LogicSceneMgr.OperationMgr = null;
+            App.Game.LogicSceneMgr.OperationMgr = null;
 
             // The scene must hold an active object named "Main Camera". GameObject.Find returns
             // null otherwise, and the next line throws.
             GameObject p_mainCamera = GameObject.Find("Main Camera");
-            Game.LogicSceneMgr.Camera.UnityCamera = p_mainCamera.GetComponent<UnityEngine.Camera>();
+            App.Game.LogicSceneMgr.Camera.UnityCamera = p_mainCamera.GetComponent<UnityEngine.Camera>();
         }
     }
 }

@@ -1,4 +1,3 @@
-using App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
@@ -37,17 +36,17 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // A new OtherViewOperationMgr is created on every entry rather than reused.
             OperationMgr opMgr = new OtherViewOperationMgr();
-            Game.LogicSceneMgr.OperationMgr = opMgr;
+            App.Game.LogicSceneMgr.OperationMgr = opMgr;
 
             // The friend data system must already hold the visited city's level and buildings
             // before this state is entered.
-            DataSysFriends friend = Game.DataSysMgr.GetDataSys((int)DataName.Friend) as DataSysFriends;
+            DataSysFriends friend = App.Game.DataSysMgr.GetDataSys((int)DataName.Friend) as DataSysFriends;
 
             InitCam();
             InitTerrain(friend.VisitCityLevel);
             InitBuilding();
 
-            Game.GUIFrameMgr.Active(FrameId.ViewHomeFrame);
+            App.Game.GUIFrameMgr.Active(FrameId.ViewHomeFrame);
         }
 
         /// <summary>
@@ -65,7 +64,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void InitBuilding()
         {
-            DataSysFriends friend = Game.DataSysMgr.GetDataSys((int)DataName.Friend) as DataSysFriends;
+            DataSysFriends friend = App.Game.DataSysMgr.GetDataSys((int)DataName.Friend) as DataSysFriends;
 
             // One remote building per entry. An empty list creates none.
             foreach (var build in friend.VisitBuilding)
@@ -99,7 +98,7 @@ namespace LittleEmpire2.GameLogic.GameState
             UICamera uiCamera = UnityEngine.Camera.main.gameObject.AddComponent<UICamera>();
             uiCamera.eventReceiverMask = (LayerMask)(1 << LayerMask.NameToLayer("BuildingMenu"));
 
-            Game.LogicSceneMgr.Camera.UnityCamera = mainCamera.GetComponent<UnityEngine.Camera>();
+            App.Game.LogicSceneMgr.Camera.UnityCamera = mainCamera.GetComponent<UnityEngine.Camera>();
 
             // The camera AI starts from the main camera's current local position, rotation and
             // clip planes.
@@ -108,9 +107,9 @@ namespace LittleEmpire2.GameLogic.GameState
             param.positon = mainCamera.transform.localPosition;
             param.rotation = mainCamera.transform.localRotation;
 
-            param.near = Game.LogicSceneMgr.Camera.UnityCamera.nearClipPlane;
-            param.far = Game.LogicSceneMgr.Camera.UnityCamera.farClipPlane;
-            Game.LogicSceneMgr.Camera.ActiveCameraAI((int)GameLogic.Camera.CamAIId.Normal, param);
+            param.near = App.Game.LogicSceneMgr.Camera.UnityCamera.nearClipPlane;
+            param.far = App.Game.LogicSceneMgr.Camera.UnityCamera.farClipPlane;
+            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(GameLogic.Camera.CamAID.CAM_NORMAL, param);
         }
 
         /// <summary>
@@ -119,9 +118,9 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public override void Exit()
         {
-            Game.GUIFrameMgr.DeActive(FrameId.ViewHomeFrame, false);
-            Game.GUIFrameMgr.CloseAllActiveFrm();
-            Game.LogicSceneMgr.Clear();
+            App.Game.GUIFrameMgr.DeActive(FrameId.ViewHomeFrame, false);
+            App.Game.GUIFrameMgr.CloseAllActiveFrm();
+            App.Game.LogicSceneMgr.Clear();
         }
     }
 }

@@ -1032,7 +1032,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (response.serverSpecified)
                 {
                     // Later requests use the new server address.
-                    App.HttpMgr.ChangeServerURL(response.server);
+                    App.HttpManager.Url = response.server;
                 }
                 if (response.chatServerSpecified && !string.IsNullOrEmpty(response.chatServer))
                 {

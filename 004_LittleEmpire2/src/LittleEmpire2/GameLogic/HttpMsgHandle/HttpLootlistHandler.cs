@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 
                 UICommon.ShowNetError(msg1, null,(confirm) =>
                 {
-                    App.Game.GameStateMgr.SwitchTo((ushort)GAME_STATE.HOME, new HomeStateParam());
+                    App.Game.GameStateMgr.SwitchTo((ushort)GameStateID.ST_HOME, new HomeStateParam());
                 });
             }
             else

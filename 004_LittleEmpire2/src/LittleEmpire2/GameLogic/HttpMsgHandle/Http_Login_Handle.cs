@@ -134,7 +134,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 else
                 {
-                    App.Game.GameStateMgr.SwitchTo((ushort)GAME_STATE.HOME, new HomeStateParam());
+                    App.Game.GameStateMgr.SwitchTo((ushort)GameStateID.ST_HOME, new HomeStateParam());
                 }
 
                 // Names are appended without clearing, so repeated logins keep adding to

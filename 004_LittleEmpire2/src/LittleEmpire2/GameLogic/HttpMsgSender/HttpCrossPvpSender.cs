@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 string title = MultilanguageMgr.GetMutiText("text_173");
                 UICommon.ShowNetError(errorMsg, title, ((bool confirm) =>
                 {
-                    App.Game.GameStateMgr.SwitchTo( GameStateMgr.GameState.Home, new HomeStateParam());
+                    App.Game.GameStateMgr.SwitchTo( GameStateID.ST_HOME, new HomeStateParam());
                 }));
             }));
         }
@@ -250,7 +250,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                     // On a successful layout save, a toast is shown and the game goes back to
                     // Home.
                     UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2463"), 0f);
-                    App.Game.GameStateMgr.SwitchTo(GameStateMgr.GameState.Home,new HomeStateParam());
+                    App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME,new HomeStateParam());
                 }
             });
         }

@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 					string errorReason = MultilanguageMgr.GetMutiText("error_" + commonResponse.error.ToString());
 					UICommon.ShowNetError(errorReason, null, (confirm) =>
 					{
-						App.Game.GameStateMgr.SwitchTo((int)GameStateDef.eGS_HOME, new HomeStateParam());
+						App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam());
 					});
 				}
 				else

@@ -266,7 +266,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             Msg.getServerList = msg;
             Action act = () =>
             {
-                App.HttpMgr.ChangeServerURL(LittleEmpire2.Base.NetWork.URLMgr.Instance.GetURL().Replace("http://", string.Empty));
+                App.HttpManager.Url = LittleEmpire2.Base.NetWork.URLMgr.Instance.GetURL().Replace("http://", string.Empty);
                 App.HttpManager.SendMessage(Msg, new HttpCallback((request, response) =>
                 {
                     HttpMsgHandle.Http_Login_Handle.HandleGetServerListRequest(response);
@@ -300,7 +300,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             
             PBGetServerListMessage.PBRequest pbrequest = new PBGetServerListMessage.PBRequest();
 
-            App.HttpMgr.ChangeServerURL(BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty));
+            App.HttpManager.Url = BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty);
             
             if (string.IsNullOrEmpty(email) == false)
             {
@@ -379,7 +379,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             DataSysLocalAccount.eLoginState = UserLoginState.eNull;
             DataSysLocalAccount LocalAccountDataSys = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
 
-            App.HttpMgr.ChangeServerURL(BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty));
+            App.HttpManager.Url = BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty);
             
             PBGetServerListMessage.PBRequest pbrequest = new PBGetServerListMessage.PBRequest();
             PBGetServerListMessage msg = new PBGetServerListMessage();
@@ -436,7 +436,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             DataSysLocalAccount LocalAccountDataSys = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
 
-            App.HttpMgr.ChangeServerURL(BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty));
+            App.HttpManager.Url = BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty);
             PBGetServerListMessage.PBRequest pbrequest = new PBGetServerListMessage.PBRequest();
             PBGetServerListMessage msg = new PBGetServerListMessage();
             pbrequest.password = pass;
@@ -472,7 +472,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendChangePasswordRequest(string email, long uid, string oldPass, string newPass)
         {
-            App.HttpMgr.ChangeServerURL(BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty));
+            App.HttpManager.Url = BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty);
             LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount localAccountData = App.Game.DataSysMgr.GetDataSys(13) as GameLogic.DataSystem.DataSysLocalAccount;
             localAccountData.LoginCachedEmail = email;
             localAccountData.LoginCachedPassword = newPass;

@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
             switch (action.id)
             {
-                case InputActionID.INPUT_ONE_POINT_CLIK:
+                case InputActionType.OnePointClick:
                     {
                         // Input is ignored while the camera is inside a chapter or is auto-moving,
                         // so a drag cannot fight a scripted move.
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         }
                     }
                     break;
-                case InputActionID.INPUT_ONE_POINT_DRAG:
+                case InputActionType.OnePointDrag:
                     // The pass-through flag is set even when the drag is then ignored. It is
                     // cleared on drag exit.
                     InputMgr.ForceUIPenerate = true;
@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         }
                     }
                     break;
-                case InputActionID.INPUT_ONE_POINT_DRAGEXIT:
+                case InputActionType.OnePointDragExit:
                     InputMgr.ForceUIPenerate = false;
                     if (!cameraAI.DuringChapter && !autoMoving)
                     {

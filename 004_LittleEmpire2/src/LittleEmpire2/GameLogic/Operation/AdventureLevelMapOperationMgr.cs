@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.Operation
         {
             switch (inputAction.id)
             {
-                case InputActionID.INPUT_ONE_POINT_PRESS:
+                case InputActionType.OnePointPress:
                     // On devices a selection happens on press. In the editor, below, it happens on
                     // click, so each platform acts on one kind of event only.
                     if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         ExecuteSelection();
                     }
                     break;
-                case InputActionID.INPUT_ONE_POINT_CLIK:
+                case InputActionType.OnePointClick:
                     if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
                     {
                         IA_OnePointClick playerAction = inputAction as IA_OnePointClick;

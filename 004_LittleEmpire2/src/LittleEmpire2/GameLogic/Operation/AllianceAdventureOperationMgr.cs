@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
             switch (action.id)
             {
-                case InputActionID.INPUT_ONE_POINT_DRAG:
+                case InputActionType.OnePointDrag:
                     {
                         Vector2 pos = ((IA_OnePointDrag)action).pos;
                         // NaN marks that no drag is in progress, so the first drag event only
@@ -62,14 +62,14 @@ namespace LittleEmpire2.GameLogic.Operation
                         previousX = pos.x;
                     }
                     break;
-                case InputActionID.INPUT_ONE_POINT_DRAGEXIT:
+                case InputActionType.OnePointDragExit:
                     // Reset so the next drag does not jump by the distance between two separate
                     // gestures.
                     previousX = float.NaN;
                     buildSate.AllianceAdventureField.OnPanExit();
                     break;
 
-                case InputActionID.INPUT_ONE_POINT_CLIK:
+                case InputActionType.OnePointClick:
                     {
                         Vector2 pos = ((IA_OnePointClick)action).pos;
                         buildSate.AllianceAdventureField.OnClick(pos);

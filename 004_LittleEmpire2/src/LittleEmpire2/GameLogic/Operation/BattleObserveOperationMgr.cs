@@ -48,15 +48,15 @@ namespace LittleEmpire2.GameLogic.Operation
 
             switch(inputAction.id)
             {
-                case InputActionID.INPUT_ONE_POINT_DRAG:
+                case InputActionType.OnePointDrag:
                     break;
 
-                case InputActionID.INPUT_TWO_POINT_PINCH:
+                case InputActionType.TwoPointDrag:
                     break;
 
-                case InputActionID.INPUT_ONE_POINT_PRESS:
+                case InputActionType.OnePointPress:
                     break;
-                case InputActionID.INPUT_ONE_POINT_DRAGEXIT:
+                case InputActionType.OnePointDragExit:
                     break;
             }
         }

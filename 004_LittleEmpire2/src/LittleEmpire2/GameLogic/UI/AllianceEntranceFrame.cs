@@ -45,13 +45,13 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleAllianceEntranceCloseMsg(GUIMsg msg)
         {
-            if (App.Game.GameStateMgr.ActiveState.ID == LittleEmpire2.GameLogic.GameState.GameStateConfigID.Home)
+            if (App.Game.GameStateMgr.ActiveState.ID == LittleEmpire2.GameLogic.GameState.GameStateID.ST_HOME)
             {
                 App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceEntrance);
             }
             else
             {
-                App.Game.GameStateMgr.SwitchTo(LittleEmpire2.GameLogic.GameState.GameStateConfigID.Home, new GameState.HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo(LittleEmpire2.GameLogic.GameState.GameStateID.ST_HOME, new GameState.HomeStateParam());
             }
         }
 

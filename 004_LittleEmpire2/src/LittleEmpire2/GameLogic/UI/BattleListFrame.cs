@@ -233,13 +233,13 @@ namespace LittleEmpire2.GameLogic.UI
             GameStateMgr gameStateMgr = App.Game.GameStateMgr;
             // When already at home only the frame closes; from any other state the game switches
             // home instead.
-            if (gameStateMgr.ActiveState.ID == (int)GameStateDefines.EGameStateId.eHome)
+            if (gameStateMgr.ActiveState.ID == (int)GameStateID.ST_HOME)
             {
                 App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eBattleList);
             }
             else
             {
-                App.Game.GameStateMgr.SwitchTo((int)GameStateDefines.EGameStateId.eHome, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam());
             }
 
             App.SoundMgr.Play(AudioResources.bubble, false, false);

@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void CloseSceneAndBattleResultMsg(GUIMsg msg)
         {
-            App.Game.GameStateMgr.SwitchTo(GameStateDefine.Home, new HomeStateParam(),true,false);
+            App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam(),true,false);
         }
 
         private void HandleCloseMessage(GUIMsg msg)

@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if(SwitchSceneOnClose)
             {
-                App.Game.GameStateMgr.SwitchTo(GameStateDefine.Home, new HomeStateParam(), true, false);
+                App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam(), true, false);
             }
             else
             {

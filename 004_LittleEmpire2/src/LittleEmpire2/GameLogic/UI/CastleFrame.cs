@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.UI
             App.Game.GUIFrameMgr.DeActive((int)EGUIWindow.Frame_Castle);
             // Closing the castle first, then switching to the login state with a fresh parameter
             // object.
-            App.Game.GameStateMgr.SwitchTo((int)EStateId.Login, new LoginStateParam(), true, false);
+            App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_LOGIN, new LoginStateParam(), true, false);
         }
 
         private void HandleCastleSoldierMsg(GUIMsg msg)

@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (SwitchSceneOnClose)
             {
-                App.Game.GameStateMgr.SwitchTo((int) EGameState.eHome, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo((int) GameStateID.ST_HOME, new HomeStateParam());
             }
             else
             {

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
             // and 328 is closed.
             if (!(App.Game.GameStateMgr.ActiveState is HomeState))
             {
-                App.Game.GameStateMgr.SwitchTo((int)GameStateID.Home, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam());
             }
             else
             {

@@ -165,7 +165,7 @@ namespace  LittleEmpire2.GameLogic.UI
 			// The store frame is closed before switching to the login state so it does not stay
 			// open over the login screen.
 			App.Game.GUIFrameMgr.DeActive((int)Frames.StoreFrame);
-            App.Game.GameStateMgr.SwitchTo(GameStateID.LOGIN, new LoginStateParam());
+            App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, new LoginStateParam());
             App.Game.OnBackToLogin();
 		}
 

@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.UI
                 if (data.SetQualityLevel(quality))
                 {
                     swiching = false;
-                    App.Game.GameStateMgr.SwitchTo(GameStateID.Home, new HomeStateParam(), true, false);
+                    App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam(), true, false);
                 }
             });
             autoEvent.delay = 0.2f;

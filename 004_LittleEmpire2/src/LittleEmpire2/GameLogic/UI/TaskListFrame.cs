@@ -148,7 +148,7 @@ namespace LittleEmpire2.GameLogic.UI
                         // Outside the home state the empire screen is queued to reopen after the
                         // state switch, rather than being activated now.
                         App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameMgr.EmpireMain_ID);
-                        App.Game.GameStateMgr.SwitchTo(GameStateMgr.HOME_STATE, new HomeStateParam());
+                        App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam());
                     }
                     
                     break;

@@ -59,14 +59,14 @@ namespace LittleEmpire2.GameLogic.UI
             GameStateMgr stateMgr = App.Game.GameStateMgr;
             // Inside the home state only the frame closes. From any other state it switches to
             // home, leaving this frame open during the switch.
-            if (stateMgr.ActiveState.ID == GameStateMgr.HOME_STATE)
+            if (stateMgr.ActiveState.ID == GameStateID.ST_HOME)
             {
                 this.App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TowerRaidUIFrame_ID, false);
             }
             else
             {
                 // 进入爬塔前的状态不是HomeState，爬塔后退出需要进入HomeState中
-                App.Game.GameStateMgr.SwitchTo(GameStateMgr.HOME_STATE, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam());
             }
             this.App.SoundMgr.Play(AudioResources.bubble);
         }

@@ -72,7 +72,7 @@ namespace LittleEmpire2.GameLogic.UI
 			App.Game.GUIFrameMgr.DeActive(GUIDef.ID_VisitUserMainFrame);
 			
 			HomeStateParam param = new HomeStateParam();
-			App.Game.GameStateMgr.SwitchTo(GameStateMgr.STATE_Home, param);
+			App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, param);
 		}
 
 		private void HandleButtonOtherHeroMsg(GUIMsg msg)

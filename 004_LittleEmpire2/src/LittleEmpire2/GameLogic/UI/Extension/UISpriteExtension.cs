@@ -1,6 +1,5 @@
 using System;
 using config;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 

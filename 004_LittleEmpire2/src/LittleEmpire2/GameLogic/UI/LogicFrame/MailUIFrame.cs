@@ -53,13 +53,13 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public void OnCloseMailUIFrame(GUIMsg message)
         {
             GameStateMgr gsMgr = App.Game.GameStateMgr;
-            if (gsMgr.ActiveState.ID == (int) EGameState.eHome)
+            if (gsMgr.ActiveState.ID == (int) GameStateID.ST_HOME)
             {
                 App.Game.GUIFrameMgr.DeActive((int) EGUIFrameType.MailUIFrame);
             }
             else
             {
-                App.Game.GameStateMgr.SwitchTo((int)EGameState.eHome, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam());
             }
         }
     }

@@ -1928,7 +1928,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     {
                         HomeStateParam hp = new HomeStateParam();
                         App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameConst.Navigation_ShopFrame);
-                        App.Game.GameStateMgr.SwitchTo(GameStateConst.HomeState, hp);
+                        App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, hp);
                     }
                     break;
                 case 5:
@@ -1952,7 +1952,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     App.Game.GUIFrameMgr.Active(216);
                     break;
                 case 18:
-                    App.Game.GameStateMgr.SwitchTo(GameStateConst.LoginState, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
+                    App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
                     break;
                 case 19:
                     InstanceMapFrame.Instance.Mode = InstanceMode.Normal;

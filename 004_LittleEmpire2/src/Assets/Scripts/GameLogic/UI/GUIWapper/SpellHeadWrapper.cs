@@ -3,7 +3,6 @@ using UnityEngine;
 using config;
 using view;
 using VALRORIO;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI.Extension;

@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.Operation;
+
+namespace LittleEmpire2.GameLogic
+{
+	/// <summary>
+	/// The logic scene: its logic objects by guid, the camera, the operation that takes the
+	/// player's input, and the pools of battle effect prefabs. Objects added or destroyed during a
+	/// frame are applied at the start of the next Update; the Imm variants apply at once.
+	/// </summary>
+	public class LogicSceneMgr
+	{
+		private Dictionary<long, LogicObj> objs = new Dictionary<long, LogicObj>();
+		private List<LogicObj> toAdd = new List<LogicObj>();
+		private List<long> toDestroy = new List<long>();
+		private Dictionary<string, Stack<GameObject>> battlePools = new Dictionary<string, Stack<GameObject>>();
+		private GameCamera camera = new GameCamera();
+		private OperationMgr operationMgr;
+
+		public GameCamera Camera
+		{
+			get { return camera; }
+		}
+
+		public UnityEngine.Camera HighLightCamera { get; set; }
+
+		/// <summary>
+		/// Setting another operation releases the current one.
+		/// </summary>
+		public OperationMgr OperationMgr
+		{
+			get { return operationMgr; }
+			set
+			{
+				if (operationMgr != null && operationMgr != value)
+				{
+					operationMgr.Release();
+				}
+				operationMgr = value;
+			}
+		}
+
+		public void Start()
+		{
+		}
+
+		public void Update()
+		{
+			foreach (LogicObj obj in toAdd)
+			{
+				objs[obj.Guid] = obj;
+			}
+			toAdd.Clear();
+			foreach (long guid in toDestroy)
+			{
+				DestroyLogicObjImm(guid);
+			}
+			toDestroy.Clear();
+
+			if (operationMgr != null)
+			{
+				operationMgr.Update();
+			}
+		}
+
+		public void LateUpdate()
+		{
+			camera.LateUpdate();
+		}
+
+		public void AddLogicObj(LogicObj obj)
+		{
+			toAdd.Add(obj);
+		}
+
+		public void AddLogicObjImm(LogicObj obj)
+		{
+			objs[obj.Guid] = obj;
+		}
+
+		public void DestroyLogicObj(long guid)
+		{
+			toDestroy.Add(guid);
+		}
+
+		public void DestroyLogicObjImm(long guid)
+		{
+			LogicObj obj;
+			if (!objs.TryGetValue(guid, out obj))
+			{
+				return;
+			}
+			objs.Remove(guid);
+			if (obj.Go != null)
+			{
+				UnityEngine.Object.Destroy(obj.Go);
+			}
+			UnityEngine.Object.Destroy(obj.gameObject);
+		}
+
+		public void DestroyLogicObjsByType(int type)
+		{
+			foreach (LogicObj obj in GetLogicObjsByType(type))
+			{
+				DestroyLogicObjImm(obj.Guid);
+			}
+		}
+
+		public LogicObj GetObj(long guid)
+		{
+			LogicObj obj;
+			objs.TryGetValue(guid, out obj);
+			return obj;
+		}
+
+		public LogicObj GetObjByServerId(long serverId)
+		{
+			foreach (LogicObj obj in objs.Values)
+			{
+				if (obj.ServerId == serverId)
+				{
+					return obj;
+				}
+			}
+			return null;
+		}
+
+		public List<LogicObj> GetLogicObjsByType(int type)
+		{
+			List<LogicObj> list = new List<LogicObj>();
+			foreach (LogicObj obj in objs.Values)
+			{
+				if (obj.Type == type)
+				{
+					list.Add(obj);
+				}
+			}
+			return list;
+		}
+
+		public LogicObj FindLogicObj(int type, Predicate<LogicObj> match)
+		{
+			return GetLogicObjsByType(type).Find(match);
+		}
+
+		/// <summary>
+		/// Destroys every logic object and drops the operation.
+		/// </summary>
+		public void Clear()
+		{
+			toAdd.Clear();
+			toDestroy.Clear();
+			foreach (long guid in new List<long>(objs.Keys))
+			{
+				DestroyLogicObjImm(guid);
+			}
+			OperationMgr = null;
+		}
+
+		/// <summary>
+		/// The object that the ray from the camera through the screen point hits first, or null.
+		/// </summary>
+		public GameObject GetRaycastGo(Vector2 screenPos)
+		{
+			RaycastHit hit;
+			Ray ray = camera.UnityCamera.ScreenPointToRay(new Vector3(screenPos.x, screenPos.y, 0));
+			return Physics.Raycast(ray, out hit) ? hit.collider.gameObject : null;
+		}
+
+		/// <summary>
+		/// The logic object whose model holds the hit object, looking up at most maxDepth parents.
+		/// </summary>
+		public LogicObj SelectObj(GameObject hitObj, int maxDepth)
+		{
+			Transform t = hitObj != null ? hitObj.transform : null;
+			for (int i = 0; t != null && i < maxDepth; i++, t = t.parent)
+			{
+				foreach (LogicObj obj in objs.Values)
+				{
+					if (obj.Go == t.gameObject)
+					{
+						return obj;
+					}
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Where the ray meets the ground (the plane y = 0); the origin when it never does.
+		/// </summary>
+		public Vector3 GetTerrainInsect(Ray ray)
+		{
+			float enter;
+			Plane ground = new Plane(Vector3.up, Vector3.zero);
+			return ground.Raycast(ray, out enter) ? ray.GetPoint(enter) : Vector3.zero;
+		}
+
+		public Vector3 GetTerrainInsect(Vector3 screenPos)
+		{
+			return GetTerrainInsect(camera.UnityCamera.ScreenPointToRay(screenPos));
+		}
+
+		/// <summary>
+		/// Takes an object of the prefab from its pool, or makes one, at the position. With a life
+		/// time it goes back to the pool when that has passed.
+		/// </summary>
+		public GameObject SpawnBattlePrefab(string name, Vector3 position, float lifeTime = 0)
+		{
+			Stack<GameObject> pool;
+			GameObject go = null;
+			while (go == null && battlePools.TryGetValue(name, out pool) && pool.Count > 0)
+			{
+				go = pool.Pop();
+			}
+			if (go == null)
+			{
+				UnityEngine.Object res = App.ResourceMgr.LoadRes(name);
+				if (res == null)
+				{
+					return null;
+				}
+				go = UnityEngine.Object.Instantiate(res) as GameObject;
+			}
+			go.transform.position = position;
+			go.SetActive(true);
+			if (lifeTime > 0)
+			{
+				App.Clock.SetTimer(lifeTime, () => DespawnBattlePrefab(go, name));
+			}
+			return go;
+		}
+
+		public void DespawnBattlePrefab(GameObject go, string poolName)
+		{
+			if (go == null)
+			{
+				return;
+			}
+			go.SetActive(false);
+			Stack<GameObject> pool;
+			if (!battlePools.TryGetValue(poolName, out pool))
+			{
+				pool = new Stack<GameObject>();
+				battlePools[poolName] = pool;
+			}
+			pool.Push(go);
+		}
+
+		public void ClearBattlePool()
+		{
+			foreach (Stack<GameObject> pool in battlePools.Values)
+			{
+				foreach (GameObject go in pool)
+				{
+					if (go != null)
+					{
+						UnityEngine.Object.Destroy(go);
+					}
+				}
+			}
+			battlePools.Clear();
+		}
+
+		public void ShutDown()
+		{
+			Clear();
+			ClearBattlePool();
+			camera.DeactiveCameraAI();
+		}
+	}
+}
