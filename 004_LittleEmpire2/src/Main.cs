@@ -1,8 +1,6 @@
 using VALRORIO.Configs;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Resource;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.Data;
 using System;
 using LittleEmpire2;
 

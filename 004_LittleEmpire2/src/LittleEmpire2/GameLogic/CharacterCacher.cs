@@ -1,13 +1,10 @@
 using System;
-using LittleEmpire2.Base.Logger;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.Structure;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.UnityEx.Extension;
-using VALRORIO.AnimHelper;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic

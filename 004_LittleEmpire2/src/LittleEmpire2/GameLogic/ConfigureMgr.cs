@@ -2,13 +2,9 @@
   using System.Collections.Generic;
   using System.Linq;
   using System.Collections;
-  using Module.Log;
-  using Module.Pattern;
   using config;
   using LittleEmpire2.GameLogic.DataSystem;
   using LittleEmpire2.GameLogic.Conf;
-  using LittleEmpire2.Res;
-  using LittleEmpire2.Base.Net;
   using userconfigs;
   using LittleEmpire2.Base.Util;
   using SyveRix;

@@ -6,7 +6,6 @@ using view;
 using config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Player;
 using SyveRix;
 using VALRORIO;
 using LittleEmpire2.Base.Util;

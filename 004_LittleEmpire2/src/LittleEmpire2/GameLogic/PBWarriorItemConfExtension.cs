@@ -3,7 +3,6 @@ using config;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 using view;
-using LittleEmpire2.Utility;
 using VALRORIO;
 using VALRORIO.Configs;
 

@@ -3,7 +3,6 @@ namespace LittleEmpire2.GameLogic.City
 
 	using LittleEmpire2.GameLogic.Camera;
 	using LittleEmpire2.GameLogic.DataSystem;
-	using LittleEmpire2.GameLogic.Framework;
 	using LittleEmpire2.GameLogic.HttpMsgSender;
 	using LittleEmpire2.GameLogic.Operation;
 	using LittleEmpire2.GameLogic.UI;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Assets.Script.Common;
 
 using Assets.Scripts.Battle;
 using Assets.Scripts.GameLogic.LogicObjs;
@@ -22,28 +21,17 @@ using LittleEmpire2.GameLogic.LogicObjs;
 
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.State;
-using LittleEmpire2.GUIDefine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
 using view;
 
-using LittleEmpire2.Base.Singletons;
 
 using Log = LittleEmpire2.Base.Debug.Log;
 using Ex =  LittleEmpire2.GameLogic.Quests.DataSystem.Extension;
-using LittleEmpire2.GameLogic.Quests.DataSystem;
 
-using Assets.Script.Serialize;
-using LittleEmpire2.GameLogic.Asset;
 using LittleEmpire2.Base.Sound;
-using VALRORIO.Ralrorex.PowerRankManagerParams;
-using LittleEmpire2.Base.Util.IO;
-using LittleEmpire2.GameLogic.ClientServerCommunication;
-using VALRORIO.Data.Records;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

@@ -9,9 +9,7 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using LittleEmpire2.Base.Media;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.ResourceManagement;
 using LittleEmpire2.Base.Util;
 using rpc;
 

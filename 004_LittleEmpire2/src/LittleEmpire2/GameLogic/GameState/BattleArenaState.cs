@@ -5,21 +5,12 @@ using UnityEngine;
 using VALRORIO;
 using VALRORIO.Data;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Media;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.Notification;
-using LittleEmpire2.GameLogic.ResourceManagement;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.View;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.LogicAction;
-using LittleEmpire2.GUIAction;
-using LittleEmpire2.GameLogic.CameraAction;
-using LittleEmpire2.GameLogic.Preload;
-using LittleEmpire2.Base.Ani;
 using config;
 
 namespace LittleEmpire2.GameLogic.GameState

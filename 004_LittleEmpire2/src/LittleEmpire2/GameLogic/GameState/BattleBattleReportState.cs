@@ -2,15 +2,11 @@ using UnityEngine;
 
 using VALRORIO;
 using VALRORIO.Data;
-using LittleEmpire2.Base.Media;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.ResourceManagement;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.LogicAction;
-using LittleEmpire2.Base.Ani;
 using rpc;
 
 namespace LittleEmpire2.GameLogic.GameState

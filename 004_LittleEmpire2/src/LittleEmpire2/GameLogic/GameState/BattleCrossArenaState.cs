@@ -3,14 +3,9 @@ using UnityEngine;
 using VALRORIO;
 using VALRORIO.Data;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.ResourceManagement;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.LogicAction;
-using LittleEmpire2.Base.Media;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.Base.Ani;
-using LittleEmpire2.View;
 using rpc;
 
 namespace LittleEmpire2.GameLogic.GameState

@@ -5,10 +5,7 @@ using UnityEngine;
 using VALRORIO;
 using VALRORIO.Data;
 
-using LittleEmpire2.Base.Media;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.Notification;
-using LittleEmpire2.GameLogic.ResourceManagement;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using config;

@@ -13,7 +13,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UIUtil;
 using VALRORIO.Utils;
 using VALRORIO.Data;
 using Assets.Scripts.Battle;

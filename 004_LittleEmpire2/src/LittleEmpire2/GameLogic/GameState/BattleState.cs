@@ -3,12 +3,8 @@ using UnityEngine;
 using VALRORIO;
 using VALRORIO.Data;
 
-using LittleEmpire2.View;
 using LittleEmpire2.Base;
-using LittleEmpire2.Base.Media;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.Notification;
-using LittleEmpire2.GameLogic.ResourceManagement;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using VALRORIO;
 using VALRORIO.Data;
-using DataLoader;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using VALRORIO;
 using rpc;
-using LittleEmpire2.Utils;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using SoundEffect = LittleEmpire2.Base.Sound.SoundEffect;

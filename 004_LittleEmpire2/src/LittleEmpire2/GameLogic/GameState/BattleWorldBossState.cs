@@ -4,9 +4,7 @@ using VALRORIO;
 using rpc;
 using VALRORIO.Data;
 using LittleEmpire2.GameLogic.UI;
-using VALRORIO.Unit;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Base;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

@@ -8,7 +8,6 @@ using Assets.Scripts.Base.Util;
 using LittleEmpire2.GameLogic.UI;
 using System.Linq;
 using System.Collections.Generic;
-using com.norrarix.unity;
 using System;
 using config;
 using InputManager = LittleEmpire2.Base.InputManager;
@@ -16,11 +15,9 @@ using Assets.Scripts.Battle;
 using Assets.Scripts.GameLogic.LogicObjs.Building;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.Camera;
-using Assets.Scripts.Common;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.Operation;
 using view;
-using LittleEmpire2.GameLogic.Clan;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

@@ -1,7 +1,6 @@
 using LittleEmpire2.Base.ResMgr;
 using System.IO;
 using System.Collections.Generic;
-using LittleEmpire2.UI.Core;
 using System;
 using System.Text;
 

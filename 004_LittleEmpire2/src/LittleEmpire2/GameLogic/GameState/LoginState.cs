@@ -1,11 +1,9 @@
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
-using LittleEmpire2.GameLogic.ServerProxy;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using System;
-using LittleEmpire2.GameLogic.HttpMessage;
 using LittleEmpire2.Base;
 using LittleEmpire2.GameLogic.HttpMsgHandle;
 using LittleEmpire2.Base.Util;

@@ -1,5 +1,3 @@
-using LittleEmpire2.Base.Battle3D;
-using LittleEmpire2.GameLogic.Entities3D;
 using LittleEmpire2.GameLogic.Operation;
 using UnityEngine;
 

@@ -1,10 +1,8 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.Utils;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Vi;
 using LittleEmpire2.Base.Util;
 using rpc;
 using LittleEmpire2.GameLogic.HttpMsgHandler;

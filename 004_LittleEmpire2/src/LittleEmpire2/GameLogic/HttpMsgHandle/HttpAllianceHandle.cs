@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using rpc;
-using LittleEmpire2.Base.Net;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.LogicObjs;

@@ -1,11 +1,9 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
-using Common.ExtendComponent;
 using UnityEngine;
 using Global;
 using System.Collections.Generic;
-using VALRORIO.Data.Instance;
 using VALRORIO;
 using VALRORIO.Data;
 using rpc;

@@ -1,14 +1,11 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Storage.Data.Scenes;
-using LittleEmpire2.GameLogic.Storage.Data.UserInfo;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using System.Collections.Generic;
 using rpc;
 using view;
 using config;
-using LittleEmpire2.GameLogic.GameDataDefine;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {

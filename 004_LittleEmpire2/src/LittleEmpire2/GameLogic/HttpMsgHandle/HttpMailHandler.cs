@@ -2,16 +2,13 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using System;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
-using LittleEmpire2.GameLogic.Storage.Data.UserInfo;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameDataDefine;
 using LittleEmpire2.GameLogic.Controller;
 using System.Text;
 using view;
 using config;
-using engine.db;
 using rpc;
 using NSpeex;
 

@@ -1,9 +1,6 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Storage.Data.UserInfo;
-using LittleEmpire2.GameLogic.Storage.Data.Battle;
-using engine.db;
 
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle

@@ -3,7 +3,6 @@ using rpc;
 using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.LogicFrames;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle

@@ -1,5 +1,4 @@
 using rpc;
-using LittleEmpire2.Base.Net;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;

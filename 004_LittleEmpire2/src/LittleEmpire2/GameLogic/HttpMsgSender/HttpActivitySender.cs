@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LittleEmpire2.GameLogic.Network.Protobuf;
 using rpc;
 using config;
 using view;

@@ -2,7 +2,6 @@ using LittleEmpire2.Base.NetWork;
 using System;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using enums;
 using LittleEmpire2.GameLogic.GameState;
 
 namespace LittleEmpire2.GameLogic.HttpMsgSender

@@ -5,7 +5,6 @@ using rpc;
 using Config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.DataSystem.Module;
 using LittleEmpire2.GameLogic.Network.Http;
 namespace LittleEmpire2.GameLogic.HttpMsgSender
 {

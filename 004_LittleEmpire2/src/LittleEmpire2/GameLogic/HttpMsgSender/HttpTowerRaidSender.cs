@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DataModel;
 using VALRORIO.Data;
 using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.Network.Http;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Network.Http;
-using Utility;
 
 namespace LittleEmpire2.GameLogic.HttpMsgSender
 {

@@ -9,20 +9,13 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Network.MessageBody;
-using LittleEmpire2.Base.NetWork.Data;
 using LittleEmpire2.GameLogic.Network;
 using LittleEmpire2.GameLogic.Network.Http;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Controller;
-using LittleEmpire2.GameLogic.UI.MiniGame;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.GameLogic.Device;
 using LittleEmpire2.Base.Define;
 using LittleEmpire2.GameLogic.Storage;
-using LittleEmpire2.GameLogic.Storage.GameDataStorage.PlayerPrefStorage;
-using LittleEmpire2.GameLogic.Storage.GameDataStorage;
-using LittleEmpire2.GameLogic.LanguageLib;
 #endregion
 
 namespace LittleEmpire2.GameLogic.HttpMsgSender

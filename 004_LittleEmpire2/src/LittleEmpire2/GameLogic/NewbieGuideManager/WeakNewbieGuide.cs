@@ -7,10 +7,7 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Interface;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Resource;
-using LittleEmpire2.GameLogic.TalkMgr;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine.SocialPlatforms;
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Resource;
-using LittleEmpire2.GameLogic.SceneMgr;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.InputManager;
 using LittleEmpire2.GameLogic.Camera;

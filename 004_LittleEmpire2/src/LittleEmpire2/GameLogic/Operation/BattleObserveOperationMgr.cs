@@ -1,13 +1,9 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.DataFormat;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Interface;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Resource;
-using LittleEmpire2.GameLogic.SceneMgr;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.InputManager;
 

@@ -2,7 +2,6 @@ using LittleEmpire2.Base.InputManager;
 using LittleEmpire2;
 using UnityEngine;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Ent;
 
 namespace LittleEmpire2.GameLogic.Operation
 {

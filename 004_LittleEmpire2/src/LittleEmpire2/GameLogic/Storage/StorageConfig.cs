@@ -2,11 +2,8 @@ using System;
 using System.IO;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Net;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Main;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.DataSystem.Base;
 
 namespace LittleEmpire2.GameLogic.Storage
 {

@@ -3,7 +3,6 @@ namespace LittleEmpire2.Base.Network.Http
     using System;
     using BestHTTP;
     using com.zenmera.ralrorex;
-    using com.genesis.mmoserver.rpc;
     using LittleEmpire2.Base.NetWork;
     using ProtoBuf;
     using rpc;

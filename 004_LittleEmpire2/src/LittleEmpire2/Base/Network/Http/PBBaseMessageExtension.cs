@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using com.genesis.mmoserver.rpc;
 using rpc;
 
 

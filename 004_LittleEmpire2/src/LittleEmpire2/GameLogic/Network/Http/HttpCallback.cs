@@ -1,5 +1,4 @@
 using System;
-using log4net;
 using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.GameLogic.HttpMsgHandle;
 using LittleEmpire2.GameLogic.UI;

@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.Network.Http;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
-using log4net;
 
 namespace LittleEmpire2.GameLogic.Network.Http
 {
