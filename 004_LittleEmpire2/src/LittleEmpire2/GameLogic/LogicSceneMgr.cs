@@ -95,11 +95,7 @@ namespace LittleEmpire2.GameLogic
 				return;
 			}
 			objs.Remove(guid);
-			if (obj.Go != null)
-			{
-				UnityEngine.Object.Destroy(obj.Go);
-			}
-			UnityEngine.Object.Destroy(obj.gameObject);
+			obj.Release();
 		}
 
 		public void DestroyLogicObjsByType(int type)

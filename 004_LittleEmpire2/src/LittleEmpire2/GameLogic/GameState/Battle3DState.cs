@@ -28,8 +28,6 @@ using UnityEngine;
 using view;
 
 
-using Log = LittleEmpire2.Base.Debug.Log;
-using Ex =  LittleEmpire2.GameLogic.Quests.DataSystem.Extension;
 
 using LittleEmpire2.Base.Sound;
 

@@ -5,7 +5,6 @@ using VALRORIO;
 using rpc;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using SoundEffect = LittleEmpire2.Base.Sound.SoundEffect;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

@@ -2,7 +2,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
-using Global;
 using System.Collections.Generic;
 using VALRORIO;
 using VALRORIO.Data;

@@ -4,7 +4,6 @@ using System.Linq;
 using rpc;
 using config;
 using view;
-using type;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Network.Http;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using System;
 using LittleEmpire2.Base.NetWork;
 using rpc;
-using Config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Network.Http;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LittleEmpire2.Base.NetWork;
 using rpc;
-using Config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Network.Http;
