@@ -8,7 +8,6 @@ using Assets.Scripts.Base.Util;
 using LittleEmpire2.GameLogic.UI;
 using System.Linq;
 using System.Collections.Generic;
-using com.norrarix.unity;
 using System;
 using config;
 using InputManager = LittleEmpire2.Base.InputManager;
@@ -16,11 +15,9 @@ using Assets.Scripts.Battle;
 using Assets.Scripts.GameLogic.LogicObjs.Building;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.Camera;
-using Assets.Scripts.Common;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.Operation;
 using view;
-using LittleEmpire2.GameLogic.Clan;
 
 namespace LittleEmpire2.GameLogic.GameState
 {
@@ -145,7 +142,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     anchor.gameObject.SetActive(anchorActive);
                     anchor.parent = anchorParent;
 
-                    BuildingState state = App.Game.GameStateMgr.GetState((int)GameStateType.BuildingState) as BuildingState;
+                    BuildingState state = App.Game.GameStateMgr.GetState((int)GameStateID.ST_BUILDING) as BuildingState;
                     if (state != null)
                     {
                         state.ShowEverything(false);
@@ -986,7 +983,7 @@ namespace LittleEmpire2.GameLogic.GameState
             naiParam.moveSpeed = 2.5f;
             naiParam.movingIn = false;
 
-            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CameraAI.FIXED_VIEW, naiParam);
+            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CamAID.CAM_NORMAL, naiParam);
             NormalCamAI nAI = App.Game.LogicSceneMgr.Camera.CameraAI as NormalCamAI;
             nAI.rotateFlag = (int)CameraView.REGULAR_VIEW;
             nAI.ResetConstrain();

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Helpers;
-using LittleEmpire2.GameLogic.NewbieGuide;
 using LittleEmpire2.GameLogic.Storage;
-using LittleEmpire2.GameLogic.Storage.Data.UserInfo;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using LittleEmpire2.Base.ResMgr;
@@ -134,7 +131,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 else
                 {
-                    App.Game.GameStateMgr.SwitchTo((ushort)GAME_STATE.HOME, new HomeStateParam());
+                    App.Game.GameStateMgr.SwitchTo((ushort)GameStateID.ST_HOME, new HomeStateParam());
                 }
 
                 // Names are appended without clearing, so repeated logins keep adding to
