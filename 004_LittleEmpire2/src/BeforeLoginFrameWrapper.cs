@@ -1,5 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.MultilanguageMgr;
+using static LittleEmpire2.MultilanguageMgr;
 using LittleEmpire2.App.Game;
 using LittleEmpire2.GameLogic.GameState;
 

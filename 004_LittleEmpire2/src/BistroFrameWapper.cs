@@ -3,7 +3,7 @@ using config;
 using LittleEmpire2.App.Game;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.MultilanguageMgr;
+using static LittleEmpire2.MultilanguageMgr;
 using LittleEmpire2.UnityEx;
 
 public class BistroFrameWapper : MonoBehaviour

@@ -369,9 +369,3 @@ public class HeroEvolveConformWapper : MonoBehaviour
         }
     }
 }
-
-public class MasterItemInfo
-{
-    public int Gid;
-    public int Count;
-}

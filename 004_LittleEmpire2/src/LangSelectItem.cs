@@ -1,7 +1,7 @@
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.MultilanguageMgr;
+using static LittleEmpire2.MultilanguageMgr;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
 using rpc;

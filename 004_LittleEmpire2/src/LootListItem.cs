@@ -18,7 +18,7 @@ using rpc;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.QualityOption;
-using LittleEmpire2.MultilanguageMgr;
+using static LittleEmpire2.MultilanguageMgr;
 
 /// <summary>
 /// Row in the raid target list. Loot starts a battle, and LootOnce sends a quick sweep request that

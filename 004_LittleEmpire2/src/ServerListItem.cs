@@ -5,7 +5,7 @@ using LittleEmpire2.GameReadyState;
 using LittleEmpire2.GameLogic.UI;
 using view;
 using UnityEngine;
-using LittleEmpire2.MultilanguageMgr;
+using static LittleEmpire2.MultilanguageMgr;
 
 public class ServerListItem : MonoBehaviour
 {

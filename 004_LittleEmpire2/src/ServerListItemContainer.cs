@@ -3,7 +3,7 @@ using LittleEmpire2.GameLogic.UI;
 using view;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.MultilanguageMgr;
+using static LittleEmpire2.MultilanguageMgr;
 
 public class ServerListItemContainer : MonoBehaviour {
 	public GameObject GoText;

@@ -24,14 +24,14 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
         }
    
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
             mgr.RegisterHandler(SysUtil.StringToHash("XMessage"), new GUIMsgMgr.GUIMsgHandler(HandleXMessage));
 
         }
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
 

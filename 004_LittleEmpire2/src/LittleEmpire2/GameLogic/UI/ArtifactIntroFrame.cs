@@ -22,14 +22,14 @@ namespace LittleEmpire2.GameLogic.UI
    
         public static ArtifactIntroFrame Instance = null;
 
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
 
             mgr.RegisterHandler(SysUtil.StringToHash("ArtifactIntroClose"), new GUIMsgMgr.GUIMsgHandler(HandleArtifactIntroClose));
         }
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
             mgr.UnRegisterHandler(SysUtil.StringToHash("ArtifactIntroClose"), new GUIMsgMgr.GUIMsgHandler(HandleArtifactIntroClose));

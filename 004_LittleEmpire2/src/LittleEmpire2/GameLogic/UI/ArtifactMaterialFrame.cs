@@ -19,7 +19,7 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
         }
 
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
             // Passes the method group straight in and relies on implicit delegate conversion. A
@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.UI
             mgr.RegisterHandler(SysUtil.StringToHash("ArtifactMaterialCloseBtn"), OnCloseBtn);
         }
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
             mgr.UnRegisterHandler(SysUtil.StringToHash("ArtifactMaterialCloseBtn"), OnCloseBtn);

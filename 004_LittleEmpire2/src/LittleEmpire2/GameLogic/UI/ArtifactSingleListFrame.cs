@@ -24,14 +24,14 @@ namespace LittleEmpire2.GameLogic.UI
 
 		public static ArtifactSingleListFrame Instance = null;
 
-		internal override void RegisterHandlers (GameLogic.GameEvent.GUIMsgMgr mgr)
+		internal override void RegisterHandlers (GUIMsgMgr mgr)
 		{
 			base.RegisterHandlers (mgr);
 
 			mgr.RegisterHandler (SysUtil.StringToHash ("OnArtifactSingleCloseBtn"), new GUIMsgMgr.GUIMsgHandler (OnArtifactSingleCloseBtn));
 		}
 
-		internal override void UnRegisterHandlers (GameLogic.GameEvent.GUIMsgMgr mgr)
+		internal override void UnRegisterHandlers (GUIMsgMgr mgr)
 		{
 			base.UnRegisterHandlers (mgr);
 

@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
         }
 
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
             mgr.RegisterHandler(SysUtil.StringToHash("XMessage"), HandleXMessage);
@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
             mgr.UnRegisterHandler(SysUtil.StringToHash("XMessage"), HandleXMessage);

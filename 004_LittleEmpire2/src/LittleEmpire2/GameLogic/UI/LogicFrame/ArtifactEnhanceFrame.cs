@@ -43,14 +43,14 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             CallWapperFunction("RefreshSelected", null);
         }
 
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
 
             mgr.RegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceCloseBtn"), new GUIMsgMgr.GUIMsgHandler(OnArtifactEnhanceCloseBtn));
         }
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             mgr.UnRegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceCloseBtn"), new GUIMsgMgr.GUIMsgHandler(OnArtifactEnhanceCloseBtn));
             base.UnRegisterHandlers(mgr);

@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 			isModal = true;
 		}
 
-		internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+		internal override void RegisterHandlers(GUIMsgMgr mgr)
 		{
 			base.RegisterHandlers(mgr);
 
@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 			mgr.RegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceSelectConfirm"), new GUIMsgMgr.GUIMsgHandler(OnConfirmBtn));
 	    }
 	
-		internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+		internal override void UnRegisterHandlers(GUIMsgMgr mgr)
 		{
 			mgr.UnRegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceSelectionCloseBtn"), new GUIMsgMgr.GUIMsgHandler(OnCloseBtn));
 			mgr.UnRegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceSelectConfirm"), new GUIMsgMgr.GUIMsgHandler(OnConfirmBtn));

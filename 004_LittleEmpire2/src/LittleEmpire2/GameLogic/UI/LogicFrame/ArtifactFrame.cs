@@ -25,14 +25,14 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             isModal = true;
         }
 
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
 
             mgr.RegisterHandler(SysUtil.StringToHash("OnArtifactCloseBtn"), new GUIMsgMgr.GUIMsgHandler(OnArtifactCloseBtn));
         }
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             mgr.UnRegisterHandler(SysUtil.StringToHash("OnArtifactCloseBtn"), new GUIMsgMgr.GUIMsgHandler(OnArtifactCloseBtn));
             base.UnRegisterHandlers(mgr);

@@ -33,14 +33,14 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             App.Game.GUIFrameMgr.Active((int)Consts.E_Frame.ArtifactMaterialInfo);
         }
 
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
 
             mgr.RegisterHandler(SysUtil.StringToHash("ArtifactMaterialInfoCloseBtn"), new GUIMsgMgr.GUIMsgHandler(OnCloseBtn));
         }
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
 

@@ -1,0 +1,66 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace LittleEmpire2.Base.InfiniteList
+{
+    /// <summary>
+    /// A list built from data: one copy of itemPrefab under table for each entry of the data list,
+    /// each told its entry through InitiateByData.
+    /// </summary>
+    public class InfiniteListPopulator : MonoBehaviour
+    {
+        public UITable table;
+        public UIScrollView draggablePanel;
+        public Transform itemPrefab;
+
+        private ArrayList dataList = new ArrayList();
+        private List<Transform> items = new List<Transform>();
+
+        void Awake()
+        {
+            XDataInfiniteListPopulator xData = GetComponent<XDataInfiniteListPopulator>();
+            if (xData != null)
+            {
+                enabled = xData.enabled;
+                table = xData.table;
+                draggablePanel = xData.draggablePanel;
+                itemPrefab = xData.itemPrefab;
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the list from inDataList, the items from inStartIndex on; inSectionsIndices names
+        /// the section headers, which this list does not draw.
+        /// </summary>
+        public void InitTableView(ArrayList inDataList, int inStartIndex = 0, List<string> inSectionsIndices = null)
+        {
+            for (int i = 0; i < items.Count; i++)
+            {
+                if (items[i] != null)
+                {
+                    Destroy(items[i].gameObject);
+                }
+            }
+            items.Clear();
+            dataList = inDataList != null ? inDataList : new ArrayList();
+            if (itemPrefab == null)
+            {
+                return;
+            }
+            Transform parent = table != null ? table.transform : transform;
+            for (int i = Mathf.Max(0, inStartIndex); i < dataList.Count; i++)
+            {
+                GameObject item = NGUITools.AddChild(parent.gameObject, itemPrefab.gameObject);
+                item.name = itemPrefab.name + i;
+                item.SetActive(true);
+                items.Add(item.transform);
+                item.SendMessage("InitiateByData", dataList[i], SendMessageOptions.DontRequireReceiver);
+            }
+            if (table != null)
+            {
+                table.Reposition();
+            }
+        }
+    }
+}

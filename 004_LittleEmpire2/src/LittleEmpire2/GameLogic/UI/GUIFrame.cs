@@ -1,0 +1,242 @@
+using System;
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Base of every screen. GUIFrameID builds one per id; GUIFrameMgr loads it (TestLoad), stacks it
+    /// (SetDepth, SetPosition) and shows or hides it (Active, DeActive). The prefab root carries the
+    /// screen's wrapper, which CallWapperFunction reaches by method name.
+    /// </summary>
+    public class GUIFrame
+    {
+        protected int id;
+        protected GameObject root;
+        protected bool isModal = false;
+        protected bool needBlurScene = true;
+        protected bool haveShowAnimation = true;
+        protected ENeedResBarType needResBarType = ENeedResBarType.eIgnore;
+        public bool needNotice = false;
+
+        private Camera camera;
+        private float topDepth;
+        private bool isActive;
+
+        public GUIFrame(int id)
+        {
+            this.id = id;
+        }
+
+        public int ID
+        {
+            get { return id; }
+        }
+
+        public GameObject Root
+        {
+            get { return root; }
+        }
+
+        public bool IsModal
+        {
+            get { return isModal; }
+        }
+
+        public bool IsActive
+        {
+            get { return isActive; }
+        }
+
+        public Camera Camera
+        {
+            get { return camera; }
+        }
+
+        public float TopDepth
+        {
+            get { return topDepth; }
+        }
+
+        public ENeedResBarType NeedResBarType
+        {
+            get { return needResBarType; }
+        }
+
+        public bool HaveShowAni
+        {
+            get { return haveShowAnimation; }
+        }
+
+        /// <summary>
+        /// The id of the frame this one is drawn inside while that frame is shown; 0 for none.
+        /// </summary>
+        public int AttachID { get; set; }
+
+        public bool IsCloseAniDone { get; set; }
+
+        public bool IgnoreShowAniOnce { get; set; }
+
+        public GUIFrameID.GUIFrameConf FrameConf { get; set; }
+
+        /// <summary>
+        /// Loads the prefab once, translates its "i#" labels and binds the screen's wrapper. The
+        /// root stays hidden until Active.
+        /// </summary>
+        public void TestLoad()
+        {
+            if (root != null || FrameConf == null)
+            {
+                return;
+            }
+            root = UnityEngine.Object.Instantiate(Resources.Load(FrameConf.Prefabname)) as GameObject;
+            if (root == null)
+            {
+                return;
+            }
+            root.SetActive(false);
+            GUIFrameBuilder.TransformLanguage(root);
+            camera = root.GetComponentInChildren<Camera>(true);
+            if (camera == null)
+            {
+                camera = root.AddComponent<Camera>();
+            }
+            if (haveShowAnimation)
+            {
+                GUIShowAnim showAnim = camera.GetComponent<GUIShowAnim>();
+                if (showAnim != null)
+                {
+                    showAnim.SetFrame(this);
+                }
+            }
+            Type wrapperType = FindWrapperType();
+            if (wrapperType != null && root.GetComponent(wrapperType) == null)
+            {
+                root.AddComponent(wrapperType);
+            }
+        }
+
+        private static System.Collections.Generic.Dictionary<string, Type> behaviourTypes;
+
+        /// <summary>
+        /// The wrapper is the MonoBehaviour named after the frame's type, as in RuneActiveFrameWrapper
+        /// or HeroInformationFrameWapper.
+        /// </summary>
+        private Type FindWrapperType()
+        {
+            if (behaviourTypes == null)
+            {
+                behaviourTypes = new System.Collections.Generic.Dictionary<string, Type>();
+                foreach (Type type in GetType().Assembly.GetTypes())
+                {
+                    if (typeof(MonoBehaviour).IsAssignableFrom(type) && !behaviourTypes.ContainsKey(type.Name))
+                    {
+                        behaviourTypes.Add(type.Name, type);
+                    }
+                }
+            }
+            string name = FrameConf.TypeName;
+            string shortName = name.EndsWith("Frame") ? name.Substring(0, name.Length - 5) : name;
+            foreach (string candidate in new string[] { name + "Wrapper", name + "Wapper", shortName + "Wrapper", shortName + "Wapper" })
+            {
+                Type type;
+                if (behaviourTypes.TryGetValue(candidate, out type))
+                {
+                    return type;
+                }
+            }
+            return null;
+        }
+
+        public virtual void Active()
+        {
+            TestLoad();
+            isActive = true;
+            IsCloseAniDone = false;
+            if (root != null)
+            {
+                root.SetActive(true);
+            }
+        }
+
+        public virtual void DeActive()
+        {
+            isActive = false;
+            if (root != null)
+            {
+                root.SetActive(false);
+            }
+        }
+
+        public virtual void Update()
+        {
+        }
+
+        /// <summary>
+        /// Returns true when the frame consumed the back button; by default it does not.
+        /// </summary>
+        public virtual bool OnAndroidBackButton()
+        {
+            return false;
+        }
+
+        internal virtual void RegisterHandlers(GUIMsgMgr mgr)
+        {
+        }
+
+        internal virtual void UnRegisterHandlers(GUIMsgMgr mgr)
+        {
+        }
+
+        /// <summary>
+        /// Calls the wrapper's method of that name, with param when it takes one.
+        /// </summary>
+        public virtual void CallWapperFunction(string funName, object param = null)
+        {
+            TestLoad();
+            if (root != null)
+            {
+                root.SendMessage(funName, param, SendMessageOptions.DontRequireReceiver);
+            }
+        }
+
+        /// <summary>
+        /// Plays the closing zoom of the camera's GUIShowAnim, which closes the frame when done;
+        /// without one the frame closes at once.
+        /// </summary>
+        public void PlayCloseAnimation()
+        {
+            GUIShowAnim showAnim = camera != null ? camera.GetComponent<GUIShowAnim>() : null;
+            if (showAnim != null && showAnim.enabled && root != null && root.activeInHierarchy)
+            {
+                showAnim.PlayCloseAni();
+            }
+            else
+            {
+                IsCloseAniDone = true;
+                App.Game.GUIFrameMgr.DeActive(id, true);
+            }
+        }
+
+        public void SetDepth(int depth)
+        {
+            topDepth = depth;
+            if (camera != null)
+            {
+                camera.depth = depth;
+            }
+        }
+
+        public void SetPosition(Vector3 pos)
+        {
+            if (root != null)
+            {
+                root.transform.position = pos;
+            }
+        }
+
+        public Vector3 GetPosition()
+        {
+            return root != null ? root.transform.position : Vector3.zero;
+        }
+    }
+}

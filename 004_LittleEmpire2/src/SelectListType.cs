@@ -1,0 +1,9 @@
+/// <summary>
+/// What an equipment selection list shows.
+/// </summary>
+public enum SelectListType
+{
+    EEquip,
+    EEquipFrag,
+    EArtifact,
+}
