@@ -1,7 +1,6 @@
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using LittleEmpire2.GameReadyState;
 using LittleEmpire2.GameLogic.UI;
 using view;
 using UnityEngine;

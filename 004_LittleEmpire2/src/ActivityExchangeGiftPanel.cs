@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2;
-using LittleEmpire2.Base.NetWork.Message;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;

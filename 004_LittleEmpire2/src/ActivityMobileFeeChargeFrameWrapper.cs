@@ -1,27 +1,14 @@
 using System;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.Logic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.App;
-using LittleEmpire2.GameLogic.IO;
 using LittleEmpire2.GameLogic.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using UnityEngine;
-using boostrpc;
-using LittleEmpire2.Core;
-using cfg;
-using configs;
-using textdb;
-using LittleEmpire2.RpcMsger;
-using LittleEmpire2.GameLogic.GameUtils;
-using LittleEmpire2.GameLogic.Logic.NetworkUtils;
-using LittleEmpire2.LEUtils;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Net;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Net;
 using rpc;
 
 /// <summary>

@@ -3,7 +3,6 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.Data;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2;

@@ -1,9 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.Conf;
-using UI_Scripts.UI.Guide;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Data;
 using config;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using LittleEmpire2;
 using LittleEmpire2.Base.ResMgr;
-using LittleEmpire2.GameLogic.Common;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using UnityEngine;

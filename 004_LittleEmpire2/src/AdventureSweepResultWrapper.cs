@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using view;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Base.Debug;
 using LittleEmpire2;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Business.Assets;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 /// <summary>

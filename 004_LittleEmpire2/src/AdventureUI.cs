@@ -6,15 +6,8 @@ using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.GameState;
 using System;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameStateTransition;
-using LittleEmpire2.Business.Assets;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.Plot;
-using LittleEmpire2.GameLogic.Controller;
-using LittleEmpire2.UI.Communicate;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.GamePlot;
-using LittleEmpire2.GameLogic.BaseData;
 
 /// <summary>
 /// Adventure map overlay: badges for mail, tasks, bag and heroes, plus the normal/elite mode switch

@@ -3,7 +3,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.SendRemote;
 
 /// <summary>
 /// Pooled data holding one alliance war report event for a list row.

@@ -1,14 +1,7 @@
-using HSLibrary.Language;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.View;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Cache;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Table;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.MessageSender;
-using LittleEmpire2.GameLogic.Utility;
-using HSLibrary.Math;
 using System;
 using System.Collections;
 using System.Collections.Generic;

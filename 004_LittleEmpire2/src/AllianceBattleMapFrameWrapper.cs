@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Collections;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Config;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
-using Assets.Scripts.GameLogic.LogicObjs.MainCity.Hero;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.GameLogic.Serializer;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.Advertisement;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 /// <summary>

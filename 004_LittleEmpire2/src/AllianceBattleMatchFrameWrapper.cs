@@ -13,7 +13,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Data;
 using LittleEmpire2.UnityEx;
 using rpc;
 using view;

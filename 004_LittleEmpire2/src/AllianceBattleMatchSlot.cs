@@ -1,7 +1,6 @@
 using LittleEmpire2.Base.Util;
 using System;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataSystem.DataElements;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
 using UnityEngine;

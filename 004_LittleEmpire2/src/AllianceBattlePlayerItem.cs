@@ -1,8 +1,4 @@
 using LittleEmpire2;
-using LittleEmpire2.Base.Component;
-using LittleEmpire2.Base.Component.Advise;
-using LittleEmpire2.Base.Component.Advise.Info;
-using LittleEmpire2.Base.Component.Interface;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -8,8 +8,6 @@ using LittleEmpire2.UnityEx;
 using config;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Log;
-using LittleEmpire2.CommonData;
 
 
 /// <summary>

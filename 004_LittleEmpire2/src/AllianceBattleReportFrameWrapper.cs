@@ -4,7 +4,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Base.Log;
 using LittleEmpire2.Base;
 using rpc;
 using config;

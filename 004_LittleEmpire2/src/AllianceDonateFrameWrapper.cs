@@ -3,7 +3,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Base.Log;
 using LittleEmpire2.Base.Util;
 using config;
 

@@ -1,21 +1,13 @@
-using Client.Data;
-using Common;
-using DataTable;
-using LittleEmpire2.Component;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
-using Math.Numerical;
 using rpc;
 using UnityEngine;
 
 using LittleEmpire2;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Normal;
-using LittleEmpire2.GameLogic.UI.Normal;
-using LittleEmpire2.Normal.Component;
 
 /// <summary>
 /// 联盟入口

@@ -1,7 +1,3 @@
-using Client.Data;
-using Common;
-using DataTable;
-using LittleEmpire2.Component;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
@@ -12,11 +8,7 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Normal;
-using LittleEmpire2.GameLogic.UI.Normal;
-using LittleEmpire2.Normal.Component;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
-using LittleEmpire2.GameLogic.UIDrivers;
 
 /// <summary>
 /// 联盟成员快捷操作界面

@@ -10,9 +10,6 @@ using UnityEngine;
 
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Normal;
-using LittleEmpire2.GameLogic.UI.Normal;
-using LittleEmpire2.Normal.Component;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 /// <summary>

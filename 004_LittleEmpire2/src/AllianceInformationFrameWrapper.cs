@@ -1,6 +1,3 @@
-using Client.Data;
-using Common;
-using DataTable;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
@@ -9,8 +6,6 @@ using rpc;
 using UnityEngine;
 
 using LittleEmpire2.App;
-using LittleEmpire2.Normal;
-using LittleEmpire2.Normal.Component;
 
 /// <summary>
 /// 联盟信息界面

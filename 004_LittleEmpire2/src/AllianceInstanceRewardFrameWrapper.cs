@@ -1,6 +1,3 @@
-using Client.Data;
-using Common;
-using DataTable;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
@@ -12,9 +9,6 @@ using UnityEngine;
 
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Normal;
-using LittleEmpire2.GameLogic.UI.Normal;
-using LittleEmpire2.Normal.Component;
 
 /// <summary>
 /// 联盟副本关卡奖励界面

@@ -1,12 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.App;
-using LittleEmpire2.Base.Audio;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Event;
 
 /// <summary>
 /// Alliance browse screen with a random-list tab and a ranking tab, plus a name search; inspector

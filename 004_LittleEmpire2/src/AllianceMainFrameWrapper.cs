@@ -4,16 +4,13 @@ using System.Collections.Generic;
 using System.Linq;
 using LittleEmpire2;
 using LittleEmpire2.App;
-using LittleEmpire2.Base.Audio;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Event;
 using view;
 using rpc;
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.App;
-using LittleEmpire2.Base.Audio;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Event;
 
 public class AllianceMemberInfoWrapper : MonoBehaviour {
 	public GameObject Name;

@@ -2,21 +2,17 @@ using config;
 using LittleEmpire2;
 using LittleEmpire2.App;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.GlobalLogic;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Utils;
 using LittleEmpire2.UnityEx;
 using rpc;
 using UnityEngine;
 using view;
 
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Res;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Data.User;
 
 public class AllianceRedPacketItem : MonoBehaviour {
     public UILabel UserName;

@@ -1,7 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.App;
-using LittleEmpire2.Base.Audio;
-using LittleEmpire2.GameLogic.Event;
 using System.Collections.Generic;
 using view;
 

@@ -2,7 +2,6 @@ using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.Utils;
 using UnityEngine;
 
 public class AllianceStateWrapper : MonoBehaviour {

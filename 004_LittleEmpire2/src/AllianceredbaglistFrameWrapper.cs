@@ -2,12 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2;
 using LittleEmpire2.App;
-using LittleEmpire2.Base.Audio;
-using LittleEmpire2.Base.Scene;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Event;
 using view;
 
 /// <summary>

@@ -2,13 +2,10 @@ using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.Base;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.ConfigSys;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.GUI.Controls;
 using App = LittleEmpire2.App;
 using config;
 using view;
-using DataModel;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 
 /// <summary>

@@ -5,8 +5,6 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.GUIData;
-using LittleEmpire2.GameLogic.GUIRedPointCheckEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using config;
 using view;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using config;
 using LittleEmpire2;
-using LittleEmpire2.Base.Math;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;

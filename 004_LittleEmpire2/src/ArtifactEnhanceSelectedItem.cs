@@ -6,12 +6,8 @@ using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.GUIData;
-using LittleEmpire2.GameLogic.GUIRedPointCheckEngine;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.DataSystem.RedPointCheck;
-using LittleEmpire2.GameLogic.DataSystem.RedPointCheck.CheckData;
 using config;
 using rpc;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.UI;
 using config;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI.Utils;
@@ -9,10 +8,8 @@ using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI.Extension;
-using LittleEmpire2.GameLogic.BattleSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using rpc;
-using LittleEmpire2.GameLogic.DataSystem.Module;
 using view;
 
 /// <summary>

@@ -7,7 +7,6 @@ using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.RuntimeAssets;
 using LittleEmpire2;
 using System;
 using System.Collections.Generic;

@@ -3,8 +3,6 @@ using rpc;
 using config;
 using LittleEmpire2;
 using LittleEmpire2.App;
-using LittleEmpire2.GameLogic.GUIData;
-using LittleEmpire2.GameLogic.GUIRedPointCheckEngine;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;

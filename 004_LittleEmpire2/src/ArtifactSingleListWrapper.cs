@@ -4,7 +4,6 @@ using view;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using LittleEmpire2.Psoreserver.PushListener;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 

@@ -13,15 +13,11 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using rpc;
 using view;
 using config;
-using LittleEmpire2.Base.Pool;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Base.GUI.UIFrames;
 using LittleEmpire2.GameLogic.UI.Utils;
 using System.Linq;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Base.GUI.TipsFrames;
 using LittleEmpire2.Base;
-using LittleEmpire2.GameLogic.Word;
 /// <summary>
 /// Screen logic for combining fragments and materials into artifacts; the nested combine targets
 /// live in artGidStack, with the current selection on top.

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Collections;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Data;
 using LittleEmpire2.GameLogic.UI;
 using view;
-using game;
 using config;
 using ProtoBuf;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.Base.InfiniteList;
-using Common;
 using LittleEmpire2.Base.Util;
 
 public class BagSortItem

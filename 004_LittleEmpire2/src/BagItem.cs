@@ -1,12 +1,10 @@
 using UnityEngine;
 using ProtoBuf;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.Data;
 using LittleEmpire2.GameLogic.UI;
 using config;
 using view;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.UI.Tutorial;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;

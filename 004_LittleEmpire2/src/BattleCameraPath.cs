@@ -1,6 +1,5 @@
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameState.StateHandlers;
 using UnityEngine;
 using System;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using VALRORIO;
-using VALRORIO.LogicObjs.Comps;
 using LittleEmpire2;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
@@ -11,16 +10,12 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.GUIFrame;
-using LittleEmpire2.GameLogic.UI.GUIFrame.GUIState.Module;
 using LittleEmpire2.GameLogic.UI.GUIWapper;
 using Assets.Scripts.GameLogic.UI.GUIWapper;
 using UnityEngine;
 using config;
-using LittleEmpire2.GameLogic.UI.Common;
 using LittleEmpire2.App.Sound;
 using view;
-using LittleEmpire2.GameLogic.GameState.Core;
 using LittleEmpire2.UnityEx;
 
 public class BattleMainFrameWapper : MonoBehaviour

@@ -9,12 +9,9 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataSystem.Module;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.UnityEx;
-using GameLogic.Interface;
-using GameLogic;
 using view;
 using config;
 

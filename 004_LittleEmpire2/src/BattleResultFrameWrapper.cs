@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using VALRORIO;
-using VALRORIO.AI;
 using VALRORIO.Data;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
@@ -14,7 +13,6 @@ using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using System.Collections.Generic;
-using EventID;
 using LittleEmpire2.App.Message;
 using LittleEmpire2.App.Game;
 using LittleEmpire2.Base.Sound;

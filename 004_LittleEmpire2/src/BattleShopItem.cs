@@ -7,7 +7,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.Layout;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 using view;

@@ -1,11 +1,9 @@
 using LittleEmpire2;
-using LittleEmpire2.Base.Net;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.UI.XData;
 using LittleEmpire2.UnityEx;
 using System.Collections;
 using UnityEngine;

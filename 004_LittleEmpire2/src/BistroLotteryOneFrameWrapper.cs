@@ -1,12 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using LittleEmpire2.App;
-using LittleEmpire2.Base.Common;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using LittleEmpire2.GameLogic.Extension;
-using LittleEmpire2.GameLogic.GameManager;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Extension;

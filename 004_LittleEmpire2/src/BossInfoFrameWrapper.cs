@@ -4,7 +4,6 @@ using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.Conf;
 using rpc;
-using dataModel;
 using config;
 using LittleEmpire2.SkillPlayer;
 using LittleEmpire2.GameLogic.UI;

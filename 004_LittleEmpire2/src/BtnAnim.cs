@@ -2,10 +2,6 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Map.MapDataDefine;
-using LittleEmpire2.GameLogic.Map.RanchMap;
-using LittleEmpire2.GameLogic.PlayerModel;
-using LittleEmpire2.GameLogic.RanchAnimals;
 
 /// <summary>
 /// Slides Btn up 100 units into place after a random delay of 0 to 0.5 seconds each time the object

@@ -3,15 +3,11 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using rpc;
-using dataModel;
 using config;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.Extension;
-using LittleEmpire2.View.Building;
-using LittleEmpire2.GameLogic.SceneObject;
-using LittleEmpire2.ServerData;
 
 /// <summary>
 /// Scrolling grid of building items, one per BuildingCreateInfo, with three mutually exclusive

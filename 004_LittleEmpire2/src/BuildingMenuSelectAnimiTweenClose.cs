@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using Assets.Scripts.GameLogic.UI.GuiSound;
 
 /// <summary>
 /// Six buttons slide up into place one after another while the panel fades in. Index 0..5 maps to

@@ -2,17 +2,10 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using rpc;
-using dataModel;
 using config;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Pixel;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.SceneObject;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.EditMode;
-using LittleEmpire2.GameLogic.DataSystem.Building;
-using LittleEmpire2.ServerData;
-using LittleEmpire2.View.Building;
 
 /// <summary>
 /// Building context menu: callers hide every button first, then show only the ones that apply to

@@ -3,7 +3,6 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using rpc;
-using dataModel;
 using config;
 
 /// <summary>

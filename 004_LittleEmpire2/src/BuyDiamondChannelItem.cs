@@ -3,7 +3,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
-using believe;
 
 /// <summary>
 /// A selectable payment-channel button; the parent receives the channel type through SendMessage.

@@ -1,10 +1,8 @@
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Manager;
 using LittleEmpire2.Base.Util;
 using config;
-using ObjectTask;
 using LittleEmpire2.UnityEx;
 
 public class CastleItem : MonoBehaviour

@@ -2,12 +2,9 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Config;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Http;
 using view;
 using rpc;
-using pk;
 using config;
 using LittleEmpire2.GameLogic.DataSystem;
 

@@ -1,11 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.App.Game;
-using LittleEmpire2.GameNet.Request;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameNet.Notify;
-using LittleEmpire2.Base.DataTracking;
 using config;
 using userconfigs;
 

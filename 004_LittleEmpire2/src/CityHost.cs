@@ -6,13 +6,9 @@ using LittleEmpire2.App;
 
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Audio;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameState.StateHandlers;
-using LittleEmpire2.GameLogic.GUIFrame.BaseFrame;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.MapLogic;
 using LittleEmpire2.GameLogic.UI;
 
 /// <summary>

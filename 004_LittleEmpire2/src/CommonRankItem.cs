@@ -2,10 +2,8 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Config;
 using view;
 using rpc;
-using pk;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 

@@ -1,14 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using LittleEmpire2.GameLogic.Main;
 using UnityEngine;
-using LittleEmpire2.Base.Log;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Server;
-using LittleEmpire2.GameLogic.Net;
-using LittleEmpire2.GameLogic.Net.Spt;
-using LittleEmpire2.GameLogic.Net.Events;
 using LittleEmpire2.Base.Util;
 
 /// <summary>

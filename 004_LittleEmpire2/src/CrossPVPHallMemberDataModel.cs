@@ -1,12 +1,9 @@
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.Http;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.Base.Util;
-using pk;
 using rpc;
-using ld;
 using view;
 using LittleEmpire2.GameLogic.UI;
 

@@ -3,10 +3,8 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Config;
 using view;
 using rpc;
-using pk;
 
 /// <summary>
 /// One bet record row with both players, their bets and the result markers.

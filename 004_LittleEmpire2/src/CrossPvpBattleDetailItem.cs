@@ -1,12 +1,8 @@
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Config;
 using view;
 using rpc;
-using CFG;
-using CFG.DAI;
-using pk;
 using UnityEngine;
 
 

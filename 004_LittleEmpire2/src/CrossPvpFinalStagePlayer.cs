@@ -2,14 +2,12 @@ using System;
 using System.Linq;
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.Http;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.Base.Util;
 using rpc;
 using view;
-using pk;
 using config;
 using LittleEmpire2.GameLogic.UI;
 

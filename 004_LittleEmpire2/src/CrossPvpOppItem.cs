@@ -2,17 +2,13 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Config;
 using LittleEmpire2.GameLogic.UI;
-using pk;
 using rpc;
 using view;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Http;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Algorithm;
 
 /// <summary>
 /// Opponent card for cross-server grading matches.

@@ -3,14 +3,10 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Config;
 using view;
 using rpc;
-using pk;
-using LittleEmpire2.GameLogic.Http;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Algorithm;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 

@@ -4,7 +4,6 @@ using view;
 using LittleEmpire2;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Utils;
 
 /// <summary>
 /// Builds one rank row: the rank name plus one reward icon per configured reward, rebuilt whenever

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.App;
-using LittleEmpire2.GameLogic.Structure;
 
 /// <summary>
 /// Wave confirmation frame. It shows stage progress and the hero list before a fight.

@@ -4,7 +4,6 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.App;
-using LittleEmpire2.GameLogic.Structure;
 
 /// <summary>
 /// Main crusade screen. ActiveWrapper points to the most recent instance, and IndicatorActive is a

@@ -1,12 +1,9 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.Base;
-using DataModel;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.Common;
-using LittleEmpire2.GameLogic.Common.Language;
 
 /// <summary>
 /// Panel for a suggested crusade friend; its widget fields are filled in Awake from the sibling

@@ -2,14 +2,9 @@ using System;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.Base;
-using DataModel;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.Common;
-using LittleEmpire2.GameLogic.Common.Language;
-using LittleEmpire2.GameLogic.Attribute;
-using LittleEmpire2.GameLogic.LogicObj;
 using LittleEmpire2.UnityEx;
 
 public class  CrusadeWarriorReturnFrameWrapper : MonoBehaviour {

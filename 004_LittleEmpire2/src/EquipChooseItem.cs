@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Skill;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem.Extension;

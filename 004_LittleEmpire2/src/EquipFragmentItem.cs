@@ -7,7 +7,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using GameCore.Utility;
 
 /// <summary>
 /// Inventory row for one gem fragment: icon and frame, quality stars, an owned/needed bar, and

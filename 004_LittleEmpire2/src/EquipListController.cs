@@ -7,7 +7,6 @@ using view;
 
 using LittleEmpire2.App;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Instance;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.Conf.Extension;

@@ -1,9 +1,7 @@
 using UnityEngine;
 
 using LittleEmpire2;
-using LittleEmpire2.Core;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Logic;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
@@ -11,7 +9,6 @@ using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 using config;
-using data;
 using view;
 
 /// <summary>

@@ -8,7 +8,6 @@ using LittleEmpire2.GameLogic.Conf.Extension;
 
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.App;
-using LittleEmpire2.MessageClass.Response;
 using view;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.Base.Sound;

@@ -1,9 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.App;
-using LittleEmpire2.MessageClass.Response;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.MessageClass.Request;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.Conf.Extension;

@@ -1,11 +1,9 @@
 using UnityEngine;
 
 using LittleEmpire2;
-using LittleEmpire2.Base.Resource;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using Warrior.View;
 using config;
 
 [System.Serializable]

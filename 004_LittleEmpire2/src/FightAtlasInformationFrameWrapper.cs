@@ -1,7 +1,6 @@
 using config;
 using view;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Battle;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;

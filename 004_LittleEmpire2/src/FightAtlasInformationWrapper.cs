@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataSystem.DataSys;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;

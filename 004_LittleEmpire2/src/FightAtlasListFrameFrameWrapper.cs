@@ -2,7 +2,6 @@ using UnityEngine;
 
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.DataSystem.DataSys;
 using LittleEmpire2.GameLogic.DataSystem;
 
 public class FightAtlasListFrameFrameWrapper : MonoBehaviour

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using LittleEmpire2.GameLogic.Manager;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.HttpMsgSender;
@@ -11,7 +10,6 @@ using LittleEmpire2;
 
 using rpc;
 using config;
-using LittleEmpire2.Base.Resource;
 [System.Serializable]
 public class FirstBuyDiamondItem : MonoBehaviour
 {

@@ -6,10 +6,7 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.RadicalProcess;
-using LittleEmpire2.GameLogic.UI.FormationEditor;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.Base.ResourceBundle;
 
 /// <summary>
 /// Lists saved formation slots 1 to 8 in the grid and sets the titles for the current open type.

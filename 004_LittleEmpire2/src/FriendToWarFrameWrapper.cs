@@ -5,10 +5,8 @@ using LittleEmpire2;
 
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataSystem.DataSyncMsg;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.NetMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 using rpc;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using LittleEmpire2;
 
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataSystem.DataSyncMsg;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;

@@ -4,9 +4,7 @@ using LittleEmpire2;
 
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataSystem.DataSyncMsg;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.NetMsgSender;
 using rpc;
 
 using userconfigs;

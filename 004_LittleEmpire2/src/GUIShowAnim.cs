@@ -1,7 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using Assets.Scripts.GameLogic.UI.GuiSound;
-using Assets.Scripts.GameLogic.UI.Guide;
 
 /// <summary>
 /// Opening and closing zoom effect, made by tweening the orthographic size of the camera on this

@@ -1,5 +1,4 @@
 using LittleEmpire2;
-using LittleEmpire2.Base.Localization;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;

@@ -4,13 +4,9 @@ using view;
 using LittleEmpire2;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.UpdateResource;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Audio;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Utils;
-using LittleEmpire2.GameLogic.PBAction;
 
 /// <summary>
 /// Panel that lets the player pick how many gems to combine and shows the gem count and gold cost

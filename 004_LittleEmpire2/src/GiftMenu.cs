@@ -1,8 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.CommandMsg;
-using LittleEmpire2.GameLogic.ObjectTarget;
-using LittleEmpire2.GameLogic.HttpMsgSender.NetTask;
 
 /// <summary>
 /// Closes the gift menu when this object is clicked.

@@ -3,7 +3,6 @@ using config;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameResource;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 

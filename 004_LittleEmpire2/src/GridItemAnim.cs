@@ -2,8 +2,6 @@ using Assets.Scripts.GameLogic.UI.Utils;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
-using LittleEmpire2.GameLogic.DataCenter;
-using Assets.Scripts.GameLogic.DataCenter.SoldierSys;
 
 public class GridItemAnim : MonoBehaviour
 {

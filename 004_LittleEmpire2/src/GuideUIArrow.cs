@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Utils;
 
 public class GuideUIArrow : MonoBehaviour
 {

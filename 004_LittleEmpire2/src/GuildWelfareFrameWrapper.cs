@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using common;
 using rpc;
 using view;
-using lang;
 using config;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;

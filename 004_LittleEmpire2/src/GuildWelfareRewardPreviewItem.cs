@@ -5,9 +5,7 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;
 using config;
-using LittleEmpire2.GameLogic.PBAction;
 using LittleEmpire2.App;
-using LittleEmpire2.GameLogic.ServerResponse;
 
 /// <summary>
 /// One row of the guild daily reward preview for a single alliance level config.

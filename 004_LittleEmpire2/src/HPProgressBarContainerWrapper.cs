@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Network.protocol;
 using VALRORIO;
 
 public class HPProgressBarContainerWrapper : MonoBehaviour {

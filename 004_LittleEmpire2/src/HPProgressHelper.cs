@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.GameLogic.DataCenter.WorldMapSys;
 
 /// <summary>
 /// A health bar that follows its owner and faces the camera. A trailing value lowers smoothly

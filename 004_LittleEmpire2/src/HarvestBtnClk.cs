@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.App;
-using LittleEmpire2.GameLogic.Utils;
 
 /// <summary>
 /// Harvest button. A click sends a HarvestMsg for its building to the GUI message manager.

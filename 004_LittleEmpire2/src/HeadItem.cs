@@ -4,7 +4,6 @@ using LittleEmpire2.App;
 using view;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Reconnect;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 
 /// <summary>

@@ -5,7 +5,6 @@ using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI;
 using view;
 using System.Linq;
-using LittleEmpire2.Config;
 using config;
 using LittleEmpire2.GameLogic;
 using ProtoBuf;

@@ -9,7 +9,6 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.App;
-using LittleEmpire2.MiscUI.Statemachine.Frames;
 using LittleEmpire2.UnityEx;
 using System.Linq;
 using LittleEmpire2.Base.Util;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using config;
-using common;
 using view;
 using VALRORIO.Configs;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2;
-using common;
 using view;
 using VALRORIO.Configs;
 using LittleEmpire2.UnityEx;

@@ -8,7 +8,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.Audio;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 

@@ -5,25 +5,19 @@ using UnityEngine.Collections;
 
 
 
-using gest;
 
 
-using LittleEmpire2.Core.Message;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Network;
-using LittleEmpire2.Network.JsonRequester;
-using LittleEmpire2.Network.ProtoBufRequester;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.UnityEx;
 using rpc;
 using config;
 
 using view;
-using openpf.builder.core;
 
 /// <summary>
 /// Shows one gear slot of a hero: an equip, an artifact (Pos 6) or an empty slot. Inspector fields

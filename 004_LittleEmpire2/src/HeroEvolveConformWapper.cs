@@ -9,7 +9,6 @@ using view;
 using VALRORIO;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Factiories;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2;
 public class HeroEvolveConformWapper : MonoBehaviour

@@ -3,7 +3,6 @@ using UnityEngine;
 using log4net;
 
 using LittleEmpire2;
-using LittleEmpire2.Core.Message;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
@@ -12,15 +11,12 @@ using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.Network.JsonRequester;
-using LittleEmpire2.Network.ProtoBufRequester;
 using LittleEmpire2.UnityEx;
 
 using rpc;
 using view;
 using config;
 
-using openpf.builder.core;
 
 /// <summary>
 /// One formation entry in the formation atlas, with a synthesis button and, once owned, an equip

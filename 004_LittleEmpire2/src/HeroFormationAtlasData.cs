@@ -11,7 +11,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using rpc;
 using view;
 using config;
-using openpf.builder.core;
 using log4net;
 
 /// <summary>

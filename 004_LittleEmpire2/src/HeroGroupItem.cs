@@ -4,16 +4,11 @@ using UnityEngine.Collections;
 
 
 
-using gest;
 
 
-using LittleEmpire2.Core.Message;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Network;
-using LittleEmpire2.Network.JsonRequester;
-using LittleEmpire2.Network.ProtoBufRequester;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using rpc;
 using config;
@@ -22,7 +17,6 @@ using view;
 
 
 
-using openpf.builder.core;
 
 /// <summary>
 /// Lists a hero's group entries: up to four name and description label pairs.

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using config;
 using LittleEmpire2;
-using UI.Frame;
 using UnityEngine;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.GameLogic;
-using UI.Window;
-using UI.Window.Internal;
 
 /// <summary>
 /// Holds one hero's display model while its mesh and texture load; MeshLoaded and TexLoaded flip to

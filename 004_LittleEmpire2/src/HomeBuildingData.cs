@@ -8,7 +8,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.Controller;
 /// <summary>
 /// Game-world building that opens its feature screen on tap once the player's level reaches the
 /// configured unlock level, and drives its lock visuals and notification badge.

@@ -1,14 +1,12 @@
 using UnityEngine;
 using view;
 using System.Linq;
-using LittleEmpire2.GameLogic.MapWorld.LogicObjs;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.EGCamera;
 using LittleEmpire2.SkillPlayer;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI;
@@ -17,7 +15,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using rpc;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.QualityOption;
 using static LittleEmpire2.MultilanguageMgr;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using LittleEmpire2;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using UnityEngine;

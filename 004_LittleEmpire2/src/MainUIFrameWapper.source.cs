@@ -2,20 +2,15 @@ using UnityEngine;
 using System;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.UIConstData;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic;
 using System.Collections.Generic;
 using view;
 using userconfigs;
-using vopackage;
-using LittleEmpire2.UIDataBind;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.UnityEx;
-using Google;
 
 public class MainUIFrameWapper : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LittleEmpire2.GameLogic.UI.HeroInformationFrame;
 using config;
 using UnityEngine;
 

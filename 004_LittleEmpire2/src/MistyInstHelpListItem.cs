@@ -1,7 +1,6 @@
 using System;
 using config;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.UI.InstanceMainFrame.LuckyRoll;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 using view;

@@ -10,7 +10,6 @@ using Object = UnityEngine.Object;
 
 using view;
 
-using Game.Network;
 
 using Guide;
 

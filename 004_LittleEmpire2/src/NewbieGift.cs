@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.UI.InstanceMainFrame.LuckyRoll;
 
 /// <summary>
 /// Holds the references of a newbie gift panel; it has no behaviour of its own.

@@ -1,13 +1,7 @@
-using LittleEmpire2.GameLogic.UI.Dialog;
 using UnityEngine;
-using LittleEmpire2.GameLogic.UI.Delegate;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.Extension;
-using LittleEmpire2.GameLogic.Event;
-using LittleEmpire2.GameLogic.Main;
-using LittleEmpire2.GameLogic.Input;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.NewbieGuide;
 
 public class NewbieguideToastView :MonoBehaviour{
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LittleEmpire2.GameLogic.DataStruct;
 using LittleEmpire2.GameLogic.UI.Utils;
 using Object = UnityEngine.Object;
 

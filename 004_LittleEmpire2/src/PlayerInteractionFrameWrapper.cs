@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
-using LittleEmpire2.GameLogic.UI.Battle;
 
 /// <summary>
 /// Button set for acting on another player, chosen by a relationship type code.

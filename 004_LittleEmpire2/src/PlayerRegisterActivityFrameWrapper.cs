@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.UnityEx;
 using System;
-using LittleEmpire2.GameLogic.Net;
 using LittleEmpire2.GameLogic.DataSystem;
 
 public class PlayerRegisterActivityFrameWrapper : MonoBehaviour 

@@ -9,7 +9,6 @@ using rpc;
 using UnityEngine;
 using userconfigs;
 using LittleEmpire2.App.Scene.LittleEmpire;
-using LittleEmpire2.GameLogic.HeroManagement;
 
 
     /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
-using Base.Resource;
 using LittleEmpire2.Base.Sound;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using LittleEmpire2.GameLogic.HeroManagement;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using UnityEngine;
 

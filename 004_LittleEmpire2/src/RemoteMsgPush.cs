@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic;
-using EventSystem;
 using LittleEmpire2.GameLogic.DataSystem;
 using Object = UnityEngine.Object;
 

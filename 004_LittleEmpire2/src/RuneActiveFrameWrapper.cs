@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections;
 using LittleEmpire2;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.EmpireViewMgr;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 

@@ -5,8 +5,6 @@ using LittleEmpire2.Base.InfiniteList;
 using System.Collections.Generic;
 using System.Collections;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.EmpireViewMgr;
-using LittleEmpire2.EmpireViewMgr.DataMgr;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;

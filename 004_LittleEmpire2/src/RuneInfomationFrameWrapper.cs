@@ -3,7 +3,6 @@ using System.Collections;
 using LittleEmpire2.Base.InfiniteList;
 using System.Collections;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.EmpireViewMgr;
 using rpc;
 using config;
 using LittleEmpire2;

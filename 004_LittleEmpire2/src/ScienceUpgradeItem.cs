@@ -1,13 +1,9 @@
 using System;
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.Sound;
-using LittleEmpire2.Resource;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.LES2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.ControlModel;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 
 public class ScienceUpgradeItem : MonoBehaviour

@@ -1,13 +1,11 @@
 using System;
 using UnityEngine;
-using LittleEmpire2.UI;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using rpc;
 using view;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.TimeProcess;
 
 
 /// <summary>

@@ -3,7 +3,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
 using view;
-using LittleEmpire2.Core;
 
 /// <summary>
 /// Shows server announcements from ServerNoticeFrame.Instance.notis.

@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Utils;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.UnityEx;
 using config;

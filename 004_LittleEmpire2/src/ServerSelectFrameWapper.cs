@@ -5,7 +5,6 @@ using rpc;
 using view;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Network;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.InfiniteList;

@@ -1,16 +1,11 @@
 using System;
 using UnityEngine;
-using LittleEmpire2.UI;
-using LittleEmpire2.Sound;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.LES2;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.UI.ControlModel;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.AdditionFrame;
 using LittleEmpire2.UnityEx;
 
 public class ServerTimeZoneItem : MonoBehaviour

@@ -3,25 +3,12 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Network;
 using System;
-using LittleEmpire2.Base.ConfigUtil;
-using LittleEmpire2.Base.Log;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.GameLogic.Plat;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
 using rpc;
-using buff;
 using view;
-using LogicFrame;
-using item;
-using gem;
-using ConfigCommon;
-using common;
-using GUIFrame;
-using LittleEmpire2.GameLogic.DataSystem.UserInfoModule;
-using LittleEmpire2.GameLogic.UI.Controller;
-using gatesvr;
 
 public class ShopItem : MonoBehaviour
 {

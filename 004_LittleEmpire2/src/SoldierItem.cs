@@ -3,14 +3,10 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GUIExpand;
 using LittleEmpire2.Base;
-using LittleEmpire2.Base.GUI;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.GUI.Controls;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Base.Info;
 
 using App = LittleEmpire2.App;
 using Color = UnityEngine.Color;

@@ -11,7 +11,6 @@ using LittleEmpire2.GameLogic.Storage;
 using LittleEmpire2;
 using System.Linq;
 using System.IO;
-using LittleEmpire2.GameLogic.Chat;
 
 public class TalkFrameWrapper : MonoBehaviour
 {

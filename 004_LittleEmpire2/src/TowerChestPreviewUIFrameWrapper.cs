@@ -1,11 +1,9 @@
 using UnityEngine;
-using LittleEmpire2.Base.Utils;
 using LittleEmpire2;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Warrior;
 
 
 /// <summary>

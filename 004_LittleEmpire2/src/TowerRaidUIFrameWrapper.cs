@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Manager;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameMessage;
 using UnityEngine;
 using config;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.Conf.Extension;
-using protocol;
-using manager;
 
 /// <summary>
 /// Drives the tower-raid screen. It builds the scroll list of floors around the active stage, fills

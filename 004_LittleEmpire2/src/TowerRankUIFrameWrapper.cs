@@ -1,11 +1,8 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameMessage;
 using UnityEngine;
-using sys_def;
 using config;
 using view;
-using protocol;
 using LittleEmpire2.GameLogic.Conf.Extension;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.View;
 using LittleEmpire2.UnityEx;
 using config;
 using view;

@@ -1,8 +1,6 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameMessage;
 using UnityEngine;
-using sys_def;
 using config;
 using view;
 using System.Collections.Generic;

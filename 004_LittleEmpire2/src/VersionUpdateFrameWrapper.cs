@@ -1,7 +1,6 @@
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.Sound;
 using UnityEngine;
 
 public class VersionUpdateFrameWrapper : MonoBehaviour

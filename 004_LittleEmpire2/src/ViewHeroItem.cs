@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI.Window.Internal;
 using config;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2;

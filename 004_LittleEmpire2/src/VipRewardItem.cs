@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI.Window.Internal;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using config;

@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Alliance;
 using LittleEmpire2.SkillPlayer;
 
 public class WorldBossRewardFrameWrapper : MonoBehaviour

@@ -1,8 +1,6 @@
 using UnityEngine;
-using Data.Enumerations;
 using System.Collections.Generic;
 using Data;
-using UI;
 using LevelRewardInfo = Data.XLevelRewardInfo;
 
 /// <summary>

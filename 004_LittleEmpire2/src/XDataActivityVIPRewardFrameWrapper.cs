@@ -1,6 +1,5 @@
 using UnityEngine;
 using Data;
-using UI;
 
 /// <summary>
 /// Holds the sign-in grid and item template, the VIP level labels, the claim, buy and claimed

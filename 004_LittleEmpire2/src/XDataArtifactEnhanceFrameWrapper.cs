@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.RPC;
 
 /// <summary>
 /// Artifact enhance frame. It binds by class name in Awake.

@@ -2,7 +2,6 @@ using Assets.Scripts.Battle;
 using LittleEmpire2.App;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.DataDefines;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;

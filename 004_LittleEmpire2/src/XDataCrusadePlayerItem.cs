@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LBoardProto;
 using UnityEngine;
 using view;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using model;
 /// <summary>
 /// Adds equip fields and multi-selection to the game item widgets.
 /// </summary>

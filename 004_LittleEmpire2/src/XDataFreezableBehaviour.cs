@@ -1,8 +1,6 @@
-using Assets.Scripts.Base.ResMgr;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 using view;
-using LittleEmpire2.Base.DebugUtility;
 
 /// <summary>
 /// XDataPoolDeleter derives from this class, so a name change here affects that subclass too.

@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;
-using LBoardProto;
 
 /// <summary>
 /// QueryPlayerHeroGrade defaults to true on new instances; prefabs keep their saved value.

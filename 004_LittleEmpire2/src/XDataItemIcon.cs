@@ -1,5 +1,4 @@
 using UnityEngine;
-using Beyond.RichText;
 
 /// <summary>
 /// Has the same atlas slots as XDataAtlasFrame, assigned separately in the editor.

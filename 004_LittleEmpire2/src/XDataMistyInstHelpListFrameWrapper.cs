@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Model.GameData;
 
 public class XDataMistyInstHelpListFrameWrapper : MonoBehaviour
 {

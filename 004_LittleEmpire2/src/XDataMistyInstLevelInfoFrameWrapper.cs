@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Model.GameData;
 
 /// <summary>
 /// Holds the widgets of the level-info window; the item objects serve as templates for the enemy

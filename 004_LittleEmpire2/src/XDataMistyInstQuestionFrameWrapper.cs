@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LittleEmpire2.Model.GameData;
 
 /// <summary>
 /// Holds the question window. Toggles and Options are filled in the inspector and are expected to

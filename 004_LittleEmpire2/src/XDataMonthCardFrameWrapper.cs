@@ -1,7 +1,6 @@
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using System.Collections.Generic;
-using LittleEmpire2.Model.GameData;
 
 /// <summary>
 /// Holds the month-card window widgets.

@@ -1,8 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.UtilityTools;
 using MMT;
-using LittleEmpire2.GameLogic.Configuration.VO;
-using LittleEmpire2.Model.AppSystem;
 using LittleEmpire2.GameLogic.UI;
 /// <summary>
 /// Holds the movie-player window: the movie texture, the subtitle label and the opening audio.

@@ -1,6 +1,5 @@
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
-using LittleEmpire2.UtilityTools;
 
 /// <summary>
 /// Holds the player-info window: level, stamina and power timers, signature input and the account

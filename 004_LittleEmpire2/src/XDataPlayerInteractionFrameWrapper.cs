@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.UtilityTools;
 
 /// <summary>
 /// Holds the buttons of the player-interaction window. TabBtns is the table that arranges them.

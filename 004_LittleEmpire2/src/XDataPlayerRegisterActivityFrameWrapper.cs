@@ -1,7 +1,6 @@
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Configuration.VO;
 
 /// <summary>
 /// Holds the sign-up activity window. Sections are built from GoSectionPrefab and laid out in

@@ -1,6 +1,5 @@
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
-using LittleEmpire2.GameLogic.Configuration.VO;
 
 /// <summary>
 /// Holds the regions, item templates and camera of the player level-up window.

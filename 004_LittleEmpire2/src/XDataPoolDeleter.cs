@@ -1,4 +1,3 @@
-using Assets.Scripts.Base.ResMgr;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 using view;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.UtilityTools;
 
 /// <summary>
 /// Holds the widgets of the quick-login window. The binding key is this class's own name, which

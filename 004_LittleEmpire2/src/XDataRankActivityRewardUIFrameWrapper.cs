@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Model.GameData;
 
 /// <summary>
 /// Holds the rank-reward grid, its template and the remaining-time label.

@@ -1,8 +1,5 @@
 using UnityEngine;
-using UI.Activity;
-using Data.Enumerations;
 using Data;
-using UI;
 
 /// <summary>
 /// Holds the rank label and reward item and grid objects for one rank reward row, set in the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI.Activity;
 
 /// <summary>
 /// Holds an editor-filled array of preview item objects.

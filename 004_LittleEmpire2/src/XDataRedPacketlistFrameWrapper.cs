@@ -1,6 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Model.GameData;
-using LittleEmpire2.UtilityTools;
 
 /// <summary>
 /// Holds the red-packet list grid and its item template.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.UtilityTools;
 
 /// <summary>
 /// Holds the account, password and agreement objects of the registration window.

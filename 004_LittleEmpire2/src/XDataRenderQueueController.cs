@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Base.DebugUtility;
 
 /// <summary>
 /// 专用于共用一个材质球的对象之间的渲染层级管理

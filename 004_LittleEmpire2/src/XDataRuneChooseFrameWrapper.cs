@@ -1,8 +1,6 @@
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using LittleEmpire2.Base.InfiniteList;
-using LittleEmpire2.GameLogic.Configuration.VO;
-using LittleEmpire2.Model.AppSystem;
 
 /// <summary>
 /// Holds the rune choice window. SelectedRunes and Locks are inspector arrays that are expected to

@@ -1,8 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.UtilityTools;
-using DataModel.JSON.Require;
-using LittleEmpire2.GameLogic.Configuration.VO;
-using LittleEmpire2.Model.GameData;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic;
 

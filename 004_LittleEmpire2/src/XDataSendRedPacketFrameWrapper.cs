@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Model.GameData;
 
 /// <summary>
 /// Holds the labels of the red-packet sending window.

@@ -1,8 +1,5 @@
-using DataModel.JSON.Require;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
-using LittleEmpire2.Model.GameData;
-using LittleEmpire2.Model.Business.ServerPartyBusiness;
 
 /// <summary>
 /// Holds the server-party window. ToggleTasks, Indicators, TaskTypeNames and TaskTypeNamesBack are

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI;
 
 /// <summary>
 /// Holds the purchase count and status labels, buy button, price tables, discount and gift

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Model.GameData.SignIn;
 
 /// <summary>
 /// Holds the sign-in count, the grid and its item template.

@@ -1,7 +1,5 @@
 using UnityEngine;
 using Data;
-using Data.Enumerations;
-using UI;
 
 /// <summary>
 /// Holds the icon sprites, selection hit area, level label and the lock, equipped, mask and effect

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Data;
-using Utility;
 using JsonFx.Json;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI;
 
 /// <summary>
 /// Holds the top-place sprite, rank, level, name and score labels, background and view button of

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI;
 
 /// <summary>
 /// Holds the background and rank sprites, rank, name, level and status labels, review button and

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Data;
-using Data.Enumerations;
 
 /// <summary>
 /// Declares no fields; it only registers itself.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Network.Logic.Client;
 
 /// <summary>
 /// Holds the reward grid and item, description label and the claimable and already-claimed state

@@ -5,23 +5,18 @@ using LittleEmpire2;
 using LittleEmpire2.App;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Configure;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.Share.Dlis;
 using LittleEmpire2.UnityEx;
 using rpc.PBMistyRankMessage;
 using UnityEngine;
 using view;
 using config;
-using DataModel;
 using NGUI;
-using Share.Dlis;
-using Share.Dlis.Libraries.Secs;
 namespace NGUI {
 /// <summary>
 /// Main view of the challenge dungeon; also supplies rank rows and header labels to the shared rank

@@ -9,11 +9,8 @@ using LittleEmpire2.GameLogic.UI.LogicFrame;
 using UnityEngine;
 using userconfigs;
 using view;
-using DataModel;
 using NGUI;
-using Share.Dlis.Libraries.Secs;
 using rpc.PBUserClientMessage;
-using LittleEmpire5.Util;
 namespace NGUI {
 /// <summary>
 /// Shows one month card's reward: the purchase amount item, the daily amount and the total over the

@@ -4,15 +4,11 @@ using LittleEmpire2.App;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.HomeState;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.UnityEx;
 using MMT;
 using UnityEngine;
-using DataModel;
 using NGUI;
-using Share.Dlis;
-using LittleEmpire2.GameLogic.UI.MiniTask;
 using LittleEmpire2.GameLogic.Conf;
 
 namespace NGUI {

@@ -1,11 +1,8 @@
 namespace LittleEmpire2.GameLogic.UI
 {
     using LittleEmpire2.Base.Util;
-    using LittleEmpire2.GameLogic.AnimationController;
-    using LittleEmpire2.GameLogic.DataCenter.ByteBuffer;
     using LittleEmpire2.GameLogic.DataSystem;
     using LittleEmpire2.GameLogic.GameState;
-    using LittleEmpire2.GameLogic.Scene;
     using LittleEmpire2.GameLogic.UI.Utils;
     using rpc;
     using System.Collections.Generic;

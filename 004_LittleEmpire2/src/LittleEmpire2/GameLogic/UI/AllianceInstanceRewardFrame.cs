@@ -1,15 +1,9 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.Storage;
-using LittleEmpire2.GameLogic.Storage.Data.User;
-using LittleEmpire2.GameLogic.Storage.Data.User.v0;
 using LittleEmpire2.GameLogic.Storage.Data;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Storage.Data.Logic;
 using config;
-using LittleEmpire2.GameLogic.DataModel;
-using LittleEmpire2.GameLogic.WarModel;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Debugger;
 
 namespace LittleEmpire2.GameLogic.UI
 {

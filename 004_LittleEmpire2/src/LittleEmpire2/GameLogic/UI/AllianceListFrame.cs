@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.DataModel;
 using LittleEmpire2.Base.Sound;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -6,9 +6,7 @@ using System.Collections.Generic;
 using LittleEmpire2.GameLogic.Storage.Data;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using System.Text;
-using LittleEmpire2.GameLogic.SocketMsgSender;
 using config;
-using LittleEmpire2.GameLogic.DataModel;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using view;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.SocketMsgSender;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using view;
-using LittleEmpire2.GameLogic.SocketMsgSender;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 
 namespace LittleEmpire2.GameLogic.UI {

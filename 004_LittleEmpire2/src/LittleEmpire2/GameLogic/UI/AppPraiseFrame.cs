@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Storage;
-using LittleEmpire2.GameLogic.Storage.Data.Logic;
-using LittleEmpire2.GameLogic.WarModel;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.DataModel;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using view;
 

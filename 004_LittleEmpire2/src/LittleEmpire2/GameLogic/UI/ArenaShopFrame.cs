@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Storage;
-using LittleEmpire2.GameLogic.Storage.Data.Logic;
-using LittleEmpire2.GameLogic.WarModel;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.Sound;
 namespace LittleEmpire2.GameLogic.UI

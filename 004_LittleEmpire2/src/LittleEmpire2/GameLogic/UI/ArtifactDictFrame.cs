@@ -1,9 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.Storage;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Storage.Data.Logic;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.DataModel;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using view;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameRule;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 

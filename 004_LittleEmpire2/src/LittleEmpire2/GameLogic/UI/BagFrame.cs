@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.GameLogic.Sdk;
 using VALRORIO.Data;
 
 namespace LittleEmpire2.GameLogic.UI

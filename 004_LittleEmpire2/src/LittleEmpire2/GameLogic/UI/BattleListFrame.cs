@@ -6,7 +6,6 @@ using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.GameState;
 using UnityEngine;
 using config;
-using LittleEmpire2.GameLogic.view;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -5,23 +5,12 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
 using VALRORIO;
-using LittleEmpire2.Base.Data;
-using LittleEmpire2.Base.File;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.DataAccess.Static.Data;
-using LittleEmpire2.DataAccess.Static.Values;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Definition;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.ManagerSystem.ObjectManager;
-using LittleEmpire2.GameLogic.Net;
 using LittleEmpire2.GameLogic.Storage.Data;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.UI.UICtrl;
-using LittleEmpire2.IO;
-using cnUtil;
 using view;
-using GameLogic.UI;
 
 #endregion
 

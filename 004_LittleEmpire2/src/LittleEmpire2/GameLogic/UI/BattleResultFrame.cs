@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.UI;
 using view;
 using LittleEmpire2.Base.InputManager;
 

@@ -2,8 +2,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Utility;
-using LittleEmpire2.UI;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
 

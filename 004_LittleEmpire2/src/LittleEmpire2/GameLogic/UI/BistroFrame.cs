@@ -3,8 +3,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Sound;
-using LittleEmpire2.GameLogic.UI.GUIControls.ModalMessageBox;
 using NSpeex;
 using System;
 using System.Collections.Generic;
@@ -12,9 +10,7 @@ using UnityEngine;
 using view;
 using rpc;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.UI.GUIControls;
 using config;
-using LittleEmpire2.GameLogic.Configs;
 
 namespace LittleEmpire2.GameLogic.UI
 {

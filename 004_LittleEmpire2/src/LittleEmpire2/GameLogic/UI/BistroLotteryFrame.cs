@@ -1,10 +1,8 @@
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.GUIControls;
 using System.Collections.Generic;
 using UnityEngine;
-using LittleEmpire2.GameLogic.UI.GUIControls.ModalMessageBox;
 using LittleEmpire2.Base.Util;
 using view;
 namespace LittleEmpire2.GameLogic.UI

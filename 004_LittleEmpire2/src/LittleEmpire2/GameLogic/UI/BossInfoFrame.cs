@@ -1,21 +1,15 @@
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Configs;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.GUIControls;
-using LittleEmpire2.GameLogic.UI.GUIControls.ModalMessageBox;
-using LittleEmpire2.GameLogic.UI.YZM;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using view;
 using config;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Core.View.Flow;
-using LittleEmpire2.Core.View.Flow.Work;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -1,11 +1,8 @@
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Configs;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.GUIControls;
-using LittleEmpire2.GameLogic.UI.GUIControls.ModalMessageBox;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI

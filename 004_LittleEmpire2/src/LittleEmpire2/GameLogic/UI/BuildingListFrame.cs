@@ -1,25 +1,14 @@
 using System;
-using com.nucleus.casaframework.unity.vo.api;
 using LittleEmpire2.Base.Network;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.Sound;
-using protocol.command;
-using protocol.entity.messagedata;
-using LittleEmpire2.GameLogic.MessageHanding;
-using LittleEmpire2.GameLogic.Notify;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.LogicSys;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GUIAction;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Config;
-using com.nucleus.casaframework.unity.gui;
 using config;
 
-using LittleEmpire2.GameLogic.Audio;
-using com.PeldaRix.SQSG.LogicSystem;
 
 
 namespace LittleEmpire2.GameLogic.UI

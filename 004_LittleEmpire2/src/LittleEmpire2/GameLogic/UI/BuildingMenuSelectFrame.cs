@@ -1,13 +1,8 @@
 using System;
 
 using LittleEmpire2.Base.Network;
-using LittleEmpire2.Base.Msg;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.GUIModule.Messages;
-using LittleEmpire2.Base.GUIModule.Frames;
-using LittleEmpire2.Base.Math;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.UI.Resource;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.GameState;

@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
 using UnityEngine;
 using view;
-using zero.http.utils;
 
 
 namespace LittleEmpire2.GameLogic.UI

@@ -8,7 +8,6 @@ using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using UnityEngine;
 using view;
-using zero.http.utils;
 using config;
 
 

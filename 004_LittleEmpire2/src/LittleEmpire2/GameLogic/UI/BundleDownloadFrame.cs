@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Base.UI;
 
 
 namespace LittleEmpire2.GameLogic.UI

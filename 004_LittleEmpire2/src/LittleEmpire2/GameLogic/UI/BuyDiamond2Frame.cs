@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Base.UI;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;

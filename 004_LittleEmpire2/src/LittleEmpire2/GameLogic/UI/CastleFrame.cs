@@ -1,4 +1,3 @@
-using LittleEmpire2.Base.UI;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -7,10 +7,7 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using UnityEngine;
 using config;
-using protos.protocol;
 using view;
-using zero.http.utils;
-using LittleEmpire2.Base.UI;
 
 
 namespace LittleEmpire2.GameLogic.UI

@@ -6,8 +6,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
 using UnityEngine;
 using view;
-using zero.http.utils;
-using LittleEmpire2.Base.UI;
 
 
 namespace LittleEmpire2.GameLogic.UI

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.PMDataExtension;
 using LittleEmpire2.GameLogic.LogicObjs;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -1,6 +1,5 @@
 using System;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.PMDataExtension;
 using config;
 
 namespace LittleEmpire2.GameLogic.UI

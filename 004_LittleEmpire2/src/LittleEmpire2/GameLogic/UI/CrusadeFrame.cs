@@ -3,7 +3,6 @@ using config;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;
-using Utils;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -2,13 +2,10 @@ using System.Collections.Generic;
 
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using Message.Lobby.Protocol.GS2U;
 using rpc;
 using view;
-using enums;
 using config;
 using LittleEmpire2.GameLogic.LogicObjs;
-using Utils;
 
 
 namespace LittleEmpire2.GameLogic.UI

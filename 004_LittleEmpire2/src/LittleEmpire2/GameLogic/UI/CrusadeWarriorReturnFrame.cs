@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using utils;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -2,7 +2,6 @@ using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using Message.Lobby.Protocol.GSCode;
 using UnityEngine;
 
 

@@ -1,11 +1,8 @@
-using Obsanex.JsonContracts;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using Utils;
 using UnityEngine;
-using Message.Lobby.Protocol.GS2U;
 
 
 namespace LittleEmpire2.GameLogic.UI

@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using config;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.MessageHandling;
 using LittleEmpire2.Base.Util;
 using rpc;
 using view;

@@ -1,17 +1,13 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Kopio.JsonContracts;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Hero;
 using LittleEmpire2.GameLogic.Conf;
 using config;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.MessageHandling;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.GameLogic.UI.Controller;
 using UnityEngine;
 using view;
 

@@ -1,9 +1,7 @@
 using System;
 using LittleEmpire2.GameLogic.DataSystem;
 using config;
-using Kopio.JsonContracts;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.MessageHandling;
 using LittleEmpire2.Base.Util;
 using view;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Utils;
 using LittleEmpire2.Base.Util;
-using Kopio.JsonContracts;
 using LittleEmpire2.Base.Sound;
 
 

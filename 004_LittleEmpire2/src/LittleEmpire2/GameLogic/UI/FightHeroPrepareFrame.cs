@@ -1,5 +1,4 @@
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Utils;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Conf;
 using config;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Serializer;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.UI;
 namespace LittleEmpire2.GameLogic.UI

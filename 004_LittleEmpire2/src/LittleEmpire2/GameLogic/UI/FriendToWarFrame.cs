@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.DataSystem;
 using System.Collections.Generic;
-using LittleEmpire2.Base.Serializer;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using config;

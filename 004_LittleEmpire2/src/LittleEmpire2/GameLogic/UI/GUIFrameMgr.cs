@@ -1,4 +1,3 @@
-using LittleEmpire2.Guide;
 using System;
 using System.Collections.Generic;
 using System.Linq;

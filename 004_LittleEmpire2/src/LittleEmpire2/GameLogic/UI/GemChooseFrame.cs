@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Serializer;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using config;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.Logging;
-using LittleEmpire2.Base.Daemon;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 

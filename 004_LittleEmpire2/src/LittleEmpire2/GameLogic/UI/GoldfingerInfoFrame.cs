@@ -1,10 +1,7 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.Logging;
-using LittleEmpire2.Base.Daemon;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using view;
-using HLBPProject.Scripts.GameLogic.DataSystem;
 using config;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;

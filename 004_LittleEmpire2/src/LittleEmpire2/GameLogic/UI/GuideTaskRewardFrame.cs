@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Base.Daemon;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.GUIWapper;
 using LittleEmpire2.Base.Util;

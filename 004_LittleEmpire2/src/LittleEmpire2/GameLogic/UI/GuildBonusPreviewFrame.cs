@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
-using LittleEmpire2.Base.Daemon;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.GUIWapper;
 using LittleEmpire2.Base.Util;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Base.Daemon;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.GUIWapper;
 using LittleEmpire2.Base.Util;
@@ -8,9 +7,7 @@ using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;
 using config;
-using HLBPProject.Scripts.GameLogic.UI.GUIWapper.Dialog;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using HLBPProject.Scripts.GameLogic.LogicObjs;
 using LittleEmpire2.Base.Sound;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -1,17 +1,12 @@
-using LittleEmpire2.Base.Daemon;
-using LittleEmpire2.Base.Log;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Logging;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.UI.GUIWapper;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.UI.View;
 using UnityEngine;
 using LittleEmpire2.GameLogic.Operation;
-using Def;
 
 namespace LittleEmpire2.GameLogic.UI
 {

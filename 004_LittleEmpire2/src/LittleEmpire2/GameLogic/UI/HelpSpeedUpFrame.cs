@@ -1,6 +1,5 @@
 using ProtoBuf;
 using UnityEngine;
-using LittleEmpire2.Base.Daemon;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
@@ -11,7 +10,6 @@ using LittleEmpire2.GameLogic.UI.GUIWapper;
 using LittleEmpire2.GameLogic.UI.Utils;
 using config;
 using view;
-using Def;
 using LittleEmpire2.GameLogic.GameEvent;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -1,12 +1,9 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.Logging;
-using LittleEmpire2.Base.Daemon;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using ProtoBuf;
 using System.Collections.Generic;
 using LittleEmpire2.Base.Sound;
-using HLBPProject.Scripts.GameLogic.UI.GUIWapper.Dialog;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -7,7 +7,6 @@ using ProtoBuf;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.Base.Event;
 using rpc;
 using LittleEmpire2.Base.Util;
 using config;

@@ -1,9 +1,6 @@
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Layout;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Base.NcgxAnim;
-using LittleEmpire2.GameLogic.Map;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 

@@ -1,7 +1,5 @@
 using config;
 using JsonFx.Json;
-using LittleEmpire2.Base.GUIKit;
-using LittleEmpire2.Base.Server;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.UnityEx;

@@ -1,7 +1,4 @@
 using config;
-using LittleEmpire2.Base.GUIKit;
-using LittleEmpire2.Base.Res;
-using LittleEmpire2.Base.Server;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -2,7 +2,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameState.WorldMap;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI

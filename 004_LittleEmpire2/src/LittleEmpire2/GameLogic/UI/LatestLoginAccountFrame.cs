@@ -1,8 +1,6 @@
-using DataModel;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.UI.Layout;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using UnityEngine;
 using view;

@@ -1,9 +1,7 @@
-using DataModel;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.GameLogic.UI.Layout;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using UnityEngine;
 

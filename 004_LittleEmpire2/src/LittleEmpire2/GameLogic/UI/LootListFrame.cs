@@ -1,13 +1,10 @@
 using System.Collections.Generic;
-using DataModel;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.GameLogic.UI.Layout;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.UnityEx.Ext;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI

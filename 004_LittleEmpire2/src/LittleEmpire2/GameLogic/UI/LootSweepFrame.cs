@@ -3,10 +3,7 @@ using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameState.WorldMap;
-using LittleEmpire2.GameLogic.Upgrade;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.UnityEx.Ext;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI

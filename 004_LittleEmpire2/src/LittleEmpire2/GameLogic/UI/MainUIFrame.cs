@@ -1,17 +1,11 @@
 using System;
-using Assets.Scripts.App;
-using Assets.Scripts.GameLogic.Datas.Configs;
 using Assets.Scripts.GameLogic.LogicObjs.Building;
-using LittleEmpire2.Base.EventSystem;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Assets.Scripts.GameLogic.CommonData.Consts;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.ResourceLoad;
-using LittleEmpire2.GameLogic.SceneNode;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 using Box = rpc.Box;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DataModel;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic;

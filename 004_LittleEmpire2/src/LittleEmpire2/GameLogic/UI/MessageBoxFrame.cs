@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.Base.Util;
-using DataModel;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataModel;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic;

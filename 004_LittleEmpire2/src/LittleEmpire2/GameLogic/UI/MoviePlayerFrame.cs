@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataModel;
 using LittleEmpire2.Base.Util;
 
 namespace LittleEmpire2.GameLogic.UI

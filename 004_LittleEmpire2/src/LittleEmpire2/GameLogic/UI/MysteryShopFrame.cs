@@ -4,11 +4,8 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Base.Coroutine;
-using LittleEmpire2.Base.Timer;
 using userconfigs;
 using config;
-using DataModel;
 using rpc;
 
 namespace LittleEmpire2.GameLogic.UI

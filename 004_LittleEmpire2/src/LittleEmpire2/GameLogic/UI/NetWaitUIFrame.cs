@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.Base.Util;
 using rpc;
-using DataModel;
 using LittleEmpire2.GameLogic.DataSystem;
 using System.Linq;
-using LittleEmpire2.GameLogic.Steering;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Base.Coroutine;
 using Guide;
 
 namespace LittleEmpire2.GameLogic.UI

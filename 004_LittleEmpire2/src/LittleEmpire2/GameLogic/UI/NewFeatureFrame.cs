@@ -1,12 +1,10 @@
 using UnityEngine;
-using DataModel;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Battle;
 using config;
 using userconfigs;
 using view;

@@ -1,13 +1,10 @@
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.LogicComponent;
 using LittleEmpire2.GameLogic.LogicObjs;
-using CombatPrototype;
 using view;
 using config;
 using rpc;
-using LittleEmpire2.GameLogic.ConfigFormater;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -2,15 +2,11 @@ using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.LogicObjs.Entity;
 using UnityEngine;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using rpc;
 using config;
-using LittleEmpire2.GameLogic.ConfigFormater;
 using view;
-using LittleEmpire2.GameLogic.LogicComponent;
-using CombatPrototype;
 
 
 namespace LittleEmpire2.GameLogic.UI

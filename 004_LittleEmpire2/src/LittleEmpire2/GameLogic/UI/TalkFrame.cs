@@ -2,10 +2,7 @@ using UnityEngine;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Model;
 using rpc;
-using LittleEmpire2.GameLogic.Storage.Proxy;
-using LittleEmpire2.GameLogic.Cache.Proxy;
 using LittleEmpire2.Base.Sound;
 
 namespace LittleEmpire2.GameLogic.UI

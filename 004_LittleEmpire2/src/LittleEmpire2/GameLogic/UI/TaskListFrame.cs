@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Sound;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using System.Collections.Generic;

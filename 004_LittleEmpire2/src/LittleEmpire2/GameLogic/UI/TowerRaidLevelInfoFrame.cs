@@ -5,7 +5,6 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Sound;
 using LittleEmpire2.Base.Sound;
 using view;
 using config;

@@ -1,11 +1,9 @@
 using System;
 using LittleEmpire2.Base.InfiniteList;
-using LittleEmpire2.Base.Resource;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Sound;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;

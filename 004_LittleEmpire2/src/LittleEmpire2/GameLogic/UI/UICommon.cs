@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LittleEmpire2.Base.Config;
-using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;

@@ -1,23 +1,8 @@
 using LittleEmpire2.Base;
-using LittleEmpire2.Base.Asset;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Config;
-using LittleEmpire2.Base.Audio;
-using LittleEmpire2.Base.Math;
-using LittleEmpire2.Base.SMRTTimer;
-using LittleEmpire2.Base.Socket;
-using LittleEmpire2.GameLogic.Map.RenderMap;
-using LittleEmpire2.GameLogic.GreenHandTask;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Map.Entities;
-using LittleEmpire2.GameLogic.Map.MapDataDefine;
-using LittleEmpire2.GameLogic.Map.RanchMap;
-using LittleEmpire2.GameLogic.Map.RenderMap.MapEntities;
-using LittleEmpire2.GameLogic.PlayerModel;
-using LittleEmpire2.GameLogic.RanchAnimals;
-using DataModel;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI.Utils;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using LittleEmpire2.GameLogic.Main;
 using UnityEngine;
-using LittleEmpire2.Base.Log;
 
 namespace LittleEmpire2.GameLogic.UI.Components
 {

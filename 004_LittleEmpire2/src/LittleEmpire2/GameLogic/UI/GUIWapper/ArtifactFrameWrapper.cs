@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.UI;
 using config;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI.Utils;

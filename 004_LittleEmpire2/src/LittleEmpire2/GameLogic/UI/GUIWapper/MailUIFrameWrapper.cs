@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using rpc;
 using view;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.GUIWapper;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail;
-using LittleEmpire2.GameLogic.UI.FrameEnum;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 

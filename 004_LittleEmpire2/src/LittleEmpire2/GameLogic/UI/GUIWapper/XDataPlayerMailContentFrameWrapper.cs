@@ -1,8 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.Model.GameData.MailData;
-using LittleEmpire2.Model.GameData;
-using LittleEmpire2.UtilityTools.Drawing;
-using LittleEmpire2.Model.AppSystem;
 
 namespace LittleEmpire2.GameLogic.UI.GUIWapper
 {

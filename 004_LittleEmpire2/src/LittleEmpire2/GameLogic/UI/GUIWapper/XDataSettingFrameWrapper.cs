@@ -1,12 +1,7 @@
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
-using LittleEmpire2.UtilityTools;
-using LittleEmpire2.Model.AppSystem;
 
-using LittleEmpire2.Model.Business.PlayerInfoBusiness;
-using LittleEmpire2.Model.Business.UnionBusiness;
 
-using LittleEmpire2.Model.Business.CombatBusiness;
 
 namespace LittleEmpire2.GameLogic.UI.GUIWapper
 {

@@ -1,7 +1,6 @@
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameRule;
 using view;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI.LogicFrame;

@@ -1,4 +1,3 @@
-using LittleEmpire2.Base.Data;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Storage.Data;
 

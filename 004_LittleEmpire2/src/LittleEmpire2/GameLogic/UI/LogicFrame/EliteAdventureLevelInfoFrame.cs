@@ -1,6 +1,5 @@
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using Utils;
 
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame

@@ -1,10 +1,7 @@
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using Message.Lobby.Protocol.GS2U;
-using Message.Lobby.Protocol.GSCode;
 using view;
-using enums;
 
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame

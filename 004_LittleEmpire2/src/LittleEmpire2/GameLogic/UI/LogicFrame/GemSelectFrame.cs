@@ -1,7 +1,4 @@
-using LittleEmpire2.GameLogic.Logging;
-using LittleEmpire2.Base.Daemon;
 using LittleEmpire2.Base;
-using LittleEmpire2.GameLogic.UI.LogicWapper;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.Base.InfiniteList;

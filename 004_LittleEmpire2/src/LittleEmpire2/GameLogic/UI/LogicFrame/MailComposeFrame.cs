@@ -1,18 +1,12 @@
 using System;
-using DataModel;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameState.WorldMap;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Mate;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
-using LittleEmpire2.GameLogic.Upgrade;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.UnityEx.Ext;
 using view;
 using config;
 

@@ -1,7 +1,5 @@
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.LogicComponent;
-using LittleEmpire2.GameLogic.UtilityHelper;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 

@@ -5,11 +5,9 @@ using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Model;
 using rpc;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
-using LittleEmpire2.GameLogic.Controller;
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame {
     /// <summary>

@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Manual;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame

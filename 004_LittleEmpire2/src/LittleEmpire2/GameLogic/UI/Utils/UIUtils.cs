@@ -1,9 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.UI.GUIFrame;
 using view;
-using frame;
 using config;
 using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
@@ -12,7 +10,6 @@ using System.Collections.Generic;
 using LittleEmpire2.GameLogic.Conf;
 using System.Text;
 using System;
-using LittleEmpire2.GameLogic.UI.GUIFrame.Util;
 using System.Text.RegularExpressions;
 
 namespace LittleEmpire2.GameLogic.UI.Utils

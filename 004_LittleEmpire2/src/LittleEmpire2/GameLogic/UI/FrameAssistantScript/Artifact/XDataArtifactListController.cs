@@ -3,7 +3,6 @@ using LittleEmpire2.Base.InfiniteList;
 using view;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using Beyond.RichText;
 
 namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Artifact
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using LittleEmpire2.Base.InfiniteList;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using UnityEngine;
 

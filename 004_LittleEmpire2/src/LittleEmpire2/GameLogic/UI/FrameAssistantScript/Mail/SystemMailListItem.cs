@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using LittleEmpire2.Base.Resource;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
