@@ -196,7 +196,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
         StarChestBoardFrame.Instance.InstanceID = instanceID;
         StarChestBoardFrame.Instance.Index = index;
         StarChestBoardFrame.Instance.Elite = elite;
-        App.Game.GUIFrameMgr.Active((int)GUIFrameType.eStarChestPanel);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.StarChestBoardFrame);
     }
 
     void OnClick()
@@ -213,9 +213,9 @@ public class AdventureChestInfoBoard : MonoBehaviour
         }
         else
         {
-            AdventureRewardFrame frame = (AdventureRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameType.eAdventurePanel);
+            AdventureRewardFrame frame = (AdventureRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.AdventureRewardFrame);
             frame.InstanceID = instanceID;
-            App.Game.GUIFrameMgr.Active((int)GUIFrameType.eAdventurePanel);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.AdventureRewardFrame);
         }
     }
 

@@ -41,7 +41,7 @@ public class AllianceBattleReportDetailFrameWrapper : MonoBehaviour
         public UIToggle ToggleAllianceFoe;
     void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.ActionType.AllianceBattleReportDetailFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleReportDetailFrame);
     }
 
     private void Start()

@@ -26,7 +26,7 @@ public class AllianceBattleReportFrameWrapper : MonoBehaviour
     /// </summary>
     void RefreshUI()
     {
-        DataSysAlliance sysAlliance = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.AllianceFrame) as DataSysAlliance;
+        DataSysAlliance sysAlliance = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 
         ArrayList warReportList = new ArrayList ();
 		foreach (PBAllianceWarReportList.PBWarSimpleView simpleView in sysAlliance.WarReportList)
@@ -37,7 +37,7 @@ public class AllianceBattleReportFrameWrapper : MonoBehaviour
 
     void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.ActionType.AllianceBattleReportFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleReportFrame);
     }
 
 

@@ -27,7 +27,7 @@ public class AllianceChoosePlayerToBattleFrameWrapper : MonoBehaviour
 	#region private Method
 	void InitUI()
 	{
-		DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.UserData) as DataSysUser;
+		DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		
 		// Members are sorted in place in the shared user data, so other views see the new order
 		// too. The sort is by title, then powerRank, then level. The boolean flags passed to
@@ -66,7 +66,7 @@ public class AllianceChoosePlayerToBattleFrameWrapper : MonoBehaviour
 
 	void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.ActionType.AllianceBattlePlayerChooseFrame);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceChoosePlayerToBattleFrame);
 	}
 	#endregion
 

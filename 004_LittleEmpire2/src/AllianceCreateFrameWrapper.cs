@@ -81,7 +81,7 @@ public class AllianceCreateFrameWrapper : MonoBehaviour
 			}
 		}
 
-		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.AllianceFrame) as DataSysAlliance;
+		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		// The int overload of Random.Range excludes the maximum, so seed is always a valid index.
 		// If the list is empty, the lookup on the next line throws.
 		int seed = UnityEngine.Random.Range(0,iconGids.Count);
@@ -109,20 +109,20 @@ public class AllianceCreateFrameWrapper : MonoBehaviour
 			return;
 		}
 			
-		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.AllianceFrame) as DataSysAlliance;
+		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 
 		allianceData.AllianceName = Name.value;
 		allianceData.Announcement = Announcement.value;
 		// The frame is closed before the request is sent. The values come from DataSysAlliance,
 		// which is filled just above.
-		App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.ActionType.AllianceCreateFrame);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame);
 
 		HttpMsgSender.HttpAllianceSender.SendAllianceCreateRequset(allianceData.AllianceName, allianceData.Announcement, allianceData.IconRelatedGid);
 	}
 
 	void RefreshUI()
 	{
-		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.AllianceFrame) as DataSysAlliance;
+		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		Icon.RefreshItemByGid(allianceData.IconRelatedGid,0,0,-1);
 		// A new alliance always shows the level-0 frame.
 		Icon.IconBackGound.spriteName = Utils.UIUtils.GetAllianceLevelIconByLevel(0);
@@ -133,14 +133,14 @@ public class AllianceCreateFrameWrapper : MonoBehaviour
 
 	void RefreshIcon()
 	{
-		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.AllianceFrame) as DataSysAlliance;
+		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		Icon.RefreshItemByGid(allianceData.IconRelatedGid,0,0,-1);
 		Icon.IconBackGound.spriteName = Utils.UIUtils.GetAllianceLevelIconByLevel(0);
 	}
 
 	void OpenIconChooseUI ()
 	{
-		App.Game.GUIFrameMgr.Active (GUIFrameMgr.ActionType.AllianceIconSelectFrame);
+		App.Game.GUIFrameMgr.Active (GUIFrameID.AllianceIconChooseFrame);
 	}
 
 	/// <summary>

@@ -62,13 +62,13 @@ public class AllianceDonateFrameWrapper : MonoBehaviour
 	{
         // int.Parse throws if the label text is not a valid int.
         int number = int.Parse(Number.GetComponent<UILabel>().text);
-		DataSysUser data = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.UserData) as DataSysUser;
+		DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 	}
 
 
 	public void MaxMyDonate()
 	{
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.UserData) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
 		// Fills in the player's whole balance for the selected currency. Any other currentType
 		// leaves the number unchanged.
@@ -101,7 +101,7 @@ public class AllianceDonateFrameWrapper : MonoBehaviour
 
 	void InitUI ()
     {
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys(GUIFrameMgr.ActionType.UserData) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         ConfirmPanel.SetActive(false);
 	}

@@ -59,7 +59,7 @@ public class AllianceListFrameWrapper : MonoBehaviour {
 			}
 		}
 
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		// A player already in an alliance gets no random-list tab and no create button, and the
 		// screen opens on the ranking tab.
 		if(dataUser.ViewUser.alliance!=null&&dataUser.ViewUser.alliance.allianceSimple!=null)
@@ -111,7 +111,7 @@ public class AllianceListFrameWrapper : MonoBehaviour {
     void RefreshAllianceByRandom()
     {
         DataSysAlliance dataAlliance = Game.DataSysMgr.GetDataSys(DataSystem.Alliance) as DataSysAlliance;
-        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSystem.USER) as DataSysUser;
+        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         System.Collections.ArrayList list = new System.Collections.ArrayList();
         List<long> appList = new List<long>();

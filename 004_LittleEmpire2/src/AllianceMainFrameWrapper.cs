@@ -167,14 +167,14 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 					showLogNotice();
 				}
 				AllianceReportFrame.Instance.Logs=logs;
-				Game.GUIFrameMgr.Active(GUIFrameId.AllianceReportFrame);
+				Game.GUIFrameMgr.Active(GUIFrameID.AllianceReportFrame);
 			}
 		});
 	}
 
 	void RefreshApplyListNumer()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
         int applicantCount = dataUser.ViewUser.alliance.applicant.Count;
         this.ApplyNum.text = applicantCount.ToString();
         // The new-application marker is shown only when there is at least one applicant.
@@ -183,7 +183,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 
 	void InitAllianceInformation()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Refresh();
 		
@@ -271,12 +271,12 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	public void OpenChooseIcon()
 	{
 		AllianceIconChooseFrame.OpenType = 1;
-		Game.GUIFrameMgr.Active (GUIFrameId.AllianceIconChooseFrame);
+		Game.GUIFrameMgr.Active (GUIFrameID.AllianceIconChooseFrame);
 	}
 
 	public void RefreshIcon()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Icon.RefreshItemByGid (alliance.icon,0,0);
 		Icon.IconBackGound.spriteName = UIUtils.GetAllianceLevelIconByLevel (alliance.level);
@@ -284,7 +284,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 
 	public void CheckAllianceSing ()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		
 		
 		if(null != dataUser.ViewUser.alliance && null != dataUser.ViewUser.alliance.allianceSimple)
@@ -302,7 +302,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	
 	public void Refresh()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Icon.RefreshItemByGid (alliance.icon,0,0);
 		Icon.IconBackGound.spriteName = UIUtils.GetAllianceLevelIconByLevel (alliance.level);
@@ -326,7 +326,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	int GetAllianceExp()
 	{
 		int num = 0;
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		if (alliance.level >= 1) {
 			num = Mathf.Min (alliance.level, Game.ConfigureMgr.GetAllianceLvConfs ().Count - 1);

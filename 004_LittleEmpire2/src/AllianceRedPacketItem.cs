@@ -63,7 +63,7 @@ public class AllianceRedPacketItem : MonoBehaviour {
         // is activated.
         if (Packet.status == PBViewRedEnvelopForAlliance.PBRedEnvelopForAllianceStatusType.HAVE_LOTTERY) {     //有抽奖  处理点击显示界面Frame    --->>联盟红包拆开界面
             AllianceredbagopenFrame.Instance.Packet = Packet;
-            App.Game.GUIFrameMgr.Active(GUIFrameMgr.ConfigFrameType.AllianceredbagopenFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceredbagopenFrame);
         } else if (Packet.status == PBViewRedEnvelopForAlliance.PBRedEnvelopForAllianceStatusType.HAVE_LOTTERY_END) {    //有抽奖已开启
             // On an opened envelope a player who can still join sends the claim request; anyone
             // else gets the view of who took how much.
@@ -75,8 +75,8 @@ public class AllianceRedPacketItem : MonoBehaviour {
                         RedPacketGetFrame.Instance.AlliancePacket = Packet;
                         RedPacketGetFrame.Instance.GetMojo = msgRsp.redEnvelopeForAllianceLotteryOpen.response.mojo;
 						// The result frame is activated before the list frame closes.
-						App.Game.GUIFrameMgr.Active(GUIFrameMgr.ConfigFrameType.RedPacketGetFrame);
-						App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.ConfigFrameType.AlliancePacketFrame, false);
+						App.Game.GUIFrameMgr.Active(GUIFrameID.RedPacketGetFrame);
+						App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbaglistFrame, false);
                     }
                 });
             } else {
@@ -90,7 +90,7 @@ public class AllianceRedPacketItem : MonoBehaviour {
                         AllianceredbagpinFrame.Instance.AlliancePacket = Packet;
                         AllianceredbagpinFrame.Instance.TotalMojo = msgRsp.redEnvelopeForAllianceGetLotteryView.response.totalMojo;
                         AllianceredbagpinFrame.Instance.TotalUser = msgRsp.redEnvelopeForAllianceGetLotteryView.response.totalUser;
-                        App.Game.GUIFrameMgr.Active(GUIFrameMgr.ConfigFrameType.PinPacketFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceredbagpinFrame);
                     }
                 });
             }

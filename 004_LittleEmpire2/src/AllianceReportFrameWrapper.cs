@@ -21,7 +21,7 @@ public class AllianceReportFrameWrapper : MonoBehaviour {
 	}
 	
 	public void CloseUI(){
-		Game.GUIFrameMgr.DeActive(GUIFrameId.AllianceReportFrame, false);
+		Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceReportFrame, false);
 	}
 	
 	void Awake() {

@@ -51,7 +51,7 @@ public class AllianceredbaglistFrameWrapper : MonoBehaviour {
     {
         // Destroys the previously created rows first so that rows are never duplicated.
         RedPacketlistClear();
-        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSystem.USER) as DataSysUser;
+        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         
         foreach (PBViewRedEnvelopForAlliance packet in AllianceredbaglistFrame.Instance.RedPacketsForAlliance)
         {
@@ -76,11 +76,11 @@ public class AllianceredbaglistFrameWrapper : MonoBehaviour {
     }
 	public void OnCloseAllianceRedPacketList()
 	{
-		Game.GUIFrameMgr.DeActive (GUIFrameId.AllianceRedBagListFrame, false);
+		Game.GUIFrameMgr.DeActive (GUIFrameID.AllianceredbaglistFrame, false);
 	}
 	public void OnOpenAllianceRedPacketSend()
 	{
-		Game.GUIFrameMgr.Active (GUIFrameId.AllianceRedPacketSendFrame);
+		Game.GUIFrameMgr.Active (GUIFrameID.AllianceredbagsentFrame);
 	}
 	void Awake() {
 	    XDataAllianceredbaglistFrameWrapper temp = GetComponent<XDataAllianceredbaglistFrameWrapper>();

@@ -119,7 +119,7 @@ public class ArtifactComposeEffectItem : MonoBehaviour
         
         // Greying is applied only inside the hero artifact frame; the entry greys out unless the
         // hero holds this exact artifact.
-        if (App.Game.GUIFrameMgr.IsActive(GUIFrameMgr.ConfigFrameType.HerogetartifactFrame)) {
+        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSingleListFrame)) {
             if (randomArtifact == null || randomArtifact.gid != artifactconf.gid) {
                 SetGrey(true, true);
             }
@@ -159,7 +159,7 @@ public class ArtifactComposeEffectItem : MonoBehaviour
 
                     //describle
                     SetDescription(temp[i], true, conf);
-                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameMgr.ConfigFrameType.HerogetartifactFrame))
+                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSingleListFrame))
                     {
                         // First flag: the hero lacks this equipment gid. Second: it is missing or
                         // below the required star level.
@@ -249,11 +249,11 @@ public class ArtifactComposeEffectItem : MonoBehaviour
     {
         if (mEquipConf != null)
         {
-            ArtifactAdventureListFrame artifactAdventureListFrame=(ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameMgr.ConfigFrameType.ArtifactAdventureListFrame);
+            ArtifactAdventureListFrame artifactAdventureListFrame=(ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             // The fragment config id is the equipment gid plus 3000000, e.g. gid 1234 gives
             // 3001234.
             artifactAdventureListFrame.SetEquipFragmentConfig(App.Game.ConfigureMgr.GetEquipFragmentConf(mEquipConf.gid + 3000000));
-            App.Game.GUIFrameMgr.Active(GUIFrameMgr.ConfigFrameType.ArtifactAdventureListFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
     }
 

@@ -327,7 +327,7 @@ public class BagFrameWrapper : MonoBehaviour
 
 	public void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive( (int)GUIFrameType.BagFrame, false );
+		App.Game.GUIFrameMgr.DeActive( (int)GUIFrameID.BagFrame, false );
 		// Advances the newbie guide only when its current arrow targets "Close", so closing the
 		// bag at any other time leaves the guide step as it is.
 		if( App.Game.NewbieGuideMgr.ActiveNewbieGuide != null && App.Game.NewbieGuideMgr.ActiveNewbieGuide.mArrow.mNameTarget == "Close" )

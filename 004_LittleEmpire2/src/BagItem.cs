@@ -124,9 +124,9 @@ public class BagItem : MonoBehaviour {
 
     void OnClick() {
         if (((GlobalType)gid).IsHeroSoul()) {
-            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ArtifactAdventureList);
+            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             frame.SetSoulConfig(App.Game.ConfigureMgr.GetSoulConf(gid));
-            App.Game.GUIFrameMgr.Active(GUIFrameType.ArtifactAdventureList);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
 
     }
@@ -230,9 +230,9 @@ public class BagItem : MonoBehaviour {
         }
         else if (((GlobalType)gid).IsEquipFragment()) {
             PBEquipFragmentConf equipFragmentConf = App.Game.ConfigureMgr.GetEquipFragmentConf(gid);
-            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ArtifactAdventureList);
+            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             frame.SetEquipFragmentConfig(equipFragmentConf);
-            App.Game.GUIFrameMgr.Active(GUIFrameType.ArtifactAdventureList);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
         else if (((GlobalType)gid).IsArtifact()) {
             PBViewHeroArtifact artifact = (PBViewHeroArtifact)view;
@@ -244,13 +244,13 @@ public class BagItem : MonoBehaviour {
             else {
                 ArtifactIntroFrame artifactIntroFrame = ArtifactIntroFrame.Instance;
                 artifactIntroFrame.Artifact = artifact;
-                App.Game.GUIFrameMgr.Active(GUIFrameType.ArtifactIntro);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactIntroFrame);
             }
         }
         else if (((GlobalType)gid).IsHeroSoul()) {
-            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ArtifactAdventureList);
+            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             frame.SetSoulConfig(App.Game.ConfigureMgr.GetSoulConf(gid));
-            App.Game.GUIFrameMgr.Active(GUIFrameType.ArtifactAdventureList);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
         else {
             UIUtils.OnIconClickShowTips(gid);

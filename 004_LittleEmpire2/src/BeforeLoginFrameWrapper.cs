@@ -38,7 +38,7 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         {
             MultilanguageMgr.StoreLanguageIDSetting(MultilanguageMgr.LanguageID.zh_TW);
         }
-        GUIFrameMgr.DeActive(GUIFrameMgr.FrameId.BeforeLoginFrame);
+        GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
         GameStateMgr.SwitchTo(GameStateMgr.GameStateId.LoginState, loginParam);
@@ -50,7 +50,7 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         {
             MultilanguageMgr.StoreLanguageIDSetting(MultilanguageMgr.LanguageID.yue);
         }
-        GUIFrameMgr.DeActive(GUIFrameMgr.FrameId.BeforeLoginFrame);
+        GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
         GameStateMgr.SwitchTo(GameStateMgr.GameStateId.LoginState, loginParam);

@@ -61,7 +61,7 @@ public class BistroLotteryHeroFrameWrapper : MonoBehaviour
             // Clean runs before the frame is deactivated and nulls the shared RewardHero, so it
             // must come after anything that still reads the reward.
             Clean();
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.BistroLotteryHeroFrame, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BistroLotteryHeroFrame, false);
         });
         UIEventListener.Get(BtnViewHero.gameObject).onClick = (go =>
         {
@@ -252,6 +252,6 @@ public class BistroLotteryHeroFrameWrapper : MonoBehaviour
 
         Clean();
         
-        App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.BistroLotteryHeroFrame, false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BistroLotteryHeroFrame, false);
     }
 }

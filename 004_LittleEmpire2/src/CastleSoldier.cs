@@ -55,7 +55,7 @@ public class CastleSoldier : MonoBehaviour
             PBViewCrusade bvc = user.ViewUser.crusade;
             // While the castle frame is active and the crusade stage is not 0, the count label
             // keeps its current text instead of the army count.
-            if (App.Game.GUIFrameMgr.IsActive(GUIFrameType.Instance_CastleFrame) &&
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.CastleFrame) &&
                     bvc != null && bvc.currentStage != 0)
             {
             }

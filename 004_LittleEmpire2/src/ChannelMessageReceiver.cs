@@ -84,13 +84,13 @@ public class ChannelMessageReceiver : MonoBehaviour
 	
 	void EnableAllDiamondItems(bool enable)
 	{
-        if (App.Game.GUIFrameMgr.IsActive(GUIFrameName.BuyDiamondFrame))
+        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BuyDiamondFrame))
         {
             BuyDiamondFrameWrapper buyDiamondFrameWrapper = BuyDiamondFrame.Instance.Root.GetComponent<BuyDiamondFrameWrapper>();
             buyDiamondFrameWrapper.EnableAllItems(enable);
         }
 
-        if (App.Game.GUIFrameMgr.IsActive(GUIFrameName.BuyDiamond2Frame))
+        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BuyDiamond2Frame))
         {
             // Both branches read the component from BuyDiamondFrame.Instance.Root.
             BuyDiamond2FrameWrapper buyDiamondFrameWrapper = BuyDiamondFrame.Instance.Root.GetComponent<BuyDiamond2FrameWrapper>();

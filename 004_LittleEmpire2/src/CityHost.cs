@@ -65,7 +65,7 @@ public class CityHost : MonoBehaviour {
                                 // The array is applied only after all nine have arrived. Any load
                                 // that never returns leaves the loading frame open.
                                 LightmapSettings.lightmaps = lightmaps.ToArray();
-                                App.Game.GUIFrameMgr.DeActive(GUIFrameName.LoadingFrame);
+                                App.Game.GUIFrameMgr.DeActive(GUIFrameID.LoadingFrame);
                             }
                         }, param:index.ToString()));
         }

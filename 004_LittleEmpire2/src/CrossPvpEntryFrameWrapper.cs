@@ -110,7 +110,7 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
             CrossPvpEntryFrame.ShowCrossPvpUpgrade == 3 ||
             CrossPvpEntryFrame.EnterTop16 ||
             CrossPvpEntryFrame.OutOfTop16) {
-            App.Game.GUIFrameMgr.Active((int) GUIFrameMgr.GFrameName.CrossPvpUpgradeFrame);
+            App.Game.GUIFrameMgr.Active((int) GUIFrameID.CrossPvpUpgradeFrame);
             CrossPvpEntryFrame.ShowCrossPvpUpgrade = 0;
         }
     }
@@ -277,13 +277,13 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
                         HttpCrossPvpSender.SendBattleRefreshRequset((req, res) => {
                             if (res.forwardBattleRefresh.commonResponse.success) {
                                 InitJoin();
-                                App.Game.GUIFrameMgr.DeActive((int)GUIFrameMgr.GFrameName.PopFrame);
+                                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
                             }
                         });
                     }
                 }
                 // The dialog is closed whether or not the player confirmed.
-                App.Game.GUIFrameMgr.DeActive((int)GUIFrameMgr.GFrameName.PopFrame);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
             });
     }
 
@@ -293,11 +293,11 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
     }
 
     void OnMoreBattle() {
-        App.Game.GUIFrameMgr.Active((int) GUIFrameMgr.GFrameName.CrossPvpBattleDetailFrame);
+        App.Game.GUIFrameMgr.Active((int) GUIFrameID.CrossPvPBattleDetailFrame);
     }
 
     void OnViewRewards() {
-        App.Game.GUIFrameMgr.Active((int) GUIFrameMgr.GFrameName.CrossPvpRewardsFrame);
+        App.Game.GUIFrameMgr.Active((int) GUIFrameID.CrossPvpRewardsFrame);
     }
 
     /// <summary>
@@ -307,17 +307,17 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
         HttpCrossPvpSender.SendBattleRankRequset((req, res) => {
             if (res.forwardBattleRank.commonResponse.success) {
                 CrossPvpRankFrame.Instance.Response = res.forwardBattleRank.response;
-                App.Game.GUIFrameMgr.Active((int) GUIFrameMgr.GFrameName.CrossPvpRankFrame);
+                App.Game.GUIFrameMgr.Active((int) GUIFrameID.CrossPvpRankFrame);
             }
         });
     }
 
     void OnHallOfFame() {
-        App.Game.GUIFrameMgr.Active((int) GUIFrameMgr.GFrameName.HallOfFameFrame);
+        App.Game.GUIFrameMgr.Active((int) GUIFrameID.CrossPvPStarsFrame);
     }
 
     void OnCloseCrossPvpEntry() {
-        App.Game.GUIFrameMgr.DeActive((int) GUIFrameMgr.GFrameName.CrossPvpEntryFrame);
+        App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.CrossPvpEntryFrame);
     }
 
     /// <summary>

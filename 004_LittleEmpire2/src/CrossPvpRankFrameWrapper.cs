@@ -85,7 +85,7 @@ public class CrossPvpRankFrameWrapper : MonoBehaviour {
     }
 
     void OnCrossPvpRankClose() {
-        App.Game.GUIFrameMgr.DeActive((int) GUIFrameMgr.GFrameName.CrossPvpRankFrame);
+        App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.CrossPvpRankFrame);
     }
 
     void Awake() {

@@ -169,6 +169,6 @@ public class CrossPvpRewardsFrameWrapper : MonoBehaviour {
     }
 
     void OnCloseCrossPvpRewards() {
-        App.Game.GUIFrameMgr.DeActive((int)GUIFrameMgr.GFrameName.CrossPvpRewardsFrame);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrossPvpRewardsFrame);
     }
 }

@@ -63,7 +63,7 @@ public class CrossPvpUpgradeFrameWrapper : MonoBehaviour {
     }
 
     void OnCrossPvpUpgradeClose() {
-        App.Game.GUIFrameMgr.DeActive((int) GUIFrameMgr.GFrameName.CrossPvpUpgradeFrame);
+        App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.CrossPvpUpgradeFrame);
     }
 
     void Awake() {

@@ -22,7 +22,7 @@ public class  CrusadeSuggestFriendFrameWrapper : MonoBehaviour {
 
 	private void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.CrusadeSuggestFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeSuggestFriendFrame);
 	}
 
 	/// <summary>

@@ -224,7 +224,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour {
 		// The tween also finishes on open, so the frame is deactivated only when the finished
 		// tween was the closing one.
 		if (closeTweenPlaying) {
-			App.Game.GUIFrameMgr.DeActive(GUIFrameType.EliteAdventureLevelInfo);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.EliteAdventureLevelInfoFrame);
 		}
 	}
 }

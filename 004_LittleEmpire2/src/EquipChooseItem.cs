@@ -129,7 +129,7 @@ public class EquipChooseItem : GameItem {
             go.transform.localPosition = Vector2.zero;
 
             // The first child of an icon marks the type that matches the hero in the battle frame.
-            if (App.Game.GUIFrameMgr.IsActive(GUIFrameType.HeroToBattle)
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroToBattleFrame)
                 && null != HeroToBattleFrame.CurHero) {
                 PBWarriorItemConf warrior = App.Game.ConfigureMgr.GetWarriorConf(HeroToBattleFrame.CurHero.gid);
                 if (null != warrior && warrior.type == heroTypeSub)
@@ -228,9 +228,9 @@ public class EquipChooseItem : GameItem {
     public void ClickButton() {
         // SpParam 2 opens the acquisition list for this equipment instead of choosing it.
         if (gameItem.SpParam == 2) {
-            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ArtifactAdventureList);
+            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             frame.SetEquipConfig(App.Game.ConfigureMgr.GetEquipConf(gameItem.Gid));
-            App.Game.GUIFrameMgr.Active(GUIFrameType.ArtifactAdventureList);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
         else
             App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "ChooseEquip", gameItem));

@@ -287,6 +287,6 @@ public class EquipSelectFrameWrapper : MonoBehaviour
         {
             onSelect(selectedIDs);
         }
-        App.Game.GUIFrameMgr.DeActive(GUIFrameType.EEquipSelectFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.EquipSelectFrame);
     }
 }

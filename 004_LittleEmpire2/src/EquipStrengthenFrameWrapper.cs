@@ -210,6 +210,6 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameType.EEquipStrengthenFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.EquipStrengthenFrame);
     }
 }

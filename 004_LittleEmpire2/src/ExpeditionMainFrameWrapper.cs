@@ -181,12 +181,12 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
 	public void OnWarShop()
 	{
 		MysteryShopFrame.Instance.IsGemShop = true ;
-		Game.GUIFrameMgr.Active ((int)GUIFrameType.FRAME_CRUSADE_STORE);
+		Game.GUIFrameMgr.Active ((int)GUIFrameID.MysteryShopFrame);
 	}
 	
 	public void OnCrusadeSummary()
 	{
-		Game.GUIFrameMgr.Active ((int)GUIFrameType.FRAME_CRUSADE_SELECT);
+		Game.GUIFrameMgr.Active ((int)GUIFrameID.CrusadeFrame);
 	}
 	
 	private void ResetCrusade()
@@ -204,7 +204,7 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
                             (confirm) => { 
                                 if (confirm) {
                                     ResetConfirm(() => {
-					                    Game.GUIFrameMgr.Active ((int)view.GUIFrameType.FRAME_CRUSADE_SELECT);
+					                    Game.GUIFrameMgr.Active ((int)GUIFrameID.CrusadeFrame);
 				                    });
                                 }
                             }, true);
@@ -253,12 +253,12 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
 				});
 
         // Closes the gem dialog right away, without waiting for the server reply.
-        Game.GUIFrameMgr.DeActive((int)view.GUIFrameType.FRAME_COMMOM_USE_GEMS);
+        Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
     }
 	
 	public void CancelConfirm()
 	{
-        Game.GUIFrameMgr.DeActive((int)view.GUIFrameType.FRAME_COMMOM_USE_GEMS);
+        Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
 	}
 
 	// XData GameObject Data Extractor

@@ -121,7 +121,7 @@ public class GemSelectFrameWrapper : MonoBehaviour
     public void OnConfirm()
     {
         GemDecomposeFrameWrapper.ActiveInstance.SetSelection(selectedDict);
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.GemSelectFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GemSelectFrame);
     }
 
     /// <summary>

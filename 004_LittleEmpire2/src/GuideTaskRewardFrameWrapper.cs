@@ -63,7 +63,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
                         {
                             if (msgRsp.getGuideTaskReward.commonResponse.success)
                             {
-                                ReceiveRewardFrame rewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameType.ReceiveReward) as ReceiveRewardFrame;
+                                ReceiveRewardFrame rewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                                 // The reward list is reused across opens, so it is cleared before
                                 // the configured rewards are added.
                                 if (rewardFrame.Rewards == null)
@@ -85,16 +85,16 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
                                     viewReward.level = pbReward.level;
                                     rewardFrame.Rewards.Add(viewReward);
                                 }
-                                App.Game.GUIFrameMgr.Active((int)GUIFrameType.ReceiveReward);
+                                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
                                 App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.reward);
                                 // The reward frame is activated before this popup closes; on a
                                 // failed request the popup just closes.
-                                App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.GuideTaskRewardFrame);
+                                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GuideTaskRewardFrame);
                             }
                         },
                         (PBBaseMessage errReq, PBBaseMessage errRsp) =>
                         {
-                            App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.GuideTaskRewardFrame);
+                            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GuideTaskRewardFrame);
                         });
                 }
                 else
@@ -107,7 +107,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
                     }
 
                     // The link runs on the next frame, after this popup has been deactivated.
-                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.GuideTaskRewardFrame);
+                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GuideTaskRewardFrame);
                     this.ExecuteNextFrame(()=>{
                         // Both sides are offset by one, so this holds exactly when level is below
                         // unlockLevel, choosing otherTaskLink.

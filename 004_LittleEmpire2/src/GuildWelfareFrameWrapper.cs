@@ -57,12 +57,12 @@ public class GuildWelfareFrameWrapper : MonoBehaviour
                         (PBBaseMessage msgReq, PBBaseMessage msgRsp) =>
                         {
                             //恭喜获得奖励
-                            ReceiveRewardFrame rewardFrame = (App.Game.GUIFrameMgr.GetFrame((int)GUIFrameType.ReceiveReward) as ReceiveRewardFrame);
+                            ReceiveRewardFrame rewardFrame = (App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame);
                             rewardFrame.Rewards = msgRsp.allianceGetDailyReward.response.rewards;
                             // More than one reward uses the second reward layout.
                             rewardFrame.ViewType = msgRsp.allianceGetDailyReward.response.rewards.Count > 1 ? (int)UIType.ReceiveReward2 : (int)UIType.ReceiveReward;
 
-                            App.Game.GUIFrameMgr.Active((int)GUIFrameType.ReceiveReward);
+                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
                             // The button state is refreshed on both success and error, from
                             // hasDailyReward.
                             RefreshBtn();
@@ -77,7 +77,7 @@ public class GuildWelfareFrameWrapper : MonoBehaviour
             };
         UIEventListener.Get(BtnPreview.gameObject).onClick = (go) =>
             {
-                App.Game.GUIFrameMgr.Active((int)GUIFrameType.GuildBonusPreviewFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.GuildBonusPreviewFrame);
             };
 
     }

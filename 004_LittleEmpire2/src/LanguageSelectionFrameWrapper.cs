@@ -29,7 +29,7 @@ public class LanguageSelectionFrameWrapper : MonoBehaviour
 
 	public void OnCloseBtn()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.Define.GameFrameID.IID_LANGUAGE_SELECTION_FRAME);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.LanguageSelectionFrame);
 	}
 
 	public void RefreshUI()
@@ -62,10 +62,10 @@ public class LanguageSelectionFrameWrapper : MonoBehaviour
 
 				// Reloading the home state makes the screens rebuild with the new language text.
 				LittleEmpire2.App.Game.GameStateMgr.SwitchTo((int)LittleEmpire2.GameLogic.Define.GameStateID.HomeState, new LittleEmpire2.GameLogic.GameState.HomeStateParam(), true);
-				LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.Define.GameFrameID.IID_LANGUAGE_SELECTION_FRAME);
+				LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.LanguageSelectionFrame);
 			}
 		} else {
-			LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.Define.GameFrameID.IID_LANGUAGE_SELECTION_FRAME);
+			LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.LanguageSelectionFrame);
 		}
 	}
 

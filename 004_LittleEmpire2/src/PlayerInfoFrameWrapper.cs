@@ -290,7 +290,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour
 
     private void HandleAdvise()
     {
-        App.Game.GUIFrameMgr.Active(GUIFrameName.VerboseFrame);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.FeedbackFrame);
     }
 
     void SetPlayerInfo()

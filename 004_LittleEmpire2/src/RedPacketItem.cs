@@ -36,9 +36,9 @@ public class RedPacketItem : MonoBehaviour
 			if (msgRsp.redEnvelopeForPlayerOpen.commonResponse.success)
 			{
 				LittleEmpire2.GameLogic.UI.RedPacketGetFrame.Instance.Packet = this.Packet;
-				LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameId.RedPacketGetFrame);
+				LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.RedPacketGetFrame);
 				// Refresh the list only if it is still open, so a closed frame is not touched.
-				if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(GUIFrameId.RedPacketListFrame))
+				if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(GUIFrameID.RedPacketlistFrame))
 				{
 					LittleEmpire2.GameLogic.UI.RedPacketlistFrame.Instance.Refresh();
 				}

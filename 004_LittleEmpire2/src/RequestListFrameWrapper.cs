@@ -73,7 +73,7 @@ public class RequestListFrameWrapper : MonoBehaviour {
 
 	private void RefreshAllianceApplyList()
 	{
-	    DataSysUser user = (App.Game.DataSysMgr.GetDataSys(DataSystem.USER) as DataSysUser);
+	    DataSysUser user = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
 		var array = user.ViewUser.alliance.applicant;
 		// A new InviteUserInfo is made for each applicant, so keys never collide even when
 		// applicants repeat; the existing rows are not cleared first.

@@ -40,7 +40,7 @@ public class RuneActiveFrameWrapper : MonoBehaviour {
 	
 	private void CloseUI()
 	{
-	    App.Game.GUIFrameMgr.DeActive(GUIFrameName.GUI_FRAME_RUNE_ACTIVE,false);
+	    App.Game.GUIFrameMgr.DeActive(GUIFrameID.RuneActiveFrame,false);
 	}
 
 	private void ShowAllRunes()
@@ -48,13 +48,13 @@ public class RuneActiveFrameWrapper : MonoBehaviour {
 	    // Close this frame before opening the hero list.
 	    CloseUI();
 
-		var dsRune = (App.Game.DataSysMgr.GetDataSys(DataSystem.RUNE) as DataSysRune);
+		var dsRune = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune);
 		// Rebuild the quality map before the rune tab of the hero list reads it.
 		dsRune.ReBuildRuneQualityMap();
 
 		HeroListFrame.eOpenModel = HeroListFrameOpenModel.eRuneTabAll;
 
-		App.Game.GUIFrameMgr.Active(GUIFrameName.GUI_FRAME_HEROLIST);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
 	    // Wait one frame so the hero list instance exists before its tab handler is called.
 	    this.ExecuteNextFrame(() => HeroListFrame.Instance.CallWapperFunction("OnTabItemClick", 1));
 	}

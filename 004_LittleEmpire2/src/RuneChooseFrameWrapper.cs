@@ -55,7 +55,7 @@ public class RuneChooseFrameWrapper : MonoBehaviour {
 				runeCntLvlConf.Add(runeCntToLvl.runeCount,runeCntToLvl.userLevel);
 		}
 
-		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSystem.USER) as DataSysUser;
+		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		foreach (int runeCnt in runeCntLvlConf.Keys) 
 		{
 			// Slot n uses Locks[n-1], so a rune count larger than Locks.Length throws. For
@@ -81,7 +81,7 @@ public class RuneChooseFrameWrapper : MonoBehaviour {
 	//刷新列表
 	public void RefreshAllTable()
 	{
-		var dsRune = (App.Game.DataSysMgr.GetDataSys(DataSystem.RUNE) as DataSysRune);
+		var dsRune = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune);
 
 
 		var dsUser = App.Game.DataSysMgr.DataSysUser;
@@ -133,7 +133,7 @@ public class RuneChooseFrameWrapper : MonoBehaviour {
 
 		currentAblityType = abilityType;
 
-		var dsRune = (App.Game.DataSysMgr.GetDataSys(DataSystem.RUNE) as DataSysRune);
+		var dsRune = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune);
 
 		ArrayList resultArray = new ArrayList();
 		List<PBHeroRuneConf> runeConfs = new List<PBHeroRuneConf>();
@@ -174,7 +174,7 @@ public class RuneChooseFrameWrapper : MonoBehaviour {
 	//当符文选择时
 	private void ChooseRune(int gid)
 	{
-		DataSysRune dataRune = App.Game.DataSysMgr.GetDataSys(DataSystem.RUNE) as DataSysRune;
+		DataSysRune dataRune = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 
 		// Clicking a rune toggles it in or out of the shared EquipedRune list; no slot count limit
 		// is checked here.
@@ -193,7 +193,7 @@ public class RuneChooseFrameWrapper : MonoBehaviour {
 
 	private void RefreshSelectedRunes()
 	{
-		DataSysRune dataRune = App.Game.DataSysMgr.GetDataSys(DataSystem.RUNE) as DataSysRune;
+		DataSysRune dataRune = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 		
 		for (int i = 0; i< SelectedRunes.Length; ++i) 
 		{
@@ -224,12 +224,12 @@ public class RuneChooseFrameWrapper : MonoBehaviour {
 	{
 		// Closing without confirming restores the equipped runes the frame saved before.
 		RuneChooseFrame.Instance.RollBackEquipedRunes();
-		App.Game.GUIFrameMgr.DeActive(GUIFrameName.GUI_FRAME_RUNECHOOSE,false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.RuneChooseFrame,false);
 	}
 	
 	private void ConfirmRunChoose()
 	{
-		DataSysRune dataRune = App.Game.DataSysMgr.GetDataSys(DataSystem.RUNE) as DataSysRune;
+		DataSysRune dataRune = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 
 		HttpRuneSender.SendRuneChooseMessage(dataRune.EquipedRune,delegate(PBBaseMessage msgReq, PBBaseMessage msgRep) 
 		{ 
@@ -239,10 +239,10 @@ public class RuneChooseFrameWrapper : MonoBehaviour {
 
 			if(msgRep.equipRune.commonResponse.success)
 			{
-				App.Game.GUIFrameMgr.DeActive(GUIFrameName.GUI_FRAME_RUNECHOOSE,false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.RuneChooseFrame,false);
 				// The battle screen shows the equipped runes, so it is refreshed only when it is
 				// open.
-				if(App.Game.GUIFrameMgr.IsActive(GUIFrameName.GUI_FRAME_BATTLE_MAIN))
+				if(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleMainFrame))
 					BattleMainFrame.Instance.CallWapperFunction("RefreshSelectedRunes",null);
 			}
 		});

@@ -136,7 +136,7 @@ public class RuneFrameWrapper : MonoBehaviour {
 
 	private void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive(GUIFrameName.GUI_FRAME_RUNE,false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.RuneFrame,false);
 	}
 	#region override function
 	void Awake(){

@@ -50,7 +50,7 @@ public class RuneInfomationFrameWrapper : MonoBehaviour {
     
 	private void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive(GUIFrameName.GUI_FRAME_RUNEINFOMATION,false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.RuneInfomationFrame,false);
 	}
 	#endregion
 }

@@ -145,9 +145,9 @@ public class RuneItem : MonoBehaviour
 					PBWarriorItemConf warriorConf = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(heroGid);
 					int soulId = warriorConf.sfId;
 					PBSoulFragmentConf soulConf = LittleEmpire2.App.Game.ConfigureMgr.GetSoulConf(soulId);
-					ArtifactAdventureListFrame artifactAdventureListFrame = (ArtifactAdventureListFrame)LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(GUIFrameId.ArtifactAdventureListFrame);
+					ArtifactAdventureListFrame artifactAdventureListFrame = (ArtifactAdventureListFrame)LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
 					artifactAdventureListFrame.SetSoulConfig(soulConf);
-					LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameId.ArtifactAdventureListFrame);
+					LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
 				};
 			}
 			else

@@ -89,7 +89,7 @@ public class ShooterController : MonoBehaviour
             userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);
 
         RefreshUI();
-        var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ReceiveRewardFrame);
+        var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
         // This is removed again in OnDisable. Adding it without that removal would stack one more
         // RefreshUI call on every enable.
         frame.OnClose += RefreshUI;
@@ -105,7 +105,7 @@ public class ShooterController : MonoBehaviour
             userData.Change -= OnDataChange;
         if (App.Instance != null)
         {
-            ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ReceiveRewardFrame);
+            ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
             frame.OnClose -= RefreshUI;
         }
     }
@@ -149,7 +149,7 @@ public class ShooterController : MonoBehaviour
 
     void OnDataChange(DataSysUser userData)
     {
-        if (!rolling && !App.Game.GUIFrameMgr.IsActive((GUIFrameType)GUIFrameType.ReceiveRewardFrame))
+        if (!rolling && !App.Game.GUIFrameMgr.IsActive((GUIFrameType)GUIFrameID.ReceiveRewardFrame))
         {
             RefreshUI();
         }
@@ -338,11 +338,11 @@ public class ShooterController : MonoBehaviour
                             particleSystem.Play();
                         }
                     }
-                    var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ReceiveRewardFrame);
+                    var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
                     frame.Rewards = resp.getActivityReward.response.reward;
 
                     arrowObj.SetActive(false);
-                    App.Game.GUIFrameMgr.Active(GUIFrameType.ReceiveRewardFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
                     App.SoundMgr.Play(AudioResources.reward);
                 }));
             }, (req, resp) =>

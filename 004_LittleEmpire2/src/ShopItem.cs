@@ -296,7 +296,7 @@ public class ShopItem : MonoBehaviour
                     shopVipText = shopVipText.Replace("{0}", (vipData.vipLevel + 1).ToString());
                     UICommon.ShowCommonDlg(shopVipText, confirm =>
                     {
-                        App.Game.GUIFrameMgr.DeActive(GUIFrameType.VipFrame);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.VipInfoFrame);
                         if (confirm)
                         {
                             UIUtils.ShowBuyDiamondFrame();
@@ -329,14 +329,14 @@ public class ShopItem : MonoBehaviour
                                 // The reply is ignored unless the shop frame is still open and the
                                 // request succeeded. This avoids rebuilding or showing rewards
                                 // over a closed shop.
-                                if (App.Game.GUIFrameMgr.IsActive(GUIFrameType.ShopFrame) && msgRsp.buyVipReward.commonResponse.success)
+                                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ShopFrame) && msgRsp.buyVipReward.commonResponse.success)
                                 {
                                     // Re-running the init with the same Info refreshes the entry
                                     // so it shows the newly bought state.
                                     InitiateByData(Info);
-                                    var rewardFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ReceiveRewardFrame);
+                                    var rewardFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
                                     rewardFrame.Rewards = msgRsp.buyVipReward.response.reward;
-                                    App.Game.GUIFrameMgr.Active(GUIFrameType.ReceiveRewardFrame);
+                                    App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
                                 }
                             });
                         }

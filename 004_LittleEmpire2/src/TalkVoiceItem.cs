@@ -477,7 +477,7 @@ public class TalkVoiceItem : MonoBehaviour
                                         if (Packet.status == PBViewRedEnvelopForAlliance.PBRedEnvelopForAllianceStatusType.REDENVELOPE_FORALLIANCE_WAITING_OPEN)
                                         {
                                             AllianceredbagopenFrame.Instance.Packet = Packet;
-                                            App.Game.GUIFrameMgr.Active((int)GUIFrameMgr.EGUIFrameName.FrameAllianceBagOpen);
+                                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceredbagopenFrame);
                                         }
                                         else if (Packet.status == PBViewRedEnvelopForAlliance.PBRedEnvelopForAllianceStatusType.REDENVELOPE_FORALLIANCE_OPEN_SUCCESS)
                                         {
@@ -492,7 +492,7 @@ public class TalkVoiceItem : MonoBehaviour
                                                     {
                                                         RedPacketGetFrame.Instance.AlliancePacket = Packet;
                                                         RedPacketGetFrame.Instance.GetMojo = Rsp.redEnvelopeForAllianceLotteryOpen.response.mojo;
-                                                        App.Game.GUIFrameMgr.Active((int)GUIFrameMgr.EGUIFrameName.FrameRedPacketGet);
+                                                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.RedPacketGetFrame);
                                                     }
                                                 });
                                             }
@@ -507,7 +507,7 @@ public class TalkVoiceItem : MonoBehaviour
                                                         AllianceredbagpinFrame.Instance.AlliancePacket = Packet;
                                                         AllianceredbagpinFrame.Instance.TotalMojo = Rsp.redEnvelopeForAllianceGetLotteryView.response.totalMojo;
                                                         AllianceredbagpinFrame.Instance.TotalUser = Rsp.redEnvelopeForAllianceGetLotteryView.response.totalUser;
-                                                        App.Game.GUIFrameMgr.Active((int)GUIFrameMgr.EGUIFrameName.FrameAllianceRedBagPin);
+                                                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceredbagpinFrame);
                                                     }
                                                 });
                                             }
@@ -687,11 +687,11 @@ public class TalkVoiceItem : MonoBehaviour
         DataSysFriends friend_sys = (DataSysFriends)App.Game.DataSysMgr.GetDataSys((int)(DataSysManager.EDataType.Friend));
         if (userId != user_sys.ViewUser.userInfo.id)
         {
-            PlayerInteractionFrame playerInter_frame = App.Game.GUIFrameMgr.GetFrame((int)(GUIFrameMgr.EGUIFrameName.FramePlayerInteraction)) as PlayerInteractionFrame;
+            PlayerInteractionFrame playerInter_frame = App.Game.GUIFrameMgr.GetFrame((int)(GUIFrameID.PlayerInteractionFrame)) as PlayerInteractionFrame;
             playerInter_frame.UserId = userId;
             playerInter_frame.UserType = friend_sys.GetOtherUserType(userId);
             playerInter_frame.Text = userName;
-            App.Game.GUIFrameMgr.Active((int)(GUIFrameMgr.EGUIFrameName.FramePlayerInteraction));
+            App.Game.GUIFrameMgr.Active((int)(GUIFrameID.PlayerInteractionFrame));
         }
     }
 

@@ -196,16 +196,16 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 	}
 	private void CloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GUIFrameType.UnionBossMainFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.UnionBossMainFrame, false);
 	}
 	private void RewardsClick()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.Active(LittleEmpire2.GUIFrameType.UnionBossRewardFrame);
+		LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.WorldBossRewardFrame);
 	}
 	private void RankDetailClick()
 	{
 		LittleEmpire2.GameLogic.UI.WorldBossRankRewardFrame.Instance.AllianceBoss = true;
-		LittleEmpire2.App.Game.GUIFrameMgr.Active(LittleEmpire2.GUIFrameType.WorldBossRankRewardFrame);
+		LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.WorldBossRankRewardFrame);
 	}
 	private void DescriptClick()
 	{
@@ -264,7 +264,7 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 		}
 		else {
 			LittleEmpire2.GameLogic.UI.UnionBossIntelligenceFrame.Instance.Warrior = pBAllianceBossConf;
-			LittleEmpire2.App.Game.GUIFrameMgr.Active(LittleEmpire2.GUIFrameType.UnionBossIntelligenceFrame);
+			LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.UnionBossIntelligenceFrame);
 		}
 	}
 	private void UpdateBossHP()

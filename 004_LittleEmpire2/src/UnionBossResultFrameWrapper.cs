@@ -34,7 +34,7 @@ public class UnionBossResultFrameWrapper : UnityEngine.MonoBehaviour
 	}
 	public void CloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GUIFrameType.UnionBossResultFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.UnionBossResultFrame, false);
 		// Closing the result also leaves the battle if one is still the active state.
 		if (LittleEmpire2.App.Game.GameStateMgr.ActiveState is LittleEmpire2.GameLogic.GameState.Battle3DState) {
 			(LittleEmpire2.App.Game.GameStateMgr.ActiveState as LittleEmpire2.GameLogic.GameState.Battle3DState).BattleQuit();

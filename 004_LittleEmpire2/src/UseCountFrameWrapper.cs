@@ -110,7 +110,7 @@ public class UseCountFrameWrapper : UnityEngine.MonoBehaviour
 	{
 		LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendPBItemUseMessage(LittleEmpire2.GameLogic.UI.UseCountFrame.Instance.UseItemId, LittleEmpire2.GameLogic.UI.UseCountFrame.Instance.UseItemNumber, 0L);
 		LittleEmpire2.App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.addresources, false, false, 1f);
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GUIFrameType.UseCountFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.UseCountFrame, false);
 	}
 	private void ResetGoldTips()
 	{

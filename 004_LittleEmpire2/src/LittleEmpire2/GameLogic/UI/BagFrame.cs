@@ -77,11 +77,11 @@ namespace LittleEmpire2.GameLogic.UI
             currentFilter = EBagFilterType.eItem;
             // Map frames show an indicator that depends on bag contents, so any map still active
             // is told to redraw once the bag closes.
-            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameDefine.EGUIFrameDef.eBigmapFrame))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BigMapFrame))
             {
                 BigMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
             }
-            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameDefine.EGUIFrameDef.eInstanceMapFrame))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.InstanceMapFrame))
             {
                 InstanceMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
             }
@@ -89,13 +89,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseBag(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eBagFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BagFrame);
             UITooltip.ShowText(null);
         }
 
         void HandleSellBagItem(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eBagMultiSellDialog);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ShopCountFrame);
             UITooltip.ShowText(null);
         }
 
@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     // The user data system is looked up with the main UI frame id as its key, the
                     // same way the arena screen does it.
-                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI);
+                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame);
                     // A box needs its key item in the bag. When the key is missing, a toast names
                     // it and no request is sent.
                     if (user.GetItem(conf.boxGid) == null)
@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else if (conf.type == (int)PBItemConf.EPBItemType.ePBItem_SkillRandomBox)
                 {
-                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI);
+                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame);
                     if (user.GetItem(conf.boxKey) == null)
                     {
                         PBItemConf boxKeyConf = App.Game.ConfigureMgr.GetItemConf(conf.boxKey);
@@ -174,7 +174,7 @@ namespace LittleEmpire2.GameLogic.UI
                         // Red packets open their own dialog with the config attached and return
                         // without sending a use request.
                         SendRedPacketFrame.Instance.ItemConf = conf;
-                        App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eSendRedPacketDialog);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.SendRedPacketFrame);
                         return;
                     }
                     else
@@ -192,7 +192,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleBagToShop(GUIMsg msg)
         {
             UITooltip.ShowText(null);
-            App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eMailShopFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ShopFrame);
         }
 
         static void ItemUseDialogConfirm(bool confirm)
@@ -203,7 +203,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 HttpItemSender.SendPBItemUseMessage(viewItem.id, 1);
             }
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eUseItemCommonDlg);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
         public static view.PBViewItem viewItem;
 

@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
     
             pkCallback = confirmCallBack;
-            this.ExecuteLater(() => App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eBattle1v1Result), 0.1f);
+            this.ExecuteLater(() => App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleResultFrame), 0.1f);
         }
 
         /// <summary>

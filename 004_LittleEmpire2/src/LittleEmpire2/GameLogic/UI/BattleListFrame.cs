@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleRefreshBattleListMsg(GUIMsg msg)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
             // The cost is looked up by today's refresh count. Once the count passes the end of the
             // cost list, the last entry is used, so with costs {10,20,50} the fourth and later
             // refreshes cost 50. An empty cost list would throw here.
@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleOnMysteriousShopOpenMsg(GUIMsg msg)
         {
             ArenaShopFrame.Instance.ShopType = 1;
-            App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eArenaShopFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
         }
 
         void HandleBattleListInfoMsg(GUIMsg msg)
@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandlePvpWithOtherMsg(GUIMsg msg)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
             // One or less stamina counts as not enough and opens the stamina purchase dialog
             // instead of the fight.
             if(dataUser.ViewUser.power <= 1)
@@ -133,7 +133,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void GoFight(GUIMsg msg)
         {
-            DataSysWarrior dataWarrior = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eWarrior) as DataSysWarrior;
+            DataSysWarrior dataWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             // Fills in the default heroes when none are carried, and saves to disk before entering
             // battle so the fight uses the saved team.
             if (dataWarrior.IsCarriedHerosEmpty())
@@ -155,8 +155,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void BuyStamina()
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
-            DataSysShop dataShop = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eShop) as DataSysShop;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
+            DataSysShop dataShop = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.ShopFrame) as DataSysShop;
             int goldAmount = dataShop.CalSingleShopItemMojo((int)(config.ItemConfig.ESpecialGID.BuyPvpTimesGid));
             // Uses <=, so mojo exactly equal to the price is also treated as not enough.
             if (dataUser.ViewUser.mojo <= goldAmount)
@@ -179,7 +179,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void UserItem()
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
             view.PBViewItem pvpItem = dataUser.GetItem((int)(config.ItemConfig.ESpecialGID.BuyPvpTimesGid));
             if (null == pvpItem || pvpItem.count <= 0)
             {
@@ -187,7 +187,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             HttpItemSender.SendPBItemUseMessage(pvpItem.id, 1);
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eStaminaDialog);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
 
         void HandleViewHerosMsg(GUIMsg msg)
@@ -234,7 +234,7 @@ namespace LittleEmpire2.GameLogic.UI
             // home instead.
             if (gameStateMgr.ActiveState.ID == (int)GameStateDefines.EGameStateId.eHome)
             {
-                App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eBattleList);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BattleListFrame);
             }
             else
             {
@@ -264,11 +264,11 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh()
         {
             CallWapperFunction("SetCost", null);
-            DataSysBattleList dataBattleList = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eBattleList) as DataSysBattleList;
+            DataSysBattleList dataBattleList = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.BattleListFrame) as DataSysBattleList;
 
             if (CurTab == 0)
             {
-                DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
+                DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
                 int myRank = 0;
                 if (null != dataUser.ViewUser.arena)
                 {

@@ -165,13 +165,13 @@ namespace LittleEmpire2.GameLogic.UI
                     if (Info.Reward.type == (int)eResourcesType.Coin)
                     {
                         ShopFrame.Instance.DealInsufficientGold();
-                        App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_LIST, false);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
                         MainUIFrame.Instance.NormalState();
                     }
                     else if (Info.Reward.type == (int)eResourcesType.Mojo)
                     {
                         ShopFrame.Instance.DealInsufficientMojo();
-                        App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_LIST, false);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
                         MainUIFrame.Instance.NormalState();
                     }
                     else
@@ -226,7 +226,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Stored for later stages of the create flow to read.
             DSBC.CurCreateInfo = Info;
 
-            App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_LIST, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
             // Assumes the active game state is a BuildingState. Any other state makes the cast
             // throw.
             BuildingState state = (BuildingState)App.Game.GameStateMgr.ActiveState;
@@ -278,11 +278,11 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleBuildingListCloseMsg(GUIMsg msg)
         {
             // Closes both menus and returns to the main UI in normal state.
-            App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_LIST, false);
-            App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_MENU, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingMenuCreateFrame, false);
 
-            App.Game.GUIFrameMgr.Active(GUIFrameId.MAINUI);
-            MainUIFrame frame = (MainUIFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameId.MAINUI);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.MainUIFrame);
+            MainUIFrame frame = (MainUIFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MainUIFrame);
             frame.NormalState();
         }
         #endregion

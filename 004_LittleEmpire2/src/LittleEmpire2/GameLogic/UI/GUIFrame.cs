@@ -18,7 +18,7 @@ namespace LittleEmpire2.GameLogic.UI
         protected ENeedResBarType needResBarType = ENeedResBarType.eIgnore;
         public bool needNotice = false;
 
-        private Camera camera;
+        private UnityEngine.Camera camera;
         private float topDepth;
         private bool isActive;
 
@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.UI
             get { return isActive; }
         }
 
-        public Camera Camera
+        public UnityEngine.Camera Camera
         {
             get { return camera; }
         }
@@ -95,10 +95,10 @@ namespace LittleEmpire2.GameLogic.UI
             }
             root.SetActive(false);
             GUIFrameBuilder.TransformLanguage(root);
-            camera = root.GetComponentInChildren<Camera>(true);
+            camera = root.GetComponentInChildren<UnityEngine.Camera>(true);
             if (camera == null)
             {
-                camera = root.AddComponent<Camera>();
+                camera = root.AddComponent<UnityEngine.Camera>();
             }
             if (haveShowAnimation)
             {

@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 OnMessageBoxConfirm();
             }
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.MsgBoxFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MessageBoxFrame);
         }
 
         public void Refresh()

@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleMonthCardCloseMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.MonthCardFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MonthCardFrame);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleMonthCardBuyMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.MonthCardFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MonthCardFrame);
         }
 
         public override void Active()

@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void AutoRefreshMysteryShopFrame()
         {
-            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameId.MysteryShopFrmId))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.MysteryShopFrame))
                 CallWapperFunction("InitMysteryShop", null);
         }
 
@@ -83,14 +83,14 @@ namespace LittleEmpire2.GameLogic.UI
             if (Instance.IsGemShop && shopData.GemShopNeedRefresh) //神秘商店，自动刷新
                 HttpShopSender.CrusadeShopRefreshRequest();
 
-            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameId.MysteryShopFrmId))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.MysteryShopFrame))
                 CallWapperFunction("InitMysteryShop", null);
             else
-                App.Game.GUIFrameMgr.Active((int)GUIFrameId.MysteryShopFrmId);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.MysteryShopFrame);
         }
         void HandleMysteryCloseMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.MysteryShopFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MysteryShopFrame);
             App.SoundMgr.Play(Base.Sound.AudioResources.bubble, false,false);
         }        
 

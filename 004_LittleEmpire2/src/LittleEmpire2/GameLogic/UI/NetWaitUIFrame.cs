@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (false == IsAllBackgroundRequests(requests))
             {
-                App.Game.GUIFrameMgr.Active((int)GUIFrameId.NetWaitFrmId);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.NetWaitUIFrame);
                 if (requests.Count == 1 && requests[0].action == PBBaseMessage.Action.USER)
                 {
                     // Instance is null until the frame is first constructed, so the flag is only
@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.UI
                 GuideManager.Instance().NextStep();
                 Instance.InNetWaitGuide = false;
             }
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.NetWaitFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.NetWaitUIFrame);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleNewFeatureOkMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.NewFeatureFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.NewFeatureFrame);
 
             // Outside the home state the game switches home; at home, every frame except ids 294
             // and 328 is closed.

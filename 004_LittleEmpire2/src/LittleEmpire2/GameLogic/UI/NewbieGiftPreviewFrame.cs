@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseMsg(GUIMsg msg) 
         { 
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.NewbieGiftPreviewFrameId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.NewbieGiftPreviewFrame);
         }        
 
         /// <summary>

@@ -110,10 +110,10 @@ namespace LittleEmpire2.GameLogic.UI
                     DataSysAdventure instance = App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_ADVENTURE) as DataSysAdventure;
                     if(user.ViewUser.level>= conf.MinUserLevel && !instance.IsLevelLocked(Link))
                     {
-                        AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameMgr.AdventureLevelInfo_ID);
+                        AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AdventureLevelInfoFrame);
                         frame.Config = conf;
                         frame.DefaultDifficultMask = difficultMask;
-                        this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.AdventureLevelInfo_ID);
+                        this.App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
                     }
                     else
                     {
@@ -140,36 +140,36 @@ namespace LittleEmpire2.GameLogic.UI
                 case 4:
                     if (App.Game.GameStateMgr.ActiveState is HomeState)
                     {
-                        App.Game.GUIFrameMgr.Active(GUIFrameMgr.EmpireMain_ID);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.CityMainUIFrame);
                     }
                     else
                     {
                         // Outside the home state the empire screen is queued to reopen after the
                         // state switch, rather than being activated now.
-                        App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameMgr.EmpireMain_ID);
+                        App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.CityMainUIFrame);
                         App.Game.GameStateMgr.SwitchTo(GameStateMgr.HOME_STATE, new HomeStateParam());
                     }
                     
                     break;
                 case 5:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.TaskRewardFrame_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
                     break;
                 case 7:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.MineMain_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
                     break;
                 case 11:
                     UIUtils.ShowBuyDiamondFrame();
                     break;
                 case 12:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.ElitePreviewInfoFrame_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.EliteInstanceInfoFrame);
                     break;
                 case 14:
                     break;
                 case 15:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.TreasureHuntPreviewInfo_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.RecuritPreviewFrame);
                     break;
                 case 16:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.FriendMainFrame_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.FriendsFrame);
                     break;
                 case 18:
                     App.Game.GameStateMgr.SwitchTo(3, new LoginStateParam());
@@ -177,37 +177,37 @@ namespace LittleEmpire2.GameLogic.UI
                 case 19:
                     InstanceMapFrame.Instance.Mode = InstanceMode.Normal;
                     InstanceMapFrame.Instance.GotoLast = false;
-                    App.Game.GUIFrameMgr.Active(GUIFrameMgr.AdventureMain_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                     break;
                 case 20:
-                    App.Game.GUIFrameMgr.Active(GUIFrameMgr.UnionMainFrame_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceMainFrame);
                     break;
                 case 21:
                     break;
                 case 22:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.TaskRewardFrame_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
                     break;
                 case 23:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.TreasureRankFrame_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.CommonRankFrame);
                     break;
                 case 24:
                     UIUtils.ShowBuyDiamondFrame();
                     break;
                 case 25:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.HeroAltarMain_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     break;
                 case 26:
                     MysteryShopFrame.Instance.IsGemShop = false;
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.MysteryShop_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.MysteryShopFrame);
                     break;
                 case 27:
                     break;
                 case 28:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.HeroAltarMain_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     HeroAltarFrame.Instance.SetTab2();
                     break;
                 case 29:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.HeroAltarMain_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     HeroAltarFrame.Instance.SetTab3();
                     break;
                 case 30:
@@ -215,13 +215,13 @@ namespace LittleEmpire2.GameLogic.UI
                     HeroInformationFrame.HeroID = MaiMon.id;
                     HeroInformationFrame.Hero = MaiMon;
                     HeroInformationFrame.ShowState = 1;
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.HeroInformation_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroInformationFrame);
                     break;
                 case 31:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.RedRoundPrivilegeFrame_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.VipInfoFrame);
                     break;
                 case 32:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.TowerRaidUIFrame_ID);
+                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
                     break;                    
                 
                 case 33: //精英副本
@@ -238,7 +238,7 @@ namespace LittleEmpire2.GameLogic.UI
                         {
                             InstanceMapFrame.Instance.Mode = InstanceMode.Elite;
                             InstanceMapFrame.Instance.GotoLast = false;
-                            this.App.Game.GUIFrameMgr.Active(GUIFrameMgr.AdventureMain_ID);
+                            this.App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                         }
                         break;
                     }
@@ -250,7 +250,7 @@ namespace LittleEmpire2.GameLogic.UI
             // switch path closes the list.
             if (IsNeedDeActive)
             {
-                this.App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TaskList_ID);
+                this.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TaskListFrame);
             }
 
             
@@ -409,7 +409,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleTaskListCloseMsg(GUIMsg msg)
         {
-            this.App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TaskList_ID, false);
+            this.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TaskListFrame, false);
             this.App.SoundMgr.Play(AudioResources.bubble);
         }
 

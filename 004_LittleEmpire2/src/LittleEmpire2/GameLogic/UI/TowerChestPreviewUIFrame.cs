@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnTowerChestPreViewUIClose(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TowerChestPreview_ID, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerChestPreviewUIFrame, false);
             App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.bubble);
         }
 

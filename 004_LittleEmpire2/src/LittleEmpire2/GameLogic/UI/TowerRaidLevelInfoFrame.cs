@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Deactivates TowerRaidInfo_ID and not this frame's own id, so closing depends on both
             // sharing that id.
-            this.App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TowerRaidInfo_ID, false);
+            this.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRaidLevelInfoFrame, false);
             this.App.SoundMgr.Play(AudioResources.bubble);
         }
 

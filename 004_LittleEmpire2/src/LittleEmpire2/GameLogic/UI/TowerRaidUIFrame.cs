@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.UI
             // home, leaving this frame open during the switch.
             if (stateMgr.ActiveState.ID == GameStateMgr.HOME_STATE)
             {
-                this.App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TowerRaidUIFrame_ID, false);
+                this.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRaidUIFrame, false);
             }
             else
             {

@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnTowerRankUIClose(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TowerRankUIFrame_ID, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRankUIFrame, false);
             App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.bubble);
         }
 

@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnCloseTowerSweepUI(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TowerSweepUIFrame_ID, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerSweepUIFrame, false);
             // The tower screen is refreshed after closing so it shows the state after the sweep;
             // this needs TowerRaidUIFrame.Instance to have been constructed.
             TowerRaidUIFrame.Instance.CallWapperFunction("RefreshUI", null);

@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
                         // After a successful send the draft cache is cleared so the text is not
                         // restored next time.
                         MailCacheManager.Instance.ClearCache();
-                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.MailComposeFrame, false);
+                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MailComposeFrame, false);
                         UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1111"));
                         successCallback();
                     });
@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
                 HttpMailSender.SendMailSendingRequest(this.mailItem.SenderID, this.ToInput.value.Trim(), this.ContentInput.value, 
                     (req, resp) => {
                         MailCacheManager.Instance.ClearCache();
-                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.MailComposeFrame, false);
+                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MailComposeFrame, false);
                         UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1111"));
                         successCallback();
                     });

@@ -204,13 +204,13 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
                     // are shown.
                     if (respMsg != null)
                     {
-                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.MailUIFrame, false);
+                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MailUIFrame, false);
 
                         MailController.Instance.TriggerChangeEvent();
 
-                        var rewardFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameType.ReceiveRewardFrame);
+                        var rewardFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame);
                         rewardFrame.Rewards = rewards;
-                        App.Game.GUIFrameMgr.Active((int)GUIFrameType.ReceiveRewardFrame);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
                         App.SoundMgr.Play(Base.Sound.AudioResources.reward);
                     }
                 });
@@ -291,7 +291,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
             else
             {
                 CommonDialogFrame.Instance.NormalShow = true;
-                App.Game.GUIFrameMgr.Active((int)GUIFrameType.CommonDialogFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
 
                 CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_508");
                 CommonDialogFrame.Instance.BtnLabel3 = MultilanguageMgr.GetMutiText("text_13");

@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         public void OnClose(GUIMsg message)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TipFrame_ID, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TipFrame, false);
         }
 
      
