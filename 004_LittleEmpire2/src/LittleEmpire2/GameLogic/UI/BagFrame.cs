@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     // The user data system is looked up with the main UI frame id as its key, the
                     // same way the arena screen does it.
-                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame);
+                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
                     // A box needs its key item in the bag. When the key is missing, a toast names
                     // it and no request is sent.
                     if (user.GetItem(conf.boxGid) == null)
@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else if (conf.type == (int)PBItemConf.EPBItemType.ePBItem_SkillRandomBox)
                 {
-                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame);
+                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
                     if (user.GetItem(conf.boxKey) == null)
                     {
                         PBItemConf boxKeyConf = App.Game.ConfigureMgr.GetItemConf(conf.boxKey);

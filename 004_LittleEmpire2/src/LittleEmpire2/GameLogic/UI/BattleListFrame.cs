@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleRefreshBattleListMsg(GUIMsg msg)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // The cost is looked up by today's refresh count. Once the count passes the end of the
             // cost list, the last entry is used, so with costs {10,20,50} the fourth and later
             // refreshes cost 50. An empty cost list would throw here.
@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandlePvpWithOtherMsg(GUIMsg msg)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // One or less stamina counts as not enough and opens the stamina purchase dialog
             // instead of the fight.
             if(dataUser.ViewUser.power <= 1)
@@ -155,8 +155,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void BuyStamina()
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
-            DataSysShop dataShop = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.ShopFrame) as DataSysShop;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+            DataSysShop dataShop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
             int goldAmount = dataShop.CalSingleShopItemMojo((int)(config.ItemConfig.ESpecialGID.BuyPvpTimesGid));
             // Uses <=, so mojo exactly equal to the price is also treated as not enough.
             if (dataUser.ViewUser.mojo <= goldAmount)
@@ -179,7 +179,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void UserItem()
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             view.PBViewItem pvpItem = dataUser.GetItem((int)(config.ItemConfig.ESpecialGID.BuyPvpTimesGid));
             if (null == pvpItem || pvpItem.count <= 0)
             {
@@ -264,11 +264,11 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh()
         {
             CallWapperFunction("SetCost", null);
-            DataSysBattleList dataBattleList = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.BattleListFrame) as DataSysBattleList;
+            DataSysBattleList dataBattleList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BATTLELIST) as DataSysBattleList;
 
             if (CurTab == 0)
             {
-                DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameID.MainUIFrame) as DataSysUser;
+                DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 int myRank = 0;
                 if (null != dataUser.ViewUser.arena)
                 {
