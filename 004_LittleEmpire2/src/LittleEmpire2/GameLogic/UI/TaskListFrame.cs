@@ -113,7 +113,7 @@ namespace LittleEmpire2.GameLogic.UI
                         AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AdventureLevelInfoFrame);
                         frame.Config = conf;
                         frame.DefaultDifficultMask = difficultMask;
-                        this.App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
                     }
                     else
                     {
@@ -152,24 +152,24 @@ namespace LittleEmpire2.GameLogic.UI
                     
                     break;
                 case 5:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
                     break;
                 case 7:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
                     break;
                 case 11:
                     UIUtils.ShowBuyDiamondFrame();
                     break;
                 case 12:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.EliteInstanceInfoFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.EliteInstanceInfoFrame);
                     break;
                 case 14:
                     break;
                 case 15:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.RecuritPreviewFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.RecuritPreviewFrame);
                     break;
                 case 16:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.FriendsFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.FriendsFrame);
                     break;
                 case 18:
                     App.Game.GameStateMgr.SwitchTo(3, new LoginStateParam());
@@ -185,29 +185,29 @@ namespace LittleEmpire2.GameLogic.UI
                 case 21:
                     break;
                 case 22:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
                     break;
                 case 23:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.CommonRankFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.CommonRankFrame);
                     break;
                 case 24:
                     UIUtils.ShowBuyDiamondFrame();
                     break;
                 case 25:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     break;
                 case 26:
                     MysteryShopFrame.Instance.IsGemShop = false;
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.MysteryShopFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.MysteryShopFrame);
                     break;
                 case 27:
                     break;
                 case 28:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     HeroAltarFrame.Instance.SetTab2();
                     break;
                 case 29:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     HeroAltarFrame.Instance.SetTab3();
                     break;
                 case 30:
@@ -215,18 +215,18 @@ namespace LittleEmpire2.GameLogic.UI
                     HeroInformationFrame.HeroID = MaiMon.id;
                     HeroInformationFrame.Hero = MaiMon;
                     HeroInformationFrame.ShowState = 1;
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroInformationFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroInformationFrame);
                     break;
                 case 31:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.VipInfoFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.VipInfoFrame);
                     break;
                 case 32:
-                    this.App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
                     break;                    
                 
                 case 33: //精英副本
                     {
-                        DataSysAdventure adventure = (DataSysAdventure)this.App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_ADVENTURE);
+                        DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_ADVENTURE);
                         if (adventure.IsEliteInstanceLocked())
                         {
                             // The shown level is eliteInstanceOpenLevel + 1, so a config value of
@@ -238,7 +238,7 @@ namespace LittleEmpire2.GameLogic.UI
                         {
                             InstanceMapFrame.Instance.Mode = InstanceMode.Elite;
                             InstanceMapFrame.Instance.GotoLast = false;
-                            this.App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
+                            App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                         }
                         break;
                     }
@@ -250,7 +250,7 @@ namespace LittleEmpire2.GameLogic.UI
             // switch path closes the list.
             if (IsNeedDeActive)
             {
-                this.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TaskListFrame);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.TaskListFrame);
             }
 
             
@@ -409,8 +409,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleTaskListCloseMsg(GUIMsg msg)
         {
-            this.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TaskListFrame, false);
-            this.App.SoundMgr.Play(AudioResources.bubble);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TaskListFrame, false);
+            App.SoundMgr.Play(AudioResources.bubble);
         }
 
         private void HandleTaskDetailMsg(GUIMsg msg)

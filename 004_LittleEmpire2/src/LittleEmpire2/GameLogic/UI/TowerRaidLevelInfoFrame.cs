@@ -58,8 +58,8 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Deactivates TowerRaidInfo_ID and not this frame's own id, so closing depends on both
             // sharing that id.
-            this.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRaidLevelInfoFrame, false);
-            this.App.SoundMgr.Play(AudioResources.bubble);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRaidLevelInfoFrame, false);
+            App.SoundMgr.Play(AudioResources.bubble);
         }
 
         #endregion

@@ -59,14 +59,14 @@ namespace LittleEmpire2.GameLogic.UI
             // home, leaving this frame open during the switch.
             if (stateMgr.ActiveState.ID == GameStateMgr.HOME_STATE)
             {
-                this.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRaidUIFrame, false);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRaidUIFrame, false);
             }
             else
             {
                 // 进入爬塔前的状态不是HomeState，爬塔后退出需要进入HomeState中
                 App.Game.GameStateMgr.SwitchTo(GameStateMgr.HOME_STATE, new HomeStateParam());
             }
-            this.App.SoundMgr.Play(AudioResources.bubble);
+            App.SoundMgr.Play(AudioResources.bubble);
         }
 
         private void OnTowerRaidUIInfo(GUIMsg msg)
