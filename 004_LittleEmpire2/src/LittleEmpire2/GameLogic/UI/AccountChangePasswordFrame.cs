@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Frame 100 is the id this file itself closes. The account login view is reopened only
             // while the login state is active, so closing from elsewhere just hides the frame.
-            App.Game.GUIFrameMgr.DeActive(100, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(100, false);
             if (App.Game.GameStateMgr.ActiveState is LittleEmpire2.GameLogic.GameState.LoginState)
             {
                 LittleEmpire2.GameLogic.GameState.LoginState.ShowAccountLoginView();

@@ -62,33 +62,33 @@ namespace LittleEmpire2.GameLogic.UI
             account1.CurrentSelectServerID = account1.GetLastLoginServerID();
             // The next frame is activated before this one (0x65) is deactivated. Swapping the
             // order would briefly leave no frame active.
-            App.Game.GUIFrameMgr.Active(0x13a, 1f);
-            App.Game.GUIFrameMgr.DeActive(0x65, false, 1f);
+            App.Game.GUIFrameMgr.Active(0x13a);
+            App.Game.GUIFrameMgr.DeActive(0x65, false);
         }
 
         private void HandleFindAccountMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active(0xf6, 1f);
+            App.Game.GUIFrameMgr.Active(0xf6);
         }
 
         private void HandleMoreAccounts(GUIMsg msg)
         {
             // Unlike the close path, this deactivates first and then activates.
-            App.Game.GUIFrameMgr.DeActive(0x65, false, 1f);
-            App.Game.GUIFrameMgr.Active(0x120, 1f);
+            App.Game.GUIFrameMgr.DeActive(0x65, false);
+            App.Game.GUIFrameMgr.Active(0x120);
         }
 
         private void HandleOpenChangePassword(GUIMsg msg)
         {
             // Frame 100 is the change-password frame, which in turn reopens the account login view
             // when it closes.
-            App.Game.GUIFrameMgr.Active(100, 1f);
-            App.Game.GUIFrameMgr.DeActive(0x65, false, 1f);
+            App.Game.GUIFrameMgr.Active(100);
+            App.Game.GUIFrameMgr.DeActive(0x65, false);
         }
 
         private void HandleUserRegMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active(0x66, 1f);
+            App.Game.GUIFrameMgr.Active(0x66);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr mgr)

@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseRegisterAccount(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(0x66, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(0x66, false);
         }
 
         private void HandleRegisterAccount(GUIMsg msg)

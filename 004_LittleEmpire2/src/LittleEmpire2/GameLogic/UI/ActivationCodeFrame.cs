@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnChargeCloseBtn(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(0x67, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(0x67, false);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr mgr)

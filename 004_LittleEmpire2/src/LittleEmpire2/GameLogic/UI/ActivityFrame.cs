@@ -99,7 +99,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseActivityFrmMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(0x68, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(0x68, false);
         }
     }
 }

@@ -26,14 +26,14 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The go button closes this frame (0x69) and then opens frame 0x137. The message name
             // suggests player registration, but that frame's code is not shown.
-            App.Game.GUIFrameMgr.DeActive(0x69, false, 1f);
-            App.Game.GUIFrameMgr.Active(0x137, 1f);
+            App.Game.GUIFrameMgr.DeActive(0x69, false);
+            App.Game.GUIFrameMgr.Active(0x137);
         }
 
         private void HandleCloseMsg(GUIMsg msgs)
         {
             // Plain close; no other frame is opened.
-            App.Game.GUIFrameMgr.DeActive(0x69, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(0x69, false);
         }
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)

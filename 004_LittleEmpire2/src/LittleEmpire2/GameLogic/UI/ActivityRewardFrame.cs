@@ -30,7 +30,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseActiviyRewardMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(0x6a, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(0x6a, false);
             App.SoundMgr.Play(AudioResources.bubble, false, false, 1f);
         }
 

@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI
             // the wrapper.
             this.fetchLevel = fetchLevel;
             this.instanceID = instanceID;
-            App.Game.GUIFrameMgr.Active(base.id, 1f);
+            App.Game.GUIFrameMgr.Active(base.id);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr mgr)

@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The frame closes itself through its own ID, so no id constant needs to change if it
             // is remapped.
-            App.Game.GUIFrameMgr.DeActive(base.ID, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(base.ID, false);
         }
 
         private void InitDamageList()

@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleAllianceAdventurePersonRankCloseMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(base.ID, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(base.ID, false);
         }
 
         private void InitDamageList()

@@ -13,7 +13,7 @@ namespace LittleEmpire2.GameLogic.UI
     public class GUIFrameMgr
     {
         private GameObject mainAssetBar;
-        private Camera mainAssetBarCamera;
+        private UnityEngine.Camera mainAssetBarCamera;
 
         public void SetMainAssetBarActive(bool active)
         {
@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Keeps the bar far from the frames, which UpdateActiveList places at z 0, -5, -10 and
             // so on.
             mainAssetBar.transform.position += 1000 * Vector3.forward;
-            mainAssetBarCamera = mainAssetBar.GetComponentInChildren<Camera>();
+            mainAssetBarCamera = mainAssetBar.GetComponentInChildren<UnityEngine.Camera>();
             // Depth 99 draws it over frame cameras with lower depth. It stays off until
             // UpdateActiveList turns it on.
             mainAssetBarCamera.depth = 99;

@@ -36,7 +36,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnAdventureLevelInfoCloseBtn(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(base.ID, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(base.ID, false);
         }
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)

@@ -24,7 +24,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnAdventureRewardCloseBtn(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(base.ID, false, 1f);
+            App.Game.GUIFrameMgr.DeActive(base.ID, false);
         }
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)

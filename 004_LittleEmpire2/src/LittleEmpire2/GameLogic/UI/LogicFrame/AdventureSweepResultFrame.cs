@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             // example, if activated at t=5, a close at t=15.1 succeeds even mid-animation.
             if (!this.IsAnimating || ((Time.time - this.activatedTime) > this.MaxDurationToAvoidClose))
             {
-                App.Game.GUIFrameMgr.DeActive(base.id, false, 1f);
+                App.Game.GUIFrameMgr.DeActive(base.id, false);
                 // After closing, the level-up frame gets its chance to appear.
                 PlayerUpgradeFrame.Instance.TryToShow();
             }
