@@ -43,7 +43,7 @@ public class ProgressWaitFrameWrapper : MonoBehaviour
 		// totalTime; progressTime is never reset here.
 		if (Progress.value >= 1)
 		{
-			App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.GUIFrame.ProgressWaitFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.ProgressWaitFrame);
 		}
 	}
 	

@@ -124,7 +124,7 @@ public class QuickLoginFrameWapper : MonoBehaviour
 	/// </summary>
 	private void RewardTest()
 	{
-		ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameMgr.GUIFrame.ReceiveRewardFrame) as ReceiveRewardFrame;
+		ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
 		
 		// Builds RewardCount identical rewards, 400 each of one fixed type, and opens the reward
 		// frame with them.
@@ -140,7 +140,7 @@ public class QuickLoginFrameWapper : MonoBehaviour
 		
 		frame.Rewards = rewardList;
 		
-		App.Game.GUIFrameMgr.Active(GUIFrameMgr.GUIFrame.ReceiveRewardFrame);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
 	}
 	
 	private void SetUserAccount(string account)

@@ -107,7 +107,7 @@ public class RankActivityRewardUIFrameWrapper : MonoBehaviour
 	
 	void CloseRankRewardFrm()
 	{
-		App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.GUIFrame.RankActivityRewardUIFrame);		
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.RankActivityRewardUIFrame);		
 	}
 
 	void Awake() {
