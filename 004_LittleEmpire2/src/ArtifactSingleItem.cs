@@ -2,8 +2,6 @@ using UnityEngine;
 using rpc;
 using config;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.GUIData;
-using LittleEmpire2.GameLogic.GUIRedPointCheckEngine;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;

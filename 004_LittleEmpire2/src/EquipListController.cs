@@ -6,7 +6,6 @@ using config;
 using view;
 
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Instance;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.Conf.Extension;

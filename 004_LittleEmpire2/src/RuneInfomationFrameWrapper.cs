@@ -3,7 +3,6 @@ using System.Collections;
 using LittleEmpire2.Base.InfiniteList;
 using System.Collections;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.EmpireViewMgr;
 using rpc;
 using config;
 using LittleEmpire2;
@@ -51,7 +50,7 @@ public class RuneInfomationFrameWrapper : MonoBehaviour {
     
 	private void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive(GUIFrameName.GUI_FRAME_RUNEINFOMATION,false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.RuneInfomationFrame,false);
 	}
 	#endregion
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Data;
-using Utility;
 
 /// <summary>
 /// Holds the name, level and count labels and icon sprite of one soldier icon.

@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using view;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameRule;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 
@@ -28,12 +27,12 @@ namespace LittleEmpire2.GameLogic.UI
         public static ArtifactEvolveFrame Instance = null;
 
    
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
         }
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
         }

@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.GameLogic.Sdk;
 using VALRORIO.Data;
 
 namespace LittleEmpire2.GameLogic.UI
@@ -78,11 +77,11 @@ namespace LittleEmpire2.GameLogic.UI
             currentFilter = EBagFilterType.eItem;
             // Map frames show an indicator that depends on bag contents, so any map still active
             // is told to redraw once the bag closes.
-            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameDefine.EGUIFrameDef.eBigmapFrame))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BigMapFrame))
             {
                 BigMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
             }
-            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameDefine.EGUIFrameDef.eInstanceMapFrame))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.InstanceMapFrame))
             {
                 InstanceMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
             }
@@ -90,13 +89,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseBag(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eBagFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BagFrame);
             UITooltip.ShowText(null);
         }
 
         void HandleSellBagItem(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eBagMultiSellDialog);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ShopCountFrame);
             UITooltip.ShowText(null);
         }
 
@@ -142,7 +141,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     // The user data system is looked up with the main UI frame id as its key, the
                     // same way the arena screen does it.
-                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI);
+                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
                     // A box needs its key item in the bag. When the key is missing, a toast names
                     // it and no request is sent.
                     if (user.GetItem(conf.boxGid) == null)
@@ -155,7 +154,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else if (conf.type == (int)PBItemConf.EPBItemType.ePBItem_SkillRandomBox)
                 {
-                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI);
+                    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
                     if (user.GetItem(conf.boxKey) == null)
                     {
                         PBItemConf boxKeyConf = App.Game.ConfigureMgr.GetItemConf(conf.boxKey);
@@ -175,7 +174,7 @@ namespace LittleEmpire2.GameLogic.UI
                         // Red packets open their own dialog with the config attached and return
                         // without sending a use request.
                         SendRedPacketFrame.Instance.ItemConf = conf;
-                        App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eSendRedPacketDialog);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.SendRedPacketFrame);
                         return;
                     }
                     else
@@ -193,7 +192,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleBagToShop(GUIMsg msg)
         {
             UITooltip.ShowText(null);
-            App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eMailShopFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ShopFrame);
         }
 
         static void ItemUseDialogConfirm(bool confirm)
@@ -204,7 +203,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 HttpItemSender.SendPBItemUseMessage(viewItem.id, 1);
             }
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eUseItemCommonDlg);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
         public static view.PBViewItem viewItem;
 
