@@ -10,7 +10,7 @@ namespace LittleEmpire2.GameLogic.Conf
 	/// <summary>
 	/// One battle level's settings; scene and fog data come from the art config looked up by ArtID.
 	/// </summary>
-	public class InstanceLevelConfig : GameLogic.ISceneInfo
+	public class InstanceLevelConfig : ISceneInfo
 	{
 		public const int LevelStarCount = 3;
 		

@@ -79,6 +79,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
             return dataSysDic[id];
         }
 
+        public DataSys GetDataSys(GlobalType type)
+        {
+            return GetDataSys((int)type);
+        }
+
         /// <summary>
         /// Activating twice or activating an unregistered id does nothing.
         /// </summary>
