@@ -6,6 +6,7 @@ namespace VALRORIO
 	public enum BattleMode
 	{
 		PVE,
-		PVP
+		PVP,
+		Edit
 	}
 }

@@ -46,7 +46,7 @@ namespace VALRORIO
 
 			public class BranchSpellConfig
 			{
-				public Conditions conditions;
+				public global::VALRORIO.Configs.Conditions conditions;
 				public int spellType;
 			}
 
@@ -115,6 +115,12 @@ namespace VALRORIO
 			}
 
 			// 判断条件
+			// 技能种类：kind 的取值
+			public static class Kind
+			{
+				public const int groundleaper = 4;
+			}
+
 			public class Conditions
 			{
 				public int[] heroIds;

@@ -26,7 +26,7 @@ namespace VALRORIO.Actions
         {
             OnExecuted += onExecuted;
             Duration = delay;
-            base.Start(source, null);
+            base.Start(source, (Warrior)null);
         }
 
         protected override void OnFinished()

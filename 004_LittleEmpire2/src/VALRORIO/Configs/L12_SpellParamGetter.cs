@@ -45,7 +45,7 @@ namespace VALRORIO.Configs
 			{
 				switch ( type)
 				{
-				case AbilityType.Hp:
+				case AbilityType.hp:
 					return target.HpRate;
 				}
 			}
@@ -188,7 +188,7 @@ namespace VALRORIO.Configs
 			{
 				switch ( type)
 				{
-				case AbilityType.Hp:
+				case AbilityType.hp:
 					return source.HpRate;
 				}
 			}
@@ -271,7 +271,7 @@ namespace VALRORIO.Configs
 					case Kind:
 						return bullet.spellConfig.kind;
 					case PhysicalOrMagic:
-						return bullet.spellConfig.attackType == AttackType.Physical ? 0 : 1;
+						return bullet.spellConfig.attackType == AttackType.physical ? 0 : 1;
 					case Type:
 						return bullet.spellConfig.type;
 					case Element:

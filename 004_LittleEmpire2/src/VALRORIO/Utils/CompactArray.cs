@@ -33,9 +33,32 @@ namespace VALRORIO.Utils
             get { return count > 0 ? items[0] : null; }
         }
 
+        public T this[int index]
+        {
+            get { return items[index]; }
+        }
+
         public T Get(int index)
         {
             return items[index];
+        }
+
+        public void Set(int index, T item)
+        {
+            while (count <= index)
+            {
+                Add(null);
+            }
+            items[index] = item;
+        }
+
+        public void Set(CompactArray<T> other)
+        {
+            Clear();
+            for (int i = 0; i < other.count; i++)
+            {
+                Add(other.items[i]);
+            }
         }
 
         public void Add(T item)
@@ -75,7 +98,10 @@ namespace VALRORIO.Utils
             items[index] = null;
         }
 
-        public void Compact()
+        /// <summary>
+        /// Tells whether any slot was closed.
+        /// </summary>
+        public bool Compact()
         {
             int kept = 0;
             for (int i = 0; i < count; i++)
@@ -86,7 +112,9 @@ namespace VALRORIO.Utils
                 }
             }
             Array.Clear(items, kept, count - kept);
+            bool compacted = kept != count;
             count = kept;
+            return compacted;
         }
 
         public void Clear()
@@ -120,6 +148,17 @@ namespace VALRORIO.Utils
             for (int i = 0; i < count; i++)
             {
                 action(items[i], i);
+            }
+        }
+
+        /// <summary>
+        /// Stops at the first item for which the function answers true.
+        /// </summary>
+        public void ForeachBreak(Func<T, int, bool> function)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                if (function(items[i], i)) return;
             }
         }
     }
