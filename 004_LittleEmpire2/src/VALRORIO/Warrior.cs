@@ -961,25 +961,27 @@ namespace VALRORIO
             }
         }
 
-        // Rates are configured in units of 1/10000, as Bullet.ChangeTemp reads them.
+        /// <summary>
+        /// The rates come from the configured tables (ConfigsManager.Query*), plus the flat part.
+        /// </summary>
         public float Critical
         {
-            get { return GetDynamicAbility(AbilityType.critical) * 0.0001f + GetDynamicAbility(AbilityType.criticalAbs); }
+            get { return ConfigsManager.Instance.QueryCritical(GetDynamicAbility(AbilityType.critical)) + GetDynamicAbility(AbilityType.criticalAbs); }
         }
 
         public float Shoot
         {
-            get { return GetDynamicAbility(AbilityType.shoot) * 0.0001f + GetDynamicAbility(AbilityType.shootAbs); }
+            get { return ConfigsManager.Instance.QueryShoot(GetDynamicAbility(AbilityType.shoot)) + GetDynamicAbility(AbilityType.shootAbs); }
         }
 
         public float Miss
         {
-            get { return GetDynamicAbility(AbilityType.miss) * 0.0001f + GetDynamicAbility(AbilityType.missAbs); }
+            get { return ConfigsManager.Instance.QueryMiss(GetDynamicAbility(AbilityType.miss)) + GetDynamicAbility(AbilityType.missAbs); }
         }
 
         public float Tenacity
         {
-            get { return GetDynamicAbility(AbilityType.tenacity) * 0.0001f + GetDynamicAbility(AbilityType.tenacityAbs); }
+            get { return ConfigsManager.Instance.QueryTenacity(GetDynamicAbility(AbilityType.tenacity)) + GetDynamicAbility(AbilityType.tenacityAbs); }
         }
 
         public float CurrentSteelArmorPower
@@ -1019,7 +1021,9 @@ namespace VALRORIO
                 damage *= 100 / (armor + 100);
             }
             int element = (int)elementType;
-            damage *= 1 + (GetElementAbility(AbilityType.holyMastery, element) - target.GetElementAbility(AbilityType.holyResistance, element)) * 0.0001f;
+            ConfigsManager configs = ConfigsManager.Instance;
+            damage *= 1 + configs.QueryElementMastery(GetElementAbility(AbilityType.holyMastery, element))
+                - configs.QueryElementResistance(target.GetElementAbility(AbilityType.holyResistance, element));
             damage *= target.GetScale(AbilityType.hurtScale) * target.GetScaleDown(AbilityType.sturdyScale);
             return damage > 0 ? damage : 0;
         }
