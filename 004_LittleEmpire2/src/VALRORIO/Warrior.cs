@@ -58,6 +58,8 @@ namespace VALRORIO
         private bool freezing;
         private Spell currentSpell;
         private Warrior firstTraceTarget;
+        private int attackX;
+        private int attackY;
 
         private readonly Dictionary<AbilityType, float> abilities = new Dictionary<AbilityType, float>();
         private readonly Dictionary<AbilityType, Effect> effects = new Dictionary<AbilityType, Effect>();
@@ -213,6 +215,14 @@ namespace VALRORIO
         public float StateTotalTime
         {
             get { return stateTotalFrame * BattleManager.FixedFrameTime; }
+        }
+
+        /// <summary>
+        /// How fast the warrior's clips run: still while stone or faint.
+        /// </summary>
+        public float StateTimeScale
+        {
+            get { return HasEffect(AbilityType.stone) || HasEffect(AbilityType.faint) ? 0 : 1; }
         }
 
         public bool IsFighting
@@ -473,6 +483,8 @@ namespace VALRORIO
         {
             currentSpell = spell;
             firstTraceTarget = firstTarget;
+            this.attackX = attackX;
+            this.attackY = attackY;
             attackExecuted = false;
             SetState(isSpell ? State.spelling : State.attacking);
             float scale = GetScale(AbilityType.coolDownScale);
@@ -683,6 +695,26 @@ namespace VALRORIO
         public float WorldZ
         {
             get { return battleManager.PathToWorldZ(agent.interpolateY); }
+        }
+
+        public float WorldAttackX
+        {
+            get { return battleManager.PathToWorldX(attackX); }
+        }
+
+        public float WorldAttackZ
+        {
+            get { return battleManager.PathToWorldZ(attackY); }
+        }
+
+        public float WorldMovingDirectionX
+        {
+            get { return IsMoving ? battleManager.EngineToWorldDirX(agent.XDirect) : 0; }
+        }
+
+        public float WorldMovingDirectionZ
+        {
+            get { return IsMoving ? battleManager.EngineToWorldDirZ(agent.YDirect) : 0; }
         }
 
         public bool IsShowingLeft
