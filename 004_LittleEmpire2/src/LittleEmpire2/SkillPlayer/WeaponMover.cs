@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.Effect ;
 using config ;
 
 namespace LittleEmpire2.SkillPlayer
