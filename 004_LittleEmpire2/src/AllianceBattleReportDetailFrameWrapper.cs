@@ -8,8 +8,6 @@ using LittleEmpire2.UnityEx;
 using config;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Log;
-using LittleEmpire2.CommonData;
 
 
 /// <summary>
@@ -43,7 +41,7 @@ public class AllianceBattleReportDetailFrameWrapper : MonoBehaviour
         public UIToggle ToggleAllianceFoe;
     void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.ActionType.AllianceBattleReportDetailFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleReportDetailFrame);
     }
 
     private void Start()

@@ -1,10 +1,7 @@
 using System;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.GlobalLogic;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.Utils;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
 using rpc;

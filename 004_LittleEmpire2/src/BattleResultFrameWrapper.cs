@@ -1,22 +1,17 @@
 using UnityEngine;
 using System.Collections;
 using VALRORIO;
-using VALRORIO.AI;
 using VALRORIO.Data;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.App;
 using view;
 using config;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using System.Collections.Generic;
-using EventID;
-using LittleEmpire2.App.Message;
-using LittleEmpire2.App.Game;
 using LittleEmpire2.Base.Sound;
 
 /// <summary>

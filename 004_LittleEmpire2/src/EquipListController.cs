@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using config;
 using view;
 
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Instance;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.Conf.Extension;

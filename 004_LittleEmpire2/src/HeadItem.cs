@@ -1,10 +1,9 @@
 using UnityEngine;
 using config;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using view;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Reconnect;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using VALRORIO.Configs;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Resource;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.Data;
 using System;
 using LittleEmpire2;
 
@@ -61,7 +59,7 @@ public class Main : UnityEngine.MonoBehaviour
 			connectingLabel.text = MultilanguageMgr.GetMutiText("text_1245");
 		}
 
-		this.gameObject.AddComponent<BuildInChannelMessageReceiver>();
+		this.gameObject.AddComponent<ChannelMessageReceiver>();
 	}
 
 	public void HideConnectingLabel()

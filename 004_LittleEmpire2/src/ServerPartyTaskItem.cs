@@ -4,14 +4,9 @@ using UnityEngine;
 using config;
 using view;
 using LittleEmpire2;
-using LittleEmpire2.Resource;
-using LittleEmpire2.UI;
-using LittleEmpire2.Sound;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Base.LES2;
-using LittleEmpire2.GameLogic.UI.ControlModel;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
@@ -319,7 +314,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                         else
                         {
                             App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(163);
-                            App.Game.GameStateMgr.SwitchTo(GameStateDefine.HOMESTATE_ID, new HomeStateParam());
+                            App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam());
                         }
                     }
                     else
@@ -371,7 +366,7 @@ public class ServerPartyTaskItem : MonoBehaviour
             case 18:
                 {
                     // This link switches back to the login state.
-                    App.Game.GameStateMgr.SwitchTo(GameStateDefine.LOGINSTATE_ID, new LoginStateParam());
+                    App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, new LoginStateParam());
                     break;
                 }
             case 19:

@@ -3,14 +3,9 @@ using UnityEngine;
 using VALRORIO;
 using VALRORIO.Data;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.ResourceManagement;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.LogicAction;
-using LittleEmpire2.Base.Media;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.Base.Ani;
-using LittleEmpire2.View;
 using rpc;
 
 namespace LittleEmpire2.GameLogic.GameState
@@ -80,7 +75,7 @@ public class BattleCrossArenaState : BattleTypeState
         App.Game.LogicSceneMgr.DestroyLogicObjsByType((int)LogicObjType.WARIOR);
         App.SoundMgr.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.city);
         // Unlike the ranked arena, quitting goes straight back to the home state.
-        App.Game.GameStateMgr.SwitchTo((int)GameStateType.Home, new HomeStateParam(), true, false);
+        App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam(), true, false);
     }
 
     public override void OnFight()

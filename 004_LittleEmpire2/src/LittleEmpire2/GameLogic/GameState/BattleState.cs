@@ -3,12 +3,8 @@ using UnityEngine;
 using VALRORIO;
 using VALRORIO.Data;
 
-using LittleEmpire2.View;
 using LittleEmpire2.Base;
-using LittleEmpire2.Base.Media;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.Notification;
-using LittleEmpire2.GameLogic.ResourceManagement;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;
@@ -50,7 +46,7 @@ public class BattleState : GameState
         if (GUI.Button(new Rect(Screen.width - 200, Screen.height / 2 + 400, 256, 48), "To Home"))
         {
             HomeStateParam param = new HomeStateParam();
-            App.Game.GameStateMgr.SwitchTo((int)GameStateType.Home, param, true, false);
+            App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, param, true, false);
         }
     }
 }

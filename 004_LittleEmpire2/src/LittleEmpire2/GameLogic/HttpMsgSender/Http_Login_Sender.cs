@@ -9,20 +9,13 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Network.MessageBody;
-using LittleEmpire2.Base.NetWork.Data;
 using LittleEmpire2.GameLogic.Network;
 using LittleEmpire2.GameLogic.Network.Http;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Controller;
-using LittleEmpire2.GameLogic.UI.MiniGame;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.GameLogic.Device;
 using LittleEmpire2.Base.Define;
 using LittleEmpire2.GameLogic.Storage;
-using LittleEmpire2.GameLogic.Storage.GameDataStorage.PlayerPrefStorage;
-using LittleEmpire2.GameLogic.Storage.GameDataStorage;
-using LittleEmpire2.GameLogic.LanguageLib;
 #endregion
 
 namespace LittleEmpire2.GameLogic.HttpMsgSender
@@ -266,7 +259,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             Msg.getServerList = msg;
             Action act = () =>
             {
-                App.HttpMgr.ChangeServerURL(LittleEmpire2.Base.NetWork.URLMgr.Instance.GetURL().Replace("http://", string.Empty));
+                App.HttpManager.Url = LittleEmpire2.Base.NetWork.URLMgr.Instance.GetURL().Replace("http://", string.Empty);
                 App.HttpManager.SendMessage(Msg, new HttpCallback((request, response) =>
                 {
                     HttpMsgHandle.Http_Login_Handle.HandleGetServerListRequest(response);
@@ -300,7 +293,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             
             PBGetServerListMessage.PBRequest pbrequest = new PBGetServerListMessage.PBRequest();
 
-            App.HttpMgr.ChangeServerURL(BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty));
+            App.HttpManager.Url = BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty);
             
             if (string.IsNullOrEmpty(email) == false)
             {
@@ -379,7 +372,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             DataSysLocalAccount.eLoginState = UserLoginState.eNull;
             DataSysLocalAccount LocalAccountDataSys = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
 
-            App.HttpMgr.ChangeServerURL(BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty));
+            App.HttpManager.Url = BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty);
             
             PBGetServerListMessage.PBRequest pbrequest = new PBGetServerListMessage.PBRequest();
             PBGetServerListMessage msg = new PBGetServerListMessage();
@@ -436,7 +429,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             DataSysLocalAccount LocalAccountDataSys = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
 
-            App.HttpMgr.ChangeServerURL(BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty));
+            App.HttpManager.Url = BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty);
             PBGetServerListMessage.PBRequest pbrequest = new PBGetServerListMessage.PBRequest();
             PBGetServerListMessage msg = new PBGetServerListMessage();
             pbrequest.password = pass;
@@ -472,7 +465,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendChangePasswordRequest(string email, long uid, string oldPass, string newPass)
         {
-            App.HttpMgr.ChangeServerURL(BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty));
+            App.HttpManager.Url = BaseDefine.HTTP_SERVER_URL.Replace("http://", string.Empty);
             LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount localAccountData = App.Game.DataSysMgr.GetDataSys(13) as GameLogic.DataSystem.DataSysLocalAccount;
             localAccountData.LoginCachedEmail = email;
             localAccountData.LoginCachedPassword = newPass;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.UI;
 using view;
 using LittleEmpire2.Base.InputManager;
 
@@ -268,7 +267,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void CloseSceneAndBattleResultMsg(GUIMsg msg)
         {
-            App.Game.GameStateMgr.SwitchTo(GameStateDefine.Home, new HomeStateParam(),true,false);
+            App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam(),true,false);
         }
 
         private void HandleCloseMessage(GUIMsg msg)

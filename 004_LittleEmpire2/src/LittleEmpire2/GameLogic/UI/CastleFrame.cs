@@ -1,4 +1,3 @@
-using LittleEmpire2.Base.UI;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
@@ -80,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
             App.Game.GUIFrameMgr.DeActive((int)EGUIWindow.Frame_Castle);
             // Closing the castle first, then switching to the login state with a fresh parameter
             // object.
-            App.Game.GameStateMgr.SwitchTo((int)EStateId.Login, new LoginStateParam(), true, false);
+            App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_LOGIN, new LoginStateParam(), true, false);
         }
 
         private void HandleCastleSoldierMsg(GUIMsg msg)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.Base.Util;
-using DataModel;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;
 
@@ -50,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 OnMessageBoxConfirm();
             }
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.MsgBoxFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MessageBoxFrame);
         }
 
         public void Refresh()

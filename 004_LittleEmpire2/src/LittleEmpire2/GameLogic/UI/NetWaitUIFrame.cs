@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.Base.Util;
 using rpc;
-using DataModel;
 using LittleEmpire2.GameLogic.DataSystem;
 using System.Linq;
-using LittleEmpire2.GameLogic.Steering;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Base.Coroutine;
 using Guide;
 
 namespace LittleEmpire2.GameLogic.UI
@@ -50,7 +47,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (false == IsAllBackgroundRequests(requests))
             {
-                App.Game.GUIFrameMgr.Active((int)GUIFrameId.NetWaitFrmId);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.NetWaitUIFrame);
                 if (requests.Count == 1 && requests[0].action == PBBaseMessage.Action.USER)
                 {
                     // Instance is null until the frame is first constructed, so the flag is only
@@ -84,7 +81,7 @@ namespace LittleEmpire2.GameLogic.UI
                 GuideManager.Instance().NextStep();
                 Instance.InNetWaitGuide = false;
             }
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.NetWaitFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.NetWaitUIFrame);
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Sound;
 using LittleEmpire2.Base.Sound;
 using view;
 using config;
@@ -59,8 +58,8 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Deactivates TowerRaidInfo_ID and not this frame's own id, so closing depends on both
             // sharing that id.
-            this.App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TowerRaidInfo_ID, false);
-            this.App.SoundMgr.Play(AudioResources.bubble);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRaidLevelInfoFrame, false);
+            App.SoundMgr.Play(AudioResources.bubble);
         }
 
         #endregion
