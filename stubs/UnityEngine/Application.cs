@@ -57,6 +57,13 @@ namespace UnityEngine
 			return path;
 		}
 
+		// The scene's own content is not rebuilt (scenes are engine data): at the end of the frame every root
+		// object that was not kept with DontDestroyOnLoad is destroyed, leaving the kept ones in an empty scene.
+		public static void LoadLevel(string name)
+		{
+			EngineLoop.s_LevelToLoad = name;
+		}
+
 		public static void Quit()
 		{
 			EngineLoop.s_QuitRequested = true;
@@ -120,6 +127,16 @@ namespace UnityEngine
 		{
 			get { return Environment.OSVersion.ToString(); }
 		}
+
+		// One id for this machine, the same each run.
+		public static string deviceUniqueIdentifier
+		{
+			get
+			{
+				byte[] hash = System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName));
+				return Convert.ToHexString(hash).ToLowerInvariant();
+			}
+		}
 	}
 
 	// No touch screen or mouse on the stand-in device: nothing is pressed.
@@ -136,6 +153,16 @@ namespace UnityEngine
 		}
 
 		public static bool GetMouseButton(int button)
+		{
+			return false;
+		}
+
+		public static bool GetMouseButtonDown(int button)
+		{
+			return false;
+		}
+
+		public static bool GetKeyDown(KeyCode key)
 		{
 			return false;
 		}

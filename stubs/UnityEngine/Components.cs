@@ -405,6 +405,12 @@ namespace UnityEngine
 				if (s.time >= s.length && s.wrapMode != WrapMode.Loop && s.wrapMode != WrapMode.PingPong && s.wrapMode != WrapMode.ClampForever)
 					s.enabled = false;
 			}
+			if (m_Queued.Count > 0 && !isPlaying)
+			{
+				AnimationState next = m_Queued[0];
+				m_Queued.RemoveAt(0);
+				Play(next.name);
+			}
 		}
 
 		// On a placeholder (no art), a clip asked for by name is a blank one made then.
@@ -466,6 +472,21 @@ namespace UnityEngine
 			return true;
 		}
 
+		// The stand-in runs one clip at a time: a queued clip starts once none is playing.
+		public AnimationState PlayQueued(string animation)
+		{
+			AnimationState s = this[animation];
+			if (s == null)
+				return null;
+			if (isPlaying)
+				m_Queued.Add(s);
+			else
+				Play(animation);
+			return s;
+		}
+
+		readonly List<AnimationState> m_Queued = new List<AnimationState>();
+
 		public void CrossFade(string animation)
 		{
 			Play(animation);
@@ -478,6 +499,7 @@ namespace UnityEngine
 
 		public void Stop()
 		{
+			m_Queued.Clear();
 			foreach (AnimationState s in m_States)
 				s.enabled = false;
 		}

@@ -29,6 +29,7 @@ namespace UnityEngine
 		internal static float s_DeltaTime = 1f / 30f;
 		internal static int s_FrameCount;
 		internal static bool s_QuitRequested;
+		internal static string s_LevelToLoad;
 
 		public static bool QuitRequested
 		{
@@ -139,6 +140,13 @@ namespace UnityEngine
 				if (b.m_Started && Runs(b))
 					b.SendEngineMessage("LateUpdate");
 			s_Coroutines.RemoveAll(c => c.m_Done);
+			if (s_LevelToLoad != null)
+			{
+				s_LevelToLoad = null;
+				foreach (GameObject go in GameObject.AllObjects())
+					if (go.transform.parent == null && !go.m_KeepOnLoad)
+						DestroyAtEndOfFrame(go);
+			}
 			while (s_ToDestroy.Count > 0)
 			{
 				Object[] dying = s_ToDestroy.ToArray();

@@ -68,6 +68,12 @@ namespace UnityEngine
 		Soft = 2
 	}
 
+	public enum KeyCode
+	{
+		None = 0,
+		Escape = 27
+	}
+
 	public enum LightRenderMode
 	{
 		Auto = 0,
