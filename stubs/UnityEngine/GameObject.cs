@@ -178,9 +178,12 @@ namespace UnityEngine
 			return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c);
 		}
 
+		// A placeholder with none in its tree makes one on itself.
 		public Component GetComponentInChildren(Type type, bool includeInactive)
 		{
 			Component[] all = GetComponentsInChildren(type, includeInactive);
+			if (all.Length == 0 && m_Placeholder)
+				return GetComponent(type);
 			return all.Length > 0 ? all[0] : null;
 		}
 
