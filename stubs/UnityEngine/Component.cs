@@ -125,7 +125,7 @@ namespace UnityEngine
 
 		static readonly Dictionary<Type, List<FieldInfo>> s_Fields = new Dictionary<Type, List<FieldInfo>>();
 
-		static List<FieldInfo> SerializedFields(Type type)
+		internal static List<FieldInfo> SerializedFields(Type type)
 		{
 			List<FieldInfo> fields;
 			if (s_Fields.TryGetValue(type, out fields))

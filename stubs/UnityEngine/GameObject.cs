@@ -127,6 +127,8 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance(componentType, true);
 			c.Attach(this);
 			m_Components.Add(c);
+			if (m_Placeholder)
+				Resources.FillPlaceholderFields(c);
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
 					if (t != null && !t.IsAbstract && GetComponent(t) == null)

@@ -2,8 +2,10 @@
 // prefabs, so a load gives a blank placeholder of that name: a GameObject whose Find of a child path and
 // GetComponent of a type make a blank child or component then, so that a screen can open without its prefab.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Net.Http;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -18,6 +20,52 @@ namespace UnityEngine
 			if (parent != null)
 				go.transform.SetParent(parent, false);
 			return go.transform;
+		}
+
+		static int s_FillDepth;
+
+		// A component made on a placeholder stands for one that a prefab would have held: as Unity's
+		// serializer leaves it, its serialized strings, arrays, lists and [Serializable] objects are
+		// never null, and each reference to a GameObject, Transform or component is a blank child
+		// placeholder named after the field (a few levels deep).
+		internal static void FillPlaceholderFields(Component c)
+		{
+			s_FillDepth++;
+			try
+			{
+				foreach (FieldInfo f in Component.SerializedFields(c.GetType()))
+				{
+					if (f.GetValue(c) != null)
+						continue;
+					Type t = f.FieldType;
+					object value = null;
+					if (t == typeof(string))
+						value = "";
+					else if (t.IsArray)
+						value = Array.CreateInstance(t.GetElementType(), 0);
+					else if (typeof(IList).IsAssignableFrom(t) && t.IsGenericType)
+						value = Activator.CreateInstance(t);
+					else if ((t == typeof(GameObject) || t == typeof(Transform) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract) && s_FillDepth <= 3)
+					{
+						Transform child = c.transform.Find(f.Name);
+						if (t == typeof(GameObject))
+							value = child.gameObject;
+						else if (t == typeof(Transform))
+							value = child;
+						else
+							value = child.gameObject.GetComponent(t);
+					}
+					else if (t.IsClass && t.Assembly != typeof(object).Assembly && !typeof(Object).IsAssignableFrom(t)
+						&& t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null)
+						value = Activator.CreateInstance(t);
+					if (value != null)
+						f.SetValue(c, value);
+				}
+			}
+			finally
+			{
+				s_FillDepth--;
+			}
 		}
 
 		public static Object Load(string path)
