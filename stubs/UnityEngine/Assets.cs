@@ -22,6 +22,11 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, object> m_Properties = new Dictionary<string, object>();
 
+		// A blank material, as Resources.Load gives one.
+		internal Material()
+		{
+		}
+
 		public Material(Shader shader)
 		{
 			this.shader = shader;
@@ -84,6 +89,11 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
+		// A blank texture, as Resources.Load gives one.
+		internal Texture2D()
+		{
+		}
+
 		public Texture2D(int width, int height)
 		{
 			this.width = width;
