@@ -19,14 +19,7 @@ namespace UnityEngine
 			get { return true; }
 		}
 
-		public static bool isEditor
-		{
-			get { return false; }
-		}
-
 		public static int targetFrameRate { get; set; }
-
-		public static bool runInBackground { get; set; }
 
 		public static string dataPath
 		{
@@ -36,16 +29,6 @@ namespace UnityEngine
 		public static string persistentDataPath
 		{
 			get { return Folder("UNITY_PERSISTENT_DATA_PATH", "PersistentData"); }
-		}
-
-		public static string temporaryCachePath
-		{
-			get { return Folder("UNITY_TEMPORARY_CACHE_PATH", "Cache"); }
-		}
-
-		public static string streamingAssetsPath
-		{
-			get { return Path.Combine(dataPath, "StreamingAssets"); }
 		}
 
 		static string Folder(string setting, string fallback)
@@ -209,11 +192,6 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random s_Random = new System.Random();
-
-		public static int seed
-		{
-			set { s_Random = new System.Random(value); }
-		}
 
 		public static float value
 		{

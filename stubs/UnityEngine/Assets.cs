@@ -77,8 +77,6 @@ namespace UnityEngine
 		public void SetFloat(string name, float value) { m_Properties[name] = value; }
 		public Texture GetTexture(string name) { return Get<Texture>(name); }
 		public void SetTexture(string name, Texture value) { m_Properties[name] = value; }
-		public Vector4 GetVector(string name) { return Get<Vector4>(name); }
-		public void SetVector(string name, Vector4 value) { m_Properties[name] = value; }
 	}
 
 	public class Texture : Object
@@ -184,7 +182,6 @@ namespace UnityEngine
 	public class LightmapData
 	{
 		public Texture2D lightmapFar { get; set; }
-		public Texture2D lightmapNear { get; set; }
 	}
 
 	public sealed class Keyframe

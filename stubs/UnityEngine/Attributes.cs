@@ -49,10 +49,8 @@ namespace UnityEngine
 	{
 		public AddComponentMenu(string menuName)
 		{
-			componentMenu = menuName;
 		}
 
-		public string componentMenu { get; private set; }
 	}
 
 	public abstract class PropertyAttribute : Attribute

@@ -44,11 +44,6 @@ namespace UnityEngine
 			set { m_GameObject.tag = value; }
 		}
 
-		public bool CompareTag(string tag)
-		{
-			return m_GameObject.CompareTag(tag);
-		}
-
 		// Called when the object becomes active in the hierarchy (or the component is added to an active one).
 		internal virtual void OnBecameActive()
 		{
@@ -215,16 +210,6 @@ namespace UnityEngine
 			return m_GameObject.GetComponentInParent<T>();
 		}
 
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			return m_GameObject.GetComponentsInParent<T>(includeInactive);
-		}
-
-		public T[] GetComponentsInParent<T>()
-		{
-			return m_GameObject.GetComponentsInParent<T>();
-		}
-
 		public void SendMessage(string methodName)
 		{
 			m_GameObject.SendMessage(methodName);
@@ -301,11 +286,6 @@ namespace UnityEngine
 				if (m_Awoken && !m_Destroyed && gameObject != null && gameObject.activeInHierarchy)
 					SendEngineMessage(value ? "OnEnable" : "OnDisable");
 			}
-		}
-
-		public bool isActiveAndEnabled
-		{
-			get { return m_Enabled && gameObject != null && gameObject.activeInHierarchy; }
 		}
 
 		internal override void OnBecameActive()

@@ -12,7 +12,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				GameObject go = GameObject.FindGameObjectWithTag("MainCamera");
+				GameObject go = GameObject.FindWithTag("MainCamera");
 				return go == null ? null : go.GetComponent<Camera>();
 			}
 		}
@@ -25,7 +25,6 @@ namespace UnityEngine
 		public float depth { get; set; }
 		public int cullingMask { get; set; } = -1;
 		public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-		public Color backgroundColor { get; set; }
 		public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 
 		public void CopyFrom(Camera other)
@@ -38,7 +37,6 @@ namespace UnityEngine
 			depth = other.depth;
 			cullingMask = other.cullingMask;
 			clearFlags = other.clearFlags;
-			backgroundColor = other.backgroundColor;
 			rect = other.rect;
 			transform.position = other.transform.position;
 			transform.rotation = other.transform.rotation;
@@ -116,10 +114,7 @@ namespace UnityEngine
 
 		public bool enabled { get; set; } = true;
 		public int lightmapIndex { get; set; } = -1;
-		public Vector4 lightmapScaleOffset { get; set; }
 		public int sortingOrder { get; set; }
-		public bool castShadows { get; set; }
-		public bool receiveShadows { get; set; }
 
 		public Bounds bounds
 		{
@@ -162,14 +157,11 @@ namespace UnityEngine
 
 	public class SkinnedMeshRenderer : Renderer
 	{
-		public Mesh sharedMesh { get; set; }
 	}
 
 	public class LineRenderer : Renderer
 	{
 		readonly List<Vector3> m_Positions = new List<Vector3>();
-
-		public bool useWorldSpace { get; set; } = true;
 
 		public void SetVertexCount(int count)
 		{
@@ -205,7 +197,6 @@ namespace UnityEngine
 	public class MeshFilter : Component
 	{
 		public Mesh mesh { get; set; }
-		public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
 	}
 
 	public class Light : Behaviour
@@ -222,7 +213,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
 
 		public Bounds bounds
 		{
@@ -283,7 +273,6 @@ namespace UnityEngine
 
 	public class MeshCollider : Collider
 	{
-		public Mesh sharedMesh { get; set; }
 	}
 
 	public class Rigidbody : Component
@@ -319,8 +308,6 @@ namespace UnityEngine
 		public float volume { get; set; } = 1f;
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool mute { get; set; }
-		public bool playOnAwake { get; set; } = true;
 		public float spatialBlend { get; set; }
 		public bool isPlaying { get; private set; }
 
@@ -402,7 +389,7 @@ namespace UnityEngine
 				if (!s.enabled)
 					continue;
 				s.time += deltaTime * s.speed;
-				if (s.time >= s.length && s.wrapMode != WrapMode.Loop && s.wrapMode != WrapMode.PingPong && s.wrapMode != WrapMode.ClampForever)
+				if (s.time >= s.length && s.wrapMode != WrapMode.Loop && s.wrapMode != WrapMode.PingPong)
 					s.enabled = false;
 			}
 			if (m_Queued.Count > 0 && !isPlaying)
@@ -431,11 +418,6 @@ namespace UnityEngine
 		public IEnumerator GetEnumerator()
 		{
 			return m_States.GetEnumerator();
-		}
-
-		public int GetClipCount()
-		{
-			return m_States.Count;
 		}
 
 		public void AddClip(AnimationClip clip, string newName)
@@ -535,12 +517,6 @@ namespace UnityEngine
 		public AnimatorCullingMode cullingMode { get; set; }
 		string m_State = "";
 
-		public void SetTrigger(string name) { m_Parameters[name] = true; }
-		public void ResetTrigger(string name) { m_Parameters.Remove(name); }
-		public void SetBool(string name, bool value) { m_Parameters[name] = value; }
-		public bool GetBool(string name) { object v; return m_Parameters.TryGetValue(name, out v) && (bool)v; }
-		public void SetInteger(string name, int value) { m_Parameters[name] = value; }
-		public int GetInteger(string name) { object v; return m_Parameters.TryGetValue(name, out v) ? (int)v : 0; }
 		public void SetFloat(string name, float value) { m_Parameters[name] = value; }
 		public float GetFloat(string name) { object v; return m_Parameters.TryGetValue(name, out v) ? (float)v : 0f; }
 
@@ -598,8 +574,6 @@ namespace UnityEngine
 		public float time { get; set; }
 		public bool loop { get; set; }
 		public float duration { get; set; }
-		public float startDelay { get; set; }
-		public float playbackSpeed { get; set; } = 1f;
 
 		public void Play()
 		{
@@ -635,6 +609,5 @@ namespace UnityEngine
 
 	public class ParticleEmitter : Component
 	{
-		public bool emit { get; set; }
 	}
 }

@@ -74,11 +74,6 @@ namespace UnityEngine
 			s_Timed.RemoveAll(t => t.owner == (object)owner && (method == null || t.method == method));
 		}
 
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			return s_Timed.Exists(t => t.owner == (object)owner && (method == null || t.method == method));
-		}
-
 		// A coroutine runs to its first yield at once, as in Unity.
 		internal static void StartCoroutine(Coroutine c)
 		{

@@ -25,10 +25,7 @@ namespace UnityEngine
 	{
 		Once = 1,
 		Loop = 2,
-		PingPong = 4,
-		Default = 0,
-		ClampForever = 8,
-		Clamp = 1
+		PingPong = 4
 	}
 
 	public enum Space
@@ -39,33 +36,24 @@ namespace UnityEngine
 
 	public enum HideFlags
 	{
-		None = 0,
-		HideInHierarchy = 1,
-		HideInInspector = 2,
-		DontSave = 52,
-		HideAndDontSave = 61
+		None = 0
 	}
 
 	public enum CameraClearFlags
 	{
 		Skybox = 1,
-		SolidColor = 2,
-		Depth = 3,
-		Nothing = 4
+		Depth = 3
 	}
 
 	public enum LightType
 	{
-		Spot = 0,
 		Directional = 1,
 		Point = 2
 	}
 
 	public enum LightShadows
 	{
-		None = 0,
-		Hard = 1,
-		Soft = 2
+		None = 0
 	}
 
 	public enum KeyCode
@@ -77,21 +65,17 @@ namespace UnityEngine
 	public enum LightRenderMode
 	{
 		Auto = 0,
-		ForcePixel = 1,
 		ForceVertex = 2
 	}
 
 	public enum AnimatorCullingMode
 	{
-		AlwaysAnimate = 0,
-		CullUpdateTransforms = 1,
-		CullCompletely = 2
+		AlwaysAnimate = 0
 	}
 
 	public enum AnimationCullingType
 	{
-		AlwaysAnimate = 0,
-		BasedOnRenderers = 1
+		AlwaysAnimate = 0
 	}
 
 	public enum ParticleSystemSimulationSpace
@@ -102,7 +86,6 @@ namespace UnityEngine
 
 	public sealed class SleepTimeout
 	{
-		public const int NeverSleep = -1;
 		public const int SystemSetting = -2;
 	}
 }

@@ -64,8 +64,6 @@ namespace UnityEngine
 
 		public string tag { get; set; }
 
-		public bool isStatic { get; set; }
-
 		public bool activeSelf
 		{
 			get { return m_ActiveSelf; }
@@ -113,11 +111,6 @@ namespace UnityEngine
 			foreach (Transform child in m_Transform.ChildList())
 				if (child.gameObject.m_ActiveSelf)
 					child.gameObject.ActiveChanged(nowActive);
-		}
-
-		public bool CompareTag(string tag)
-		{
-			return this.tag == tag;
 		}
 
 		public Component AddComponent(Type componentType)
@@ -257,25 +250,6 @@ namespace UnityEngine
 			return (T)(object)GetComponentInParent(typeof(T));
 		}
 
-		public Component[] GetComponentsInParent(Type type, bool includeInactive)
-		{
-			List<Component> found = new List<Component>();
-			for (Transform t = m_Transform; t != null; t = t.parent)
-				if (includeInactive || t.gameObject.activeInHierarchy)
-					found.AddRange(t.gameObject.GetComponents(type));
-			return found.ToArray();
-		}
-
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			return Array.ConvertAll(GetComponentsInParent(typeof(T), includeInactive), c => (T)(object)c);
-		}
-
-		public T[] GetComponentsInParent<T>()
-		{
-			return GetComponentsInParent<T>(false);
-		}
-
 		// Find: an active object by name, or by a path "a/b" from a root ("/a/b" from a root only).
 		public static GameObject Find(string name)
 		{
@@ -303,11 +277,6 @@ namespace UnityEngine
 		}
 
 		public static GameObject FindWithTag(string tag)
-		{
-			return FindGameObjectWithTag(tag);
-		}
-
-		public static GameObject FindGameObjectWithTag(string tag)
 		{
 			GameObject[] all = FindGameObjectsWithTag(tag);
 			return all.Length > 0 ? all[0] : null;

@@ -147,10 +147,6 @@ namespace UnityEngine
 			return enter > 0f;
 		}
 
-		public float GetDistanceToPoint(Vector3 point)
-		{
-			return Vector3.Dot(m_Normal, point) + m_Distance;
-		}
 	}
 
 	public struct Matrix4x4
@@ -159,11 +155,6 @@ namespace UnityEngine
 		public float m10, m11, m12, m13;
 		public float m20, m21, m22, m23;
 		public float m30, m31, m32, m33;
-
-		public static Matrix4x4 identity
-		{
-			get { return new Matrix4x4 { m00 = 1f, m11 = 1f, m22 = 1f, m33 = 1f }; }
-		}
 
 		// Translation, rotation and scale: a point is scaled, then rotated, then moved.
 		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
@@ -183,17 +174,6 @@ namespace UnityEngine
 			return new Vector3(m00 * p.x + m01 * p.y + m02 * p.z + m03, m10 * p.x + m11 * p.y + m12 * p.z + m13, m20 * p.x + m21 * p.y + m22 * p.z + m23);
 		}
 
-		public Vector3 MultiplyPoint(Vector3 p)
-		{
-			float w = m30 * p.x + m31 * p.y + m32 * p.z + m33;
-			Vector3 r = MultiplyPoint3x4(p);
-			return w == 0f || w == 1f ? r : r / w;
-		}
-
-		public Vector3 MultiplyVector(Vector3 v)
-		{
-			return new Vector3(m00 * v.x + m01 * v.y + m02 * v.z, m10 * v.x + m11 * v.y + m12 * v.z, m20 * v.x + m21 * v.y + m22 * v.z);
-		}
 	}
 
 	public struct LayerMask
@@ -219,9 +199,5 @@ namespace UnityEngine
 			return s_Layers.Count - 1;
 		}
 
-		public static string LayerToName(int layer)
-		{
-			return layer >= 0 && layer < s_Layers.Count ? s_Layers[layer] : "";
-		}
 	}
 }

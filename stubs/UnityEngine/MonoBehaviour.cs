@@ -11,8 +11,6 @@ namespace UnityEngine
 	{
 		internal bool m_Started;
 
-		public bool useGUILayout { get; set; }
-
 		internal override void Attach(GameObject go)
 		{
 			base.Attach(go);
@@ -91,11 +89,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine)
-		{
-			return StartCoroutine(routine);
-		}
-
 		public void StopCoroutine(string methodName)
 		{
 			EngineLoop.StopCoroutines(this, c => c.m_MethodName == methodName);
@@ -134,16 +127,6 @@ namespace UnityEngine
 		public void CancelInvoke(string methodName)
 		{
 			EngineLoop.CancelInvoke(this, methodName);
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return EngineLoop.IsInvoking(this, methodName);
-		}
-
-		public bool IsInvoking()
-		{
-			return EngineLoop.IsInvoking(this, null);
 		}
 
 		public static void print(object message)

@@ -157,7 +157,7 @@ namespace UnityEngine
 	}
 
 	// WWW: a real HTTP GET through HttpClient; a coroutine that yields it waits until it is done.
-	public class WWW : YieldInstruction, IDisposable
+	public class WWW : YieldInstruction
 	{
 		static readonly HttpClient s_Client = new HttpClient();
 		readonly System.Threading.Tasks.Task<HttpResponseMessage> m_Request;
@@ -215,13 +215,5 @@ namespace UnityEngine
 			get { Finish(); return m_Error; }
 		}
 
-		public AssetBundle assetBundle
-		{
-			get { Finish(); return m_Error == null ? new AssetBundle { name = url } : null; }
-		}
-
-		public void Dispose()
-		{
-		}
 	}
 }

@@ -10,7 +10,6 @@ namespace UnityEngine
 		public static Color fogColor { get; set; }
 		public static float fogStartDistance { get; set; }
 		public static float fogEndDistance { get; set; }
-		public static bool fog { get; set; }
 	}
 
 	public static class LightmapSettings
@@ -123,18 +122,13 @@ namespace UnityEngine
 	}
 
 	// No Java runtime off Android: a call through the bridge is logged and does nothing.
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaClass : IDisposable
 	{
 		readonly string m_ClassName;
 
-		public AndroidJavaObject(string className, params object[] args)
+		public AndroidJavaClass(string className)
 		{
 			m_ClassName = className;
-		}
-
-		public void Call(string methodName, params object[] args)
-		{
-			Debug.Log("AndroidJavaObject " + m_ClassName + "." + methodName + ": no Java runtime");
 		}
 
 		public void CallStatic(string methodName, params object[] args)
@@ -143,13 +137,6 @@ namespace UnityEngine
 		}
 
 		public void Dispose()
-		{
-		}
-	}
-
-	public class AndroidJavaClass : AndroidJavaObject
-	{
-		public AndroidJavaClass(string className) : base(className)
 		{
 		}
 	}

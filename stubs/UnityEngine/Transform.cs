@@ -13,7 +13,6 @@ namespace UnityEngine
 		public Vector3 localPosition { get; set; }
 		public Quaternion localRotation { get; set; } = Quaternion.identity;
 		public Vector3 localScale { get; set; } = Vector3.one;
-		public bool hasChanged { get; set; }
 
 		internal List<Transform> ChildList()
 		{
@@ -156,31 +155,6 @@ namespace UnityEngine
 			return new Vector3(Divide(p.x, s.x), Divide(p.y, s.y), Divide(p.z, s.z));
 		}
 
-		public Vector3 TransformDirection(Vector3 direction)
-		{
-			return rotation * direction;
-		}
-
-		public Vector3 InverseTransformDirection(Vector3 direction)
-		{
-			return Quaternion.Inverse(rotation) * direction;
-		}
-
-		public void Translate(Vector3 translation)
-		{
-			Translate(translation, Space.Self);
-		}
-
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position += relativeTo == Space.World ? translation : TransformDirection(translation);
-		}
-
-		public void Translate(float x, float y, float z)
-		{
-			Translate(new Vector3(x, y, z), Space.Self);
-		}
-
 		public void Rotate(Vector3 eulerAngles)
 		{
 			Rotate(eulerAngles, Space.Self);
@@ -269,42 +243,5 @@ namespace UnityEngine
 			return Find(name);
 		}
 
-		public bool IsChildOf(Transform parent)
-		{
-			for (Transform t = this; t != null; t = t.m_Parent)
-				if (t == parent)
-					return true;
-			return false;
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform child in ChildList())
-				child.SetParent(null, true);
-		}
-
-		public int GetSiblingIndex()
-		{
-			return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this);
-		}
-
-		public void SetSiblingIndex(int index)
-		{
-			if (m_Parent == null)
-				return;
-			List<Transform> siblings = m_Parent.m_Children;
-			siblings.Remove(this);
-			siblings.Insert(Math.Max(0, Math.Min(index, siblings.Count)), this);
-		}
-
-		public void SetAsFirstSibling()
-		{
-			SetSiblingIndex(0);
-		}
-
-		public void SetAsLastSibling()
-		{
-			SetSiblingIndex(int.MaxValue);
-		}
 	}
 }
