@@ -15,7 +15,6 @@ using vopackage;
 using LittleEmpire2.UIDataBind;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.UnityEx;
-using Google;
 
 public class MainUIFrameWapper : MonoBehaviour
 {

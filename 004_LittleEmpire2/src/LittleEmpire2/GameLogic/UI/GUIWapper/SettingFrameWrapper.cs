@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using GameAnalytics;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Core;
