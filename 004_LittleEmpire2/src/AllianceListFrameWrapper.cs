@@ -1,12 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LittleEmpire2.App;
-using LittleEmpire2.Base.Audio;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Event;
 
 /// <summary>
 /// Alliance browse screen with a random-list tab and a ranking tab, plus a name search; inspector
@@ -61,7 +58,7 @@ public class AllianceListFrameWrapper : MonoBehaviour {
 			}
 		}
 
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		// A player already in an alliance gets no random-list tab and no create button, and the
 		// screen opens on the ranking tab.
 		if(dataUser.ViewUser.alliance!=null&&dataUser.ViewUser.alliance.allianceSimple!=null)
@@ -113,7 +110,7 @@ public class AllianceListFrameWrapper : MonoBehaviour {
     void RefreshAllianceByRandom()
     {
         DataSysAlliance dataAlliance = Game.DataSysMgr.GetDataSys(DataSystem.Alliance) as DataSysAlliance;
-        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSystem.USER) as DataSysUser;
+        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         System.Collections.ArrayList list = new System.Collections.ArrayList();
         List<long> appList = new List<long>();

@@ -1,7 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.App;
-using LittleEmpire2.Base.Audio;
-using LittleEmpire2.GameLogic.Event;
 using System.Collections.Generic;
 using view;
 
@@ -23,7 +20,7 @@ public class AllianceReportFrameWrapper : MonoBehaviour {
 	}
 	
 	public void CloseUI(){
-		Game.GUIFrameMgr.DeActive(GUIFrameId.AllianceReportFrame, false);
+		Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceReportFrame, false);
 	}
 	
 	void Awake() {

@@ -1,23 +1,15 @@
 using config;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GlobalLogic;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.UI.Action;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.UI.LogicFrame.New;
-using LittleEmpire2.GameLogic.UI.Node;
-using LittleEmpire2.GameLogic.UI.RichText;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Utils;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
 using view;
 
-using LittleEmpire2.Nodes.UIUtils;
 using System.Text;
 using System;
 using System.Collections.Generic;
@@ -126,7 +118,7 @@ public class ArtifactComposeEffectItem : MonoBehaviour
         
         // Greying is applied only inside the hero artifact frame; the entry greys out unless the
         // hero holds this exact artifact.
-        if (App.Game.GUIFrameMgr.IsActive(GUIFrameMgr.ConfigFrameType.HerogetartifactFrame)) {
+        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSingleListFrame)) {
             if (randomArtifact == null || randomArtifact.gid != artifactconf.gid) {
                 SetGrey(true, true);
             }
@@ -166,7 +158,7 @@ public class ArtifactComposeEffectItem : MonoBehaviour
 
                     //describle
                     SetDescription(temp[i], true, conf);
-                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameMgr.ConfigFrameType.HerogetartifactFrame))
+                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSingleListFrame))
                     {
                         // First flag: the hero lacks this equipment gid. Second: it is missing or
                         // below the required star level.
@@ -256,11 +248,11 @@ public class ArtifactComposeEffectItem : MonoBehaviour
     {
         if (mEquipConf != null)
         {
-            ArtifactAdventureListFrame artifactAdventureListFrame=(ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameMgr.ConfigFrameType.ArtifactAdventureListFrame);
+            ArtifactAdventureListFrame artifactAdventureListFrame=(ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             // The fragment config id is the equipment gid plus 3000000, e.g. gid 1234 gives
             // 3001234.
             artifactAdventureListFrame.SetEquipFragmentConfig(App.Game.ConfigureMgr.GetEquipFragmentConf(mEquipConf.gid + 3000000));
-            App.Game.GUIFrameMgr.Active(GUIFrameMgr.ConfigFrameType.ArtifactAdventureListFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
     }
 

@@ -1,6 +1,6 @@
 using UnityEngine;
-using LittleEmpire2.MultilanguageMgr;
-using LittleEmpire2.App.Game;
+using LittleEmpire2;
+using static LittleEmpire2.MultilanguageMgr;
 using LittleEmpire2.GameLogic.GameState;
 
 public class BeforeLoginFrameWrapper : MonoBehaviour
@@ -38,10 +38,10 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         {
             MultilanguageMgr.StoreLanguageIDSetting(MultilanguageMgr.LanguageID.zh_TW);
         }
-        GUIFrameMgr.DeActive(GUIFrameMgr.FrameId.BeforeLoginFrame);
+        GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
-        GameStateMgr.SwitchTo(GameStateMgr.GameStateId.LoginState, loginParam);
+        App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, loginParam);
     }
     //粤语
     public void OnZH_YueClick()
@@ -50,9 +50,9 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         {
             MultilanguageMgr.StoreLanguageIDSetting(MultilanguageMgr.LanguageID.yue);
         }
-        GUIFrameMgr.DeActive(GUIFrameMgr.FrameId.BeforeLoginFrame);
+        GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
-        GameStateMgr.SwitchTo(GameStateMgr.GameStateId.LoginState, loginParam);
+        App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, loginParam);
     }
 }

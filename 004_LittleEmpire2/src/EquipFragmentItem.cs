@@ -2,12 +2,11 @@ using UnityEngine;
 using view;
 using config;
 using LittleEmpire2.GameLogic.Conf.Extension;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using GameCore.Utility;
 
 /// <summary>
 /// Inventory row for one gem fragment: icon and frame, quality stars, an owned/needed bar, and

@@ -1,11 +1,9 @@
 using Assets.Scripts.Base.Util;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Base.Thread;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.DataDefines;
 using LittleEmpire2.GameLogic.LogicObjs;
 using UnityEngine;
 using Resource = LittleEmpire2.GameLogic.Resource;

@@ -98,11 +98,10 @@ namespace UnityEngine
 				ActiveChanged(!was);
 		}
 
-		// Awake and OnEnable (or OnDisable) down the tree, for each object whose activeInHierarchy changed.
+		// Awake and OnEnable (or OnDisable) down the tree, for each object whose activeInHierarchy changed:
+		// this one and its children that are active themselves.
 		internal void ActiveChanged(bool nowActive)
 		{
-			if (!m_ActiveSelf)
-				return;
 			foreach (Component c in m_Components.ToArray())
 			{
 				Behaviour b = c as Behaviour;
@@ -112,7 +111,8 @@ namespace UnityEngine
 					b.SendEngineMessage("OnDisable");
 			}
 			foreach (Transform child in m_Transform.ChildList())
-				child.gameObject.ActiveChanged(nowActive);
+				if (child.gameObject.m_ActiveSelf)
+					child.gameObject.ActiveChanged(nowActive);
 		}
 
 		public bool CompareTag(string tag)
@@ -129,7 +129,7 @@ namespace UnityEngine
 			m_Components.Add(c);
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-					if (t != null && GetComponent(t) == null)
+					if (t != null && !t.IsAbstract && GetComponent(t) == null)
 						AddComponent(t);
 			if (activeInHierarchy)
 				c.OnBecameActive();
@@ -331,6 +331,12 @@ namespace UnityEngine
 		// SendMessage: calls the named method on each enabled behaviour of this object, with the value when it takes one.
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
+			if (!Deliver(methodName, value) && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+		}
+
+		bool Deliver(string methodName, object value)
+		{
 			bool received = false;
 			foreach (Component c in m_Components.ToArray())
 			{
@@ -338,8 +344,7 @@ namespace UnityEngine
 				if (mb != null && !mb.m_Destroyed)
 					received |= mb.ReceiveMessage(methodName, value);
 			}
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			return received;
 		}
 
 		public void BroadcastMessage(string methodName)
@@ -368,8 +373,16 @@ namespace UnityEngine
 
 		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
 		{
+			bool received = false;
 			for (Transform t = m_Transform; t != null; t = t.parent)
-				t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
+				received |= t.gameObject.Deliver(methodName, value);
+			if (!received && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
+		}
+
+		public void SendMessageUpwards(string methodName, object value)
+		{
+			SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver);
 		}
 
 		public void SendMessageUpwards(string methodName, SendMessageOptions options)

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LittleEmpire2.GameLogic.Network.Protobuf;
 using rpc;
 using config;
 using view;
-using type;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Network.Http;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.Base.Util;
-using DataModel;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using config;
 using LittleEmpire2.GameLogic.DataSystem;
@@ -43,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleMonthCardCloseMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.MonthCardFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MonthCardFrame);
         }
 
         /// <summary>
@@ -51,7 +50,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleMonthCardBuyMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.MonthCardFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MonthCardFrame);
         }
 
         public override void Active()

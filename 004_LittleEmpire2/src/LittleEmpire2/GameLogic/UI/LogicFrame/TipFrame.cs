@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Manual;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame
@@ -49,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         public void OnClose(GUIMsg message)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.TipFrame_ID, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TipFrame, false);
         }
 
      
