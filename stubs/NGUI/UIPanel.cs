@@ -52,6 +52,21 @@ public class UIPanel : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Whether the widget overlaps the clip region, moved by the clip offset; always when the panel does not clip.
+	/// </summary>
+	public bool IsVisible(UIWidget w)
+	{
+		if (clipping == Clipping.None) return true;
+		Vector3 pos = transform.InverseTransformPoint(w.transform.position);
+		Vector4 edges = w.localEdges;
+		float cx = baseClipRegion.x + clipOffset.x;
+		float cy = baseClipRegion.y + clipOffset.y;
+		float hw = baseClipRegion.z * 0.5f;
+		float hh = baseClipRegion.w * 0.5f;
+		return pos.x + edges.z > cx - hw && pos.x + edges.x < cx + hw && pos.y + edges.w > cy - hh && pos.y + edges.y < cy + hh;
+	}
+
+	/// <summary>
 	/// The clip region: its centre and its size.
 	/// </summary>
 	public void SetRect(float x, float y, float width, float height)

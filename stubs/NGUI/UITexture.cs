@@ -14,4 +14,16 @@ public class UITexture : UIBasicSprite
 		get { return mTexture; }
 		set { if (mTexture != value) { mTexture = value; MarkAsChanged(); } }
 	}
+
+	/// <summary>
+	/// Sizes the widget to its texture, one unit a pixel.
+	/// </summary>
+	public override void MakePixelPerfect()
+	{
+		base.MakePixelPerfect();
+		Texture tex = mainTexture != null ? mainTexture : (material != null ? material.mainTexture : null);
+		if (tex == null) return;
+		width = tex.width;
+		height = tex.height;
+	}
 }

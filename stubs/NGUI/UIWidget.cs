@@ -53,9 +53,51 @@ public class UIWidget : MonoBehaviour
 		get { return transform.parent != null ? NGUITools.FindInParents<UIWidget>(transform.parent.gameObject) : null; }
 	}
 
+	public Transform cachedTransform
+	{
+		get { return transform; }
+	}
+
+	/// <summary>
+	/// Shown: enabled, active, not transparent and, under a clipping panel, inside its clip region.
+	/// </summary>
+	public bool isVisible
+	{
+		get
+		{
+			if (!enabled || !gameObject.activeInHierarchy || alpha < 0.001f) return false;
+			UIPanel panel = NGUITools.FindInParents<UIPanel>(gameObject);
+			return panel == null || panel.IsVisible(this);
+		}
+	}
+
+	/// <summary>
+	/// The widget's left, bottom, right and top edges about its own position, by its pivot.
+	/// </summary>
+	internal Vector4 localEdges
+	{
+		get
+		{
+			int col = (int)pivot % 3;
+			int row = (int)pivot / 3;
+			float left = -width * 0.5f * col;
+			float top = height * 0.5f * row;
+			return new Vector4(left, top - height, left + width, top);
+		}
+	}
+
 	public bool isChanged
 	{
 		get { return mChanged; }
+	}
+
+	/// <summary>
+	/// Puts the widget on whole units.
+	/// </summary>
+	public virtual void MakePixelPerfect()
+	{
+		Vector3 pos = transform.localPosition;
+		transform.localPosition = new Vector3(Mathf.Round(pos.x), Mathf.Round(pos.y), pos.z);
 	}
 
 	public virtual void MarkAsChanged()

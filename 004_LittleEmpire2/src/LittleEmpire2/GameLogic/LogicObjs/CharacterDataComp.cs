@@ -8,7 +8,6 @@ using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameState.GameMain;
 using LittleEmpire2.GameState.Popup;
 using LittleEmpire2.GameState.Popup.PopupManager;
-using PureMVC.Interfaces;
 using UnityEngine;
 using System.Linq;
 using VALRORIO.Data;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using PureMVC.Interfaces;
 using config;
 using GameStateMgr;
 using Res;
