@@ -10,7 +10,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(2, Name=@"attrBases")]
         public global::System.Collections.Generic.List<float> attrBases { get; set; } = new global::System.Collections.Generic.List<float>();
         [global::ProtoBuf.ProtoMember(3, Name=@"attrGrows")]
-        public global::System.Collections.Generic.List<float> attrGrows { get; set; } = new global::System.Collections.Generic.List<float>();
+        public global::System.Collections.Generic.List<int> attrGrows { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(4, Name=@"attrTypes")]
         public global::System.Collections.Generic.List<int> attrTypes { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(5, Name=@"basePowerScore")]

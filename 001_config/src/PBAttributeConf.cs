@@ -7,11 +7,13 @@ namespace config
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"attr")]
         public string attr { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(2, Name=@"icon")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"icon")]
         public string icon { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(3, Name=@"nameId")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"nameId")]
         public string nameId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(4, Name=@"specialShow")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"specialShow")]
         public int specialShow { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

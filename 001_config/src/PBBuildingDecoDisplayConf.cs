@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBBuildingDecoDisplayConf")]
     public partial class PBBuildingDecoDisplayConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"abilities")]
+        public global::System.Collections.Generic.List<string> abilities { get; set; } = new global::System.Collections.Generic.List<string>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"abilityValues")]
+        public global::System.Collections.Generic.List<float> abilityValues { get; set; } = new global::System.Collections.Generic.List<float>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -17,9 +17,11 @@ namespace config
         public string model { get; set; } = "";
         [global::ProtoBuf.ProtoMember(6, Name=@"produceSoldierCount")]
         public int produceSoldierCount { get; set; }
-        [global::ProtoBuf.ProtoMember(7, Name=@"texture")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"sellGold")]
+        public int sellGold { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"texture")]
         public string texture { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(8, Name=@"userLevel")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"userLevel")]
         public int userLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -7,22 +7,26 @@ namespace config
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"comparator")]
         public int comparator { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"leftAbility")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"condition2")]
+        public int condition2 { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"leftAbility")]
         public int leftAbility { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"leftDouble")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"leftDouble")]
         public double leftDouble { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"leftInt")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"leftInt")]
         public int leftInt { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"leftVarEnum")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"leftVarEnum")]
         public int leftVarEnum { get; set; }
-        [global::ProtoBuf.ProtoMember(6, Name=@"rightAbility")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"rightAbility")]
         public int rightAbility { get; set; }
-        [global::ProtoBuf.ProtoMember(7, Name=@"rightDouble")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"rightDouble")]
         public double rightDouble { get; set; }
-        [global::ProtoBuf.ProtoMember(8, Name=@"rightInt")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"rightInt")]
         public int rightInt { get; set; }
-        [global::ProtoBuf.ProtoMember(9, Name=@"rightVarEnum")]
+        [global::ProtoBuf.ProtoMember(10, Name=@"rightVarEnum")]
         public int rightVarEnum { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"targetCount")]
+        public int targetCount { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConditionVar")]
         public enum PBConditionVar

@@ -16,7 +16,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(5, Name=@"artStarAttributes")]
         public global::System.Collections.Generic.List<config.PBArtifactStarAttributeConf> artStarAttributes { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactStarAttributeConf>();
         [global::ProtoBuf.ProtoMember(6, Name=@"artiFragments")]
-        public global::System.Collections.Generic.List<int> artiFragments { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBArtifactFragmentConf> artiFragments { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactFragmentConf>();
         [global::ProtoBuf.ProtoMember(7, Name=@"artifactLotteryConf")]
         public global::System.Collections.Generic.List<config.PBArtifactLotteryConf> artifactLotteryConf { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactLotteryConf>();
         [global::ProtoBuf.ProtoMember(8, Name=@"artifacts")]
@@ -48,7 +48,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(21, Name=@"equipSuitConfs")]
         public global::System.Collections.Generic.List<config.PBEquipSuitConf> equipSuitConfs { get; set; } = new global::System.Collections.Generic.List<config.PBEquipSuitConf>();
         [global::ProtoBuf.ProtoMember(22, Name=@"flagConfs")]
-        public global::System.Collections.Generic.List<int> flagConfs { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBFlagEffectConf> flagConfs { get; set; } = new global::System.Collections.Generic.List<config.PBFlagEffectConf>();
         [global::ProtoBuf.ProtoMember(23, Name=@"formationConf")]
         public global::System.Collections.Generic.List<config.PBFormationConf> formationConf { get; set; } = new global::System.Collections.Generic.List<config.PBFormationConf>();
         [global::ProtoBuf.ProtoMember(24, Name=@"formationFragmentConf")]
@@ -92,9 +92,9 @@ namespace config
         [global::ProtoBuf.ProtoMember(43, Name=@"levelConf")]
         public global::System.Collections.Generic.List<config.PBUserLevelConf> levelConf { get; set; } = new global::System.Collections.Generic.List<config.PBUserLevelConf>();
         [global::ProtoBuf.ProtoMember(44, Name=@"mistyBaseConf")]
-        public global::System.Collections.Generic.List<int> mistyBaseConf { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBMistyIntanceBaseConf> mistyBaseConf { get; set; } = new global::System.Collections.Generic.List<config.PBMistyIntanceBaseConf>();
         [global::ProtoBuf.ProtoMember(45, Name=@"mistyLevelConf")]
-        public global::System.Collections.Generic.List<int> mistyLevelConf { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBMistyIntanceLevelConf> mistyLevelConf { get; set; } = new global::System.Collections.Generic.List<config.PBMistyIntanceLevelConf>();
         [global::ProtoBuf.ProtoMember(46, Name=@"monsterSkillConf")]
         public global::System.Collections.Generic.List<config.PBHeroSkillConf> monsterSkillConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroSkillConf>();
         [global::ProtoBuf.ProtoMember(47, Name=@"newWarriorConf")]
@@ -114,7 +114,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(54, Name=@"skillConf")]
         public global::System.Collections.Generic.List<config.PBSkillConf> skillConf { get; set; } = new global::System.Collections.Generic.List<config.PBSkillConf>();
         [global::ProtoBuf.ProtoMember(55, Name=@"skillEffectCompressed")]
-        public int skillEffectCompressed { get; set; }
+        public bool skillEffectCompressed { get; set; }
         [global::ProtoBuf.ProtoMember(56, Name=@"skillLevelCosts")]
         public global::System.Collections.Generic.List<config.PBSkillLevelCost> skillLevelCosts { get; set; } = new global::System.Collections.Generic.List<config.PBSkillLevelCost>();
         [global::ProtoBuf.ProtoMember(57, Name=@"skillNewLevelCosts")]
@@ -126,7 +126,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(60, Name=@"storeItems")]
         public global::System.Collections.Generic.List<config.PBStoreConf> storeItems { get; set; } = new global::System.Collections.Generic.List<config.PBStoreConf>();
         [global::ProtoBuf.ProtoMember(61, Name=@"strExtraConf")]
-        public int strExtraConf { get; set; }
+        public config.PBConfStringExtraConf strExtraConf { get; set; }
         [global::ProtoBuf.ProtoMember(62, Name=@"strExtraVersion")]
         public int strExtraVersion { get; set; }
         [global::ProtoBuf.ProtoMember(63, Name=@"tasks")]

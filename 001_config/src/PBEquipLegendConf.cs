@@ -17,6 +17,8 @@ namespace config
         public int gid { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"legendLv")]
         public int legendLv { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"powerRankIncrease")]
+        public int powerRankIncrease { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

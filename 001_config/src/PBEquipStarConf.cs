@@ -9,15 +9,19 @@ namespace config
         public global::System.Collections.Generic.List<int> attrType { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(2, Name=@"attrValue")]
         public global::System.Collections.Generic.List<int> attrValue { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(3, Name=@"extraNeedStar")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"basePowerRank")]
+        public int basePowerRank { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"extraNeedStar")]
         public global::System.Collections.Generic.List<int> extraNeedStar { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(4, Name=@"extraType")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"extraPowerRank")]
+        public global::System.Collections.Generic.List<int> extraPowerRank { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(6, Name=@"extraType")]
         public global::System.Collections.Generic.List<int> extraType { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(5, Name=@"extraValue")]
-        public global::System.Collections.Generic.List<int> extraValue { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(6, Name=@"gid")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"extraValue")]
+        public global::System.Collections.Generic.List<float> extraValue { get; set; } = new global::System.Collections.Generic.List<float>();
+        [global::ProtoBuf.ProtoMember(8, Name=@"gid")]
         public int gid { get; set; }
-        [global::ProtoBuf.ProtoMember(7, Name=@"needEquipLevel")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"needEquipLevel")]
         public int needEquipLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -9,11 +9,13 @@ namespace config
         public string effectName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"effectSpecialShow")]
         public int effectSpecialShow { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"followBone")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"flagNO")]
+        public int flagNO { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"followBone")]
         public bool followBone { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"mountType")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"mountType")]
         public int mountType { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"offsetIgnoreType")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"offsetIgnoreType")]
         public int offsetIgnoreType { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

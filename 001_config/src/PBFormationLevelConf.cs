@@ -9,7 +9,11 @@ namespace config
         public global::System.Collections.Generic.List<config.PBFormationAttrConf> attrConfs { get; set; } = new global::System.Collections.Generic.List<config.PBFormationAttrConf>();
         [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"powerRank")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"needCount")]
+        public string needCount { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"needGold")]
+        public int needGold { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"powerRank")]
         public int powerRank { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -9,19 +9,23 @@ namespace config
         public int crusadeOpenLevel { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"decompositionOpenLevel")]
         public int decompositionOpenLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"grabOpenLevel")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"formationStartLevel")]
+        public int formationStartLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"grabOpenLevel")]
         public int grabOpenLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"joinLeagueNeedLevel")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"joinLeagueNeedLevel")]
         public int joinLeagueNeedLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"mistyOpenLevel")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"mistyOpenLevel")]
         public int mistyOpenLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(6, Name=@"mysteryShoplevel")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"mysteryShoplevel")]
         public int mysteryShoplevel { get; set; }
-        [global::ProtoBuf.ProtoMember(7, Name=@"pvpLevel")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"penaltySize")]
+        public int penaltySize { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"pvpLevel")]
         public int pvpLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(8, Name=@"raidInstanceLevel")]
+        [global::ProtoBuf.ProtoMember(10, Name=@"raidInstanceLevel")]
         public int raidInstanceLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(9, Name=@"towerOpenLevel")]
+        [global::ProtoBuf.ProtoMember(11, Name=@"towerOpenLevel")]
         public int towerOpenLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -7,15 +7,17 @@ namespace config
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"detailContent")]
         public string detailContent { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(2, Name=@"guideType")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"guideType")]
         public int guideType { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"icon")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"icon")]
         public string icon { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(4, Name=@"iconName")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"iconName")]
         public string iconName { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(5, Name=@"loginDetailContent")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"loginDetailContent")]
         public string loginDetailContent { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(6, Name=@"popText")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"popText")]
         public string popText { get; set; } = "";
 
         [global::ProtoBuf.ProtoContract(Name=@"PBGuideType")]

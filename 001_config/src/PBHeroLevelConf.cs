@@ -5,7 +5,9 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHeroLevelConf")]
     public partial class PBHeroLevelConf : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"xp")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"level")]
+        public int level { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"xp")]
         public int xp { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -5,6 +5,12 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHeroMasterConf")]
     public partial class PBHeroMasterConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"heroLevel")]
+        public global::System.Collections.Generic.List<int> heroLevel { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"powerRank")]
+        public global::System.Collections.Generic.List<int> powerRank { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"typeConf")]
+        public global::System.Collections.Generic.List<config.PBHeroMasterConf.PBTypeConf> typeConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroMasterConf.PBTypeConf>();
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBTypeConf")]
         public partial class PBTypeConf : global::ProtoBuf.IExtensible

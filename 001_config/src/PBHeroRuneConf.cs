@@ -8,12 +8,12 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"ability")]
         public global::System.Collections.Generic.List<config.PBAbilityType> ability { get; set; } = new global::System.Collections.Generic.List<config.PBAbilityType>();
         [global::ProtoBuf.ProtoMember(2, Name=@"descId")]
-        public int descId { get { return _descId ?? default(int); } set { _descId = value; } }
-        private int? _descId;
+        public string descId { get { return _descId ?? default(string); } set { _descId = value; } }
+        private string? _descId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool descIdSpecified { get { return _descId != null; } set { if (value == (_descId == null)) _descId = value ? this.descId : (int?)null; } }
+        public bool descIdSpecified { get { return _descId != null; } set { if (value == (_descId == null)) _descId = value ? this.descId : (string?)null; } }
         [global::ProtoBuf.ProtoMember(3, Name=@"descIdInt")]
-        public string descIdInt { get; set; } = "";
+        public int descIdInt { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"gid")]
         public int gid { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"heroId")]
@@ -24,22 +24,26 @@ namespace config
         [global::System.Xml.Serialization.XmlIgnore]
         public bool iconSpecified { get { return _icon != null; } set { if (value == (_icon == null)) _icon = value ? this.icon : (string?)null; } }
         [global::ProtoBuf.ProtoMember(7, Name=@"iconId")]
-        public string iconId { get; set; } = "";
+        public int iconId { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"nameId")]
         public string nameId { get { return _nameId ?? default(string); } set { _nameId = value; } }
         private string? _nameId;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string?)null; } }
         [global::ProtoBuf.ProtoMember(9, Name=@"nameIdInt")]
-        public string nameIdInt { get; set; } = "";
+        public int nameIdInt { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"qualityConf")]
         public global::System.Collections.Generic.List<config.PBHeroRuneConf.PBRuneQualityConf> qualityConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroRuneConf.PBRuneQualityConf>();
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRuneQualityConf")]
         public partial class PBRuneQualityConf : global::ProtoBuf.IExtensible
         {
-            [global::ProtoBuf.ProtoMember(1, Name=@"values")]
-            public global::System.Collections.Generic.List<float> values { get; set; } = new global::System.Collections.Generic.List<float>();
+            [global::ProtoBuf.ProtoMember(1, Name=@"powerRank")]
+            public int powerRank { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"powerRankRate_X10000")]
+            public int powerRankRate_X10000 { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"values")]
+            public global::System.Collections.Generic.List<int> values { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

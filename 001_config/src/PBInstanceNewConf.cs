@@ -5,6 +5,12 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBInstanceNewConf")]
     public partial class PBInstanceNewConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"eliteInstances")]
+        public global::System.Collections.Generic.List<config.PBEliteInstanceConf> eliteInstances { get; set; } = new global::System.Collections.Generic.List<config.PBEliteInstanceConf>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"instanceArts")]
+        public global::System.Collections.Generic.List<config.PBInstanceArtConf> instanceArts { get; set; } = new global::System.Collections.Generic.List<config.PBInstanceArtConf>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"normalInstances")]
+        public global::System.Collections.Generic.List<int> normalInstances { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

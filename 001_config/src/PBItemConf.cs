@@ -47,6 +47,16 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"EPBItemType")]
         public enum EPBItemType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_ClusterRandomBox", Value=0)] ePBItem_ClusterRandomBox = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_EquipmentRandomBox", Value=1)] ePBItem_EquipmentRandomBox = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_ExpPotion", Value=2)] ePBItem_ExpPotion = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_GoldField", Value=3)] ePBItem_GoldField = 3,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_MojoField", Value=4)] ePBItem_MojoField = 4,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_PvpTimes", Value=5)] ePBItem_PvpTimes = 5,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_RedPacket", Value=6)] ePBItem_RedPacket = 6,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_SkillRandomBox", Value=7)] ePBItem_SkillRandomBox = 7,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_StaminaPotion", Value=8)] ePBItem_StaminaPotion = 8,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_Voucher", Value=9)] ePBItem_Voucher = 9,
         }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfItemType")]

@@ -5,9 +5,11 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBMistyIntanceBaseConf")]
     public partial class PBMistyIntanceBaseConf : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"rewards")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"rewards")]
         public global::System.Collections.Generic.List<config.PBConfReward> rewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
-        [global::ProtoBuf.ProtoMember(2, Name=@"score")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"score")]
         public string score { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;

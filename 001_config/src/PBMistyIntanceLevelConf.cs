@@ -5,6 +5,8 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBMistyIntanceLevelConf")]
     public partial class PBMistyIntanceLevelConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+        public int gid { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

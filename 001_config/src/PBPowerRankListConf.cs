@@ -8,7 +8,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"id")]
         public int id { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"powerRank")]
-        public global::System.Collections.Generic.List<config.PBPowerRankConf> powerRank { get; set; } = new global::System.Collections.Generic.List<config.PBPowerRankConf>();
+        public global::System.Collections.Generic.List<int> powerRank { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

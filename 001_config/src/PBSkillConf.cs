@@ -57,7 +57,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(24, Name=@"energeCost")]
         public float energeCost { get; set; }
         [global::ProtoBuf.ProtoMember(25, Name=@"extras")]
-        public global::System.Collections.Generic.List<int> extras { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<double> extras { get; set; } = new global::System.Collections.Generic.List<double>();
         [global::ProtoBuf.ProtoMember(26, Name=@"flyEffect")]
         public string flyEffect { get; set; } = "";
         [global::ProtoBuf.ProtoMember(27, Name=@"gid")]
@@ -139,7 +139,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(53, Name=@"triggerTypeEnum")]
         public int triggerTypeEnum { get; set; }
         [global::ProtoBuf.ProtoMember(54, Name=@"weaponRepeatDelayTimes")]
-        public global::System.Collections.Generic.List<int> weaponRepeatDelayTimes { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<float> weaponRepeatDelayTimes { get; set; } = new global::System.Collections.Generic.List<float>();
         [global::ProtoBuf.ProtoMember(55, Name=@"weaponRepeatTypeEnum")]
         public int weaponRepeatTypeEnum { get { return _weaponRepeatTypeEnum ?? default(int); } set { _weaponRepeatTypeEnum = value; } }
         private int? _weaponRepeatTypeEnum;

@@ -68,10 +68,10 @@ namespace config
         [global::ProtoBuf.ProtoMember(13, Name=@"flags")]
         public global::System.Collections.Generic.List<int> flags { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(14, Name=@"modifierEnum")]
-        public int modifierEnum { get { return _modifierEnum ?? default(int); } set { _modifierEnum = value; } }
-        private int? _modifierEnum;
+        public config.PBSkillEffectConf.PBModifier modifierEnum { get { return _modifierEnum ?? default(config.PBSkillEffectConf.PBModifier); } set { _modifierEnum = value; } }
+        private config.PBSkillEffectConf.PBModifier? _modifierEnum;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool modifierEnumSpecified { get { return _modifierEnum != null; } set { if (value == (_modifierEnum == null)) _modifierEnum = value ? this.modifierEnum : (int?)null; } }
+        public bool modifierEnumSpecified { get { return _modifierEnum != null; } set { if (value == (_modifierEnum == null)) _modifierEnum = value ? this.modifierEnum : (config.PBSkillEffectConf.PBModifier?)null; } }
         [global::ProtoBuf.ProtoMember(15, Name=@"registerMomentEnum")]
         public int registerMomentEnum { get { return _registerMomentEnum ?? default(int); } set { _registerMomentEnum = value; } }
         private int? _registerMomentEnum;

@@ -31,7 +31,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(8, Name=@"extraDamageInt")]
         public float extraDamageInt { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"extraShoot_X10000")]
-        public int extraShoot_X10000 { get; set; }
+        public float extraShoot_X10000 { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"field0")]
         public int field0 { get { return _field0 ?? default(int); } set { _field0 = value; } }
         private int? _field0;

@@ -11,6 +11,8 @@ namespace config
         public global::System.Collections.Generic.List<int> costItemCount { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(3, Name=@"heroLevel")]
         public global::System.Collections.Generic.List<int> heroLevel { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"id")]
+        public int id { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

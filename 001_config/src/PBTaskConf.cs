@@ -7,17 +7,19 @@ namespace config
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"conditionList")]
         public global::System.Collections.Generic.List<config.PBCondition> conditionList { get; set; } = new global::System.Collections.Generic.List<config.PBCondition>();
-        [global::ProtoBuf.ProtoMember(2, Name=@"icon")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+        public int gid { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"icon")]
         public string icon { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(3, Name=@"nameId")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"nameId")]
         public string nameId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(4, Name=@"rewards")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"rewards")]
         public global::System.Collections.Generic.List<view.PBViewReward> rewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
-        [global::ProtoBuf.ProtoMember(5, Name=@"targetDescId")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"targetDescId")]
         public string targetDescId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(6, Name=@"taskLink")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"taskLink")]
         public int taskLink { get; set; }
-        [global::ProtoBuf.ProtoMember(7, Name=@"type")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"type")]
         public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -7,9 +7,11 @@ namespace config
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"cost")]
         public config.PBConfReward cost { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"maxDailyCount")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"level")]
+        public int level { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"maxDailyCount")]
         public int maxDailyCount { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"tenCost")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"tenCost")]
         public config.PBConfReward tenCost { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfRecruitType")]

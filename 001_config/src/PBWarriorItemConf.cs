@@ -46,7 +46,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(20, Name=@"bloodResistance")]
         public global::System.Collections.Generic.List<int> bloodResistance { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(21, Name=@"category")]
-        public int category { get; set; }
+        public config.PBWarriorCategory category { get; set; }
         [global::ProtoBuf.ProtoMember(22, Name=@"chestPositionX")]
         public int chestPositionX { get; set; }
         [global::ProtoBuf.ProtoMember(23, Name=@"chestPositionY")]

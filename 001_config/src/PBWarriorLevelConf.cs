@@ -6,15 +6,15 @@ namespace config
     public partial class PBWarriorLevelConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"ap")]
-        public int ap { get; set; }
+        public float ap { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"attack")]
-        public int attack { get; set; }
+        public float attack { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"hp")]
-        public int hp { get; set; }
+        public float hp { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"magicArmor")]
-        public int magicArmor { get; set; }
+        public float magicArmor { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"physicalArmor")]
-        public int physicalArmor { get; set; }
+        public float physicalArmor { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"skill0")]
         public int skill0 { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"skill0Lv")]

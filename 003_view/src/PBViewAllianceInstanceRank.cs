@@ -10,7 +10,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(2, Name=@"allianceName")]
         public string allianceName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(3, Name=@"passTime")]
-        public int passTime { get; set; }
+        public long passTime { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -27,8 +27,12 @@ namespace view
         public int score { get; set; }
         [global::ProtoBuf.ProtoMember(11, Name=@"sign")]
         public string sign { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(12, Name=@"warStatus")]
+        [global::ProtoBuf.ProtoMember(12, Name=@"warCoolDownTime")]
+        public long warCoolDownTime { get; set; }
+        [global::ProtoBuf.ProtoMember(13, Name=@"warStatus")]
         public int warStatus { get; set; }
+        [global::ProtoBuf.ProtoMember(14, Name=@"xp")]
+        public string xp { get; set; } = "";
 
         [global::ProtoBuf.ProtoContract(Name=@"AllianceWarStatus")]
         public enum AllianceWarStatus

@@ -14,13 +14,13 @@ namespace view
         [global::ProtoBuf.ProtoMember(4, Name=@"appsFlyersExt")]
         public global::System.Collections.Generic.List<string> appsFlyersExt { get; set; } = new global::System.Collections.Generic.List<string>();
         [global::ProtoBuf.ProtoMember(5, Name=@"artfacts")]
-        public global::System.Collections.Generic.List<int> artfacts { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewHeroArtifact> artfacts { get; set; } = new global::System.Collections.Generic.List<view.PBViewHeroArtifact>();
         [global::ProtoBuf.ProtoMember(6, Name=@"buildings")]
         public global::System.Collections.Generic.List<view.PBViewBuilding> buildings { get; set; } = new global::System.Collections.Generic.List<view.PBViewBuilding>();
         [global::ProtoBuf.ProtoMember(7, Name=@"buyRecords")]
-        public int buyRecords { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewUserBuyRecord> buyRecords { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserBuyRecord>();
         [global::ProtoBuf.ProtoMember(8, Name=@"chartArtifactGid")]
-        public int chartArtifactGid { get; set; }
+        public global::System.Collections.Generic.List<int> chartArtifactGid { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(9, Name=@"chartHeroGid")]
         public global::System.Collections.Generic.List<int> chartHeroGid { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(10, Name=@"equipFragments")]
@@ -28,27 +28,27 @@ namespace view
         [global::ProtoBuf.ProtoMember(11, Name=@"equips")]
         public global::System.Collections.Generic.List<view.PBViewEquip> equips { get; set; } = new global::System.Collections.Generic.List<view.PBViewEquip>();
         [global::ProtoBuf.ProtoMember(12, Name=@"formation")]
-        public int formation { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewUserFormation> formation { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserFormation>();
         [global::ProtoBuf.ProtoMember(13, Name=@"formationFragment")]
-        public int formationFragment { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewUserFormationFragment> formationFragment { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserFormationFragment>();
         [global::ProtoBuf.ProtoMember(14, Name=@"formationMaterials")]
-        public int formationMaterials { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewUserFormationMaterials> formationMaterials { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserFormationMaterials>();
         [global::ProtoBuf.ProtoMember(15, Name=@"forwardNote")]
-        public global::System.Collections.Generic.List<int> forwardNote { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewForwardBattleNotification> forwardNote { get; set; } = new global::System.Collections.Generic.List<view.PBViewForwardBattleNotification>();
         [global::ProtoBuf.ProtoMember(16, Name=@"fragments")]
-        public int fragments { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewArtifactFragment> fragments { get; set; } = new global::System.Collections.Generic.List<view.PBViewArtifactFragment>();
         [global::ProtoBuf.ProtoMember(17, Name=@"friendRelation")]
         public global::System.Collections.Generic.List<view.PBViewFriendRelation> friendRelation { get; set; } = new global::System.Collections.Generic.List<view.PBViewFriendRelation>();
         [global::ProtoBuf.ProtoMember(18, Name=@"friends")]
         public global::System.Collections.Generic.List<view.PBViewUserSimple> friends { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserSimple>();
         [global::ProtoBuf.ProtoMember(19, Name=@"gemFragment")]
-        public int gemFragment { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewGemFragment> gemFragment { get; set; } = new global::System.Collections.Generic.List<view.PBViewGemFragment>();
         [global::ProtoBuf.ProtoMember(20, Name=@"gems")]
         public global::System.Collections.Generic.List<view.PBViewGem> gems { get; set; } = new global::System.Collections.Generic.List<view.PBViewGem>();
         [global::ProtoBuf.ProtoMember(21, Name=@"grabRevenge")]
         public global::System.Collections.Generic.List<view.PBViewArenaRevenge> grabRevenge { get; set; } = new global::System.Collections.Generic.List<view.PBViewArenaRevenge>();
         [global::ProtoBuf.ProtoMember(22, Name=@"heroSkill")]
-        public int heroSkill { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewSkill> heroSkill { get; set; } = new global::System.Collections.Generic.List<view.PBViewSkill>();
         [global::ProtoBuf.ProtoMember(23, Name=@"heroes")]
         public global::System.Collections.Generic.List<view.PBViewHero> heroes { get; set; } = new global::System.Collections.Generic.List<view.PBViewHero>();
         [global::ProtoBuf.ProtoMember(24, Name=@"invites")]
@@ -56,7 +56,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(25, Name=@"items")]
         public global::System.Collections.Generic.List<view.PBViewItem> items { get; set; } = new global::System.Collections.Generic.List<view.PBViewItem>();
         [global::ProtoBuf.ProtoMember(26, Name=@"mistyInvite")]
-        public int mistyInvite { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewMistyInviteRecord> mistyInvite { get; set; } = new global::System.Collections.Generic.List<view.PBViewMistyInviteRecord>();
         [global::ProtoBuf.ProtoMember(27, Name=@"newertask")]
         public global::System.Collections.Generic.List<view.PBViewUserNewerTask> newertask { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserNewerTask>();
         [global::ProtoBuf.ProtoMember(28, Name=@"pvpRevenge")]
@@ -64,13 +64,13 @@ namespace view
         [global::ProtoBuf.ProtoMember(29, Name=@"runes")]
         public global::System.Collections.Generic.List<view.PBViewUserRune> runes { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserRune>();
         [global::ProtoBuf.ProtoMember(30, Name=@"scrolls")]
-        public int scrolls { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewHeroArtifact> scrolls { get; set; } = new global::System.Collections.Generic.List<view.PBViewHeroArtifact>();
         [global::ProtoBuf.ProtoMember(31, Name=@"soulFragments")]
         public global::System.Collections.Generic.List<view.PBViewSoulFragment> soulFragments { get; set; } = new global::System.Collections.Generic.List<view.PBViewSoulFragment>();
         [global::ProtoBuf.ProtoMember(32, Name=@"tasks")]
         public global::System.Collections.Generic.List<view.PBViewUserTask> tasks { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserTask>();
         [global::ProtoBuf.ProtoMember(33, Name=@"userAppAlliance")]
-        public int userAppAlliance { get; set; }
+        public global::System.Collections.Generic.List<int> userAppAlliance { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,25 +5,27 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewCrusade")]
     public partial class PBViewCrusade : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"currentStage")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"buffSkill")]
+        public int buffSkill { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"currentStage")]
         public int currentStage { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"deadHeros")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"deadHeros")]
         public global::System.Collections.Generic.List<int> deadHeros { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(3, Name=@"fightedHeros")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"fightedHeros")]
         public global::System.Collections.Generic.List<int> fightedHeros { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(4, Name=@"finalFinished")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"finalFinished")]
         public bool finalFinished { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"finalStage")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"finalStage")]
         public int finalStage { get; set; }
-        [global::ProtoBuf.ProtoMember(6, Name=@"historyRewards")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"historyRewards")]
         public global::System.Collections.Generic.List<view.PBViewCrusade.PBHistoryReward> historyRewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewCrusade.PBHistoryReward>();
-        [global::ProtoBuf.ProtoMember(7, Name=@"losed")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"losed")]
         public bool losed { get; set; }
-        [global::ProtoBuf.ProtoMember(8, Name=@"opponets")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"opponets")]
         public global::System.Collections.Generic.List<view.PBViewCrusade.PBOpponent> opponets { get; set; } = new global::System.Collections.Generic.List<view.PBViewCrusade.PBOpponent>();
-        [global::ProtoBuf.ProtoMember(9, Name=@"playedCount")]
+        [global::ProtoBuf.ProtoMember(10, Name=@"playedCount")]
         public int playedCount { get; set; }
-        [global::ProtoBuf.ProtoMember(10, Name=@"pveLayout")]
+        [global::ProtoBuf.ProtoMember(11, Name=@"pveLayout")]
         public global::System.Collections.Generic.List<int> pveLayout { get; set; } = new global::System.Collections.Generic.List<int>();
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHero")]

@@ -21,10 +21,16 @@ namespace view
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewL10nKeyValue")]
         public partial class PBViewL10nKeyValue : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"msg")]
+            public global::System.Collections.Generic.List<view.PBViewGlobalNotification.PBViewL10nKeyValue.PBExtraMsg> msg { get; set; } = new global::System.Collections.Generic.List<view.PBViewGlobalNotification.PBViewL10nKeyValue.PBExtraMsg>();
 
             [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBExtraMsg")]
             public partial class PBExtraMsg : global::ProtoBuf.IExtensible
             {
+                [global::ProtoBuf.ProtoMember(1, Name=@"l10nKey")]
+                public int l10nKey { get; set; }
+                [global::ProtoBuf.ProtoMember(2, Name=@"value")]
+                public string value { get; set; } = "";
 
                 private global::ProtoBuf.IExtension extensionObject;
                 global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -32,13 +32,19 @@ namespace view
         private long? _lastLevelId;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool lastLevelIdSpecified { get { return _lastLevelId != null; } set { if (value == (_lastLevelId == null)) _lastLevelId = value ? this.lastLevelId : (long?)null; } }
-        [global::ProtoBuf.ProtoMember(7, Name=@"starData")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"maxCount")]
+        public int maxCount { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"playCount")]
+        public int playCount { get; set; }
+        [global::ProtoBuf.ProtoMember(9, Name=@"starData")]
         public global::System.Collections.Generic.List<int> starData { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(8, Name=@"sweepCoolDown")]
+        [global::ProtoBuf.ProtoMember(10, Name=@"sweepCoolDown")]
         public int sweepCoolDown { get { return _sweepCoolDown ?? default(int); } set { _sweepCoolDown = value; } }
         private int? _sweepCoolDown;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool sweepCoolDownSpecified { get { return _sweepCoolDown != null; } set { if (value == (_sweepCoolDown == null)) _sweepCoolDown = value ? this.sweepCoolDown : (int?)null; } }
+        [global::ProtoBuf.ProtoMember(11, Name=@"type")]
+        public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -34,7 +34,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(11, Name=@"sendtime")]
         public int sendtime { get; set; }
         [global::ProtoBuf.ProtoMember(12, Name=@"status")]
-        public int status { get; set; }
+        public long status { get; set; }
         [global::ProtoBuf.ProtoMember(13, Name=@"title")]
         public string title { get { return _title ?? default(string); } set { _title = value; } }
         private string? _title;
@@ -55,6 +55,23 @@ namespace view
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Pair")]
         public partial class Pair : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"key")]
+            public int key { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+            [global::ProtoBuf.ProtoMember(4, Name=@"summary")]
+            public view.PBBattleSummaryMessage summary { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"valueInt")]
+            public int valueInt { get { return _valueInt ?? default(int); } set { _valueInt = value; } }
+            private int? _valueInt;
+            [global::System.Xml.Serialization.XmlIgnore]
+            public bool valueIntSpecified { get { return _valueInt != null; } set { if (value == (_valueInt == null)) _valueInt = value ? this.valueInt : (int?)null; } }
+            [global::ProtoBuf.ProtoMember(6, Name=@"valueIntArray")]
+            public int valueIntArray { get; set; }
+            [global::ProtoBuf.ProtoMember(7, Name=@"valueString")]
+            public global::System.Collections.Generic.List<int> valueString { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

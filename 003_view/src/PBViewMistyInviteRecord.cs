@@ -6,7 +6,7 @@ namespace view
     public partial class PBViewMistyInviteRecord : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"friendId")]
-        public int friendId { get; set; }
+        public long friendId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

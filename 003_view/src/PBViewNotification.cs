@@ -22,6 +22,8 @@ namespace view
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewNotificationData")]
         public partial class PBViewNotificationData : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"valueString")]
+            public string valueString { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -10,7 +10,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"name")]
-        public int name { get; set; }
+        public string name { get; set; } = "";
         [global::ProtoBuf.ProtoMember(4, Name=@"rank")]
         public long rank { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"score")]

@@ -18,11 +18,11 @@ namespace view
         [global::ProtoBuf.ProtoMember(6, Name=@"mojo")]
         public int mojo { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"status")]
-        public int status { get; set; }
+        public view.PBViewRedEnvelopForAlliance.PBRedEnvelopForAllianceStatusType status { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"time")]
         public int time { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"userId")]
-        public int userId { get; set; }
+        public long userId { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"userName")]
         public string userName { get; set; } = "";
 

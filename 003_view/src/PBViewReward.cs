@@ -6,7 +6,10 @@ namespace view
     public partial class PBViewReward : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"count")]
-        public int count { get; set; }
+        public int count { get { return _count ?? default(int); } set { _count = value; } }
+        private int? _count;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool countSpecified { get { return _count != null; } set { if (value == (_count == null)) _count = value ? this.count : (int?)null; } }
         [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get { return _level ?? default(int); } set { _level = value; } }
         private int? _level;

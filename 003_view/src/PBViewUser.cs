@@ -220,128 +220,134 @@ namespace view
         private int? _highLightMarkFlag;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool highLightMarkFlagSpecified { get { return _highLightMarkFlag != null; } set { if (value == (_highLightMarkFlag == null)) _highLightMarkFlag = value ? this.highLightMarkFlag : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(71, Name=@"instance")]
+        [global::ProtoBuf.ProtoMember(71, Name=@"id")]
+        public long id { get; set; }
+        [global::ProtoBuf.ProtoMember(72, Name=@"instance")]
         public view.PBViewInstance instance { get; set; }
-        [global::ProtoBuf.ProtoMember(72, Name=@"inviteCode")]
+        [global::ProtoBuf.ProtoMember(73, Name=@"inviteCode")]
         public view.PBViewUserInviteCode inviteCode { get; set; }
-        [global::ProtoBuf.ProtoMember(73, Name=@"inviteUsers")]
+        [global::ProtoBuf.ProtoMember(74, Name=@"inviteUsers")]
         public global::System.Collections.Generic.List<view.PBViewUserSimple> inviteUsers { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserSimple>();
-        [global::ProtoBuf.ProtoMember(74, Name=@"items")]
+        [global::ProtoBuf.ProtoMember(75, Name=@"items")]
         public global::System.Collections.Generic.List<view.PBViewItem> items { get; set; } = new global::System.Collections.Generic.List<view.PBViewItem>();
-        [global::ProtoBuf.ProtoMember(75, Name=@"layoutHeros")]
+        [global::ProtoBuf.ProtoMember(76, Name=@"layoutHeros")]
         public global::System.Collections.Generic.List<view.PBViewHeroSimple> layoutHeros { get; set; } = new global::System.Collections.Generic.List<view.PBViewHeroSimple>();
-        [global::ProtoBuf.ProtoMember(76, Name=@"leftPowerRecoverTime")]
+        [global::ProtoBuf.ProtoMember(77, Name=@"leftPowerRecoverTime")]
         public int leftPowerRecoverTime { get { return _leftPowerRecoverTime ?? default(int); } set { _leftPowerRecoverTime = value; } }
         private int? _leftPowerRecoverTime;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool leftPowerRecoverTimeSpecified { get { return _leftPowerRecoverTime != null; } set { if (value == (_leftPowerRecoverTime == null)) _leftPowerRecoverTime = value ? this.leftPowerRecoverTime : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(77, Name=@"leftStaminaRecoverTime")]
+        [global::ProtoBuf.ProtoMember(78, Name=@"leftStaminaRecoverTime")]
         public int leftStaminaRecoverTime { get { return _leftStaminaRecoverTime ?? default(int); } set { _leftStaminaRecoverTime = value; } }
         private int? _leftStaminaRecoverTime;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool leftStaminaRecoverTimeSpecified { get { return _leftStaminaRecoverTime != null; } set { if (value == (_leftStaminaRecoverTime == null)) _leftStaminaRecoverTime = value ? this.leftStaminaRecoverTime : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(78, Name=@"level")]
+        [global::ProtoBuf.ProtoMember(79, Name=@"level")]
         public int level { get { return _level ?? default(int); } set { _level = value; } }
         private int? _level;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool levelSpecified { get { return _level != null; } set { if (value == (_level == null)) _level = value ? this.level : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(79, Name=@"loopReward")]
+        [global::ProtoBuf.ProtoMember(80, Name=@"loopReward")]
         public view.PBViewUserLoopReward loopReward { get; set; }
-        [global::ProtoBuf.ProtoMember(80, Name=@"mistyInstance")]
+        [global::ProtoBuf.ProtoMember(81, Name=@"mistyInstance")]
         public view.PBViewMistyInstance mistyInstance { get; set; }
-        [global::ProtoBuf.ProtoMember(81, Name=@"mistyInviteRecords")]
+        [global::ProtoBuf.ProtoMember(82, Name=@"mistyInviteRecords")]
         public global::System.Collections.Generic.List<view.PBViewMistyInviteRecord> mistyInviteRecords { get; set; } = new global::System.Collections.Generic.List<view.PBViewMistyInviteRecord>();
-        [global::ProtoBuf.ProtoMember(82, Name=@"mojo")]
+        [global::ProtoBuf.ProtoMember(83, Name=@"mojo")]
         public int mojo { get { return _mojo ?? default(int); } set { _mojo = value; } }
         private int? _mojo;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool mojoSpecified { get { return _mojo != null; } set { if (value == (_mojo == null)) _mojo = value ? this.mojo : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(83, Name=@"monthCardDays")]
+        [global::ProtoBuf.ProtoMember(84, Name=@"monthCardDays")]
         public int monthCardDays { get { return _monthCardDays ?? default(int); } set { _monthCardDays = value; } }
         private int? _monthCardDays;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool monthCardDaysSpecified { get { return _monthCardDays != null; } set { if (value == (_monthCardDays == null)) _monthCardDays = value ? this.monthCardDays : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(84, Name=@"monthCardLiteDays")]
+        [global::ProtoBuf.ProtoMember(85, Name=@"monthCardLiteDays")]
         public int monthCardLiteDays { get { return _monthCardLiteDays ?? default(int); } set { _monthCardLiteDays = value; } }
         private int? _monthCardLiteDays;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool monthCardLiteDaysSpecified { get { return _monthCardLiteDays != null; } set { if (value == (_monthCardLiteDays == null)) _monthCardLiteDays = value ? this.monthCardLiteDays : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(85, Name=@"mysteryCoin")]
+        [global::ProtoBuf.ProtoMember(86, Name=@"mysteryCoin")]
         public int mysteryCoin { get { return _mysteryCoin ?? default(int); } set { _mysteryCoin = value; } }
         private int? _mysteryCoin;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool mysteryCoinSpecified { get { return _mysteryCoin != null; } set { if (value == (_mysteryCoin == null)) _mysteryCoin = value ? this.mysteryCoin : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(86, Name=@"mysteryItem")]
+        [global::ProtoBuf.ProtoMember(87, Name=@"mysteryItem")]
         public view.PBViewUserMysteryItem mysteryItem { get; set; }
-        [global::ProtoBuf.ProtoMember(87, Name=@"newerTaskPattern")]
+        [global::ProtoBuf.ProtoMember(88, Name=@"name")]
+        public string name { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(89, Name=@"newerTaskPattern")]
         public global::System.Collections.Generic.List<config.PBNewerTaskPatternConf> newerTaskPattern { get; set; } = new global::System.Collections.Generic.List<config.PBNewerTaskPatternConf>();
-        [global::ProtoBuf.ProtoMember(88, Name=@"newerTasks")]
+        [global::ProtoBuf.ProtoMember(90, Name=@"newerTasks")]
         public global::System.Collections.Generic.List<view.PBViewUserNewerTask> newerTasks { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserNewerTask>();
-        [global::ProtoBuf.ProtoMember(89, Name=@"power")]
+        [global::ProtoBuf.ProtoMember(91, Name=@"power")]
         public int power { get { return _power ?? default(int); } set { _power = value; } }
         private int? _power;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool powerSpecified { get { return _power != null; } set { if (value == (_power == null)) _power = value ? this.power : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(90, Name=@"pvpRevengeList")]
+        [global::ProtoBuf.ProtoMember(92, Name=@"pvpRevengeList")]
         public global::System.Collections.Generic.List<view.PBViewArenaRevenge> pvpRevengeList { get; set; } = new global::System.Collections.Generic.List<view.PBViewArenaRevenge>();
-        [global::ProtoBuf.ProtoMember(91, Name=@"raidInstance")]
+        [global::ProtoBuf.ProtoMember(93, Name=@"raidInstance")]
         public view.PBViewRaidInstance raidInstance { get; set; }
-        [global::ProtoBuf.ProtoMember(92, Name=@"raidPalace")]
+        [global::ProtoBuf.ProtoMember(94, Name=@"raidPalace")]
         public view.PBViewUserRaidPalace raidPalace { get; set; }
-        [global::ProtoBuf.ProtoMember(93, Name=@"redEnvelopeForPlayer")]
+        [global::ProtoBuf.ProtoMember(95, Name=@"redEnvelopeForPlayer")]
         public global::System.Collections.Generic.List<int> redEnvelopeForPlayer { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(94, Name=@"runes")]
+        [global::ProtoBuf.ProtoMember(96, Name=@"runes")]
         public global::System.Collections.Generic.List<int> runes { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(95, Name=@"scrolls")]
+        [global::ProtoBuf.ProtoMember(97, Name=@"scrolls")]
         public global::System.Collections.Generic.List<view.PBViewHeroArtifact> scrolls { get; set; } = new global::System.Collections.Generic.List<view.PBViewHeroArtifact>();
-        [global::ProtoBuf.ProtoMember(96, Name=@"soulFragments")]
+        [global::ProtoBuf.ProtoMember(98, Name=@"sex")]
+        public int sex { get; set; }
+        [global::ProtoBuf.ProtoMember(99, Name=@"soulFragments")]
         public global::System.Collections.Generic.List<view.PBViewSoulFragment> soulFragments { get; set; } = new global::System.Collections.Generic.List<view.PBViewSoulFragment>();
-        [global::ProtoBuf.ProtoMember(97, Name=@"stamina")]
+        [global::ProtoBuf.ProtoMember(100, Name=@"stamina")]
         public int stamina { get { return _stamina ?? default(int); } set { _stamina = value; } }
         private int? _stamina;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool staminaSpecified { get { return _stamina != null; } set { if (value == (_stamina == null)) _stamina = value ? this.stamina : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(98, Name=@"starChest")]
+        [global::ProtoBuf.ProtoMember(101, Name=@"starChest")]
         public view.PBViewStarChest starChest { get; set; }
-        [global::ProtoBuf.ProtoMember(99, Name=@"tasks")]
+        [global::ProtoBuf.ProtoMember(102, Name=@"tasks")]
         public global::System.Collections.Generic.List<view.PBViewUserTask> tasks { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserTask>();
-        [global::ProtoBuf.ProtoMember(100, Name=@"tavern")]
+        [global::ProtoBuf.ProtoMember(103, Name=@"tavern")]
         public view.PBViewUserTavern tavern { get; set; }
-        [global::ProtoBuf.ProtoMember(101, Name=@"tech")]
+        [global::ProtoBuf.ProtoMember(104, Name=@"tech")]
         public view.PBViewUserTech tech { get; set; }
-        [global::ProtoBuf.ProtoMember(102, Name=@"usedPopulation")]
+        [global::ProtoBuf.ProtoMember(105, Name=@"usedPopulation")]
         public int usedPopulation { get { return _usedPopulation ?? default(int); } set { _usedPopulation = value; } }
         private int? _usedPopulation;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool usedPopulationSpecified { get { return _usedPopulation != null; } set { if (value == (_usedPopulation == null)) _usedPopulation = value ? this.usedPopulation : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(103, Name=@"userAllRunes")]
+        [global::ProtoBuf.ProtoMember(106, Name=@"userAllRunes")]
         public global::System.Collections.Generic.List<int> userAllRunes { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(104, Name=@"userAllianceBossWar")]
+        [global::ProtoBuf.ProtoMember(107, Name=@"userAllianceBossWar")]
         public view.PBViewUserAllianceBossWar userAllianceBossWar { get; set; }
-        [global::ProtoBuf.ProtoMember(105, Name=@"userAppAlliance")]
+        [global::ProtoBuf.ProtoMember(108, Name=@"userAppAlliance")]
         public global::System.Collections.Generic.List<int> userAppAlliance { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(106, Name=@"userBossWar")]
+        [global::ProtoBuf.ProtoMember(109, Name=@"userBossWar")]
         public int userBossWar { get; set; }
-        [global::ProtoBuf.ProtoMember(107, Name=@"userGuide")]
+        [global::ProtoBuf.ProtoMember(110, Name=@"userGuide")]
         public view.PBViewUserGuide userGuide { get; set; }
-        [global::ProtoBuf.ProtoMember(108, Name=@"userInfo")]
+        [global::ProtoBuf.ProtoMember(111, Name=@"userInfo")]
         public view.PBViewUserSimple userInfo { get; set; }
-        [global::ProtoBuf.ProtoMember(109, Name=@"userMobileBundle")]
+        [global::ProtoBuf.ProtoMember(112, Name=@"userMobileBundle")]
         public view.PBViewUserMobileBundle userMobileBundle { get; set; }
-        [global::ProtoBuf.ProtoMember(110, Name=@"userRaidTower")]
+        [global::ProtoBuf.ProtoMember(113, Name=@"userRaidTower")]
         public view.PBViewUserRaidTower userRaidTower { get; set; }
-        [global::ProtoBuf.ProtoMember(111, Name=@"userServerAttr")]
+        [global::ProtoBuf.ProtoMember(114, Name=@"userServerAttr")]
         public view.PBViewUserOpenServerAttr userServerAttr { get; set; }
-        [global::ProtoBuf.ProtoMember(112, Name=@"vip")]
+        [global::ProtoBuf.ProtoMember(115, Name=@"vip")]
         public view.PBViewUserVip vip { get; set; }
-        [global::ProtoBuf.ProtoMember(113, Name=@"wallHp")]
+        [global::ProtoBuf.ProtoMember(116, Name=@"wallHp")]
         public int wallHp { get { return _wallHp ?? default(int); } set { _wallHp = value; } }
         private int? _wallHp;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool wallHpSpecified { get { return _wallHp != null; } set { if (value == (_wallHp == null)) _wallHp = value ? this.wallHp : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(114, Name=@"wishShopItems")]
+        [global::ProtoBuf.ProtoMember(117, Name=@"wishShopItems")]
         public view.PBViewUserWishShopItem wishShopItems { get; set; }
-        [global::ProtoBuf.ProtoMember(115, Name=@"xp")]
+        [global::ProtoBuf.ProtoMember(118, Name=@"xp")]
         public int xp { get { return _xp ?? default(int); } set { _xp = value; } }
         private int? _xp;
         [global::System.Xml.Serialization.XmlIgnore]

@@ -27,6 +27,8 @@ namespace view
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBActivityOtherView")]
         public partial class PBActivityOtherView : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"hasGotReward")]
+            public bool hasGotReward { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -36,12 +38,14 @@ namespace view
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBUserExtendData")]
         public partial class PBUserExtendData : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"entry")]
+            public global::System.Collections.Generic.List<view.PBViewUserActivity.PBUserExtendData.PBUserActivityEntry> entry { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserActivity.PBUserExtendData.PBUserActivityEntry>();
 
             [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBUserActivityEntry")]
             public partial class PBUserActivityEntry : global::ProtoBuf.IExtensible
             {
                 [global::ProtoBuf.ProtoMember(1, Name=@"key")]
-                public int key { get; set; }
+                public string key { get; set; } = "";
                 [global::ProtoBuf.ProtoMember(2, Name=@"valueInt")]
                 public int valueInt { get; set; }
                 [global::ProtoBuf.ProtoMember(3, Name=@"valueIntArray")]

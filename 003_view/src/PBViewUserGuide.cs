@@ -5,6 +5,12 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserGuide")]
     public partial class PBViewUserGuide : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"guideGid")]
+        public int guideGid { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"isLogin")]
+        public bool isLogin { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"status")]
+        public view.PBViewUserGuide.PBGuideStatus status { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBGuideStatus")]
         public enum PBGuideStatus

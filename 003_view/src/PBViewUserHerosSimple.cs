@@ -5,6 +5,8 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserHerosSimple")]
     public partial class PBViewUserHerosSimple : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"heros")]
+        public global::System.Collections.Generic.List<view.PBViewHeroSimple> heros { get; set; } = new global::System.Collections.Generic.List<view.PBViewHeroSimple>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

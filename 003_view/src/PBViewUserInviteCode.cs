@@ -5,6 +5,10 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserInviteCode")]
     public partial class PBViewUserInviteCode : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"inviteCode")]
+        public string inviteCode { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"inviteCount")]
+        public int inviteCount { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -6,7 +6,7 @@ namespace view
     public partial class PBViewUserRaidPalace : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"armyData")]
-        public global::System.Collections.Generic.List<view.PBViewUserArmyData> armyData { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserArmyData>();
+        public global::System.Collections.Generic.List<int> armyData { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(2, Name=@"constrainTime")]
         public int constrainTime { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"playbackVersion")]

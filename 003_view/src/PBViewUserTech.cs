@@ -5,6 +5,10 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserTech")]
     public partial class PBViewUserTech : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"keySpecified")]
+        public bool keySpecified { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"techLevel")]
+        public global::System.Collections.Generic.List<view.PBViewUserTech.PBViewTechLevel> techLevel { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserTech.PBViewTechLevel>();
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewTechLevel")]
         public partial class PBViewTechLevel : global::ProtoBuf.IExtensible

@@ -11,6 +11,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"inviter")]
+            public global::System.Collections.Generic.List<long> inviter { get; set; } = new global::System.Collections.Generic.List<long>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"isTargetInviter")]
+            public bool isTargetInviter { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

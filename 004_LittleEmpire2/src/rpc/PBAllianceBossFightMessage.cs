@@ -15,6 +15,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+            public int gid { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"layout")]
+            public view.PBViewLayout layout { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -30,7 +34,9 @@ namespace rpc
             public float damageRatio { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"dps")]
             public int dps { get; set; }
-            [global::ProtoBuf.ProtoMember(4, Name=@"reward")]
+            [global::ProtoBuf.ProtoMember(4, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"reward")]
             public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
 
             private global::ProtoBuf.IExtension extensionObject;

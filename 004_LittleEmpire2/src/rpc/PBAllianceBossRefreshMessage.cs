@@ -26,11 +26,13 @@ namespace rpc
             public global::System.Collections.Generic.List<int> bossHp { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(2, Name=@"bossKillerName")]
             public string bossKillerName { get; set; } = "";
-            [global::ProtoBuf.ProtoMember(3, Name=@"isBossDead")]
+            [global::ProtoBuf.ProtoMember(3, Name=@"bossWarStatus")]
+            public int bossWarStatus { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"isBossDead")]
             public bool isBossDead { get; set; }
-            [global::ProtoBuf.ProtoMember(4, Name=@"leftTime")]
+            [global::ProtoBuf.ProtoMember(5, Name=@"leftTime")]
             public int leftTime { get; set; }
-            [global::ProtoBuf.ProtoMember(5, Name=@"rank")]
+            [global::ProtoBuf.ProtoMember(6, Name=@"rank")]
             public global::System.Collections.Generic.List<view.PBViewRankItem> rank { get; set; } = new global::System.Collections.Generic.List<view.PBViewRankItem>();
 
             private global::ProtoBuf.IExtension extensionObject;

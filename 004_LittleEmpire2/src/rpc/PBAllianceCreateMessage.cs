@@ -13,6 +13,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"icon")]
+            public int icon { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"name")]
+            public string name { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(3, Name=@"sign")]
+            public string sign { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -7,10 +7,14 @@ namespace rpc
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"request")]
         public rpc.PBAllianceGetDailyRewardMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"response")]
+        public rpc.PBAllianceGetDailyRewardMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"allianceId")]
+            public long allianceId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -22,6 +22,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"alliance")]
+            public view.PBViewAllianceInstanceRank alliance { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"rank")]
+            public global::System.Collections.Generic.List<view.PBViewAllianceInstancePersonRank> rank { get; set; } = new global::System.Collections.Generic.List<view.PBViewAllianceInstancePersonRank>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -15,6 +15,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"layout")]
+            public view.PBViewLayout layout { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"opponentId")]
+            public long opponentId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -25,13 +29,25 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"alliances")]
-            public int alliances { get; set; }
+            public global::System.Collections.Generic.List<view.PBAllianceWarStatus> alliances { get; set; } = new global::System.Collections.Generic.List<view.PBAllianceWarStatus>();
             [global::ProtoBuf.ProtoMember(2, Name=@"attackedEnemy")]
-            public int attackedEnemy { get; set; }
+            public global::System.Collections.Generic.List<int> attackedEnemy { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(3, Name=@"endTime")]
             public int endTime { get; set; }
-            [global::ProtoBuf.ProtoMember(4, Name=@"remainAttack")]
+            [global::ProtoBuf.ProtoMember(4, Name=@"opponentIcon")]
+            public int opponentIcon { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"opponentLevel")]
+            public int opponentLevel { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"opponentName")]
+            public string opponentName { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(7, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(8, Name=@"remainAttack")]
             public int remainAttack { get; set; }
+            [global::ProtoBuf.ProtoMember(9, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+            [global::ProtoBuf.ProtoMember(10, Name=@"summary")]
+            public view.PBBattleSummaryMessage summary { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -15,6 +15,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"warId")]
+            public long warId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -25,15 +27,20 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"alliances")]
-            public global::System.Collections.Generic.List<view.PBViewAlliance> alliances { get; set; } = new global::System.Collections.Generic.List<view.PBViewAlliance>();
+            public global::System.Collections.Generic.List<view.PBAllianceWarStatus> alliances { get; set; } = new global::System.Collections.Generic.List<view.PBAllianceWarStatus>();
             [global::ProtoBuf.ProtoMember(2, Name=@"attackedEnemy")]
             public global::System.Collections.Generic.List<int> attackedEnemy { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(3, Name=@"endTime")]
             public int endTime { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"remainAttack")]
-            public int remainAttack { get; set; }
+            public int remainAttack { get { return _remainAttack ?? default(int); } set { _remainAttack = value; } }
+            private int? _remainAttack;
+            [global::System.Xml.Serialization.XmlIgnore]
+            public bool remainAttackSpecified { get { return _remainAttack != null; } set { if (value == (_remainAttack == null)) _remainAttack = value ? this.remainAttack : (int?)null; } }
             [global::ProtoBuf.ProtoMember(5, Name=@"warId")]
             public long warId { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"warStatus")]
+            public int warStatus { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -15,6 +15,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"eventId")]
+            public long eventId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"warId")]
+            public long warId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -24,6 +28,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"attack")]
+            public view.PBViewUserSimple attack { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"defence")]
+            public view.PBViewUserSimple defence { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

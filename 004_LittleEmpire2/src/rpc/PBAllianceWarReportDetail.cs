@@ -15,6 +15,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"warId")]
+            public long warId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -24,6 +26,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"events")]
+            public global::System.Collections.Generic.List<rpc.PBAllianceWarReportDetail.PBWarEvent> events { get; set; } = new global::System.Collections.Generic.List<rpc.PBAllianceWarReportDetail.PBWarEvent>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"opponent")]
+            public rpc.PBAllianceWarReportDetail.PBWarDetail opponent { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"self")]
+            public rpc.PBAllianceWarReportDetail.PBWarDetail self { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -15,6 +15,16 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"fragment")]
+            public int fragment { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"grabForSuccess")]
+            public bool grabForSuccess { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"layout")]
+            public view.PBViewLayout layout { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"mailId")]
+            public long mailId { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"oppId")]
+            public long oppId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -24,6 +34,16 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"grabRewards")]
+            public global::System.Collections.Generic.List<rpc.PBArenaGrabFightMessage.RewardArr> grabRewards { get; set; } = new global::System.Collections.Generic.List<rpc.PBArenaGrabFightMessage.RewardArr>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"heroLevelUp")]
+            public global::System.Collections.Generic.List<long> heroLevelUp { get; set; } = new global::System.Collections.Generic.List<long>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+            [global::ProtoBuf.ProtoMember(5, Name=@"summary")]
+            public view.PBBattleSummaryMessage summary { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,12 +5,26 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBArenaPVPFightMessage")]
     public partial class PBArenaPVPFightMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
         public rpc.PBArenaPVPFightMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBArenaPVPFightMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"layout")]
+            public view.PBViewLayout layout { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"mailId")]
+            public long mailId { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"oppId")]
+            public long oppId { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"rune")]
+            public global::System.Collections.Generic.List<view.PBViewUserRune> rune { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserRune>();
+            [global::ProtoBuf.ProtoMember(5, Name=@"skill")]
+            public global::System.Collections.Generic.List<view.PBViewSkill> skill { get; set; } = new global::System.Collections.Generic.List<view.PBViewSkill>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

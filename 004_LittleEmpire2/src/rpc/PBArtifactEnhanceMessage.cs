@@ -13,6 +13,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"artifacts")]
+            public global::System.Collections.Generic.List<config.PBArtifactConf> artifacts { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactConf>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"enhanceId")]
+            public long enhanceId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

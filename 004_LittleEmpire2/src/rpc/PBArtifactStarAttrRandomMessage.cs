@@ -13,6 +13,14 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"artId")]
+            public long artId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"starLevel")]
+            public int starLevel { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"type")]
+            public int type { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"useMojo")]
+            public bool useMojo { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -13,6 +13,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"artId")]
+            public long artId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+            public global::System.Collections.Generic.List<int> gid { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"materialId")]
+            public global::System.Collections.Generic.List<int> materialId { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -13,6 +13,14 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"email")]
+            public string email { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(2, Name=@"id")]
+            public long id { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"oldPassword")]
+            public string oldPassword { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(4, Name=@"password")]
+            public string password { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -11,6 +11,14 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"activityId")]
+            public int activityId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"elnolinChannelId")]
+            public string elnolinChannelId { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(3, Name=@"elnolinToken")]
+            public string elnolinToken { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(4, Name=@"subType")]
+            public int subType { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -10,7 +10,7 @@ namespace rpc
         [global::ProtoBuf.ProtoMember(2, Name=@"clientType")]
         public int clientType { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"confVersion")]
-        public string confVersion { get; set; } = "";
+        public int confVersion { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"instanceMd5")]
         public byte[] instanceMd5 { get { return _instanceMd5 ?? default(byte[]); } set { _instanceMd5 = value; } }
         private byte[]? _instanceMd5;
@@ -18,9 +18,11 @@ namespace rpc
         public bool instanceMd5Specified { get { return _instanceMd5 != null; } set { if (value == (_instanceMd5 == null)) _instanceMd5 = value ? this.instanceMd5 : (byte[]?)null; } }
         [global::ProtoBuf.ProtoMember(5, Name=@"md5")]
         public int md5 { get; set; }
-        [global::ProtoBuf.ProtoMember(6, Name=@"token")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"strExtraVersion")]
+        public int strExtraVersion { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"token")]
         public string token { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(7, Name=@"version")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"version")]
         public string version { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -14,7 +14,7 @@ namespace rpc
         public partial class FriendHero : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"heroinfo")]
-            public global::System.Collections.Generic.List<string> heroinfo { get; set; } = new global::System.Collections.Generic.List<string>();
+            public global::System.Collections.Generic.List<int> heroinfo { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(2, Name=@"user")]
             public view.PBViewUser user { get; set; }
 
@@ -35,6 +35,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"heros")]
+            public global::System.Collections.Generic.List<rpc.PBCrusadeFriendMessage.FriendHero> heros { get; set; } = new global::System.Collections.Generic.List<rpc.PBCrusadeFriendMessage.FriendHero>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

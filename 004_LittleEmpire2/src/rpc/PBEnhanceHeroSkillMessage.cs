@@ -13,6 +13,14 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"addLevel")]
+            public int addLevel { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"heroId")]
+            public long heroId { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"pos")]
+            public int pos { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"pvp")]
+            public bool pvp { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

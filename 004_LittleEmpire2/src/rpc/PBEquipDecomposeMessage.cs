@@ -5,12 +5,18 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEquipDecomposeMessage")]
     public partial class PBEquipDecomposeMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
         public rpc.PBEquipDecomposeMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBEquipDecomposeMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"idList")]
+            public global::System.Collections.Generic.List<int> idList { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

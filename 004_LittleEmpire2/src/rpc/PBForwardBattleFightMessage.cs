@@ -20,6 +20,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"layout")]
+            public view.PBViewLayout layout { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"oppId")]
+            public long oppId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -29,6 +33,18 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"danGradingChangeState")]
+            public int danGradingChangeState { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"newRank")]
+            public int newRank { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"scoreDelta")]
+            public int scoreDelta { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"summary")]
+            public int summary { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"winCount")]
+            public int winCount { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

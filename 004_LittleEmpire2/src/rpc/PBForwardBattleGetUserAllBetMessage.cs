@@ -22,6 +22,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"bets")]
+            public global::System.Collections.Generic.List<view.PBViewForwardBattleBetInfo> bets { get; set; } = new global::System.Collections.Generic.List<view.PBViewForwardBattleBetInfo>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,8 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBForwardBattleHallMessage")]
     public partial class PBForwardBattleHallMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"response")]
+        public rpc.PBForwardBattleHallMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BattleHallItem")]
         public partial class BattleHallItem : global::ProtoBuf.IExtensible

@@ -15,6 +15,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"vsId")]
+            public long vsId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -24,6 +26,16 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"leftSex")]
+            public int leftSex { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"leftUserId")]
+            public long leftUserId { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"rightSex")]
+            public int rightSex { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"summary")]
+            public view.PBBattleSummaryMessage summary { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

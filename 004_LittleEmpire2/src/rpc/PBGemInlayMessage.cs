@@ -5,12 +5,20 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGemInlayMessage")]
     public partial class PBGemInlayMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
         public rpc.PBGemInlayMessage.PBRequest request { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"equipId")]
+            public long equipId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"gemId")]
+            public global::System.Collections.Generic.List<long> gemId { get; set; } = new global::System.Collections.Generic.List<long>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"slot")]
+            public global::System.Collections.Generic.List<int> slot { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

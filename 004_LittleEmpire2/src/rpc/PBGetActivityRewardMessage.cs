@@ -15,6 +15,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"activityId")]
+            public int activityId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"otherParams")]
+            public rpc.ActivityParams otherParams { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"valueInt")]
+            public int valueInt { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -24,6 +30,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"otherParams")]
+            public rpc.ActivityParams otherParams { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"vipExtraReward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> vipExtraReward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -22,6 +22,36 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"account")]
+            public view.PBViewUserAccount account { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"copyrightNotice")]
+            public string copyrightNotice { get { return _copyrightNotice ?? default(string); } set { _copyrightNotice = value; } }
+            private string? _copyrightNotice;
+            [global::System.Xml.Serialization.XmlIgnore]
+            public bool copyrightNoticeSpecified { get { return _copyrightNotice != null; } set { if (value == (_copyrightNotice == null)) _copyrightNotice = value ? this.copyrightNotice : (string?)null; } }
+            [global::ProtoBuf.ProtoMember(3, Name=@"lastServerIds")]
+            public global::System.Collections.Generic.List<int> lastServerIds { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(4, Name=@"mustUpgrade")]
+            public bool mustUpgrade { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"needUpgrade")]
+            public bool needUpgrade { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"ppacNotice")]
+            public string ppacNotice { get { return _ppacNotice ?? default(string); } set { _ppacNotice = value; } }
+            private string? _ppacNotice;
+            [global::System.Xml.Serialization.XmlIgnore]
+            public bool ppacNoticeSpecified { get { return _ppacNotice != null; } set { if (value == (_ppacNotice == null)) _ppacNotice = value ? this.ppacNotice : (string?)null; } }
+            [global::ProtoBuf.ProtoMember(7, Name=@"servers")]
+            public global::System.Collections.Generic.List<view.PBViewServer> servers { get; set; } = new global::System.Collections.Generic.List<view.PBViewServer>();
+            [global::ProtoBuf.ProtoMember(8, Name=@"suggestServerIdInt")]
+            public int suggestServerIdInt { get; set; }
+            [global::ProtoBuf.ProtoMember(9, Name=@"timezones")]
+            public global::System.Collections.Generic.List<view.PBViewTimeZone> timezones { get; set; } = new global::System.Collections.Generic.List<view.PBViewTimeZone>();
+            [global::ProtoBuf.ProtoMember(10, Name=@"upgradeText")]
+            public string upgradeText { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(11, Name=@"url")]
+            public string url { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(12, Name=@"userServers")]
+            public global::System.Collections.Generic.List<view.PBViewUserServerInfo> userServers { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserServerInfo>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -13,6 +13,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"hero")]
+            public global::System.Collections.Generic.List<view.PBViewHero> hero { get; set; } = new global::System.Collections.Generic.List<view.PBViewHero>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"pos")]
+            public int pos { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

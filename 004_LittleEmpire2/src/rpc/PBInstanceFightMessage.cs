@@ -7,12 +7,28 @@ namespace rpc
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
         public rpc.PBCommonRequest commonRequest { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
         public rpc.PBInstanceFightMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
+        public rpc.PBInstanceFightMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"battleId")]
+            public int battleId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"heroLayoutData")]
+            public global::System.Collections.Generic.List<int> heroLayoutData { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"levelId")]
+            public int levelId { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"star")]
+            public int star { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"type")]
+            public rpc.PBResultType type { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -15,6 +15,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"count")]
+            public int count { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"difficulty")]
+            public int difficulty { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"levelId")]
+            public int levelId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

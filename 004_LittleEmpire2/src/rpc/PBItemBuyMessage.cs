@@ -13,6 +13,17 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"buyCount")]
+            public int buyCount { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
+            public int gid { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"level")]
+            public int level { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"targetId")]
+            public long targetId { get { return _targetId ?? default(long); } set { _targetId = value; } }
+            private long? _targetId;
+            [global::System.Xml.Serialization.XmlIgnore]
+            public bool targetIdSpecified { get { return _targetId != null; } set { if (value == (_targetId == null)) _targetId = value ? this.targetId : (long?)null; } }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -19,8 +19,20 @@ namespace rpc
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"countryCode")]
             public string countryCode { get; set; } = "";
-            [global::ProtoBuf.ProtoMember(2, Name=@"languageCode")]
+            [global::ProtoBuf.ProtoMember(2, Name=@"deviceId")]
+            public int deviceId { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"deviceModel")]
+            public int deviceModel { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"email")]
+            public string email { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(5, Name=@"id")]
+            public long id { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"languageCode")]
             public string languageCode { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(7, Name=@"password")]
+            public string password { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(8, Name=@"serverId")]
+            public int serverId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -30,6 +42,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"femaleName")]
+            public global::System.Collections.Generic.List<string> femaleName { get; set; } = new global::System.Collections.Generic.List<string>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"name")]
+            public global::System.Collections.Generic.List<string> name { get; set; } = new global::System.Collections.Generic.List<string>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"token")]
+            public string token { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -15,6 +15,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"inviteRecordId")]
+            public long inviteRecordId { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"stage")]
+            public int stage { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -24,6 +28,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"constrainData")]
+            public global::System.Collections.Generic.List<int> constrainData { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"playbacks")]
+            public int playbacks { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -13,6 +13,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"currency")]
+            public int currency { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"receipt")]
+            public string receipt { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(3, Name=@"source")]
+            public string source { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

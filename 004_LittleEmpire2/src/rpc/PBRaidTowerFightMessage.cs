@@ -5,12 +5,24 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRaidTowerFightMessage")]
     public partial class PBRaidTowerFightMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
         public rpc.PBRaidTowerFightMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBRaidTowerFightMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"heroLayoutData")]
+            public global::System.Collections.Generic.List<int> heroLayoutData { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"raidGid")]
+            public int raidGid { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"type")]
+            public rpc.PBResultType type { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

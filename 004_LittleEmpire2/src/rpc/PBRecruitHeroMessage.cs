@@ -32,6 +32,17 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"burningType")]
+            public int burningType { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"buyReward")]
+            public view.PBViewReward buyReward { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"isFirstElit")]
+            public bool isFirstElit { get { return _isFirstElit ?? default(bool); } set { _isFirstElit = value; } }
+            private bool? _isFirstElit;
+            [global::System.Xml.Serialization.XmlIgnore]
+            public bool isFirstElitSpecified { get { return _isFirstElit != null; } set { if (value == (_isFirstElit == null)) _isFirstElit = value ? this.isFirstElit : (bool?)null; } }
+            [global::ProtoBuf.ProtoMember(4, Name=@"rewards")]
+            public global::System.Collections.Generic.List<view.PBViewUserReward> rewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserReward>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

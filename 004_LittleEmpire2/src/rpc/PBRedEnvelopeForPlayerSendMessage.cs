@@ -11,6 +11,14 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+            public int gid { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"mojo")]
+            public int mojo { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"receiverId")]
+            public long receiverId { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"wishes")]
+            public string wishes { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

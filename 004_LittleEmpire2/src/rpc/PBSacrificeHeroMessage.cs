@@ -5,12 +5,20 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBSacrificeHeroMessage")]
     public partial class PBSacrificeHeroMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
         public rpc.PBSacrificeHeroMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"response")]
+        public rpc.PBSacrificeHeroMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"heros")]
+            public global::System.Collections.Generic.List<view.PBViewHero> heros { get; set; } = new global::System.Collections.Generic.List<view.PBViewHero>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"soulFragments")]
+            public global::System.Collections.Generic.List<int> soulFragments { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -13,6 +13,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"content")]
+            public string content { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(2, Name=@"receiverId")]
+            public long receiverId { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"title")]
+            public string title { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

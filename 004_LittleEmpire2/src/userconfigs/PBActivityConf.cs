@@ -12,9 +12,9 @@ namespace userconfigs
         [global::ProtoBuf.ProtoMember(3, Name=@"id")]
         public int id { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"l10nDescMap")]
-        public global::System.Collections.Generic.List<int> l10nDescMap { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<userconfigs.PBActivityConf.PBEntry> l10nDescMap { get; set; } = new global::System.Collections.Generic.List<userconfigs.PBActivityConf.PBEntry>();
         [global::ProtoBuf.ProtoMember(5, Name=@"l10nTitleMap")]
-        public global::System.Collections.Generic.List<int> l10nTitleMap { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<userconfigs.PBActivityConf.PBEntry> l10nTitleMap { get; set; } = new global::System.Collections.Generic.List<userconfigs.PBActivityConf.PBEntry>();
         [global::ProtoBuf.ProtoMember(6, Name=@"rules")]
         public global::System.Collections.Generic.List<userconfigs.PBActivityRuleConf> rules { get; set; } = new global::System.Collections.Generic.List<userconfigs.PBActivityRuleConf>();
         [global::ProtoBuf.ProtoMember(7, Name=@"type")]
@@ -28,7 +28,9 @@ namespace userconfigs
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEntry")]
         public partial class PBEntry : global::ProtoBuf.IExtensible
         {
-            [global::ProtoBuf.ProtoMember(1, Name=@"value")]
+            [global::ProtoBuf.ProtoMember(1, Name=@"key")]
+            public string key { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(2, Name=@"value")]
             public string value { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;

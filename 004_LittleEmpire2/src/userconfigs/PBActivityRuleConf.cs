@@ -7,21 +7,23 @@ namespace userconfigs
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"activityId")]
         public int activityId { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"id")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"extraConf")]
+        public userconfigs.PBActivityRuleExtraConf extraConf { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"id")]
         public long id { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"packageMessage")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"packageMessage")]
         public userconfigs.PBGiftpackageConf packageMessage { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"value1")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"value1")]
         public string value1 { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(5, Name=@"value2")]
-        public int value2 { get; set; }
-        [global::ProtoBuf.ProtoMember(6, Name=@"value3")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"value2")]
+        public string value2 { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(7, Name=@"value3")]
         public int value3 { get; set; }
-        [global::ProtoBuf.ProtoMember(7, Name=@"value4")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"value4")]
         public string value4 { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(8, Name=@"value5")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"value5")]
         public string value5 { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(9, Name=@"value6")]
+        [global::ProtoBuf.ProtoMember(10, Name=@"value6")]
         public string value6 { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -5,6 +5,8 @@ namespace com.zenmera.ralrorexserver.proto.chat
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBChatEnterChatMessage")]
     public partial class PBChatEnterChatMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"response")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatEnterChatMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible

@@ -5,6 +5,8 @@ namespace com.zenmera.ralrorexserver.proto.chat
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBChatServerSendMessage")]
     public partial class PBChatServerSendMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatServerSendMessage.PBRequest request { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible

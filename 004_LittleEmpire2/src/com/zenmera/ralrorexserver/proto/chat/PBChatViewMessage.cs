@@ -19,9 +19,9 @@ namespace com.zenmera.ralrorexserver.proto.chat
             [global::ProtoBuf.ProtoMember(2, Name=@"valueInt")]
             public int valueInt { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"valueLong")]
-            public int valueLong { get; set; }
+            public long valueLong { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"valueString")]
-            public int valueString { get; set; }
+            public string valueString { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -60,6 +60,8 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBMessageContent")]
         public partial class PBMessageContent : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"data")]
+            public global::System.Collections.Generic.List<com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair> data { get; set; } = new global::System.Collections.Generic.List<com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
