@@ -8,7 +8,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"absorbXp")]
         public int absorbXp { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"attrBases")]
-        public global::System.Collections.Generic.List<float> attrBases { get; set; } = new global::System.Collections.Generic.List<float>();
+        public global::System.Collections.Generic.List<int> attrBases { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(3, Name=@"attrGrows")]
         public global::System.Collections.Generic.List<int> attrGrows { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(4, Name=@"attrTypes")]

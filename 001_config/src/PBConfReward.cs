@@ -6,11 +6,11 @@ namespace config
     public partial class PBConfReward : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"count")]
-        public string count { get; set; } = "";
+        public int count { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"type")]
-        public string type { get; set; } = "";
+        public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -9,7 +9,9 @@ namespace config
         public global::System.Collections.Generic.List<int> costHonor { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(2, Name=@"evolveLevel")]
         public global::System.Collections.Generic.List<int> evolveLevel { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(3, Name=@"skillPointCount")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"id")]
+        public int id { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"skillPointCount")]
         public global::System.Collections.Generic.List<int> skillPointCount { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -10,7 +10,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"needCount")]
-        public string needCount { get; set; } = "";
+        public int needCount { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"needGold")]
         public int needGold { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"powerRank")]

@@ -5,9 +5,11 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHeroSfConf")]
     public partial class PBHeroSfConf : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"sfTransformCount")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"id")]
+        public int id { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"sfTransformCount")]
         public global::System.Collections.Generic.List<int> sfTransformCount { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(2, Name=@"upSfCount")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"upSfCount")]
         public global::System.Collections.Generic.List<int> upSfCount { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -44,7 +44,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(19, Name=@"refreshCount")]
         public int refreshCount { get; set; }
         [global::ProtoBuf.ProtoMember(20, Name=@"rewardInfo")]
-        public global::System.Collections.Generic.List<int> rewardInfo { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<string> rewardInfo { get; set; } = new global::System.Collections.Generic.List<string>();
         [global::ProtoBuf.ProtoMember(21, Name=@"sceneDirection")]
         public int sceneDirection { get; set; }
         [global::ProtoBuf.ProtoMember(22, Name=@"showBoss")]

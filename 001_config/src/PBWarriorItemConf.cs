@@ -165,55 +165,57 @@ namespace config
         public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string?)null; } }
         [global::ProtoBuf.ProtoMember(77, Name=@"passiveSkillInfo")]
         public global::System.Collections.Generic.List<int> passiveSkillInfo { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(78, Name=@"physicalArmorGrow_X10")]
+        [global::ProtoBuf.ProtoMember(78, Name=@"petInfo")]
+        public global::System.Collections.Generic.List<string> petInfo { get; set; } = new global::System.Collections.Generic.List<string>();
+        [global::ProtoBuf.ProtoMember(79, Name=@"physicalArmorGrow_X10")]
         public global::System.Collections.Generic.List<int> physicalArmorGrow_X10 { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(79, Name=@"playEffect")]
+        [global::ProtoBuf.ProtoMember(80, Name=@"playEffect")]
         public string playEffect { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(80, Name=@"powerGoldId")]
+        [global::ProtoBuf.ProtoMember(81, Name=@"powerGoldId")]
         public int powerGoldId { get; set; }
-        [global::ProtoBuf.ProtoMember(81, Name=@"powerRankGrowId")]
+        [global::ProtoBuf.ProtoMember(82, Name=@"powerRankGrowId")]
         public int powerRankGrowId { get; set; }
-        [global::ProtoBuf.ProtoMember(82, Name=@"quality")]
+        [global::ProtoBuf.ProtoMember(83, Name=@"quality")]
         public int quality { get; set; }
-        [global::ProtoBuf.ProtoMember(83, Name=@"realMagic")]
+        [global::ProtoBuf.ProtoMember(84, Name=@"realMagic")]
         public global::System.Collections.Generic.List<int> realMagic { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(84, Name=@"realPhysical")]
+        [global::ProtoBuf.ProtoMember(85, Name=@"realPhysical")]
         public global::System.Collections.Generic.List<int> realPhysical { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(85, Name=@"recommendArt")]
+        [global::ProtoBuf.ProtoMember(86, Name=@"recommendArt")]
         public global::System.Collections.Generic.List<int> recommendArt { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(86, Name=@"recommendedEquip")]
+        [global::ProtoBuf.ProtoMember(87, Name=@"recommendedEquip")]
         public global::System.Collections.Generic.List<int> recommendedEquip { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(87, Name=@"rightPoint")]
+        [global::ProtoBuf.ProtoMember(88, Name=@"rightPoint")]
         public int rightPoint { get; set; }
-        [global::ProtoBuf.ProtoMember(88, Name=@"sfConfId")]
+        [global::ProtoBuf.ProtoMember(89, Name=@"sfConfId")]
         public int sfConfId { get; set; }
-        [global::ProtoBuf.ProtoMember(89, Name=@"sfId")]
+        [global::ProtoBuf.ProtoMember(90, Name=@"sfId")]
         public int sfId { get; set; }
-        [global::ProtoBuf.ProtoMember(90, Name=@"shadowX")]
+        [global::ProtoBuf.ProtoMember(91, Name=@"shadowX")]
         public float shadowX { get; set; }
-        [global::ProtoBuf.ProtoMember(91, Name=@"shadowY")]
+        [global::ProtoBuf.ProtoMember(92, Name=@"shadowY")]
         public float shadowY { get; set; }
-        [global::ProtoBuf.ProtoMember(92, Name=@"showBossUISize")]
+        [global::ProtoBuf.ProtoMember(93, Name=@"showBossUISize")]
         public int showBossUISize { get; set; }
-        [global::ProtoBuf.ProtoMember(93, Name=@"sturdyScale_X10000")]
+        [global::ProtoBuf.ProtoMember(94, Name=@"sturdyScale_X10000")]
         public global::System.Collections.Generic.List<int> sturdyScale_X10000 { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(94, Name=@"texture")]
+        [global::ProtoBuf.ProtoMember(95, Name=@"texture")]
         public string texture { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(95, Name=@"titleId")]
+        [global::ProtoBuf.ProtoMember(96, Name=@"titleId")]
         public string titleId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(96, Name=@"type")]
+        [global::ProtoBuf.ProtoMember(97, Name=@"type")]
         public int type { get; set; }
-        [global::ProtoBuf.ProtoMember(97, Name=@"uiDirection")]
+        [global::ProtoBuf.ProtoMember(98, Name=@"uiDirection")]
         public int uiDirection { get; set; }
-        [global::ProtoBuf.ProtoMember(98, Name=@"uiSize")]
+        [global::ProtoBuf.ProtoMember(99, Name=@"uiSize")]
         public float uiSize { get; set; }
-        [global::ProtoBuf.ProtoMember(99, Name=@"upgradeCount")]
+        [global::ProtoBuf.ProtoMember(100, Name=@"upgradeCount")]
         public int upgradeCount { get; set; }
-        [global::ProtoBuf.ProtoMember(100, Name=@"voice")]
+        [global::ProtoBuf.ProtoMember(101, Name=@"voice")]
         public global::System.Collections.Generic.List<string> voice { get; set; } = new global::System.Collections.Generic.List<string>();
-        [global::ProtoBuf.ProtoMember(101, Name=@"width")]
+        [global::ProtoBuf.ProtoMember(102, Name=@"width")]
         public int width { get; set; }
-        [global::ProtoBuf.ProtoMember(102, Name=@"widthFloat")]
+        [global::ProtoBuf.ProtoMember(103, Name=@"widthFloat")]
         public float widthFloat { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

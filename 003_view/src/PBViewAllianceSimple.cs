@@ -32,7 +32,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(13, Name=@"warStatus")]
         public int warStatus { get; set; }
         [global::ProtoBuf.ProtoMember(14, Name=@"xp")]
-        public string xp { get; set; } = "";
+        public int xp { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"AllianceWarStatus")]
         public enum AllianceWarStatus

@@ -8,7 +8,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(1, Name=@"activity")]
         public global::System.Collections.Generic.List<view.PBViewUserActivity> activity { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserActivity>();
         [global::ProtoBuf.ProtoMember(2, Name=@"allianceApplicant")]
-        public int allianceApplicant { get; set; }
+        public global::System.Collections.Generic.List<view.PBViewUserSimple> allianceApplicant { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserSimple>();
         [global::ProtoBuf.ProtoMember(3, Name=@"allianceMember")]
         public global::System.Collections.Generic.List<view.PBViewAllianceMember> allianceMember { get; set; } = new global::System.Collections.Generic.List<view.PBViewAllianceMember>();
         [global::ProtoBuf.ProtoMember(4, Name=@"appsFlyersExt")]

@@ -22,7 +22,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(8, Name=@"time")]
         public int time { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"userId")]
-        public long userId { get; set; }
+        public int userId { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"userName")]
         public string userName { get; set; } = "";
 

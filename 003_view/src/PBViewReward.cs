@@ -6,17 +6,19 @@ namespace view
     public partial class PBViewReward : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"count")]
-        public int count { get { return _count ?? default(int); } set { _count = value; } }
-        private int? _count;
+        public string count { get { return _count ?? default(string); } set { _count = value; } }
+        private string? _count;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool countSpecified { get { return _count != null; } set { if (value == (_count == null)) _count = value ? this.count : (int?)null; } }
+        public bool countSpecified { get { return _count != null; } set { if (value == (_count == null)) _count = value ? this.count : (string?)null; } }
         [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get { return _level ?? default(int); } set { _level = value; } }
         private int? _level;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool levelSpecified { get { return _level != null; } set { if (value == (_level == null)) _level = value ? this.level : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(3, Name=@"type")]
-        public int type { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"reward")]
+        public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"type")]
+        public string type { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

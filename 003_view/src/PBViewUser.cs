@@ -124,10 +124,10 @@ namespace view
         [global::ProtoBuf.ProtoMember(44, Name=@"guideTask")]
         public view.PBViewUserGuideTask guideTask { get; set; }
         [global::ProtoBuf.ProtoMember(45, Name=@"hasActivity")]
-        public int hasActivity { get { return _hasActivity ?? default(int); } set { _hasActivity = value; } }
-        private int? _hasActivity;
+        public bool hasActivity { get { return _hasActivity ?? default(bool); } set { _hasActivity = value; } }
+        private bool? _hasActivity;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool hasActivitySpecified { get { return _hasActivity != null; } set { if (value == (_hasActivity == null)) _hasActivity = value ? this.hasActivity : (int?)null; } }
+        public bool hasActivitySpecified { get { return _hasActivity != null; } set { if (value == (_hasActivity == null)) _hasActivity = value ? this.hasActivity : (bool?)null; } }
         [global::ProtoBuf.ProtoMember(46, Name=@"hasAllianceApplicant")]
         public bool hasAllianceApplicant { get { return _hasAllianceApplicant ?? default(bool); } set { _hasAllianceApplicant = value; } }
         private bool? _hasAllianceApplicant;

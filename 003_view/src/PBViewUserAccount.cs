@@ -18,7 +18,10 @@ namespace view
         [global::ProtoBuf.ProtoMember(6, Name=@"id")]
         public long id { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"lastServerId")]
-        public int lastServerId { get; set; }
+        public int lastServerId { get { return _lastServerId ?? default(int); } set { _lastServerId = value; } }
+        private int? _lastServerId;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool lastServerIdSpecified { get { return _lastServerId != null; } set { if (value == (_lastServerId == null)) _lastServerId = value ? this.lastServerId : (int?)null; } }
         [global::ProtoBuf.ProtoMember(8, Name=@"lastServerName")]
         public string lastServerName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(9, Name=@"lastUserName")]

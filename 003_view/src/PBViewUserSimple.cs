@@ -53,10 +53,10 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool reg_finishedSpecified { get { return _reg_finished != null; } set { if (value == (_reg_finished == null)) _reg_finished = value ? this.reg_finished : (bool?)null; } }
         [global::ProtoBuf.ProtoMember(14, Name=@"renameWaitTime")]
-        public int renameWaitTime { get { return _renameWaitTime ?? default(int); } set { _renameWaitTime = value; } }
-        private int? _renameWaitTime;
+        public long renameWaitTime { get { return _renameWaitTime ?? default(long); } set { _renameWaitTime = value; } }
+        private long? _renameWaitTime;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool renameWaitTimeSpecified { get { return _renameWaitTime != null; } set { if (value == (_renameWaitTime == null)) _renameWaitTime = value ? this.renameWaitTime : (int?)null; } }
+        public bool renameWaitTimeSpecified { get { return _renameWaitTime != null; } set { if (value == (_renameWaitTime == null)) _renameWaitTime = value ? this.renameWaitTime : (long?)null; } }
         [global::ProtoBuf.ProtoMember(15, Name=@"serverId")]
         public string serverId { get { return _serverId ?? default(string); } set { _serverId = value; } }
         private string? _serverId;
@@ -78,10 +78,10 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool tutorial_finishedSpecified { get { return _tutorial_finished != null; } set { if (value == (_tutorial_finished == null)) _tutorial_finished = value ? this.tutorial_finished : (int?)null; } }
         [global::ProtoBuf.ProtoMember(19, Name=@"vip")]
-        public int vip { get { return _vip ?? default(int); } set { _vip = value; } }
-        private int? _vip;
+        public bool vip { get { return _vip ?? default(bool); } set { _vip = value; } }
+        private bool? _vip;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool vipSpecified { get { return _vip != null; } set { if (value == (_vip == null)) _vip = value ? this.vip : (int?)null; } }
+        public bool vipSpecified { get { return _vip != null; } set { if (value == (_vip == null)) _vip = value ? this.vip : (bool?)null; } }
         [global::ProtoBuf.ProtoMember(20, Name=@"vipLevel")]
         public int vipLevel { get; set; }
         [global::ProtoBuf.ProtoMember(21, Name=@"xp")]

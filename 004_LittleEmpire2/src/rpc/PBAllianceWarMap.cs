@@ -31,7 +31,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(2, Name=@"attackedEnemy")]
             public global::System.Collections.Generic.List<int> attackedEnemy { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(3, Name=@"endTime")]
-            public int endTime { get; set; }
+            public long endTime { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"remainAttack")]
             public int remainAttack { get { return _remainAttack ?? default(int); } set { _remainAttack = value; } }
             private int? _remainAttack;

@@ -34,6 +34,27 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"bestCurrentRank")]
+            public int bestCurrentRank { get { return _bestCurrentRank ?? default(int); } set { _bestCurrentRank = value; } }
+            private int? _bestCurrentRank;
+            [global::System.Xml.Serialization.XmlIgnore]
+            public bool bestCurrentRankSpecified { get { return _bestCurrentRank != null; } set { if (value == (_bestCurrentRank == null)) _bestCurrentRank = value ? this.bestCurrentRank : (int?)null; } }
+            [global::ProtoBuf.ProtoMember(2, Name=@"bestLastRank")]
+            public int bestLastRank { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"bestRankMojo")]
+            public int bestRankMojo { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"heroData")]
+            public global::System.Collections.Generic.List<int> heroData { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(5, Name=@"oppName")]
+            public string oppName { get; set; } = "";
+            [global::ProtoBuf.ProtoMember(6, Name=@"opps")]
+            public global::System.Collections.Generic.List<int> opps { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(7, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(8, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+            [global::ProtoBuf.ProtoMember(9, Name=@"summary")]
+            public view.PBBattleSummaryMessage summary { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

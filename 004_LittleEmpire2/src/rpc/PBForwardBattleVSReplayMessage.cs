@@ -29,7 +29,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"leftSex")]
             public int leftSex { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"leftUserId")]
-            public long leftUserId { get; set; }
+            public int leftUserId { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"playback")]
             public VALRORIO.Data.PlaybackData playback { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"rightSex")]

@@ -22,6 +22,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"myRank")]
+            public int myRank { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"topRankItems")]
+            public global::System.Collections.Generic.List<view.PBViewRaidTowerRankItem> topRankItems { get; set; } = new global::System.Collections.Generic.List<view.PBViewRaidTowerRankItem>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

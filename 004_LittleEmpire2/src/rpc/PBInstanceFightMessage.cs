@@ -38,6 +38,22 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"heroLevelUp")]
+            public global::System.Collections.Generic.List<long> heroLevelUp { get; set; } = new global::System.Collections.Generic.List<long>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"nextLevelId")]
+            public int nextLevelId { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"nextLevelSpecialBattle")]
+            public bool nextLevelSpecialBattle { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"nextLevelplayback")]
+            public VALRORIO.Data.PlaybackData nextLevelplayback { get; set; }
+            [global::ProtoBuf.ProtoMember(5, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+            [global::ProtoBuf.ProtoMember(6, Name=@"score")]
+            public int score { get; set; }
+            [global::ProtoBuf.ProtoMember(7, Name=@"star")]
+            public int star { get; set; }
+            [global::ProtoBuf.ProtoMember(8, Name=@"summary")]
+            public view.PBBattleSummaryMessage summary { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -20,13 +20,13 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"countryCode")]
             public string countryCode { get; set; } = "";
             [global::ProtoBuf.ProtoMember(2, Name=@"deviceId")]
-            public int deviceId { get; set; }
+            public string deviceId { get; set; } = "";
             [global::ProtoBuf.ProtoMember(3, Name=@"deviceModel")]
-            public int deviceModel { get; set; }
+            public string deviceModel { get; set; } = "";
             [global::ProtoBuf.ProtoMember(4, Name=@"email")]
             public string email { get; set; } = "";
             [global::ProtoBuf.ProtoMember(5, Name=@"id")]
-            public long id { get; set; }
+            public int id { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"languageCode")]
             public string languageCode { get; set; } = "";
             [global::ProtoBuf.ProtoMember(7, Name=@"password")]

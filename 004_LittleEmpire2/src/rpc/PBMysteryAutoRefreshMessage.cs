@@ -14,7 +14,7 @@ namespace rpc
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"uid")]
-            public long uid { get; set; }
+            public int uid { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -38,9 +38,11 @@ namespace rpc
             public string currentScore { get; set; } = "";
             [global::ProtoBuf.ProtoMember(2, Name=@"monsterRewardRecord")]
             public int monsterRewardRecord { get; set; }
-            [global::ProtoBuf.ProtoMember(3, Name=@"reward")]
+            [global::ProtoBuf.ProtoMember(3, Name=@"nextPlayback")]
+            public VALRORIO.Data.PlaybackData nextPlayback { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"reward")]
             public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
-            [global::ProtoBuf.ProtoMember(4, Name=@"waveCount")]
+            [global::ProtoBuf.ProtoMember(5, Name=@"waveCount")]
             public int waveCount { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;

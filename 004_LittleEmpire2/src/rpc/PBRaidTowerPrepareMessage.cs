@@ -28,6 +28,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"constrainData")]
+            public int constrainData { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

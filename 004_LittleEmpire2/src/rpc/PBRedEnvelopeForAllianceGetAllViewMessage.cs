@@ -26,6 +26,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"envelops")]
+            public global::System.Collections.Generic.List<view.PBViewRedEnvelopForAlliance> envelops { get; set; } = new global::System.Collections.Generic.List<view.PBViewRedEnvelopForAlliance>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -26,6 +26,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"lotteris")]
+            public global::System.Collections.Generic.List<view.PBViewRedEnvelopForAllianceLottery> lotteris { get; set; } = new global::System.Collections.Generic.List<view.PBViewRedEnvelopForAllianceLottery>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"totalMojo")]
+            public int totalMojo { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"totalUser")]
+            public int totalUser { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -35,6 +35,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"golds")]
+            public global::System.Collections.Generic.List<rpc.PBUseGoldenFingerMessage.PBGoldInfo> golds { get; set; } = new global::System.Collections.Generic.List<rpc.PBUseGoldenFingerMessage.PBGoldInfo>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

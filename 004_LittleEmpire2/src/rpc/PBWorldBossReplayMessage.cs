@@ -34,11 +34,15 @@ namespace rpc
             public bool isKilled { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"killer")]
             public view.PBViewUserSimple killer { get; set; }
-            [global::ProtoBuf.ProtoMember(5, Name=@"score")]
+            [global::ProtoBuf.ProtoMember(5, Name=@"playback")]
+            public VALRORIO.Data.PlaybackData playback { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"score")]
             public string score { get; set; } = "";
-            [global::ProtoBuf.ProtoMember(6, Name=@"totalDps")]
+            [global::ProtoBuf.ProtoMember(7, Name=@"summary")]
+            public int summary { get; set; }
+            [global::ProtoBuf.ProtoMember(8, Name=@"totalDps")]
             public string totalDps { get; set; } = "";
-            [global::ProtoBuf.ProtoMember(7, Name=@"warTime")]
+            [global::ProtoBuf.ProtoMember(9, Name=@"warTime")]
             public double warTime { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;

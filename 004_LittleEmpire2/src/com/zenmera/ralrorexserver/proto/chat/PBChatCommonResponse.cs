@@ -5,6 +5,12 @@ namespace com.zenmera.ralrorexserver.proto.chat
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBChatCommonResponse")]
     public partial class PBChatCommonResponse : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"error")]
+        public int error { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"id")]
+        public long id { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"success")]
+        public bool success { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

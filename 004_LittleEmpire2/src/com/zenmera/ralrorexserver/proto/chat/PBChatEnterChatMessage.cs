@@ -20,6 +20,10 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"allianceMsg")]
+            public global::System.Collections.Generic.List<com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage> allianceMsg { get; set; } = new global::System.Collections.Generic.List<com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"message")]
+            public global::System.Collections.Generic.List<com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage> message { get; set; } = new global::System.Collections.Generic.List<com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

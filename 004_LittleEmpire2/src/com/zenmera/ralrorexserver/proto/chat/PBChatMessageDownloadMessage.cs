@@ -22,6 +22,10 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"content")]
+            public com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent content { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"messageId")]
+            public long messageId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -19,9 +19,9 @@ namespace com.zenmera.ralrorexserver.proto.chat
             [global::ProtoBuf.ProtoMember(2, Name=@"valueInt")]
             public int valueInt { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"valueLong")]
-            public long valueLong { get; set; }
+            public int valueLong { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"valueString")]
-            public string valueString { get; set; } = "";
+            public int valueString { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
