@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Data;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.MessageLayer;
 using LittleEmpire2.UnityEx;
 using rpc;
 using view;

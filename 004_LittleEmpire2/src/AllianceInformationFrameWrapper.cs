@@ -1,6 +1,3 @@
-using Client.Data;
-using Common;
-using DataTable;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
@@ -8,9 +5,7 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using rpc;
 using UnityEngine;
 
-using LittleEmpire2.App;
-using LittleEmpire2.Normal;
-using LittleEmpire2.Normal.Component;
+using LittleEmpire2;
 
 /// <summary>
 /// 联盟信息界面

@@ -1,6 +1,3 @@
-using Client.Data;
-using Common;
-using DataTable;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
@@ -9,11 +6,8 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using System.Collections.Generic;
 using UnityEngine;
 
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Normal;
-using LittleEmpire2.GameLogic.UI.Normal;
-using LittleEmpire2.Normal.Component;
 using rpc;
 
 /// <summary>

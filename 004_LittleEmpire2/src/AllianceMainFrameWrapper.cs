@@ -3,17 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using LittleEmpire2;
-using LittleEmpire2.App;
-using LittleEmpire2.Base.Audio;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.Event;
 using view;
 using rpc;
 
@@ -170,14 +166,14 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 					showLogNotice();
 				}
 				AllianceReportFrame.Instance.Logs=logs;
-				Game.GUIFrameMgr.Active(GUIFrameId.AllianceReportFrame);
+				Game.GUIFrameMgr.Active(GUIFrameID.AllianceReportFrame);
 			}
 		});
 	}
 
 	void RefreshApplyListNumer()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
         int applicantCount = dataUser.ViewUser.alliance.applicant.Count;
         this.ApplyNum.text = applicantCount.ToString();
         // The new-application marker is shown only when there is at least one applicant.
@@ -186,7 +182,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 
 	void InitAllianceInformation()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Refresh();
 		
@@ -274,12 +270,12 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	public void OpenChooseIcon()
 	{
 		AllianceIconChooseFrame.OpenType = 1;
-		Game.GUIFrameMgr.Active (GUIFrameId.AllianceIconChooseFrame);
+		Game.GUIFrameMgr.Active (GUIFrameID.AllianceIconChooseFrame);
 	}
 
 	public void RefreshIcon()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Icon.RefreshItemByGid (alliance.icon,0,0);
 		Icon.IconBackGound.spriteName = UIUtils.GetAllianceLevelIconByLevel (alliance.level);
@@ -287,7 +283,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 
 	public void CheckAllianceSing ()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		
 		
 		if(null != dataUser.ViewUser.alliance && null != dataUser.ViewUser.alliance.allianceSimple)
@@ -305,7 +301,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	
 	public void Refresh()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Icon.RefreshItemByGid (alliance.icon,0,0);
 		Icon.IconBackGound.spriteName = UIUtils.GetAllianceLevelIconByLevel (alliance.level);
@@ -329,7 +325,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	int GetAllianceExp()
 	{
 		int num = 0;
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSystem.USER) as DataSysUser;
+		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		if (alliance.level >= 1) {
 			num = Mathf.Min (alliance.level, Game.ConfigureMgr.GetAllianceLvConfs ().Count - 1);

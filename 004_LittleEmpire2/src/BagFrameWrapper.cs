@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Collections;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Data;
 using LittleEmpire2.GameLogic.UI;
 using view;
-using game;
 using config;
 using ProtoBuf;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.Base.InfiniteList;
-using Common;
 using LittleEmpire2.Base.Util;
 
 public class BagSortItem
@@ -330,7 +327,7 @@ public class BagFrameWrapper : MonoBehaviour
 
 	public void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive( (int)GUIFrameType.BagFrame, false );
+		App.Game.GUIFrameMgr.DeActive( (int)GUIFrameID.BagFrame, false );
 		// Advances the newbie guide only when its current arrow targets "Close", so closing the
 		// bag at any other time leaves the guide step as it is.
 		if( App.Game.NewbieGuideMgr.ActiveNewbieGuide != null && App.Game.NewbieGuideMgr.ActiveNewbieGuide.mArrow.mNameTarget == "Close" )

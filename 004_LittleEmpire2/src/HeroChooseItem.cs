@@ -2,13 +2,11 @@ using UnityEngine;
 using view;
 using config;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.Audio;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 

@@ -5,12 +5,10 @@ using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
 using Object = UnityEngine.Object;
 
 using view;
 
-using Game.Network;
 
 using Guide;
 

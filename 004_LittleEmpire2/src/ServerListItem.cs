@@ -1,11 +1,10 @@
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using LittleEmpire2.GameReadyState;
 using LittleEmpire2.GameLogic.UI;
 using view;
 using UnityEngine;
-using LittleEmpire2.MultilanguageMgr;
+using static LittleEmpire2.MultilanguageMgr;
 
 public class ServerListItem : MonoBehaviour
 {
@@ -74,6 +73,6 @@ public class ServerListItem : MonoBehaviour
     {
     	QuickParamMsg msg = new QuickParamMsg("SelectServer");
     	msg._int = myItem.serverId;
-    	LittleEmpire2.App.App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(msg);
+    	LittleEmpire2.App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(msg);
     }
 }

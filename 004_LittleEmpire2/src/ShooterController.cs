@@ -1,26 +1,17 @@
 using UnityEngine;
 using System.Collections;
-using LittleEmpire2.GameLogic.Activity.Imp;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Network;
-using buff;
-using item;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using System.Linq;
 using view;
-using common;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using rpc;
-using LogicFrame;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Activity;
-using ConfigCommon;
-using GUIFrame;
-using LittleEmpire2.GameLogic.UI.Controller;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.Base.Sound;
@@ -98,7 +89,7 @@ public class ShooterController : MonoBehaviour
             userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);
 
         RefreshUI();
-        var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ReceiveRewardFrame);
+        var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
         // This is removed again in OnDisable. Adding it without that removal would stack one more
         // RefreshUI call on every enable.
         frame.OnClose += RefreshUI;
@@ -114,7 +105,7 @@ public class ShooterController : MonoBehaviour
             userData.Change -= OnDataChange;
         if (App.Instance != null)
         {
-            ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ReceiveRewardFrame);
+            ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
             frame.OnClose -= RefreshUI;
         }
     }
@@ -158,7 +149,7 @@ public class ShooterController : MonoBehaviour
 
     void OnDataChange(DataSysUser userData)
     {
-        if (!rolling && !App.Game.GUIFrameMgr.IsActive((GUIFrameType)GUIFrameType.ReceiveRewardFrame))
+        if (!rolling && !App.Game.GUIFrameMgr.IsActive((GUIFrameType)GUIFrameID.ReceiveRewardFrame))
         {
             RefreshUI();
         }
@@ -347,11 +338,11 @@ public class ShooterController : MonoBehaviour
                             particleSystem.Play();
                         }
                     }
-                    var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ReceiveRewardFrame);
+                    var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
                     frame.Rewards = resp.getActivityReward.response.reward;
 
                     arrowObj.SetActive(false);
-                    App.Game.GUIFrameMgr.Active(GUIFrameType.ReceiveRewardFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
                     App.SoundMgr.Play(AudioResources.reward);
                 }));
             }, (req, resp) =>

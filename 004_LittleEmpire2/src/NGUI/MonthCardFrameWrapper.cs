@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
@@ -9,11 +8,8 @@ using LittleEmpire2.GameLogic.UI.LogicFrame;
 using UnityEngine;
 using userconfigs;
 using view;
-using DataModel;
 using NGUI;
-using Share.Dlis.Libraries.Secs;
 using rpc.PBUserClientMessage;
-using LittleEmpire5.Util;
 namespace NGUI {
 /// <summary>
 /// Shows one month card's reward: the purchase amount item, the daily amount and the total over the

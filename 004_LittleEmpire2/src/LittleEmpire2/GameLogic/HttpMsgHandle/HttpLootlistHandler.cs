@@ -1,14 +1,11 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Storage.Data.Scenes;
-using LittleEmpire2.GameLogic.Storage.Data.UserInfo;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using System.Collections.Generic;
 using rpc;
 using view;
 using config;
-using LittleEmpire2.GameLogic.GameDataDefine;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {
@@ -70,7 +67,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 
                 UICommon.ShowNetError(msg1, null,(confirm) =>
                 {
-                    App.Game.GameStateMgr.SwitchTo((ushort)GAME_STATE.HOME, new HomeStateParam());
+                    App.Game.GameStateMgr.SwitchTo((ushort)GameStateID.ST_HOME, new HomeStateParam());
                 });
             }
             else

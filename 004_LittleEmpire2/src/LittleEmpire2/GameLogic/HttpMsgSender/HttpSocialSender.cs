@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using LittleEmpire2.Base.NetWork;
 using rpc;
-using Config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.DataSystem.Module;
 using LittleEmpire2.GameLogic.Network.Http;
 namespace LittleEmpire2.GameLogic.HttpMsgSender
 {

@@ -6,8 +6,6 @@ using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Resource;
-using LittleEmpire2.GameLogic.SceneMgr;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.InputManager;
 using LittleEmpire2.UnityEx;
@@ -60,7 +58,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
             switch (action.id)
             {
-                case InputActionID.INPUT_ONE_POINT_CLIK:
+                case InputActionType.OnePointClick:
                     {
                         // Input is ignored while the camera is inside a chapter or is auto-moving,
                         // so a drag cannot fight a scripted move.
@@ -76,7 +74,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         }
                     }
                     break;
-                case InputActionID.INPUT_ONE_POINT_DRAG:
+                case InputActionType.OnePointDrag:
                     // The pass-through flag is set even when the drag is then ignored. It is
                     // cleared on drag exit.
                     InputMgr.ForceUIPenerate = true;
@@ -96,7 +94,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         }
                     }
                     break;
-                case InputActionID.INPUT_ONE_POINT_DRAGEXIT:
+                case InputActionType.OnePointDragExit:
                     InputMgr.ForceUIPenerate = false;
                     if (!cameraAI.DuringChapter && !autoMoving)
                     {

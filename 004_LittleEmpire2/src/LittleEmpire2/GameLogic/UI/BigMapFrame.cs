@@ -2,8 +2,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Utility;
-using LittleEmpire2.UI;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
 
@@ -96,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if(SwitchSceneOnClose)
             {
-                App.Game.GameStateMgr.SwitchTo(GameStateDefine.Home, new HomeStateParam(), true, false);
+                App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam(), true, false);
             }
             else
             {

@@ -1,25 +1,14 @@
 using System;
-using com.nucleus.casaframework.unity.vo.api;
 using LittleEmpire2.Base.Network;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.Sound;
-using protocol.command;
-using protocol.entity.messagedata;
-using LittleEmpire2.GameLogic.MessageHanding;
-using LittleEmpire2.GameLogic.Notify;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.LogicSys;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GUIAction;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Config;
-using com.nucleus.casaframework.unity.gui;
 using config;
 
-using LittleEmpire2.GameLogic.Audio;
-using com.PeldaRix.SQSG.LogicSystem;
 
 
 namespace LittleEmpire2.GameLogic.UI
@@ -176,13 +165,13 @@ namespace LittleEmpire2.GameLogic.UI
                     if (Info.Reward.type == (int)eResourcesType.Coin)
                     {
                         ShopFrame.Instance.DealInsufficientGold();
-                        App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_LIST, false);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
                         MainUIFrame.Instance.NormalState();
                     }
                     else if (Info.Reward.type == (int)eResourcesType.Mojo)
                     {
                         ShopFrame.Instance.DealInsufficientMojo();
-                        App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_LIST, false);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
                         MainUIFrame.Instance.NormalState();
                     }
                     else
@@ -237,7 +226,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Stored for later stages of the create flow to read.
             DSBC.CurCreateInfo = Info;
 
-            App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_LIST, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
             // Assumes the active game state is a BuildingState. Any other state makes the cast
             // throw.
             BuildingState state = (BuildingState)App.Game.GameStateMgr.ActiveState;
@@ -289,11 +278,11 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleBuildingListCloseMsg(GUIMsg msg)
         {
             // Closes both menus and returns to the main UI in normal state.
-            App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_LIST, false);
-            App.Game.GUIFrameMgr.DeActive(GUIFrameId.BUILDING_MENU, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingMenuCreateFrame, false);
 
-            App.Game.GUIFrameMgr.Active(GUIFrameId.MAINUI);
-            MainUIFrame frame = (MainUIFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameId.MAINUI);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.MainUIFrame);
+            MainUIFrame frame = (MainUIFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MainUIFrame);
             frame.NormalState();
         }
         #endregion

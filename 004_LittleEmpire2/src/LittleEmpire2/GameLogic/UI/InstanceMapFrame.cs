@@ -2,7 +2,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameState.WorldMap;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI
@@ -106,7 +105,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (SwitchSceneOnClose)
             {
-                App.Game.GameStateMgr.SwitchTo((int) EGameState.eHome, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo((int) GameStateID.ST_HOME, new HomeStateParam());
             }
             else
             {

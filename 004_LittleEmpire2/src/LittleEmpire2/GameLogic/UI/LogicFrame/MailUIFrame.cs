@@ -1,17 +1,11 @@
-using DataModel;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameState.WorldMap;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Mate;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
-using LittleEmpire2.GameLogic.Upgrade;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.UnityEx.Ext;
 using view;
 using config;
 
@@ -53,13 +47,13 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public void OnCloseMailUIFrame(GUIMsg message)
         {
             GameStateMgr gsMgr = App.Game.GameStateMgr;
-            if (gsMgr.ActiveState.ID == (int) EGameState.eHome)
+            if (gsMgr.ActiveState.ID == (int) GameStateID.ST_HOME)
             {
                 App.Game.GUIFrameMgr.DeActive((int) EGUIFrameType.MailUIFrame);
             }
             else
             {
-                App.Game.GameStateMgr.SwitchTo((int)EGameState.eHome, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam());
             }
         }
     }

@@ -1,9 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.UI.GUIFrame;
 using view;
-using frame;
 using config;
 using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
@@ -12,7 +10,6 @@ using System.Collections.Generic;
 using LittleEmpire2.GameLogic.Conf;
 using System.Text;
 using System;
-using LittleEmpire2.GameLogic.UI.GUIFrame.Util;
 using System.Text.RegularExpressions;
 
 namespace LittleEmpire2.GameLogic.UI.Utils
@@ -1928,7 +1925,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     {
                         HomeStateParam hp = new HomeStateParam();
                         App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameConst.Navigation_ShopFrame);
-                        App.Game.GameStateMgr.SwitchTo(GameStateConst.HomeState, hp);
+                        App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, hp);
                     }
                     break;
                 case 5:
@@ -1952,7 +1949,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     App.Game.GUIFrameMgr.Active(216);
                     break;
                 case 18:
-                    App.Game.GameStateMgr.SwitchTo(GameStateConst.LoginState, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
+                    App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
                     break;
                 case 19:
                     InstanceMapFrame.Instance.Mode = InstanceMode.Normal;
