@@ -11,6 +11,12 @@ namespace config
         public string intensifyId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(3, Name=@"level")]
         public int level { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"maxMemberCount")]
+        public int maxMemberCount { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"mojoExp")]
+        public int mojoExp { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"mojoScore")]
+        public float mojoScore { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

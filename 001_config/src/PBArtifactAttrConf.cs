@@ -8,7 +8,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"attrType")]
         public string attrType { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"extra")]
-        public float extra { get; set; }
+        public int extra { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

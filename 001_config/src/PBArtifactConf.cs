@@ -27,23 +27,25 @@ namespace config
         public string icon { get; set; } = "";
         [global::ProtoBuf.ProtoMember(11, Name=@"info")]
         public string info { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(12, Name=@"maxLevel")]
+        [global::ProtoBuf.ProtoMember(12, Name=@"makeUpArts")]
+        public global::System.Collections.Generic.List<int> makeUpArts { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(13, Name=@"maxLevel")]
         public int maxLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(13, Name=@"nameId")]
+        [global::ProtoBuf.ProtoMember(14, Name=@"nameId")]
         public string nameId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(14, Name=@"passiveSkillId")]
+        [global::ProtoBuf.ProtoMember(15, Name=@"passiveSkillId")]
         public int passiveSkillId { get; set; }
-        [global::ProtoBuf.ProtoMember(15, Name=@"powerScoreGrow")]
+        [global::ProtoBuf.ProtoMember(16, Name=@"powerScoreGrow")]
         public int powerScoreGrow { get; set; }
-        [global::ProtoBuf.ProtoMember(16, Name=@"quality")]
+        [global::ProtoBuf.ProtoMember(17, Name=@"quality")]
         public int quality { get; set; }
-        [global::ProtoBuf.ProtoMember(17, Name=@"showLevel")]
+        [global::ProtoBuf.ProtoMember(18, Name=@"showLevel")]
         public int showLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(18, Name=@"starConf")]
+        [global::ProtoBuf.ProtoMember(19, Name=@"starConf")]
         public global::System.Collections.Generic.List<config.PBArtifactStarLevelUpConf> starConf { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactStarLevelUpConf>();
-        [global::ProtoBuf.ProtoMember(19, Name=@"synConf")]
+        [global::ProtoBuf.ProtoMember(20, Name=@"synConf")]
         public global::System.Collections.Generic.List<config.PBArtifactSynthesisConf> synConf { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactSynthesisConf>();
-        [global::ProtoBuf.ProtoMember(20, Name=@"type")]
+        [global::ProtoBuf.ProtoMember(21, Name=@"type")]
         public int type { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBArtifactType")]

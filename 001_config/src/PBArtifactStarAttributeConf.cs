@@ -6,7 +6,7 @@ namespace config
     public partial class PBArtifactStarAttributeConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"ability")]
-        public int ability { get; set; }
+        public config.PBAbilityType ability { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"abilityPower")]
         public int abilityPower { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"abilityValue")]
@@ -14,10 +14,10 @@ namespace config
         [global::ProtoBuf.ProtoMember(4, Name=@"gid")]
         public int gid { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"hideAbility")]
-        public int hideAbility { get { return _hideAbility ?? default(int); } set { _hideAbility = value; } }
-        private int? _hideAbility;
+        public config.PBAbilityType hideAbility { get { return _hideAbility ?? default(config.PBAbilityType); } set { _hideAbility = value; } }
+        private config.PBAbilityType? _hideAbility;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool hideAbilitySpecified { get { return _hideAbility != null; } set { if (value == (_hideAbility == null)) _hideAbility = value ? this.hideAbility : (int?)null; } }
+        public bool hideAbilitySpecified { get { return _hideAbility != null; } set { if (value == (_hideAbility == null)) _hideAbility = value ? this.hideAbility : (config.PBAbilityType?)null; } }
         [global::ProtoBuf.ProtoMember(6, Name=@"hideAbilityValue")]
         public float hideAbilityValue { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"hidePower")]

@@ -13,7 +13,9 @@ namespace config
         public string icon { get; set; } = "";
         [global::ProtoBuf.ProtoMember(4, Name=@"nameId")]
         public string nameId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(5, Name=@"specialShow")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"showDetail")]
+        public int showDetail { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"specialShow")]
         public int specialShow { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

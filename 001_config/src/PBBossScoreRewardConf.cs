@@ -6,7 +6,7 @@ namespace config
     public partial class PBBossScoreRewardConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"highScore")]
-        public string highScore { get; set; } = "";
+        public int highScore { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"reward")]
         public global::System.Collections.Generic.List<config.PBConfReward> reward { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
 

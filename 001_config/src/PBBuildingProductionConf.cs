@@ -9,11 +9,13 @@ namespace config
         public int buildingLevel { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"cost")]
         public global::System.Collections.Generic.List<config.PBConfReward> cost { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
-        [global::ProtoBuf.ProtoMember(3, Name=@"productionId")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"costPopulation")]
+        public int costPopulation { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"productionId")]
         public int productionId { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"productionLevel")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"productionLevel")]
         public int productionLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"useTime")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"useTime")]
         public float useTime { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -21,7 +21,9 @@ namespace config
         public int sellGold { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"texture")]
         public string texture { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(9, Name=@"userLevel")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"useTime")]
+        public long useTime { get; set; }
+        [global::ProtoBuf.ProtoMember(10, Name=@"userLevel")]
         public int userLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

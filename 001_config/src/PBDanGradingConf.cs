@@ -9,6 +9,8 @@ namespace config
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"rewards")]
         public global::System.Collections.Generic.List<config.PBConfReward> rewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"score")]
+        public int score { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -17,7 +17,9 @@ namespace config
         public int mapMasterId { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"minUserLevel")]
         public int minUserLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(7, Name=@"uiMasterId")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"sucessHintID")]
+        public string sucessHintID { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"uiMasterId")]
         public int uiMasterId { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -8,7 +8,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"attrList")]
         public global::System.Collections.Generic.List<config.PBEquipAttributeConf> attrList { get; set; } = new global::System.Collections.Generic.List<config.PBEquipAttributeConf>();
         [global::ProtoBuf.ProtoMember(2, Name=@"distinctionLv")]
-        public string distinctionLv { get; set; } = "";
+        public int distinctionLv { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"enhanceFactor")]
         public double enhanceFactor { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"flopInstance")]
@@ -35,9 +35,11 @@ namespace config
         public int quality { get; set; }
         [global::ProtoBuf.ProtoMember(15, Name=@"starConfs")]
         public global::System.Collections.Generic.List<config.PBEquipStarConf> starConfs { get; set; } = new global::System.Collections.Generic.List<config.PBEquipStarConf>();
-        [global::ProtoBuf.ProtoMember(16, Name=@"suitId")]
+        [global::ProtoBuf.ProtoMember(16, Name=@"starType")]
+        public int starType { get; set; }
+        [global::ProtoBuf.ProtoMember(17, Name=@"suitId")]
         public int suitId { get; set; }
-        [global::ProtoBuf.ProtoMember(17, Name=@"type")]
+        [global::ProtoBuf.ProtoMember(18, Name=@"type")]
         public int type { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfEquipType")]

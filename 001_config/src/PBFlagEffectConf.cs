@@ -17,6 +17,10 @@ namespace config
         public int mountType { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"offsetIgnoreType")]
         public int offsetIgnoreType { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"showStringID")]
+        public string showStringID { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"specialSkillGid")]
+        public int specialSkillGid { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

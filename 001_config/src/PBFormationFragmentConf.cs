@@ -14,7 +14,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(4, Name=@"nameId")]
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(5, Name=@"needNum")]
-        public string needNum { get; set; } = "";
+        public int needNum { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -11,16 +11,20 @@ namespace config
         public float abilityValue { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"description")]
         public string description { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(4, Name=@"gid")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"equipLevel")]
+        public int equipLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"gid")]
         public int gid { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"icon")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"icon")]
         public string icon { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(6, Name=@"nameId")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"nameId")]
         public string nameId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(7, Name=@"powerRank")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"powerRank")]
         public int powerRank { get; set; }
-        [global::ProtoBuf.ProtoMember(8, Name=@"quality")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"quality")]
         public int quality { get; set; }
+        [global::ProtoBuf.ProtoMember(10, Name=@"type")]
+        public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -9,17 +9,19 @@ namespace config
         public config.PBCondition condition { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
         public int gid { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"nameId")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(4, Name=@"nameId")]
         public string nameId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(4, Name=@"otherTaskLink")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"otherTaskLink")]
         public int otherTaskLink { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"rewards")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"rewards")]
         public global::System.Collections.Generic.List<config.PBConfReward> rewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
-        [global::ProtoBuf.ProtoMember(6, Name=@"targetDescId")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"targetDescId")]
         public string targetDescId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(7, Name=@"taskLink")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"taskLink")]
         public int taskLink { get; set; }
-        [global::ProtoBuf.ProtoMember(8, Name=@"unlockLevel")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"unlockLevel")]
         public int unlockLevel { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -16,11 +16,11 @@ namespace config
         public partial class PBTypeConf : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"ability")]
-            public global::System.Collections.Generic.List<int> ability { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<config.PBAbilityType> ability { get; set; } = new global::System.Collections.Generic.List<config.PBAbilityType>();
             [global::ProtoBuf.ProtoMember(2, Name=@"type")]
             public int type { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"value")]
-            public global::System.Collections.Generic.List<float> value { get; set; } = new global::System.Collections.Generic.List<float>();
+            public global::System.Collections.Generic.List<int> value { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

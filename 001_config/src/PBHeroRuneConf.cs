@@ -32,7 +32,9 @@ namespace config
         public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string?)null; } }
         [global::ProtoBuf.ProtoMember(9, Name=@"nameIdInt")]
         public int nameIdInt { get; set; }
-        [global::ProtoBuf.ProtoMember(10, Name=@"qualityConf")]
+        [global::ProtoBuf.ProtoMember(10, Name=@"quality")]
+        public int quality { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"qualityConf")]
         public global::System.Collections.Generic.List<config.PBHeroRuneConf.PBRuneQualityConf> qualityConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroRuneConf.PBRuneQualityConf>();
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRuneQualityConf")]

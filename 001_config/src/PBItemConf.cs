@@ -28,20 +28,22 @@ namespace config
         [global::ProtoBuf.ProtoMember(11, Name=@"maxUseNum")]
         public int maxUseNum { get; set; }
         [global::ProtoBuf.ProtoMember(12, Name=@"mojo")]
-        public string mojo { get; set; } = "";
+        public int mojo { get; set; }
         [global::ProtoBuf.ProtoMember(13, Name=@"nameId")]
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(14, Name=@"power")]
-        public string power { get; set; } = "";
+        public int power { get; set; }
         [global::ProtoBuf.ProtoMember(15, Name=@"quality")]
         public int quality { get; set; }
         [global::ProtoBuf.ProtoMember(16, Name=@"sellPrice")]
         public global::System.Collections.Generic.List<config.PBConfReward> sellPrice { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
-        [global::ProtoBuf.ProtoMember(17, Name=@"sp")]
-        public string sp { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(18, Name=@"type")]
+        [global::ProtoBuf.ProtoMember(17, Name=@"showId")]
+        public int showId { get; set; }
+        [global::ProtoBuf.ProtoMember(18, Name=@"sp")]
+        public int sp { get; set; }
+        [global::ProtoBuf.ProtoMember(19, Name=@"type")]
         public int type { get; set; }
-        [global::ProtoBuf.ProtoMember(19, Name=@"useLevel")]
+        [global::ProtoBuf.ProtoMember(20, Name=@"useLevel")]
         public int useLevel { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"EPBItemType")]

@@ -5,8 +5,22 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBScenarioConf")]
     public partial class PBScenarioConf : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"serialNumber")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"dialogId")]
+        public string dialogId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(2, Name=@"icon")]
+        public string icon { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(3, Name=@"roleId")]
+        public int roleId { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"serialNumber")]
         public int serialNumber { get; set; }
+        [global::ProtoBuf.ProtoMember(5, Name=@"showHeros")]
+        public int showHeros { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"talkerId")]
+        public string talkerId { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(7, Name=@"talkerType")]
+        public config.PBScenarioConf.PBInterlocutorType talkerType { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"voice")]
+        public string voice { get; set; } = "";
 
         [global::ProtoBuf.ProtoContract(Name=@"PBGamePointType")]
         public enum PBGamePointType

@@ -12,11 +12,11 @@ namespace config
         [global::ProtoBuf.ProtoMember(3, Name=@"startEffectName")]
         public string startEffectName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(4, Name=@"startPositionX")]
-        public int startPositionX { get; set; }
+        public float startPositionX { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"startPositionY")]
-        public int startPositionY { get; set; }
+        public float startPositionY { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"startPositionZ")]
-        public int startPositionZ { get; set; }
+        public float startPositionZ { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,38 +5,46 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBUserLevelConf")]
     public partial class PBUserLevelConf : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"battleCount")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"activeCount")]
+        public int activeCount { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"battleCount")]
         public int battleCount { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"battleLeftDownX")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"battleLeftDownX")]
         public int battleLeftDownX { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"battleLeftDownY")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"battleLeftDownY")]
         public int battleLeftDownY { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"battleRightTopX")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"battleRightTopX")]
         public int battleRightTopX { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"battleRightTopY")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"battleRightTopY")]
         public int battleRightTopY { get; set; }
-        [global::ProtoBuf.ProtoMember(6, Name=@"equipLevelLimit")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"energy")]
+        public int energy { get; set; }
+        [global::ProtoBuf.ProtoMember(8, Name=@"equipLevelLimit")]
         public int equipLevelLimit { get; set; }
-        [global::ProtoBuf.ProtoMember(7, Name=@"functionId")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"functionId")]
         public string functionId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(8, Name=@"gemLevelLimit")]
+        [global::ProtoBuf.ProtoMember(10, Name=@"gemLevelLimit")]
         public int gemLevelLimit { get; set; }
-        [global::ProtoBuf.ProtoMember(9, Name=@"goldenTouchBase")]
+        [global::ProtoBuf.ProtoMember(11, Name=@"goldenTouchBase")]
         public int goldenTouchBase { get; set; }
-        [global::ProtoBuf.ProtoMember(10, Name=@"heroUpgradeLimit")]
+        [global::ProtoBuf.ProtoMember(12, Name=@"heroUpgradeLimit")]
         public int heroUpgradeLimit { get; set; }
-        [global::ProtoBuf.ProtoMember(11, Name=@"levelUpRewards")]
+        [global::ProtoBuf.ProtoMember(13, Name=@"levelUpRewards")]
         public global::System.Collections.Generic.List<config.PBConfReward> levelUpRewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
-        [global::ProtoBuf.ProtoMember(12, Name=@"rewardPower")]
+        [global::ProtoBuf.ProtoMember(14, Name=@"rewardPower")]
         public int rewardPower { get; set; }
-        [global::ProtoBuf.ProtoMember(13, Name=@"rewardStamina")]
+        [global::ProtoBuf.ProtoMember(15, Name=@"rewardStamina")]
         public int rewardStamina { get; set; }
-        [global::ProtoBuf.ProtoMember(14, Name=@"runeCount")]
+        [global::ProtoBuf.ProtoMember(16, Name=@"runeCount")]
         public int runeCount { get; set; }
-        [global::ProtoBuf.ProtoMember(15, Name=@"userLevel")]
+        [global::ProtoBuf.ProtoMember(17, Name=@"stamina")]
+        public int stamina { get; set; }
+        [global::ProtoBuf.ProtoMember(18, Name=@"userLevel")]
         public int userLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(16, Name=@"wallHp")]
+        [global::ProtoBuf.ProtoMember(19, Name=@"wallHp")]
         public int wallHp { get; set; }
+        [global::ProtoBuf.ProtoMember(20, Name=@"xp")]
+        public int xp { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

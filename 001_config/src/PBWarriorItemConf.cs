@@ -48,9 +48,9 @@ namespace config
         [global::ProtoBuf.ProtoMember(21, Name=@"category")]
         public config.PBWarriorCategory category { get; set; }
         [global::ProtoBuf.ProtoMember(22, Name=@"chestPositionX")]
-        public int chestPositionX { get; set; }
+        public float chestPositionX { get; set; }
         [global::ProtoBuf.ProtoMember(23, Name=@"chestPositionY")]
-        public int chestPositionY { get; set; }
+        public float chestPositionY { get; set; }
         [global::ProtoBuf.ProtoMember(24, Name=@"chestPositionZ")]
         public float chestPositionZ { get; set; }
         [global::ProtoBuf.ProtoMember(25, Name=@"composites")]
@@ -67,19 +67,19 @@ namespace config
         [global::System.Xml.Serialization.XmlIgnore]
         public bool descIdSpecified { get { return _descId != null; } set { if (value == (_descId == null)) _descId = value ? this.descId : (string?)null; } }
         [global::ProtoBuf.ProtoMember(30, Name=@"dialogPosX")]
-        public int dialogPosX { get; set; }
+        public float dialogPosX { get; set; }
         [global::ProtoBuf.ProtoMember(31, Name=@"dialogPosY")]
-        public int dialogPosY { get; set; }
+        public float dialogPosY { get; set; }
         [global::ProtoBuf.ProtoMember(32, Name=@"dialogPosZ")]
-        public int dialogPosZ { get; set; }
+        public float dialogPosZ { get; set; }
         [global::ProtoBuf.ProtoMember(33, Name=@"dialogRotX")]
-        public int dialogRotX { get; set; }
+        public float dialogRotX { get; set; }
         [global::ProtoBuf.ProtoMember(34, Name=@"dialogRotY")]
-        public int dialogRotY { get; set; }
+        public float dialogRotY { get; set; }
         [global::ProtoBuf.ProtoMember(35, Name=@"dialogRotZ")]
-        public int dialogRotZ { get; set; }
+        public float dialogRotZ { get; set; }
         [global::ProtoBuf.ProtoMember(36, Name=@"dialogScale")]
-        public int dialogScale { get; set; }
+        public float dialogScale { get; set; }
         [global::ProtoBuf.ProtoMember(37, Name=@"effectDetailList")]
         public global::System.Collections.Generic.List<config.PBSkillEffectDetailConf> effectDetailList { get; set; } = new global::System.Collections.Generic.List<config.PBSkillEffectDetailConf>();
         [global::ProtoBuf.ProtoMember(38, Name=@"energyInitial")]
@@ -103,11 +103,11 @@ namespace config
         [global::ProtoBuf.ProtoMember(47, Name=@"extraDamageMinusScale_X1000")]
         public global::System.Collections.Generic.List<int> extraDamageMinusScale_X1000 { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(48, Name=@"feetPositionX")]
-        public int feetPositionX { get; set; }
+        public float feetPositionX { get; set; }
         [global::ProtoBuf.ProtoMember(49, Name=@"feetPositionY")]
-        public int feetPositionY { get; set; }
+        public float feetPositionY { get; set; }
         [global::ProtoBuf.ProtoMember(50, Name=@"feetPositionZ")]
-        public int feetPositionZ { get; set; }
+        public float feetPositionZ { get; set; }
         [global::ProtoBuf.ProtoMember(51, Name=@"gender")]
         public int gender { get; set; }
         [global::ProtoBuf.ProtoMember(52, Name=@"gid")]
@@ -115,9 +115,9 @@ namespace config
         [global::ProtoBuf.ProtoMember(53, Name=@"headPoint")]
         public int headPoint { get; set; }
         [global::ProtoBuf.ProtoMember(54, Name=@"headPositionX")]
-        public int headPositionX { get; set; }
+        public float headPositionX { get; set; }
         [global::ProtoBuf.ProtoMember(55, Name=@"headPositionY")]
-        public int headPositionY { get; set; }
+        public float headPositionY { get; set; }
         [global::ProtoBuf.ProtoMember(56, Name=@"headPositionZ")]
         public float headPositionZ { get; set; }
         [global::ProtoBuf.ProtoMember(57, Name=@"height")]
@@ -187,35 +187,37 @@ namespace config
         public global::System.Collections.Generic.List<int> recommendedEquip { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(88, Name=@"rightPoint")]
         public int rightPoint { get; set; }
-        [global::ProtoBuf.ProtoMember(89, Name=@"sfConfId")]
+        [global::ProtoBuf.ProtoMember(89, Name=@"sceneSize")]
+        public int sceneSize { get; set; }
+        [global::ProtoBuf.ProtoMember(90, Name=@"sfConfId")]
         public int sfConfId { get; set; }
-        [global::ProtoBuf.ProtoMember(90, Name=@"sfId")]
+        [global::ProtoBuf.ProtoMember(91, Name=@"sfId")]
         public int sfId { get; set; }
-        [global::ProtoBuf.ProtoMember(91, Name=@"shadowX")]
+        [global::ProtoBuf.ProtoMember(92, Name=@"shadowX")]
         public float shadowX { get; set; }
-        [global::ProtoBuf.ProtoMember(92, Name=@"shadowY")]
+        [global::ProtoBuf.ProtoMember(93, Name=@"shadowY")]
         public float shadowY { get; set; }
-        [global::ProtoBuf.ProtoMember(93, Name=@"showBossUISize")]
+        [global::ProtoBuf.ProtoMember(94, Name=@"showBossUISize")]
         public int showBossUISize { get; set; }
-        [global::ProtoBuf.ProtoMember(94, Name=@"sturdyScale_X10000")]
+        [global::ProtoBuf.ProtoMember(95, Name=@"sturdyScale_X10000")]
         public global::System.Collections.Generic.List<int> sturdyScale_X10000 { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(95, Name=@"texture")]
+        [global::ProtoBuf.ProtoMember(96, Name=@"texture")]
         public string texture { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(96, Name=@"titleId")]
+        [global::ProtoBuf.ProtoMember(97, Name=@"titleId")]
         public string titleId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(97, Name=@"type")]
+        [global::ProtoBuf.ProtoMember(98, Name=@"type")]
         public int type { get; set; }
-        [global::ProtoBuf.ProtoMember(98, Name=@"uiDirection")]
-        public int uiDirection { get; set; }
-        [global::ProtoBuf.ProtoMember(99, Name=@"uiSize")]
+        [global::ProtoBuf.ProtoMember(99, Name=@"uiDirection")]
+        public float uiDirection { get; set; }
+        [global::ProtoBuf.ProtoMember(100, Name=@"uiSize")]
         public float uiSize { get; set; }
-        [global::ProtoBuf.ProtoMember(100, Name=@"upgradeCount")]
+        [global::ProtoBuf.ProtoMember(101, Name=@"upgradeCount")]
         public int upgradeCount { get; set; }
-        [global::ProtoBuf.ProtoMember(101, Name=@"voice")]
+        [global::ProtoBuf.ProtoMember(102, Name=@"voice")]
         public global::System.Collections.Generic.List<string> voice { get; set; } = new global::System.Collections.Generic.List<string>();
-        [global::ProtoBuf.ProtoMember(102, Name=@"width")]
+        [global::ProtoBuf.ProtoMember(103, Name=@"width")]
         public int width { get; set; }
-        [global::ProtoBuf.ProtoMember(103, Name=@"widthFloat")]
+        [global::ProtoBuf.ProtoMember(104, Name=@"widthFloat")]
         public float widthFloat { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

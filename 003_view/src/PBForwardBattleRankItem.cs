@@ -10,7 +10,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(2, Name=@"grading")]
         public int grading { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"icon")]
-        public string icon { get; set; } = "";
+        public int icon { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"isTop16")]
         public bool isTop16 { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"level")]

@@ -10,11 +10,11 @@ namespace view
         [global::ProtoBuf.ProtoMember(2, Name=@"logId")]
         public long logId { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"startPatternPos")]
-        public string startPatternPos { get; set; } = "";
+        public int startPatternPos { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"textId")]
         public string textId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(5, Name=@"textValue")]
-        public global::System.Collections.Generic.List<int> textValue { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<string> textValue { get; set; } = new global::System.Collections.Generic.List<string>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

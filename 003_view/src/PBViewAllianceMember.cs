@@ -6,7 +6,7 @@ namespace view
     public partial class PBViewAllianceMember : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"active")]
-        public int active { get; set; }
+        public bool active { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"allianceCoin")]
         public int allianceCoin { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"allianceWarNote")]

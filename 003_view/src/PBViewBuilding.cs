@@ -6,9 +6,9 @@ namespace view
     public partial class PBViewBuilding : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"centerX")]
-        public int centerX { get; set; }
+        public float centerX { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"centerY")]
-        public int centerY { get; set; }
+        public float centerY { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"key")]
         public long key { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"level")]

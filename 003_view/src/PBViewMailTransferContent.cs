@@ -69,7 +69,7 @@ namespace view
             [global::System.Xml.Serialization.XmlIgnore]
             public bool valueIntSpecified { get { return _valueInt != null; } set { if (value == (_valueInt == null)) _valueInt = value ? this.valueInt : (int?)null; } }
             [global::ProtoBuf.ProtoMember(6, Name=@"valueIntArray")]
-            public int valueIntArray { get; set; }
+            public global::System.Collections.Generic.List<int> valueIntArray { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(7, Name=@"valueString")]
             public global::System.Collections.Generic.List<int> valueString { get; set; } = new global::System.Collections.Generic.List<int>();
 

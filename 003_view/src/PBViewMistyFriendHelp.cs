@@ -8,7 +8,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(1, Name=@"destinyLevel")]
         public int destinyLevel { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"friendIcon")]
-        public string friendIcon { get; set; } = "";
+        public int friendIcon { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"friendLevel")]
         public int friendLevel { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"friendName")]

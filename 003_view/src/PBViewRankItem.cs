@@ -14,7 +14,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(4, Name=@"rank")]
         public int rank { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"score")]
-        public string score { get; set; } = "";
+        public int score { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -14,7 +14,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(4, Name=@"id")]
         public long id { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"lastFailOpenUser")]
-        public int lastFailOpenUser { get; set; }
+        public string lastFailOpenUser { get; set; } = "";
         [global::ProtoBuf.ProtoMember(6, Name=@"mojo")]
         public int mojo { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"status")]

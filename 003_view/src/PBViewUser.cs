@@ -13,7 +13,7 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool addFriendSpecified { get { return _addFriend != null; } set { if (value == (_addFriend == null)) _addFriend = value ? this.addFriend : (int?)null; } }
         [global::ProtoBuf.ProtoMember(3, Name=@"advanceFormation")]
-        public int advanceFormation { get; set; }
+        public view.PBViewUserAdvanceFormation advanceFormation { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"alliance")]
         public view.PBViewAlliance alliance { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"allianceAttribute")]
@@ -327,7 +327,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(108, Name=@"userAppAlliance")]
         public global::System.Collections.Generic.List<int> userAppAlliance { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(109, Name=@"userBossWar")]
-        public int userBossWar { get; set; }
+        public view.PBViewUserBossWar userBossWar { get; set; }
         [global::ProtoBuf.ProtoMember(110, Name=@"userGuide")]
         public view.PBViewUserGuide userGuide { get; set; }
         [global::ProtoBuf.ProtoMember(111, Name=@"userInfo")]

@@ -5,7 +5,13 @@ namespace view
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewUserDailyTask")]
     public partial class PBViewUserDailyTask : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"taskGid")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"finishCount")]
+        public int finishCount { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"isNew")]
+        public bool isNew { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"status")]
+        public int status { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"taskGid")]
         public int taskGid { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

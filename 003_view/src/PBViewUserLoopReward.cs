@@ -6,7 +6,7 @@ namespace view
     public partial class PBViewUserLoopReward : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"dailyMojo")]
-        public string dailyMojo { get; set; } = "";
+        public int dailyMojo { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"endTime")]
         public long endTime { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"isHighLight")]

@@ -16,7 +16,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(5, Name=@"phoneStatus")]
         public int phoneStatus { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"qq")]
-        public int qq { get; set; }
+        public string qq { get; set; } = "";
         [global::ProtoBuf.ProtoMember(7, Name=@"qqStatus")]
         public int qqStatus { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"trueName")]

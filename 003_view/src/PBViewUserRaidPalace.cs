@@ -9,11 +9,13 @@ namespace view
         public global::System.Collections.Generic.List<int> armyData { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(2, Name=@"constrainTime")]
         public int constrainTime { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"playbackVersion")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"isFighting")]
+        public bool isFighting { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"playbackVersion")]
         public int playbackVersion { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"score")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"score")]
         public int score { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"waveCount")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"waveCount")]
         public int waveCount { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -6,7 +6,7 @@ namespace view
     public partial class PBViewUserSimple : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"address")]
-        public int address { get; set; }
+        public string address { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"allianceName")]
         public string allianceName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(3, Name=@"destiny")]
@@ -43,10 +43,7 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool levelSpecified { get { return _level != null; } set { if (value == (_level == null)) _level = value ? this.level : (int?)null; } }
         [global::ProtoBuf.ProtoMember(12, Name=@"name")]
-        public string name { get { return _name ?? default(string); } set { _name = value; } }
-        private string? _name;
-        [global::System.Xml.Serialization.XmlIgnore]
-        public bool nameSpecified { get { return _name != null; } set { if (value == (_name == null)) _name = value ? this.name : (string?)null; } }
+        public global::System.Collections.Generic.List<string> name { get; set; } = new global::System.Collections.Generic.List<string>();
         [global::ProtoBuf.ProtoMember(13, Name=@"reg_finished")]
         public bool reg_finished { get { return _reg_finished ?? default(bool); } set { _reg_finished = value; } }
         private bool? _reg_finished;

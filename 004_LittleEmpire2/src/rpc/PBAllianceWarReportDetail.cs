@@ -52,7 +52,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(5, Name=@"defenceWinCount")]
             public int defenceWinCount { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"icon")]
-            public string icon { get; set; } = "";
+            public int icon { get; set; }
             [global::ProtoBuf.ProtoMember(7, Name=@"level")]
             public int level { get; set; }
             [global::ProtoBuf.ProtoMember(8, Name=@"name")]
@@ -95,7 +95,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(9, Name=@"newRank")]
             public int newRank { get; set; }
             [global::ProtoBuf.ProtoMember(10, Name=@"remainTime")]
-            public int remainTime { get; set; }
+            public long remainTime { get; set; }
             [global::ProtoBuf.ProtoMember(11, Name=@"scorePerPlayer")]
             public int scorePerPlayer { get; set; }
             [global::ProtoBuf.ProtoMember(12, Name=@"type")]

@@ -20,9 +20,9 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"bundleType")]
             public int bundleType { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"deviceId")]
-            public int deviceId { get; set; }
+            public string deviceId { get; set; } = "";
             [global::ProtoBuf.ProtoMember(3, Name=@"deviceModel")]
-            public int deviceModel { get; set; }
+            public string deviceModel { get; set; } = "";
             [global::ProtoBuf.ProtoMember(4, Name=@"height")]
             public int height { get; set; }
             [global::ProtoBuf.ProtoMember(5, Name=@"subChannel")]
@@ -44,7 +44,7 @@ namespace rpc
             [global::System.Xml.Serialization.XmlIgnore]
             public bool backupBundleUrlSpecified { get { return _backupBundleUrl != null; } set { if (value == (_backupBundleUrl == null)) _backupBundleUrl = value ? this.backupBundleUrl : (string?)null; } }
             [global::ProtoBuf.ProtoMember(2, Name=@"basechecksum")]
-            public int basechecksum { get; set; }
+            public string basechecksum { get; set; } = "";
             [global::ProtoBuf.ProtoMember(3, Name=@"bundleUrl")]
             public string bundleUrl { get; set; } = "";
             [global::ProtoBuf.ProtoMember(4, Name=@"clearCache")]
@@ -57,7 +57,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(6, Name=@"needUpgrade")]
             public bool needUpgrade { get; set; }
             [global::ProtoBuf.ProtoMember(7, Name=@"pchecksum")]
-            public int pchecksum { get; set; }
+            public string pchecksum { get; set; } = "";
             [global::ProtoBuf.ProtoMember(8, Name=@"upgradeText")]
             public string upgradeText { get; set; } = "";
             [global::ProtoBuf.ProtoMember(9, Name=@"url")]

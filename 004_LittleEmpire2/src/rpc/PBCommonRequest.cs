@@ -8,7 +8,7 @@ namespace rpc
         [global::ProtoBuf.ProtoMember(1, Name=@"channel")]
         public string channel { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"clientType")]
-        public int clientType { get; set; }
+        public string clientType { get; set; } = "";
         [global::ProtoBuf.ProtoMember(3, Name=@"confVersion")]
         public int confVersion { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"instanceMd5")]

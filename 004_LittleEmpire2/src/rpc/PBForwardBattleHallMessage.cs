@@ -18,7 +18,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(3, Name=@"name")]
             public string name { get; set; } = "";
             [global::ProtoBuf.ProtoMember(4, Name=@"number")]
-            public string number { get; set; } = "";
+            public int number { get; set; }
             [global::ProtoBuf.ProtoMember(5, Name=@"server")]
             public int server { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"userId")]
@@ -42,7 +42,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"hall")]
-            public global::System.Collections.Generic.List<int> hall { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<rpc.PBForwardBattleHallMessage.BattleHallItem> hall { get; set; } = new global::System.Collections.Generic.List<rpc.PBForwardBattleHallMessage.BattleHallItem>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

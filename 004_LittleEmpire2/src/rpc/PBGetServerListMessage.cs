@@ -20,9 +20,9 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"createNew")]
             public bool createNew { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"deviceId")]
-            public int deviceId { get; set; }
+            public string deviceId { get; set; } = "";
             [global::ProtoBuf.ProtoMember(3, Name=@"deviceModel")]
-            public int deviceModel { get; set; }
+            public string deviceModel { get; set; } = "";
             [global::ProtoBuf.ProtoMember(4, Name=@"email")]
             public string email { get; set; } = "";
             [global::ProtoBuf.ProtoMember(5, Name=@"password")]

@@ -35,7 +35,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"currentScore")]
-            public string currentScore { get; set; } = "";
+            public int currentScore { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"monsterRewardRecord")]
             public int monsterRewardRecord { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"nextPlayback")]

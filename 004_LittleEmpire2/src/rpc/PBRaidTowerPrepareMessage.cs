@@ -29,7 +29,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"constrainData")]
-            public int constrainData { get; set; }
+            public global::System.Collections.Generic.List<int> constrainData { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(2, Name=@"playback")]
             public VALRORIO.Data.PlaybackData playback { get; set; }
 

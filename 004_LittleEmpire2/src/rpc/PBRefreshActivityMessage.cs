@@ -27,7 +27,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"ruleParticipantCount")]
-            public global::System.Collections.Generic.List<string> ruleParticipantCount { get; set; } = new global::System.Collections.Generic.List<string>();
+            public global::System.Collections.Generic.List<int> ruleParticipantCount { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -15,6 +15,10 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBGoldInfo")]
         public partial class PBGoldInfo : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"gold")]
+            public int gold { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"multiple")]
+            public int multiple { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

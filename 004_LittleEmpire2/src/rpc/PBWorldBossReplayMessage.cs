@@ -29,20 +29,22 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"bossGid")]
             public int bossGid { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"dps")]
-            public string dps { get; set; } = "";
+            public int dps { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"isKilled")]
             public bool isKilled { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"killer")]
             public view.PBViewUserSimple killer { get; set; }
             [global::ProtoBuf.ProtoMember(5, Name=@"playback")]
             public VALRORIO.Data.PlaybackData playback { get; set; }
-            [global::ProtoBuf.ProtoMember(6, Name=@"score")]
-            public string score { get; set; } = "";
-            [global::ProtoBuf.ProtoMember(7, Name=@"summary")]
+            [global::ProtoBuf.ProtoMember(6, Name=@"queueSize")]
+            public int queueSize { get; set; }
+            [global::ProtoBuf.ProtoMember(7, Name=@"score")]
+            public int score { get; set; }
+            [global::ProtoBuf.ProtoMember(8, Name=@"summary")]
             public int summary { get; set; }
-            [global::ProtoBuf.ProtoMember(8, Name=@"totalDps")]
-            public string totalDps { get; set; } = "";
-            [global::ProtoBuf.ProtoMember(9, Name=@"warTime")]
+            [global::ProtoBuf.ProtoMember(9, Name=@"totalDps")]
+            public int totalDps { get; set; }
+            [global::ProtoBuf.ProtoMember(10, Name=@"warTime")]
             public double warTime { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;

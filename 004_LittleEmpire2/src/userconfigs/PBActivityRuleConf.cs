@@ -18,7 +18,7 @@ namespace userconfigs
         [global::ProtoBuf.ProtoMember(6, Name=@"value2")]
         public string value2 { get; set; } = "";
         [global::ProtoBuf.ProtoMember(7, Name=@"value3")]
-        public int value3 { get; set; }
+        public string value3 { get; set; } = "";
         [global::ProtoBuf.ProtoMember(8, Name=@"value4")]
         public string value4 { get; set; } = "";
         [global::ProtoBuf.ProtoMember(9, Name=@"value5")]

@@ -20,9 +20,9 @@ namespace userconfigs
         [global::ProtoBuf.ProtoMember(7, Name=@"mojo")]
         public int mojo { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"mojoPerDay")]
-        public string mojoPerDay { get; set; } = "";
+        public int mojoPerDay { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"monthCardDayCount")]
-        public string monthCardDayCount { get; set; } = "";
+        public int monthCardDayCount { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"nameId")]
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(11, Name=@"payMethod")]

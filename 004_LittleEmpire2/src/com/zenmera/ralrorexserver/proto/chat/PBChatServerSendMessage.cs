@@ -14,10 +14,10 @@ namespace com.zenmera.ralrorexserver.proto.chat
             [global::ProtoBuf.ProtoMember(1, Name=@"message")]
             public com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage message { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"requestId")]
-            public int requestId { get { return _requestId ?? default(int); } set { _requestId = value; } }
-            private int? _requestId;
+            public long requestId { get { return _requestId ?? default(long); } set { _requestId = value; } }
+            private long? _requestId;
             [global::System.Xml.Serialization.XmlIgnore]
-            public bool requestIdSpecified { get { return _requestId != null; } set { if (value == (_requestId == null)) _requestId = value ? this.requestId : (int?)null; } }
+            public bool requestIdSpecified { get { return _requestId != null; } set { if (value == (_requestId == null)) _requestId = value ? this.requestId : (long?)null; } }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

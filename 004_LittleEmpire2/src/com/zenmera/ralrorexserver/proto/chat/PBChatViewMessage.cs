@@ -14,14 +14,18 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MessagePair")]
         public partial class MessagePair : global::ProtoBuf.IExtensible
         {
-            [global::ProtoBuf.ProtoMember(1, Name=@"key")]
+            [global::ProtoBuf.ProtoMember(1, Name=@"byteValue")]
+            public byte[] byteValue { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"key")]
             public int key { get; set; }
-            [global::ProtoBuf.ProtoMember(2, Name=@"valueInt")]
+            [global::ProtoBuf.ProtoMember(3, Name=@"valueInt")]
             public int valueInt { get; set; }
-            [global::ProtoBuf.ProtoMember(3, Name=@"valueLong")]
-            public int valueLong { get; set; }
-            [global::ProtoBuf.ProtoMember(4, Name=@"valueString")]
-            public int valueString { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"valueIntArray")]
+            public global::System.Collections.Generic.List<int> valueIntArray { get; set; } = new global::System.Collections.Generic.List<int>();
+            [global::ProtoBuf.ProtoMember(5, Name=@"valueLong")]
+            public long valueLong { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"valueString")]
+            public string valueString { get; set; } = "";
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -45,11 +49,15 @@ namespace com.zenmera.ralrorexserver.proto.chat
             public long id { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"message")]
             public string message { get; set; } = "";
-            [global::ProtoBuf.ProtoMember(3, Name=@"roomType")]
+            [global::ProtoBuf.ProtoMember(3, Name=@"otherData")]
+            public com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent otherData { get; set; }
+            [global::ProtoBuf.ProtoMember(4, Name=@"roomType")]
             public int roomType { get; set; }
-            [global::ProtoBuf.ProtoMember(4, Name=@"senderData")]
+            [global::ProtoBuf.ProtoMember(5, Name=@"sendTime")]
+            public int sendTime { get; set; }
+            [global::ProtoBuf.ProtoMember(6, Name=@"senderData")]
             public com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent senderData { get; set; }
-            [global::ProtoBuf.ProtoMember(5, Name=@"type")]
+            [global::ProtoBuf.ProtoMember(7, Name=@"type")]
             public int type { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
