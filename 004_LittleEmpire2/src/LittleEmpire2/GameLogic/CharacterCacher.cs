@@ -3,7 +3,6 @@ using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.GameLogic.Structure;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
 

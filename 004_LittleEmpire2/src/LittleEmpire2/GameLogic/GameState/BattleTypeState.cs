@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using VALRORIO;
+using VALRORIO.Data;
 using rpc;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
