@@ -35,7 +35,11 @@ namespace LittleEmpire2.Base.InputManager
 	public class IA_OnePointDrag : InputAction
 	{
 		public Vector2 pos;
-		public IA_OnePointDrag(Vector2 pos) : base(InputActionType.OnePointDrag) { this.pos = pos; }
+		/// <summary>
+		/// The move since the last drag action (or the press).
+		/// </summary>
+		public Vector2 deltaPos;
+		public IA_OnePointDrag(Vector2 pos, Vector2 deltaPos) : base(InputActionType.OnePointDrag) { this.pos = pos; this.deltaPos = deltaPos; }
 	}
 
 	public class IA_OnePointDragExit : InputAction

@@ -24,6 +24,7 @@ namespace LittleEmpire2.Base.InputManager
 		private bool pressed;
 		private bool dragging;
 		private Vector2 pressPos;
+		private Vector2 lastPos;
 
 		public InputActionMgr ActionMgr { get { return actionMgr; } }
 
@@ -46,6 +47,7 @@ namespace LittleEmpire2.Base.InputManager
 				pressed = true;
 				dragging = false;
 				pressPos = pos;
+				lastPos = pos;
 				actionMgr.Dispatch(new IA_OnePointPress(pos));
 			}
 			else if (pressed && Input.GetMouseButton(0))
@@ -53,7 +55,8 @@ namespace LittleEmpire2.Base.InputManager
 				if (dragging || Vector2.Distance(pos, pressPos) > DragThreshold)
 				{
 					dragging = true;
-					actionMgr.Dispatch(new IA_OnePointDrag(pos));
+					actionMgr.Dispatch(new IA_OnePointDrag(pos, pos - lastPos));
+					lastPos = pos;
 				}
 			}
 			else if (pressed)

@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
 		/// <summary>
 		/// Makes the AI of the given CamAID and activates it with the parameter. The battle
-		/// observer has its own AI; every other view is a NormalCamAI.
+		/// observer and the two adventure maps have their own AIs; every other view is a NormalCamAI.
 		/// </summary>
 		public void ActiveCameraAI(int id, CameraAIParam param)
 		{
@@ -80,6 +80,14 @@ namespace LittleEmpire2.GameLogic.Camera
 			if (id == CamAID.CAM_BATTLE_OB)
 			{
 				ai = new BattleObserveCamAI(id, this);
+			}
+			else if (id == CamAID.CAM_ADVENTURE)
+			{
+				ai = new AdventureChapterCameraAI(id, this);
+			}
+			else if (id == CamAID.CAM_ALLIANCE_ADVENTURE)
+			{
+				ai = new AllianceAdventureCamAI(id, this);
 			}
 			else
 			{
