@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.Adventure
             if (!clicked && Time.time - startTime > DelayDuration)
             {
                 App.Game.GameStateMgr.SwitchTo(
-                    (int)Config.eGameState.HomeState,
+                    GameStateID.ST_HOME,
                     new HomeStateParam(),
                     loadScene: true
                     );

@@ -43,9 +43,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
         /// <summary>
         /// Switching to the active state again does nothing unless reEnter is set. The scene named
-        /// by the parameter is loaded only when switchScene is set and the state needs it.
+        /// by the parameter is loaded only when loadScene is set and the state needs it.
         /// </summary>
-        public void SwitchTo(int id, GameStateParam param, bool switchScene = true, bool reEnter = false)
+        public void SwitchTo(int id, GameStateParam param, bool loadScene = true, bool reEnter = false)
         {
             GameState next = GetState(id);
             if (next == null)
@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 activeState.Exit();
             }
             activeState = next;
-            if (switchScene && next.NeedSwitchingScene && param != null && !string.IsNullOrEmpty(param.Scene))
+            if (loadScene && next.NeedSwitchingScene && param != null && !string.IsNullOrEmpty(param.Scene))
             {
                 SwitchingState.OpenSwitching();
                 Application.LoadLevel(param.Scene);
