@@ -1,12 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2;
-using LittleEmpire2.Base.Audio;
-using LittleEmpire2.Base.Scene;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Event;
 using view;
 
 /// <summary>
@@ -53,7 +50,7 @@ public class AllianceredbaglistFrameWrapper : MonoBehaviour {
     {
         // Destroys the previously created rows first so that rows are never duplicated.
         RedPacketlistClear();
-        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSystem.USER) as DataSysUser;
+        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         
         foreach (PBViewRedEnvelopForAlliance packet in AllianceredbaglistFrame.Instance.RedPacketsForAlliance)
         {
@@ -78,11 +75,11 @@ public class AllianceredbaglistFrameWrapper : MonoBehaviour {
     }
 	public void OnCloseAllianceRedPacketList()
 	{
-		Game.GUIFrameMgr.DeActive (GUIFrameId.AllianceRedBagListFrame, false);
+		Game.GUIFrameMgr.DeActive (GUIFrameID.AllianceredbaglistFrame, false);
 	}
 	public void OnOpenAllianceRedPacketSend()
 	{
-		Game.GUIFrameMgr.Active (GUIFrameId.AllianceRedPacketSendFrame);
+		Game.GUIFrameMgr.Active (GUIFrameID.AllianceredbagsentFrame);
 	}
 	void Awake() {
 	    XDataAllianceredbaglistFrameWrapper temp = GetComponent<XDataAllianceredbaglistFrameWrapper>();

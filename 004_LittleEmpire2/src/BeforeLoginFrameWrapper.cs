@@ -1,6 +1,6 @@
 using UnityEngine;
-using LittleEmpire2.MultilanguageMgr;
 using LittleEmpire2;
+using static LittleEmpire2.MultilanguageMgr;
 using LittleEmpire2.GameLogic.GameState;
 
 public class BeforeLoginFrameWrapper : MonoBehaviour
@@ -38,7 +38,7 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         {
             MultilanguageMgr.StoreLanguageIDSetting(MultilanguageMgr.LanguageID.zh_TW);
         }
-        GUIFrameMgr.DeActive(GUIFrameMgr.FrameId.BeforeLoginFrame);
+        GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
         App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, loginParam);
@@ -50,7 +50,7 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         {
             MultilanguageMgr.StoreLanguageIDSetting(MultilanguageMgr.LanguageID.yue);
         }
-        GUIFrameMgr.DeActive(GUIFrameMgr.FrameId.BeforeLoginFrame);
+        GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
         App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, loginParam);

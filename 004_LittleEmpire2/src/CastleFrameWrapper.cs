@@ -1,13 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2;
-using LittleEmpire2.GameNet.Request;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Castle;
-using LittleEmpire2.GameNet.Notify;
 using config;
 using userconfigs;
-using LittleEmpire2.Base.DataTracking;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
 using view;

@@ -9,7 +9,6 @@ using Object = UnityEngine.Object;
 
 using view;
 
-using Game.Network;
 
 using Guide;
 

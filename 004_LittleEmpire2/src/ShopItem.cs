@@ -3,25 +3,12 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Network;
 using System;
-using LittleEmpire2.Base.ConfigUtil;
-using LittleEmpire2.Base.Log;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.GameLogic.Plat;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
 using rpc;
-using buff;
 using view;
-using LogicFrame;
-using item;
-using gem;
-using ConfigCommon;
-using common;
-using GUIFrame;
-using LittleEmpire2.GameLogic.DataSystem.UserInfoModule;
-using LittleEmpire2.GameLogic.UI.Controller;
-using gatesvr;
 
 public class ShopItem : MonoBehaviour
 {
@@ -309,7 +296,7 @@ public class ShopItem : MonoBehaviour
                     shopVipText = shopVipText.Replace("{0}", (vipData.vipLevel + 1).ToString());
                     UICommon.ShowCommonDlg(shopVipText, confirm =>
                     {
-                        App.Game.GUIFrameMgr.DeActive(GUIFrameType.VipFrame);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.VipInfoFrame);
                         if (confirm)
                         {
                             UIUtils.ShowBuyDiamondFrame();
@@ -342,14 +329,14 @@ public class ShopItem : MonoBehaviour
                                 // The reply is ignored unless the shop frame is still open and the
                                 // request succeeded. This avoids rebuilding or showing rewards
                                 // over a closed shop.
-                                if (App.Game.GUIFrameMgr.IsActive(GUIFrameType.ShopFrame) && msgRsp.buyVipReward.commonResponse.success)
+                                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ShopFrame) && msgRsp.buyVipReward.commonResponse.success)
                                 {
                                     // Re-running the init with the same Info refreshes the entry
                                     // so it shows the newly bought state.
                                     InitiateByData(Info);
-                                    var rewardFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.ReceiveRewardFrame);
+                                    var rewardFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
                                     rewardFrame.Rewards = msgRsp.buyVipReward.response.reward;
-                                    App.Game.GUIFrameMgr.Active(GUIFrameType.ReceiveRewardFrame);
+                                    App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
                                 }
                             });
                         }

@@ -4,7 +4,6 @@ using LittleEmpire2.Base.Util;
 using view;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameRule;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 
@@ -26,7 +25,7 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
         }
 
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
             mgr.RegisterHandler(SysUtil.StringToHash("XMessage"), HandleXMessage);
@@ -37,7 +36,7 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
             mgr.UnRegisterHandler(SysUtil.StringToHash("XMessage"), HandleXMessage);

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
-using LittleEmpire2.GameLogic.Sdk;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.view;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.Base.Util;
 using config;
@@ -109,7 +107,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
     
             pkCallback = confirmCallBack;
-            this.ExecuteLater(() => App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eBattle1v1Result), 0.1f);
+            this.ExecuteLater(() => App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleResultFrame), 0.1f);
         }
 
         /// <summary>

@@ -1,12 +1,10 @@
 using UnityEngine;
-using DataModel;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Battle;
 using config;
 using userconfigs;
 using view;
@@ -50,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleNewFeatureOkMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.NewFeatureFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.NewFeatureFrame);
 
             // Outside the home state the game switches home; at home, every frame except ids 294
             // and 328 is closed.

@@ -1,0 +1,17 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace view
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBViewForwardBattleUser")]
+    public partial class PBViewForwardBattleUser : global::ProtoBuf.IExtensible
+    {
+        [global::ProtoBuf.ProtoMember(1, Name=@"topLayout")]
+        public global::System.Collections.Generic.List<int> topLayout { get; set; } = new global::System.Collections.Generic.List<int>();
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006
