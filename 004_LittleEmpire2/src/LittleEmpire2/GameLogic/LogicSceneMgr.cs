@@ -138,6 +138,39 @@ namespace LittleEmpire2.GameLogic
 			return list;
 		}
 
+		/// <summary>
+		/// The logic object that shows the battle's warrior.
+		/// </summary>
+		public LogicObj GetLogicObjectByWarrior(VALRORIO.Warrior warrior)
+		{
+			foreach (LogicObj obj in objs.Values)
+			{
+				CharacterDataComp data = obj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
+				if (data != null && data.Warrior == warrior)
+				{
+					return obj;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Forgets the objects that were destroyed without the manager, so that nothing holds their
+		/// assets when they are unloaded.
+		/// </summary>
+		public static void AvoidMemLeak()
+		{
+			LogicSceneMgr mgr = App.Game.LogicSceneMgr;
+			foreach (long guid in new List<long>(mgr.objs.Keys))
+			{
+				if (mgr.objs[guid] == null)
+				{
+					mgr.objs.Remove(guid);
+				}
+			}
+			mgr.toAdd.RemoveAll(obj => obj == null);
+		}
+
 		public LogicObj FindLogicObj(int type, Predicate<LogicObj> match)
 		{
 			return GetLogicObjsByType(type).Find(match);
