@@ -7,7 +7,6 @@ using LittleEmpire2.Base.Storage.Writer;
 
 using view;
 using config;
-using com.zenmera.framework.net.http;
 using LittleEmpire2.GameLogic.GameState;
 
 namespace LittleEmpire2.GameLogic.DataSystem
@@ -57,7 +56,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 // When HTTP is busy the timer keeps running past 90, so the sync goes out on the
                 // first idle tick after that.
-                if(com.zenmera.framework.net.http.HttpResult.State.Idle==App.HttpManager.State)
+                if(LittleEmpire2.Base.Network.Http.HttpManagerBase.SendingState.Idle==App.HttpManager.State)
                 {
                     HttpMsgSender.HttpGeneralSender.SendSyncRequest(null);
                     IntervalTime = 0f;

@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             UI.GuiAssetRegister.RegisterGuiFrameCommonAssetes();
             DataSystem.DataSysFact.Build(App.Game.DataSysMgr);
-            NetWork.HttpMsgFact.Build(App.HttpManager);
+            NetWork.HttpMsgFact.Build(App.HttpManager.MsgMgr);
         }
 
         public void StartDownload()

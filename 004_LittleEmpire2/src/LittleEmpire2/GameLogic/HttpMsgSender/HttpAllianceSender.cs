@@ -30,7 +30,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // This fire-and-forget path takes no callback, so any reply is handled wherever
             // HttpMgr dispatches by action, not here.
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         public static void SendAllianceSearchNameRequset(string name)
@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceSearchName = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         public static void SendGetAllianceListByRank()
@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.ALLIANCE_GET_RANK;
             msg.allianceGetRank = message;
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         public static void SendGetAllianceListByRandom()
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceRefresh = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         public static void SendPBAllianceRequestJoinMessage(long allianceID)
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceRequestJoin = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         public static void SendPBAllianceCancelRequestJoinMessage(long allianceID)
@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceCancelRequestJoin = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
 
@@ -103,7 +103,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceGetApplicants = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceDenyRequest = messgae;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
 
@@ -156,7 +156,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceAllowRequest = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceDismiss = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.alliancePromotion = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceDemotion = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceChangeAllianceChief = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceGet = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceUpdateSignature = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
         
         /// <summary>
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceGetMails = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceChangeIcon = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
         /// <summary>
         /// 进攻
@@ -336,7 +336,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceWarLayout = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -477,7 +477,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceWarReplay = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -496,7 +496,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceWarReportDetail = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceWarReportList = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.allianceWarSelectPlayer = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>

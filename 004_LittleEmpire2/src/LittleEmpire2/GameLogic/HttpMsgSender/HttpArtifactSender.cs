@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.artifactEnhance = message;
 
             var http = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(http);
+            App.HttpManager.Request(http);
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.LayoutArmy;
 			baseMessage.layoutArmy = layoutArmyMessage;
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 		}
 
 		/// <summary>
@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.ArenaPVPFight;
 			baseMessage.arenaPVPFight = arenaPVPFightMessage;
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 
 		    // These strings are built only after the request has been handed off and are never
 		    // read, so changing them has no effect on what is sent.
@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.InstancePrepare;
 			baseMessage.instancePrepare = instancePrepareMessage;
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 		}
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.InstanceFight;
 			baseMessage.instanceFight = instanceFightMessage;
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 		}
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.RaidInstancePrepare;
 			baseMessage.raidInstancePrepare = instancePrepareMessage;
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 		}
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.RaidInstanceFight;
 			baseMessage.raidInstanceFight = instanceFightMessage;
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 		}
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.CrusadeChooseOpponent;
 			baseMessage.crusadeChooseOpponent = message;
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 		}
 		/// <summary>
 		/// 征服战斗．
@@ -86,7 +86,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			baseMessage.action = rpc.PBBaseMessage.Action.CrusadeFightNew;
 			baseMessage.crusadeFightNew = message;
 
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 		}
 
 		/// <summary>
@@ -99,7 +99,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.CrusadeFriend;
 			baseMessage.crusadeFriend = message;
-			HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+			App.HttpManager.Request(new HttpMsg(baseMessage));
 		}
 
 		/// <summary>

@@ -17,7 +17,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             var pbm = new rpc.PBBaseMessage();
             pbm.action = rpc.PBBaseMessage.Action.PB_SEND_CLIENT_ERROR_MESSAGE;
             pbm.sendClientError = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
         }
     }
 }

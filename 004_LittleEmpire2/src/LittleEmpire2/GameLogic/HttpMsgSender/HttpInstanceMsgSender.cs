@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // This path goes through HttpMgr, and the reply is routed by action to
             // HttpInstanceMsgHandler, which then invokes the stored callback.
             HttpMsg httpMsg = new HttpMsg(pbbaseMessage, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             pbbaseMessage.instanceReset = pbmessage;
             
             HttpMsg httpMsg = new HttpMsg(pbbaseMessage, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             pbbaseMessage.instanceSweep = pbmessage;
             
             HttpMsg httpMsg = new HttpMsg(pbbaseMessage, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
     }
 }

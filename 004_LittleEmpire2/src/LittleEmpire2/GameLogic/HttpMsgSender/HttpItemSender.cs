@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.resortBag = message;
 
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.itemSell = message;
 
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_synthesisEquip;
             msg.synthesisEquip = message;
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_equipEnhance;
             msg.equipEnhance = message;
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_equipDecompose;
             msg.equipDecompose = message;
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_equipUpgrade;
             msg.equipUpgrade = message;
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
 
@@ -360,7 +360,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_gemSynthesis;
             msg.gemSynthesis = message;
             HttpMsg httpMessage = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMessage);
+            App.HttpManager.Request(httpMessage);
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_gemFragmentSynthesis;
             msg.gemFragmentSynthesis = message;
             HttpMsg httpMessage = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMessage);
+            App.HttpManager.Request(httpMessage);
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.gemInlay = message;
 
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.gemUnInlay = message;
 
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_gemDecompose;
             msg.gemDecompose = message;
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_itemBuy;
             msg.itemBuy = message;
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         public static void SendBuyItemRequsetWithCallback(int id, int level, int count, Action<PBBaseMessage, PBBaseMessage> successCallback)
@@ -502,7 +502,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_useGoldenFinger;
             msg.useGoldenFinger = message;
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
 
         public static void SendPBMasterItemUseMessage(long HeroId, Action<PBBaseMessage, PBBaseMessage> successCallback = null)
@@ -622,7 +622,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.g_itemUse;
             msg.itemUse = message;
             HttpMsg httpMsg = new HttpMsg(msg, false);
-            HttpMgr.Instance.Request(httpMsg);
+            App.HttpManager.Request(httpMsg);
         }
     }
 }

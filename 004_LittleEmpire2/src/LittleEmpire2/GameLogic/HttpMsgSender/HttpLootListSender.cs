@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			rpc.PBBaseMessage msg = new rpc.PBBaseMessage();
 			msg.action = rpc.PBBaseMessage.Action.PB_FIND_ARENA_GRAB_OPPS;
 			msg.arenaGrabFindOpps = message;
-			HttpMgr.Instance.Request(new HttpMsg(msg, false));
+			App.HttpManager.Request(new HttpMsg(msg, false));
 		}	
 		
 		/// <summary>

@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // Passing no callback sets the shared slot to null, which also drops any callback
             // still waiting from an earlier mail request.
             HttpMailHandler.MailOperationCallback = respCallback;
-            HttpMgr.Instance.Request(new HttpMsg(WrapMailOperationRequest(req), false));
+            App.HttpManager.Request(new HttpMsg(WrapMailOperationRequest(req), false));
         }
 
         public static void SendMailDeleteRequest(List<long> mailIDList, Action<rpc.PBBaseMessage> respCallback = null)
@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             HttpMailHandler.MailOperationCallback = respCallback;
             // Delete, favorite and attachment requests pass true as HttpMsg's second argument,
             // where download and mark-read pass false.
-            HttpMgr.Instance.Request(new HttpMsg(WrapMailOperationRequest(req), true));
+            App.HttpManager.Request(new HttpMsg(WrapMailOperationRequest(req), true));
         }
 
         public static void SendSetFavoriteRequest(List<long> mailIDList, bool isFavorite, Action<rpc.PBBaseMessage> respCallback = null)
@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             req.request.type = isFavorite ? rpc.PBMailOperationMessage.Operation.ADD_FAVORITE : rpc.PBMailOperationMessage.Operation.DEL_FAVORITE;
             DumpMailIDList("Send Set-Favorite(" + isFavorite + ") Request w/ IDs: ", mailIDList);
             HttpMailHandler.MailOperationCallback = respCallback;
-            HttpMgr.Instance.Request(new HttpMsg(WrapMailOperationRequest(req), true));
+            App.HttpManager.Request(new HttpMsg(WrapMailOperationRequest(req), true));
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             rpc.PBMailOperationMessage req = HttpMessageBuilder.Instance.BuildCommonMessage<rpc.PBMailOperationMessage>();
             req.request.ids.AddRange(mailIDList);
             req.request.type = rpc.PBMailOperationMessage.Operation.MARK_READ;
-            HttpMgr.Instance.Request(new HttpMsg(WrapMailOperationRequest(req), false));
+            App.HttpManager.Request(new HttpMsg(WrapMailOperationRequest(req), false));
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             req.request.ids.AddRange(ids);
             req.request.type = rpc.PBMailOperationMessage.Operation.GET_PROPERTY;
             HttpMailHandler.MailOperationCallback = successCallback;
-            HttpMgr.Instance.Request(new HttpMsg(WrapMailOperationRequest(req), true));
+            App.HttpManager.Request(new HttpMsg(WrapMailOperationRequest(req), true));
         }
 
         public static void SendGetPropertyRequest(long mailID, Action<rpc.PBBaseMessage> respCallback = null)
@@ -90,7 +90,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             req.request.ids.Add(mailID);
             req.request.type = rpc.PBMailOperationMessage.Operation.GET_PROPERTY;
             HttpMailHandler.MailOperationCallback = respCallback;
-            HttpMgr.Instance.Request(new HttpMsg(WrapMailOperationRequest(req), true));
+            App.HttpManager.Request(new HttpMsg(WrapMailOperationRequest(req), true));
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			msg.action = rpc.PBBaseMessage.Action.PB_GET_PVP_TOP_REANK;
 			msg.getPVPTopRank = message;
 			
-			HttpMgr.Instance.Request(new HttpMsg(msg, false));
+			App.HttpManager.Request(new HttpMsg(msg, false));
         }
 
         public static void SendArenaPVPFightRequset(long Id)
@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			msg.action = rpc.PBBaseMessage.Action.PB_ARENA_PVP_FIGHT;
 			msg.arenaPVPFight = message;
 			
-			HttpMgr.Instance.Request(new HttpMsg(msg, false));
+			App.HttpManager.Request(new HttpMsg(msg, false));
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			msg.action = rpc.PBBaseMessage.Action.PB_FIND_PVP_OPPONENT;
 			msg.findPVPOpponent = message;
 			
-			HttpMgr.Instance.Request(new HttpMsg(msg, false));
+			App.HttpManager.Request(new HttpMsg(msg, false));
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
             // Sent through HttpMgr with no callback, so the result is handled wherever HttpMgr
             // routes responses for this action, not here.
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
 
@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.GemShopExchange;
             msg.gemShopExchange = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.ClickRefreshIcon;
 			msg.clickRefreshIcon = log;
 
-			HttpMgr.Instance.Request(new HttpMsg(msg));
+			App.HttpManager.Request(new HttpMsg(msg));
         }
 		#endregion
 
@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.MysteryAutoRefresh;
             msg.mysteryAutoRefresh = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         
         /// <summary>
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.MysteryRefresh;
             msg.mysteryRefresh = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         
         public static void GemShopRefreshRequest()
@@ -105,7 +105,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.GemShopRefresh;
             msg.gemShopRefresh = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         public static void CrusadeShopRefreshRequest()
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.CrusadeShopRefresh;
             msg.crusadeShopRefresh = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -151,7 +151,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.CreatePaymentOrder;
             msg.createPaymentOrder = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         //验收Receipt
@@ -175,7 +175,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.Pay3PartyReceipt;
             msg.pay3PartyReceipt = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         public static void BattleShopExchangeRequest(int gid)
@@ -187,7 +187,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.ArenaShopExchange;
             msg.arenaShopExchange = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         public static void AllianceShopExchangeRequest(int gid)
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.AllianceShopExchange;
             msg.allianceShopExchange = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         public static void CrusadeShopExchangeRequest(int gid)
@@ -211,7 +211,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.CrusadeShopExchange;
             msg.crusadeShopExchange = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         #region 获取活动档期奖励
@@ -230,7 +230,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.GetActivityReward;
             msg.getActivityReward = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.BuyVipReward;
             msg.buyVipReward = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         public static void SendBuyVipReward(int level, Action<PBBaseMessage, PBBaseMessage> callback)
@@ -336,7 +336,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.GetActivationCodeReward;
             msg.getActivationCodeReward = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -354,7 +354,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.BuyOnSaleItem;
             msg.buyOnSaleItem = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 

@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.GetFriendGift;
             msg.getFriendGift = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.GetRandomUser;
             msg.getRandomUser = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.FriendAddBlack;
             msg.friendAddBlack = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.FriendRemBlack;
             msg.friendRemBlack = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.InviteFriend;
             msg.inviteFriend = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         public static void SendInviteFriendRequest(long FriendId, Action<PBBaseMessage, PBBaseMessage> callback)
@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.DeleteFriend;
             msg.deleteFriend = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -144,7 +144,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.VisitUser;
             msg.visitUser = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.AgreeInvite;
             msg.agreeInvite = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         public static void SendAgreeAllInviteRequset(List<long> Id)
@@ -227,7 +227,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.FriendOptGift;
             msg.friendOptGift = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.FriendOptGift;
             msg.friendOptGift = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.FriendOptGift;
             msg.friendOptGift = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.FriendOptGift;
             msg.friendOptGift = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -302,7 +302,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.RejectInvite;
             msg.rejectInvite = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         #endregion
@@ -336,7 +336,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.FindUser;
             msg.findUser = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
         #endregion
 
@@ -355,7 +355,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.EnlargeFriend;
             msg.enlargeFriend = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         #endregion
@@ -375,7 +375,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.action = PBBaseMessage.Action.ChangeIcon;
             msg.changeIcon = log;
 
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         #endregion

@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender {
             msg.action = PBBaseMessage.Action.RaidTowerFight;
             msg.raidTowerFight = log;
             // Unlike the other tower requests this one takes no callback and goes through HttpMgr.
-            HttpMgr.Instance.Request(new HttpMsg(msg));
+            App.HttpManager.Request(new HttpMsg(msg));
         }
 
         public static void SendTowerSweepRequest(System.Action<PBBaseMessage, PBBaseMessage> callback)

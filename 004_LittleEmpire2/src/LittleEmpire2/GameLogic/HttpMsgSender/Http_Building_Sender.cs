@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var pbMessage = new rpc.PBBaseMessage();
 			pbMessage.action = rpc.PBBaseMessage.Action.GetTaskReward;
 			pbMessage.getTaskReward = pbGetTaskRewardMessage;
-			HttpMgr.Instance.Request(new HttpMsg(pbMessage));
+			App.HttpManager.Request(new HttpMsg(pbMessage));
         }
 
 		public static void CompleteDailyTaskRequest(int TaskId)
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var pbMessage = new rpc.PBBaseMessage();
 			pbMessage.action = rpc.PBBaseMessage.Action.GetDailyTaskReward;
 			pbMessage.getDailyTaskReward = pbGetDailyTaskRewardMessage;
-			HttpMgr.Instance.Request(new HttpMsg(pbMessage));
+			App.HttpManager.Request(new HttpMsg(pbMessage));
         }
     }
 }

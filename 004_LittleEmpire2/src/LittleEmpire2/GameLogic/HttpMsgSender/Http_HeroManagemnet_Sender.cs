@@ -28,7 +28,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_VISIT_ARMY_LAYOUT;
             pbm.visitArmyLayout = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_RECRUIT_HERO;
             pbm.recruitHero = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
             // The flag is set only after the request is queued, and only on paths that passed the
             // cost check, so an early return never leaves it stuck.
             IsSendingRecruitMessage = true;
@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_MYSTERY_SUMMON;
             pbm.mysterySummon = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
             IsSendingRecruitMessage = true;
         }
 
@@ -165,7 +165,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_PROMOTE_HERO;
             pbm.promoteHero = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
             return;
         }
 
@@ -213,7 +213,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_EVOLVE_HERO;
             pbm.evolveHero = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
             return;
         }
 
@@ -261,7 +261,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_HERO_CAN_FIGHT;
             pbm.heroCanFight = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
         }
 
         /// <summary>
@@ -300,7 +300,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_CONVERT_SOUL_TO_HERO;
             pbm.convertSoulToHero = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_EQUIP_HERO;
             pbm.equipHero = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
         }
 
         public static void SendPBEquipHeroMessage(Int64 equipID, int pos, Int64 heroid, Action<PBBaseMessage, PBBaseMessage> callback)
@@ -344,7 +344,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_UN_EQUIP_HERO;
             pbm.unEquipHero = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
         }
 
         public static void SendPBUnEquipHeroMessage(int pos, Int64 heroid,Action<PBBaseMessage, PBBaseMessage> callback)
@@ -370,7 +370,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_ENHANCE_HERO_SKILL;
             pbm.enhanceHeroSkill = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
         }
         /// <summary>
         /// inc is the number of levels to add in one request, and isPVP picks which skill set is
@@ -397,7 +397,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage pbm = new PBBaseMessage();
             pbm.action = PBBaseMessage.Action.PB_ENHANCE_HERO_ALL_EQUIP;
             pbm.enhanceHeroAllEquip = request;
-            Base.NetWork.HttpMgr.Instance.Request(new Base.NetWork.HttpMsg(pbm, false));
+            App.HttpManager.Request(new Base.NetWork.HttpMsg(pbm, false));
         }
 
         public static void SendPBEnhanceHeroAllEquipMessage(Int64 heroid, Action<PBBaseMessage, PBBaseMessage> callback)

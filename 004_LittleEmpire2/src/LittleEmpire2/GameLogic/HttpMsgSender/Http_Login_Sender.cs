@@ -478,7 +478,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             Msg.action = PBBaseMessage.Action.ACTION_EDIT_PASSWORD;
             Msg.changePassword = msg;
 
-            HttpMgr.Instance.Request(new HttpMsg(Msg, false));
+            App.HttpManager.Request(new HttpMsg(Msg, false));
         }
 
         public static void SendSetNameRequest(string name)
@@ -547,7 +547,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage Msg = new PBBaseMessage();
             Msg.action = PBBaseMessage.Action.ACTION_SELECT_HERO;
             Msg.selectHero = msg;
-            HttpMgr.Instance.Request(new HttpMsg(Msg, false));
+            App.HttpManager.Request(new HttpMsg(Msg, false));
         }
 
         public static void SendPBCheckVersionMessage()
@@ -594,7 +594,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage Msg = new PBBaseMessage();
             Msg.action = PBBaseMessage.Action.ACTION_CHECK_VERSION;
             Msg.checkVersion = msg;
-            HttpMgr.Instance.Request(new HttpMsg(Msg, false));
+            App.HttpManager.Request(new HttpMsg(Msg, false));
         }
 
         public static void SendPBRecoverAccountMessage(string email)
@@ -604,7 +604,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage Msg = new PBBaseMessage();
             Msg.action = PBBaseMessage.Action.ACTION_RECOVER_ACCOUNT;
             Msg.recoverAccount = msg;
-            HttpMgr.Instance.Request(new HttpMsg(Msg, false));
+            App.HttpManager.Request(new HttpMsg(Msg, false));
         }
 
         public static void SendRegisterIOSNoteMessage(string device)
@@ -614,7 +614,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage Msg = new PBBaseMessage();
             Msg.action = PBBaseMessage.Action.ACTION_REGISTER_IOS_NOTE;
             Msg.registerIOSNote = msg;
-            HttpMgr.Instance.Request(new HttpMsg(Msg, false));
+            App.HttpManager.Request(new HttpMsg(Msg, false));
         }
     }
 }

@@ -571,7 +571,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Any other case leaves through ExitOnError.
             if (confirm && DataSysNet.Instance.SaveMsg != null)
             {
-                App.HttpMgr.Request(DataSysNet.Instance.SaveMsg);
+                App.HttpManager.Request(DataSysNet.Instance.SaveMsg);
                 App.Game.NewbieGuideMgr.Force = true;
             }
             else
@@ -588,7 +588,7 @@ namespace LittleEmpire2.GameLogic.UI
             {               
                 HttpMsg retryMsg = DataSysNet.Instance.SaveMsg;
                 retryMsg.isNetWait = true;
-                App.HttpMgr.Request(retryMsg);
+                App.HttpManager.Request(retryMsg);
                 return;
             }
 

@@ -109,7 +109,7 @@ namespace LittleEmpire2.Base.Network.Http
         /// Handle all the pending requests.
         /// </summary>
         /// <param name="discard">If true, cancel all requests in queue and stop sending; if not, launch the requests of queue and continue sending.</param>
-        public void HandlePendingRequests(bool discard)
+        public void HandlePendingRequests(bool discard = false)
         {
             // discard cancels the failed batch and the whole queue. Otherwise the batch still in
             // processList is sent again.

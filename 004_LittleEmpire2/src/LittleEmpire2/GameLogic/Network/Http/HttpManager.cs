@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LittleEmpire2.Base.Network.Http;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.Network.Http;
 using LittleEmpire2.GameLogic.UI;
@@ -21,6 +22,19 @@ namespace LittleEmpire2.GameLogic.Network.Http
         public void SendMessage(PBBaseMessage requestMessage, Action<PBBaseMessage, PBBaseMessage> successCallback, bool handleCommonResponse = true)
         {
             base.SendMessage(requestMessage, new HttpCallback(successCallback, handleCommonResponse));
+        }
+
+        /// <summary>
+        /// The handlers of the replies to Request, by action; HttpMsgFact fills it.
+        /// </summary>
+        public HttpMsgMgr MsgMgr { get; } = new HttpMsgMgr();
+
+        /// <summary>
+        /// Sends the message; its reply, success or error, goes to the handler of its action.
+        /// </summary>
+        public void Request(HttpMsg msg)
+        {
+            base.SendMessage(msg.Message, new HttpCallback(MsgMgr.Dispatch, MsgMgr.Dispatch, msg.HandleCommonResponse));
         }
 
         private void OnNetworkError(List<PBBaseMessage> requestMessages)
