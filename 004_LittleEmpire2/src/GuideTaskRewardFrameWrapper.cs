@@ -1,4 +1,5 @@
 using UnityEngine;
+using LittleEmpire2.UnityEx;
 using System.Collections.Generic;
 using rpc;
 using view;

@@ -284,7 +284,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
                 }, true));
             };
-            TimingExtension.WhenExecute(App.Main, act, new TimingExtension.When(() => { return !LittleEmpire2.Base.NetWork.URLMgr.Instance.GetLoopStatus(); }));
+            TimingExtension.ExecuteWhen(App.Main, act, new TimingExtension.When(() => { return !LittleEmpire2.Base.NetWork.URLMgr.Instance.GetLoopStatus(); }));
         }
         public static void SendGetServerListRequest(string email, string pass)
         {
