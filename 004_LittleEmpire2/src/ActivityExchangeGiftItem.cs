@@ -206,12 +206,12 @@ public class ActivityExchangeGiftItem : MonoBehaviour
         }
 
 
-        var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GlobalType.FrameReceiveReward);
+        var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame);
         frame.Rewards = rewards;
         // More than one reward uses the multi-reward view.
         frame.ViewType = rewards.Count > 1 ?
                 (int)ReceiveRewardType.TenSystemGift :
                 (int)ReceiveRewardType.SingleSystemGift;
-        App.Game.GUIFrameMgr.Active((int)GlobalType.FrameReceiveReward);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
     }
 }

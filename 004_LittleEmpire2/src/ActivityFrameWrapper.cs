@@ -330,10 +330,10 @@ public class ActivityFrameWrapper : MonoBehaviour {
         HttpActivitySender.SendWishShopGetRewardMessage((req, res) => {
             if (res.wishShopGetReward.commonResponse.success) {
                 Refresh();
-                ReceiveRewardFrame frame = (ReceiveRewardFrame)(App.Game.GUIFrameMgr.GetFrame((int)GuiFrameId.RECEIVE_REWARD_FRAME));
+                ReceiveRewardFrame frame = (ReceiveRewardFrame)(App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame));
                 frame.Rewards = res.wishShopGetReward.response.reward;
 
-                App.Game.GUIFrameMgr.Active((int)GuiFrameId.RECEIVE_REWARD_FRAME);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
             }
         });
     }
@@ -440,7 +440,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     }
 
     private void OpenActiCodeUI() {
-        App.Game.GUIFrameMgr.Active((int)GuiFrameId.CALL_ACI_CODE_FRAME);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ActivationCodeFrame);
     }
 
     private void InitActivityAll() {
@@ -1296,7 +1296,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     }
 
     public void ViewRankActivityRewards() {
-        App.Game.GUIFrameMgr.Active((int)GuiFrameId.RANK_ACTIVITY_FRAME);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.RankActivityRewardUIFrame);
     }
 
     void AddRankItem(int Idx, string Name, int Rank, int Score, long UserId, int RuleType) {

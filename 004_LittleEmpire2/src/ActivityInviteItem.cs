@@ -76,13 +76,13 @@ public class ActivityInviteItem : MonoBehaviour
                         //显示奖励
                         if (msgRsp.getActivityReward.response.reward != null)
                         {
-                            var FrameReceiveReward = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GlobalType.FrameReceiveReward);
+                            var FrameReceiveReward = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame);
                             // The frame keeps the response's reward list itself, and the VIP
                             // extras are appended to that list.
                             FrameReceiveReward.Rewards = msgRsp.getActivityReward.response.reward;
                             FrameReceiveReward.Rewards.AddRange(msgRsp.getActivityReward.response.vipExtraReward);
                             ReceiveRewardFrame.Instance.SetTitle(MultilanguageMgr.GetMutiText("text_570"));
-                            App.Game.GUIFrameMgr.Active((int)GlobalType.FrameReceiveReward);
+                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
                         }
                     }
                 );

@@ -119,7 +119,7 @@ public class ActivityRechargingBonusItem : MonoBehaviour
             LabBtnTitle.text = MultilanguageMgr.GetMutiText("text_571");
             UIEventListener.Get(GoBtn.GetComponentInChildren<UISprite>().gameObject).onClick = delegate(GameObject go)
             {
-                LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpireEnums.UiFrame.PayShopFrame);
+                LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.BuyDiamondFrame);
             };
         }
         else if ((value & (1 << count)) == 0)

@@ -158,7 +158,7 @@ public class ActivityRewardFrameWrapper : MonoBehaviour
 
     private void OnVipReward()
     {
-        App.Game.GUIFrameMgr.Active((int)FrameName.ActiviyVIPRewardFrame);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ActivityVIPRewardFrame);
     }
 
     void Awake()

@@ -206,7 +206,7 @@ public class ActivityRewardItem : MonoBehaviour
                                     ActivityFrame.Instance.Refresh();
                               });                          
                       }
-                      DescriptionDialogFrame dialogFrame = LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int)LittleEmpireEnums.UiFrame.DescriptionDialogFrame) as DescriptionDialogFrame;
+                      DescriptionDialogFrame dialogFrame = LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.DescriptionDialogFrame) as DescriptionDialogFrame;
                       dialogFrame.TextLayout = NGUIText.Alignment.Center;
                       DescriptionDialogFrame.Instance.ShowDescriptionDialog(MultilanguageMgr.GetMutiText("text_2082") + viewActivity.data.entry[i].valueString);
                         return;

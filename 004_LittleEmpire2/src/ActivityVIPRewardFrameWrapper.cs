@@ -219,7 +219,7 @@ public class ActivityVIPRewardFrameWrapper : MonoBehaviour
 
     private void CloseActiviyVipRewardMsg()
     {
-        App.Game.GUIFrameMgr.DeActive((int)FrameName.ActiviyVIPRewardFrame,false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ActivityVIPRewardFrame,false);
     }
 
     void Awake()

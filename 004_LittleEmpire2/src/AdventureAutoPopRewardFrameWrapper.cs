@@ -133,7 +133,7 @@ public class AdventureAutoPopRewardFrameWrapper : MonoBehaviour
 
     private void OnScreenTap()
     {
-        App.Game.GUIFrameMgr.DeActive((int)FrameName.AutoPopRewardFrame);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AdventureAutoPopRewardFrame);
 
 
         DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(EnumDataSys.Adventure) as DataSysAdventure;
@@ -147,17 +147,17 @@ public class AdventureAutoPopRewardFrameWrapper : MonoBehaviour
                 // A null reply closes the adventure box frame instead of showing rewards.
                 if (message != null)
                 {
-                    ReceiveRewardFrame rrFrame = App.Game.GUIFrameMgr.GetFrame((int)FrameName.RewardReceiveFrame) as ReceiveRewardFrame;
+                    ReceiveRewardFrame rrFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                     rrFrame.Rewards = message.response.reward;
-                    App.Game.GUIFrameMgr.Active((int)FrameName.RewardReceiveFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
                     App.SoundMgr.Play(AudioResources.reward);
                 }
                 else
                 {
-                    App.Game.GUIFrameMgr.DeActive((int)FrameName.AdventureBoxFrame);
+                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AdventureAutoPopRewardFrame);
                 }
             });
         }
-        App.Game.GUIFrameMgr.DeActive((int)FrameName.AutoPopRewardFrame);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AdventureAutoPopRewardFrame);
     }
 }

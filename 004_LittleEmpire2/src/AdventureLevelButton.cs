@@ -209,9 +209,9 @@ public class AdventureLevelButton : MonoBehaviour {
 		DataSysAdventure dataSys = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys (GlobalType.DataSysAdventure);
 		
 		if (!dataSys.IsLevelLocked (levelID)) {
-			AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)GlobalType.AdventureLevelInfoFrame);
+			AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.AdventureLevelInfoFrame);
 			frame.Config = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceLevelConfig(levelID);
-			App.Game.GUIFrameMgr.Active((int)GlobalType.AdventureLevelInfoFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.AdventureLevelInfoFrame);
 		} else {
 			// The toast is skipped for ids that count as adventure levels.
 			if(!GlobalTypeExtension.IsAdventureLevel((GlobalType)levelID))

@@ -288,7 +288,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 		{
 			if (userData.ViewUser.mojo < cost)
 			{
-				App.Game.GUIFrameMgr.DeActive((int)GUITYPE.COMMONDIALOG_FEATURE, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 				// The dialog is closed first and the shortage prompt is delayed, so the two do not
 				// overlap.
 				Invoke("ShowInsufficientMojo", 0.3f);
@@ -308,7 +308,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
 				LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendPBItemUseMessage(viewItem.id, 1, 0);
 
-				App.Game.GUIFrameMgr.DeActive((int)GUITYPE.COMMONDIALOG_FEATURE, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 			}
 			else
 			{
@@ -323,7 +323,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
 	void TestSweepResultPanel()
 	{
-		AdventureSweepResultFrame frame = (AdventureSweepResultFrame)App.Game.GUIFrameMgr.GetFrame((int)GUITYPE.SWEEP_RESULT);
+		AdventureSweepResultFrame frame = (AdventureSweepResultFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.AdventureSweepResultFrame);
 
 		frame.SweepResponse = new rpc.PBInstanceSweepMessage.PBResponse();
 		for (int i = 0; i < 10; ++i)
@@ -347,7 +347,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 			frame.SweepResponse.extraReward.Add(reward);
 		}
 
-		App.Game.GUIFrameMgr.Active((int)GUITYPE.SWEEP_RESULT);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.AdventureSweepResultFrame);
 	}
 
 	public void OnSweepBtn()
@@ -415,12 +415,12 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 				,
 			() =>
 			{
-				App.Game.GUIFrameMgr.DeActive((int)GUITYPE.COMMONDIALOG_FEATURE, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 			},
 			() =>
 			{
 				UIUtils.ShowBuyDiamondFrame();
-				App.Game.GUIFrameMgr.DeActive((int)GUITYPE.COMMONDIALOG_FEATURE, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 			}, false);
 			return;
 		}
@@ -459,15 +459,15 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 								,
 			() =>
 			{
-				App.Game.GUIFrameMgr.DeActive((int)GUITYPE.COMMONDIALOG_FEATURE, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 			},
 			() =>
 			{
-				App.Game.GUIFrameMgr.DeActive((int)GUITYPE.COMMONDIALOG_FEATURE, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 				// The shop opens after a short delay so the dialog can finish closing first.
 				this.ExecuteLater(() =>
 				{
-					App.Game.GUIFrameMgr.Active((int)GUITYPE.SHOP);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ShopFrame);
 				}, 0.25f);
 			}, false);
 			return;
@@ -486,38 +486,38 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 			// A null message means no result, and nothing on screen changes.
 			if (message != null)
 			{
-				AdventureSweepResultFrame frame = (AdventureSweepResultFrame)App.Game.GUIFrameMgr.GetFrame((int)GUITYPE.SWEEP_RESULT);
+				AdventureSweepResultFrame frame = (AdventureSweepResultFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.AdventureSweepResultFrame);
 
 				frame.SweepResponse = message.response;
 
-				App.Game.GUIFrameMgr.Active((int)GUITYPE.SWEEP_RESULT);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.AdventureSweepResultFrame);
 
 				// After a sweep the rewards can change what these open frames show, so each one
 				// that is active is rebuilt.
-				if (App.Game.GUIFrameMgr.IsActive((int)GUITYPE.ARTIFACT_SYNTHESIS))
+				if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ArtifactSynthesisFrame))
 				{
 					ArtifactSynthesisFrame.Instance.CacheStack();
 					ArtifactSynthesisFrame.Instance.CallWapperFunction("InitUI");
 				}
-				if (App.Game.GUIFrameMgr.IsActive((int)GUITYPE.GEMDETAIL_STACK))
+				if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GemAcquireStatckFrame))
 				{
 					GemAcquireStatckFrame.Instance.CacheStack();
 					GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.GemGid);
 				}
-				if (App.Game.GUIFrameMgr.IsActive((int)GUITYPE.ARTIFACT_CHAPTER))
+				if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ArtifactSynthesisFrame))
 				{
 					ArtifactAdventureListFrame.Instance.CallWapperFunction("RefreshUI");
 				}
-				if (App.Game.GUIFrameMgr.IsActive((int)GUITYPE.TASK_STACK) && TaskListFrame.Instance.IsActive)
+				if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.TaskListFrame) && TaskListFrame.Instance.IsActive)
 				{
 					TaskListFrame.Instance.Refresh(TaskListFrame.Instance.Category);
 				}
-				if (App.Game.GUIFrameMgr.IsActive((int)GUITYPE.EQUIP_FRGMENT) && EquipFragmentFrame.Instance.IsActive)
+				if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFragmentFrame) && EquipFragmentFrame.Instance.IsActive)
 				{
 					//暂时这样做, 强制打开界面时刷新界面
 					EquipFragmentFrame.Instance.Refresh();
 				}
-				if (App.Game.GUIFrameMgr.IsActive((int)GUITYPE.EQUIP_CHOOSE))
+				if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipChooseFrame))
 				{
 					//暂时这样做, 强制打开界面时刷新界面
 					EquipChooseFrame.Instance.RebuildEquipList();
@@ -568,7 +568,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
 		System.Action GoFight = () =>
 		{
-			App.Game.GUIFrameMgr.DeActive((int)GUITYPE.ADVENTURE_LEVEL_INFO, false);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AdventureLevelInfoFrame, false);
 			LittleEmpire2.GameLogic.GameState.Battle3DState.InstanceDifficulty = currentDifficulty;
 			LittleEmpire2.GameLogic.GameState.Battle3DState.CurrInstanceLevelConfig = config;
 			LittleEmpire2.GameLogic.HttpMsgSender.HttpBattleSender.InstancePrepareRequest(config.LevelID);
@@ -589,6 +589,6 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 	public void OnCloseBtn()
 	{
 		App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.screenup);
-		App.Game.GUIFrameMgr.DeActive((int)GUITYPE.ADVENTURE_LEVEL_INFO, true);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AdventureLevelInfoFrame, true);
 	}
 }

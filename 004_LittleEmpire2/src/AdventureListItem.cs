@@ -113,9 +113,9 @@ public class AdventureListItem : MonoBehaviour {
 
 	#region Event handling
 	public void OnGoButton() {
-		AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)GlobalType.AdventureLevelInfoFrame);
+		AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.AdventureLevelInfoFrame);
 		frame.Config = config;
-		App.Game.GUIFrameMgr.Active((int)GlobalType.AdventureLevelInfoFrame);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.AdventureLevelInfoFrame);
 	}
 	#endregion
 

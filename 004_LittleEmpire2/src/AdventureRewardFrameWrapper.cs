@@ -154,15 +154,15 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
 			HttpInstanceMsgSender.SendStarChestOpenRequest(instanceID, level, (PBStarChestOpenMessage message) => {
 				if (message != null) {
 					LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame receiveRewardLogicFrame =
-						App.Game.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.FrameConstant.ID.ReceiveRewardFrame) as
+						App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame) as
 						LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame;
 					receiveRewardLogicFrame.Rewards = message.response.reward;
-					App.Game.GUIFrameMgr.Active(LittleEmpire2.GameLogic.FrameConstant.ID.ReceiveRewardFrame);
+					App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
 					App.SoundMgr.Play(AudioResources.reward);
 				}
 				else {
 					// A null reply means the request failed, so only the loading screen is closed.
-					App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.FrameConstant.ID.Loading);
+					App.Game.GUIFrameMgr.DeActive(GUIFrameID.LoadingFrame);
 				}
 			});
 		}

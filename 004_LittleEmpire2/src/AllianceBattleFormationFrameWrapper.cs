@@ -262,7 +262,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 		if (allianceDataSys.InAllianceBattle())
 		{
 			//进入战争最外层UI
-			App.Game.GUIFrameMgr.DeActive(LittleEmpire2.EGUIFrame.EAllianceWarFormation);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleFormationFrame);
 
 			HttpAllianceSender.SendPBAllianceWarMapMessage(0, null);
 		}
@@ -526,7 +526,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 			Action sendLayout = ()=>
 				{
 					HttpAllianceSender.SendPBAllianceWarSelectPlayerMessage(layout);
-					App.Game.GUIFrameMgr.DeActive(LittleEmpire2.EGUIFrame.EAllianceWarFormation);
+					App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleFormationFrame);
 				};
 
 			var count = GetLayoutMemberCount();
@@ -551,7 +551,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			App.Game.GUIFrameMgr.DeActive(LittleEmpire2.EGUIFrame.EAllianceWarFormation);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleFormationFrame);
 		}
 	}
 

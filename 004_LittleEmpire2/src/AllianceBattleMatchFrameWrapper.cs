@@ -399,8 +399,8 @@ public class AllianceBattleMatchFrameWrapper : MonoBehaviour
 	    {
 	        // The war is over for this alliance: swap the map for the general alliance battle
 	        // frame.
-	        App.Game.GUIFrameMgr.DeActive((int)FrameID.ALLIANCE_BATTLE_MATCH, false);
-	        App.Game.GUIFrameMgr.Active((int)FrameID.ALLIANCE_BATTLE);
+	        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceBattleMatchFrame, false);
+	        App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceBattleMapFrame);
 	        return;
 	    }
 
@@ -444,7 +444,7 @@ public class AllianceBattleMatchFrameWrapper : MonoBehaviour
 	    }
 	    Action viewPlayer = () =>
 	    {
-	        App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.FrameID.ALLIANCE_BATTLE_OPPONENT_FRAME, false);
+	        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceBattleOpponentFrame, false);
 	        HttpAllianceSender.SendPBAllianceWarViewPlayer(cell.userId, warMapData.warId, false);
 	    };
 

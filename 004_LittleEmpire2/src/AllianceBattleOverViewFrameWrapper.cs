@@ -204,7 +204,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 			return;
 		}
 
-		App.Game.GUIFrameMgr.Active((int)FrameID.ALLIANCE_BATTLE_FORMATION_FRAME);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceBattleFormationFrame);
 	}
 
 	void DefenceFormation()
@@ -244,7 +244,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 	void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)FrameID.ALLIANCE_BATTLE_OVERVIEW, false);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceBattleOverViewFrame, false);
 	}
 
 	void ShowInfo()

@@ -94,12 +94,12 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
             if (sysUser.HaveAlliance())
             {
                 //联盟信息
-                App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_AllianceMainFrame_UI);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceMainFrame);
             }
             else
             {
                 //联盟创建
-                App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_AllianceCreateFrame_UI);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceCreateFrame);
             }
         };
 
@@ -110,7 +110,7 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
                 // The shop frame serves more than one shop, so the type has to be set before the
                 // frame is activated or it opens with whatever type it held last.
                 ArenaShopFrame.Instance.ShopType = ArenaShopFrame.ALLIANCE_MALL;
-                App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_ArenaShopMainFrame_UI);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
             }
             else
             {
@@ -133,7 +133,7 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
                     }
                     else
                     {
-                        App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_AllianceWarFrame_UI);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceBattleMatchFrame);
                     }
                 });
             }
@@ -164,7 +164,7 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
                             // when it opens.
                             UnionBossMainFrame.Instance.WorldData = msg.response;
                             UnionBossMainFrame.Instance.First = true;
-                            App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_AllianceBossWorldFrame);
+                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.UnionBossMainFrame);
                         }
                         
                     }

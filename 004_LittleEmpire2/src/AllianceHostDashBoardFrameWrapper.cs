@@ -359,13 +359,13 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
     /// </summary>
     private void SendMail()
     {
-        MailComposeFrame frame = (MailComposeFrame)App.Game.GUIFrameMgr.GetFrame((int)UI_Index_Windows.GUI_MailComposeFrame_UI);
+        MailComposeFrame frame = (MailComposeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MailComposeFrame);
         MailItem objItem = new MailItem();
         objItem.Sender = AllianceHostDashBoardFrame.CachedMember.name;
         objItem.SenderID = AllianceHostDashBoardFrame.CachedMember.id;
         frame.IsAllianceMail = false;
         frame.OriginMailItem = objItem;
-        App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_MailComposeFrame_UI);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.MailComposeFrame);
         CloseUI();
     }
 
@@ -441,7 +441,7 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
     /// </summary>
     private void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive((int)UI_Index_Windows.GUI_AllianceHostDashBoardFrame_UI, false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceHostDashBoardFrame, false);
     }
 
     void Awake()

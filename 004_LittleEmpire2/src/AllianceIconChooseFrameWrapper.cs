@@ -78,12 +78,12 @@ public class AllianceIconChooseFrameWrapper : MonoBehaviour {
         if (AllianceIconChooseFrame.OpenType == 1)
         {
             HttpAllianceSender.SendPBAllianceChangeIconMessageMessage(gid);
-            App.Game.GUIFrameMgr.DeActive((int)UI_Index_Windows.GUI_AllianceIconChooseFrame_UI, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceIconChooseFrame, false);
         }
         else
         {
             AllianceCreateFrame.Instance.CallWapperFunction("RefreshIcon");
-            App.Game.GUIFrameMgr.DeActive((int)UI_Index_Windows.GUI_AllianceIconChooseFrame_UI, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceIconChooseFrame, false);
         }
     }
 

@@ -59,7 +59,7 @@ public class AllianceInstanceRewardApplyListFrameWrapper : MonoBehaviour
     /// </summary>
     public void OnClose()
     {
-        App.Game.GUIFrameMgr.DeActive((int)UI_Index_Windows.GUI_AllianceInstanceRewardApplyList, false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceInstanceRewardApplyListFrame, false);
     }
 
     /// <summary>

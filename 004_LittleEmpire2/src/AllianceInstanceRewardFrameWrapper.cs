@@ -79,7 +79,7 @@ public class AllianceInstanceRewardFrameWrapper : MonoBehaviour
     /// </summary>
     public void OnClose()
     {
-        App.Game.GUIFrameMgr.DeActive((int)UI_Index_Windows.GUI_AllianceInstanceRewardFrame, false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceInstanceRewardFrame, false);
     }
 
     /// <summary>

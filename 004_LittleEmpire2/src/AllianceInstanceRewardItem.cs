@@ -52,7 +52,7 @@ public class AllianceInstanceRewardItem : MonoBehaviour
 
   void OnDetail()
   {
-    App.Game.GUIFrameMgr.Active(GameFrameModleType.ALLIANCE_INSTANCE_REWARD_APPLY_FRAME);
+    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceInstanceRewardApplyListFrame);
   }
 
   void OnApply()
@@ -64,7 +64,7 @@ public class AllianceInstanceRewardItem : MonoBehaviour
   /// </summary>
   void OnDistribute()
   {
-    App.Game.GUIFrameMgr.Active(GameFrameModleType.ALLIANCE_INSTANCE_REWARD_APPLY_FRAME);
+    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceInstanceRewardApplyListFrame);
   }
 
   void OnClick()

@@ -97,7 +97,7 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
 
     public void OnCloseAllianceRedbagOpen()
     {
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagopenFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagopenFrame);
     }
 
     /// <summary>
@@ -122,19 +122,19 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
                 // Zero or less shows a toast instead, and both paths close this frame.
                 if (msgRsp.redEnvelopeForAllianceOpen.response.mojoGain > 0)
                 {
-                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagopenFrame);
+                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagopenFrame);
                     LittleEmpire2.GameLogic.UI.RedPacketGetFrame.Instance.AlliancePacket = LittleEmpire2.GameLogic.UI.AllianceredbagopenFrame.Instance.Packet;
-                    LittleEmpire2.App.Game.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_RedPacketGetFrame);
+                    LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.RedPacketGetFrame);
                 }
                 else
                 {
                     LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2237"));
-                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagopenFrame);
+                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagopenFrame);
                 }
 
                 // The gift list frame is closed on every successful response, whether or not
                 // anything was gained.
-                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceRedPacketGetFrame);
+                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
             }
         });
     }

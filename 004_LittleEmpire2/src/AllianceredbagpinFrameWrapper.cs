@@ -89,6 +89,6 @@ using UnityEngine;
 
         private void OnCloseAllianceRedbagpin()
         {
-            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagpinFrame);
+            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagpinFrame);
         }
     }

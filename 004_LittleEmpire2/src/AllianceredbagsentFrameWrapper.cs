@@ -73,7 +73,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
                             InitAllianceRedBagSent();
                             // After a successful send the labels are refreshed and the gift list
                             // frame is closed so it does not show old data.
-                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceRedPacketGetFrame);
+                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
                             //发送成功
                             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2190"));
                         }
@@ -105,7 +105,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
                         {
                             //刷新用户数据
                             InitAllianceRedBagSent();
-                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceRedPacketGetFrame);
+                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
                             //发送成功
                             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2190"));
                         }
@@ -137,7 +137,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
                         {
                             //刷新用户数据
                             InitAllianceRedBagSent();
-                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceRedPacketGetFrame);
+                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
                             //发送成功
                             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2190"));
                         }
@@ -170,6 +170,6 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
 
     public void OnCloseAllianceRedPacketSend()
     {
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagsentFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagsentFrame);
     }
 }

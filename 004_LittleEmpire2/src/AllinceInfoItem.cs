@@ -111,6 +111,6 @@ public class AllinceInfoItem : MonoBehaviour
     // The detail frame reads the alliance from a static field, so it must be set before Active is
     // called.
     AllianceInformationFrame.cachedAlliance = cachedAlliance;
-    App.Game.GUIFrameMgr.Active(GameFrameModleType.ALLIANCE_INFORMATION_FRAME);
+    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceInformationFrame);
   }
 }

@@ -100,11 +100,11 @@ public class AllinceMemberItem : MonoBehaviour
     // and any other case opens manage.
     if (me.title == 4 && member.id != dataUser.ViewUser.userInfo.id)
     {
-      var owner = App.Game.GUIFrameMgr.GetFrame(GameFrameModleType.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame;
+      var owner = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.PlayerInteractionFrame) as PlayerInteractionFrame;
       owner.UserId = member.id;
       owner.UserType = UserType.ALLIANCE;
       owner.Text = member.name;
-      App.Game.GUIFrameMgr.Active(GameFrameModleType.PLAYER_INTERACTION_FRAME);
+      App.Game.GUIFrameMgr.Active(GUIFrameID.PlayerInteractionFrame);
     }
     else if (member.id == dataUser.ViewUser.userInfo.id)
     {
@@ -112,13 +112,13 @@ public class AllinceMemberItem : MonoBehaviour
       // before Active is called.
       AllianceHostDashBoardFrame.CachedMember = member;
       AllianceHostDashBoardFrame.OpenMode = AllianceHostDashBoardFrameOpenMode.EDonate;
-      App.Game.GUIFrameMgr.Active(GameFrameModleType.ALLIANCE_HOST_DASHBOARD_FRAME);
+      App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceHostDashBoardFrame);
     }
     else
     {
       AllianceHostDashBoardFrame.CachedMember = member;
       AllianceHostDashBoardFrame.OpenMode = AllianceHostDashBoardFrameOpenMode.EManage;
-      App.Game.GUIFrameMgr.Active(GameFrameModleType.ALLIANCE_HOST_DASHBOARD_FRAME);
+      App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceHostDashBoardFrame);
     }
   }
 }

@@ -63,7 +63,7 @@ public partial class AppPraiseFrameWrapper : MonoBehaviour
     /// </summary>
     public void OnCanel()
     {
-        App.Game.GUIFrameMgr.DeActive(UIFrameType.EUIFT_AppPraiseFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.AppPraiseFrame);
         if (AppPraiseFrame.Instance.OnClose != null)
         {
             AppPraiseFrame.Instance.OnClose();
@@ -76,7 +76,7 @@ public partial class AppPraiseFrameWrapper : MonoBehaviour
     /// </summary>
     public void OnGotoReview()
     {
-        App.Game.GUIFrameMgr.DeActive(UIFrameType.EUIFT_AppPraiseFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.AppPraiseFrame);
         if (AppPraiseFrame.Instance.OnClose != null)
         {
             AppPraiseFrame.Instance.OnClose();

@@ -416,7 +416,7 @@ using view;
         if (((GlobalType)artifactGid).IsScroll()||ArtifactConf.type==1)
         {
             ScrollShowInfoFrame.ScrollView = new view.PBViewHeroArtifact() { gid = this.artifactGid, userId = 0 };
-            App.Game.GUIFrameMgr.Active((int)FrameResID.UR_ScrollInfo_ID);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ScrollShowInfoFrame);
             return;
         }
         else
@@ -430,9 +430,9 @@ using view;
     public void ShowInstanceGuide()
     {
         PBArtifactConf artifactConf = App.Game.ConfigureMgr.GetArtifactConf(artifactGid);
-        ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameResID.UR_ARTIFACT_ADVENTURE_LIST);
+        ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame);
         frame.SetArtifactConfig(artifactConf);
-        App.Game.GUIFrameMgr.Active((int)FrameResID.UR_ARTIFACT_ADVENTURE_LIST);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
     }
 
     #region Prefab_Serialize

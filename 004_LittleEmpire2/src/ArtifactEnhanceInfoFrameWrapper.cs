@@ -67,7 +67,7 @@ public class ArtifactEnhanceInfoFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRAME_ARTIFACT_ENHANCE, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactEnhanceFrame, false);
     }
 
     /// <summary>

@@ -70,7 +70,7 @@ public class ArtifactEvolveConformFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRAME_ARTIFACT_EVOLVE_CONFORM, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactEvolveConformFrame, false);
     }
 
     void Awake()

@@ -261,7 +261,7 @@ public class ArtifactEvolveFrameWrapper : MonoBehaviour
                     if (user.GetArtifactFragment(item.gid) != null)
                     {
                         ArtifactSynthesisFrameWrapper.currentCombineGid = gid;
-                        App.Game.GUIFrameMgr.Active(GUIFrameDef.FRAME_ARTIFACT_SYNTHESIS);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactSynthesisFrame);
                         return;
                     }
                 }
@@ -270,7 +270,7 @@ public class ArtifactEvolveFrameWrapper : MonoBehaviour
                 frame.SetArtifactFragmentConfig(fconfig);
             }
 
-            App.Game.GUIFrameMgr.Active(GUIFrameDef.FRAME_ADVENTURE_DETAIL);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
         else
         {
@@ -295,7 +295,7 @@ public class ArtifactEvolveFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRAME_ARTIFACT_EVOLVE, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactEvolveFrame, false);
     }
 
     public void OnEvolveClick()
@@ -361,7 +361,7 @@ public class ArtifactEvolveFrameWrapper : MonoBehaviour
                 ArtifactEvolveFrame.Instance.Artifact = updated;
                 RefreshUI(updated);
                 ArtifactEvolveConformFrame.Instance.Artifact = updated;
-                App.Game.GUIFrameMgr.Active(GUIFrameDef.FRAME_ARTIFACT_EVOLVE_CONFORM);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactEvolveConformFrame);
             }
         });
     }

@@ -43,12 +43,12 @@ public class ArtifactFragmentInfoFrameWrapper : MonoBehaviour
         {
             LootListFrame.Instance.HandleFragmentClick(gid);
         }
-        App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRAME_LOOT_ARTIFACT_CONFIRM, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactFragmentInfoFrame, false);
     }
 
     void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRAME_LOOT_ARTIFACT_CONFIRM, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactFragmentInfoFrame, false);
     }
 
     public void RefreshUI()

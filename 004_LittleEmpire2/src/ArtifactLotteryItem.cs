@@ -69,9 +69,9 @@ public class ArtifactLotteryItem : MonoBehaviour
                                 BistroLotteryOneFrame.Instance.rewards.Clear();
                                 BistroLotteryOneFrame.Instance.rewards.AddRange(msgRsp.artifactLottery.response.rewards);
                                 BistroLotteryOneFrame.Instance.type = BistroLotteryType.EArtifactOne;
-                                if (!App.Game.GUIFrameMgr.IsActive((int)FrameResID.UR_BISTROLOTTERY_ONE_ID))
+                                if (!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BistroLotteryOneFrame))
                                 {
-                                    App.Game.GUIFrameMgr.Active((int)FrameResID.UR_BISTROLOTTERY_ONE_ID);
+                                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroLotteryOneFrame);
                                 }
                             }
                             else if (ArtifactLotteryConf.type == (int)ArtifactLotteryType.EArtifactOneAndTen)
@@ -82,9 +82,9 @@ public class ArtifactLotteryItem : MonoBehaviour
                                     BistroLotteryOneFrame.Instance.rewards.AddRange(
                                         msgRsp.artifactLottery.response.rewards);
                                     BistroLotteryOneFrame.Instance.type = BistroLotteryType.EArtifactOneEx;
-                                    if (!App.Game.GUIFrameMgr.IsActive((int)FrameResID.UR_BISTROLOTTERY_ONE_ID))
+                                    if (!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BistroLotteryOneFrame))
                                     {
-                                        App.Game.GUIFrameMgr.Active((int)FrameResID.UR_BISTROLOTTERY_ONE_ID);
+                                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroLotteryOneFrame);
                                     }
                                 }
                                 else
@@ -93,9 +93,9 @@ public class ArtifactLotteryItem : MonoBehaviour
                                     BistroLotteryTenFrame.Instance.rewards.AddRange(
                                         msgRsp.artifactLottery.response.rewards);
                                     BistroLotteryTenFrame.Instance.type = BistroLotteryType.EArtifactTen;
-                                    if (!App.Game.GUIFrameMgr.IsActive((int)FrameResID.UR_BISTROLOTTERY_TEN_ID))
+                                    if (!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BistroLotteryTenFrame))
                                     {
-                                        App.Game.GUIFrameMgr.Active((int)FrameResID.UR_BISTROLOTTERY_TEN_ID);
+                                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroLotteryTenFrame);
                                     }
                                 }
                             }

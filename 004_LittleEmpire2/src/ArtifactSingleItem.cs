@@ -126,10 +126,10 @@ public class ArtifactSingleItem : MonoBehaviour
         }
         PBArtifactConf conf = artifactData.ArtifactConf;
 
-        ArtifactEnhanceFrame frame = (ArtifactEnhanceFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameResID.UR_ARTIFACT_ENHANCE);
+        ArtifactEnhanceFrame frame = (ArtifactEnhanceFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactEnhanceFrame);
         DataSysUser DataUser = App.Game.DataSysMgr.DataSysUser;
 
-        App.Game.GUIFrameMgr.Active((int)FrameResID.UR_ARTIFACT_ENHANCE);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactEnhanceFrame);
     }
 
     public void OnWearBtn()
@@ -145,7 +145,7 @@ public class ArtifactSingleItem : MonoBehaviour
         // The synthesis frame reads this static gid when it opens, so it must be set before
         // Active.
         ArtifactSynthesisFrameWrapper.currentCombineGid = artifactData.GetGid();
-        App.Game.GUIFrameMgr.Active((int)FrameResID.UR_ARTIFACT_SYNTHESIS);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
     }
 
 

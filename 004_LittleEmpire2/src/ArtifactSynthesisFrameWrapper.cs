@@ -404,7 +404,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 	
 	public void OpenArtifactDict()
 	{
-		App.Game.GUIFrameMgr.Active(EFrameID.ArtifactDictFrame);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactDictFrame);
 	}
 	
 	/// <summary>
@@ -447,7 +447,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 				});
 			}
 		}
-		App.Game.GUIFrameMgr.DeActive(EFrameID.CommonDialog, false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
 	}
 	
 	public void UserNoWarItem()
@@ -462,7 +462,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 		}
 		
 		BagFrame.BagUseItem(item);
-		App.Game.GUIFrameMgr.DeActive(EFrameID.CommonDialog, false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
 	}
 
 	/// <summary>
@@ -660,7 +660,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 	void CloseLootUI()
 	{
 		currentCombineGid = 0;
-		App.Game.GUIFrameMgr.DeActive(EFrameID.LootFrame, false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.LootFrame, false);
 	}
 	
 	private void UpdateSelectedMark()
@@ -723,12 +723,12 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 			App.Game.NewbieGuideMgr.NextStep();
 		}
 		
-		if (App.Game.GUIFrameMgr.IsActive(EFrameID.HeroInformationFrame))
+		if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame))
 		{
 			HeroInformationFrame.Instance.Refresh();
 		}
 
-		if (App.Game.GUIFrameMgr.IsActive(EFrameID.ArtifactSingleListFrame))
+		if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSingleListFrame))
 		{
 			ArtifactSingleListFrame.Instance.RefreshList();
 		}
@@ -749,7 +749,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 	private void JumpToScrollPage(int artifactGid)
 	{
 		LootFrameWrapper.currentCombineGid = artifactGid;
-		App.Game.GUIFrameMgr.Active(EFrameID.ScrollSynthesisFrame);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
 	}
 	
 	private void ShowGameDetail()

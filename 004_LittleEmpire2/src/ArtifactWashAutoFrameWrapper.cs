@@ -66,7 +66,7 @@ public class ArtifactWashAutoFrameWrapper : MonoBehaviour {
 
 	public void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive(EFrameID.ArtifactWashAutoFrame, false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashAutoFrame, false);
 	}
 
 	public void OnRefreshClick ()

@@ -107,6 +107,6 @@ public class ArtifactWashCompleteFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        Game.GUIFrameMgr.DeActive(GUIFrameDefine.FRAME_ID_ARTIFACTWASHCOMPLETE);
+        Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashCompleteFrame);
     }
 }

@@ -69,7 +69,7 @@ public class ArtifactWashConfirmFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        Game.GUIFrameMgr.DeActive(GUIFrameDefine.FRAME_ID_ARTIFACTWASHCONFIRM);
+        Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashConfirmFrame);
     }
 
     public void OnConfirm()
@@ -90,9 +90,9 @@ public class ArtifactWashConfirmFrameWrapper : MonoBehaviour
                 // The result screen reads this data, so it is assigned before that frame is
                 // activated.
                 ArtifactWashCompleteFrame.Instance.ConfirmData = artifact;
-                Game.GUIFrameMgr.Active(GUIFrameDefine.FRAME_ID_ARTIFACTWASHCOMPLETE);
-                Game.GUIFrameMgr.DeActive(GUIFrameDefine.FRAME_ID_ARTIFACTWASHAUTO);
-                Game.GUIFrameMgr.DeActive(GUIFrameDefine.FRAME_ID_ARTIFACTWASHCONFIRM);
+                Game.GUIFrameMgr.Active(GUIFrameID.ArtifactWashCompleteFrame);
+                Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashAutoFrame);
+                Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashConfirmFrame);
                 // Re-reads the artifact from the user data so the wash screen shows the state
                 // after the server's reply.
                 ArtifactWashFrame.Instance.Artifact = Game.DataSysMgr.DataSysUser.GetArtifactByID(artifact.Artifact.id);

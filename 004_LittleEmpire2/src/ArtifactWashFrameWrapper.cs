@@ -115,7 +115,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        Game.GUIFrameMgr.DeActive(GUIFrameDefine.FRAME_ID_ARTIFACTWASH);
+        Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashFrame);
     }
 
     public void OnGoldWash()
@@ -222,7 +222,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
             return;
         }
         ArtifactWashAutoFrame.Instance.ArtifactId = artifact.id;
-        Game.GUIFrameMgr.Active(GUIFrameDefine.FRAME_ID_ARTIFACTWASHAUTO);
+        Game.GUIFrameMgr.Active(GUIFrameID.ArtifactWashAutoFrame);
     }
 
     public void OnTipClick()

@@ -225,7 +225,7 @@ public class BattleReportFrameWrapper : UnityEngine.MonoBehaviour
                 {
                     List<long> ids = new List<long>();
                     ids.Add(item.ID);
-                    LittleEmpire2.GameLogic.UI.LogicFrame.BattleReportFrame frame = App.Game.GUIFrameMgr.GetFrame((int)LittleEmpire2.GameLogic.UI.GUIFrame.eFrameID.BattleReportFrame) as LittleEmpire2.GameLogic.UI.LogicFrame.BattleReportFrame;
+                    LittleEmpire2.GameLogic.UI.LogicFrame.BattleReportFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BattleReportFrame) as LittleEmpire2.GameLogic.UI.LogicFrame.BattleReportFrame;
                     // A report already removed from its source folder, or one opened from the
                     // favourites list, only has its favourite flag cleared. Other reports are
                     // deleted on the server. The frame closes only after a non-null reply.
@@ -236,7 +236,7 @@ public class BattleReportFrameWrapper : UnityEngine.MonoBehaviour
                             if (msg != null)
                             {
                                 LittleEmpire2.GameLogic.Controller.MailController.Instance.TriggerChangeEvent();
-                                App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.eFrameID.BattleReportFrame, false);
+                                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BattleReportFrame, false);
                             }
                         });
                     }
@@ -247,7 +247,7 @@ public class BattleReportFrameWrapper : UnityEngine.MonoBehaviour
                             if (msg != null)
                             {
                                 LittleEmpire2.GameLogic.Controller.MailController.Instance.TriggerChangeEvent();
-                                App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.eFrameID.BattleReportFrame, false);
+                                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BattleReportFrame, false);
                             }
                         });
                     }

@@ -112,7 +112,7 @@ public class BigMapLevelButton : MonoBehaviour
 
         InstanceMapFrame.Instance.Mode = InstanceMode.Normal;
         InstanceMapFrame.Instance.normalIndex = instIndex;
-        App.Game.GUIFrameMgr.Active((int)FrameName.InstanceMapFrame);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
     }
 
     void Awake()

@@ -66,7 +66,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
             // Disabling recruit first stops a second draw from being sent while the frame is
             // closing.
             BtnRecuit.isEnabled = false;
-            App.Game.GUIFrameMgr.DeActive((int)GUIPanel.eGUIPanel_BistroLotteryTenFrame, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BistroLotteryTenFrame, false);
         };
 
         RefreshUI();
@@ -239,7 +239,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
                 || (((GlobalType)BistroLotteryTenFrame.Instance.rewards[i].type).IsHeroSoul() && BistroLotteryTenFrame.Instance.rewards[i].fromHero))
             {
                 BistroLotteryHeroFrame.Instance.RewardHero = BistroLotteryTenFrame.Instance.rewards[i];
-                App.Game.GUIFrameMgr.Active((int)GUIPanel.eGUIPanel_BistroLotteryHeroFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroLotteryHeroFrame);
                 while(BistroLotteryHeroFrame.Instance.RewardHero != null)
                 {
                     yield return null;
@@ -286,6 +286,6 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
     void Stop()
     {
         StopAllCoroutines();
-         App.Game.GUIFrameMgr.DeActive((int)GUIPanel.eGUIPanel_BistroLotteryTenFrame, false);
+         App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BistroLotteryTenFrame, false);
     }
 }

@@ -78,7 +78,7 @@ public class BossInfoFrameWrapper : MonoBehaviour
 
     void CloseUI()
     {
-         App.Game.GUIFrameMgr.DeActive((int)GUIPanel.eGUIPanel_BossInfoFrame, false);
+         App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BossInfoFrame, false);
     }
 
     void Awake()

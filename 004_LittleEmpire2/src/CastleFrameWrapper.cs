@@ -50,13 +50,13 @@ public class CastleFrameWrapper : MonoBehaviour
 
     public void ReturnWarriorConfirm()
     {
-        App.Game.GUIFrameMgr.DeActive((int)GUIFrameLayer.DLG_LAYER_0, false);
-        App.Game.GUIFrameMgr.DeActive((int)GUIFrameLayer.PAGE_LAYER_3, false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CastleFrame, false);
     }
 
     public void CancelConfirm()
     {
-        App.Game.GUIFrameMgr.DeActive((int)GUIFrameLayer.DLG_LAYER_0, false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
     }
 
 

@@ -170,7 +170,7 @@ public class CircleActivityFrameWrapper : MonoBehaviour
 
     void CloseCircleFrame()
     {
-        App.Game.GUIFrameMgr.DeActive(GUI_ID.CircleActivityFrame, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.CircleActivityFrame, false);
     }
 
     void ToBuy()

@@ -159,7 +159,7 @@ public class ComicPlayerFrameWrapper : MonoBehaviour
         }
 
         OtherPanel.SetActive(false);
-        App.Game.GUIFrameMgr.DeActive(GUI_ID.ComicPlayerFrame, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.ComicPlayerFrame, false);
         // The callback is read after the frame is deactivated, so it runs once the comic frame has
         // closed.
         System.Action finish = ComicPlayerFrame.Instance.FinishCallback;

@@ -37,7 +37,7 @@ public class CommonRankFrameWrapper : MonoBehaviour
 
     public void OnCloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUI_ID.CommonRankFrame, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonRankFrame, false);
     }
 
 

@@ -74,7 +74,7 @@ public class CrossPvPBattleDetailFrameWrapper:MonoBehaviour
 
 	void OnCloseBattleDetail()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)EViewFrameID.VFI_CROSS_PVP_BATTLE_DETAIL);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrossPvPBattleDetailFrame);
 	}
 
 

@@ -173,7 +173,7 @@ public class CrossPvPBetFrameWrapper:MonoBehaviour
 
 	public void OnCloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)EViewFrameID.VFI_CROSS_PVP_BET);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrossPvPBetFrame);
 	}
 
 	public void OnTipClick()

@@ -39,7 +39,7 @@ public class CrossPvPBetRecordFrameWrapper:MonoBehaviour
 
 	public void OnCloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)EViewFrameID.VFI_CROSS_PVP_BET_RECORD);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrossPvPBetRecordFrame);
 	}
 
     private void Awake()

@@ -248,17 +248,17 @@ public class CrossPvPFinalStageFrameWrapper:MonoBehaviour
 
 	public void OnRewardClick()
 	{
-		App.Game.GUIFrameMgr.Active((int)EViewFrameID.VFI_CROSS_PVP_AWARD);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.CrossPvpRewardsFrame);
 	}
 
 	public void OnCrossHallClick()
 	{
-		App.Game.GUIFrameMgr.Active((int)EViewFrameID.VFI_CROSS_PVP_HALL);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.CrossPvPStarsFrame);
 	}
 
 	public void OnCloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)EViewFrameID.VFI_CROSS_PVP_FINAL_STAGE);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrossPvPFinalStageFrame);
 	}
 
 	/// <summary>
@@ -290,7 +290,7 @@ public class CrossPvPFinalStageFrameWrapper:MonoBehaviour
 				LittleEmpire2.GameLogic.UI.CrossPvPBetFrame.Instance.VsId = VSData.visId[idx]; 
 				LittleEmpire2.GameLogic.UI.CrossPvPBetFrame.Instance.Data = data; 
 				// open frame
-				App.Game.GUIFrameMgr.Active((int)EViewFrameID.VFI_CROSS_PVP_BET);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.CrossPvPBetFrame);
 			});
 		}
 	}

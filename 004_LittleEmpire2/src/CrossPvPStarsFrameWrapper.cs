@@ -24,7 +24,7 @@ public class CrossPvPStarsFrameWrapper : MonoBehaviour
 
     void OnCloseCrossPvpStars()
     {
-        App.Game.GUIFrameMgr.DeActive((int)EViewFrameID.VFI_CROSS_PVP_HALL);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrossPvPStarsFrame);
     }
 
     public void Refresh()

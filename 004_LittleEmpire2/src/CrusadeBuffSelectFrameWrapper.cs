@@ -65,7 +65,7 @@ public class CrusadeBuffSelectFrameWrapper : MonoBehaviour
 	
 	public void CloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADEBUFFSELECTFRAME, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeBuffSelectFrame, false);
 		// OnClose is cleared after it runs so that a second close does not fire it again.
 		if (null != LittleEmpire2.GameLogic.UI.CrusadeBuffSelectFrame.Instance.OnClose)
 		{

@@ -18,7 +18,7 @@ public class CrusadeChallengeFrameWrapper : MonoBehaviour
 	private void CloseUI()
 	{
 		(LittleEmpire2.App.Game.GameStateMgr.ActiveState as LittleEmpire2.GameLogic.GameState.BuildingState).ReturnBoatToOriginalPosition();
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADECHALLENGEFRAME, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeChallengeFrame, false);
 	}
 	
 	private void UpdateTitle(int idx)
@@ -60,8 +60,8 @@ public class CrusadeChallengeFrameWrapper : MonoBehaviour
 		LittleEmpire2.GameLogic.UI.FightHeroPrepareFrame.Instance.OpenFightHeroPrepare(new LittleEmpire2.GameLogic.UI.FightHeroPrepareReadyEventHandler(()=>{
 			LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 			view.PBViewCrusade info = dataSysUser.ViewUser.crusade;
-			LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.HOMETOPLEVELBAR, false);
-			LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADECHALLENGEFRAME, false);
+			LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ExpeditionMainFrame, false);
+			LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeChallengeFrame, false);
 			// The store frame is pushed after this frame and the top bar are deactivated, so they
 			// are not recorded as open.
 			LittleEmpire2.App.Game.GUIFrameMgr.PushStoreFrame();
@@ -72,7 +72,7 @@ public class CrusadeChallengeFrameWrapper : MonoBehaviour
 				CrusadeBoatController.ActiveController.DoExit(false);
 			}else
 			{
-				LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADEFRAME, false);
+				LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeFrame, false);
 			}
 			
 			// The server request is sent last, after the UI has already been torn down.

@@ -74,7 +74,7 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
 	
 	private void CloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADECONFIRMFRAME, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeConfirmFrame, false);
 	}
 
     void Awake()

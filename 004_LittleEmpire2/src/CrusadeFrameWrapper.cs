@@ -75,10 +75,10 @@ public class CrusadeFrameWrapper : MonoBehaviour
 		// frame keeps its own copy.
 		if(LittleEmpire2.GameLogic.UI.CrusadeFrame.lastWinRewards.Count > 0)
 		{
-			LittleEmpire2.GameLogic.UI.CrusadeResultFrame frame = LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADERESULTFRAME) as LittleEmpire2.GameLogic.UI.CrusadeResultFrame;
+			LittleEmpire2.GameLogic.UI.CrusadeResultFrame frame = LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CrusadeResultFrame) as LittleEmpire2.GameLogic.UI.CrusadeResultFrame;
             frame.Rewards = new List<global::view.PBViewReward>();
 			frame.Rewards.AddRange(LittleEmpire2.GameLogic.UI.CrusadeFrame.lastWinRewards);
-	        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADERESULTFRAME);
+	        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.CrusadeResultFrame);
 			LittleEmpire2.GameLogic.UI.CrusadeFrame.lastWinRewards.Clear();
 			LittleEmpire2.GameLogic.UI.CrusadeFrame.lastWinBuffs.Clear();
 		}
@@ -250,7 +250,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         {
 			LittleEmpire2.GameLogic.UI.CastleFrame.Instance.CurrentTab = 6;
         }
-		LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CASTLEFRAME);
+		LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.CastleFrame);
     }
     
     private void OpenWarriorToBattle()
@@ -266,14 +266,14 @@ public class CrusadeFrameWrapper : MonoBehaviour
         LittleEmpire2.GameLogic.UI.HeroToBattleFrame.Instance.ViewOthersHeros = false;
         LittleEmpire2.GameLogic.UI.HeroToBattleFrame.isOpenInCrusade = true;
 		LittleEmpire2.GameLogic.UI.CrusadeFrame.RebuildCrusadeInvolvedHeroData();
-        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADEOPENFRAME);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroToBattleFrame);
     }
     
     private void OpenRewardListFrame()
     {
 		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		view.PBViewCrusade info = dataSysUser.ViewUser.crusade;
-        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADEREWARDFRAME);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.CrusadeRewardFrame);
     }
 	
 	private void GoBackToCity()
@@ -285,8 +285,8 @@ public class CrusadeFrameWrapper : MonoBehaviour
 		{
 			gameState.PopFromCrusadeField();
 		}
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADEFRAME, false);
-		LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.HOMETOPLEVELBAR);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.ExpeditionMainFrame);
 	}
 	
     private void StartCrusade()
@@ -338,28 +338,28 @@ public class CrusadeFrameWrapper : MonoBehaviour
     /// </summary>
     public void ReturnWarriorConfirm()
     {
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.COMMONDLGFRAME, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
     }
     
     public void ResetConfirm()
     {
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.COMMONDLGFRAME, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
     }
     
     public void OnWarShop()
     {
         LittleEmpire2.GameLogic.UI.MysteryShopFrame.Instance.IsGemShop = false;
-        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.MYSTERYSHOPFRAME);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.MysteryShopFrame);
     }
 
     public void StartConfirm()
     {
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.COMMONDLGFRAME, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
     }
     
     public void CancelConfirm()
     {
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.COMMONDLGFRAME, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
     }
 
     private void ShowGameDetail()

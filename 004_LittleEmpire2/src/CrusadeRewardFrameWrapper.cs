@@ -92,7 +92,7 @@ public class CrusadeRewardFrameWrapper : MonoBehaviour
 	
 	private void CloseUI()
 	{
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GameLogic.UI.GUIFrame.ID.CRUSADEREWARDFRAME, false);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeRewardFrame, false);
 	}
 
     void Awake()

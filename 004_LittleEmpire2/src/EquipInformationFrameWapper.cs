@@ -154,7 +154,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 				if( !CurViewEquip.IsMaxLegend() )
 				{
 					EquipRefineFrame.Instance.ViewEquip = CurViewEquip;
-					App.Game.GUIFrameMgr.Active( GameFrameIDs.EQUIP_STONE_CONFIRM );
+					App.Game.GUIFrameMgr.Active( GUIFrameID.EquipRefineFrame );
 				}
 				else
 				{
@@ -889,10 +889,10 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		}
 		
 		GemChooseFrame.ViewEquip = EquipInformationFrame.viewEquip;
-		GemChooseFrame.SourceFrameId = GameFrameIDs.ITEM_EQUIPMENT;
+		GemChooseFrame.SourceFrameId = GUIFrameID.EquipInformationFrame;
 		GemChooseFrame.SlotIndex = index;
 		
-		App.Game.GUIFrameMgr.Active( GameFrameIDs.GEM_CHOOSE );
+		App.Game.GUIFrameMgr.Active( GUIFrameID.GemChooseFrame );
 	}
 	
 	public void CloseUI()
@@ -903,7 +903,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		// stays open.
 		this.ExecuteWhen( delegate()
 		{
-			App.Game.GUIFrameMgr.DeActive( GameFrameIDs.ITEM_EQUIPMENT, false );
+			App.Game.GUIFrameMgr.DeActive( GUIFrameID.EquipInformationFrame, false );
 			//添加一个判断，如果标记为批量强化（或升星）没有完成，则设置IsBatchEquipEnhanceMessage（或IsBatchEquipBreakOutMessage）为false，这样不会导致异常
 			CleanUpGrade();
 			CleanBreakout();
@@ -991,7 +991,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 			dataSysUser.ViewUser.gold -= (int)gold;
 			// 此步操作导致：在开启界面后，提升强化等级导致，但因没有动态更改主菜单界面的钱，然后导致主菜单界面钱显示不正确，
 			// 若在购买界面购买钱，则显示会正确，在此处调用ui更新，用一种简单的方式解决开启界面时强化后主菜单金币显示不正确问题
-			if( App.Game.GUIFrameMgr.IsActive( GameFrameIDs.MAIN_UI ) )  // 当为TRUE时，列表和队伍界面，队伍动态切换界面则不更新
+			if( App.Game.GUIFrameMgr.IsActive( GUIFrameID.MainUIFrame ) )  // 当为TRUE时，列表和队伍界面，队伍动态切换界面则不更新
 			{
 				MainUIFrame.Instance.UpdateGold();
 			}

@@ -189,7 +189,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 			if (HeroChooseFrame.Instance.HasSatisfyResetHero())
              {
                  HeroChooseFrame.Instance.OpenType = HeroChooseFrame.TypeForHeroReset;
-                 App.Game.GUIFrameMgr.Active((int)GUIFrameConfig.UI.HeroChoose);
+                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroChooseFrame);
 			}
 			else
 			{
@@ -224,7 +224,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 				// mode by EquipChooseFrame together with IsResetFilter.
 				EquipChooseFrame.CurrnetPosIndex = 7;
          		EquipChooseFrame.IsResetFilter = true;
-         		App.Game.GUIFrameMgr.Active((int)GUIFrameConfig.UI.EquipChoose);
+         		App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipChooseFrame);
 			 }
              else
 			 {
@@ -826,7 +826,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 					if(success)
 					{
 						// 展示统一奖励面板
-						ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameConfig.UI.ReceiveReward) as ReceiveRewardFrame;
+						ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
 				        frame.Rewards = rewards;
 				        frame.ViewType = (int)DoubleViewGeneral.EquipDecompose;
 				        // Delay lets the decompose effect start before the reward panel covers the
@@ -851,7 +851,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		
 		void ShowRewardsUI()
 		{
-			App.Game.GUIFrameMgr.Active((int)GUIFrameConfig.UI.ReceiveReward);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
 		}
 		
 		/// <summary>
@@ -1021,7 +1021,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
                         ResetEquipItem(GOEquipReset);
 
 					    //[注] 装备重置回滚ui
-					    ReceiveRewardFrame receiveFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameConfig.UI.ReceiveReward) as ReceiveRewardFrame;
+					    ReceiveRewardFrame receiveFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
 					    receiveFrame.Rewards = msgRsp.equipReset.response.rewards;
 					    receiveFrame.ViewType = (int)DoubleViewGeneral.ResetEquip;
                         Invoke("ShowRewardsUI", 0.5f);

@@ -181,9 +181,9 @@ public class HeroImprintItem : MonoBehaviour
         }
         else
         {
-            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)Game.GUIFrameMgr.GetFrame(FrameType.FRAME_ID_ARTIFACT_ADVENTURE_LIST_ID);
+            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             frame.SetSoulConfig(soulConf);
-            Game.GUIFrameMgr.Active(FrameType.FRAME_ID_ARTIFACT_ADVENTURE_LIST_ID);   // Goto the imprint instance
+            Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);   // Goto the imprint instance
         }
     }
 

@@ -83,7 +83,7 @@ public class HeroInfoPanelFightAtlasController : MonoBehaviour
                     }
                     else
                     {
-                        Game.GUIFrameMgr.Active(FrameType.FRAME_ID_HERO_FORMATION_LIST_ID);
+                        Game.GUIFrameMgr.Active(GUIFrameID.FightAtlasListFrameFrame);
                     }	
                 }
                 else

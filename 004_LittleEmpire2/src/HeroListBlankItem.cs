@@ -92,7 +92,7 @@ public class HeroListBlankItem : MonoBehaviour
         else
         {
             HeroChooseFrame.Instance.OpenType = HeroChooseFrame.TypeForHeroBattle;   // Battle Hero switch have same choose ui
-            Game.GUIFrameMgr.Active(FrameType.FRAME_ID_HERO_CHOOSE_FRAME_ID);
+            Game.GUIFrameMgr.Active(GUIFrameID.HeroChooseFrame);
         }
     }
 }

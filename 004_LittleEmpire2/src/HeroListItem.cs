@@ -468,7 +468,7 @@ public class HeroListItem : MonoBehaviour
     private void OnClick()
     {
         // Clicks are ignored while HeroListFrame is active.
-        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameMgr.FrameType.HeroListFrame))
+        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroListFrame))
         {
             return;
         }

@@ -669,7 +669,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 		HeroAttrDetailFrame.Instance.ViewHero = Hero;
 		HeroAttrDetailFrame.OpenMode = HeroAttrDetailFrameOpenMode.EFromHeroInfo;
 		
-		App.Game.GUIFrameMgr.Active(GUIFrameEnum.HeroAttrDetailFrame);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAttrDetailFrame);
 	}
 	
 	/// <summary>

@@ -54,7 +54,7 @@ public class LootArtifactItem : LotteryItem
         Gid = initItemData.gid;
         // The selected gid comes from whichever frame is open: the loot frame's current pick wins,
         // else the synthesis frame's.
-        if (App.Game.GUIFrameMgr.IsActive(GFrameType.GFT_LootFrame))
+        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.LootFrame))
         {
             SelectArtifact(LootFrameWrapper.currentCombineGid);
         }

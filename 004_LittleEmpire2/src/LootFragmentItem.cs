@@ -201,9 +201,9 @@ public class LootFragmentItem : LotteryItem
 
     private void OpenInstanceOutputMapUI(int fragmentGid)
     {
-        LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame artifactAdventureListFrame = (LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GFrameType.GFT_ArtifactAdventureListFrame);
+        LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame artifactAdventureListFrame = (LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
         artifactAdventureListFrame.SetArtifactFragmentConfig(App.Game.ConfigureMgr.GetArtifactFragmentConf(fragmentGid));
-        App.Game.GUIFrameMgr.Active(GFrameType.GFT_ArtifactAdventureListFrame);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
     }
 
     private void ShowArtifactFragmentInfo()
@@ -225,7 +225,7 @@ public class LootFragmentItem : LotteryItem
                 {
                     LittleEmpire2.GameLogic.UI.ArtifactFragmentInfoFrame.Instance.ViewFragment = null;
                     LittleEmpire2.GameLogic.UI.ArtifactFragmentInfoFrame.Instance.Gid = dontHaveFragmentGid;
-                    App.Game.GUIFrameMgr.Active(GFrameType.GFT_ArtifactFragmentInfoFrame);//可进入冒险但还没进入冒险的话到时候显示金币按钮
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactFragmentInfoFrame);//可进入冒险但还没进入冒险的话到时候显示金币按钮
                 }
                 else 
                 {
@@ -237,13 +237,13 @@ public class LootFragmentItem : LotteryItem
             {
                 // For other gids the drop list opens only while the combine frame is active;
                 // elsewhere the click does nothing.
-                if (App.Game.GUIFrameMgr.IsActive(GFrameType.GFT_ArtifactCombineFrame))//神器碎片不足不应该增加弹模板
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSynthesisFrame))//神器碎片不足不应该增加弹模板
                 {
                     PBArtifactFragmentConf fragmentConf = App.Game.ConfigureMgr.GetArtifactFragmentConf(dontHaveFragmentGid);
 
-                    LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame artifactAdventureListFrame = (LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GFrameType.GFT_ArtifactAdventureListFrame);
+                    LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame artifactAdventureListFrame = (LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
                     artifactAdventureListFrame.SetArtifactFragmentConfig(fragmentConf);
-                    App.Game.GUIFrameMgr.Active(GFrameType.GFT_ArtifactAdventureListFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
                 }
             }
             return;
@@ -263,7 +263,7 @@ public class LootFragmentItem : LotteryItem
                 LittleEmpire2.GameLogic.UI.ArtifactFragmentInfoFrame.Instance.Gid = 0;
             }
         }
-        App.Game.GUIFrameMgr.Active(GFrameType.GFT_ArtifactFragmentInfoFrame);//可进入冒险但还没进入冒险的话到时候显示金币按钮
+        App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactFragmentInfoFrame);//可进入冒险但还没进入冒险的话到时候显示金币按钮
     }
 
     public void OnConfirmBattle(bool confirm)
@@ -272,7 +272,7 @@ public class LootFragmentItem : LotteryItem
         {
             LittleEmpire2.GameLogic.UI.ArtifactFragmentInfoFrame.Instance.ViewFragment = null;
             LittleEmpire2.GameLogic.UI.ArtifactFragmentInfoFrame.Instance.Gid = dontHaveFragmentGid;
-            App.Game.GUIFrameMgr.Active(GFrameType.GFT_ArtifactFragmentInfoFrame);//可进入冒险但还没进入冒险的话到时候显示金币按钮
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactFragmentInfoFrame);//可进入冒险但还没进入冒险的话到时候显示金币按钮
             if (App.Game.NewbieGuideMgr.ActiveNewbieGuide != null && 
                     App.Game.NewbieGuideMgr.ActiveNewbieGuide.mArrow.mNameTarget == "middle/ArtifactCombineItem/NewguideFragmentPiece2")//新手提示阶段才做这个
             {
@@ -305,7 +305,7 @@ public class LootFragmentItem : LotteryItem
         }
         LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendBuyItemRequset(50000063, 0, 1);
 
-        App.Game.GUIFrameMgr.DeActive(GFrameType.GFT_BuyStaminaFrame, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
         if (LittleEmpire2.GameLogic.UI.ArtifactSynthesisFrame.Instance.IsActive)
         {
             LittleEmpire2.GameLogic.UI.ArtifactSynthesisFrame.Instance.RefreshUI();
@@ -325,6 +325,6 @@ public class LootFragmentItem : LotteryItem
             return;
         }
         LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendPBItemUseMessage(po.id, 1);
-        App.Game.GUIFrameMgr.DeActive(GFrameType.GFT_BuyStaminaFrame, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
     }
 }

@@ -139,15 +139,15 @@ public class MailListItem : MonoBehaviour
         // Only system and player mail open a frame; other categories only mark as read.
         if (mailItem.Category == MailCategory.SystemMail)
         {
-            var mailContentFrame = (SysMailContentFrame)App.Game.GUIFrameMgr.GetFrame(LogicFrameID.SysMailContentFrame);
+            var mailContentFrame = (SysMailContentFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.SysMailContentFrame);
             mailContentFrame.Item = mailItem;
-            App.Game.GUIFrameMgr.Active(LogicFrameID.SysMailContentFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.SysMailContentFrame);
         }
         else if (mailItem.Category == MailCategory.PlayerMail)
         {
-            var mailContentFrame = (PlayerMailContentFrame)App.Game.GUIFrameMgr.GetFrame(LogicFrameID.PlayerMailContentFrame);
+            var mailContentFrame = (PlayerMailContentFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.PlayerMailContentFrame);
             mailContentFrame.Item = mailItem;
-            App.Game.GUIFrameMgr.Active(LogicFrameID.PlayerMailContentFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.PlayerMailContentFrame);
         }
     }
 
@@ -169,9 +169,9 @@ public class MailListItem : MonoBehaviour
             LittleEmpire2.GameLogic.HttpMsgSender.HttpMailSender.SendMarkAsReadRequest(new List<long> { reportItem.ID });
         }
 
-        var battleReportFrame = (BattleReportFrame)App.Game.GUIFrameMgr.GetFrame(LogicFrameID.BattleReportFrame);
+        var battleReportFrame = (BattleReportFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BattleReportFrame);
         battleReportFrame.Item = reportItem;
-        App.Game.GUIFrameMgr.Active(LogicFrameID.BattleReportFrame);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.BattleReportFrame);
     }
 
     void Awake()

@@ -274,7 +274,7 @@ public class MainUIFrameWapper : MonoBehaviour
     /// </summary>
     private void OnRedPacket()
     {
-        App.Game.GUIFrameMgr.Active((int)GUIType.RED_PACKET);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.RedPacketlistFrame);
     }
     /// <summary>
     /// 更新红包btn显示
@@ -750,7 +750,7 @@ public class MainUIFrameWapper : MonoBehaviour
             str1 = "0" + MultilanguageMgr.GetMutiText("text_267");
         }
 
-        TipFrame staminaframe = (TipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIType.TIP_FRAME);
+        TipFrame staminaframe = (TipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.TipFrame);
         string automessage = MultilanguageMgr.GetMutiText("text_1219");
         automessage = automessage.Replace("{0}", curStamina.ToString());
         automessage = automessage.Replace("{1}", maxStamina.ToString());
@@ -759,7 +759,7 @@ public class MainUIFrameWapper : MonoBehaviour
         staminaframe.Text = automessage;
 
         staminaframe.Position = new Vector2(GetCurrentButtonX(), GetCurrentButtonY());
-        App.Game.GUIFrameMgr.Active((int)GUIType.TIP_FRAME);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.TipFrame);
     }
     //体力生命icon
     public void OnPowerIcon()
@@ -782,7 +782,7 @@ public class MainUIFrameWapper : MonoBehaviour
         {
             str1 = "0" + MultilanguageMgr.GetMutiText("text_267");
         }
-        TipFrame powerframe = (TipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIType.TIP_FRAME);
+        TipFrame powerframe = (TipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.TipFrame);
 
         string automessage = MultilanguageMgr.GetMutiText("text_1220");
         automessage = automessage.Replace("{0}", curPower.ToString());
@@ -792,7 +792,7 @@ public class MainUIFrameWapper : MonoBehaviour
         powerframe.Text = automessage;
 
         powerframe.Position = new Vector2(GetCurrentButtonX(), GetCurrentButtonY());
-        App.Game.GUIFrameMgr.Active((int)GUIType.TIP_FRAME);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.TipFrame);
     }
     //人口icon
     public void OnPopulationIcon()
@@ -800,7 +800,7 @@ public class MainUIFrameWapper : MonoBehaviour
         DataSysUser userdata = (DataSysUser)App.Game.DataSysMgr.GetDataSys(GlobalType.DATATYPE_USER);
         int used = userdata.ViewUser.usedPopulation;
         int max = userdata.GetMaxPopulation();
-        TipFrame popframe = (TipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIType.TIP_FRAME);
+        TipFrame popframe = (TipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.TipFrame);
 
         string automessage = MultilanguageMgr.GetMutiText("text_1221");
         automessage = automessage.Replace("{0}", used.ToString());
@@ -808,7 +808,7 @@ public class MainUIFrameWapper : MonoBehaviour
         popframe.Text = automessage;
 
         popframe.Position = new Vector2(GetCurrentButtonX(), GetCurrentButtonY());
-        App.Game.GUIFrameMgr.Active((int)GUIType.TIP_FRAME);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.TipFrame);
     }
     public void OnCoinIcon()
     {

@@ -52,7 +52,7 @@ public class MasterDetailFrameWrapper : MonoBehaviour {
 
 	private void OnCloseMasterDetail()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.MasterDetailFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MasterDetailFrame);
 	}
 
 	/// <summary>

@@ -83,7 +83,7 @@ public class MistyInstFriendListFrameWrapper : MonoBehaviour {
 
 	public void OnCloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.MistyInstFriendListFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MistyInstFriendListFrame);
 	}
 
 	void Awake()

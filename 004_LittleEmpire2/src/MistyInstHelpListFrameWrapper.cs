@@ -47,7 +47,7 @@ public class MistyInstHelpListFrameWrapper : MonoBehaviour {
 	}
 
 	public void OnCloseUI(){
-		App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.MistyInstHelpListFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MistyInstHelpListFrame);
 	}
 
 	void Awake()

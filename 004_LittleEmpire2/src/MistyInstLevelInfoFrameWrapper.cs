@@ -54,7 +54,7 @@ public class MistyInstLevelInfoFrameWrapper : MonoBehaviour {
 
 	public void OnUIClose()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.MistyInstLevelInfoFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MistyInstLevelInfoFrame);
 	}
 
 	public void OnFight()

@@ -37,7 +37,7 @@ public class MistyInstQuestionFrameWrapper : MonoBehaviour {
 
 	public void OnCloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.MistyInstQuestionFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MistyInstQuestionFrame);
 	}
 
 	public void OnConfirm()

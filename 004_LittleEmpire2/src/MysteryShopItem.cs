@@ -99,9 +99,9 @@ public class MysteryShopItem : MonoBehaviour
         if (((GlobalType)gid).IsEquipFragment())
         {
             PBEquipFragmentConf config = App.Game.ConfigureMgr.GetEquipFragmentConf(gid);
-            LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame frame = (LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameID.E_ARTIFACT_ADVENTURE_LIST);
+            LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame frame = (LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame);
             frame.SetEquipFragmentConfig(config);
-            App.Game.GUIFrameMgr.Active((int)FrameID.E_ARTIFACT_ADVENTURE_LIST);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
         }
         else
         {

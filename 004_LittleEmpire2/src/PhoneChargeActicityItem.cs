@@ -205,7 +205,7 @@ using LittleEmpire2.Base.Sound;
             {
                 if (state == (int)PhoneChargeActivityState.IsActive)
                 {
-                    LittleEmpire2.App.Game.GUIFrameMgr.Active((int)EGUIFrame.Build);
+                    LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.ActivityMobileFeeChargeFrame);
                 }
                 else if (state == (int)PhoneChargeActivityState.CompleteaWithNoCharge)
                 {

@@ -260,9 +260,9 @@ using LittleEmpire2.App.Scene.LittleEmpire;
                             if (msgRsp.getActivityReward.commonResponse.success)
                             {
                                 ReceiveRewardFrame _wapper =
-                                    (ReceiveRewardFrame) LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int) EGUIFrame.ReceiveReward);
+                                    (ReceiveRewardFrame) LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int) GUIFrameID.ReceiveRewardFrame);
                                 _wapper.Rewards = msgRsp.getActivityReward.response.reward;
-                                LittleEmpire2.App.Game.GUIFrameMgr.Active((int) EGUIFrame.ReceiveReward);
+                                LittleEmpire2.App.Game.GUIFrameMgr.Active((int) GUIFrameID.ReceiveRewardFrame);
                                 LittleEmpire2.App.SoundMgr.Play(AudioResources.reward);
                                 //更新界面
                                 PlayerRegisterActivityFrame.Instance.CallWapperFunction("Refresh", null);

@@ -170,7 +170,7 @@ public class ReceiveRewardFrameWrapper : MonoBehaviour
 
     public void SetTitle()
     {
-        ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameCfgId.ReceiveReward) as ReceiveRewardFrame;
+        ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
         if (frame.ViewType == ScriptViewType.ScriptViewHeroFrag)
         {
             LabelTitle.text = MultilanguageMgr.GetMutiText("text_751");

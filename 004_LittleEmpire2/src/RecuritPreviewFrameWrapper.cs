@@ -106,7 +106,7 @@ using System.Collections.Generic;
 
         public void CloseUI()
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameCfgId.RecuritPreview, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.RecuritPreviewFrame, false);
         }
 
         void Awake()

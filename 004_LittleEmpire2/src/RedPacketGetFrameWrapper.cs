@@ -53,7 +53,7 @@ using LittleEmpire2.GameLogic.UI;
 
         void OnGot()
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameCfgId.redPacketGet, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame, false);
         }
 
         void Awake()

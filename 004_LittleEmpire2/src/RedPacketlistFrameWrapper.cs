@@ -64,7 +64,7 @@ using LittleEmpire2.GameLogic.DataSystem;
         }
         void CloseRedPackList()
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameCfgId.redPackList, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketlistFrame, false);
 
         }
 

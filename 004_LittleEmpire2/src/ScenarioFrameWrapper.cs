@@ -287,7 +287,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
     private void FinishScenario()
     {
-        ScenarioFrame frame = (ScenarioFrame)App.Game.GUIFrameMgr.GetFrame((int)GlobalType.SCENARIO);
+        ScenarioFrame frame = (ScenarioFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ScenarioFrame);
         frame.OnCloseBtn(null);
     }
 

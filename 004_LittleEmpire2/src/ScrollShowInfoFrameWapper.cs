@@ -18,7 +18,7 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
     {
         // Hides crafting for artifacts, and also when the crafting frame is already open, so it
         // isn't opened a second time.
-        if(!((GlobalType)ScrollShowInfoFrame.ScrollView.gid).IsScroll()||App.Game.GUIFrameMgr.IsActive((int)GlobalType.ART_SYNTHESIS))
+        if(!((GlobalType)ScrollShowInfoFrame.ScrollView.gid).IsScroll()||App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ArtifactSynthesisFrame))
         {
             GoToSynButton.SetActive(false);
         }
@@ -45,7 +45,7 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
 
     void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive((int)GlobalType.SCROLL_INFOMATION);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ScrollShowInfoFrame);
     }
 
     /// <summary>
@@ -56,8 +56,8 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
     {
         ArtifactSynthesisFrameWrapper.currentCombineGid = App.Game.ConfigureMgr.GetScrollConf(ScrollShowInfoFrame.ScrollView.gid).synthesisArt;
         // Closes this frame before opening crafting so the two never show together.
-        App.Game.GUIFrameMgr.DeActive((int)GlobalType.SCROLL_INFOMATION);
-        App.Game.GUIFrameMgr.Active((int)GlobalType.ART_SYNTHESIS);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ScrollShowInfoFrame);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
     }
 
     void Awake()

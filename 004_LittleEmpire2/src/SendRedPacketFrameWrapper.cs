@@ -63,7 +63,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 	void OpenIconChooseUI()
 	{
 		FriendsFrame.Instance.UseForSendPacket = true;
-		App.Game.GUIFrameMgr.Active((int)UIFrameName.FriendsFrame);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.FriendsFrame);
 	}
 	
 	/// <summary>
@@ -101,7 +101,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 						// no message.
 						if(res.commonResponse.success)
 						{
-							App.Game.GUIFrameMgr.DeActive((int)UIFrameName.SendRedPackFrame);
+							App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.SendRedPacketFrame);
 							UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2190"), 0.0f);
 						}
 					});
@@ -117,7 +117,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 	
 	void CloseSendRedPack()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)UIFrameName.SendRedPackFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.SendRedPacketFrame);
 	}
 	
 	/// <summary>

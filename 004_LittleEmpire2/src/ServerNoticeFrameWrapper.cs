@@ -48,7 +48,7 @@ public class ServerNoticeFrameWrapper : MonoBehaviour
 		{
 			ServerNoticeFrame.Instance.Clean();
 		}
-		App.Game.GUIFrameMgr.DeActive((int)UIFrameName.ServerNoticeFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ServerNoticeFrame);
 	}
 	
 	void Awake()

@@ -75,7 +75,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 			{
 				RewardEndTime.text = string.Empty;
 				// When the reward window has also ended, the whole frame closes itself.
-				App.Game.GUIFrameMgr.DeActive((int)UIFrameName.ServerPartyFrame);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ServerPartyFrame);
 			}
 			else
 			{
@@ -91,7 +91,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 	
 	void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)UIFrameName.ServerPartyFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ServerPartyFrame);
 	}
 	
 	void InitUI()

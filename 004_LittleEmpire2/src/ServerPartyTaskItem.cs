@@ -268,10 +268,10 @@ public class ServerPartyTaskItem : MonoBehaviour
                 // and the level is not locked.
                 if (userdata.ViewUser.level >= instance.MinUserLevel && !adventureData.IsLevelLocked(Link))
                 {
-                    AdventureLevelInfoFrame info = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame(FrameDefine.ADVENTURELEVELINFOFRAME_ID);
+                    AdventureLevelInfoFrame info = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AdventureLevelInfoFrame);
                     info.Config = instance;
                     info.DefaultDifficultMask = difficultMask;
-                    App.Game.GUIFrameMgr.Active(FrameDefine.ADVENTURELEVELINFOFRAME_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
                 }
                 else
                 {
@@ -330,12 +330,12 @@ public class ServerPartyTaskItem : MonoBehaviour
                 break;
             case 5:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.DESERTBATTLEFRAME_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                 }
                 break;
             case 7:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.SINGLEBATTLEINFOFRAME_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 }
             case 11:
@@ -346,7 +346,7 @@ public class ServerPartyTaskItem : MonoBehaviour
 
             case 12:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HOMEFRAME2_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BistroFrame);
                     break;
                 }
             case 14:
@@ -355,12 +355,12 @@ public class ServerPartyTaskItem : MonoBehaviour
                 }
             case 15:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HOMEFRAME3_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                     break;
                 }
             case 16:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.PVESHOP_UI_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.EquipFrame);
                     break;
                 }
             case 18:
@@ -375,7 +375,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                     // opens in normal mode and not at the last position.
                     InstanceMapFrame.Instance.Mode = InstanceMode.Normal;
                     InstanceMapFrame.Instance.GotoLast = false;
-                    App.Game.GUIFrameMgr.Active(FrameDefine.INSTANCEMAPFRAME_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                     break;
                 }
             case 20:
@@ -384,7 +384,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                     int requiredLv = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
                     if (userdata.ViewUser.level >= requiredLv)
                     {
-                        App.Game.GUIFrameMgr.Active(FrameDefine.GRABBATTLEMAINFRAME_ID);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
                     }
                     else
                     {
@@ -401,7 +401,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                 }
             case 22:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.DESERTBATTLEFRAME_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 }
             case 23:
@@ -414,7 +414,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                     }
                     else
                     {
-                        App.Game.GUIFrameMgr.Active(FrameDefine.WUHUNFRAME_ID);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.ExpeditionMainFrame);
                     }
                     break;
                 }
@@ -425,13 +425,13 @@ public class ServerPartyTaskItem : MonoBehaviour
                 }
             case 25:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HERO_ALTAR_UI_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     break;
                 }
             case 26:
                 {
                     MysteryShopFrame.Instance.IsGemShop = false;
-                    App.Game.GUIFrameMgr.Active(FrameDefine.MYSTERYSHOP_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.MysteryShopFrame);
                     break;
                 }
             case 27:
@@ -440,14 +440,14 @@ public class ServerPartyTaskItem : MonoBehaviour
                 }
             case 28:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HERO_ALTAR_UI_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     // The tab is set after Active, so the altar frame instance must exist by then.
                     HeroAltarFrame.Instance.SetTab2();
                     break;
                 }
             case 29:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HERO_ALTAR_UI_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     HeroAltarFrame.Instance.SetTab3();
                     break;
                 }
@@ -458,12 +458,12 @@ public class ServerPartyTaskItem : MonoBehaviour
                     HeroInformationFrame.HeroID = evolutionHero.id;
                     HeroInformationFrame.Hero = evolutionHero;
                     HeroInformationFrame.ShowState = 1;
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HERO_INFORMATION_UI_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroInformationFrame);
                     break;
                 }
             case 31:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.INSIGNIA_UI_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.RuneFrame);
                     break;
                 }
             case 32:
@@ -473,7 +473,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                     var userLv = App.Game.DataSysMgr.DataSysUser.ViewUser.level;
                     if (userLv >= globalConf.towerOpenLevel)
                     {
-                        App.Game.GUIFrameMgr.Active(FrameDefine.INFINITE_TOWER_UI_ID);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
                     }
                     else
                     {
@@ -493,7 +493,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                     {
                         InstanceMapFrame.Instance.Mode = InstanceMode.Elite;
                         InstanceMapFrame.Instance.GotoLast = false;
-                        App.Game.GUIFrameMgr.Active(FrameDefine.INSTANCEMAPFRAME_ID);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                     }
                     break;
                 }
@@ -503,17 +503,17 @@ public class ServerPartyTaskItem : MonoBehaviour
                 }
             case 102:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HOMEFRAME3_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                     break;
                 }
             case 103:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HOMEFRAME3_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                     break;
                 }
             case 104:
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HOMEFRAME3_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                     break;
                 }
 
@@ -527,7 +527,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                 }
                 else
                 {
-                    App.Game.GUIFrameMgr.Active(FrameDefine.HOMEFRAME3_ID);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                 }
                 break;
             case 107:
@@ -536,7 +536,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                     int requiredLv = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
                     if (userdata.ViewUser.level >= requiredLv)
                     {
-                        App.Game.GUIFrameMgr.Active(FrameDefine.HOMEFRAME3_ID);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                     }
                     else
                     {
@@ -554,7 +554,7 @@ public class ServerPartyTaskItem : MonoBehaviour
 
         if (hideFrame)
         {
-            App.Game.GUIFrameMgr.DeActive(FrameDefine.SERVER_PARTY, true);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.ServerPartyFrame, true);
         }
     }
 

@@ -245,7 +245,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
 			// label must hold a plain integer when this runs.
 			this.ExecuteLater(()=>{
 				if (ShopCountFrame.Instance.CallbackClickConfirm != null) {
-					App.Game.GUIFrameMgr.DeActive((int)GUI_ID.SHOP_COUNT_FRAME, false);
+					App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ShopCountFrame, false);
 					ShopCountFrame.Instance.CallbackClickConfirm(this.GetCurrentBuyNumber(), int.Parse(this.LabelTotalCost.text));
 				}
 			} , 0.2f);

@@ -110,7 +110,7 @@ public class SignRewardItem : MonoBehaviour
                     {
                         // The sign-in frame is closed whichever button is pressed, and only
                         // confirm opens the diamond shop.
-                        App.Game.GUIFrameMgr.DeActive(EGUIFrame.KeyStarSignFrame);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.SignRewardFrame);
                         if (confirm)
                         {
                             UIUtils.ShowBuyDiamondFrame();
@@ -145,7 +145,7 @@ public class SignRewardItem : MonoBehaviour
                     string desc = MultilanguageMgr.GetMutiText("text_1418").Replace("{0}", RuleConf.value2);
                     UICommon.ShowCommonDlg(desc, (bool confirm) =>
                     {
-                        App.Game.GUIFrameMgr.DeActive(EGUIFrame.KeyStarSignFrame);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.SignRewardFrame);
                         if (confirm)
                         {
                             UIUtils.ShowBuyDiamondFrame();

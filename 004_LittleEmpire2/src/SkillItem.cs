@@ -263,7 +263,7 @@ public class SkillMgrItemExtra : ISkillItemExtra
             if (skillData.ViewSkill == null)
             {
                 SkillActiveFrame.Instance.GID = skillData.Gid;
-                App.Game.GUIFrameMgr.Active(EGUIFrame.IHLearnRuleNumFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.SkillActiveFrame);
             }
             else if (skillData.Candidate && !skillData.Equiped())
             {
@@ -340,7 +340,7 @@ public class SkillMgrItemExtra : ISkillItemExtra
             return;
         }
         HeroSkillDescriptionFrame.Instance.SkillData = skillData;
-        App.Game.GUIFrameMgr.Active(EGUIFrame.PlayerShowFrame);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.HeroSkillDescriptionFrame);
     }
 }
 

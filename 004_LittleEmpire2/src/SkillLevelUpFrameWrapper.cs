@@ -110,7 +110,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
     /// </summary>
     public void CloseUI()
     {
-		App.Game.GUIFrameMgr.DeActive((int)GUI_ID.SKILL_LEVELUP_FRAME, false);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.SkillLevelUpFrame, false);
     }
 
     /// <summary>

@@ -19,6 +19,6 @@ public class TopMenuClk : MonoBehaviour
     /// </summary>
     void OnClick()
     {
-        App.Game.GUIFrameMgr.Active((int)UIPanelType.UI_PANEL_TOP);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.TaskListFrame);
     }
 }

@@ -260,7 +260,7 @@ public class TowerRaidItem : MonoBehaviour
     {
         // The level info frame gets its InitUI call one frame after it is activated, so the call
         // reaches the frame instance only after activation.
-        App.Game.GUIFrameMgr.Active((int) WndID.WND_ID_TOWERRAIDLEVELINFOFRAME);
+        App.Game.GUIFrameMgr.Active((int) GUIFrameID.TowerRaidLevelInfoFrame);
         this.ExecuteNextFrame(() =>
         {
             TowerRaidLevelInfoFrame.Instance.CallWapperFunction("InitUI", RaidTowerConf);

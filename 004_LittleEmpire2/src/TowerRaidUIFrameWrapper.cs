@@ -99,12 +99,12 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
 
         UIEventListener.Get(BtnChestPreview.gameObject).onClick = (go) =>
         {
-            App.Game.GUIFrameMgr.Active(GuiFrameDefine.TowerRaidChestPreviewUIFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.TowerChestPreviewUIFrame);
         };
 
         UIEventListener.Get(BtnRank.gameObject).onClick = (go) =>
         {
-            App.Game.GUIFrameMgr.Active(GuiFrameDefine.TowerRankUIFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRankUIFrame);
         };
 
         UIEventListener.Get(BtnSweep.gameObject).onClick = (go) =>
@@ -182,7 +182,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
         }
         else
         {
-            App.Game.GUIFrameMgr.Active(GuiFrameDefine.TowerSweepUIFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.TowerSweepUIFrame);
         }
     }
 

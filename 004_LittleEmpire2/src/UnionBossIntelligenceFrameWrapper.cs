@@ -78,7 +78,7 @@ public class UnionBossIntelligenceFrameWrapper : MonoBehaviour
 
 	public void OnClose()
 	{
-        App.Game.GUIFrameMgr.DeActive(GuiFrameDefine.UNION_BOSS_INTELLIGENCE);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.UnionBossIntelligenceFrame);
 	}
 
 	void Awake()

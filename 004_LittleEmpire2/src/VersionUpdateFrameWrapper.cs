@@ -37,7 +37,7 @@ public class VersionUpdateFrameWrapper : MonoBehaviour
     /// </summary>
     public void GoIntoGame()
     {
-        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.VersionUpdateFrameId, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.VersionUpdateFrame, false);
         // 不升级的时候也可以下载
         if (App.Game.GameStateMgr.ActiveState is LittleEmpire2.GameLogic.GameState.BundleDownLoadState)
         {
@@ -59,7 +59,7 @@ public class VersionUpdateFrameWrapper : MonoBehaviour
         }
         else
         {
-            App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.VersionUpdateFrameId, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.VersionUpdateFrame, false);
         }
         Application.OpenURL(VersionUpdateFrame.url);
     }

@@ -49,7 +49,7 @@ public class VipRewardItem : MonoBehaviour
     /// </summary>
     public void SubMasterItem()
     {
-        if (App.Game.GUIFrameMgr.IsActive((int)GlobalTypeExtension.FrameIDs.GatherResFrame))
+        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.LootFrame))
         {
 
             if (DataSystem.DataSysUser.IsItem(ItemId))
@@ -126,19 +126,19 @@ public class VipRewardItem : MonoBehaviour
     /// </summary>
     private void OnClick()
     {
-        if (App.Game.GUIFrameMgr.IsActive((int)GlobalTypeExtension.FrameIDs.GatherResFrame))
+        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.LootFrame))
         {
             if (DataSystem.DataSysUser.IsSoul(ItemId))
             {
                 PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(ItemId);
-                ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)GlobalTypeExtension.FrameIDs.ArtifactAdventureListFrame);
+                ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame);
                 frame.SetSoulConfig(soulConf);
-                App.Game.GUIFrameMgr.Active((int)GlobalTypeExtension.FrameIDs.ArtifactAdventureListFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
             }
             else if (DataSystem.DataSysUser.IsArtifact(ItemId))
             {
                 ArtifactSynthesisFrameWrapper.currentCombineGid = ItemId;
-                App.Game.GUIFrameMgr.Active((int)GlobalTypeExtension.FrameIDs.ArtifactRandomFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
             }
             else
             {

@@ -26,7 +26,7 @@ public class WeixinShareFrameWrapper : MonoBehaviour
 
     public void OnCloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WeixinShareFrameId);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WeixinShareFrame);
 
     }
 
@@ -71,7 +71,7 @@ public class WeixinShareFrameWrapper : MonoBehaviour
 
 
         // The frame closes whatever the result, before the server reply arrives.
-        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WeixinShareFrameId);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WeixinShareFrame);
   }
     #endregion 微信分享
     

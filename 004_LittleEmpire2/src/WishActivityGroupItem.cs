@@ -135,7 +135,7 @@ public class WishActivityGroupItem : MonoBehaviour
         LittleEmpire2.GameLogic.UI.WishItemInfoFrame.Instance.WishItem = WishInfo;
       
 
-        App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.GUIFrameVector.eWishItemInfoIndex);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.WishItemInfoFrame);
     }
 
     private void Awake()

@@ -111,7 +111,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 		{
 			if(res.wishShopSelectItem.commonResponse.success)
 			{
-                App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 				ActivityFrame.Instance.Refresh();
 				ActivityFrame.Instance.CallWapperFunction("RefreshActivityIcon", false);
 				UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2502", null), 0f);
@@ -138,7 +138,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 				{
 					if(res.wishShopBuyItem.commonResponse.success)
 					{
-                        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 						ActivityFrame.Instance.Refresh();
 						UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_820", null), 0f);
 					}
@@ -157,7 +157,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 				{
 					if(res.wishShopBuyItem.commonResponse.success)
 					{
-                        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 						ActivityFrame.Instance.Refresh();
 						UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_820", null), 0f);
 					}
@@ -168,7 +168,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 
 	void CloseWishItemInfo()
 	{
-        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 
 	}
     

@@ -100,18 +100,18 @@ public class WorldBossMainFrameWrapper : MonoBehaviour
 
     void CloseUI()
     {
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GUIFrameKey.WorldBossMainFramePrefab, false);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.WorldBossMainFrame, false);
     }
 
     void RewardsClick()
     {
         LittleEmpire2.GameLogic.UI.WorldBossRewardFrame.Instance.BossLevel = bossData.level;
-        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GUIFrameKey.WorldBossPersonal);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.WorldBossRewardFrame);
     }
 
     void RankDetailClick()
     {
-        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)LittleEmpire2.GUIFrameKey.WorldBossRankRewardFramePrefab);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.WorldBossRankRewardFrame);
     }
 
     void DescriptClick()

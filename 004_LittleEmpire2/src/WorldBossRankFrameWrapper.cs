@@ -15,7 +15,7 @@ public class WorldBossRankFrameWrapper : MonoBehaviour
     /// </summary>
     void CloseUI()
     {
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GUIFrameKey.WorldBossRankFramePrefab, false);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.WorldBossRankFrame, false);
     }
 
     void Awake()

@@ -39,7 +39,7 @@ public class WorldBossRankRewardFrameWrapper : MonoBehaviour
 	
 	void CloseUI()
 	{
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GUIFrameKey.WorldBossRankRewardFramePrefab, false);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.WorldBossRankRewardFrame, false);
 	}
 
     void Awake()

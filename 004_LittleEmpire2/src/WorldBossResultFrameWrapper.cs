@@ -45,7 +45,7 @@ public class WorldBossResultFrameWrapper : MonoBehaviour
 
 	void OnResultConfirm()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GUIFrameKey.WorldBossResultFramePrefab, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.WorldBossResultFrame, false);
 		// Closing the result also leaves the battle, but only when a 3D battle state is active.
 		if (LittleEmpire2.App.Game.GameStateMgr.ActiveState is LittleEmpire2.GameLogic.GameState.Battle3DState)
 		{

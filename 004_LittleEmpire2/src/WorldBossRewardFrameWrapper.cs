@@ -200,7 +200,7 @@ public class WorldBossRewardFrameWrapper : MonoBehaviour
 
     void CloseUI()
     {
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)LittleEmpire2.GUIFrameKey.WorldBossPersonal, false);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.WorldBossRewardFrame, false);
     }
 
     void Awake()

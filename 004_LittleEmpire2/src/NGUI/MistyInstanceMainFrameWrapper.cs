@@ -240,7 +240,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 
                 });
 
-				App.Game.GUIFrameMgr.Active((int)UIFrameID.RECEIVEREWARDFRAME);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
 			};
 		}
 
@@ -385,7 +385,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 
 	public void OnCloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)UIFrameID.MISTYMAINFRAME);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MistyInstanceMainFrame);
 	}
 
 	
@@ -395,9 +395,9 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 	public void OnFight()
 	{
 		if(instData.type == RewardType)
-			App.Game.GUIFrameMgr.Active((int)UIFrameID.ELITEINSTANCESTAGEFRAME);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
 		else
-			App.Game.GUIFrameMgr.Active((int)UIFrameID.INSTANCESTAGEFRAME);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
 	}
 		
 	public void OnRewardObtain()
@@ -472,7 +472,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 		}
 		else if (App.Game.DataSysMgr.DataSysUser.MistyInstCanInvite())
 		{
-			App.Game.GUIFrameMgr.Active((int)UIFrameID.MISTYINVITEFRAME);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.MistyInstFriendListFrame);
 		}
 		else
 		{
@@ -492,7 +492,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 			this.mistyRank = res;		
 
 			CommonRankFrame.Instance.Provider = this;
-			App.Game.GUIFrameMgr.Active((int)UIFrameID.COMMON_RANK_FRAME);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonRankFrame);
 		});
 	}
 
@@ -500,7 +500,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 	public void OnHelpList()
 	{
 		HttpGeneralSender.SendPBMarkHighLightMessage(1);
-		App.Game.GUIFrameMgr.Active((int)UIFrameID.MISTYLISTFRAME);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.MistyInstHelpListFrame);
 	}
 	#region ICommonRankFrameProvider implemention
 

@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleClose(GUIMsg msg)
 		{
-            App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceApplyList);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceApplyListFrame);
 		}
 
 		/// <summary>
@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.UI
 
                     // The main alliance screen shows the request count, so it is updated only when
                     // that frame is open.
-                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameConfigID.AllianceMain))
+                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                     {
                         AllianceMainFrame.Instance.CallWapperFunction("RefreshApplyListNumer", null);
                     }

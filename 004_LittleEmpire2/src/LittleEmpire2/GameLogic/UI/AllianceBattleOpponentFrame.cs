@@ -88,7 +88,7 @@ namespace LittleEmpire2.GameLogic.UI
             HeroToBattleFrame.Instance.PowerList.Clear();
             HeroToBattleFrame.Instance.PowerList.AddRange(ViewPlayerData.powerList);
 
-            App.Game.GUIFrameMgr.Active(GUIFrameConfigID.EnemyTeamFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
         }
 
         private void HandleAllianceBattleAttack(GUIMsg msg)

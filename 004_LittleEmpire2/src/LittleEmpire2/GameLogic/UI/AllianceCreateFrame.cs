@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseAllianceCreate(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceNormalCreate);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleAllianceCreate(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceNormalCreate);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame);
 
             DataSysAlliance dataSys = App.Game.DataSysMgr.GetDataSys(DataSystemMgr.DataSys_Alliance) as DataSysAlliance;
             // The UI must write name, announcement and icon into the data system before sending

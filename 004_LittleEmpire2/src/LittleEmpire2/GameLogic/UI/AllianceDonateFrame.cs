@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleAllianceDonateClose(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceDonate);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceDonateFrame);
         }
 
         private void HandleAllianceDonate(GUIMsg msg)

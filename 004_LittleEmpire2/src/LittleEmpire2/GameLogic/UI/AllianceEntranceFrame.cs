@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (App.Game.GameStateMgr.ActiveState.ID == LittleEmpire2.GameLogic.GameState.GameStateConfigID.Home)
             {
-                App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceEntrance);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceEntranceFrame);
             }
             else
             {

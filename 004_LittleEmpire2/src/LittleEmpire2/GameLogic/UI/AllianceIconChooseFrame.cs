@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleChooseMessage(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceIconChoose);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceIconChooseFrame);
         }
 
         private void HandleAllianceIconCreate(GUIMsg msg)

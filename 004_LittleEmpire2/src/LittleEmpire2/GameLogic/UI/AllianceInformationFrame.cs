@@ -57,18 +57,18 @@ namespace LittleEmpire2.GameLogic.UI
         {
             HttpAllianceSender.SendPBAllianceRequestJoinMessage(cachedAlliance.key);
             // This frame is closed through the AllianceApply config id, not its own id.
-            App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceApply);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceApplyListFrame);
         }
 
         private void HandleDeApplyJoinAlliance(GUIMsg msg)
         {
             HttpAllianceSender.SendPBAllianceCancelRequestJoinMessage(cachedAlliance.key);
-            App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceApply);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceApplyListFrame);
         }
 
         private void HandleAllianceApplyCloseMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameConfigID.AllianceApply);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceApplyListFrame);
         }
 
         #endregion

@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             // If the loot window is under this one, it is redrawn so that it shows the results of
             // synthesis.
-            if (App.Game.GUIFrameMgr.IsActive((int)Consts.E_Frame.LootItem))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.LootFrame))
             {
                 LootFrame.Instance.CallWapperFunction("InitUI", null);
             }

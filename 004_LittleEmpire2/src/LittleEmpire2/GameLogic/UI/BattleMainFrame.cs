@@ -361,7 +361,7 @@ namespace LittleEmpire2.GameLogic.UI
                 deadWarrior = 0;
 
                 CallWapperFunction("InitCarriedWarriors");
-                App.Game.GUIFrameMgr.Active((int)SystemDefine.FRAME_ID_WarriorSelect);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.FightHeroFrame);
             }
 
             if (SaveFormationMode)
@@ -380,7 +380,7 @@ namespace LittleEmpire2.GameLogic.UI
             SaveFormationMode = false;
             OnSaveFormationConfirm = null;
 
-            App.Game.GUIFrameMgr.DeActive((int)SystemDefine.FRAME_ID_WarriorSelect);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.FightHeroFrame);
         }
 
         public override void CallWapperFunction(string funName, object param = null)
@@ -412,9 +412,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             BattleState.CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
             
-            if (App.Game.GUIFrameMgr.IsActive((int)SystemDefine.FRAME_ID_OtherFormation))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EnemyWarriorTipsFrame))
             {
-                App.Game.GUIFrameMgr.DeActive((int)SystemDefine.FRAME_ID_OtherFormation);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.EnemyWarriorTipsFrame);
             }
         }
 
@@ -451,7 +451,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleLoadFormation(GUIMsg msg)
         {
             FormationFrame.OpenType = 1; //加载
-            App.Game.GUIFrameMgr.Active((int) SystemDefine.FRAME_ID_FormationFrame);
+            App.Game.GUIFrameMgr.Active((int) GUIFrameID.FormationFrame);
         }
 
         private void HandleBattleSkip(GUIMsg msg)
@@ -536,14 +536,14 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            if (App.Game.GUIFrameMgr.IsActive((int)SystemDefine.FRAME_ID_FormationFrame))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FormationFrame))
             {
                 return;
             }
 
-            if (App.Game.GUIFrameMgr.IsActive((int) SystemDefine.FRAME_ID_OtherFormation))
+            if (App.Game.GUIFrameMgr.IsActive((int) GUIFrameID.EnemyWarriorTipsFrame))
             {
-                App.Game.GUIFrameMgr.DeActive((int) SystemDefine.FRAME_ID_OtherFormation);
+                App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.EnemyWarriorTipsFrame);
             }
 
             // During a newbie guide, an empty field is auto-filled so the fight can still start.
@@ -601,7 +601,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleGoRune(GUIMsg msg)//跳转到符文界面
         {
-            App.Game.GUIFrameMgr.Active((int)SystemDefine.FRAME_ID_RuneFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.RuneFrame);
         }
 
         public void DoFight()

@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.UI
             OldForceUIPenerateSetting = InputMgr.ForceUIPenerate;
             InputMgr.ForceUIPenerate = false;
             Battle3DState.AutoSkipThisBattle = false;
-            App.Game.GUIFrameMgr.DeActive(FrameDefine.DevelopFrameID);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleMainFrame);
 
             if (Summary != null)
             {
@@ -272,7 +272,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(FrameDefine.Battle3DMainID);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame);
             if (App.Game.GameStateMgr.ActiveState is Battle3DState)
             {
                (App.Game.GameStateMgr.ActiveState as Battle3DState).BattleQuit();
@@ -285,7 +285,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 (App.Game.GameStateMgr.ActiveState as Battle3DState).Replay();
             }
-            App.Game.GUIFrameMgr.DeActive(FrameDefine.Battle3DMainID);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame);
             if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eBattleReport)
             {
                 BattleMainFrame.Instance.CallWapperFunction("RefreshUserInfo");

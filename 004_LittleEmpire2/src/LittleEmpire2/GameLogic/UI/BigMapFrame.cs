@@ -189,14 +189,14 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             InstanceMapFrame.Instance.Mode = InstanceMode.Elite;
-            App.Game.GUIFrameMgr.Active(FrameDefine.InstanceMapID);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
         }
 
         private void OnUserDataChange(DataSysUser obj)
         {
             // Only refreshes while the map is visible, since the subscription can outlive a frame
             // that is hidden but not deactivated.
-            if (App.Game.GUIFrameMgr.IsActive(FrameDefine.BigMap))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BigMapFrame))
             {
                 CallWapperFunction("RefreshIndictor");
             }

@@ -361,7 +361,7 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("StopCounting", null);
 
             // The second argument is passed as false; its meaning depends on the frame manager.
-            App.Game.GUIFrameMgr.DeActive(GUIFrameTypeIDDef.kBistroFrame, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroFrame, false);
 
             RuneActiveFrame.Instance.TryActive();
         }
@@ -373,7 +373,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandlePreviewRecruit(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active(GUIFrameTypeIDDef.kArtifactLotteryProbabilityFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.RecuritPreviewFrame);
         }
 
 
@@ -438,9 +438,9 @@ namespace LittleEmpire2.GameLogic.UI
             }
             // If the frame is already open it is not activated again, so it shows the new rewards
             // without reopening.
-            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameTypeIDDef.kBistroLotteryOneFrame))
+            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryOneFrame))
             {
-                App.Game.GUIFrameMgr.Active(GUIFrameTypeIDDef.kBistroLotteryOneFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryOneFrame);
             }
 
           
@@ -462,9 +462,9 @@ namespace LittleEmpire2.GameLogic.UI
                     di.PushNewHero(r.type);
                 }
             }
-            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameTypeIDDef.kBistroLotteryTenFrame))
+            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryTenFrame))
             {
-                App.Game.GUIFrameMgr.Active(GUIFrameTypeIDDef.kBistroLotteryTenFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryTenFrame);
             }
         }
     }

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // During a ten-draw reveal, the ten screen stays in front and opens the rune list
             // itself when it closes.
-            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameTypeIDDef.kBistroLotteryTenFrame))
+            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryTenFrame))
             {
                 RuneActiveFrame.Instance.TryActive();
             }
@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.UI
             // fragments just drawn.
             RuneActiveFrame.Instance.TryActive();
             // 计算英雄碎片时, 需要查询刚获得的碎片
-            if (App.Game.GUIFrameMgr.IsActive(GUIFrameTypeIDDef.kArtifactSynthesisFrame))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSynthesisFrame))
             {
                 ArtifactSynthesisFrame.Instance.CallWapperFunction("RefreshLotteryPanel", null);
             }
@@ -159,7 +159,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.DeActive();
             RuneActiveFrame.Instance.TryActive();
             // 计算英雄碎片时, 需要查询刚获得的碎片
-            if (App.Game.GUIFrameMgr.IsActive(GUIFrameTypeIDDef.kArtifactSynthesisFrame))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSynthesisFrame))
             {
                 ArtifactSynthesisFrame.Instance.CallWapperFunction("RefreshLotteryPanel", null);
             }

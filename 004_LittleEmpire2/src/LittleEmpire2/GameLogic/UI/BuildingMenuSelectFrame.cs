@@ -450,7 +450,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 				case GlobalType.Castle:
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.Logic_CastleInfoFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.CastleFrame);
 					break;
 				}
 				case GlobalType.Goldmine:
@@ -514,7 +514,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.HeroTavern:		// 英雄酒馆
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.RecruitMain);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroFrame);
 					break;
 				}
 				case GlobalType.TrainingInstitute:
@@ -571,7 +571,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.HeroAltar: // 英雄祭坛
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.SummonUIFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroAltarFrame);
 					break;
 				}
 				case GlobalType.GemFactory:		// 宝石工坊
@@ -663,29 +663,29 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.ArtFact:	// 圣遗物祭坛
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactSynthesis);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
 					break;
 				}
 				case GlobalType.ExpeditionCamp:	// 冒险营地
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.SimpleCastleScene);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ExpeditionMainFrame);
 					break;
 				}
 				case GlobalType.Warmill:		// 磨坊：竞技场
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.ArenaMainFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleListFrame);
 					break;
 				}
 				case GlobalType.AncientBattleG:
 				{
-					LogicFrame.EventAdventureFrame frame=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.EventAdventureFrame);
+					LogicFrame.EventAdventureFrame frame=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EventAdventureFrame);
 					frame.BelongType=1;
-					App.Game.GUIFrameMgr.Active((int)FrameId.EventAdventureFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.EventAdventureFrame);
 					break;
 				}
 				case GlobalType.MysteryLand:	// 神秘商店
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.MysteryShopFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.MysteryShopFrame);
 					break;
 				}
 				}
@@ -761,7 +761,7 @@ namespace LittleEmpire2.GameLogic.UI
 				return;
 			}
 			
-			BuildingSellInfoFrame frame=App.Game.GUIFrameMgr.GetFrame((int)FrameId.Logic_BuildingSellInfoFrame) as BuildingSellInfoFrame;
+			BuildingSellInfoFrame frame=App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BuildingSellInfoFrame) as BuildingSellInfoFrame;
 			string str=MultilanguageMgr.GetMutiText("text_522");
 			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)LogicObjComponentType.BuildingData)as SampleBuildingDataComp);
 			// The name and refund come from CreateType's config. upgradeConf is indexed by the
@@ -776,7 +776,7 @@ namespace LittleEmpire2.GameLogic.UI
 			CommonDialogFrame.Instance.OnDialogConfirm+=Sell;
 			CommonDialogFrame.Instance.ShowText=str;
 			CommonDialogFrame.Instance.NormalShow=true;
-			App.Game.GUIFrameMgr.Active((int)FrameId.CommonDialogFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
 		}
 		
 		public void Sell(bool confirm)
@@ -818,7 +818,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			var levelUpConf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(buildingCom.BuildingData.type, buildingCom.BuildingData.level + 1);
 		
-			BuildingUpgradeInfoFrame frame=(BuildingUpgradeInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.Logic_BuildingUpgradeInfoFrame);
+			BuildingUpgradeInfoFrame frame=(BuildingUpgradeInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BuildingUpgradeInfoFrame);
 			BuildingUpgradeInfoData data=new BuildingUpgradeInfoData();
 			data.Type=buildingCom.BuildingData.type;
 			data.CurLevel=buildingCom.BuildingData.level;
@@ -826,7 +826,7 @@ namespace LittleEmpire2.GameLogic.UI
 			frame.SelectObj=SelectObj;
 			frame.Data=data;
 			
-			App.Game.GUIFrameMgr.Active((int)FrameId.Logic_BuildingUpgradeInfoFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.BuildingUpgradeInfoFrame);
 		}
 		
 		/// <summary>
@@ -886,7 +886,7 @@ namespace LittleEmpire2.GameLogic.UI
 				CommonDialogFrame.Instance.OnDialogConfirm+=SpeedUp;
 				CommonDialogFrame.Instance.NormalShow=true;
 				CommonDialogFrame.Instance.ShowText=str;
-				App.Game.GUIFrameMgr.Active((int)FrameId.CommonDialogFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
 			}
 		}
 
@@ -952,7 +952,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 			case GlobalType.Castle:
 			{
-				App.Game.GUIFrameMgr.Active((int)FrameId.Logic_CastleInfoNewFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.CastleFrame);
 				break;
 			}
 			case GlobalType.Goldmine:
@@ -967,7 +967,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
                 case GlobalType.Forgingshop:	// 装备升级
                 {
-                    App.Game.GUIFrameMgr.Active((int)FrameId.ForgeExpandMainFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipUpgradeFrame);
 
                     break;
                 }
@@ -979,33 +979,33 @@ namespace LittleEmpire2.GameLogic.UI
                     IndicatorButton but = btavern.Go.transform.GetComponentInChildren<IndicatorButton>();
                     if (but != null)
                         but.gameObject.SetActive(false);
-                    App.Game.GUIFrameMgr.Active((int)FrameId.RecruitMain);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroFrame);
                     break;
                 }
 
                 case GlobalType.HeroAltar: // 英雄祭坛
                 {
-                    App.Game.GUIFrameMgr.Active((int)FrameId.SummonUIFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroAltarFrame);
 						
                     break;
                 }
 
                 case GlobalType.GemFactory:		// 宝石工坊
                 {
-                    App.Game.GUIFrameMgr.Active((int)FrameId.GemMainFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.GemManFrame);
                     break;
                 }
 			case GlobalType.ExpeditionCamp:	// 冒险营地
 			{
-				LogicFrame.EventAdventureFrame frame=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.EventAdventureFrame);
+				LogicFrame.EventAdventureFrame frame=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EventAdventureFrame);
 				frame.BelongType=1;
-				App.Game.GUIFrameMgr.Active((int)FrameId.EventAdventureFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.EventAdventureFrame);
 				break;
 			}
 			case GlobalType.Warmill:		// 磨坊：竞技场
 			{
 				ArenaShopFrame.Instance.ShopType=1;
-				App.Game.GUIFrameMgr.Active((int)FrameId.ArenaShopFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
 				break;
 			}
 			case GlobalType.AllianceTown:	// 联盟城堡
@@ -1013,11 +1013,11 @@ namespace LittleEmpire2.GameLogic.UI
 				DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
 				if(sys.ViewUser.alliance!=null && sys.ViewUser.alliance.allianceSimple!=null)
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.WorldMain_AllianceMain);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceMainFrame);
 				}
 				else
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.WorldMain_AllianceNone);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceEntranceFrame);
 				}
 				break;
 			}
@@ -1026,7 +1026,7 @@ namespace LittleEmpire2.GameLogic.UI
 					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
 					var LevelOpen = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
 					if(sys.ViewUser.level >= LevelOpen)
-						App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactSingle);
+						App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSingleListFrame);
 					else
 					{
 						string str=MultilanguageMgr.GetMutiText("text_724");
@@ -1048,9 +1048,9 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void ShowInfo()
 		{
-			LogicFrame.DecoBuildingInfoFrame frame=(LogicFrame.DecoBuildingInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.Logic_DecoBuildingInfo);
+			LogicFrame.DecoBuildingInfoFrame frame=(LogicFrame.DecoBuildingInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.DecoBuildingInfoFrame);
 			frame.SelBuilding=this.SelectObj;
-			App.Game.GUIFrameMgr.Active((int)FrameId.Logic_DecoBuildingInfo);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.DecoBuildingInfoFrame);
 
 		}
 		
@@ -1073,7 +1073,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
                     case GlobalType.Forgingshop:	// 合成 
                     {
-                        App.Game.GUIFrameMgr.Active((int)FrameId.ForgeCombineMainFrame);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipFrame);
                         break;
                     }
 				case GlobalType.AllianceTown:	// 联盟任务
@@ -1083,7 +1083,7 @@ namespace LittleEmpire2.GameLogic.UI
 				case GlobalType.HeroTavern:		// 英雄碎片
 					{
 						BistroFrame.IsMysteryLottery = true;
-						App.Game.GUIFrameMgr.Active((int)FrameId.RecruitMain);
+						App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroFrame);
 					break;
 				}
 				case GlobalType.MysteryLand:	// 神秘商店
@@ -1095,13 +1095,13 @@ namespace LittleEmpire2.GameLogic.UI
 				case GlobalType.GemFactory:		// 宝石购物
 				{
 					MysteryShopFrame.Instance.IsGemShop=true;
-					App.Game.GUIFrameMgr.Active((int)FrameId.MysteryShopFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.MysteryShopFrame);
 					break;
 				}
 				case GlobalType.Barracks:
 				case GlobalType.ElfTreeHouse://每类士兵的补兵
 				{
-					SoldierRecruitmentFrame frame=(SoldierRecruitmentFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.SoldierRecruitment_Frame);
+					SoldierRecruitmentFrame frame=(SoldierRecruitmentFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.SoldierRecruitmentFrame);
 					frame.SelectObj=SelectObj;
 					
 					DataSysSoldierRecruitment sys=(DataSysSoldierRecruitment)App.Game.DataSysMgr.GetDataSys(DataSystemType.SoldierRecruitment);
@@ -1109,29 +1109,29 @@ namespace LittleEmpire2.GameLogic.UI
 					// frame opens.
 					sys.CurrentId=SelectObj.ServerId;
 					
-					App.Game.GUIFrameMgr.Active((int)FrameId.SoldierRecruitment_Frame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.SoldierRecruitmentFrame);
 					break;
 				}
 				case GlobalType.TrainingInstitute:
 				case GlobalType.Knowledgetrees://每类士兵的升级
 				{
-					SoldierUpgradeFrame frame=(SoldierUpgradeFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.SoldierUpgrade_Frame);
+					SoldierUpgradeFrame frame=(SoldierUpgradeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.SoldierUpgradeFrame);
 					frame.SelectObj=SelectObj;
 					
-					App.Game.GUIFrameMgr.Active((int)FrameId.SoldierUpgrade_Frame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.SoldierUpgradeFrame);
 					break;
 				}
                     case GlobalType.Warmill:		// 磨坊：竞技场
                     {
-                        App.Game.GUIFrameMgr.Active((int)FrameId.ArenaMainFrame);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleListFrame);
                         break;
                     }
 				case GlobalType.ArtFact:	// 圣遗物祭坛
 				{
-					ArtifactSingleListFrame frame=(ArtifactSingleListFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.Artifact_ArtifactSingleList);
+					ArtifactSingleListFrame frame=(ArtifactSingleListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactSingleListFrame);
 					frame.ShowOneTab=false;
 					frame.TargetHeroID=0L;
-					App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactSingleList);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSingleListFrame);
                     break;
 				}
 				case GlobalType.AncientBattleG:
@@ -1140,9 +1140,9 @@ namespace LittleEmpire2.GameLogic.UI
 					var raidLevel=App.Game.ConfigureMgr.Cfg.globalConf.raidInstanceLevel;
 					if(sys.ViewUser.level >= raidLevel)
 					{
-						LogicFrame.EventAdventureFrame frameNew=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.EventAdventureFrame);
+						LogicFrame.EventAdventureFrame frameNew=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EventAdventureFrame);
 						frameNew.BelongType=2;
-						App.Game.GUIFrameMgr.Active((int)FrameId.EventAdventureFrame);
+						App.Game.GUIFrameMgr.Active((int)GUIFrameID.EventAdventureFrame);
 					}
 					else
 					{
@@ -1177,7 +1177,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
                     case GlobalType.Forgingshop:	// 装备分解
                     {
-                        App.Game.GUIFrameMgr.Active((int)FrameId.ForgeCombineMainFrame);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipFrame);
                         break;
                     }
 				case GlobalType.ArtFact:	// 圣遗物合成
@@ -1190,7 +1190,7 @@ namespace LittleEmpire2.GameLogic.UI
 						// fixed item gid.
 						if(App.Game.NewbieGuideMgr.ActiveNewbieGuide!=null)
 							ArtifactSynthesisFrameWrapper.currentCombineGid = 31100010;
-			            App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactSynthesis);
+			            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
 					}
 					else
 					{
@@ -1204,17 +1204,17 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					//直接是联军商店的
 					ArenaShopFrame.Instance.ShopType=2;
-					App.Game.GUIFrameMgr.Active((int)FrameId.ArenaShopFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
 					break;
 				}
 				case GlobalType.HeroAltar:	// 召唤宝典
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.SummonTreasureTable);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroAltarFrame);
 					break;
 				}
 				case GlobalType.GemFactory:	// 吞噬宝石
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.GemMergeMainFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.GemSynthesisFrame);
 					break;
 				}
             }
@@ -1240,17 +1240,17 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 				case GlobalType.HeroAltar:	// 英雄祭坛
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.SummonUIFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroAltarFrame);
 					break;
 				}
 				case GlobalType.GemFactory:	// 吞噬宝石
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.GemMergeMainFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.GemSynthesisFrame);
 					break;
 				}
                     case GlobalType.ArtFact:	// 圣遗物商店
                     {
-                        App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactShop);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
                         break;
                     }
 				case GlobalType.AllianceTown:	// 联盟地图

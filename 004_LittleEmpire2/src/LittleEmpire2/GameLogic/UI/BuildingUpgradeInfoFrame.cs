@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
 
             // The frame closes before the request is sent, and no sound plays on this path.
-            Game.GUIFrameMgr.DeActive((int) EGUIWindow.Frame_BuildingUpgradeInfo);
+            Game.GUIFrameMgr.DeActive((int) GUIFrameID.BuildingUpgradeInfoFrame);
             
             Http_Building_Sender.UpgradeBuildingRequest(this.SelectObj);
         }
@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleBuildingUpgradeCloseMsg(GUIMsg Msg)
         {
             
-            Game.GUIFrameMgr.DeActive((int) EGUIWindow.Frame_BuildingUpgradeInfo);
+            Game.GUIFrameMgr.DeActive((int) GUIFrameID.BuildingUpgradeInfoFrame);
 		
             App.SoundMgr.Play(AudioResources.bubble);
 

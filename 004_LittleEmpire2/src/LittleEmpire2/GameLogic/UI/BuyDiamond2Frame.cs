@@ -38,17 +38,17 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleMonthCardMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.Active((int)EGUIWindow.Frame_MonthCard);
+            Game.GUIFrameMgr.Active((int)GUIFrameID.MonthCardFrame);
         }
 
         private void HandleVipInfoMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.Active((int)EGUIWindow.Frame_Vip);
+            Game.GUIFrameMgr.Active((int)GUIFrameID.VipInfoFrame);
         }
 
         private void HandleCloseBuyDiamondMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.DeActive((int)EGUIWindow.Frame_BuyDiamond2);
+            Game.GUIFrameMgr.DeActive((int)GUIFrameID.BuyDiamond2Frame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 

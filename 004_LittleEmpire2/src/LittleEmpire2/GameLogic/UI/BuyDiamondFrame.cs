@@ -38,17 +38,17 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleMonthCardMsg (GUIMsg msg)
 		{
-		    Game.GUIFrameMgr.Active((int)EGUIWindow.Frame_MonthCard);
+		    Game.GUIFrameMgr.Active((int)GUIFrameID.MonthCardFrame);
 		}
 
 		private void HandleVipInfoMsg (GUIMsg msg)
 		{
-           Game.GUIFrameMgr.Active((int)EGUIWindow.Frame_Vip);
+           Game.GUIFrameMgr.Active((int)GUIFrameID.VipInfoFrame);
 		}
 
         void HandleCloseBuyDiamondMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.DeActive((int)EGUIWindow.Frame_BuyDiamond);
+            Game.GUIFrameMgr.DeActive((int)GUIFrameID.BuyDiamondFrame);
             App.SoundMgr.Play(AudioResources.bubble);
 		}
 

@@ -60,23 +60,23 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleUserRegMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)EGUIWindow.Frame_Castle);
-            App.Game.GUIFrameMgr.Active((int)EGUIWindow.Frame_UserReg);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CastleFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.AccountRegisterFrame);
         }
 
         private void HandleChangeHeadMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active((int)EGUIWindow.Frame_ChangeHead);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ChangeHeadFrame);
         }
 
         private void HandleChangePasswordMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active((int)EGUIWindow.Frame_ChangePassword);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.AccountChangePasswordFrame);
         }
 
         private void HandleChangeAccountMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)EGUIWindow.Frame_Castle);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CastleFrame);
             // Closing the castle first, then switching to the login state with a fresh parameter
             // object.
             App.Game.GameStateMgr.SwitchTo((int)EStateId.Login, new LoginStateParam(), true, false);
@@ -200,7 +200,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseCastleMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int) EGUIWindow.Frame_Castle);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.CastleFrame);
             App.SoundMgr.Play(AudioResources.bubble);
             
         }

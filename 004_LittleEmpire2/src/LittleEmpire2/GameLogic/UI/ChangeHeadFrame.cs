@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseChangeHeadMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.DeActive((int)EGUIWindow.Frame_ChangeHead);
+            Game.GUIFrameMgr.DeActive((int)GUIFrameID.ChangeHeadFrame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 

@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnChargeCloseBtn(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int) EGUIWindow.Frame_ChargeReward);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.ChargeRewardFrame);
         }
 
         /// <summary>

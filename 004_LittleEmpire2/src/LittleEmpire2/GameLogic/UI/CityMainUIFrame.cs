@@ -204,7 +204,7 @@ namespace LittleEmpire2.GameLogic.UI
                 cameraAI.ChangeView();
             }
             (App.Game.GameStateMgr.ActiveState as GameState.BuildingState).RestoreAllBuildingPos();
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrame.EPreLoadType.eCityMainFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CityMainUIFrame);
         }
 
         /// <summary>

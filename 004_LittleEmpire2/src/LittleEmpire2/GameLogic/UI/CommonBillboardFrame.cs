@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleClose(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrame.EPreLoadType.eCommonBillboardFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonBillboardFrame);
 
             App.SoundMgr.Play(Base.Sound.AudioResources.bubble, false, false, 1f);
         }

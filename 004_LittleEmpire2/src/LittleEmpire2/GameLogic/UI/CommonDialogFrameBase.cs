@@ -59,14 +59,14 @@ namespace LittleEmpire2.GameLogic.UI
                 OnDialogConfirm(true);
             // Always closes the panel frame id, even when the subclass instance is
             // CommonDialogFrame.
-            App.Game.GUIFrameMgr.DeActive((int)EPreLoadType.ECommonDialongPanelFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogPanelFrame);
         }
 
         void HandleCommonDialogCancel(GUIMsg msg)
         {
             if (OnDialogConfirm != null)
                 OnDialogConfirm(false);
-            App.Game.GUIFrameMgr.DeActive((int)EPreLoadType.ECommonDialongPanelFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogPanelFrame);
         }
 
         public override bool OnAndroidBackButton()

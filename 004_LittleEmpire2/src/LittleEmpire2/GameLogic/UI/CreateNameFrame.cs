@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void HandleCreateNameSuccess()
         {
-            App.Game.GUIFrameMgr.DeActive((int)EPreLoadType.ECreateNameFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CreateNameFrame);
             UserMojo = false;
             App.Game.GUIFrameMgr.Active(294);    
             MainUIFrame.Instance.NormalState();

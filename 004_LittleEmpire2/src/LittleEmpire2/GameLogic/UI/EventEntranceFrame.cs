@@ -72,14 +72,14 @@ namespace LittleEmpire2.GameLogic.UI
 					// code.
 					if (message.commonResponse.success)
 					{
-						App.Game.GUIFrameMgr.Active((int) GUIFrameIDs.ExpeditionMainFrame);
+						App.Game.GUIFrameMgr.Active((int) GUIFrameID.ExpeditionMainFrame);
 					}
 				});
 			}
 			else
 			{
 				// An expedition that is already under way opens directly, with no request sent.
-				App.Game.GUIFrameMgr.Active((int) GUIFrameIDs.ExpeditionMainFrame);
+				App.Game.GUIFrameMgr.Active((int) GUIFrameID.ExpeditionMainFrame);
 			}
 		}
 		
@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// <param name="msg"></param>
 		private void HandleEnterTowerRaid(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.Active((int)GUIFrameIDs.TowerRaidFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.TowerRaidUIFrame);
 		}
 		
 		/// <summary>
@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// <param name="msg"></param>
 		private void HandleEnterMistyInst(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.Active((int) GUIFrameIDs.MistyInstFrame);
+			App.Game.GUIFrameMgr.Active((int) GUIFrameID.MistyInstanceMainFrame);
 		}
 
 		private void HandleEventEntranceFrameClose(GUIMsg msg)

@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public void Open(int wave, int time, int score, Action call)
 		{
-			App.Game.GUIFrameMgr.Active((int)GUIFrameIDs.EventWaveResultFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.EventWaveResultFrame);
 			callback = call;
 			CallWapperFunction("SetTitle", wave);
 			CallWapperFunction("SetTime", time);

@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The frame stack is stored before this frame closes so it can be restored after the
             // prepare screen. Keep this order.
             App.Game.GUIFrameMgr.PushStoreFrame();
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.ExpandTerrainFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ExpandTerrainFrame);
             FightHeroPrepareFrame.Instance.OpenFightHeroPrepare(() =>
             {
                 // The expansion request is sent only after the player confirms the formation.
@@ -86,7 +86,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleCloseExpandTerrainMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.ExpandTerrainFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ExpandTerrainFrame);
             App.SoundMgr.Play(AudioResources.bubble);
 		}
 	}

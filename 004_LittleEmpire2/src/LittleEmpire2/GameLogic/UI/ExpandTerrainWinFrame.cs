@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleExpandTerrainCloseMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.ExpandTerrainWinFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ExpandTerrainWinFrame);
 		}
 		
 		

@@ -38,12 +38,12 @@ namespace LittleEmpire2.GameLogic.UI
         {           
             // The request is sent and the dialog closes at once, without waiting for the result.
             HttpSocialSender.SendExtendFriendRequset();           
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.ExtendFriendFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ExtendFriendFrame);
         }
 
         private void HandleExtendFriendCancelMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.ExtendFriendFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ExtendFriendFrame);
         }
 	}
 }

@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/** 点击关闭按钮 */
 		private void HandleCloseFeedbackMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int) GUIFrameIDs.FeedbackFrame);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.FeedbackFrame);
             // The bubble sound plays only when Root has a PlayerInfoFrameWrapper component.
             if(Root != null && Root.GetComponent<PlayerInfoFrameWrapper>() != null) {
                 App.SoundMgr.Play(AudioResources.bubble);

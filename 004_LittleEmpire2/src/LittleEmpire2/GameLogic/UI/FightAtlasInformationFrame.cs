@@ -48,11 +48,11 @@ namespace LittleEmpire2.GameLogic.UI
             // Clearing the static config keeps a stale formation from showing the next time the
             // screen opens.
             FormationConf = null;
-            App.Game.GUIFrameMgr.DeActive((int) GUIFrameIDs.FightAtlasInformationFrame);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.FightAtlasInformationFrame);
             // Any list screens still open underneath are refreshed so they show changes made here.
-            if (App.Game.GUIFrameMgr.IsActive((int) GUIFrameIDs.FightAtlasListFrameFrame))
+            if (App.Game.GUIFrameMgr.IsActive((int) GUIFrameID.FightAtlasListFrameFrame))
                 FightAtlasListFrameFrame.Instance.CallWapperFunction("Refresh", null);
-            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameIDs.AltarHeroListFrame))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroAltarChooseFrame))
                 HeroAltarFrame.Instance.CallWapperFunction("FormationTabClick", null);
         }
     }

@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
         /** 点击关闭按钮 */
         private void HandleOnCloseMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.FightAtlasListFrameFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.FightAtlasListFrameFrame);
         }
     }
 }

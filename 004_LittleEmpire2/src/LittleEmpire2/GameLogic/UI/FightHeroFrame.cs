@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleCloseFightHeroMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int) GUIFrameIDs.FightHeroFrame);
+			App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.FightHeroFrame);
 		}
 	}
 }

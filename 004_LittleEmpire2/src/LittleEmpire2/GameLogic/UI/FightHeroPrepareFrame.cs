@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // Crusade hero data is rebuilt before activation so InitUI reads the current data.
                 CrusadeFrame.RebuildCrusadeInvolvedHeroData();
             }
-            App.Game.GUIFrameMgr.Active((int) GUIFrameIDs.FightHeroPrepareFrame);
+            App.Game.GUIFrameMgr.Active((int) GUIFrameID.FightHeroPrepareFrame);
             // The callback is added after activation. A subscriber left from an earlier opening
             // would also fire.
             OnPrepareReady += confirmCallBack;

@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseFindFriendMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameIDs.FindFriendFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.FindFriendFrame);
         }
         
         public override void Active()

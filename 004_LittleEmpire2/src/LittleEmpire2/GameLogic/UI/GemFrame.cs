@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The event can arrive while the screen is closed, so the view is only asked to check
             // for new items while the gem frame is active.
-            if (App.Game.GUIFrameMgr.IsActive(Def.SpriteIds.GemFrame))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemFrame))
             {
                 CallWapperFunction("CheckNewItem", null);
             }

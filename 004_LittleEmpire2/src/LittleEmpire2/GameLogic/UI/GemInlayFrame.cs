@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
         }
         void HandleCloseGemInlay(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.GemInlayFrame);    
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GemInlayFrame);    
         }
         void HandleGemInlay(GUIMsg msg)
         {
@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
             // confirm dialog that opens next.
             QuickParamMsg m = msg as QuickParamMsg;
             SlotIndex = m._int;
-            App.Game.GUIFrameMgr.Active(Def.SpriteIds.GemInlayConfirmFrame);     
+            App.Game.GUIFrameMgr.Active(GUIFrameID.GemInlayConfirmFrame);     
         }
         /// <summary>
         /// Same path as the GemInlay message, for callers that already hold the slot index.
@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void InlayGemWithSlot(int index)
         {
             SlotIndex = index;
-            App.Game.GUIFrameMgr.Active(Def.SpriteIds.GemInlayConfirmFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.GemInlayConfirmFrame);
         }
         void HandleUnloadGem(GUIMsg msg)
         {

@@ -49,8 +49,8 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleCloseGemSynthesis(GUIMsg msg)
         {
             // Closing returns to the main gem frame instead of only hiding this one.
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.GemSynthesisFrame);   
-            App.Game.GUIFrameMgr.Active(Def.SpriteIds.GemFrame);   
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GemSynthesisFrame);   
+            App.Game.GUIFrameMgr.Active(GUIFrameID.GemFrame);   
         }
         
         

@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseGoldfingerMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.GoldfingerInfoFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GoldfingerInfoFrame);
         }
 
         /// <summary>

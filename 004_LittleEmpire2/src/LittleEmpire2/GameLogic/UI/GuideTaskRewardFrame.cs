@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void OnGuideTaskRewardFrameClose(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.GuideTaskRewardFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GuideTaskRewardFrame);
         }
 
         void Refresh()

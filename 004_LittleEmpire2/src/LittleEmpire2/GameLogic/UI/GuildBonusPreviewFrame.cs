@@ -69,7 +69,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void OnGuildBonusPreviewFrameCloseMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.GuildBonusPreviewFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GuildBonusPreviewFrame);
             App.SoundMgr.Play(AudioResources.bubble, false, false, 1.0f); 
         }
     }

@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
         void OnGuildWelfareFrameCloseMsg(GUIMsg msg)
         {
             // Closing plays the same bubble sound as the other guild dialogs.
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.GuildWelfareFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GuildWelfareFrame);
             App.SoundMgr.Play(AudioResources.bubble, false, false, 1.0f); 
         }
     }

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void ShowFrame()
         {
-            App.Game.GUIFrameMgr.Active(Def.SpriteIds.HeroAltarChooseFrame); 
+            App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarChooseFrame); 
         }
 
         #region navbar event
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void CloseHeroAltarFrame(GUIMsg msg)
         {
             HeroAltarFrame.Instance.RefreshSacrificeChanged(false, oriDicPosItem, oriDicPosNumber);
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.HeroAltarChooseFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.HeroAltarChooseFrame);
             App.SoundMgr.Play(AudioResources.bubble, false, false, 1.0f); 
         }
 
@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Inside the hero list only that list is refreshed; otherwise the altar keeps the new
             // selection.
-            if (App.Game.GUIFrameMgr.IsActive(Def.SpriteIds.HeroListFrame))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame))
             {
                 HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
             }
@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.UI
                 HeroAltarFrame.Instance.RefreshSacrificeChanged(true);
             }
 
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.HeroAltarChooseFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.HeroAltarChooseFrame);
         }
 
         public void SetSelectedNumber()

@@ -291,10 +291,10 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("ClearResetHero", null);
 
-            ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)FrameId.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
+            ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
             receiveRewardFrame.Rewards = rewardList;
             receiveRewardFrame.ViewType = 2;
-            App.Game.GUIFrameMgr.Active((int)FrameId.RECEIVE_REWARD_FRAME);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
         }
 
         private void OnHeroResetDescription(GUIMsg msg)
@@ -357,7 +357,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                App.Game.GUIFrameMgr.Active((int)FrameId.COMMON_DIALOG_FRAME);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
                 CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_433");
                 // This handler is added with +=. Whether earlier subscriptions are cleared when
                 // the dialog opens is decided by CommonDialogFrame.
@@ -382,10 +382,10 @@ namespace LittleEmpire2.GameLogic.UI
                     {
                         CallWapperFunction("PlayFengXianEffect", null);
 
-                        ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)FrameId.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
+                        ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                         receiveRewardFrame.Rewards = response.sacrificeHero.response.rewards;
                         receiveRewardFrame.ViewType = 1;
-                        App.Game.GUIFrameMgr.Active((int)FrameId.RECEIVE_REWARD_FRAME);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
 
                         // The selection is cleared only after the server reports success, so a
                         // failed sacrifice keeps the player's picks.
@@ -464,10 +464,10 @@ namespace LittleEmpire2.GameLogic.UI
                         CallWapperFunction("ClearResetHero", null);
                         ResetPbHero = null;
 
-                        ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)FrameId.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
+                        ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                         receiveRewardFrame.Rewards = response.heroReset.response.rewards;
                         receiveRewardFrame.ViewType = 2;
-                        App.Game.GUIFrameMgr.Active((int)FrameId.RECEIVE_REWARD_FRAME);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
 
                         CallWapperFunction("PlayEffect", null);
                     }
@@ -524,7 +524,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void CloseHeroAltar(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_ALTAR_FRAME);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroAltarFrame);
             App.SoundMgr.Play(Base.Sound.AudioResources.bubble, false, false, 1.0F);
         }
     }

@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseHeroDetailAttrMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_ATTR_DETAIL_FRAME);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroAttrDetailFrame);
         }
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)

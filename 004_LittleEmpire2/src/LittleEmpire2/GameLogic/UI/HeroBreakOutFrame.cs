@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseHeroBreakOutMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_BREAK_OUT_FRAME);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroBreakOutFrame);
         }
     }
 }

@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseHeroChoose(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_CHOOSE_FRAME);  
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroChooseFrame);  
 			App.SoundMgr.Play(AudioResources.bubble, false, false, 1.0F);
         }
 
@@ -176,8 +176,8 @@ namespace LittleEmpire2.GameLogic.UI
 
                         HeroToBattleFrame.Instance.NewActiveHeroPos = HeroPos;
 
-                        App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_CHOOSE_FRAME);
-                        App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_INFORMATION_FRAME);
+                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroChooseFrame);
+                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroInformationFrame);
                     });
                 }
             }
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.UI
                 PBViewHero heroResetHero = (msg as HeroToFightMsg).Info;
                 HeroAltarFrame.Instance.SetHeroForReset(heroResetHero);
 
-                App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_CHOOSE_FRAME);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroChooseFrame);
             }
             else if (OpenType == TypeForHeroBattle)
             {
@@ -204,13 +204,13 @@ namespace LittleEmpire2.GameLogic.UI
 
                 Hero.SaveCarriedHeros(tobeSaveHeroesList, delegate()
                 {
-                    App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_CHOOSE_FRAME);
+                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroChooseFrame);
                     HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
                     ReplaceHero = null;
 
                     // The information screen is refreshed only if it is open, so it shows the
                     // swapped-in hero.
-                    if (App.Game.GUIFrameMgr.IsActive((int)FrameId.HERO_INFORMATION_FRAME))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroInformationFrame))
                     {
                         HeroInformationFrame.HeroID = Hero.id;
                         HeroInformationFrame.Hero = Hero;

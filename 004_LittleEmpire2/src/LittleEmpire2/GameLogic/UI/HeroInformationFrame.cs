@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 FightAtlasInformationFrame.FormationConf = App.Game.ConfigureMgr.GetFormationConf(Hero.formationGid);
 
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EFightAtlasInformationFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.FightAtlasInformationFrame);
             }
             else
             {
@@ -146,7 +146,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleOnMasterDetail(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EPlayerMasterFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.MasterDetailFrame);
         }
 
         void HandleArtifactClickMsg(GUIMsg msg)
@@ -169,9 +169,9 @@ namespace LittleEmpire2.GameLogic.UI
                 // one artifact. Otherwise the player gets a toast instead of an empty list.
                 if (dataSysUser.ViewUser.artifacts.Count > 0)
                 {
-                    ArtifactWearFrame artifactWearFrame = App.Game.GUIFrameMgr.GetFrame((int)EGUIFrameID.EArtifactWearFrame) as ArtifactWearFrame;
+                    ArtifactWearFrame artifactWearFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactWearFrame) as ArtifactWearFrame;
                     artifactWearFrame.TargetHeroID = Hero.id;
-                    App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EArtifactWearFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactWearFrame);
                 }
                 else
                 {
@@ -184,13 +184,13 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     return;
                 }
-                ArtifactInfoFrame artifactInfo = App.Game.GUIFrameMgr.GetFrame((int)EGUIFrameID.EArtifactInfoFrame) as ArtifactInfoFrame;
+                ArtifactInfoFrame artifactInfo = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactInfoFrame) as ArtifactInfoFrame;
                 artifactInfo.Artifact = artifact;
                 artifactInfo.TargetHeroID = Hero.id;
                 artifactInfo.IsRichMode = true;
                 artifactInfo.IsPreview = false;
                 artifactInfo.HideComposeGuide = false;
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EArtifactInfoFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactInfoFrame);
             }
         }
 
@@ -269,9 +269,9 @@ namespace LittleEmpire2.GameLogic.UI
             PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(Hero.gid);
             int sf_id = warriorConf.sfId;
             PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(sf_id);
-            ArtifactAdventureListFrame adventureFrame = App.Game.GUIFrameMgr.GetFrame((int)EGUIFrameID.EArtifactAdventureList) as ArtifactAdventureListFrame;
+            ArtifactAdventureListFrame adventureFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame) as ArtifactAdventureListFrame;
             adventureFrame.SetSoulConfig(soulConf);
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EArtifactAdventureList);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace LittleEmpire2.GameLogic.UI
             // 1.
             if (user.ViewUser.level >= levelLimited)
             {
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameID.ESkillManagerFame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroSkillManageFrame);
             }
             else
             {
@@ -572,7 +572,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             //让Frame知道目标对象
             HeroChooseFrame.HeroPos = Hero.pos;
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EHeroChooseFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroChooseFrame);
         }
 
         public override void Active()
@@ -786,13 +786,13 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("OnClose", null);
             // OnClose is sent to the wrapper before the wrapper frame is deactivated, so it still
             // runs while the view exists.
-            App.Game.GUIFrameMgr.DeActive((int)EGUIFrameID.EHeroInformationFrameWapper, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroInformationFrame, false);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 
         void OnMasterDetail()
         {
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EPlayerMasterFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.MasterDetailFrame);
         }
 
         void HandleOnFateClick(GUIMsg msg)
@@ -804,7 +804,7 @@ namespace LittleEmpire2.GameLogic.UI
             // destinyLevel, and the toast shows destinyLevel + 1.
             if (dataSysUser.ViewUser.level >= levelLimited)
             {
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EFateInformationFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.FateFrame);
             }
             else
             {

@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
             // once.
             if(inheritWarriorConf.GetQuality() >= 4)
             {
-                App.Game.GUIFrameMgr.Active((int)FrameDefine.COMMON_DIALOG);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
                 CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_434");
                 CommonDialogFrame.Instance.NormalShow = true;
                 // The handler is added on every press and never removed here, so repeated presses
@@ -98,12 +98,12 @@ namespace LittleEmpire2.GameLogic.UI
                 Http_HeroManagemnet_Sender.SendHeroPromoteRequest(heroID, inheritID);
             }
             // The dialog is closed whether or not the player confirmed.
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.COMMON_DIALOG);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
 
         void HandleCloseHeroInherit(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.INHERIT_HERO_LIST);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroInheritFrame);
         }
     }
 }

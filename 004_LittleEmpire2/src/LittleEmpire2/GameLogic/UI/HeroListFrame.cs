@@ -113,7 +113,7 @@ namespace LittleEmpire2.GameLogic.UI
             ShowSoul = false;
             HeroListFrame.eOpenModel = HeroListFrameOpenModel.eHeroExp;
             HeroListFrame.Instance.ComparePowerRank = true;
-            App.Game.GUIFrameMgr.Active((int)FrameDefine.HERO_LIST);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroListFrame);
         }
 
         public int GetRetainCount()
@@ -186,11 +186,11 @@ namespace LittleEmpire2.GameLogic.UI
             // Clear the flag after the comparison so the popup is not shown again on the next
             // close.
             ComparePowerRank = false;
-            if(App.Game.GUIFrameMgr.IsActive((int)FrameDefine.SILVA_CIVILIZATION))
+            if(App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BigMapFrame))
             {
                 BigMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
             }
-            if (App.Game.GUIFrameMgr.IsActive((int)FrameDefine.HELL_MAP))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.InstanceMapFrame))
             {
                 InstanceMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
             }
@@ -205,10 +205,10 @@ namespace LittleEmpire2.GameLogic.UI
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
             HeroInheritFrame.heroID = quickMsg._long;
-            App.Game.GUIFrameMgr.Active((int)FrameDefine.INHERIT_HERO_LIST);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroInheritFrame);
             // Opening the inherit frame first, then closing this list with false, hands the hero
             // id over through the static field.
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.HERO_LIST, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroListFrame, false);
         }
 
         void HandleSelectHeroInList(GUIMsg msg)
@@ -224,7 +224,7 @@ namespace LittleEmpire2.GameLogic.UI
             HeroInformationFrame.ShowState = 1;
             HeroInformationFrame.OpenFromHeroList = true;
 
-            App.Game.GUIFrameMgr.Active((int)FrameDefine.WARRIOR_INFORMATION);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroInformationFrame);
         }
 
         void HandleHeroListEvolve(GUIMsg msg)
@@ -244,7 +244,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseHeroList(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.HERO_LIST);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroListFrame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 

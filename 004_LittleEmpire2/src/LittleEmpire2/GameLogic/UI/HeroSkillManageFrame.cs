@@ -144,7 +144,7 @@ namespace LittleEmpire2.GameLogic.UI
                     (PBBaseMessage msgReq, PBBaseMessage msgRsp) =>
                     {
                         if (msgRsp.mainHeroActiveSkill.commonResponse.success
-                            && App.Game.GUIFrameMgr.IsActive((int)FrameDefine.BATTLE_MAIN))
+                            && App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BattleMainFrame))
                         {
                             BattleMainFrame.Instance.CallWapperFunction("RefreshSkills");
                         }
@@ -166,14 +166,14 @@ namespace LittleEmpire2.GameLogic.UI
                     (PBBaseMessage msgReq, PBBaseMessage msgRsp) =>
                     {
                         if (msgRsp.mainHeroActiveSkill.commonResponse.success
-                            && App.Game.GUIFrameMgr.IsActive((int)FrameDefine.BATTLE_MAIN))
+                            && App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BattleMainFrame))
                         {
                             BattleMainFrame.Instance.CallWapperFunction("RefreshSkills");
                         }
                     });
             }
 
-            if(App.Game.GUIFrameMgr.IsActive((int)FrameDefine.WARRIOR_INFORMATION))
+            if(App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroInformationFrame))
             {
                 HeroInformationFrame.Instance.Refresh();
             }

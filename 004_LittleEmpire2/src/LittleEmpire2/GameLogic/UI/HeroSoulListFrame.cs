@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseHeroList(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.SOUL_LIST);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroSoulListFrame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 

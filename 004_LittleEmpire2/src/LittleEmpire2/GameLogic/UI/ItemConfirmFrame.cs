@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseItemConfirm(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int) EGUIFrameType.ItemConfirmFrame);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.ItemConfirmFrame);
         }
 
         void HandleItemConfirm(GUIMsg msg)

@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             NeedShowNum = needShowNum;
 
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameType.ItemInteractionUIFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ItemInteractionUIFrame);
         }
 
         public void ShowEquipItemInteractionUIFrame(PBViewEquip equip)
@@ -98,12 +98,12 @@ namespace LittleEmpire2.GameLogic.UI
             // Equipment never shows the owned count.
             NeedShowNum = false;
 
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameType.ItemInteractionUIFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ItemInteractionUIFrame);
         }
 
         private void CloseItemInteractionMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int) EGUIFrameType.ItemInteractionUIFrame);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.ItemInteractionUIFrame);
             App.SoundMgr.Play(AudioResources.bubble, false);
         }
     }

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
                 AppPraiseFrame.Instance.Rewards = items;
                 // Title and OnClose are set after activation, so the prompt must not read them
                 // while it is being activated.
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameType.AppPraiseFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.AppPraiseFrame);
                 AppPraiseFrame.Instance.Title = string.Format(MultilanguageMgr.GetMutiText("evaluate_100003"), BattleListFrame.Instance.BestCurrentRank);
                 AppPraiseFrame.Instance.OnClose = () =>
                 {
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameType.JJCRankUpFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.JJCRankUpFrame);
             }
             
         }

@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int) EGUIFrameType.LoginedAccountListFrame);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.LoginedAccountListFrame);
             LoginState.ShowAccountLoginView();
         }
 
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
             Http_Login_Sender.SendGetSevrerListRequestEx(account.email, account.password);
 
             // Closing here does not reopen the login view, unlike HandleCloseMessage.
-            App.Game.GUIFrameMgr.DeActive((int) EGUIFrameType.LoginedAccountListFrame);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.LoginedAccountListFrame);
         }
 
         public override void Active()

@@ -54,9 +54,9 @@ namespace LittleEmpire2.GameLogic.UI
         public void HandleLootListMsg(List<PBViewPVPOpponent> list)
         {
             this.list = list;
-            if (!App.Game.GUIFrameMgr.IsActive((int)EGUIFrameType.LootList))
+            if (!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.LootListFrame))
             {
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameType.LootList);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.LootListFrame);
             }
             else
             {
@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.UI
         //Note:关闭掠夺界面
         private void HandleCloseLootListMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)EGUIFrameType.LootList);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.LootListFrame);
             App.SoundMgr.Play(AudioResources.bubble, false);
         }
 

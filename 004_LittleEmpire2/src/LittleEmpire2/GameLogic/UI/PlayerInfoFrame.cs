@@ -109,29 +109,29 @@ namespace  LittleEmpire2.GameLogic.UI
 			{
 				// The name frame is activated before UserMojo is set, so the flag is in place only
 				// after Active has already run on that frame.
-				App.Game.GUIFrameMgr.Active((int)Frames.CreateNameFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.CreateNameFrame);
 				CreateNameFrame.Instance.UserMojo = true;
 			}
 		}
 		
 		private void HandleChargeRewardFrmMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.Active((int)Frames.ChargeRewardFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.ChargeRewardFrame);
 		}
 
 		private void HandleVipInfoMsg(GUIMsg msg)
 		{
-	        App.Game.GUIFrameMgr.Active((int)Frames.VipInfoFrame);
+	        App.Game.GUIFrameMgr.Active((int)GUIFrameID.VipInfoFrame);
 		}
 		
 		private void HandleSettingMsg(GUIMsg msg)
 		{
-	        App.Game.GUIFrameMgr.Active((int)Frames.SettingFrame);
+	        App.Game.GUIFrameMgr.Active((int)GUIFrameID.SettingFrame);
 		}
 
 		private void HandlePlayerRegister(GUIMsg msg)
 		{
-	        App.Game.GUIFrameMgr.Active((int)Frames.PlayerRegisterFrame);
+	        App.Game.GUIFrameMgr.Active((int)GUIFrameID.PlayerRegisterActivityFrame);
 		}
 
 		private void HandleAdviseMsg(GUIMsg msg)
@@ -153,7 +153,7 @@ namespace  LittleEmpire2.GameLogic.UI
 
 		private void HandleChangeHeadMsg(GUIMsg msg)
 		{
-	        App.Game.GUIFrameMgr.Active((int)Frames.ChangeActor);
+	        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ChangeHeadFrame);
 		}
 
 		private void HandleChangePasswordMsg(GUIMsg msg)
@@ -164,7 +164,7 @@ namespace  LittleEmpire2.GameLogic.UI
 		{
 			// The store frame is closed before switching to the login state so it does not stay
 			// open over the login screen.
-			App.Game.GUIFrameMgr.DeActive((int)Frames.StoreFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInfoFrame);
             App.Game.GameStateMgr.SwitchTo(GameStateID.LOGIN, new LoginStateParam());
             App.Game.OnBackToLogin();
 		}
@@ -190,7 +190,7 @@ namespace  LittleEmpire2.GameLogic.UI
 			// A pending signature edit is confirmed through the wrapper before the frame closes,
 			// so closing also commits it.
 			CallWapperFunction("ConfirmChangeSign");
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerInfoFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInfoFrame);
 			// The close sound plays only if the wrapper component is still on Root after
 			// deactivation.
 			if(Root != null && Root.GetComponent<PlayerInfoFrameWrapper>() != null)
@@ -201,7 +201,7 @@ namespace  LittleEmpire2.GameLogic.UI
 		
 		private void HandleQuitGameMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerInfoFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInfoFrame);
 			App.Game.QuitGame();
 		}
 	}

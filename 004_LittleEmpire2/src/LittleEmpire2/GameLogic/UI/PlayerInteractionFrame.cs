@@ -65,8 +65,8 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void HandleSendMailMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.Active((int)Frames.MailComposeFrame);
-			MailComposeFrame mailComposeFrame = App.Game.GUIFrameMgr.GetFrame((int)Frames.MailComposeFrame) as MailComposeFrame;
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.MailComposeFrame);
+			MailComposeFrame mailComposeFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MailComposeFrame) as MailComposeFrame;
 			mailComposeFrame.IsAllianceMail = false;
 			mailComposeFrame.OriginMailItem = new Storage.Data.Mail.v0.MailItem();
 			mailComposeFrame.OriginMailItem.SenderID = UserId;
@@ -75,14 +75,14 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleClosePlayerInteractionMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerInteractionFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInteractionFrame);
 		}
 
 		private void HandleDeleteFriendMsg(GUIMsg msg)
 		{
 			// The dialog closes before the request; any UserType other than FRIEND, PRESEEK or
 			// BLACK sends nothing.
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerInteractionFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInteractionFrame);
 
 			if(UserType == (int)FriendType.FRIEND)
 			{
@@ -103,7 +103,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleInviteFriendMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerInteractionFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInteractionFrame);
 			if(UserType == (int)FriendType.NEARBY || UserType == (int)FriendType.RECENTLY_CONTACT) 
 			{
 				DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DS.USER) as DataSysUser;
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.UI
 					if(reqRsp.inviteFriend.commonResponse.success)
 					{
 						UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1646"), 0f);
-						if(App.Game.GUIFrameMgr.IsActive((int)Frames.FindFriendFrame))
+						if(App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FindFriendFrame))
 						{
 							FindFriendFrame.Instance.Refresh();
 						}	
@@ -159,7 +159,7 @@ namespace LittleEmpire2.GameLogic.UI
 				UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1108"), 0f);
 				return;
 			}
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerInteractionFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInteractionFrame);
 			DataSysFriends df = App.Game.DataSysMgr.GetDataSys((int)DS.FRIENDS) as DataSysFriends;
 			// VisitType is set before the visit request so the visit knows how this player is
 			// related to the user.

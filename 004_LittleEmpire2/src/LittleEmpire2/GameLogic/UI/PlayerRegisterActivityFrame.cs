@@ -45,7 +45,7 @@ namespace  LittleEmpire2.GameLogic.UI
 		
 		private void HandleCloseMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerRegisterFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerRegisterActivityFrame);
 		}
 		
 		/// <summary>
@@ -54,8 +54,8 @@ namespace  LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void HandleGotoMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerRegisterFrame);
-			App.Game.GUIFrameMgr.Active((int)Frames.ActivityMobileFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerRegisterActivityFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.ActivityMobileFeeChargeFrame);
 		}
 
 		

@@ -80,14 +80,14 @@ namespace LittleEmpire2.GameLogic.UI
 
                     AppPraiseFrame.Instance.Rewards = d;
                     AppPraiseFrame.Instance.Title = string.Format(MultilanguageMgr.GetMutiText("evaluate_100002"), heroNewLv + 1);
-                    App.Game.GUIFrameMgr.Active((int)Frames.AppPraiseFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.AppPraiseFrame);
                     // OnClose runs the normal close path with a null message, so a pending guide
                     // popup can still open after the rating frame.
                     AppPraiseFrame.Instance.OnClose = () => this.HandleCloseUpgradePlayerMsg(null);//after close appPraiseFram, PlayerUpgradeFrame can be close
                 }
                 else
                 {
-                    App.Game.GUIFrameMgr.Active((int)Frames.PlayerUpgradeFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.PlayerUpgradeFrame);
                 }
 			}
 			
@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		public void HandleCloseUpgradePlayerMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerUpgradeFrame);
+			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerUpgradeFrame);
 			App.SoundMgr.Play(AudioResources.bubble);
 			// A guide popup opens only when CurrentGuideId was set and its conf has popText;
 			// DeActive has already reset the id by the time the check runs.
@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.UI
 				if (!string.IsNullOrEmpty(conf.popText))
 				{
 					NewFeatureFrame.Instance.Conf = conf;
-					App.Game.GUIFrameMgr.Active((int)Frames.NewFeatureFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.NewFeatureFrame);
 				}
 			}
 		}

@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public static void Open(float time)
 		{
 			Instance.totalTime = time;
-	        App.Game.GUIFrameMgr.Active((int)Frames.ProgressWaitFrame);
+	        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ProgressWaitFrame);
 		}
 
 	}

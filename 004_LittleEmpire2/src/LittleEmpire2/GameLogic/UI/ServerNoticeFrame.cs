@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     this.notis = notis;
                     isInternalNotify = false;
-                    App.Game.GUIFrameMgr.Active(FrameResource.ServerNoticeFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ServerNoticeFrame);
                 }
             }
         }
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     isInternalNotify = true;
                     notis = afterLoginNotis;
-                    App.Game.GUIFrameMgr.Active(FrameResource.ServerNoticeFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ServerNoticeFrame);
                 }
             }
         }

@@ -111,7 +111,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseSettingMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(FrameResource.SettingFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SettingFrame);
             App.SoundMgr.Play(AudioResources.bubble, false);
         }
         
@@ -190,7 +190,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleGoPlayerRegister(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active(FrameResource.PlayerRegisterFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.PlayerRegisterActivityFrame);
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleGameCenterMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(FrameResource.SettingFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SettingFrame);
             LoginState.Channel_ShowChannelCenterView();
         }
 

@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void HandleCloseShopCountMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(FrameResource.ShopCountFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.ShopCountFrame);
             App.SoundMgr.Play(AudioResources.bubble, false);
         }
 
@@ -117,11 +117,11 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 ShopItemGid = shopItemGid;
                 MaxValue = maxValue;
-                App.Game.GUIFrameMgr.Active(FrameResource.ShopCountFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.ShopCountFrame);
             }
             else
             {
-                App.Game.GUIFrameMgr.Active(FrameResource.MakeGoldFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.BuyDiamondFrame);
             }
         }
 

@@ -274,7 +274,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseShopMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(FrameResource.ShopFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.ShopFrame);
             App.SoundMgr.Play(AudioResources.bubble, false);
         }
 

@@ -86,7 +86,7 @@ namespace LittleEmpire2.GameLogic.UI
 
                     // The battle screen's skill bar is refreshed only if that screen is already
                     // open.
-                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameDef.FRM_BATTLE_MAIN))
+                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleMainFrame))
                     {
                         BattleMainFrame.Instance.CallWapperFunction("RefreshSkills", null);
                     }

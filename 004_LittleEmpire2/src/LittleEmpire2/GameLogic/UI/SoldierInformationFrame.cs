@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseSoldierInformation(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_INFORMATION);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierInformationFrame);
             App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.bubble);
         }
 	}

@@ -140,7 +140,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.User) as DataSysUser;
             SoldierItemMsg msg1 = msg as SoldierItemMsg;
-            MessageBoxFrame msgframe = App.Game.GUIFrameMgr.GetFrame((int)EDefaultGUIFrameID.FRM_MESSAGEBOXFRAME) as MessageBoxFrame;
+            MessageBoxFrame msgframe = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MessageBoxFrame) as MessageBoxFrame;
 
             // The checks run in this order: gold, then population, then queue space. Only the
             // first failing check is reported.
@@ -271,7 +271,7 @@ namespace LittleEmpire2.GameLogic.UI
                 DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.User) as DataSysUser;
                 du.ViewUser.usedPopulation = OriUsedPopulation;
                 du.ViewUser.gold = OriGold;
-                App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_RECRUITMENT);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierRecruitmentFrame);
                 Closed = true;
                 App.SoundMgr.Play(AudioResources.bubble);
             }
@@ -285,7 +285,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // The request reads the queued data, so it is sent before the frame is
                 // deactivated.
                 Http_Building_Sender.BuildingProduceRequest(SelectObj);
-                App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_RECRUITMENT);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierRecruitmentFrame);
                 App.SoundMgr.Play(AudioResources.produce4);
                 Closed = true;
             }
@@ -309,8 +309,8 @@ namespace LittleEmpire2.GameLogic.UI
             }
             // Reactivating the frame reruns Active, which takes a new snapshot and rebuilds the
             // lists for the new unit.
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_RECRUITMENT);
-            App.Game.GUIFrameMgr.Active(GUIFrameDef.FRM_SOLDIER_RECRUITMENT);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierRecruitmentFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.SoldierRecruitmentFrame);
         }
 
         private void HandleNextRecruitMsg(GUIMsg msg)
@@ -324,17 +324,17 @@ namespace LittleEmpire2.GameLogic.UI
                     break;
                 }
             }
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_RECRUITMENT);
-            App.Game.GUIFrameMgr.Active(GUIFrameDef.FRM_SOLDIER_RECRUITMENT);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierRecruitmentFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.SoldierRecruitmentFrame);
         }
 
         private void HandleSoldierItemInfoMsg(GUIMsg msg)
         {
             SoldierItemInfoMsg msg1 = msg as SoldierItemInfoMsg;
-            SoldierInformationFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameDef.FRM_SOLDIER_INFORMATION) as SoldierInformationFrame;
+            SoldierInformationFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.SoldierInformationFrame) as SoldierInformationFrame;
             // The info frame reads Info in its Active, so Info is assigned before activation.
             frame.Info = msg1.Info;
-            App.Game.GUIFrameMgr.Active(GUIFrameDef.FRM_SOLDIER_INFORMATION);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.SoldierInformationFrame);
         }
     }
 }

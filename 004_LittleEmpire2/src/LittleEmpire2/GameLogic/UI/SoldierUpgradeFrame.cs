@@ -71,18 +71,18 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleSoldierUpgradeCloseMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_UPGRADE);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierUpgradeFrame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 
         private void HandleSoldierUpgradeItemInfoMsg(GUIMsg msg)
         {
             SoldierUpgradeItemInfoMsg msg1 = msg as SoldierUpgradeItemInfoMsg;
-            SoldierUpgradeInformationFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameDef.FRM_SOLDIER_UPGRADE_INFORMATION) as SoldierUpgradeInformationFrame;
+            SoldierUpgradeInformationFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.SoldierUpgradeInformationFrame) as SoldierUpgradeInformationFrame;
             // Info is set before activation, because the information frame passes Info to its
             // wrapper in Active.
             frame.Info = msg1.Info;
-            App.Game.GUIFrameMgr.Active(GUIFrameDef.FRM_SOLDIER_UPGRADE_INFORMATION);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.SoldierUpgradeInformationFrame);
         }
     }
 }

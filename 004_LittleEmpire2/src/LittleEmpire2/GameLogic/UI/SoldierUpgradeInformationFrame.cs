@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseSoldierUpgradeInformationMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_UPGRADE_INFORMATION);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierUpgradeInformationFrame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 
@@ -69,12 +69,12 @@ namespace LittleEmpire2.GameLogic.UI
                 ShopFrame.Instance.DealInsufficientGold();
                 return;
             }
-            SoldierUpgradeFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameDef.FRM_SOLDIER_UPGRADE) as SoldierUpgradeFrame;
+            SoldierUpgradeFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.SoldierUpgradeFrame) as SoldierUpgradeFrame;
               // The target building comes from the upgrade list frame's SelectObj. Both frames
               // close without waiting for the reply.
               Http_Building_Sender.BuildingUpgradeSoldierRequest(frame.SelectObj);
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_UPGRADE_INFORMATION);
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_UPGRADE);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierUpgradeInformationFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierUpgradeFrame);
         }
     }
 }

@@ -140,36 +140,36 @@ namespace LittleEmpire2.GameLogic.UI
                 case 4:
                     if (App.Game.GameStateMgr.ActiveState is HomeState)
                     {
-                        App.Game.GUIFrameMgr.Active(GUIFrameID.CityMainUIFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.BattleListFrame);
                     }
                     else
                     {
                         // Outside the home state the empire screen is queued to reopen after the
                         // state switch, rather than being activated now.
-                        App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.CityMainUIFrame);
+                        App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.BattleListFrame);
                         App.Game.GameStateMgr.SwitchTo(GameStateMgr.HOME_STATE, new HomeStateParam());
                     }
                     
                     break;
                 case 5:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 7:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 11:
                     UIUtils.ShowBuyDiamondFrame();
                     break;
                 case 12:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.EliteInstanceInfoFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BistroFrame);
                     break;
                 case 14:
                     break;
                 case 15:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.RecuritPreviewFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                     break;
                 case 16:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.FriendsFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.EquipFrame);
                     break;
                 case 18:
                     App.Game.GameStateMgr.SwitchTo(3, new LoginStateParam());
@@ -180,15 +180,15 @@ namespace LittleEmpire2.GameLogic.UI
                     App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                     break;
                 case 20:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceMainFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
                     break;
                 case 21:
                     break;
                 case 22:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 23:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.CommonRankFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ExpeditionMainFrame);
                     break;
                 case 24:
                     UIUtils.ShowBuyDiamondFrame();
@@ -218,7 +218,7 @@ namespace LittleEmpire2.GameLogic.UI
                     App.Game.GUIFrameMgr.Active(GUIFrameID.HeroInformationFrame);
                     break;
                 case 31:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.VipInfoFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.RuneFrame);
                     break;
                 case 32:
                     App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);

@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public void HandleCloseShopCountMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive(GUIDef.ID_UseCountFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.UseCountFrame);
 			App.SoundMgr.Play(AudioResources.bubble);
 		}
 
@@ -90,7 +90,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// of 10 with 3 owned gives 3. Find returns null when the item is not in the bag, and
 			// reading count would then throw.
 			MaxValue = Mathf.Min(maxValue, UserData.ViewUser.items.Find(e => e.id == itemId).count);
-			App.Game.GUIFrameMgr.Active(GUIDef.ID_UseCountFrame);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.UseCountFrame);
 		}
 	}
 }

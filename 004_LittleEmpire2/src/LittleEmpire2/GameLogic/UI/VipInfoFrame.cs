@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			// This frame is closed before the buy-diamond frame opens, so the two modals never
 			// stack.
-			App.Game.GUIFrameMgr.DeActive(GUIDef.ID_VipInfoFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.VipInfoFrame);
 			UIUtils.ShowBuyDiamondFrame();
 		}
 
@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleCloseVipInfoFrameMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive(GUIDef.ID_VipInfoFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.VipInfoFrame);
 			App.SoundMgr.Play(AudioResources.bubble);
 		}
 	}

@@ -48,14 +48,14 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleButtonFriendsOthersMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.Active(GUIDef.ID_FriendsOthersFrame);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.FriendsFrame);
 		}
 
 		private void HandleToHomeMsg(GUIMsg msg)
 		{
 			// The overlay is closed before the state switch, so it cannot linger over the home
 			// state. The switch uses a default HomeStateParam.
-			App.Game.GUIFrameMgr.DeActive(GUIDef.ID_VisitUserMainFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.VisitUserMainFrame);
 			
 			HomeStateParam param = new HomeStateParam();
 			App.Game.GameStateMgr.SwitchTo(GameStateMgr.STATE_Home, param);
@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// The flag is set before activation, so the hero frame opens in read-only mode for
 			// another player's heroes.
 			HeroToBattleFrame.Instance.ViewOthersHeros = true;
-			App.Game.GUIFrameMgr.Active(GUIDef.ID_HeroToBattleFrame);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
 
 		}
 		

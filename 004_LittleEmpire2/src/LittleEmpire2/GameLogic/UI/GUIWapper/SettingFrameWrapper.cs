@@ -158,7 +158,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
 
 		public void OnChangeLanguageButton()
 		{
-			App.Game.GUIFrameMgr.Active((int)UIFrameName.ChangeLanguageFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.LanguageSelectionFrame);
 		}
 
 		void Awake()

@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
 				if (hasHighQuality)
 				{
-					App.Game.GUIFrameMgr.Active((int)Consts.E_Frame.CommonDialog);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
 					CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_328");
 					CommonDialogFrame.Instance.NormalShow = true;
 					// The handler is added with +=, so every high-quality confirm adds another

@@ -26,11 +26,11 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public static void ShowFrame(PBViewHeroArtifact artifact, bool showQuantity)
         {
-            ArtifactMaterialInfoFrame atmf = App.Game.GUIFrameMgr.GetFrame((int)Consts.E_Frame.ArtifactMaterialInfo) as ArtifactMaterialInfoFrame;
+            ArtifactMaterialInfoFrame atmf = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactMaterialInfoFrame) as ArtifactMaterialInfoFrame;
             atmf.artifact = artifact;
             atmf.showQuantity = showQuantity;
 
-            App.Game.GUIFrameMgr.Active((int)Consts.E_Frame.ArtifactMaterialInfo);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactMaterialInfoFrame);
         }
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)

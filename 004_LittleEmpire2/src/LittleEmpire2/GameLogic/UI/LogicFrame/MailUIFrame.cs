@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             GameStateMgr gsMgr = App.Game.GameStateMgr;
             if (gsMgr.ActiveState.ID == (int) EGameState.eHome)
             {
-                App.Game.GUIFrameMgr.DeActive((int) EGUIFrameType.MailUIFrame);
+                App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.MailUIFrame);
             }
             else
             {

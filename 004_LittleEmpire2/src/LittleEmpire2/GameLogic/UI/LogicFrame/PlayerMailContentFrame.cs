@@ -73,7 +73,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         {
             // The confirm handler is added with += on the shared dialog each time this opens, so
             // repeated opens add one more subscription each time.
-            App.Game.GUIFrameMgr.Active((int)Frames.CommonDialogFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
             CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_621");
             CommonDialogFrame.Instance.NormalShow = true;
             CommonDialogFrame.Instance.OnDialogConfirm += new DialogEventHandler(OnConfirmRemoval);
@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         public void OnUIBlockBtn(GUIMsg message)
         {
-            App.Game.GUIFrameMgr.Active((int)Frames.CommonDialogFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
             CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_509");
             CommonDialogFrame.Instance.NormalShow = true;
             CommonDialogFrame.Instance.OnDialogConfirm += new DialogEventHandler(OnConfirmBlock);
@@ -116,12 +116,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     {
                         MailController.Instance.TriggerChangeEvent();
                     }
-                    App.Game.GUIFrameMgr.DeActive((int)Frames.PlayerMailContentFrame);
+                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerMailContentFrame);
                 });
             }
 
             // The confirm dialog closes immediately, without waiting for the delete response.
-            App.Game.GUIFrameMgr.DeActive((int)Frames.CommonDialogFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
 
         private void OnConfirmBlock(bool confirm)
@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             if (confirm)
             {
             }
-            App.Game.GUIFrameMgr.DeActive((int)Frames.CommonDialogFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
 
         public void OnUIFavoriteBtn(GUIMsg message)
@@ -160,7 +160,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
             // Called directly, without a confirm dialog, so this closes whichever common dialog is
             // open.
-            App.Game.GUIFrameMgr.DeActive((int)Frames.CommonDialogFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
 
         public void OnUIReplyBtn(GUIMsg message)
@@ -170,8 +170,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 // The mail view closes before the compose frame opens, and the whole Item is
                 // passed as OriginMailItem so the reply can use its fields.
                 App.Game.GUIFrameMgr.DeActive(id);
-                App.Game.GUIFrameMgr.Active((int)Frames.MailComposeFrame);
-                MailComposeFrame mailComposeFrame = (MailComposeFrame)App.Game.GUIFrameMgr.GetFrame((int)Frames.MailComposeFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.MailComposeFrame);
+                MailComposeFrame mailComposeFrame = (MailComposeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MailComposeFrame);
                 mailComposeFrame.IsAllianceMail = false;
                 mailComposeFrame.OriginMailItem = Item;
             }

@@ -765,7 +765,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             {
                 DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(DataSysName.User) as DataSysUser;
                 if (sysUser.ThirdPartyMojoConf == null)
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.BuyDiamondFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BuyDiamondFrame);
                 else
                     App.Game.GUIFrameMgr.Active(182);
             }
@@ -994,8 +994,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             PBViewEquip viewEquip = CreatePBViewEquipByGid(itemGid);
             EquipInformationFrame.OpenModel = EquipInformationFrame.OpenModeShowTipsInfo;
             EquipInformationFrame.viewEquip = viewEquip;
-            EquipInformationFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameConst.EquipInformationFrame) as EquipInformationFrame;
-            App.Game.GUIFrameMgr.Active(GUIFrameConst.EquipInformationFrame);
+            EquipInformationFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame) as EquipInformationFrame;
+            App.Game.GUIFrameMgr.Active(GUIFrameID.EquipInformationFrame);
         }
 
 
@@ -1106,7 +1106,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     case PBHeroArtifactConf.STATIC:
                         ArtifactIntroFrame introFrame = ArtifactIntroFrame.Instance;
                         introFrame.Artifact = artifact;
-                        App.Game.GUIFrameMgr.Active(GUIFrameConst.ArtifactIntroFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactIntroFrame);
                         break;
                     case PBHeroArtifactConf.SCROLL:
                         ArtifactMaterialInfoFrame.ShowFrame(artifact, needShowNum);
@@ -1134,7 +1134,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             {
                 // While the hero, bag or 247 frame is open, equipment shows compact equip tips at
                 // level 0 instead of the interaction frame.
-                if (App.Game.GUIFrameMgr.IsActive(GUIFrameConst.HeroAuxiliaryFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameConst.ShopBag_BagFrame) || App.Game.GUIFrameMgr.IsActive(247))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame) || App.Game.GUIFrameMgr.IsActive(247))
                 {
                     PBViewEquip viewEquip = new PBViewEquip();
                     viewEquip.gid = itemGid;
@@ -1146,7 +1146,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (GlobalTypeExtension.IsEquipFragment((GlobalType)itemGid))
             {
-                if (App.Game.GUIFrameMgr.IsActive(GUIFrameConst.HeroAuxiliaryFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameConst.ShopBag_BagFrame) || App.Game.GUIFrameMgr.IsActive(247))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame) || App.Game.GUIFrameMgr.IsActive(247))
                 {
                     PBViewEquip viewEquip = new PBViewEquip();
                     viewEquip.gid = App.Game.ConfigureMgr.GetEquipFragmentConf(itemGid).equipGid;
@@ -1676,7 +1676,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             HeroAttrDetailFrame.Instance.HeroDesc = MultilanguageMgr.GetMutiText(conf.descId);
             HeroAttrDetailFrame.Instance.ViewHero = viewHero;
             HeroAttrDetailFrame.OpenMode = mode;
-            App.Game.GUIFrameMgr.Active(GUIFrameConst.HeroAttrDetailFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAttrDetailFrame);
         }
         #endregion
 
@@ -1919,17 +1919,17 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     HomeState homeStateAct = App.Game.GameStateMgr.ActiveState as HomeState;
                     if (homeStateAct != null)
                     {
-                        App.Game.GUIFrameMgr.Active(GUIFrameConst.Navigation_ShopFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.BattleListFrame);
                     }
                     else
                     {
                         HomeStateParam hp = new HomeStateParam();
-                        App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameConst.Navigation_ShopFrame);
+                        App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.BattleListFrame);
                         App.Game.GameStateMgr.SwitchTo(GameStateConst.HomeState, hp);
                     }
                     break;
                 case 5:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.ShopBag_BagFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 7:
                     App.Game.GUIFrameMgr.Active(161);
@@ -1954,37 +1954,37 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 case 19:
                     InstanceMapFrame.Instance.Mode = InstanceMode.Normal;
                     InstanceMapFrame.Instance.GotoLast = false;
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.Stage_InstanceMapFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                     break;
                 case 20:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.Valley_CityFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
                     break;
                 case 21:
                     break;
                 case 22:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.ShopBag_BagFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 23:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.MysteryShopFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ExpeditionMainFrame);
                     break;
                 case 24:
                     ShowBuyDiamondFrame();
                     break;
                 case 25:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.HeroAltarFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     break;
                 case 26:
                     MysteryShopFrame.Instance.IsGemShop = false;
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.RuneShopFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.MysteryShopFrame);
                     break;
                 case 27:
                     break;
                 case 28:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.HeroAltarFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     HeroAltarFrame.Instance.SetTab2();
                     break;
                 case 29:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.HeroAltarFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroAltarFrame);
                     HeroAltarFrame.Instance.SetTab3();
                     break;
                 case 30:
@@ -1994,13 +1994,13 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     HeroInformationFrame.HeroID = viewHero.id;
                     HeroInformationFrame.Hero = viewHero;
                     HeroInformationFrame.ShowState = 1;
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.UISanctuaryHeroUpFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroInformationFrame);
                     break;
                 case 31:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.ArmThaumaturgyFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.RuneFrame);
                     break;
                 case 32:
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.OpenWarmachineForge);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
                     break;
                 case 33:
                     DataSysAdventure sys = App.Game.DataSysMgr.GetDataSys(DataSysName.Adventure) as DataSysAdventure;
@@ -2013,13 +2013,13 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     {
                         InstanceMapFrame.Instance.Mode = InstanceMode.Elite;
                         InstanceMapFrame.Instance.GotoLast = false;
-                        App.Game.GUIFrameMgr.Active(GUIFrameConst.Stage_InstanceMapFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                     }
                     break;
                 case 34:
                     needDeActive = false;
                     TaskListFrame.Instance.Category = 2;
-                    App.Game.GUIFrameMgr.Active(GUIFrameConst.Task_UITaskList);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.TaskListFrame);
                     break;
                 default:
                     break;
@@ -2027,7 +2027,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
 
             if (needDeActive == true)
             {
-                App.Game.GUIFrameMgr.DeActive(GUIFrameConst.Task_UITaskList, true);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.TaskListFrame, true);
             }
         }
         #endregion

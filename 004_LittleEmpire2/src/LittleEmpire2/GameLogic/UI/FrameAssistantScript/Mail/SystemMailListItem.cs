@@ -93,14 +93,14 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             {
                 // The frame is activated before GetFrame and Item is set after it; other orders
                 // are not borne out by this code.
-                App.Game.GUIFrameMgr.Active((int)FrameID.E_SYSTEM_MAIL_CONTENT);
-                SysMailContentFrame sysmf = (SysMailContentFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameID.E_SYSTEM_MAIL_CONTENT);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.SysMailContentFrame);
+                SysMailContentFrame sysmf = (SysMailContentFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.SysMailContentFrame);
                 sysmf.Item = mailItem;
             }
             else
             {
-                App.Game.GUIFrameMgr.Active((int)FrameID.E_PLAYER_MAIL_CONTENT);
-                PlayerMailContentFrame pmf = (PlayerMailContentFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameID.E_PLAYER_MAIL_CONTENT);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.PlayerMailContentFrame);
+                PlayerMailContentFrame pmf = (PlayerMailContentFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.PlayerMailContentFrame);
                 pmf.Item = mailItem;
             }
         }
