@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using System.Security.Policy;
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.LogicFrame;

@@ -8,8 +8,6 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.HttpMsgHandler;
-using LittleEmpire2.App;
-using LittleEmpire2.App.Sys;
 using LittleEmpire2.Base;
 using rpc;
 using LittleEmpire2.Base.Sound;

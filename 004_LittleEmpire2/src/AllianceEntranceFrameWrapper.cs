@@ -6,7 +6,6 @@ using rpc;
 using UnityEngine;
 
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 
 /// <summary>

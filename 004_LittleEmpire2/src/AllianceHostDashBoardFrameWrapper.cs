@@ -6,7 +6,6 @@ using System;
 using UnityEngine;
 
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 

@@ -5,7 +5,7 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using rpc;
 using UnityEngine;
 
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 /// <summary>
 /// 联盟信息界面

@@ -6,7 +6,7 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using System.Collections.Generic;
 using UnityEngine;
 
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
 

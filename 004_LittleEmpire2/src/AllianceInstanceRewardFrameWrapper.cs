@@ -7,7 +7,7 @@ using rpc;
 using System.Collections.Generic;
 using UnityEngine;
 
-using LittleEmpire2.App;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 
 /// <summary>

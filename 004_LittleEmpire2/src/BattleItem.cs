@@ -7,7 +7,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.UnityEx;
 using view;
 using config;
-using LittleEmpire2.App;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using App = LittleEmpire2.App;

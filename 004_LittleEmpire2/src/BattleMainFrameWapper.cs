@@ -14,7 +14,6 @@ using LittleEmpire2.GameLogic.UI.GUIWapper;
 using Assets.Scripts.GameLogic.UI.GUIWapper;
 using UnityEngine;
 using config;
-using LittleEmpire2.App.Sound;
 using view;
 using LittleEmpire2.UnityEx;
 

@@ -6,15 +6,12 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.App;
 using view;
 using config;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using System.Collections.Generic;
-using LittleEmpire2.App.Message;
-using LittleEmpire2.App.Game;
 using LittleEmpire2.Base.Sound;
 
 /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 /// <summary>
 /// Wave confirmation frame. It shows stage progress and the hero list before a fight.

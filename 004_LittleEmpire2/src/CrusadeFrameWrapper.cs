@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
 
 /// <summary>
 /// Main crusade screen. ActiveWrapper points to the most recent instance, and IndicatorActive is a

@@ -11,7 +11,6 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.UI;
-using JsonFx.Json;
 using LittleEmpire2.UnityEx;
 
 /// <summary>

@@ -5,7 +5,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using view;
 using config;
-using LittleEmpire2.App;
 
 /// <summary>
 /// One row of the guild daily reward preview for a single alliance level config.

@@ -9,7 +9,6 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.Conf;
 using UnityEngine;
-using LittleEmpire2.App;
 
 public class WishItemInfoFrameWrapper : MonoBehaviour
 {

@@ -1,0 +1,17 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace config
+{
+
+    [global::ProtoBuf.ProtoContract(Name=@"PBTriggerType")]
+    public enum PBTriggerType
+    {
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVE", Value=0)] ACTIVE = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActiveOnHit", Value=1)] ActiveOnHit = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"PASSIVE", Value=2)] PASSIVE = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_ENERGY", Value=3)] PBTRIGGER_TYPE_ENERGY = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_ONLY_CD", Value=4)] PBTRIGGER_TYPE_ONLY_CD = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_PASSIVE", Value=5)] PBTRIGGER_TYPE_PASSIVE = 5,
+    }
+
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006
