@@ -235,7 +235,7 @@ public class AdventureLevelButton : MonoBehaviour {
 	{
 		PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf (heroGID);
 
-		pieces = new FrameAssistantScript.ResourcePieces();
+		pieces = new LittleEmpire2.GameLogic.UI.FrameAssistantScript.ResourcePieces();
 
 		Action OnResourcePiecesReady = () => {
 			// Guards the object being destroyed before both loads finish, and waits until both
@@ -323,7 +323,7 @@ public class AdventureLevelButton : MonoBehaviour {
 	}
 
 	private bool isUnlockAnimationPlaying;
-	private FrameAssistantScript.ResourcePieces pieces;
+	private LittleEmpire2.GameLogic.UI.FrameAssistantScript.ResourcePieces pieces;
 	private GameObject heroObj;
 	public GameObject Reward;
 }

@@ -7,7 +7,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 using view;
-using AllianceMember = LittleEmpire2.GameLogic.DataSystem.AllianceMember;
 using DataSysUser = LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 
 /// <summary>

@@ -13,7 +13,6 @@ using LittleEmpire2.Base.Sound;
 using config;
 
 
-using Type = DataModel;
 
 /// <summary>
 /// 装备升级控制器

@@ -11,7 +11,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 using rpc;
 using view;
-using ConfigFieldDef = userconfigs.ConfigFieldDef;
 
 /// <summary>
 /// Shows crusade friends who can join a battle, four per row, and the count of chosen ones out of

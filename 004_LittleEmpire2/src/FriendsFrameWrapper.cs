@@ -7,7 +7,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 using view;
-using ConfigFieldDef = userconfigs.ConfigFieldDef;
 
 /// <summary>
 /// Friends screen: friend and gift tabs, friend count out of 50, received gifts and the tab

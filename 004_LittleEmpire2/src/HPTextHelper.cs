@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.LogicObjs;
 using Assets.Scripts.Base.Util;
-using VALRORIO = LittleEmpire2.Base.Extension;
 /// <summary>
 /// Floating text over a unit. Skill, miss, energy and buff text is shown on the FastUILabel with a
 /// gradient. Every other type is drawn each frame through the ScaleLabel mesh from CacheText, and

@@ -23,7 +23,6 @@ using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using config.Language;
 
 
 public class HeroInformationFrameWapper : MonoBehaviour

@@ -6,7 +6,6 @@ using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.LogicObjs;
 using UnityEngine;
-using Resource = LittleEmpire2.GameLogic.Resource;
 
 /// <summary>
 /// Plays a CG cut-scene. It switches through named camera boxes over one shared "Take 001"

@@ -10,7 +10,6 @@ using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.SkillPlayer;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI;
-using config.Custom;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using rpc;
 using LittleEmpire2.UnityEx;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using FrameCfg = LittleEmpire2.GameLogic.UI.ResourceFrame.ResourceUIFrameCfg;
 
 
     /// <summary>

@@ -36,7 +36,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
     /// Keyed by line sequence number; an entry fills in as its mesh and texture loads complete, in
     /// either order.
     /// </summary>
-    private System.Collections.Generic.SortedList<int, FrameAssistantScript.ResourcePieces> resourcePieces = new System.Collections.Generic.SortedList<int, FrameAssistantScript.ResourcePieces>();
+    private System.Collections.Generic.SortedList<int, LittleEmpire2.GameLogic.UI.FrameAssistantScript.ResourcePieces> resourcePieces = new System.Collections.Generic.SortedList<int, LittleEmpire2.GameLogic.UI.FrameAssistantScript.ResourcePieces>();
 
     public GameObject NPCSubtitleGroup;
     public UILabel NPCTitleLabel;
@@ -371,11 +371,11 @@ public class ScenarioFrameWrapper : MonoBehaviour
         }), false);
     }
 
-    private FrameAssistantScript.ResourcePieces EnsurePieceItemForIndex(int index)
+    private LittleEmpire2.GameLogic.UI.FrameAssistantScript.ResourcePieces EnsurePieceItemForIndex(int index)
     {
         if (!resourcePieces.ContainsKey(index))
         {
-            resourcePieces[index] = new FrameAssistantScript.ResourcePieces();
+            resourcePieces[index] = new LittleEmpire2.GameLogic.UI.FrameAssistantScript.ResourcePieces();
         }
 
         return resourcePieces[index];
@@ -385,7 +385,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
     {
         // Called by both load callbacks; it only builds the model once both pieces are present,
         // whichever arrives second.
-        FrameAssistantScript.ResourcePieces piece = resourcePieces[index];
+        LittleEmpire2.GameLogic.UI.FrameAssistantScript.ResourcePieces piece = resourcePieces[index];
         if (piece.IsReady)
         {
             var go = (GameObject)Object.Instantiate(piece.MeshRes);

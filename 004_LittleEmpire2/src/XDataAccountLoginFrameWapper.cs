@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 /// <summary>
 /// Holds the account and password inputs, the description label and the close, change-password and

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Data;
-using LevelRewardInfo = Data.XLevelRewardInfo;
 
 /// <summary>
 /// Holds every panel, grid, template and label of the activity frame, plus per-kind maps from an

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 /// <summary>
 /// Holds the title, the sign-in grid and item template, the count label, the VIP tab, the closed

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 /// <summary>
 /// Holds the sign-in grid and item template, the VIP level labels, the claim, buy and claimed

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 /// <summary>
 /// Holds the box icon, the flying star transform, a chest camera and the message label of the

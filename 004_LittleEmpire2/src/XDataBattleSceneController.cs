@@ -5,7 +5,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
 using UnityEngine;
-using MapCord = LittleEmpire2.GameLogic.DataDefines.MapCord;
 
 /// <summary>
 /// Holds the battle scene's camera and scroll settings in fields. At Awake the GameObject is

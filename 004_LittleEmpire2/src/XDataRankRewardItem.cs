@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 /// <summary>
 /// Holds the rank label and reward item and grid objects for one rank reward row, set in the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 /// <summary>
 /// Holds the icon, count and remaining-time objects of one recruitment entry.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 /// <summary>
 /// Holds the icon sprites, selection hit area, level label and the lock, equipped, mask and effect

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 /// <summary>
 /// Holds the name, level and count labels and icon sprite of one soldier icon.

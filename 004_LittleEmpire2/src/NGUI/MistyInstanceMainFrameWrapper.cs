@@ -11,7 +11,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.UnityEx;
-using rpc.PBMistyRankMessage;
 using UnityEngine;
 using view;
 using config;

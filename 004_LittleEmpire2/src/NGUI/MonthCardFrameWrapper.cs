@@ -9,7 +9,6 @@ using UnityEngine;
 using userconfigs;
 using view;
 using NGUI;
-using rpc.PBUserClientMessage;
 namespace NGUI {
 /// <summary>
 /// Shows one month card's reward: the purchase amount item, the daily amount and the total over the

@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// Stores the item in the static viewItem first, so ItemUseDialogConfirm can send it later.
         /// Vouchers go to the hero exp screen and never send a use request here.
         /// </summary>
-        public static void BagUseItem( LittleEmpire2.GameLogic.view.PBViewItem item)
+        public static void BagUseItem( view.PBViewItem item)
         {
             viewItem = item;
             PBItemConf conf = App.Game.ConfigureMgr.GetItemConf(viewItem.gid);

@@ -8,7 +8,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
-using Box = rpc.Box;
 
 namespace LittleEmpire2.GameLogic.UI
 {
