@@ -110,7 +110,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 		{
 			if(res.wishShopSelectItem.commonResponse.success)
 			{
-                App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 				ActivityFrame.Instance.Refresh();
 				ActivityFrame.Instance.CallWapperFunction("RefreshActivityIcon", false);
 				UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2502", null), 0f);
@@ -137,7 +137,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 				{
 					if(res.wishShopBuyItem.commonResponse.success)
 					{
-                        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 						ActivityFrame.Instance.Refresh();
 						UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_820", null), 0f);
 					}
@@ -156,7 +156,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 				{
 					if(res.wishShopBuyItem.commonResponse.success)
 					{
-                        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 						ActivityFrame.Instance.Refresh();
 						UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_820", null), 0f);
 					}
@@ -167,7 +167,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 
 	void CloseWishItemInfo()
 	{
-        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 
 	}
     
