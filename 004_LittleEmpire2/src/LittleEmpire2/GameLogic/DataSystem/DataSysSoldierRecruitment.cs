@@ -72,6 +72,31 @@ namespace LittleEmpire2.GameLogic.DataSystem
             }
         }
 
+        /// <summary>
+        /// Runs each barracks' queue: the first batch makes one soldier every PerNeedTime
+        /// seconds, and is dropped once it made them all.
+        /// </summary>
+        public void UpdataPerSec(int Delta)
+        {
+            foreach (SoldierRecruitmentUnit unit in Units.Values)
+            {
+                if (unit.SoldierProduceInfos.Count == 0) continue;
+                SoldierProduceInfo first = unit.SoldierProduceInfos[0];
+                first.LeftTime -= Delta;
+                first.PerLeftTime -= Delta;
+                while (first.PerLeftTime <= 0 && first.ProduceNum > 0)
+                {
+                    first.ProduceNum--;
+                    first.PerLeftTime += first.PerNeedTime;
+                    if (first.PerNeedTime <= 0) break;
+                }
+                if (first.ProduceNum <= 0)
+                {
+                    unit.SoldierProduceInfos.RemoveAt(0);
+                }
+            }
+        }
+
         public override void Release()
         {
             Units.Clear();
