@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using config;
-using Holoville.HOTween;
-using Holoville.HOTween.Core;
-using Holoville.HOTween.Plugins.Core;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.Layout;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 using view;

@@ -1,11 +1,9 @@
 using LittleEmpire2;
-using LittleEmpire2.Base.Net;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.UI.XData;
 using LittleEmpire2.UnityEx;
 using System.Collections;
 using UnityEngine;
@@ -63,7 +61,7 @@ public class BistroLotteryHeroFrameWrapper : MonoBehaviour
             // Clean runs before the frame is deactivated and nulls the shared RewardHero, so it
             // must come after anything that still reads the reward.
             Clean();
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.BistroLotteryHeroFrame, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BistroLotteryHeroFrame, false);
         });
         UIEventListener.Get(BtnViewHero.gameObject).onClick = (go =>
         {
@@ -254,6 +252,6 @@ public class BistroLotteryHeroFrameWrapper : MonoBehaviour
 
         Clean();
         
-        App.Game.GUIFrameMgr.DeActive((int)GUIFrameType.BistroLotteryHeroFrame, false);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BistroLotteryHeroFrame, false);
     }
 }

@@ -2,17 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using LittleEmpire2.App;
+using LittleEmpire2;
 
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Audio;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameState.StateHandlers;
-using LittleEmpire2.GameLogic.GUIFrame.BaseFrame;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.MapLogic;
 using LittleEmpire2.GameLogic.UI;
 
 /// <summary>
@@ -69,7 +65,7 @@ public class CityHost : MonoBehaviour {
                                 // The array is applied only after all nine have arrived. Any load
                                 // that never returns leaves the loading frame open.
                                 LightmapSettings.lightmaps = lightmaps.ToArray();
-                                App.Game.GUIFrameMgr.DeActive(GUIFrameName.LoadingFrame);
+                                App.Game.GUIFrameMgr.DeActive(GUIFrameID.LoadingFrame);
                             }
                         }, param:index.ToString()));
         }

@@ -3,30 +3,14 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base;
 using LittleEmpire2.GameLogic.HttpMsgHandler;
-using DataModel;
 using LittleEmpire2;
-using LittleEmpire2.Common;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.Msg;
-using LittleEmpire2.UnityEx.HttpWWW;
-using LittleEmpire2.GameLogic.Gate;
-using LittleEmpire2.GameLogic.Common;
-using LittleEmpire2.GameLogic.Common.Language;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.Attribute;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.LogicObj;
-using LittleEmpire2.GameLogic.LogicObjs.Comps;
-using LittleEmpire2.GameLogic.LogicObjs.Comps.Attribute;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
-using LittleEmpire2.GameLogic.LogicObjs.Hero;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.Common;
-using LittleEmpire2.GameLogic.UnitSearch;
-using JsonFx.Json;
-using LittleEmpire2.GameLogic.UnitAction;
 using LittleEmpire2.UnityEx;
 
 /// <summary>
@@ -239,7 +223,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour {
 		// The tween also finishes on open, so the frame is deactivated only when the finished
 		// tween was the closing one.
 		if (closeTweenPlaying) {
-			App.Game.GUIFrameMgr.DeActive(GUIFrameType.EliteAdventureLevelInfo);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.EliteAdventureLevelInfoFrame);
 		}
 	}
 }

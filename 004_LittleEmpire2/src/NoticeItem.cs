@@ -1,11 +1,9 @@
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using LittleEmpire2.GameReadyState;
 using LittleEmpire2.GameLogic.UI;
 using view;
 using UnityEngine;
-using LittleEmpire2.MultilanguageMgr;
+using static LittleEmpire2.MultilanguageMgr;
 
 public class NoticeItem : MonoBehaviour
 {

@@ -3,28 +3,46 @@ using UnityEngine;
 namespace LittleEmpire2.GameLogic.Camera
 {
 	/// <summary>
-	/// The scene's camera as the camera AIs drive it: its object's position and rotation, and the
-	/// projection of its UnityEngine camera; CameraAI is the one steering it now.
+	/// The logic scene's camera: the scene's Unity camera and the camera AI that drives it. Only
+	/// one AI is active at a time.
 	/// </summary>
 	public class GameCamera
 	{
-		private readonly UnityEngine.Camera unityCamera;
+		private CameraAI cameraAI;
 
-		public GameCamera(UnityEngine.Camera unityCamera)
-		{
-			this.unityCamera = unityCamera;
-		}
-
-		public CameraAI CameraAI { get; set; }
-
-		public UnityEngine.Camera UnityCamera
-		{
-			get { return unityCamera; }
-		}
+		public UnityEngine.Camera UnityCamera { get; set; }
 
 		public GameObject Go
 		{
-			get { return unityCamera.gameObject; }
+			get { return UnityCamera.gameObject; }
+		}
+
+		/// <summary>
+		/// Setting another AI, or null, deactivates the current one first.
+		/// </summary>
+		public CameraAI CameraAI
+		{
+			get { return cameraAI; }
+			set
+			{
+				if (cameraAI != null && cameraAI != value)
+				{
+					cameraAI.DeActive();
+				}
+				cameraAI = value;
+			}
+		}
+
+		public bool Orthographic
+		{
+			get { return UnityCamera.orthographic; }
+			set { UnityCamera.orthographic = value; }
+		}
+
+		public float OrthographicSize
+		{
+			get { return UnityCamera.orthographicSize; }
+			set { UnityCamera.orthographicSize = value; }
 		}
 
 		public Vector3 Position
@@ -39,28 +57,54 @@ namespace LittleEmpire2.GameLogic.Camera
 			set { Go.transform.rotation = value; }
 		}
 
-		public bool Orthographic
-		{
-			get { return unityCamera.orthographic; }
-			set { unityCamera.orthographic = value; }
-		}
-
-		public float OrthographicSize
-		{
-			get { return unityCamera.orthographicSize; }
-			set { unityCamera.orthographicSize = value; }
-		}
-
 		public float Near
 		{
-			get { return unityCamera.nearClipPlane; }
-			set { unityCamera.nearClipPlane = value; }
+			get { return UnityCamera.nearClipPlane; }
+			set { UnityCamera.nearClipPlane = value; }
 		}
 
 		public float Far
 		{
-			get { return unityCamera.farClipPlane; }
-			set { unityCamera.farClipPlane = value; }
+			get { return UnityCamera.farClipPlane; }
+			set { UnityCamera.farClipPlane = value; }
+		}
+
+		/// <summary>
+		/// Makes the AI of the given CamAID and activates it with the parameter. The battle
+		/// observer has its own AI; every other view is a NormalCamAI.
+		/// </summary>
+		public void ActiveCameraAI(int id, CameraAIParam param)
+		{
+			DeactiveCameraAI();
+			CameraAI ai;
+			if (id == CamAID.CAM_BATTLE_OB)
+			{
+				ai = new BattleObserveCamAI(id, this);
+			}
+			else
+			{
+				ai = new NormalCamAI(id, this);
+			}
+			ai.Active(param);
+			cameraAI = ai;
+		}
+
+		public void DeactiveCameraAI()
+		{
+			if (cameraAI != null)
+			{
+				cameraAI.DeActive();
+				cameraAI.Release();
+				cameraAI = null;
+			}
+		}
+
+		public void LateUpdate()
+		{
+			if (cameraAI != null && UnityCamera != null)
+			{
+				cameraAI.LateUpdate();
+			}
 		}
 	}
 }

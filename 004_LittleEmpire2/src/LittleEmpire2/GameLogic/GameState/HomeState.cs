@@ -4,14 +4,10 @@ using UnityEngine;
 using System.Collections;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.Base.Input;
 using Guide;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.GameLogic.Data_Pattern;
-using LittleEmpire2.GameLogic.BuildingSystem;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Battle3D;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Camera;
@@ -100,7 +96,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void ResetNormalCamera()
         {
-            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CameraAIFact.HOME_SCENE, new HomeCamAIParam());
+            App.Game.LogicSceneMgr.Camera.ActiveCameraAI(CamAID.CAM_HOME, new HomeCamAIParam());
         }
 
         public override void Exit()

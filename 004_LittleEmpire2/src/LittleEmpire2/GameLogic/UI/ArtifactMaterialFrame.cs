@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using view;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameRule;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 
@@ -19,7 +18,7 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
         }
 
-        internal override void RegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
             // Passes the method group straight in and relies on implicit delegate conversion. A
@@ -27,7 +26,7 @@ namespace LittleEmpire2.GameLogic.UI
             mgr.RegisterHandler(SysUtil.StringToHash("ArtifactMaterialCloseBtn"), OnCloseBtn);
         }
 
-        internal override void UnRegisterHandlers(GameLogic.GameEvent.GUIMsgMgr mgr)
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
             mgr.UnRegisterHandler(SysUtil.StringToHash("ArtifactMaterialCloseBtn"), OnCloseBtn);

@@ -6,7 +6,6 @@ using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.GameState;
 using UnityEngine;
 using config;
-using LittleEmpire2.GameLogic.view;
 
 namespace LittleEmpire2.GameLogic.UI
 {
@@ -75,7 +74,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleRefreshBattleListMsg(GUIMsg msg)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // The cost is looked up by today's refresh count. Once the count passes the end of the
             // cost list, the last entry is used, so with costs {10,20,50} the fourth and later
             // refreshes cost 50. An empty cost list would throw here.
@@ -102,7 +101,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleOnMysteriousShopOpenMsg(GUIMsg msg)
         {
             ArenaShopFrame.Instance.ShopType = 1;
-            App.Game.GUIFrameMgr.Active((int)GUIFrameDefine.EGUIFrameDef.eArenaShopFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
         }
 
         void HandleBattleListInfoMsg(GUIMsg msg)
@@ -120,7 +119,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandlePvpWithOtherMsg(GUIMsg msg)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // One or less stamina counts as not enough and opens the stamina purchase dialog
             // instead of the fight.
             if(dataUser.ViewUser.power <= 1)
@@ -134,7 +133,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void GoFight(GUIMsg msg)
         {
-            DataSysWarrior dataWarrior = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eWarrior) as DataSysWarrior;
+            DataSysWarrior dataWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             // Fills in the default heroes when none are carried, and saves to disk before entering
             // battle so the fight uses the saved team.
             if (dataWarrior.IsCarriedHerosEmpty())
@@ -156,8 +155,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void BuyStamina()
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
-            DataSysShop dataShop = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eShop) as DataSysShop;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+            DataSysShop dataShop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
             int goldAmount = dataShop.CalSingleShopItemMojo((int)(config.ItemConfig.ESpecialGID.BuyPvpTimesGid));
             // Uses <=, so mojo exactly equal to the price is also treated as not enough.
             if (dataUser.ViewUser.mojo <= goldAmount)
@@ -180,7 +179,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void UserItem()
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             view.PBViewItem pvpItem = dataUser.GetItem((int)(config.ItemConfig.ESpecialGID.BuyPvpTimesGid));
             if (null == pvpItem || pvpItem.count <= 0)
             {
@@ -188,7 +187,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             HttpItemSender.SendPBItemUseMessage(pvpItem.id, 1);
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eStaminaDialog);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
 
         void HandleViewHerosMsg(GUIMsg msg)
@@ -233,13 +232,13 @@ namespace LittleEmpire2.GameLogic.UI
             GameStateMgr gameStateMgr = App.Game.GameStateMgr;
             // When already at home only the frame closes; from any other state the game switches
             // home instead.
-            if (gameStateMgr.ActiveState.ID == (int)GameStateDefines.EGameStateId.eHome)
+            if (gameStateMgr.ActiveState.ID == (int)GameStateID.ST_HOME)
             {
-                App.Game.GUIFrameMgr.DeActive((int)GUIFrameDefine.EGUIFrameDef.eBattleList);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BattleListFrame);
             }
             else
             {
-                App.Game.GameStateMgr.SwitchTo((int)GameStateDefines.EGameStateId.eHome, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam());
             }
 
             App.SoundMgr.Play(AudioResources.bubble, false, false);
@@ -265,11 +264,11 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh()
         {
             CallWapperFunction("SetCost", null);
-            DataSysBattleList dataBattleList = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eBattleList) as DataSysBattleList;
+            DataSysBattleList dataBattleList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BATTLELIST) as DataSysBattleList;
 
             if (CurTab == 0)
             {
-                DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDefine.EGUIFrameDef.eMainUI) as DataSysUser;
+                DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 int myRank = 0;
                 if (null != dataUser.ViewUser.arena)
                 {

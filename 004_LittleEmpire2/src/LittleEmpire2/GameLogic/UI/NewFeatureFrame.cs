@@ -1,12 +1,10 @@
 using UnityEngine;
-using DataModel;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Battle;
 using config;
 using userconfigs;
 using view;
@@ -50,13 +48,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleNewFeatureOkMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.NewFeatureFrmId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.NewFeatureFrame);
 
             // Outside the home state the game switches home; at home, every frame except ids 294
             // and 328 is closed.
             if (!(App.Game.GameStateMgr.ActiveState is HomeState))
             {
-                App.Game.GameStateMgr.SwitchTo((int)GameStateID.Home, new HomeStateParam());
+                App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam());
             }
             else
             {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataModel;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic;
@@ -49,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseMsg(GUIMsg msg) 
         { 
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameId.NewbieGiftPreviewFrameId);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.NewbieGiftPreviewFrame);
         }        
 
         /// <summary>
