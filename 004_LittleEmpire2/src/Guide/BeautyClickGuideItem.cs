@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2;
-using LittleEmpire2.Base.Res;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic;
 

@@ -7,8 +7,6 @@ using System.IO;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LitJson;
 using LittleEmpire2;
-using LittleEmpire2.Interface;
-using LittleEmpire2.GameLogic.UI.Common;
 using LittleEmpire2.GameLogic.UI;
 
 namespace Guide

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Random = UnityEngine.Random;
-using LittleEmpire2.Interface;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 

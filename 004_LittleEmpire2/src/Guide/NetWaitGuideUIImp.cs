@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base;
-using LittleEmpire2.Base.Res;
 
 namespace Guide
 {

@@ -1,5 +1,4 @@
 using Assets.Scripts.GameLogic;
-using Assets.Scripts.GameLogic.Util;
 using UnityEngine;
 namespace LittleEmpire2
 {

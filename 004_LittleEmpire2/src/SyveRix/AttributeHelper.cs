@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LittleEmpire2.Data.Save;
 using VALRORIO.Configs;
 
 namespace SyveRix

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using VALRORIO.Data;
 using System;
-using LittleEmpire2.GameLogic.Resource;
 
 namespace SyveRix
 {

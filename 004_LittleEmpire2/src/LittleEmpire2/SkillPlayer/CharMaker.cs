@@ -1,5 +1,4 @@
 using System;
-using id;
 using UnityEngine;
 using config;
 using LittleEmpire2.GameLogic;

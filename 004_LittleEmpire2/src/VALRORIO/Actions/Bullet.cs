@@ -1,5 +1,4 @@
 using System;
-using Config;
 
 namespace VALRORIO.Actions
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using VALRORIO.Configs;
-using VALRORIO.PowerRank;
 using SyveRix;
 
 namespace VALRORIO.Ralrorex

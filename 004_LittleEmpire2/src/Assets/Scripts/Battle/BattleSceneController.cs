@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using LittleEmpire2;
-using LittleEmpire2.Base.Extension;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Conf;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameLevel;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.UnityEx;
 using VALRORIO.Data;

@@ -3,15 +3,12 @@ using System.Collections;
 using LittleEmpire2;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.Camera.Lerp;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Structure;
 using LittleEmpire2.GameLogic.UI;
 using VALRORIO.Data;
 using UnityEngine;
-using Assets.Scripts.GameLogic.Structure;
 using Assets.Scripts.GameLogic.Camera;
 
 namespace Assets.Scripts.Battle

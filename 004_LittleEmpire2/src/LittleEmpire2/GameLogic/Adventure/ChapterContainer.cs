@@ -1,7 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.GameState;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Plot;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.Camera;
 

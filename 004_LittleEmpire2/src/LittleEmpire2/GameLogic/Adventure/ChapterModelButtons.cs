@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.CommonSystem;
 using LittleEmpire2.UnityEx;
 using config;
 
@@ -129,8 +128,8 @@ namespace LittleEmpire2.GameLogic.Adventure
 		public int StaminaProgressFullLength;
 		public float ButtonAlphaThreshold;
 		public float ButtonAlphaRegressionRate;
-		private Camera mainCamera;
-		private Camera uiCamera;
+		private UnityEngine.Camera mainCamera;
+		private UnityEngine.Camera uiCamera;
 		public List<Transform> CameraAnchors = new List<Transform>();
 		public List<List<Transform>> LevelAnchors = new List<List<Transform>>();
 		private List<Transform> chapterButtonAnchors;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 
-using LittleEmpire2.Base.Serializer;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.Storage.Data.Account.v0;
 
 using view;
 using config;

@@ -2,8 +2,6 @@ using UnityEngine;
 
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.Base.NetWork;
-using LittleEmpire2.Base.Serializer;
-using LittleEmpire2.Base.Storage.Writer;
 
 using view;
 using config;

@@ -4,7 +4,6 @@ using view;
 using System;
 using VALRORIO;
 using VALRORIO.Data;
-using Logger;
 using System.Linq;
 using LittleEmpire2.GameLogic.Storage;
 

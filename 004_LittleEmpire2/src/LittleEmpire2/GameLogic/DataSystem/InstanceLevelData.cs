@@ -1,11 +1,5 @@
-using LittleEmpire2.Base.Storage;
-using LittleEmpire2.Base.Storage.Reader;
-using LittleEmpire2.Base.Storage.Writer;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.Define;
-using LittleEmpire2.GameLogic.Storage.Data.ReplayData.v0;
 using VALRORIO.Data;
-using VALRORIO.Battle.Core.Misc;
 using LittleEmpire2.GameLogic.GameState;
 using UnityEngine;
 

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using LittleEmpire2.GameLogic.Json;
 using LittleEmpire2.GameLogic.Storage;
 using LittleEmpire2.GameLogic.Storage.Data;
-using LittleEmpire2.GameLogic.Utils;
 using config;
 using view;
 

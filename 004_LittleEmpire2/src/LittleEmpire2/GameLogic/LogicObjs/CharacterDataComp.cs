@@ -1,14 +1,8 @@
 using System;
-using GameStateMgr;
 using VALRORIO;
 using VALRORIO.Configs;
-using VALRORIO.Nodes;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameState.GameMain;
-using LittleEmpire2.GameState.Popup;
-using LittleEmpire2.GameState.Popup.PopupManager;
-using PureMVC.Interfaces;
 using UnityEngine;
 using System.Linq;
 using VALRORIO.Data;

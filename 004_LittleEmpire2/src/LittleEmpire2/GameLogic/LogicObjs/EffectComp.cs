@@ -2,12 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using VALRORIO.Actions;
 using VALRORIO.Configs;
-using VALRORIO.Nodes;
 using config;
-using GameStateMgr;
 using VALRORIO;
-using LittleEmpire2.GameState.GameMain;
-using LittleEmpire2.GameLogic.EffectSystem;
 using System;
 using LittleEmpire2.GameLogic.GameState;
 

@@ -1,16 +1,9 @@
 using UnityEngine;
-using PureMVC.Interfaces;
 using config;
-using GameStateMgr;
-using Res;
-using GameStateMgr.States;
 using VALRORIO;
-using VALRORIO.Parsers;
 using LittleEmpire2.GameLogic.DataSystem;
 using VALRORIO.Data;
-using LittleEmpire2.GameState.GameMain;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.EffectSystem;
 
 namespace LittleEmpire2.GameLogic.LogicObjs
 {

@@ -1,19 +1,13 @@
 using VALRORIO;
-using VALRORIO.Map.Effect;
 using UnityEngine;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GameState;
 using config;
-using VALRORIO.JSon;
-using LittleEmpire2.GameLogic.LogicObjs.Avatar;
-using LittleEmpire2.GameLogic.LogicObjs.Adventure;
-using Assets.Scripts.GameLogic.LogicObjs.Avatar;
 using Assets.Scripts.GameLogic.LogicObjs.Building;
 
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding;
 
-using proto;
 using System.Collections.Generic;
 using System;
 namespace LittleEmpire2.GameLogic.LogicObjs

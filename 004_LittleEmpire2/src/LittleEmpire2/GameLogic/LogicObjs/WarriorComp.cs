@@ -6,16 +6,10 @@ using VALRORIO.Actions;
 using VALRORIO.Configs;
 using Debug = UnityEngine.Debug;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.UI.BattleUI;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.UI;
-using DataModel;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Led;
-using Config;
-using LittleEmpire2.GameLogic.UI.MessageBox;
 using Assets.Scripts.GameLogic.LogicObjs.Weapon;
-using Client;
 
 namespace LittleEmpire2.GameLogic.LogicObjs
 {

@@ -4,9 +4,6 @@ using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
-using configUpdate;
-using Product.Request.Serializer;
-using Product;
 
 namespace LittleEmpire2.GameLogic.Conf.Extension
 {

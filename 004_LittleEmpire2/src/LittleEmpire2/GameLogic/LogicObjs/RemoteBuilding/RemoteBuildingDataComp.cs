@@ -1,4 +1,3 @@
-using team;
 using UnityEngine;
 using view;
 using LittleEmpire2.GameLogic.LogicObjs.Building;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.UI;
-using LogicObjs;
 using config;
 
 namespace LittleEmpire2.GameLogic.LogicObjs.Terrain
