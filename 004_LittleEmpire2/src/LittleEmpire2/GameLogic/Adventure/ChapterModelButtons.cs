@@ -164,8 +164,8 @@ namespace LittleEmpire2.GameLogic.Adventure
 			// shrinks them.
 			EXProgressFullLength = EXProgress.width;
 			StaminaProgressFullLength = StaminaProgress.width;
-			mainCamera = GameObject.Find("InstanceCamera").GetComponent<Camera>();
-			uiCamera = this.transform.parent.Find("UI Root/Camera").GetComponent<Camera>();
+			mainCamera = GameObject.Find("InstanceCamera").GetComponent<UnityEngine.Camera>();
+			uiCamera = this.transform.parent.Find("UI Root/Camera").GetComponent<UnityEngine.Camera>();
 			float begin_t = Time.realtimeSinceStartup;
 			for (int i = 0; i < this.chapterButtonAnchors.Count; i++)
 			{

@@ -7,7 +7,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
     /// What mails and reports share: the server's id and status flag, the category and type that
     /// MailFactory decodes, and the folder marks; saved through ToJsonObject and FromJsonObject.
     /// </summary>
-    public abstract class BaseItem
+    public abstract class BaseItem : IJsonItem
     {
         protected BaseItem(long ID, long flag)
         {
