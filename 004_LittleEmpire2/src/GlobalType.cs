@@ -26,11 +26,11 @@ public enum GlobalType
     DATASYS_RUNE = 304,
 
     // frames, as GUIFrameID numbers them
-    AdventureLevelInfoFrame = GUIFrameID.AdventureLevelInfoFrame,
-    ART_SYNTHESIS = GUIFrameID.ArtifactSynthesisFrame,
-    FrameReceiveReward = GUIFrameID.ReceiveRewardFrame,
-    SCENARIO = GUIFrameID.ScenarioFrame,
-    SCROLL_INFOMATION = GUIFrameID.ScrollShowInfoFrame,
+    AdventureLevelInfoFrame = 109,
+    ART_SYNTHESIS = 155,
+    FrameReceiveReward = 316,
+    SCENARIO = 328,
+    SCROLL_INFOMATION = 329,
 
     // task kinds and states
     TASK_TYPE_GENERAL = 1,
