@@ -10,6 +10,7 @@ namespace UnityEngine
 		public static Color fogColor { get; set; }
 		public static float fogStartDistance { get; set; }
 		public static float fogEndDistance { get; set; }
+		public static bool fog { get; set; }
 	}
 
 	public static class LightmapSettings

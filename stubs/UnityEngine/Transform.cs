@@ -243,5 +243,13 @@ namespace UnityEngine
 			return Find(name);
 		}
 
+		public bool IsChildOf(Transform parent)
+		{
+			for (Transform t = this; t != null; t = t.m_Parent)
+				if (t == parent)
+					return true;
+			return false;
+		}
+
 	}
 }

@@ -167,6 +167,13 @@ namespace UnityEngine
 			return dir * (ma + (mb - ma) * t);
 		}
 
+		// The vector less its part along the plane's normal.
+		public static Vector3 ProjectOnPlane(Vector3 vector, Vector3 planeNormal)
+		{
+			float sq = Dot(planeNormal, planeNormal);
+			return sq < 1e-10f ? vector : vector - planeNormal * (Dot(vector, planeNormal) / sq);
+		}
+
 		public static Vector3 Min(Vector3 a, Vector3 b)
 		{
 			return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z));
