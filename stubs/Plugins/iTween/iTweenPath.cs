@@ -4,27 +4,30 @@ using UnityEngine;
 
 public class iTweenPath : MonoBehaviour
 {
-	static Dictionary<string, iTweenPath> paths = new Dictionary<string, iTweenPath>();
+	static List<iTweenPath> paths = new List<iTweenPath>();
 
 	public string pathName = "";
 	public List<Vector3> nodes = new List<Vector3>();
 
 	void OnEnable()
 	{
-		paths[pathName.ToLower()] = this;
+		paths.Add(this);
 	}
 
 	void OnDisable()
 	{
-		if (paths.TryGetValue(pathName.ToLower(), out iTweenPath p) && p == this) paths.Remove(pathName.ToLower());
+		paths.Remove(this);
 	}
 
 	/// <summary>
-	/// The points of the enabled path of that name, or null.
+	/// The points of the enabled path of that name, whatever its case, or null.
 	/// </summary>
 	public static Vector3[] GetPath(string requestedName)
 	{
-		iTweenPath p;
-		return requestedName != null && paths.TryGetValue(requestedName.ToLower(), out p) ? p.nodes.ToArray() : null;
+		foreach (iTweenPath p in paths)
+		{
+			if (string.Equals(p.pathName, requestedName, System.StringComparison.OrdinalIgnoreCase)) return p.nodes.ToArray();
+		}
+		return null;
 	}
 }
