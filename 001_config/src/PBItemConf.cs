@@ -28,25 +28,37 @@ namespace config
         [global::ProtoBuf.ProtoMember(11, Name=@"maxUseNum")]
         public int maxUseNum { get; set; }
         [global::ProtoBuf.ProtoMember(12, Name=@"mojo")]
-        public string mojo { get; set; } = "";
+        public int mojo { get; set; }
         [global::ProtoBuf.ProtoMember(13, Name=@"nameId")]
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(14, Name=@"power")]
-        public string power { get; set; } = "";
+        public int power { get; set; }
         [global::ProtoBuf.ProtoMember(15, Name=@"quality")]
         public int quality { get; set; }
         [global::ProtoBuf.ProtoMember(16, Name=@"sellPrice")]
         public global::System.Collections.Generic.List<config.PBConfReward> sellPrice { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
-        [global::ProtoBuf.ProtoMember(17, Name=@"sp")]
-        public string sp { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(18, Name=@"type")]
+        [global::ProtoBuf.ProtoMember(17, Name=@"showId")]
+        public int showId { get; set; }
+        [global::ProtoBuf.ProtoMember(18, Name=@"sp")]
+        public int sp { get; set; }
+        [global::ProtoBuf.ProtoMember(19, Name=@"type")]
         public int type { get; set; }
-        [global::ProtoBuf.ProtoMember(19, Name=@"useLevel")]
+        [global::ProtoBuf.ProtoMember(20, Name=@"useLevel")]
         public int useLevel { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"EPBItemType")]
         public enum EPBItemType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_ClusterRandomBox", Value=0)] ePBItem_ClusterRandomBox = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_EquipmentRandomBox", Value=1)] ePBItem_EquipmentRandomBox = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_ExpPotion", Value=2)] ePBItem_ExpPotion = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_GoldField", Value=3)] ePBItem_GoldField = 3,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_MojoField", Value=4)] ePBItem_MojoField = 4,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_PvpTimes", Value=5)] ePBItem_PvpTimes = 5,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_RedPacket", Value=6)] ePBItem_RedPacket = 6,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_SkillRandomBox", Value=7)] ePBItem_SkillRandomBox = 7,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_StaminaPotion", Value=8)] ePBItem_StaminaPotion = 8,
+            [global::ProtoBuf.ProtoEnum(Name=@"ePBItem_Voucher", Value=9)] ePBItem_Voucher = 9,
         }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfItemType")]

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.CommonSystem;
 using LittleEmpire2.UnityEx;
 using config;
 
@@ -129,8 +128,8 @@ namespace LittleEmpire2.GameLogic.Adventure
 		public int StaminaProgressFullLength;
 		public float ButtonAlphaThreshold;
 		public float ButtonAlphaRegressionRate;
-		private Camera mainCamera;
-		private Camera uiCamera;
+		private UnityEngine.Camera mainCamera;
+		private UnityEngine.Camera uiCamera;
 		public List<Transform> CameraAnchors = new List<Transform>();
 		public List<List<Transform>> LevelAnchors = new List<List<Transform>>();
 		private List<Transform> chapterButtonAnchors;
@@ -165,8 +164,8 @@ namespace LittleEmpire2.GameLogic.Adventure
 			// shrinks them.
 			EXProgressFullLength = EXProgress.width;
 			StaminaProgressFullLength = StaminaProgress.width;
-			mainCamera = GameObject.Find("InstanceCamera").GetComponent<Camera>();
-			uiCamera = this.transform.parent.Find("UI Root/Camera").GetComponent<Camera>();
+			mainCamera = GameObject.Find("InstanceCamera").GetComponent<UnityEngine.Camera>();
+			uiCamera = this.transform.parent.Find("UI Root/Camera").GetComponent<UnityEngine.Camera>();
 			float begin_t = Time.realtimeSinceStartup;
 			for (int i = 0; i < this.chapterButtonAnchors.Count; i++)
 			{
