@@ -73,22 +73,26 @@ public class UIScrollView : MonoBehaviour
 	}
 
 	/// <summary>
-	/// How far the widgets under the view reach beyond the panel's clip region, across and down.
+	/// The box around the widgets under the view, about the view's own position.
 	/// </summary>
-	Vector2 ScrollableSize()
+	public Bounds bounds
 	{
-		UIWidget[] widgets = GetComponentsInChildren<UIWidget>();
-		if (widgets == null || widgets.Length == 0) return Vector2.zero;
-		float minX = float.MaxValue, maxX = float.MinValue, minY = float.MaxValue, maxY = float.MinValue;
-		foreach (UIWidget w in widgets)
+		get
 		{
-			Vector3 p = w.transform.position - transform.position;
-			minX = Mathf.Min(minX, p.x - w.width * 0.5f);
-			maxX = Mathf.Max(maxX, p.x + w.width * 0.5f);
-			minY = Mathf.Min(minY, p.y - w.height * 0.5f);
-			maxY = Mathf.Max(maxY, p.y + w.height * 0.5f);
+			UIWidget[] widgets = GetComponentsInChildren<UIWidget>();
+			if (widgets == null || widgets.Length == 0) return new Bounds(Vector3.zero, Vector3.zero);
+			Bounds b = new Bounds();
+			for (int i = 0; i < widgets.Length; ++i)
+			{
+				Vector3 p = widgets[i].transform.position - transform.position;
+				Vector4 e = widgets[i].localEdges;
+				Bounds wb = new Bounds();
+				wb.SetMinMax(new Vector3(p.x + e.x, p.y + e.y, p.z), new Vector3(p.x + e.z, p.y + e.w, p.z));
+				if (i == 0) b = wb;
+				else b.Encapsulate(wb);
+			}
+			return b;
 		}
-		return new Vector2(Mathf.Max(0f, maxX - minX - panel.width), Mathf.Max(0f, maxY - minY - panel.height));
 	}
 
 	/// <summary>
@@ -97,10 +101,10 @@ public class UIScrollView : MonoBehaviour
 	public void SetDragAmount(float x, float y, bool updateScrollbars)
 	{
 		SaveStart();
-		Vector2 size = ScrollableSize();
+		Vector3 size = bounds.size;
 		Vector3 target = mStartPosition;
-		if (canMoveHorizontally) target.x -= Mathf.Clamp01(x) * size.x;
-		if (canMoveVertically) target.y += Mathf.Clamp01(y) * size.y;
+		if (canMoveHorizontally) target.x -= Mathf.Clamp01(x) * Mathf.Max(0f, size.x - panel.width);
+		if (canMoveVertically) target.y += Mathf.Clamp01(y) * Mathf.Max(0f, size.y - panel.height);
 		MoveRelative(target - transform.localPosition);
 	}
 
