@@ -57,11 +57,6 @@ public class EventDelegate
 		this.methodName = methodName;
 	}
 
-	public bool isValid
-	{
-		get { return mCallback != null || (target != null && !string.IsNullOrEmpty(methodName)); }
-	}
-
 	/// <summary>
 	/// Runs the callback, or calls the named method on the target with the parameters' values.
 	/// </summary>
@@ -123,18 +118,5 @@ public class EventDelegate
 		if (list == null || ev == null) return;
 		ev.oneShot = oneShot;
 		list.Add(ev);
-	}
-
-	public static void Set(List<EventDelegate> list, Callback callback)
-	{
-		if (list == null) return;
-		list.Clear();
-		list.Add(new EventDelegate(callback));
-	}
-
-	public static bool Remove(List<EventDelegate> list, Callback callback)
-	{
-		if (list == null) return false;
-		return list.RemoveAll(d => d != null && d.mCallback == callback) > 0;
 	}
 }

@@ -7,14 +7,7 @@ public class UIAtlas : MonoBehaviour
 	static List<UIAtlas> mLoaded = new List<UIAtlas>();
 
 	public List<UISpriteData> spriteList = new List<UISpriteData>();
-	public Material spriteMaterial;
-	public Texture mTexture;
-
-	public Texture texture
-	{
-		get { return mTexture != null ? mTexture : (spriteMaterial != null ? spriteMaterial.mainTexture : null); }
-		set { mTexture = value; }
-	}
+	public Texture texture;
 
 	void Awake()
 	{

@@ -15,7 +15,6 @@ public class UIButtonColor : MonoBehaviour
 	public Color hover = new Color(225f / 255f, 200f / 255f, 150f / 255f, 1f);
 	public Color pressed = new Color(183f / 255f, 163f / 255f, 123f / 255f, 1f);
 	public Color disabledColor = Color.grey;
-	public float duration = 0.2f;
 
 	protected State mState = State.Normal;
 	protected Color mDefaultColor = Color.white;
@@ -25,12 +24,6 @@ public class UIButtonColor : MonoBehaviour
 	{
 		get { return mState; }
 		set { SetState(value, false); }
-	}
-
-	public Color defaultColor
-	{
-		get { Init(); return mDefaultColor; }
-		set { Init(); mDefaultColor = value; }
 	}
 
 	protected void Init()

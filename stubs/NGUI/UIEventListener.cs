@@ -7,8 +7,6 @@ public class UIEventListener : MonoBehaviour
 	public delegate void BoolDelegate(GameObject go, bool state);
 	public delegate void VectorDelegate(GameObject go, Vector2 delta);
 
-	public object parameter;
-
 	public VoidDelegate onClick;
 	public BoolDelegate onSelect;
 	public VectorDelegate onDrag;

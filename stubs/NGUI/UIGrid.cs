@@ -11,20 +11,16 @@ public class UIGrid : MonoBehaviour
 		CellSnap,
 	}
 
-	public delegate void OnReposition();
-
 	public Arrangement arrangement = Arrangement.Horizontal;
 	public int maxPerLine;
 	public float cellWidth = 200f;
 	public float cellHeight = 200f;
 	public bool animateSmoothly;
 	public bool hideInactive = true;
-	public bool sorted;
 	public bool repositionNow;
-	public OnReposition onReposition;
 
 	/// <summary>
-	/// The children that take a cell, in order, by name when sorted.
+	/// The children that take a cell, in order.
 	/// </summary>
 	public List<Transform> GetChildList()
 	{
@@ -34,7 +30,6 @@ public class UIGrid : MonoBehaviour
 			Transform t = transform.GetChild(i);
 			if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
 		}
-		if (sorted) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
 		return list;
 	}
 
@@ -83,6 +78,5 @@ public class UIGrid : MonoBehaviour
 			}
 			t.localPosition = pos;
 		}
-		if (onReposition != null) onReposition();
 	}
 }

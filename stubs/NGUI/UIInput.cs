@@ -12,11 +12,10 @@ public class UIInput : MonoBehaviour
 	}
 
 	public static UIInput current;
-	public static UIInput selection;
+	static UIInput selection;
 
 	public UILabel label;
 	public Validation validation = Validation.None;
-	public int characterLimit;
 	public List<EventDelegate> onSubmit = new List<EventDelegate>();
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -35,7 +34,6 @@ public class UIInput : MonoBehaviour
 		set
 		{
 			string val = Validate(value ?? "");
-			if (characterLimit > 0 && val.Length > characterLimit) val = val.Substring(0, characterLimit);
 			if (mValue == val) return;
 			mValue = val;
 			UpdateLabel();
@@ -60,9 +58,9 @@ public class UIInput : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Hands the value to the onSubmit delegates, as the return key does.
+	/// Hands the value to the onSubmit delegates, when the field is submitted.
 	/// </summary>
-	public void Submit()
+	void OnSubmit()
 	{
 		Run(onSubmit);
 	}

@@ -12,7 +12,6 @@ public class UIPanel : MonoBehaviour
 
 	public Clipping clipping = Clipping.None;
 	public int depth;
-	public int sortingOrder;
 	public Vector4 baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
 	public Vector2 clipOffset = Vector2.zero;
 	public Vector2 clipSoftness = new Vector2(4f, 4f);
@@ -44,11 +43,6 @@ public class UIPanel : MonoBehaviour
 	public float height
 	{
 		get { return baseClipRegion.w; }
-	}
-
-	public bool isChanged
-	{
-		get { return mChanged; }
 	}
 
 	/// <summary>

@@ -6,16 +6,11 @@ public class UIRoot : MonoBehaviour
 	public int manualHeight = 720;
 
 	/// <summary>
-	/// UI units for each screen pixel.
+	/// UI units for each screen pixel under the object's root.
 	/// </summary>
-	public float pixelSizeAdjustment
-	{
-		get { return Screen.height > 0 ? (float)manualHeight / Screen.height : 1f; }
-	}
-
 	public static float GetPixelSizeAdjustment(GameObject go)
 	{
 		UIRoot root = NGUITools.FindInParents<UIRoot>(go);
-		return root != null ? root.pixelSizeAdjustment : 1f;
+		return root != null && Screen.height > 0 ? (float)root.manualHeight / Screen.height : 1f;
 	}
 }

@@ -14,8 +14,6 @@ public class UIScrollView : MonoBehaviour
 	public delegate void OnDragNotification();
 
 	public Movement movement = Movement.Horizontal;
-	public float scrollWheelFactor = 0.25f;
-	public OnDragNotification onDragStarted;
 	public OnDragNotification onDragFinished;
 
 	UIPanel mPanel;
@@ -119,7 +117,6 @@ public class UIScrollView : MonoBehaviour
 	{
 		if (pressed == mPressed) return;
 		mPressed = pressed;
-		if (pressed && onDragStarted != null) onDragStarted();
 		if (!pressed && onDragFinished != null) onDragFinished();
 	}
 
@@ -133,7 +130,7 @@ public class UIScrollView : MonoBehaviour
 
 	public void Scroll(float delta)
 	{
-		float d = delta * scrollWheelFactor * 100f;
+		float d = delta * 25f;
 		MoveRelative(canMoveVertically ? new Vector3(0f, d, 0f) : new Vector3(d, 0f, 0f));
 	}
 }

@@ -6,13 +6,11 @@ public class UISprite : UIBasicSprite
 	UIAtlas mAtlas;
 	string mSpriteName;
 
-	/// <summary>
-	/// Left, top, right and bottom trims of the sprite's rectangle, set by ChangeUVRectOffset.
-	/// </summary>
-	public int uvOffsetLeft;
-	public int uvOffsetTop;
-	public int uvOffsetRight;
-	public int uvOffsetBottom;
+	// Left, top, right and bottom trims of the sprite's rectangle, set by ChangeUVRectOffset.
+	int mOffsetLeft;
+	int mOffsetTop;
+	int mOffsetRight;
+	int mOffsetBottom;
 
 	public UIAtlas atlas
 	{
@@ -45,10 +43,10 @@ public class UISprite : UIBasicSprite
 	/// </summary>
 	public void ChangeUVRectOffset(int left, int top, int right, int bottom)
 	{
-		uvOffsetLeft = left;
-		uvOffsetTop = top;
-		uvOffsetRight = right;
-		uvOffsetBottom = bottom;
+		mOffsetLeft = left;
+		mOffsetTop = top;
+		mOffsetRight = right;
+		mOffsetBottom = bottom;
 		MarkAsChanged();
 	}
 }

@@ -1,37 +1,17 @@
-// Stand-in for NGUI's UITable: places its children in rows and columns by their widgets' sizes on Reposition.
+// Stand-in for NGUI's UITable: places its children down in rows and columns by their widgets' sizes on Reposition.
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UITable : MonoBehaviour
 {
-	public enum Direction
-	{
-		Down,
-		Up,
-	}
-
-	public enum Sorting
-	{
-		None,
-		Alphabetic,
-		Horizontal,
-		Vertical,
-		Custom,
-	}
-
-	public delegate void OnReposition();
-
 	public int columns;
-	public Direction direction = Direction.Down;
-	public Sorting sorting = Sorting.None;
 	public bool hideInactive = true;
 	public Vector2 padding = Vector2.zero;
 	public bool repositionNow;
 	public System.Comparison<Transform> onCustomSort;
-	public OnReposition onReposition;
 
 	/// <summary>
-	/// The children that take a place, sorted by onCustomSort when it is set, else as sorting says.
+	/// The children that take a place, sorted by onCustomSort when it is set.
 	/// </summary>
 	public List<Transform> GetChildList()
 	{
@@ -42,9 +22,6 @@ public class UITable : MonoBehaviour
 			if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
 		}
 		if (onCustomSort != null) list.Sort(onCustomSort);
-		else if (sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-		else if (sorting == Sorting.Horizontal) list.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
-		else if (sorting == Sorting.Vertical) list.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
 		return list;
 	}
 
@@ -89,8 +66,7 @@ public class UITable : MonoBehaviour
 			float y = padding.y;
 			for (int r = 0; r < row; ++r) y += rowHeight[r] + padding.y * 2f;
 			Vector3 pos = list[i].localPosition;
-			list[i].localPosition = new Vector3(x, direction == Direction.Down ? -y : y, pos.z);
+			list[i].localPosition = new Vector3(x, -y, pos.z);
 		}
-		if (onReposition != null) onReposition();
 	}
 }

@@ -6,8 +6,6 @@ public class UITexture : UIBasicSprite
 	Texture mTexture;
 
 	public Material material;
-	public Shader shader;
-	public Rect uvRect = new Rect(0f, 0f, 1f, 1f);
 
 	public Texture mainTexture
 	{

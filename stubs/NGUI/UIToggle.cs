@@ -4,13 +4,10 @@ using UnityEngine;
 
 public class UIToggle : MonoBehaviour
 {
-	public static List<UIToggle> list = new List<UIToggle>();
-	public static UIToggle current;
+	static List<UIToggle> list = new List<UIToggle>();
 
 	public int group;
-	public UIWidget activeSprite;
 	public bool startsActive;
-	public bool optionCanBeNone;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
 	bool mIsActive = true;
@@ -22,14 +19,8 @@ public class UIToggle : MonoBehaviour
 		set
 		{
 			if (!mStarted) startsActive = value;
-			else if (group == 0 || value || optionCanBeNone) Set(value);
+			else if (group == 0 || value) Set(value);
 		}
-	}
-
-	public bool isChecked
-	{
-		get { return value; }
-		set { this.value = value; }
 	}
 
 	/// <summary>
@@ -81,10 +72,6 @@ public class UIToggle : MonoBehaviour
 			}
 		}
 		mIsActive = state;
-		if (activeSprite != null) activeSprite.alpha = state ? 1f : 0f;
-		UIToggle previous = current;
-		current = this;
 		EventDelegate.Execute(onChange);
-		current = previous;
 	}
 }

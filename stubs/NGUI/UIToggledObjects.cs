@@ -1,29 +1,25 @@
-// Stand-in for NGUI's UIToggledObjects: shows and hides objects as its toggle turns on and off.
+// Stand-in for NGUI's UIToggledObjects: shows its objects while its toggle is on.
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UIToggledObjects : MonoBehaviour
 {
 	public List<GameObject> activate = new List<GameObject>();
-	public List<GameObject> deactivate = new List<GameObject>();
+
+	UIToggle mToggle;
 
 	void Awake()
 	{
-		UIToggle toggle = GetComponent<UIToggle>();
-		if (toggle != null) EventDelegate.Add(toggle.onChange, Toggle);
+		mToggle = GetComponent<UIToggle>();
+		if (mToggle != null) EventDelegate.Add(mToggle.onChange, Toggle);
 	}
 
-	public void Toggle()
+	void Toggle()
 	{
-		bool val = UIToggle.current != null ? UIToggle.current.value : true;
 		if (!enabled) return;
 		for (int i = 0; i < activate.Count; ++i)
 		{
-			if (activate[i] != null) activate[i].SetActive(val);
-		}
-		for (int i = 0; i < deactivate.Count; ++i)
-		{
-			if (deactivate[i] != null) deactivate[i].SetActive(!val);
+			if (activate[i] != null) activate[i].SetActive(mToggle.value);
 		}
 	}
 }

@@ -8,18 +8,12 @@ public class UITooltip : MonoBehaviour
 	public Camera uiCamera;
 	public UILabel text;
 	public UISprite background;
-	public float appearSpeed = 10f;
 
 	protected Transform mTrans;
 	protected float mTarget;
 	protected float mCurrent;
 	protected Vector3 mPos;
 	protected Vector3 mSize = Vector3.zero;
-
-	public static bool isVisible
-	{
-		get { return mInstance != null && mInstance.mTarget == 1f; }
-	}
 
 	void Awake()
 	{
@@ -40,7 +34,7 @@ public class UITooltip : MonoBehaviour
 	protected virtual void Update()
 	{
 		if (mCurrent == mTarget) return;
-		mCurrent = Mathf.MoveTowards(mCurrent, mTarget, Time.deltaTime * appearSpeed);
+		mCurrent = Mathf.MoveTowards(mCurrent, mTarget, Time.deltaTime * 10f);
 		SetAlpha(mCurrent);
 	}
 

@@ -12,17 +12,7 @@ public abstract class UITweener : MonoBehaviour
 		EaseInOut,
 	}
 
-	public enum Style
-	{
-		Once,
-		Loop,
-		PingPong,
-	}
-
-	public static UITweener current;
-
 	public Method method = Method.Linear;
-	public Style style = Style.Once;
 	public AnimationCurve animationCurve = new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 1f));
 	public float delay;
 	public float duration = 1f;
@@ -34,7 +24,7 @@ public abstract class UITweener : MonoBehaviour
 	float mFactor;
 	float mAmountPerDelta = 1000f;
 
-	public float amountPerDelta
+	float amountPerDelta
 	{
 		get
 		{
@@ -42,12 +32,6 @@ public abstract class UITweener : MonoBehaviour
 			float amount = 1f / duration;
 			return mAmountPerDelta < 0f ? -amount : amount;
 		}
-	}
-
-	public float tweenFactor
-	{
-		get { return mFactor; }
-		set { mFactor = Mathf.Clamp01(value); }
 	}
 
 	protected virtual void Start()
@@ -69,25 +53,12 @@ public abstract class UITweener : MonoBehaviour
 
 		mAmountPerDelta = amountPerDelta;
 		mFactor += mAmountPerDelta * delta;
-		if (style == Style.Loop)
-		{
-			if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor);
-		}
-		else if (style == Style.PingPong)
-		{
-			if (mFactor > 1f) { mFactor = 1f - (mFactor - Mathf.Floor(mFactor)); mAmountPerDelta = -mAmountPerDelta; }
-			else if (mFactor < 0f) { mFactor = -mFactor; mFactor -= Mathf.Floor(mFactor); mAmountPerDelta = -mAmountPerDelta; }
-		}
-
-		if (style == Style.Once && (duration == 0f || mFactor > 1f || mFactor < 0f))
+		if (duration == 0f || mFactor > 1f || mFactor < 0f)
 		{
 			mFactor = Mathf.Clamp01(mFactor);
 			Sample(mFactor, true);
 			enabled = false;
-			UITweener previous = current;
-			current = this;
 			EventDelegate.Execute(onFinished);
-			current = previous;
 		}
 		else Sample(mFactor, false);
 	}
@@ -147,7 +118,6 @@ public abstract class UITweener : MonoBehaviour
 		comp.duration = duration;
 		comp.mFactor = 0f;
 		comp.mAmountPerDelta = Mathf.Abs(comp.amountPerDelta);
-		comp.style = Style.Once;
 		comp.onFinished.Clear();
 		comp.enabled = true;
 		return comp;

@@ -86,11 +86,6 @@ public class UIWidget : MonoBehaviour
 		}
 	}
 
-	public bool isChanged
-	{
-		get { return mChanged; }
-	}
-
 	/// <summary>
 	/// Puts the widget on whole units.
 	/// </summary>
