@@ -5,9 +5,13 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBAllianceGetRankMessage")]
     public partial class PBAllianceGetRankMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"commonResponse")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public rpc.PBCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
         public rpc.PBCommonResponse commonResponse { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"response")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
+        public rpc.PBAllianceGetRankMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
         public rpc.PBAllianceGetRankMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]

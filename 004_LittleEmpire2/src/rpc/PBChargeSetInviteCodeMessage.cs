@@ -5,8 +5,14 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBChargeSetInviteCodeMessage")]
     public partial class PBChargeSetInviteCodeMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public rpc.PBCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
         public rpc.PBChargeSetInviteCodeMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
+        public rpc.PBChargeSetInviteCodeMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible

@@ -5,8 +5,14 @@ namespace rpc
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBMarkHighLightMessage")]
     public partial class PBMarkHighLightMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public rpc.PBCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
         public rpc.PBMarkHighLightMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
+        public rpc.PBMarkHighLightMessage.PBResponse response { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"MarkHighLightType")]
         public enum MarkHighLightType

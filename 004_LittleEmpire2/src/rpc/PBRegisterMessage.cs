@@ -11,6 +11,8 @@ namespace rpc
         public rpc.PBCommonResponse commonResponse { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"request")]
         public rpc.PBRegisterMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
+        public rpc.PBRegisterMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible

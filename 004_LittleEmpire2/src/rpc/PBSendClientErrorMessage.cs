@@ -7,8 +7,12 @@ namespace rpc
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
         public rpc.PBCommonRequest commonRequest { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public rpc.PBCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
         public rpc.PBSendClientErrorMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
+        public rpc.PBSendClientErrorMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible

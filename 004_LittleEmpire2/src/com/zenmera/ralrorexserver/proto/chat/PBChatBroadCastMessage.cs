@@ -5,6 +5,14 @@ namespace com.zenmera.ralrorexserver.proto.chat
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBChatBroadCastMessage")]
     public partial class PBChatBroadCastMessage : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatBroadCastMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatBroadCastMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible

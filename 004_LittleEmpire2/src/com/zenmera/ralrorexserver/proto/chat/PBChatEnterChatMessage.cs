@@ -5,7 +5,13 @@ namespace com.zenmera.ralrorexserver.proto.chat
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBChatEnterChatMessage")]
     public partial class PBChatEnterChatMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"response")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"commonResponse")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatCommonResponse commonResponse { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"request")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatEnterChatMessage.PBRequest request { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"response")]
         public com.zenmera.ralrorexserver.proto.chat.PBChatEnterChatMessage.PBResponse response { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]

@@ -5,7 +5,9 @@ namespace com.zenmera.ralrorexserver.proto.chat
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBChatServerSendMessage")]
     public partial class PBChatServerSendMessage : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"request")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"commonRequest")]
+        public com.zenmera.ralrorexserver.proto.chat.PBChatCommonRequest commonRequest { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"request")]
         public com.zenmera.ralrorexserver.proto.chat.PBChatServerSendMessage.PBRequest request { get; set; }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
