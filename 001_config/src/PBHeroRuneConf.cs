@@ -8,10 +8,10 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"ability")]
         public global::System.Collections.Generic.List<config.PBAbilityType> ability { get; set; } = new global::System.Collections.Generic.List<config.PBAbilityType>();
         [global::ProtoBuf.ProtoMember(2, Name=@"descId")]
-        public string descId { get { return _descId ?? default(string); } set { _descId = value; } }
-        private string? _descId;
+        public string descId { get { return _descId ?? ""; } set { _descId = value; } }
+        private string _descId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool descIdSpecified { get { return _descId != null; } set { if (value == (_descId == null)) _descId = value ? this.descId : (string?)null; } }
+        public bool descIdSpecified { get { return _descId != null; } set { if (value == (_descId == null)) _descId = value ? this.descId : (string)null; } }
         [global::ProtoBuf.ProtoMember(3, Name=@"descIdInt")]
         public int descIdInt { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"gid")]
@@ -19,17 +19,17 @@ namespace config
         [global::ProtoBuf.ProtoMember(5, Name=@"heroId")]
         public global::System.Collections.Generic.List<int> heroId { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(6, Name=@"icon")]
-        public string icon { get { return _icon ?? default(string); } set { _icon = value; } }
-        private string? _icon;
+        public string icon { get { return _icon ?? ""; } set { _icon = value; } }
+        private string _icon;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool iconSpecified { get { return _icon != null; } set { if (value == (_icon == null)) _icon = value ? this.icon : (string?)null; } }
+        public bool iconSpecified { get { return _icon != null; } set { if (value == (_icon == null)) _icon = value ? this.icon : (string)null; } }
         [global::ProtoBuf.ProtoMember(7, Name=@"iconId")]
         public int iconId { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"nameId")]
-        public string nameId { get { return _nameId ?? default(string); } set { _nameId = value; } }
-        private string? _nameId;
+        public string nameId { get { return _nameId ?? ""; } set { _nameId = value; } }
+        private string _nameId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string?)null; } }
+        public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string)null; } }
         [global::ProtoBuf.ProtoMember(9, Name=@"nameIdInt")]
         public int nameIdInt { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"quality")]

@@ -79,10 +79,10 @@ namespace config
         [global::ProtoBuf.ProtoMember(35, Name=@"hurtDuration")]
         public float hurtDuration { get; set; }
         [global::ProtoBuf.ProtoMember(36, Name=@"icon")]
-        public string icon { get { return _icon ?? default(string); } set { _icon = value; } }
-        private string? _icon;
+        public string icon { get { return _icon ?? ""; } set { _icon = value; } }
+        private string _icon;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool iconSpecified { get { return _icon != null; } set { if (value == (_icon == null)) _icon = value ? this.icon : (string?)null; } }
+        public bool iconSpecified { get { return _icon != null; } set { if (value == (_icon == null)) _icon = value ? this.icon : (string)null; } }
         [global::ProtoBuf.ProtoMember(37, Name=@"iconInt")]
         public int iconInt { get; set; }
         [global::ProtoBuf.ProtoMember(38, Name=@"initialCD")]
@@ -94,10 +94,10 @@ namespace config
         [global::ProtoBuf.ProtoMember(41, Name=@"learnCost")]
         public int learnCost { get; set; }
         [global::ProtoBuf.ProtoMember(42, Name=@"nameId")]
-        public string nameId { get { return _nameId ?? default(string); } set { _nameId = value; } }
-        private string? _nameId;
+        public string nameId { get { return _nameId ?? ""; } set { _nameId = value; } }
+        private string _nameId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string?)null; } }
+        public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string)null; } }
         [global::ProtoBuf.ProtoMember(43, Name=@"nameIdInt")]
         public int nameIdInt { get { return _nameIdInt ?? default(int); } set { _nameIdInt = value; } }
         private int? _nameIdInt;

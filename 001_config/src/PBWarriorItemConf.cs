@@ -62,10 +62,10 @@ namespace config
         [global::ProtoBuf.ProtoMember(28, Name=@"deadEffectDelay")]
         public global::System.Collections.Generic.List<float> deadEffectDelay { get; set; } = new global::System.Collections.Generic.List<float>();
         [global::ProtoBuf.ProtoMember(29, Name=@"descId")]
-        public string descId { get { return _descId ?? default(string); } set { _descId = value; } }
-        private string? _descId;
+        public string descId { get { return _descId ?? ""; } set { _descId = value; } }
+        private string _descId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool descIdSpecified { get { return _descId != null; } set { if (value == (_descId == null)) _descId = value ? this.descId : (string?)null; } }
+        public bool descIdSpecified { get { return _descId != null; } set { if (value == (_descId == null)) _descId = value ? this.descId : (string)null; } }
         [global::ProtoBuf.ProtoMember(30, Name=@"dialogPosX")]
         public float dialogPosX { get; set; }
         [global::ProtoBuf.ProtoMember(31, Name=@"dialogPosY")]
@@ -159,10 +159,10 @@ namespace config
         [global::ProtoBuf.ProtoMember(75, Name=@"moveSpeed_X10")]
         public global::System.Collections.Generic.List<int> moveSpeed_X10 { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(76, Name=@"nameId")]
-        public string nameId { get { return _nameId ?? default(string); } set { _nameId = value; } }
-        private string? _nameId;
+        public string nameId { get { return _nameId ?? ""; } set { _nameId = value; } }
+        private string _nameId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string?)null; } }
+        public bool nameIdSpecified { get { return _nameId != null; } set { if (value == (_nameId == null)) _nameId = value ? this.nameId : (string)null; } }
         [global::ProtoBuf.ProtoMember(77, Name=@"passiveSkillInfo")]
         public global::System.Collections.Generic.List<int> passiveSkillInfo { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(78, Name=@"petInfo")]

@@ -8,15 +8,15 @@ namespace view
         [global::ProtoBuf.ProtoMember(1, Name=@"attackUser")]
         public int attackUser { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"content")]
-        public string content { get { return _content ?? default(string); } set { _content = value; } }
-        private string? _content;
+        public string content { get { return _content ?? ""; } set { _content = value; } }
+        private string _content;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool contentSpecified { get { return _content != null; } set { if (value == (_content == null)) _content = value ? this.content : (string?)null; } }
+        public bool contentSpecified { get { return _content != null; } set { if (value == (_content == null)) _content = value ? this.content : (string)null; } }
         [global::ProtoBuf.ProtoMember(3, Name=@"contentId")]
-        public string contentId { get { return _contentId ?? default(string); } set { _contentId = value; } }
-        private string? _contentId;
+        public string contentId { get { return _contentId ?? ""; } set { _contentId = value; } }
+        private string _contentId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool contentIdSpecified { get { return _contentId != null; } set { if (value == (_contentId == null)) _contentId = value ? this.contentId : (string?)null; } }
+        public bool contentIdSpecified { get { return _contentId != null; } set { if (value == (_contentId == null)) _contentId = value ? this.contentId : (string)null; } }
         [global::ProtoBuf.ProtoMember(4, Name=@"contentParams")]
         public global::System.Collections.Generic.List<string> contentParams { get; set; } = new global::System.Collections.Generic.List<string>();
         [global::ProtoBuf.ProtoMember(5, Name=@"contentSeperateIndex")]
@@ -36,15 +36,15 @@ namespace view
         [global::ProtoBuf.ProtoMember(12, Name=@"status")]
         public long status { get; set; }
         [global::ProtoBuf.ProtoMember(13, Name=@"title")]
-        public string title { get { return _title ?? default(string); } set { _title = value; } }
-        private string? _title;
+        public string title { get { return _title ?? ""; } set { _title = value; } }
+        private string _title;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool titleSpecified { get { return _title != null; } set { if (value == (_title == null)) _title = value ? this.title : (string?)null; } }
+        public bool titleSpecified { get { return _title != null; } set { if (value == (_title == null)) _title = value ? this.title : (string)null; } }
         [global::ProtoBuf.ProtoMember(14, Name=@"titleId")]
-        public string titleId { get { return _titleId ?? default(string); } set { _titleId = value; } }
-        private string? _titleId;
+        public string titleId { get { return _titleId ?? ""; } set { _titleId = value; } }
+        private string _titleId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool titleIdSpecified { get { return _titleId != null; } set { if (value == (_titleId == null)) _titleId = value ? this.titleId : (string?)null; } }
+        public bool titleIdSpecified { get { return _titleId != null; } set { if (value == (_titleId == null)) _titleId = value ? this.titleId : (string)null; } }
         [global::ProtoBuf.ProtoMember(15, Name=@"titleParams")]
         public int titleParams { get; set; }
         [global::ProtoBuf.ProtoMember(16, Name=@"titleSeperateIndex")]
@@ -71,7 +71,7 @@ namespace view
             [global::ProtoBuf.ProtoMember(6, Name=@"valueIntArray")]
             public global::System.Collections.Generic.List<int> valueIntArray { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(7, Name=@"valueString")]
-            public global::System.Collections.Generic.List<int> valueString { get; set; } = new global::System.Collections.Generic.List<int>();
+            public int valueString { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

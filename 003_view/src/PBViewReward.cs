@@ -6,10 +6,10 @@ namespace view
     public partial class PBViewReward : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"count")]
-        public string count { get { return _count ?? default(string); } set { _count = value; } }
-        private string? _count;
+        public string count { get { return _count ?? ""; } set { _count = value; } }
+        private string _count;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool countSpecified { get { return _count != null; } set { if (value == (_count == null)) _count = value ? this.count : (string?)null; } }
+        public bool countSpecified { get { return _count != null; } set { if (value == (_count == null)) _count = value ? this.count : (string)null; } }
         [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get { return _level ?? default(int); } set { _level = value; } }
         private int? _level;

@@ -12,10 +12,10 @@ namespace view
         [global::ProtoBuf.ProtoMember(3, Name=@"destiny")]
         public int destiny { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"email")]
-        public string email { get { return _email ?? default(string); } set { _email = value; } }
-        private string? _email;
+        public string email { get { return _email ?? ""; } set { _email = value; } }
+        private string _email;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool emailSpecified { get { return _email != null; } set { if (value == (_email == null)) _email = value ? this.email : (string?)null; } }
+        public bool emailSpecified { get { return _email != null; } set { if (value == (_email == null)) _email = value ? this.email : (string)null; } }
         [global::ProtoBuf.ProtoMember(5, Name=@"forwardBattleIcon")]
         public string forwardBattleIcon { get; set; } = "";
         [global::ProtoBuf.ProtoMember(6, Name=@"icon")]
@@ -43,7 +43,10 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool levelSpecified { get { return _level != null; } set { if (value == (_level == null)) _level = value ? this.level : (int?)null; } }
         [global::ProtoBuf.ProtoMember(12, Name=@"name")]
-        public global::System.Collections.Generic.List<string> name { get; set; } = new global::System.Collections.Generic.List<string>();
+        public string name { get { return _name ?? ""; } set { _name = value; } }
+        private string _name;
+        [global::System.Xml.Serialization.XmlIgnore]
+        public bool nameSpecified { get { return _name != null; } set { if (value == (_name == null)) _name = value ? this.name : (string)null; } }
         [global::ProtoBuf.ProtoMember(13, Name=@"reg_finished")]
         public bool reg_finished { get { return _reg_finished ?? default(bool); } set { _reg_finished = value; } }
         private bool? _reg_finished;
@@ -55,20 +58,20 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool renameWaitTimeSpecified { get { return _renameWaitTime != null; } set { if (value == (_renameWaitTime == null)) _renameWaitTime = value ? this.renameWaitTime : (long?)null; } }
         [global::ProtoBuf.ProtoMember(15, Name=@"serverId")]
-        public string serverId { get { return _serverId ?? default(string); } set { _serverId = value; } }
-        private string? _serverId;
+        public string serverId { get { return _serverId ?? ""; } set { _serverId = value; } }
+        private string _serverId;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool serverIdSpecified { get { return _serverId != null; } set { if (value == (_serverId == null)) _serverId = value ? this.serverId : (string?)null; } }
+        public bool serverIdSpecified { get { return _serverId != null; } set { if (value == (_serverId == null)) _serverId = value ? this.serverId : (string)null; } }
         [global::ProtoBuf.ProtoMember(16, Name=@"sex")]
         public int sex { get { return _sex ?? default(int); } set { _sex = value; } }
         private int? _sex;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool sexSpecified { get { return _sex != null; } set { if (value == (_sex == null)) _sex = value ? this.sex : (int?)null; } }
         [global::ProtoBuf.ProtoMember(17, Name=@"sign")]
-        public string sign { get { return _sign ?? default(string); } set { _sign = value; } }
-        private string? _sign;
+        public string sign { get { return _sign ?? ""; } set { _sign = value; } }
+        private string _sign;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool signSpecified { get { return _sign != null; } set { if (value == (_sign == null)) _sign = value ? this.sign : (string?)null; } }
+        public bool signSpecified { get { return _sign != null; } set { if (value == (_sign == null)) _sign = value ? this.sign : (string)null; } }
         [global::ProtoBuf.ProtoMember(18, Name=@"tutorial_finished")]
         public int tutorial_finished { get { return _tutorial_finished ?? default(int); } set { _tutorial_finished = value; } }
         private int? _tutorial_finished;

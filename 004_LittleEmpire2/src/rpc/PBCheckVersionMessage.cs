@@ -39,10 +39,10 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"backupBundleUrl")]
-            public string backupBundleUrl { get { return _backupBundleUrl ?? default(string); } set { _backupBundleUrl = value; } }
-            private string? _backupBundleUrl;
+            public string backupBundleUrl { get { return _backupBundleUrl ?? ""; } set { _backupBundleUrl = value; } }
+            private string _backupBundleUrl;
             [global::System.Xml.Serialization.XmlIgnore]
-            public bool backupBundleUrlSpecified { get { return _backupBundleUrl != null; } set { if (value == (_backupBundleUrl == null)) _backupBundleUrl = value ? this.backupBundleUrl : (string?)null; } }
+            public bool backupBundleUrlSpecified { get { return _backupBundleUrl != null; } set { if (value == (_backupBundleUrl == null)) _backupBundleUrl = value ? this.backupBundleUrl : (string)null; } }
             [global::ProtoBuf.ProtoMember(2, Name=@"basechecksum")]
             public string basechecksum { get; set; } = "";
             [global::ProtoBuf.ProtoMember(3, Name=@"bundleUrl")]

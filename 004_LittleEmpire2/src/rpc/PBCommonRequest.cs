@@ -13,9 +13,9 @@ namespace rpc
         public int confVersion { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"instanceMd5")]
         public byte[] instanceMd5 { get { return _instanceMd5 ?? default(byte[]); } set { _instanceMd5 = value; } }
-        private byte[]? _instanceMd5;
+        private byte[] _instanceMd5;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool instanceMd5Specified { get { return _instanceMd5 != null; } set { if (value == (_instanceMd5 == null)) _instanceMd5 = value ? this.instanceMd5 : (byte[]?)null; } }
+        public bool instanceMd5Specified { get { return _instanceMd5 != null; } set { if (value == (_instanceMd5 == null)) _instanceMd5 = value ? this.instanceMd5 : (byte[])null; } }
         [global::ProtoBuf.ProtoMember(5, Name=@"md5")]
         public int md5 { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"strExtraVersion")]

@@ -13,10 +13,10 @@ namespace rpc
         [global::System.Xml.Serialization.XmlIgnore]
         public bool bossOpenTimeSpecified { get { return _bossOpenTime != null; } set { if (value == (_bossOpenTime == null)) _bossOpenTime = value ? this.bossOpenTime : (int?)null; } }
         [global::ProtoBuf.ProtoMember(3, Name=@"chatServer")]
-        public string chatServer { get { return _chatServer ?? default(string); } set { _chatServer = value; } }
-        private string? _chatServer;
+        public string chatServer { get { return _chatServer ?? ""; } set { _chatServer = value; } }
+        private string _chatServer;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool chatServerSpecified { get { return _chatServer != null; } set { if (value == (_chatServer == null)) _chatServer = value ? this.chatServer : (string?)null; } }
+        public bool chatServerSpecified { get { return _chatServer != null; } set { if (value == (_chatServer == null)) _chatServer = value ? this.chatServer : (string)null; } }
         [global::ProtoBuf.ProtoMember(4, Name=@"city")]
         public view.PBViewUser city { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"conf")]
@@ -67,10 +67,10 @@ namespace rpc
         [global::System.Xml.Serialization.XmlIgnore]
         public bool offsetInMinuteSpecified { get { return _offsetInMinute != null; } set { if (value == (_offsetInMinute == null)) _offsetInMinute = value ? this.offsetInMinute : (int?)null; } }
         [global::ProtoBuf.ProtoMember(21, Name=@"server")]
-        public string server { get { return _server ?? default(string); } set { _server = value; } }
-        private string? _server;
+        public string server { get { return _server ?? ""; } set { _server = value; } }
+        private string _server;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool serverSpecified { get { return _server != null; } set { if (value == (_server == null)) _server = value ? this.server : (string?)null; } }
+        public bool serverSpecified { get { return _server != null; } set { if (value == (_server == null)) _server = value ? this.server : (string)null; } }
         [global::ProtoBuf.ProtoMember(22, Name=@"stringExtraConf")]
         public byte[] stringExtraConf { get; set; }
         [global::ProtoBuf.ProtoMember(23, Name=@"success")]

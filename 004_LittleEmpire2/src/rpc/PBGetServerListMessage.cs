@@ -39,17 +39,17 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"account")]
             public view.PBViewUserAccount account { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"copyrightNotice")]
-            public string copyrightNotice { get { return _copyrightNotice ?? default(string); } set { _copyrightNotice = value; } }
-            private string? _copyrightNotice;
+            public string copyrightNotice { get { return _copyrightNotice ?? ""; } set { _copyrightNotice = value; } }
+            private string _copyrightNotice;
             [global::System.Xml.Serialization.XmlIgnore]
-            public bool copyrightNoticeSpecified { get { return _copyrightNotice != null; } set { if (value == (_copyrightNotice == null)) _copyrightNotice = value ? this.copyrightNotice : (string?)null; } }
+            public bool copyrightNoticeSpecified { get { return _copyrightNotice != null; } set { if (value == (_copyrightNotice == null)) _copyrightNotice = value ? this.copyrightNotice : (string)null; } }
             [global::ProtoBuf.ProtoMember(3, Name=@"lastServerIds")]
             public global::System.Collections.Generic.List<int> lastServerIds { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(4, Name=@"ppacNotice")]
-            public string ppacNotice { get { return _ppacNotice ?? default(string); } set { _ppacNotice = value; } }
-            private string? _ppacNotice;
+            public string ppacNotice { get { return _ppacNotice ?? ""; } set { _ppacNotice = value; } }
+            private string _ppacNotice;
             [global::System.Xml.Serialization.XmlIgnore]
-            public bool ppacNoticeSpecified { get { return _ppacNotice != null; } set { if (value == (_ppacNotice == null)) _ppacNotice = value ? this.ppacNotice : (string?)null; } }
+            public bool ppacNoticeSpecified { get { return _ppacNotice != null; } set { if (value == (_ppacNotice == null)) _ppacNotice = value ? this.ppacNotice : (string)null; } }
             [global::ProtoBuf.ProtoMember(5, Name=@"servers")]
             public global::System.Collections.Generic.List<view.PBViewServer> servers { get; set; } = new global::System.Collections.Generic.List<view.PBViewServer>();
             [global::ProtoBuf.ProtoMember(6, Name=@"suggestServerIdInt")]
