@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.Camera
 			railStart = t.position;
 			railRotation = t.rotation;
 			railFieldOfView = cam.UnityCamera.fieldOfView;
-			railDirection = Vector3.ProjectOnPlane(t.forward, Vector3.up).normalized;
+			railDirection = new Vector3(t.forward.x, 0, t.forward.z).normalized;
 			AdventureChapterCameraParam chapterParam = param as AdventureChapterCameraParam;
 			island = chapterParam != null && chapterParam.InitIslandIndex.HasValue ? chapterParam.InitIslandIndex.Value : 0;
 			State = chapterParam != null && chapterParam.InChapter ? CameraState.InChapter : CameraState.Islands;

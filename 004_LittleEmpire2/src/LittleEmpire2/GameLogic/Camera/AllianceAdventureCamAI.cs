@@ -28,7 +28,7 @@ namespace LittleEmpire2.GameLogic.Camera
 		public void Pan(float screenDeltaX)
 		{
 			Transform t = cam.Go.transform;
-			Vector3 right = Vector3.ProjectOnPlane(t.right, Vector3.up).normalized;
+			Vector3 right = new Vector3(t.right.x, 0, t.right.z).normalized;
 			float along = Vector3.Dot(t.position - start, right) - screenDeltaX * PanFactor;
 			t.position = start + right * Mathf.Clamp(along, -PanRange, PanRange);
 		}
