@@ -397,7 +397,7 @@ namespace LittleEmpire2.GameLogic.GameState
             DataSysWarrior dataSys = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Warrior) as DataSysWarrior;
             ArmyInfo leftPreArmyInfo = new ArmyInfo();
 
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.TempWarrior);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
                 CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
@@ -605,7 +605,7 @@ namespace LittleEmpire2.GameLogic.GameState
             dataGrid.ClearAllGridData();
             if (bparam.CleanWarrior)
             {
-                App.Game.LogicSceneMgr.DestroyLogicObjsByType((int)LogicObjType.Warrior);
+                App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
             }
             App.Game.GUIFrameMgr.CloseAllActiveFrm();
         }
@@ -967,7 +967,7 @@ namespace LittleEmpire2.GameLogic.GameState
         // 1V1挑战时显示挑战界面
         public void ShowChallengeUI()
         {
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.TempWarrior);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
                 CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
@@ -1115,7 +1115,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void ClearFormation()
         {
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.TempWarrior);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
                 CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
@@ -1247,7 +1247,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             App.Game.EffectMgr.FreezingAll(freeze);
 
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.Warrior);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
                 EffectComp comp = logicObj.GetComp((int)LogicComponentType.Effect) as EffectComp;
@@ -1260,7 +1260,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void ClearAllTempWarriors()
         {
-            App.Game.LogicSceneMgr.DestroyLogicObjsByType((int)LogicObjType.TempWarrior);
+            App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
         }
 
         private void OnStart()
@@ -1358,7 +1358,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void ClearWeapons()
         {
-            App.Game.LogicSceneMgr.DestroyLogicObjsByType((int)LogicObjType.Weapon);
+            App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjTypeID.OT_WEAPON);
         }
 
         private bool TryToCreateWarriorByOldRes(Warrior warrior, out LogicObj logicObj)
@@ -1366,7 +1366,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // Reuses the placement-phase temp warrior standing on the same side and starting cell,
             // so the fighting unit keeps the already loaded model. The object is detached from its
             // parent before conversion.
-            logicObj = App.Game.LogicSceneMgr.FindLogicObj((int)LogicObjType.TempWarrior, obj =>
+            logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, obj =>
             {
                 CharacterDataComp comp = obj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
                 return null != comp
@@ -1387,7 +1387,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // Returns the existing temp warrior on this side and cell, if there is one. In that
             // case no new object is created and the callback is not run.
-            var logicObj = App.Game.LogicSceneMgr.FindLogicObj((int)LogicObjType.TempWarrior, obj =>
+            var logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, obj =>
             {
                 CharacterDataComp comp = obj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
 
@@ -1537,7 +1537,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void TryCancelLaunchedStartEffects()
         {
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.Warrior);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
                 EffectComp comp = logicObj.GetComp((int)LogicComponentType.Effect) as EffectComp;
@@ -1547,7 +1547,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void ClearAllBuffEffects()
         {
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.Warrior);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
                 EffectComp comp = logicObj.GetComp((int)LogicComponentType.Effect) as EffectComp;
@@ -1717,7 +1717,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Warrior) as DataSysWarrior;
             VALRORIO.Data.ArmyInfo info = GameLogicUtil.GetEmptyArmyInfoWithAllTechSegments();
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.TempWarrior);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
                 CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
@@ -1765,7 +1765,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             DataSysPlayBackData.fightHeros.Clear();
             BattleResultFrame.carriedHeros.Clear();
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.TempWarrior);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
                 CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
@@ -2073,7 +2073,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public bool HaveMyWarriorInBattleField()
         {
-            return App.Game.LogicSceneMgr.FindLogicObj((int)LogicObjType.TempWarrior, logicObj =>
+            return App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, logicObj =>
             {
                 CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as
                     CharacterDataComp;

@@ -78,7 +78,7 @@ public class BattleArenaState : BattleTypeState
         // Camera reset and frame restore run in a coroutine, while warriors are destroyed and city
         // music starts right away.
         battle3DState.StartCoroutine(this.battleQuitLater());
-        App.Game.LogicSceneMgr.DestroyLogicObjsByType((int)LogicObjType.WARIOR);
+        App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
         App.SoundMgr.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.city);
     }
 

@@ -72,7 +72,7 @@ public class BattleCrossArenaState : BattleTypeState
 
     public override void OnBattleQuit()
     {
-        App.Game.LogicSceneMgr.DestroyLogicObjsByType((int)LogicObjType.WARIOR);
+        App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
         App.SoundMgr.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.city);
         // Unlike the ranked arena, quitting goes straight back to the home state.
         App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam(), true, false);

@@ -1193,7 +1193,7 @@ namespace LittleEmpire2.GameLogic.GameState
             DataSysBuildings daSysBui = App.Game.DataSysMgr.GetDataSys((int)DataSysType.Building) as DataSysBuildings;
             // Clearing first keeps one entry per building guid; Add would throw on a duplicate.
             daSysBui.BuildingOriPosDic.Clear();
-            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj build in allBuildingObjs)
             {
                 daSysBui.BuildingOriPosDic.Add(build.Guid, build.Go.transform.position);
@@ -1217,7 +1217,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void ShowAllBuildingsGrounds()
         {
-            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj build in allBuildingObjs)
             {
                 SampleBuildingDataComp comp = build.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
@@ -1228,7 +1228,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void HideAllBuildingsGrounds()
         {
-            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj build in allBuildingObjs)
             {
                 SampleBuildingDataComp comp = build.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
@@ -1240,7 +1240,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             if (App.Game.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
-                List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+                List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
                 foreach (LogicObj build in allBuildingObjs)
                 {
                     if (!(build.LogicObjStateMgr.currentState is SampleBuildingToBagState))
@@ -1259,7 +1259,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 LogicObj curObj = (App.Game.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).CurrentSelected;
                 SampleBuildingDataComp curComp = curObj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
-                List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+                List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
                 foreach (LogicObj build in allBuildingObjs)
                 {
                     if (!(build.LogicObjStateMgr.currentState is SampleBuildingToBagState))
@@ -1336,7 +1336,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         void SaveLocalBuildingData()
         {
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             DataSysBuildings data = App.Game.DataSysMgr.GetDataSys((int)DataSysType.Building) as DataSysBuildings;
             data.BuildList.Clear();
             foreach (var item in list)
