@@ -9,12 +9,18 @@ namespace config
         public string effectName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"effectSpecialShow")]
         public int effectSpecialShow { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"followBone")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"flagNO")]
+        public int flagNO { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"followBone")]
         public bool followBone { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"mountType")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"mountType")]
         public int mountType { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"offsetIgnoreType")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"offsetIgnoreType")]
         public int offsetIgnoreType { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"showStringID")]
+        public string showStringID { get; set; } = "";
+        [global::ProtoBuf.ProtoMember(8, Name=@"specialSkillGid")]
+        public int specialSkillGid { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

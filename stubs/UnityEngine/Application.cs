@@ -19,14 +19,7 @@ namespace UnityEngine
 			get { return true; }
 		}
 
-		public static bool isEditor
-		{
-			get { return false; }
-		}
-
 		public static int targetFrameRate { get; set; }
-
-		public static bool runInBackground { get; set; }
 
 		public static string dataPath
 		{
@@ -38,16 +31,6 @@ namespace UnityEngine
 			get { return Folder("UNITY_PERSISTENT_DATA_PATH", "PersistentData"); }
 		}
 
-		public static string temporaryCachePath
-		{
-			get { return Folder("UNITY_TEMPORARY_CACHE_PATH", "Cache"); }
-		}
-
-		public static string streamingAssetsPath
-		{
-			get { return Path.Combine(dataPath, "StreamingAssets"); }
-		}
-
 		static string Folder(string setting, string fallback)
 		{
 			string path = Environment.GetEnvironmentVariable(setting);
@@ -55,6 +38,13 @@ namespace UnityEngine
 				path = Path.Combine(Directory.GetCurrentDirectory(), fallback);
 			Directory.CreateDirectory(path);
 			return path;
+		}
+
+		// The scene's own content is not rebuilt (scenes are engine data): at the end of the frame every root
+		// object that was not kept with DontDestroyOnLoad is destroyed, leaving the kept ones in an empty scene.
+		public static void LoadLevel(string name)
+		{
+			EngineLoop.s_LevelToLoad = name;
 		}
 
 		public static void Quit()
@@ -120,6 +110,16 @@ namespace UnityEngine
 		{
 			get { return Environment.OSVersion.ToString(); }
 		}
+
+		// One id for this machine, the same each run.
+		public static string deviceUniqueIdentifier
+		{
+			get
+			{
+				byte[] hash = System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName));
+				return Convert.ToHexString(hash).ToLowerInvariant();
+			}
+		}
 	}
 
 	// No touch screen or mouse on the stand-in device: nothing is pressed.
@@ -136,6 +136,16 @@ namespace UnityEngine
 		}
 
 		public static bool GetMouseButton(int button)
+		{
+			return false;
+		}
+
+		public static bool GetMouseButtonDown(int button)
+		{
+			return false;
+		}
+
+		public static bool GetKeyDown(KeyCode key)
 		{
 			return false;
 		}
@@ -182,11 +192,6 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random s_Random = new System.Random();
-
-		public static int seed
-		{
-			set { s_Random = new System.Random(value); }
-		}
 
 		public static float value
 		{

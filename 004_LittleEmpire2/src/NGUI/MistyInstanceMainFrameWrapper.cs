@@ -11,7 +11,6 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.UnityEx;
-using rpc.PBMistyRankMessage;
 using UnityEngine;
 using view;
 using config;
@@ -239,7 +238,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 
                 });
 
-				App.Game.GUIFrameMgr.Active((int)UIFrameID.RECEIVEREWARDFRAME);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
 			};
 		}
 
@@ -384,7 +383,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 
 	public void OnCloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)UIFrameID.MISTYMAINFRAME);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MistyInstanceMainFrame);
 	}
 
 	
@@ -394,9 +393,9 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 	public void OnFight()
 	{
 		if(instData.type == RewardType)
-			App.Game.GUIFrameMgr.Active((int)UIFrameID.ELITEINSTANCESTAGEFRAME);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
 		else
-			App.Game.GUIFrameMgr.Active((int)UIFrameID.INSTANCESTAGEFRAME);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
 	}
 		
 	public void OnRewardObtain()
@@ -471,7 +470,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 		}
 		else if (App.Game.DataSysMgr.DataSysUser.MistyInstCanInvite())
 		{
-			App.Game.GUIFrameMgr.Active((int)UIFrameID.MISTYINVITEFRAME);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.MistyInstFriendListFrame);
 		}
 		else
 		{
@@ -491,7 +490,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 			this.mistyRank = res;		
 
 			CommonRankFrame.Instance.Provider = this;
-			App.Game.GUIFrameMgr.Active((int)UIFrameID.COMMON_RANK_FRAME);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonRankFrame);
 		});
 	}
 
@@ -499,7 +498,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 	public void OnHelpList()
 	{
 		HttpGeneralSender.SendPBMarkHighLightMessage(1);
-		App.Game.GUIFrameMgr.Active((int)UIFrameID.MISTYLISTFRAME);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.MistyInstHelpListFrame);
 	}
 	#region ICommonRankFrameProvider implemention
 
