@@ -1,3 +1,4 @@
+using static LittleEmpire2.App;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using static LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.UnityEx;
 using System.Collections.Generic;

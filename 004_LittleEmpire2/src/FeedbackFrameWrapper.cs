@@ -1,3 +1,4 @@
+using static LittleEmpire2.App;
 using System;
 using System.Collections.Generic;
 using LittleEmpire2;

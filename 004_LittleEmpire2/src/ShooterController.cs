@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using UnityEngine;
 using System.Collections;
 using LittleEmpire2.GameLogic.UI;

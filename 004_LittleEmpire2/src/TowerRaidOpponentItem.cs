@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;

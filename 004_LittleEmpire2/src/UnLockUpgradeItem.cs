@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;

@@ -7,6 +7,7 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
 using rpc;
+using view;
 
 namespace LittleEmpire2.GameLogic.GameState
 {
