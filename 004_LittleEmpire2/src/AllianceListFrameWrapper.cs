@@ -1,4 +1,3 @@
-using static LittleEmpire2.App;
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.Base.InfiniteList;

@@ -1,4 +1,3 @@
-using static LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.UnityEx;
 using System.Collections.Generic;

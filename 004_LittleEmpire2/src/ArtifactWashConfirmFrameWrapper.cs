@@ -1,4 +1,3 @@
-using static LittleEmpire2.App;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;

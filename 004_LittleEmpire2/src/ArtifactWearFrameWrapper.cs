@@ -1,4 +1,3 @@
-using static LittleEmpire2.App;
 using System;
 using System.Collections;
 using System.Linq;

@@ -1,4 +1,3 @@
-using static LittleEmpire2.App;
 using UnityEngine;
 
 using LittleEmpire2;

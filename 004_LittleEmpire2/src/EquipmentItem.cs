@@ -1,4 +1,3 @@
-using static LittleEmpire2.App;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;

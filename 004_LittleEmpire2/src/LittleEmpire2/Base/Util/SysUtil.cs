@@ -103,10 +103,10 @@ namespace LittleEmpire2.Base.Util
 			return list;
 		}
 
-		public static string IntListToString(IEnumerable<int> list)
+		public static string IntListToString<T>(IEnumerable<T> list)
 		{
 			StringBuilder sb = new StringBuilder();
-			foreach (int item in list)
+			foreach (T item in list)
 			{
 				if (sb.Length > 0)
 				{

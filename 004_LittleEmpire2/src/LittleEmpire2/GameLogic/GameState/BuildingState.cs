@@ -434,7 +434,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     // cycle.
                     if (comp.BuildingData.type == (int)buildingType.SPEENDERSCOFFER && obj.LogicObjStateMgr.currentState is SampleBuildingProduceCompleteState)
                     {
-                        GameObject effectObj = Instantiate(App.ResourceMgr.LoadRes("fxs010")) as GameObject;
+                        GameObject effectObj = UnityEngine.Object.Instantiate(App.ResourceMgr.LoadRes("fxs010")) as GameObject;
                         Vector3 pos = obj.Go.transform.position;
                         pos.y += 3;
                         effectObj.transform.position = pos;
@@ -442,7 +442,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
                         //对应的资源-
                         DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysType.User) as DataSysUser;
-                        GameObject harvestGoldNumObj = Instantiate(App.ResourceMgr.LoadRes("HarvestGoldNum")) as GameObject;
+                        GameObject harvestGoldNumObj = UnityEngine.Object.Instantiate(App.ResourceMgr.LoadRes("HarvestGoldNum")) as GameObject;
                         harvestGoldNumObj.transform.parent = obj.Go.transform;
                         BoxCollider collider = obj.Go.GetComponent<BoxCollider>();
                         
@@ -621,7 +621,7 @@ namespace LittleEmpire2.GameLogic.GameState
             if (App.Game.NeedCg)
             {
                 //阻塞
-                cityCG = Instantiate(Resources.Load("CityCG")) as GameObject;
+                cityCG = UnityEngine.Object.Instantiate(Resources.Load("CityCG")) as GameObject;
                 GameObject cgCam = GameObject.Find("CGCamera");
                 if (cgCam != null)
                 {
@@ -799,7 +799,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // Only one clan island exists at a time; calling again while it is shown does not
             // refresh it.
             if (clanIsland == null) {
-                clanIsland = Instantiate(Resources.Load("island_clan")) as GameObject;
+                clanIsland = UnityEngine.Object.Instantiate(Resources.Load("island_clan")) as GameObject;
                 clanIsland.transform.parent = other;
                 var clanMap = clanIsland.GetComponent<ClanMap>();
                 clanMap.Refresh(mapInfo);
