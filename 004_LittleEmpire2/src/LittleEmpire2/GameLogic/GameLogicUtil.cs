@@ -36,8 +36,8 @@ namespace LittleEmpire2.GameLogic
 
             haveEmptyArtifact = false;
 
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
             foreach (var heroId in dataSysWarrior.CarryedHeros)
             {
@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic
         public static List<int> GetAllEquipGids(PBViewHero Hero)
         {
             List<int> res = new List<int>();
-            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem) as DataSysItem;
+            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             for (int i = 0; i < 5; i++)
             {
                 long EquipId = GetEquipId(Hero, i);
@@ -239,7 +239,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool IsHeroCanMasterLevelUp(long heroId)
         {
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 
             PBViewItem it = dataSysUser.ViewUser.items.Find(e => { return App.Game.ConfigureMgr.GetItemConf(e.gid).type == (int)ItemType.masterScroll; });
             if (it == null)
@@ -254,7 +254,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool IsHeroCanLevelUpSoldier(long heroId)
         {
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 
             PBViewHero heroView = dataSysUser.ViewUser.heroes.Find(e => { return e.id == heroId; });
             if (heroView == null)
@@ -271,7 +271,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool IsHeroCanBreakOut(long heroId)
         {
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 
             PBViewHero heroView = dataSysUser.ViewUser.heroes.Find(e => { return e.id == heroId; });
             if (heroView == null)
@@ -305,7 +305,7 @@ namespace LittleEmpire2.GameLogic
                 return false;
             }
 
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBViewEquip viewEquip = dataSysUser.ViewUser.equips.Find(e => { return e.id == equipId; });
             if (viewEquip == null)
             {
@@ -320,7 +320,7 @@ namespace LittleEmpire2.GameLogic
         /// </summary>
         public static bool IsHeroHaveEquipCanStrengthen(long heroId)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             PBViewHero viewHero = dataSysWarrior.GetHero(heroId);
             if (viewHero == null)
             {
@@ -363,7 +363,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool IsHeroCanHaveMoreExp(long heroId)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             PBViewHero viewHero = dataSysWarrior.GetHero(heroId);
 
             if (viewHero == null)
@@ -371,7 +371,7 @@ namespace LittleEmpire2.GameLogic
                 return false;
             }
 
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             if (viewHero.level < dataSysUser.ViewUser.level)
             {
                 return HaveExpItemInBag();
@@ -384,7 +384,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool HaveExpItemInBag()
         {
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             if (dataSysUser.ViewUser.items.Find(e => { return App.Game.ConfigureMgr.GetItemConf(e.gid).type == (int)ItemType.heroExp; }) != null)
             {
                 return true;
@@ -395,7 +395,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool IsHeroHaveWearArtifact()
         {
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             return dataSysUser.HaveUnEquipedArtifact();
         }
 
@@ -403,7 +403,7 @@ namespace LittleEmpire2.GameLogic
         {
             bool flag = false;
 
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             var heroes = dataSysWarrior.GetHeroDic();
             foreach (PBViewHero viewHero in heroes.Values)
             {
@@ -433,7 +433,7 @@ namespace LittleEmpire2.GameLogic
                 return flag;
             }
 
-            DataSysTaskList dataSysTaskList = App.Game.DataSysMgr.GetDataSys((int)SysType.SpTaskList) as DataSysTaskList;
+            DataSysTaskList dataSysTaskList = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TASKLIST) as DataSysTaskList;
             foreach (TaskInfo taskInfo in dataSysTaskList.TaskDic.Values)
             {
                 if (taskInfo.TaskType == 1 && taskInfo.Task.status == 1)
@@ -535,7 +535,7 @@ namespace LittleEmpire2.GameLogic
         public static bool IsHeroBreakable(PBViewHero hero)
         {
 
-            DataSysWarrior dysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             PBWarriorItemConf mHeroConf = App.Game.ConfigureMgr.GetWarriorConf(hero.gid);
 
             int ownSoulFrag = 0;
@@ -560,7 +560,7 @@ namespace LittleEmpire2.GameLogic
         {
             bool res = false;
 
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             var soulDic = App.Game.ConfigureMgr.GetSoulDic();
             foreach (int soulId in soulDic.Keys)
             {
@@ -595,7 +595,7 @@ namespace LittleEmpire2.GameLogic
             }
             bool res = false;
 
-            DataSysItem dataSysItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem);
+            DataSysItem dataSysItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
             long[] equip_id_list = new long[]{
                 viewHero.armetId, viewHero.weaponId, viewHero.decorationLeftId,
                 viewHero.decorationRightId, viewHero.clothId
@@ -621,7 +621,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool IsHeroHaveEquipCanUpgrade(long heroId)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             PBViewHero viewHero = dataSysWarrior.GetHero(heroId);
 
             return IsHeroHaveEquipIsStatus(viewHero, st => { return st == 2; });
@@ -629,8 +629,8 @@ namespace LittleEmpire2.GameLogic
 
         public static string GetHeroEvolveHonorStr(long heroId)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
-            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem) as DataSysItem;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
+            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             PBViewHero heroView = dataSysWarrior.GetHero(heroId);
             PBWarriorItemConf heroConf = App.Game.ConfigureMgr.GetWarriorConf(heroView.gid);
 
@@ -639,8 +639,8 @@ namespace LittleEmpire2.GameLogic
 
         public static float GetHeroEvolveHonorRatio(long heroId)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
-            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem) as DataSysItem;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
+            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             PBViewHero heroView = dataSysWarrior.GetHero(heroId);
             PBWarriorItemConf heroConf = App.Game.ConfigureMgr.GetWarriorConf(heroView.gid);
 
@@ -649,8 +649,8 @@ namespace LittleEmpire2.GameLogic
 
         public static bool IsHeroCanEvolve(long heroId)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
-            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem) as DataSysItem;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
+            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             PBViewHero heroView = dataSysWarrior.GetHero(heroId);
             if (heroView == null)
             {
@@ -681,8 +681,8 @@ namespace LittleEmpire2.GameLogic
 
         public static bool IsHeroHaveSkillCanLevelUp(long heroId)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewHero viewHero = dataSysWarrior.GetHero(heroId);
             if (viewHero == null)
             {
@@ -753,7 +753,7 @@ namespace LittleEmpire2.GameLogic
                 heroInfo = new VALRORIO.Data.HeroInfo(hero.gid, hero.level, hero.upgrade, hero.star, hero.masteryLevel, hero.GetMinEquipStarLevel(), hero.GetDestinyLevel(), left, top);
             }
 
-            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem) as DataSysItem;
+            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             PBViewEquip equipView;
 
             List<int> equipsInfo = new List<int>();
@@ -948,8 +948,8 @@ namespace LittleEmpire2.GameLogic
 
         public static int ReCalculatePower()
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
             VALRORIO.Data.ArmyInfo armyInfo = GetEmptyArmyInfoWithAllTechSegments();
 
@@ -1027,7 +1027,7 @@ namespace LittleEmpire2.GameLogic
         {
             int Count = 0;
             List<PBActivityConf> actConfs = new List<PBActivityConf>();
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             foreach (var conf in dataSysUser.ActivityConfs)
             {
                 if (conf != null && IsSpecialActivity(conf.type) && !ContainsConf(actConfs, conf))
@@ -1056,7 +1056,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetShooterIndicator()
         {
             bool flag = false;
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             //"射手指示符"
             PBActivityConf conf = dataSysUser.GetActivityConf((int)1100);
             if (conf != null)
@@ -1105,7 +1105,7 @@ namespace LittleEmpire2.GameLogic
                 //等级达人
                 case (int)1010:
                     bool isFind = false;
-                    DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+                    DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                     PBActivityConf actConf = dataSysUser.GetActivityConf(activityType);
                     PBViewUserActivity act = dataSysUser.GetActivity(activityType);
                     if (actConf != null)
@@ -1241,7 +1241,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetVipLoginIndictor(int activityType)
         {
             bool result = false;
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = user.GetActivity(activityType);
             PBActivityConf conf = user.GetActivityConf(activityType);
             foreach (PBActivityRuleConf rule in conf.rules)
@@ -1262,7 +1262,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetRecharingBonusIndictor(int activityType)
         {
             bool result = false;
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = user.GetActivity(activityType);
             PBActivityConf conf = user.GetActivityConf(activityType);
             foreach (PBActivityRuleConf rule in conf.rules)
@@ -1290,7 +1290,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetInviteCodeIndictor(int activityType)
         {
             bool result = false;
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = user.GetActivity(activityType);
             PBActivityConf conf = user.GetActivityConf(activityType);
             foreach (PBActivityRuleConf rule in conf.rules)
@@ -1313,7 +1313,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetExchangeGiftIndictor(int activityType)
         {
             bool result = false;
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = user.GetActivity(activityType);
             PBActivityConf conf = user.GetActivityConf(activityType);
             int status = 0;
@@ -1363,7 +1363,7 @@ namespace LittleEmpire2.GameLogic
         {
             bool result = false;
             int status = 0;
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = user.GetActivity(activityType);
             PBActivityConf conf = user.GetActivityConf(activityType);
             if (act != null && act.data != null && act.data.entry.Count != 0)
@@ -1411,7 +1411,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetMojoIndicator(int ActivityType)
         {
             bool flag = false;
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = dataSysUser.GetActivity(ActivityType);
             PBActivityConf conf = dataSysUser.GetActivityConf(ActivityType);
             int status = (int)GetState.not_complete;
@@ -1467,7 +1467,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetActivity1035Indicator(int ActivityType)
         {
             bool flag = false;
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = dataSysUser.GetActivity(ActivityType);
             PBActivityConf conf = dataSysUser.GetActivityConf(ActivityType);
             int status = (int)GetState.not_complete;
@@ -1517,7 +1517,7 @@ namespace LittleEmpire2.GameLogic
         //校验手机绑定状态
         public static bool GetActivity1042MobilePhoneStatus()
         {
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
             PBActivityConf actConf = dataSysUser.GetActivityConf((int)ActType.MobilePhoneBindingAct);
             PBViewUserActivity act = dataSysUser.GetActivity((int)ActType.MobilePhoneBindingAct);
@@ -1558,7 +1558,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetSignInIndicator()
         {
             bool flag = false;
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBViewUserActivity sign = dataSysUser.GetActivity((int)1023);
             PBActivityConf signConf = dataSysUser.GetActivityConf((int)1023);
             if (signConf != null)
@@ -1595,7 +1595,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetVipSignInIndicator()
         {
             bool flag = false;
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBViewUserActivity sign = dataSysUser.GetActivity((int)ActType.VipSignInAct);
             if (sign != null && sign.value1 == (int)STATUS.NEED_SEL)
             {
@@ -1608,7 +1608,7 @@ namespace LittleEmpire2.GameLogic
         public static int GetVipSignInCurLevelIndex()
         {
             int index = -1;
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBActivityConf vipSiginfConf = dataSysUser.GetActivityConf((int)ActType.VipSignInAct);
             if (vipSiginfConf == null)
             {
@@ -1633,7 +1633,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetNewLoginIndicator()
         {
             bool flag = false;
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBActivityConf LoginConf = dataSysUser.GetActivityConf((int)ActType.NewerLoginAct);
             PBViewUserActivity newGift = dataSysUser.GetActivity((int)ActType.NewerLoginAct);
             if (LoginConf != null)
@@ -1667,7 +1667,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetNewLevelIndicator()
         {
             bool flag = false;
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBActivityConf levelConf = dataSysUser.GetActivityConf((int)ActType.NewerLevelAct);
             PBViewUserActivity experience = dataSysUser.GetActivity((int)ActType.NewerLevelAct);
             if (levelConf != null)
@@ -1700,7 +1700,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool GetActiveNewbieGift()
         {
-            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser);
+            DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 
             PBActivityConf actConf = dataSysUser.GetActivityConf((int)ActType.LevelContinue);
             PBViewUserActivity act = dataSysUser.GetActivity((int)ActType.LevelContinue);
@@ -1837,7 +1837,7 @@ namespace LittleEmpire2.GameLogic
                 }
             }
 
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             foreach (int gid in gradientGids)
             {
                 int index = dataSysUser.ViewUser.heroArtFragments.FindIndex((fragment) => fragment.gid == gid);
@@ -1885,7 +1885,7 @@ namespace LittleEmpire2.GameLogic
         {
             VALRORIO.Data.TechInfo techInfo = new VALRORIO.Data.TechInfo();
 
-            DataSysBuildings dataSysBuildings = App.Game.DataSysMgr.GetDataSys((int)(SysType.SpBuilding)) as DataSysBuildings;
+            DataSysBuildings dataSysBuildings = App.Game.DataSysMgr.GetDataSys((int)(DataSysID.DS_BUILDINGS)) as DataSysBuildings;
             foreach (var buildingItem in dataSysBuildings.BuildList)
             {
                 PBBuildingConf buildingConf = App.Game.ConfigureMgr.GetBuildingConf(buildingItem.type);
@@ -1901,7 +1901,7 @@ namespace LittleEmpire2.GameLogic
                     }
                 }
             }
-            DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys((int)SysType.SpRune) as DataSysRune;
+            DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_RUNE) as DataSysRune;
             dataSysRune.ReBuildRuneQualityMap();
             dataSysRune.RefreshCarruedRuneByViewUser();                 //如果当前携带的符文有没有 装上 放进来
 
@@ -1919,7 +1919,7 @@ namespace LittleEmpire2.GameLogic
         {
             VALRORIO.Data.TechInfo techInfo = new VALRORIO.Data.TechInfo();
 
-            DataSysBuildings dataSysBuildings = App.Game.DataSysMgr.GetDataSys((int)(SysType.SpBuilding)) as DataSysBuildings;
+            DataSysBuildings dataSysBuildings = App.Game.DataSysMgr.GetDataSys((int)(DataSysID.DS_BUILDINGS)) as DataSysBuildings;
             foreach (var buildingItem in dataSysBuildings.BuildList)
             {
                 PBBuildingConf buildingConf = App.Game.ConfigureMgr.GetBuildingConf(buildingItem.type);
@@ -1935,7 +1935,7 @@ namespace LittleEmpire2.GameLogic
                     }
                 }
             }
-            DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys((int)SysType.SpRune) as DataSysRune;
+            DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_RUNE) as DataSysRune;
             dataSysRune.ReBuildRuneQualityMap();
             dataSysRune.RefreshCarruedRuneByViewUser();                 //如果当前携带的符文有没有 装上 放进来
 
@@ -2092,7 +2092,7 @@ namespace LittleEmpire2.GameLogic
         {
             int type = 0;
             bool bFind = false;
-            var itemSys = App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem) as DataSysItem;
+            var itemSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             PBViewEquip equip = itemSys.GetEquip(GameLogicUtil.GetEquipId(hero, slotPos));
             switch (slotPos)
             {
@@ -2258,8 +2258,8 @@ namespace LittleEmpire2.GameLogic
 
         public static int GetItemCount(GlobalType type)
         {
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)SysType.SpUser) as DataSysUser;
-            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem) as DataSysItem;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+            DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             int count = 0;
             if(type.IsItem())
             {
@@ -2395,7 +2395,7 @@ namespace LittleEmpire2.GameLogic
 
         public static string GetEquippedFormationHeroName(int formationGid)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             Dictionary<long, PBViewHero> heros = dataSysWarrior.GetHeroDic();
             string name = string.Empty;
 
@@ -2414,7 +2414,7 @@ namespace LittleEmpire2.GameLogic
 
         public static int GetFormationIdFromHeroId(int heroId, int formationId)
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             Dictionary<long, PBViewHero> heros = dataSysWarrior.GetHeroDic();
 
             foreach (PBViewHero hero in heros.Values)
@@ -2433,7 +2433,7 @@ namespace LittleEmpire2.GameLogic
         {
             bool result = false;
             DataSysUser Users = App.Game.DataSysMgr.DataSysUser;
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
             for (int i = 0; i < dataSysWarrior.CarryedHeros.Count; i++)
             {
@@ -2459,7 +2459,7 @@ namespace LittleEmpire2.GameLogic
         public static bool HaveNewFormations()
         {
             DataSysUser Users = App.Game.DataSysMgr.DataSysUser;
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
             return Users.ViewUser.formation.Count >= dataSysWarrior.CarryedHeros.Count;
         }
@@ -2488,7 +2488,7 @@ namespace LittleEmpire2.GameLogic
         public static int GetHeroAbilityValueByType(PBViewHero hero,string type)
         {
             float value = 0;
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)SysType.SpWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
             Warrior warrior = CreateWarrior(hero);
             VALRORIO.Data.ArmyInfo armyInfo = GetEmptyArmyInfoWithAllTechSegments();
@@ -2509,7 +2509,7 @@ namespace LittleEmpire2.GameLogic
         public static bool IsHeroInFormation(PBViewHero hero, int heroId, int formationId)
         {
             DataSysUser Users = App.Game.DataSysMgr.DataSysUser;
-            DataSysItem dataSys = App.Game.DataSysMgr.GetDataSys((int)SysType.SpItem) as DataSysItem;
+            DataSysItem dataSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             bool result = false;
 
             for (int i = 0; i < Users.ViewUser.formation.Count; i++)

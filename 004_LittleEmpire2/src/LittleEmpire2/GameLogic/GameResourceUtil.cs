@@ -179,7 +179,7 @@ namespace LittleEmpire2.GameLogic
 				}
 				HttpItemSender.SendPBItemUseMessage(pbitem.id, 1, 0);
 				// Only the use path closes the confirm dialog; the buy path leaves it open.
-				App.Game.GUIFrameMgr.DeActive((int)FrameName.ConfirmDialog, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 
 			}, false
 

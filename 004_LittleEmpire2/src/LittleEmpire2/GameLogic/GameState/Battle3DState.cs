@@ -136,7 +136,7 @@ namespace LittleEmpire2.GameLogic.GameState
             int levelId = CurrInstanceLevelConfig.LevelID;
             startScenarioConfig = null;
             endScenarioConfig = null;
-            DataSysAdventure dataAdventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Adventure);
+            DataSysAdventure dataAdventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);
             // Story scenes play only while the level has rank 0. Both configs are cleared first,
             // so a ranked level shows none.
             if (dataAdventure.GetLevelRank(levelId) == 0)
@@ -394,7 +394,7 @@ namespace LittleEmpire2.GameLogic.GameState
         private void LoadLeftArmyFormation()
         {
             BattleState.LoadLeftArmyFormation();
-            DataSysWarrior dataSys = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Warrior) as DataSysWarrior;
+            DataSysWarrior dataSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             ArmyInfo leftPreArmyInfo = new ArmyInfo();
 
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
@@ -424,7 +424,7 @@ namespace LittleEmpire2.GameLogic.GameState
         private void LaunchStartMovie()
         {
             CameraMoveTo(EBattleCameraMoveType.eViewEnemy, false);
-            App.Game.GUIFrameMgr.DeActive((int)GUIDef.BattleMainFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BattleMainFrame);
 
             playComic(startScenarioConfig.BeginComicConf, () =>
             {
@@ -434,7 +434,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void LaunchEndMovie()
         {
-            App.Game.GUIFrameMgr.DeActive((int)GUIDef.BattleMainFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BattleMainFrame);
             playComic(endScenarioConfig.BeginComicConf, () =>
             {
                 playScenario(endScenarioConfig);
@@ -467,7 +467,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 OnMovieOver(Conf);
             };
 
-            App.Game.GUIFrameMgr.Active((int)GUIDef.ScenarioFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ScenarioFrame);
         }
 
         private void OnMovieOver(ScenarioConfig Config)
@@ -509,7 +509,7 @@ namespace LittleEmpire2.GameLogic.GameState
         public void OnStartMovieOver()
         {
             startScenarioConfig = null;
-            App.Game.GUIFrameMgr.Active((int)GUIDef.BattleMainFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleMainFrame);
             BattleMainFrame.Instance.CallWapperFunction("ResetBattle", null);
         }
 
@@ -523,7 +523,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 App.Game.DataSysMgr.DataSysUser.EvaluationType = 0;
                 AppPraiseFrame.Instance.Rewards = BattleResultFrame.rewards;
-                App.Game.GUIFrameMgr.Active((int)GUIDef.AppPraiseFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.AppPraiseFrame);
                 if (type == 2)
                 {
                     AppPraiseFrame.Instance.Title = string.Format(MultilanguageMgr.GetMutiText("evaluate_100001"), MultilanguageMgr.GetMutiText(CurrInstanceLevelConfig.NameID));
@@ -599,7 +599,7 @@ namespace LittleEmpire2.GameLogic.GameState
             IsSurrender = false;
             PauseBattle = false;
             OpponentGender = 0;
-            DataSysBattleGrid dataGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.BattleGrid) as DataSysBattleGrid;
+            DataSysBattleGrid dataGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BATTLE) as DataSysBattleGrid;
             // Grid data is cleared on every exit. Warriors are destroyed only when the parameters
             // ask for it.
             dataGrid.ClearAllGridData();
@@ -626,7 +626,7 @@ namespace LittleEmpire2.GameLogic.GameState
             App.Game.GUIFrameMgr.SetMainAssetBarActive(true);
             CurrentBattleSpeed = 1;
             RemoveBattleEngine();
-            DataSysBattleGrid dataGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.BattleGrid) as DataSysBattleGrid;
+            DataSysBattleGrid dataGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BATTLE) as DataSysBattleGrid;
             dataGrid.ClearAllGridData();
             RemoveAll();
             // Pools are cleared after the engine and scene are removed.
@@ -682,7 +682,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 return;
             }
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.User) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBUserLevelConf levelConf = App.Game.ConfigureMgr.GetUserLevelConf(dataUser.ViewUser.level);
             DataSysBattleGrid.startRow = levelConf.battleRightTopY;
             DataSysBattleGrid.startCol = levelConf.battleRightTopX;
@@ -724,7 +724,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     piece.transform.localScale = scale;
                     // Links each grid record that exists to its piece, so grid logic can reach the
                     // visual root. Cells without data get no link.
-                    DataSysBattleGrid dataGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.BattleGrid) as DataSysBattleGrid;
+                    DataSysBattleGrid dataGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BATTLE) as DataSysBattleGrid;
                     BattleGridData gridData = dataGrid.GetGridData(col, row);
                     if (gridData != null)
                     {
@@ -868,7 +868,7 @@ namespace LittleEmpire2.GameLogic.GameState
             App.Game.LogicSceneMgr.Clear();
             battleManager.Clear();
             EliteInstanceInfoFrame.Instance.Reset();
-            DataSysBattleGrid dataGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.BattleGrid) as DataSysBattleGrid;
+            DataSysBattleGrid dataGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BATTLE) as DataSysBattleGrid;
             dataGrid.ClearAllGridData();
             ResetBattleCamera();
             App.Game.LogicSceneMgr.OperationMgr = new EmbattleOperation();
@@ -1060,7 +1060,7 @@ namespace LittleEmpire2.GameLogic.GameState
         private void loadFormation()
         {
             EmbattleOperation bop = App.Game.LogicSceneMgr.OperationMgr as EmbattleOperation;
-            DataSysFormantion dataformation = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Formantion) as
+            DataSysFormantion dataformation = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FORMATION) as
                 DataSysFormantion;
 
             PBViewLayout viewLayout = dataformation.LoadFormation();
@@ -1086,7 +1086,7 @@ namespace LittleEmpire2.GameLogic.GameState
         private void loadCarriedHeros()
         {
             EmbattleOperation bop = App.Game.LogicSceneMgr.OperationMgr as EmbattleOperation;
-            DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Warrior) as DataSysWarrior;
+            DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             Queue<long> longQueue = new Queue<long>();
             Queue<long> shortQueue = new Queue<long>();
             foreach (var heroId in BattleMainFrame.CarryedHeros.Keys)
@@ -1286,7 +1286,7 @@ namespace LittleEmpire2.GameLogic.GameState
             IsSkippingBattle = false;
 
             PlaybackData playbackData = SavePlayBack();
-            GUIFrame bmf = App.Game.GUIFrameMgr.GetFrame((int)GUIDef.BattleMainFrame);
+            GUIFrame bmf = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BattleMainFrame);
             bmf.CallWapperFunction("FinishBattle", battleManager.Result.IsLeftWin);
             // Only a first, non-surrendered fight reports a result to the battle type. Replays
             // show the playback end UI instead.
@@ -1715,7 +1715,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public int GetMyCurrentFightCap()
         {
-            DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Warrior) as DataSysWarrior;
+            DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             VALRORIO.Data.ArmyInfo info = GameLogicUtil.GetEmptyArmyInfoWithAllTechSegments();
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
@@ -1756,7 +1756,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             rightArmyInfo = new ArmyInfo();
             rightArmyInfo.Initiate(VALRORIO.Data.PlaybackElem.ToIntsInts(playbackData.rightArmyData.ToArray()), playbackData.versionId);
-            DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Warrior) as DataSysWarrior;
+            DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             leftArmyInfo = new ArmyInfo();
             leftArmyInfo.Initiate(VALRORIO.Data.PlaybackElem.ToIntsInts(playbackData.leftArmyData.ToArray()), playbackData.versionId);
             GameLogicUtil.SetArmyInfoWithAllTechSegments(ref leftArmyInfo);
@@ -1848,10 +1848,10 @@ namespace LittleEmpire2.GameLogic.GameState
             // The current reverse-view flag is read first, so a replay keeps the side orientation
             // of the shown battle.
             bool previousStatus = isRevertShow;
-            GUIFrame bmf = App.Game.GUIFrameMgr.GetFrame((int)GUIDef.BattleMainFrame);
-            if (!App.Game.GUIFrameMgr.IsActive((int)GUIDef.BattleMainFrame))
+            GUIFrame bmf = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BattleMainFrame);
+            if (!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BattleMainFrame))
             {
-                App.Game.GUIFrameMgr.Active((int)GUIDef.BattleMainFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleMainFrame);
             }
             battleSceneController.Reset();
             battleSceneController.ResetBattleCamera();
@@ -1915,7 +1915,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private static void GatherAvailableWarriors(ref HashSet<PBWarriorItemConf> confs)
         {
-            DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysEnum.Warrior) as DataSysWarrior;
+            DataSysWarrior dataMilitary = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             foreach (long heroServerId in dataMilitary.CarryedHeros)
             {
                 PBViewHero heroData = dataMilitary.GetHero(heroServerId);

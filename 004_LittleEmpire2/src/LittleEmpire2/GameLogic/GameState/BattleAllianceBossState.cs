@@ -55,7 +55,7 @@ public class BattleAllianceBossState : BattleWorldBossState
         // result frame opens.
         yield return new WaitForSeconds(1f);
         battle3DState.SetBattleStateToIdle();
-        App.Game.GUIFrameMgr.Active((int)GUIFrameType.AllianceUnionBossResultFrame);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.UnionBossResultFrame);
     }
 }
 }

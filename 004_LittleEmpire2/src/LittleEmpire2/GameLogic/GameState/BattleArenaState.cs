@@ -94,7 +94,7 @@ public class BattleArenaState : BattleTypeState
 
     public override void OnFight()
     {
-        DataSysFormantion dataSysFormantion = (App.Game.DataSysMgr.GetDataSys((int)DataSysManager.DATA_SYS_ID.SYS_FORMATION) as DataSysFormantion);
+        DataSysFormantion dataSysFormantion = (App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FORMATION) as DataSysFormantion);
         view.PBViewLayout layOut = dataSysFormantion.SaveFormationToDisk(0, true);
         // PVPArenaMailId is passed along with the opponent id, so fights started from a mail use
         // the same request.

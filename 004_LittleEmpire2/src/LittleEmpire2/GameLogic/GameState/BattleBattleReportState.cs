@@ -70,7 +70,7 @@ public class BattleBattleReportState : BattleTypeState
     {
         // At the end of a replay the main battle frame shows its playback-end UI instead of a
         // result screen.
-        GUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameType.BattleMainFrame);
+        GUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BattleMainFrame);
         frame.CallWapperFunction("ShowPlayBackEndUI", null);
     }
 

@@ -81,7 +81,7 @@ public class BattleCrossArenaState : BattleTypeState
 
     public override void OnFight()
     {
-        DataSysFormantion dataSysFormantion = (App.Game.DataSysMgr.GetDataSys((int)DataSysManager.DATA_SYS_ID.SYS_FORMATION) as DataSysFormantion);
+        DataSysFormantion dataSysFormantion = (App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FORMATION) as DataSysFormantion);
         view.PBViewLayout layOut = dataSysFormantion.SaveFormationToDisk(0, true);
         HttpCrossPvpSender.SendBattleFightRequset(layOut, CurOpp.userId,
             (req, res) =>

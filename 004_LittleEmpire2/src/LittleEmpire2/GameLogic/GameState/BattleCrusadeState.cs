@@ -178,7 +178,7 @@ public class BattleCrusadeState : BattleTypeState
         else if (battle3DState.IsCrusade1v1Battle())
         {
             battle3DState.ClearFormation();
-            DataSysBattleGrid dataSysBattleGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysManager.DATA_SYS_ID.SYS_BATTLE_GRID) as DataSysBattleGrid;
+            DataSysBattleGrid dataSysBattleGrid = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BATTLE) as DataSysBattleGrid;
             dataSysBattleGrid.ClearAllGridData();
             PBViewHero viewHero = App.Game.DataSysMgr.DataSysPlayback.Select1v1Hero;
             PBWarriorItemConf warriorConf = viewHero.GetConf();
@@ -261,7 +261,7 @@ public class BattleCrusadeState : BattleTypeState
         // ShowChallengeOnly is set for the 3-second spell-name display and cleared once the
         // go-next button is shown.
         BattleMainFrame.Instance.ShowChallengeOnly = true;
-        App.Game.GUIFrameMgr.Active((int)GUIFrameType.BattleMainFrame);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleMainFrame);
         BattleMainFrame.Instance.CallWapperFunction("HideUI");
         App.Game.GUIFrameMgr.Active((int)GUIFrameType.SpellNameFrame);
         yield return new WaitForSeconds(3.0f);
@@ -439,7 +439,7 @@ public class BattleCrusadeState : BattleTypeState
                     yield break;
                 }
                 // Shows the network wait indicator only while no loading frame covers the screen.
-                if (!App.Game.GUIFrameMgr.IsActive((int)GUIFrameType.LoadingFrame))
+                if (!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.LoadingFrame))
                 {
                     UICommon.ShowNetWait(false);
                 }

@@ -142,14 +142,14 @@ namespace LittleEmpire2.GameLogic.GameState
             if (App.Game.DataSysMgr.DataSysUser.SkipBigMap())
             {
                 InstanceMapFrame.Instance.SwitchSceneOnClose = true;
-                App.Game.GUIFrameMgr.Active((int)EGUISystem.InstanceMapId);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
             }
             else
             {
                 BigMapFrame.Instance.SwitchSceneOnClose = true;
                 App.Game.GUIFrameMgr.Active((int)EGUISystem.MapFrmId);
                 InstanceMapFrame.Instance.SwitchSceneOnClose = false;
-                App.Game.GUIFrameMgr.Active((int)EGUISystem.InstanceMapId);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
             }
             App.SoundMgr.PlayBkMusic(MusicResources.city);
             if (GuideManager.Instance().InGuide)
@@ -219,7 +219,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     battle3DState.PauseBattle = true;
                     BossInfoFrame.Instance.Boss = boss;
                     BossInfoFrame.Instance.FinishCall = () => { battle3DState.PauseBattle = false; };
-                    App.Game.GUIFrameMgr.Active((int)global::EGUISystem.BossInfoFrm);
+                    App.Game.GUIFrameMgr.Active((int)global::GUIFrameID.BossInfoFrame);
                 }
             }
         }

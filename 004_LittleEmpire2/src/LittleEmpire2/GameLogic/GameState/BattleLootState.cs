@@ -102,7 +102,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     },
                          () =>
                          {
-                             return (App.Game.GUIFrameMgr.GetTopMostModelFrame().ID == (int)EGUISystem.LootListFrmId);
+                             return (App.Game.GUIFrameMgr.GetTopMostModelFrame().ID == (int)GUIFrameID.LootListFrame);
                          }
                      );
                 }

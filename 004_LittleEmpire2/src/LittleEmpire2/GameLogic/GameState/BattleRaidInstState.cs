@@ -286,7 +286,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                App.Game.GUIFrameMgr.Active((int)EGUISystem.EventAdventrueResultFrmId);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.EventAdventrueResultFrame);
             }
         }
 

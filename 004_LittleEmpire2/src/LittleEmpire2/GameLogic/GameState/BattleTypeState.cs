@@ -158,7 +158,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // The left formation is saved before the fight starts, so a later quit or crash still
             // keeps the layout the player chose.
-            DataSysFormantion formationDS = App.Game.DataSysMgr.GetDataSys(DataSysManager.DataSysType.DATA_FORMATION) as DataSysFormantion;
+            DataSysFormantion formationDS = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FORMATION) as DataSysFormantion;
 			formationDS.SaveFormationToDisk(type: 0, validated: false);
 			this.battle3DState.StartInstanceFight();
         }
@@ -198,7 +198,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 {
                     yield break;
                 }
-                if (!App.Game.GUIFrameMgr.IsActive(GUIFrameType.NET_WAIT_FRAME))
+                if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.NetWaitUIFrame))
                 {
                     UICommon.ShowNetWait(false);
                 }

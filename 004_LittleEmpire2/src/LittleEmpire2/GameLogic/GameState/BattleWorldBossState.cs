@@ -102,7 +102,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void handleWorldbossFightQueue(int queue)
         {
-            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameType.NET_WAIT_FRAME)){
+            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.NetWaitUIFrame)){
                 UICommon.ShowNetWait(false);
             }
             battle3DState.StartCoroutine(waitForReplay());
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             yield return new WaitForSeconds(1);
             battle3DState.SetBattleStateToIdle();
-            App.Game.GUIFrameMgr.Active(GUIFrameType.WORLD_BOSS_MAIN_FRAME);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.WorldBossMainFrame);
         }
     }
 }

@@ -727,7 +727,7 @@ namespace LittleEmpire2.GameLogic.GameState
         #endregion
         private void InitNameFrame()
         {
-            App.Game.GUIFrameMgr.Active((int)FrameType.NAME);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.CreateNameFrame);
         }
         #region SelectHero
         private void ChooseHero(bool Confirm)
@@ -752,7 +752,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         && !string.IsNullOrEmpty(enlgConf.sucessHintID))
                     {
                         UI.ExpandTerrainWinFrame.Instance.Text = MultilanguageMgr.GetMutiText(enlgConf.sucessHintID);
-                        App.Game.GUIFrameMgr.Active((int)FrameType.EXPAND_TERRAIN_WIN);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ExpandTerrainWinFrame);
                         user.OriCityLevel = user.ViewUser.cityLevel;
                     }
                 }
@@ -818,13 +818,13 @@ namespace LittleEmpire2.GameLogic.GameState
           
             if (!App.Game.NeedCg)
             {
-                App.Game.GUIFrameMgr.Active((int)FrameType.MAINUI);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.MainUIFrame);
             
                 MainUIFrame.Instance.NormalState();
                 // During a story guide step the main UI is hidden again after being activated.
                 if (App.Game.NewbieGuideMgr.HasNewGuide && App.Game.NewbieGuideMgr.ActiveNewbieGuide != null&&App.Game.NewbieGuideMgr.ActiveNewbieGuide.StoryGid!=0)
                 {
-                    App.Game.GUIFrameMgr.DeActive((int)FrameType.MAINUI,false);
+                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MainUIFrame,false);
                 }
             }
 
@@ -1133,7 +1133,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 }
             
             mode = BuildingMode.create;
-            MainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.MAINUI) as MainUIFrame;
+            MainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MainUIFrame) as MainUIFrame;
             frame.CreateState();
         }
         public void ToTranslateOperation(LogicObj Obj)
@@ -1148,11 +1148,11 @@ namespace LittleEmpire2.GameLogic.GameState
                 App.Game.LogicSceneMgr.OperationMgr = opt;
                 Obj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_TRANSFORM);
             }
-            CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.CITYMAIN) as CityMainUIFrame;
+            CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CityMainUIFrame) as CityMainUIFrame;
             frame.TransformState();
             App.Game.GUIFrameMgr.DeActive((int)FrameType.OUTPUTRETRUE, false);
-            App.Game.GUIFrameMgr.DeActive((int)FrameType.MAINUI, false);
-            App.Game.GUIFrameMgr.Active((int)FrameType.CITYMAIN);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MainUIFrame, false);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.CityMainUIFrame);
 
         }
 
@@ -1162,11 +1162,11 @@ namespace LittleEmpire2.GameLogic.GameState
             OperationMgr opt = new BuildingOperationMgr();
             App.Game.LogicSceneMgr.OperationMgr = opt;
             HideAllBuildingsGrounds();
-            MainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.MAINUI) as MainUIFrame;
+            MainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MainUIFrame) as MainUIFrame;
             frame.NormalState();
 
-            App.Game.GUIFrameMgr.Active((int)FrameType.MAINUI);
-            App.Game.GUIFrameMgr.DeActive((int)FrameType.CITYMAIN, false);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.MainUIFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CityMainUIFrame, false);
         }
 
         #region Bag Operation
@@ -1248,7 +1248,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         build.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_TRANSFORM);
                     }
                 }
-                CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.CITYMAIN) as CityMainUIFrame;
+                CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CityMainUIFrame) as CityMainUIFrame;
                 frame.ToAllTransformState();
             }
         }
@@ -1277,7 +1277,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         }
                     }
                 }
-                CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.CITYMAIN) as CityMainUIFrame;
+                CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CityMainUIFrame) as CityMainUIFrame;
                 frame.ToSelectRowState();
             }
         }

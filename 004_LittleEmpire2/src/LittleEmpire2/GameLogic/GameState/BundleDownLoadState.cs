@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.GameState
             GamePrepare();
             App.Game.LogicSceneMgr.OperationMgr = null;
 
-            App.Game.GUIFrameMgr.Active(FrameInfo.BUDL_DOWNLOAD);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.BundleDownloadFrame);
 
             ParseCachedData();
         }
@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 UI.VersionUpdateFrame.url = get_serverlist_msg.response.url;
                 UI.VersionUpdateFrame.serverText = get_serverlist_msg.response.upgradeText;
 
-                App.Game.GUIFrameMgr.Active(FrameInfo.VERSION_UPDATE);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.VersionUpdateFrame);
             }
             else
             {
@@ -103,7 +103,7 @@ namespace LittleEmpire2.GameLogic.GameState
             LoadChecksumAndStartDownloadedIfNecessary();
 
 
-            var frame = App.Game.GUIFrameMgr.GetFrame(FrameInfo.BUDL_DOWNLOAD) as UI.BundleDownloadFrame;
+            var frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BundleDownloadFrame) as UI.BundleDownloadFrame;
             if (frame != null)
             {
                 downloadWrapper = frame.Root.GetComponent<BundleDownloadFrameWapper>();
@@ -136,7 +136,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void Exit()
         {
-            App.Game.GUIFrameMgr.DeActive(FrameInfo.BUDL_DOWNLOAD);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BundleDownloadFrame);
         }
 
         static void LoadChecksum(string txtFile, BundleCheckModule module)
@@ -189,7 +189,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 return;
             }
 
-            UI.BundleDownloadFrame frame = App.Game.GUIFrameMgr.GetFrame(FrameInfo.BUDL_DOWNLOAD) as UI.BundleDownloadFrame;
+            UI.BundleDownloadFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BundleDownloadFrame) as UI.BundleDownloadFrame;
             frame.CallWapperFunction("SetTotal", requiredCount);
             frame.Root.GetComponent<BundleDownloadFrameWapper>().SetTotalInfo(allnames.ToString());
         }

@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.GameState
             HomeOperationMgr hom = new HomeOperationMgr();
             App.Game.LogicSceneMgr.OperationMgr = hom;
 
-            DataSysWarrior wDSys = App.Game.DataSysMgr.GetDataSys(DataSysFact.DS_Warrior) as DataSysWarrior;
+            DataSysWarrior wDSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
             wDSys.LoadCarriedHerosFormDisk();
 
             // Removed again in Exit. A second Enter without an Exit in between would add a second
@@ -122,7 +122,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // movie plays first and its finish callback starts the city music.
             if (App.Game.NeedCg == false)
             {
-                App.Game.GUIFrameMgr.Active(FrameInfo.MAIN);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.MainUIFrame);
                 MainUIFrame.Instance.NormalState();
                 App.SoundMgr.PlayBkMusic(Base.Sound.MusicResources.city);
                 App.Game.GUIFrameMgr.PopStoreFrame();
@@ -136,12 +136,12 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 MoviePlayerFrame.Instance.FinishCall = () =>
                 {
-                    App.Game.GUIFrameMgr.DeActive(FrameInfo.Movie);
+                    App.Game.GUIFrameMgr.DeActive(GUIFrameID.MoviePlayerFrame);
                     App.Game.GUIFrameMgr.Active(FrameInfo.MessageBoxWhite);
                     App.SoundMgr.PlayBkMusic(Base.Sound.MusicResources.city);
                 };
 
-                App.Game.GUIFrameMgr.Active(FrameInfo.Movie);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.MoviePlayerFrame);
             }
 
             // The upgrade frame opens 0.8 s later through a coroutine on App.Main.

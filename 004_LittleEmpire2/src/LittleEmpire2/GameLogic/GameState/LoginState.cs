@@ -54,15 +54,15 @@ namespace LittleEmpire2.GameLogic.GameState
                 UnityEngine.Object.Instantiate(Resources.Load("GameStartLauncherGo"), Vector3.up * -1000, Quaternion.identity);
             }
             Http_HeroManagemnet_Sender.IsSendingRecruitMessage = false;
-            DataSysUser duser = App.Game.DataSysMgr.GetDataSys(DataSysFact.DS_User) as DataSysUser;
+            DataSysUser duser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // Clears user, task, talk, guide, map and upgrade data from the previous session
             // before the local record is loaded.
             duser.ResetAllData();
 
-            DataSysTaskList sysTaskList = App.Game.DataSysMgr.GetDataSys(DataSysFact.DS_GameTask) as DataSysTaskList;
+            DataSysTaskList sysTaskList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
             sysTaskList.Clear();
 
-            DataSysTalk sysTalk = App.Game.DataSysMgr.GetDataSys(DataSysFact.DS_Talk) as DataSysTalk;
+            DataSysTalk sysTalk = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TALK) as DataSysTalk;
             sysTalk.TalkInfos.Clear();
             sysTalk.Reset();
 
@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             LittleEmpire2.GameLogic.DataSystem.DataSysFact.NeedReBuildDataSys = true;
 
-            Data                 = (App.Game.DataSysMgr.GetDataSys(DataSysFact.DS_LocalCache) as DataSysLocalAccount);
+            Data                 = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount);
             // The record path must be set before the local record is loaded.
             Data.InitRecordPath();
             Data.LoadLocalRecordData();
@@ -102,14 +102,14 @@ namespace LittleEmpire2.GameLogic.GameState
             // controller, so each is used once.
             if (string.IsNullOrEmpty(ChannelLoginController.CachedNewUserPassword) == false)
             {
-                DataSysLocalAccount localData = App.Game.DataSysMgr.GetDataSys(DataSysFact.DS_LocalCache) as DataSysLocalAccount;
+                DataSysLocalAccount localData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
                 localData.AutoGenerateAccountNewPassword = ChannelLoginController.CachedNewUserPassword;
                 ChannelLoginController.CachedNewUserPassword = string.Empty;
             }
 
             if (string.IsNullOrEmpty(ChannelLoginController.LoginCachedEmail) == false)
             {
-                DataSysLocalAccount localData = App.Game.DataSysMgr.GetDataSys(DataSysFact.DS_LocalCache) as DataSysLocalAccount;
+                DataSysLocalAccount localData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
                 localData.LoginCachedEmail = ChannelLoginController.LoginCachedEmail;
                 localData.LoginCachedPassword = ChannelLoginController.LoginCachedPassword;
 
@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void Exit()
         {
-            App.Game.GUIFrameMgr.DeActive(Base.ResPath.FrameInfo.QUICK_LOGIN);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.QuickLoginFrame);
 
             App.SoundMgr.StopBkMusic();
             App.SoundMgr.ClearLoopsAndStoped();
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // Deletes the stored record and then zeroes the in-memory account, server and
             // last-login values.
-            DataSysLocalAccount localData = App.Game.DataSysMgr.GetDataSys(DataSysFact.DS_LocalCache) as DataSysLocalAccount;
+            DataSysLocalAccount localData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
             localData.DeleteLocalRecordData();
             localData.localAcounts.Clear();
             localData.serverUserInfoLists.Clear();
@@ -203,7 +203,7 @@ namespace LittleEmpire2.GameLogic.GameState
             localData.SetLastLoginedAccountID(0);
             localData.SetLastLoginServerID(0);
 
-            App.Game.GUIFrameMgr.DeActive(FrameInfo.ACCOUNT_LOGIN);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AccountLoginFrame);
 
             //清理界面
             QuickLoginFrame.Instance.CallWapperFunction("ClearAllInfo", null);
@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public static void ShowAccountLoginView()
         {
-            App.Game.GUIFrameMgr.Active(FrameInfo.ACCOUNT_LOGIN);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.AccountLoginFrame);
         }
 
         public static void Channel_LoginIn(string token)
@@ -275,10 +275,10 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                if (!App.Game.GUIFrameMgr.IsActive(Base.ResPath.FrameInfo.QUICK_LOGIN))
+                if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.QuickLoginFrame))
                 {
                     QuickLoginFrame.LoginOutShow = true;
-                    App.Game.GUIFrameMgr.Active(Base.ResPath.FrameInfo.QUICK_LOGIN);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.QuickLoginFrame);
                 }
                 else
                 {
@@ -297,7 +297,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // Quick login is reopened only while the login state is active.
             if (App.Game.GameStateMgr.ActiveState is LoginState)
             {
-                App.Game.GUIFrameMgr.Active(Base.ResPath.FrameInfo.QUICK_LOGIN);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.QuickLoginFrame);
             }
         }
 

@@ -38,13 +38,13 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // The friend data system must already hold the visited city's level and buildings
             // before this state is entered.
-            DataSysFriends friend = App.Game.DataSysMgr.GetDataSys((int)DataName.Friend) as DataSysFriends;
+            DataSysFriends friend = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
 
             InitCam();
             InitTerrain(friend.VisitCityLevel);
             InitBuilding();
 
-            App.Game.GUIFrameMgr.Active(FrameId.ViewHomeFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.VisitUserMainFrame);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void InitBuilding()
         {
-            DataSysFriends friend = App.Game.DataSysMgr.GetDataSys((int)DataName.Friend) as DataSysFriends;
+            DataSysFriends friend = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
 
             // One remote building per entry. An empty list creates none.
             foreach (var build in friend.VisitBuilding)
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public override void Exit()
         {
-            App.Game.GUIFrameMgr.DeActive(FrameId.ViewHomeFrame, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.VisitUserMainFrame, false);
             App.Game.GUIFrameMgr.CloseAllActiveFrm();
             App.Game.LogicSceneMgr.Clear();
         }

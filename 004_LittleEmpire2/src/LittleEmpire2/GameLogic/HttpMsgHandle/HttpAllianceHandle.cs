@@ -29,9 +29,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             // frame.
             if (pbMsg.commonResponse.success)
             {
-                App.Game.GUIFrameMgr.DeActive(FrameId.AllianceCreateFrame, false);
-                App.Game.GUIFrameMgr.DeActive(FrameId.AllianceListFrame, false);
-                App.Game.GUIFrameMgr.Active(FrameId.AllianceMainFrame);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame, false);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceListFrame, false);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceMainFrame);
             }
         }
 
@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // The static cache is filled before Active, so the information frame can read
                     // it when it opens.
                     AllianceInformationFrame.cachedAlliance = pBAllianceSearchNameMessage.response.alliance;
-                    App.Game.GUIFrameMgr.Active(FrameId.AllianceInformationFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceInformationFrame);
                 }
                 else
                 {
@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (pBAllianceGetRankMessage.commonResponse.success)
             {
                 DataSysAlliance dataSysAlliance =
-                    App.Game.DataSysMgr.GetDataSys((int)DataName.DataSysAlliance) as DataSysAlliance;
+                    App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ALLIANCE) as DataSysAlliance;
                 // The list is cleared even when the reply has no data. An empty reply then leaves
                 // an empty rank list rather than older entries.
                 dataSysAlliance.TempRankList.Clear();
@@ -72,14 +72,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 // An open list frame is refreshed in place. Otherwise IngoreOnce is set before
                 // Active, so the flag is already in effect when the frame opens.
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceListFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceListFrame))
                 {
                     AllianceListFrame.Instance.CallWapperFunction("RefreshAllianceByRank", null);
                 }
                 else
                 {
                     AllianceListFrameWrapper.IngoreOnce = true;
-                    App.Game.GUIFrameMgr.Active(FrameId.AllianceListFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceListFrame);
                 }
             }
         }
@@ -90,7 +90,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (pBAllianceRefreshMessage.commonResponse.success)
             {
                 DataSysAlliance dataSysAlliance =
-                    App.Game.DataSysMgr.GetDataSys((int)DataName.DataSysAlliance) as DataSysAlliance;
+                    App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ALLIANCE) as DataSysAlliance;
                 // Cleared before filling, as with the rank list, so an empty reply leaves the
                 // random list empty.
                 dataSysAlliance.TempRandomList.Clear();
@@ -111,8 +111,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // Join and cancel-join replies share the same UI steps: close the information
                 // frame, then refresh the apply state in an open list frame.
-                App.Game.GUIFrameMgr.DeActive(FrameId.AllianceInformationFrame, false);
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceListFrame))
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceInformationFrame, false);
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceListFrame))
                 {
                     AllianceListFrame.Instance.CallWapperFunction("RefreshAllianceApplyState", null);
                 }
@@ -124,8 +124,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBAllianceCancelRequestJoinMessage pBAllianceCancelRequestJoinMessage = msg.allianceCancelRequestJoin;
             if (pBAllianceCancelRequestJoinMessage.commonResponse.success)
             {
-                App.Game.GUIFrameMgr.DeActive(FrameId.AllianceInformationFrame, false);
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceListFrame))
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceInformationFrame, false);
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceListFrame))
                 {
                     AllianceListFrame.Instance.CallWapperFunction("RefreshAllianceApplyState", null);
                 }
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // The reply's data is not read here. The open request list frame reloads on its
                 // own.
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceRequestListFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceApplyListFrame))
                 {
                     RequestListFrame.Instance.CallWapperFunction("RefreshAllianceApplyList", null);
                 }
@@ -153,11 +153,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // A denial refreshes the open request list and the main frame's applicant count
                 // independently. Either one, both or neither may be open.
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceRequestListFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceApplyListFrame))
                 {
                     RequestListFrame.Instance.Refresh();
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceMainFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("RefreshApplyListNumer", null);
                 }
@@ -171,11 +171,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // On an allow, the open apply list is refreshed and the main frame's alliance
                 // information is reloaded.
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceApplyListFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceApplyListFrame))
                 {
                     AllianceApplyListFrame.Instance.Refresh();
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceMainFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("InitAllianceInformation", null);
                 }
@@ -193,9 +193,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (AllianceMainFrame.QuitAlliance)
                 {
                     AllianceMainFrame.QuitAlliance = false;
-                    App.Game.GUIFrameMgr.DeActive(FrameId.AllianceMainFrame, false);
+                    App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceMainFrame, false);
                 }
-                else if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceMainFrame))
+                else if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("InitAllianceInformation", null);
                 }
@@ -209,7 +209,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBAlliancePromotionMessage pBAlliancePromotionMessage = msg.alliancePromotion;
             if (pBAlliancePromotionMessage.commonResponse.success)
             {
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceMainFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("InitAllianceInformation", null);
                 }
@@ -221,7 +221,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBAllianceDemotionMessage pBAllianceDemotionMessage = msg.allianceDemotion;
             if (pBAllianceDemotionMessage.commonResponse.success)
             {
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceMainFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("InitAllianceInformation", null);
                 }
@@ -233,7 +233,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBAllianceChangeAllianceChiefMessage pBAllianceChangeAllianceChiefMessage = msg.allianceChangeAllianceChief;
             if (pBAllianceChangeAllianceChiefMessage.commonResponse.success)
             {
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceMainFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("InitAllianceInformation", null);
                 }
@@ -269,7 +269,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBAllianceChangeIconMessage pBAllianceChangeIconMessage = msg.allianceChangeIcon;
             if (pBAllianceChangeIconMessage.commonResponse.success)
             {
-                if(App.Game.GUIFrameMgr.IsActive(FrameId.AllianceMainFrame))
+                if(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("RefreshIcon", null);
                 }
@@ -282,7 +282,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBAllianceWarMemberList pBAllianceWarMemberList = msg.allianceWarMemberList;
             if (pBAllianceWarMemberList.commonResponse.success)
             {
-                DataSysAlliance dataSysAlliance = App.Game.DataSysMgr.GetDataSys((int)DataName.DataSysAlliance) as DataSysAlliance;
+                DataSysAlliance dataSysAlliance = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ALLIANCE) as DataSysAlliance;
                 dataSysAlliance.HandlePBAllianceWarMemberListMessage(pBAllianceWarMemberList.response);
             }
         }
@@ -303,7 +303,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 HeroToBattleFrame.Instance.PowerList.Clear();
                 HeroToBattleFrame.Instance.PowerList.AddRange(pBAllianceWarViewPlayer.response.powerList);
 
-                App.Game.GUIFrameMgr.Active(FrameId.HeroToBattleFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
             }
         }
 
@@ -366,7 +366,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // WarMap is stored before Active so the match frame has it when it opens.
                 AllianceBattleMatchFrame.Instance.WarMap = pBAllianceWarMap.response;
-                App.Game.GUIFrameMgr.Active(FrameId.AllianceBattleMatchFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceBattleMatchFrame);
             }
         }
 
@@ -388,7 +388,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 App.Game.GUIFrameMgr.PushStoreFrame();
                 // needGoToWarMap is set only if the overview frame is open when the replay reply
                 // arrives.
-                if (App.Game.GUIFrameMgr.IsActive(FrameId.AllianceBattleOverViewFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceBattleOverViewFrame))
                 {
                     BuildingState.needGoToWarMap = true;
                 }
@@ -422,7 +422,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // overwritten before the frame opens.
                 AllianceBattleReportDetailFrame.Events.Clear();
                 AllianceBattleReportDetailFrame.Events.AddRange(pBAllianceWarReportDetail.response.events);
-                App.Game.GUIFrameMgr.Active(FrameId.AllianceBattleReportDetailFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceBattleReportDetailFrame);
             }
         }
 
@@ -431,14 +431,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBAllianceWarReportList pBAllianceWarReportList = msg.allianceWarReportList;
             if (pBAllianceWarReportList.commonResponse.success)
             {
-                DataSysAlliance dataSysAlliance = App.Game.DataSysMgr.GetDataSys((int)DataName.DataSysAlliance) as DataSysAlliance;
+                DataSysAlliance dataSysAlliance = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ALLIANCE) as DataSysAlliance;
                 // The stored list is replaced even when empty. With no wars, a toast is shown
                 // instead of opening the report frame.
                 dataSysAlliance.WarReportList.Clear();
                 dataSysAlliance.WarReportList.AddRange(pBAllianceWarReportList.response.wars);
                 if (dataSysAlliance.WarReportList.Count > 0)
                 {
-                    App.Game.GUIFrameMgr.Active(FrameId.AllianceBattleReportFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceBattleReportFrame);
                 }
                 else
                 {

@@ -75,10 +75,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // the list is cleared only when a replacement is present.
                     if (vMessage.response.opps != null && vMessage.response.opps.Count > 0)
                     {
-                        DataSysBattleList battleList = App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.DSI_BATTLE_LIST) as DataSysBattleList;
+                        DataSysBattleList battleList = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BATTLELIST) as DataSysBattleList;
                         battleList.BattleItemInfos.Clear();
 
-                        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.DSI_USER) as DataSysUser;
+                        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                         foreach (var dSingleOpponent in vMessage.response.opps)
                         {
                             BattleItemInfo info = new BattleItemInfo();
@@ -210,7 +210,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // leave it unchanged.
                 if (Battle3DState.CurrRaidType == (int)RaidInstanceType.RIT_Adventure)
                 {
-                    DataSysEventAdventure eventAdventure = (DataSysEventAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.DSI_EVENT_ADVENTRUE);
+                    DataSysEventAdventure eventAdventure = (DataSysEventAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_EVENT_ADVENTURE);
                     eventAdventure.NextPlayback = vMessage.response.nextPlayback;
                 }
 

@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 // Rebuild before refreshing, so RefreshBag reads the reordered list.
                 dataSys.ReBuildBagList();
 
@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
                 BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.FID_BACKPACK);
@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
                 if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.UPGRADE_EQUIP_FRAME))
@@ -183,7 +183,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
 
                 dataSys.ReBuildBagList();
                 GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
@@ -209,7 +209,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
                 if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_FRAGMENT_FRAME))
@@ -255,7 +255,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 // The equipment is read back by id before the bag list is rebuilt further down.
                 EquipInformationFrame.viewEquip = dataSys.GetEquip(EquipInformationFrame.viewEquip.id);
 
@@ -303,7 +303,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GEM_CHOOSE_FRAME, false);
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 // Reloaded by id before the switch, so both branches hand the frame the current
                 // record.
                 GemChooseFrame.ViewEquip = dataSys.GetEquip(GemChooseFrame.ViewEquip.id);
@@ -414,10 +414,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     && App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
                 {
 
-                    DataSysShop dataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                    DataSysShop dataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                     int totalMojo = dataSys.CalSingleShopItemMojo(50000063);
 
-                    DataSysItem dataSy1 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                    DataSysItem dataSy1 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSy1.GetUnUsedItemCount(50000063).ToString());
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
 
@@ -449,12 +449,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HERO_FRAGMENT_FRAME))
                         {
                    
-                            DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                             if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid)
                             {
                    
-                                DataSysShop dataSys1 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                                DataSysShop dataSys1 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                                 int totalMojo = dataSys1.CalSingleShopItemMojo(App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                             }
@@ -475,26 +475,26 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.RAFFLE_BUY_DIALOG))
                         {
                    
-                            DataSysItem dataSys2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys2.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                         }
 
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.TOGUILD_CONFIRM_DIALOG))
                         {
                    
-                            DataSysItem dataSys3 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys3 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys3.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                         }
 
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HERO_FRAGMENT_FRAME))
                         {
                    
-                            DataSysItem dataSys4 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys4 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys4.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                             if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid)
                             {
                    
-                                DataSysShop dataSys5 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                                DataSysShop dataSys5 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                                 int totalMojo = dataSys5.CalSingleShopItemMojo(App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                             }
@@ -504,9 +504,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                             // Uses powerShopGid from config for both the count and the price, not
                             // the gid just bought.
                             int powerShopGid = App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid;
-                            DataSysShop dataSys7 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                            DataSysShop dataSys7 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                             int totalMojo = dataSys7.CalSingleShopItemMojo(powerShopGid);
-                            DataSysItem dataSys8 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys8 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys8.GetUnUsedItemCount(powerShopGid).ToString());
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                         }
@@ -516,12 +516,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                             // set for the stamina item whether or not it is.
                             if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
                             {
-                                DataSysItem dataSys9 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                                DataSysItem dataSys9 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys9.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                             }
                             if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid)
                             {
-                                DataSysShop dataSys10 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                                DataSysShop dataSys10 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                                 int totalMojo = dataSys10.CalSingleShopItemMojo(App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                             }
@@ -532,7 +532,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_TALK_BOX))
                         {
                    
-                            DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_TALK);
+                            DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TALK);
                             dataSys.Reset();
 
                             TalkFrame.Instance.Root.GetComponent<TalkFrameWrapper>().SetLabaNum();
@@ -553,7 +553,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                             if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
                             {
-                                DataSysItem dataSy2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                                DataSysItem dataSy2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                                 // Both the normal and the elite reset items show text_971 instead
                                 // of the buy result tips.
                                 if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.instanceResetItemId
@@ -565,7 +565,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                                 {
                                     if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid)
                                     {
-                                        DataSysShop dataSys6 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                                        DataSysShop dataSys6 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                                         int totalMojo = dataSys6.CalSingleShopItemMojo(App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
                                         CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                                     }
@@ -654,7 +654,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // again.
                     BagFrame.UseItemSuccessText = string.Empty;
 
-                    DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                    DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                     dataSys.ReBuildBagList();
 
                     if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
@@ -682,7 +682,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // cross PVP check after it still runs.
                 if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_TALK_BOX))
                 {
-                    DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_TALK);
+                    DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TALK);
                     dataSys.Reset();
 
                     TalkFrame.Instance.Root.GetComponent<TalkFrameWrapper>().SetLabaNum();

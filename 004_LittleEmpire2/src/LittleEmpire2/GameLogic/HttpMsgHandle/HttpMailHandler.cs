@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
             if (msg.commonResponse.success)
             {
-                App.Game.GUIFrameMgr.DeActive((int)FRAME_DEPTH_TYPE.MAIL_SEND_VIEW,false);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MailComposeFrame,false);
                 UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1111"));
             }
         }
@@ -100,7 +100,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
             if (msg.commonResponse.success)
             {
-                App.Game.GUIFrameMgr.DeActive((int)FRAME_DEPTH_TYPE.MAIL_SEND_VIEW, false);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MailComposeFrame, false);
                 UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1111"));
             }
         }

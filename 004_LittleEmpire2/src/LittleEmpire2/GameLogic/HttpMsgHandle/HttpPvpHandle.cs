@@ -25,7 +25,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             rpc.PBGetPVPTopRankMessage response = msg.getPVPTopRank;
             if (response.commonResponse.success)
             {
-                DataSysBattleList datasys = App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.LEADER_BOARD) as DataSysBattleList;
+                DataSysBattleList datasys = App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_BATTLELIST) as DataSysBattleList;
 
                 datasys.TopListInfos.Clear();
                 foreach (var item in response.response.topRankItems)
@@ -59,10 +59,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             rpc.PBFindPVPOpponentMessage response = msg.findPVPOpponent;
             if (response.commonResponse.success)
             {
-                DataSysBattleList datasys = App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.LEADER_BOARD) as DataSysBattleList;
+                DataSysBattleList datasys = App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_BATTLELIST) as DataSysBattleList;
 
                 datasys.BattleItemInfos.Clear();
-                DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.USER);
+                DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_USER);
                 foreach (var item in response.response.opps)
                 {
                     BattleItemInfo info = new BattleItemInfo();

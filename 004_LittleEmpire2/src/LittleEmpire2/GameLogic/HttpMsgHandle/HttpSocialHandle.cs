@@ -39,13 +39,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1019"),0);
                     return;
                 }
-                PlayerInteractionFrame pif = App.Game.GUIFrameMgr.GetFrame(FrameType.PlayerInteractionFrame) as PlayerInteractionFrame;
+                PlayerInteractionFrame pif = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.PlayerInteractionFrame) as PlayerInteractionFrame;
                 pif.UserId = findMessage.response.user.id;
                 // UserType 1 is set for a player found by search; the interaction frame reads it
                 // together with UserId and Text when it opens.
                 pif.UserType = 1;
                 pif.Text = findMessage.response.user.name;
-                App.Game.GUIFrameMgr.Active(FrameType.PlayerInteractionFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.PlayerInteractionFrame);
             }
         }
         public static void HandleAddBlackListResponse(PBBaseMessage msg) { }
@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBVisitUserMessage visitMessage = msg.visitUser;
             if (visitMessage.commonResponse.success == true)
             {
-                DataSysFriends friends = App.Game.DataSysMgr.GetDataSys(DataSystemType.Friends) as DataSysFriends;
+                DataSysFriends friends = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
                 friends.VisitUser = visitMessage.response.user;
                 friends.VisitArmyData = visitMessage.response.armyData;
                 friends.VisitArmyVersion = visitMessage.response.version;
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBGetFriendGiftMessage listMessage = msg.getFriendGift;
             if (listMessage.commonResponse.success == true)
             {
-                if (App.Game.GUIFrameMgr.IsActive(FrameType.FriendsFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBFriendOptGiftMessage optGiftMessage = msg.friendOptGift;
             if (optGiftMessage.commonResponse.success == true)
             {
-                if (App.Game.GUIFrameMgr.IsActive(FrameType.FriendsFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBGetRandomUserMessage userList = msg.getRandomUser;
             if (userList.commonResponse.success)
             {
-                DataSysFriends dataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSystemType.Friends) as DataSysFriends;
+                DataSysFriends dataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
 
                 // Players is cleared before filling because entries are keyed by user id; a
                 // duplicate id within one reply would still throw in Add.
@@ -122,7 +122,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 // When the find friend frame is already open, it is refreshed only when at least
                 // one player came back; otherwise the frame is opened, even with an empty list.
-                if (App.Game.GUIFrameMgr.IsActive(FrameType.FindFriendFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FindFriendFrame))
                 {
                     if (dataSysFriends.Players.Count > 0)
                     {
@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 else
                 {
-                    App.Game.GUIFrameMgr.Active(FrameType.FindFriendFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.FindFriendFrame);
                 }
             }
         }
@@ -143,7 +143,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // Inviting refreshes the find friend frame only while it is open; nothing else
                 // changes on success.
-                if (App.Game.GUIFrameMgr.IsActive(FrameType.FindFriendFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FindFriendFrame))
                 {
                     FindFriendFrame.Instance.Refresh();
                 }

@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				
 				HeroToBattleFrame.Instance.OtherName = message.response.name;
 				
-				App.Game.GUIFrameMgr.Active((int)FrameID.HEROTOBATTLE);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroToBattleFrame);
             }
         }
         /// <summary>
@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBRecruitHeroMessage message = msg.recruitHero;
             if (message.commonResponse.success)
             {
-                DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys(DataSystemType.DST_Warrior) as DataSysWarrior;
+                DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
                 if (null != message.commonResponse.city)
                 {
                     if (message.commonResponse.city.hasHeroes)
@@ -132,7 +132,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 					BistroLotteryFrame.Instance.BuyItemCount = message.response.buyReward.count;
 				}
 
-                DataSysRune dsr = App.Game.DataSysMgr.GetDataSys(DataSystemType.DST_Rune) as DataSysRune;
+                DataSysRune dsr = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
                 // Only hero rewards are pushed to the rune data; other reward types are ignored
                 // here.
                 foreach (PBViewUserReward reward in message.response.rewards)
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBMysterySummonMessage message = msg.mysterySummon;
             if (message.commonResponse.success)
             {
-                DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys(DataSystemType.DST_Warrior) as DataSysWarrior;
+                DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
                 if (null != message.commonResponse.city)
                 {
                     if (message.commonResponse.city.hasHeroes)
@@ -244,12 +244,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // The inherit frame is refreshed without an active check, so GetFrame must return
                 // a frame here.
-                HeroInheritFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameID.INHERIT_FRAME) as HeroInheritFrame;
+                HeroInheritFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.HeroInheritFrame) as HeroInheritFrame;
                 frame.CallWapperFunction("RefreshRewards", null);
 				
-                if (App.Game.GUIFrameMgr.IsActive((int)FrameID.HEROLIST_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroListFrame))
                 {
-                    HeroListFrame heroList = App.Game.GUIFrameMgr.GetFrame((int)FrameID.HEROLIST_FRAME) as HeroListFrame;
+                    HeroListFrame heroList = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.HeroListFrame) as HeroListFrame;
                     heroList.CallWapperFunction("RefreshCurrentList", null);
                 }
             }
@@ -288,14 +288,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // The frame is activated before its hero fields are set, then Refresh shows the
                 // evolved hero.
-                App.Game.GUIFrameMgr.Active((int)FrameID.HERO_INFORMATION_FRAME);
-                DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys(DataSystemType.DST_Warrior) as DataSysWarrior;
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroInformationFrame);
+                DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
                 // The hero id comes from the confirm frame, not from the reply, so it must still
                 // hold the evolved hero.
                 HeroInformationFrame.HeroID = HeroEvolveConformFrame.HeroID;
                 HeroInformationFrame.Hero = dsw.GetHero(HeroInformationFrame.HeroID);
                 HeroInformationFrame.Instance.Refresh();
-                if (App.Game.GUIFrameMgr.IsActive((int)FrameID.HEROLIST_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroListFrame))
                 {
                     HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
                 }
@@ -344,7 +344,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBConvertSoulToHeroMessage message = msg.convertSoulToHero;
             if (message.commonResponse.success)
             {
-                DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys(DataSystemType.DST_Warrior) as DataSysWarrior;
+                DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
                 // The reply does not carry the hero; it is looked up by the gid the lottery frame
                 // stored before sending.
                 PBViewHero Hero = dsw.GetHeroWithSameGid(BistroLotteryFrame.Instance.ConvertHeroGid);
@@ -356,7 +356,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     return;
                 }
 
-                DataSysRune dsr = App.Game.DataSysMgr.GetDataSys(DataSystemType.DST_Rune) as DataSysRune;
+                DataSysRune dsr = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
                 dsr.PushNewHero(Hero.gid);
 
                 // The lambda captures Hero and is called at once, so it runs against this reply's
@@ -388,7 +388,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // Equip and unequip refresh the info frame only when it is open, but the indicator
                 // event is always sent.
-                if (App.Game.GUIFrameMgr.IsActive((int)FrameID.EQUIP_INFORMATION_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipInformationFrame))
                 {
                     EquipInformationFrame.Instance.CallWapperFunction("Refresh", null);
                 }
@@ -405,7 +405,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             PBUnEquipHeroMessage message = msg.unEquipHero;
             if (message.commonResponse.success)
             {
-                if (App.Game.GUIFrameMgr.IsActive((int)FrameID.EQUIP_INFORMATION_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipInformationFrame))
                 {
                     EquipInformationFrame.Instance.CallWapperFunction("Refresh", null);
                 }

@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         /// </summary>
         public static void HandleLoginResponse(rpc.PBBaseMessage msg)
         {
-            DataSysLocalAccount localAccountSystem = App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.LOCAL_ACCOUNT) as DataSysLocalAccount;
+            DataSysLocalAccount localAccountSystem = App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
             rpc.PBLoginMessage loginMsg = msg.login;
             if (loginMsg.commonResponse.success)
             {
@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         CommonResponseHandle.configSerializer.Deserialize(mS, null, typeof(config.PBConf)) as config.PBConf;
                     App.Game.ConfigureMgr = new ConfigureMgr();
                     App.Game.ConfigureMgr.InitGameConfig(confPb);
-                    DataSysLocalAccount localData = App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.LOCAL_ACCOUNT) as DataSysLocalAccount;
+                    DataSysLocalAccount localData = App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
                     localData.SetConfVersionID(confPb.version);
                     localData.SaveConfigureToDisk(confPb);
                 }
@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         /// </summary>
         public static void HandleCompleteRegisterResponse(rpc.PBBaseMessage msg)
         {
-            DataSysLocalAccount localAccountSystem = App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.LOCAL_ACCOUNT) as DataSysLocalAccount;
+            DataSysLocalAccount localAccountSystem = App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
             rpc.PBRegisterMessage registerMsg = msg.register;
             if (registerMsg.commonResponse.success)
             {
@@ -167,7 +167,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 localAccountSystem.LoginCachedEmail = RegEmail;
                 localAccountSystem.LoginCachedPassword = RegPass;
                 
-                App.Game.GUIFrameMgr.DeActive((int)FRAME_DEPTH_TYPE.ACCOUNT_REGISTER_FRAME, false);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AccountRegisterFrame, false);
                 App.Game.GUIFrameMgr.DeActive((int)FRAME_DEPTH_TYPE.REGISTER_MODAL, false);
                 QuickLoginFrame.Instance.OpenQuickLogin();
 
@@ -223,7 +223,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     localAccountSys.AutoGenerateAccountNewPassword = localAccountSys.LoginCachedPassword;
                     needResetAccountPasswordForRegister = false;
                 }
-                App.Game.GUIFrameMgr.DeActive((int)FRAME_DEPTH_TYPE.ACCOUNT_REGISTER_FRAME, false);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AccountRegisterFrame, false);
                 App.Game.GUIFrameMgr.DeActive((int)FRAME_DEPTH_TYPE.REGISTER_MODAL, false);
                 int lastLoginedServerId = -1;
                 if (response.response.account.lastServerIdSpecified)
@@ -329,7 +329,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 LoginState.ShowAccountLoginView();
                 UICommon.ShowToast(MultilanguageMgr.GetMutiText("error_" + response.commonResponse.error.ToString()));
             }
-            DataSysLocalAccount localSys = (DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.LOCAL_ACCOUNT);
+            DataSysLocalAccount localSys = (DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_LOCAL_ACCOUNT);
             localSys.AutoGenerateAccountNewPassword = string.Empty;
             CheckAccountServerInfo = true;
         }
@@ -367,7 +367,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 localAccountSys.InitTimeZoneList(response.response.timezones);
                 localAccountSys.SuggestServerId = response.response.suggestServerIdInt;
                 localAccountSys.CurrentAccountID = response.response.account.id;
-                App.Game.GUIFrameMgr.DeActive((int)FRAME_DEPTH_TYPE.ACCOUNT_REGISTER_FRAME, false);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AccountRegisterFrame, false);
                 App.Game.GUIFrameMgr.DeActive((int)FRAME_DEPTH_TYPE.REGISTER_MODAL, false);
                 int lastLoginedServerId = -1;
                 if (response.response.account.lastServerIdSpecified)
@@ -443,7 +443,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     VersionUpdateFrame.needUpgrade = response.response.needUpgrade;
                     VersionUpdateFrame.url = response.response.url;
                     VersionUpdateFrame.serverText = response.response.upgradeText;
-                    App.Game.GUIFrameMgr.Active((int)FRAME_DEPTH_TYPE.VERSION_UPDATE_FRAME);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.VersionUpdateFrame);
                 }
             }
             CheckAccountServerInfo = true;
@@ -478,7 +478,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (response.commonResponse.success)
             {
                 CommonResponseHandle.Handle(response.commonResponse);
-                DataSysLocalAccount localAccountSys = (DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.LOCAL_ACCOUNT);
+                DataSysLocalAccount localAccountSys = (DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_LOCAL_ACCOUNT);
                 view.PBViewUserAccount lastUserAccount = localAccountSys.GetLastLoginUserAccount();
                 // If no account was logged in last, the name is not saved locally and the name
                 // frame is not told about the success.
@@ -511,7 +511,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (response.commonResponse.success)
             {
                 CommonResponseHandle.Handle(response.commonResponse);
-                DataSysLocalAccount localAccountSys = (DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys((ushort)DATASYS_TYPE.LOCAL_ACCOUNT);
+                DataSysLocalAccount localAccountSys = (DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys((ushort)DataSysID.DS_LOCAL_ACCOUNT);
                 view.PBViewUserAccount lastUserAccount = localAccountSys.GetLastLoginUserAccount();
                 if (lastUserAccount == null)
                 {
@@ -521,7 +521,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 localAccountSys.SetLastLoginedUserName(localAccountSys.LoginCachedUserName);
                 CreateNameFrame.Instance.HandleCreateNameSuccess();
 
-                if (App.Game.GUIFrameMgr.IsActive((int)FRAME_DEPTH_TYPE.PLAYERINFO_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.PlayerInfoFrame))
                 {
                     PlayerInfoFrame.Instance.Refresh();
                 }
@@ -592,7 +592,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     VersionUpdateFrame.needUpgrade = response.response.needUpgrade;
                     VersionUpdateFrame.url = response.response.url;
                     VersionUpdateFrame.serverText = response.response.upgradeText;
-                    App.Game.GUIFrameMgr.Active((int)FRAME_DEPTH_TYPE.VERSION_UPDATE_FRAME);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.VersionUpdateFrame);
                 }
                 else
                 {

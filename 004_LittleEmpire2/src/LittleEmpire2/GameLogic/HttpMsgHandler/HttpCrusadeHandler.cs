@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 			
 			if (message.commonResponse.success)
 			{
-				DataSysFriends dsc = App.Game.DataSysMgr.GetDataSys(DataSystemType.DST_Friends) as DataSysFriends;
+				DataSysFriends dsc = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
 				// Cleared before refilling, so only friends from this reply remain. Add throws on
 				// a repeated user id, and the frame is then not opened.
 				dsc.CrusadeList.Clear();

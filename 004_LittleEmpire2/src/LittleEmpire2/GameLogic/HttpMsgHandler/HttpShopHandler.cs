@@ -189,16 +189,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // The common response is handled before any frame refresh, so the refreshed
                 // screens read already-updated player values.
                 CommonResponseHandle.Handle(temp.commonResponse, false);
-                if(App.Game.GUIFrameMgr.IsActive(FrameType.FundFrame))
+                if(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FundFrame))
                 {
                     FundFrame.Instance.Refresh();
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameType.ActivityFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ActivityFrame))
                 {
                     ActivityFrame.Instance.CallWapperFunction("RefreshActivityIcon",false);
                     ActivityFrame.Instance.Refresh();
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameType.ActivityVIPRewardFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ActivityVIPRewardFrame))
                 {
                     ActivityVIPRewardFrame.Instance.CallWapperFunction("InitVipRewards");
 
@@ -245,7 +245,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 CommonResponseHandle.Handle(tempMsg.commonResponse, false);
                 // The VIP info and the reward frame are updated only while the VIP frame is open;
                 // otherwise the reward is applied through the common response with nothing shown.
-                if (App.Game.GUIFrameMgr.IsActive(FrameType.VIPFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.VipInfoFrame))
                 {
                     VipInfoFrame.Instance.SetCurVipInfo();
                     if (tempMsg.response != null)
@@ -270,7 +270,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 CommonResponseHandle.Handle(message.commonResponse, false);
                 // The code entry frame is closed on success before the reward frame opens, whether
                 // or not there is a response body.
-                App.Game.GUIFrameMgr.DeActive(FrameType.ActivationCodeFrame, false);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.ActivationCodeFrame, false);
                 if (message.response!=null)
                 {
                     ReceiveRewardFrame receiveRw = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(FrameType.ReceiveGiftFrame);
@@ -297,7 +297,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // response, but no refresh or message is shown.
                 if (temp.response != null)
                 {
-                    if (App.Game.GUIFrameMgr.IsActive(FrameType.ActivityFrame))
+                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ActivityFrame))
                     {
                         ActivityFrame.Instance.Refresh();
                     }

@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             PBChargeGetRewardMessage msg = HttpMessageBuilder.Instance.BuildCommonMessage<rpc.PBChargeGetRewardMessage>();
 
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)GuiSystem.DataSystemDef.USER) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // Assumes the charge-invite activity is present; GetActivity's result is dereferenced
             // without a null check.
             view.PBViewUserActivity act = dataSysUser.GetActivity((int)rpc.PBActivityType.ACTIVITY_TYPE_CHARGE_INVITE);
@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		{
 			PBChargeGetSelfInviteCodeMessage msg = HttpMessageBuilder.Instance.BuildCommonMessage<rpc.PBChargeGetSelfInviteCodeMessage>();
 			
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)GuiSystem.DataSystemDef.USER) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			view.PBViewUserActivity act = dataSysUser.GetActivity((int)rpc.PBActivityType.ACTIVITY_TYPE_CHARGE_INVITE);
 			msg.request.activityId = act.activityId;
 
@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		{
 			PBChargeSetInviteCodeMessage msg = HttpMessageBuilder.Instance.BuildCommonMessage<rpc.PBChargeSetInviteCodeMessage>();
 			
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)GuiSystem.DataSystemDef.USER) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			view.PBViewUserActivity act = dataSysUser.GetActivity((int)rpc.PBActivityType.ACTIVITY_TYPE_CHARGE_INVITE);
 			msg.request.activityId = act.activityId;
 
@@ -121,7 +121,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 					UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1524"));
 					// Refresh is only called on an open frame, since ActivityFrame.Instance is
 					// used without checking its state.
-					if (App.Game.GUIFrameMgr.IsActive((int)FrameList.ACTIVITY_FRAME))
+					if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ActivityFrame))
 					{
 						ActivityFrame.Instance.Refresh();
 					}
@@ -142,7 +142,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             App.HttpManager.SendMessage(request,
                 new HttpCallback((PBBaseMessage reqObj, PBBaseMessage response) =>
                 {
-                    if (App.Game.GUIFrameMgr.IsActive((int)FrameList.SERVER_PARTY_FRAME))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ServerPartyFrame))
                     {
                         ServerPartyFrame.Instance.CallWapperFunction("RefreshUI", null);
                         PBNewerTaskConf taskConf = App.Game.ConfigureMgr.GetServerPartyTaskConf(taskGid);
@@ -161,9 +161,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                             }
                             if (RewardBoxs.Count > 0)
                             {
-                                ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameList.RECEIVE_REWARD_FRAME);
+                                ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame);
                                 frame.Rewards = RewardBoxs;
-                                App.Game.GUIFrameMgr.Active((int)FrameList.RECEIVE_REWARD_FRAME);
+                                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
                             }
                         }
                     }
@@ -248,7 +248,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             request.refreshActivity = msg;
             App.HttpManager.SendMessage(request, new HttpCallback(callback, (PBBaseMessage reqObj, PBBaseMessage response) =>
             {
-                if (App.Game.GUIFrameMgr.IsActive((int)FrameList.ACTIVITY_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ActivityFrame))
                 {
                     ActivityFrame.Instance.Refresh();
                 }

@@ -261,7 +261,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         public static void SendPBAllianceGetMailsMessage()
         {
             // The fetched data system is not used in building this request.
-            var data = App.Game.DataSysMgr.GetDataSys((int)SysModuleEnum.ALLIANCE) as DataSysAlliance;
+            var data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ALLIANCE) as DataSysAlliance;
             var message = HttpMessageBuilder.Instance.BuildCommonMessage<PBAllianceGetMailsMessage>();
             var msg = new PBBaseMessage();
             msg.action = PBBaseMessage.Action.ALLIANCE_GET_MAILS;
@@ -675,7 +675,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // The current formation from the FORMANTION data system is serialized here as the
             // boss-fight layout, so the fight always uses the saved lineup rather than one passed
             // in. The result of the as-cast is used without a null check.
-            var dataForm = App.Game.DataSysMgr.GetDataSys((int)SysModuleEnum.FORMANTION) as DataSysFormantion;
+            var dataForm = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FORMATION) as DataSysFormantion;
             // SaveFormationToDisk is called with slot 0 and true. It gives the PBViewLayout that
             // is sent as the layout.
             var pbformation = dataForm.SaveFormationToDisk(0, true);

@@ -36,7 +36,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		/// </summary>
 		public static void SendLootRequest(long oppId, view.PBViewLayout layout, int fragmentId, long mailID)
 		{
-            DataSysWarrior dataHero = App.Game.DataSysMgr.GetDataSys((int)EDataSystem.eDSWarrior) as DataSysWarrior;
+            DataSysWarrior dataHero = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
             rpc.PBArenaGrabFightMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<rpc.PBArenaGrabFightMessage>();
             message.request.oppId = oppId;
@@ -86,7 +86,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
             // Unlike SendLootRequest, this never sets mailId and passes the caller's callback
             // straight through.
-            DataSysWarrior dataHero = App.Game.DataSysMgr.GetDataSys((int)EDataSystem.eDSWarrior) as DataSysWarrior;
+            DataSysWarrior dataHero = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
           
             rpc.PBArenaGrabFightMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<rpc.PBArenaGrabFightMessage>();

@@ -480,7 +480,7 @@ namespace LittleEmpire2.GameLogic.Operation
 						else
 						{
 							PutOneWarrior(col, row, conf, DataSysCharacter.CurrentActiveCharacterGID, res);
-							App.Game.GUIFrameMgr.GetFrame(GUIFrameId.BattleMainFrame).CallWapperFunction("CalculateMyFightCap", null);
+							App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BattleMainFrame).CallWapperFunction("CalculateMyFightCap", null);
 						}
 					}
 				}
@@ -838,7 +838,7 @@ namespace LittleEmpire2.GameLogic.Operation
 						{
 							//在外面删除了兵那么也需要删除出征总数量
 							BattleMainFrame.BackOneWarrior(DataSysCharacter.CurrentActiveCharacterGID);
-							App.Game.GUIFrameMgr.GetFrame(GUIFrameId.BattleMainFrame).CallWapperFunction("CalculateMyFightCap", null);
+							App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BattleMainFrame).CallWapperFunction("CalculateMyFightCap", null);
 						}
 					}
 					if (fingerModal != null)
@@ -877,13 +877,13 @@ namespace LittleEmpire2.GameLogic.Operation
 		{		
 			EnemyWarriorTipsFrame.level = level;
 			EnemyWarriorTipsFrame.showIDs = ids;
-			if (App.Game.GUIFrameMgr.IsActive(GUIFrameId.EnemyWarriorTipsFrame))
+			if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.EnemyWarriorTipsFrame))
 			{
 				EnemyWarriorTipsFrame.Instance.ShowInfo();
 			}
 			else
 			{
-				App.Game.GUIFrameMgr.Active(GUIFrameId.EnemyWarriorTipsFrame);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.EnemyWarriorTipsFrame);
 			}
 		}
 
@@ -921,7 +921,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			PutHero(longDisHeros);
 			newbeGuidePutHeroMark = false;
 			
-			App.Game.GUIFrameMgr.GetFrame(GUIFrameId.BattleMainFrame).CallWapperFunction("CalculateMyFightCap", null);
+			App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BattleMainFrame).CallWapperFunction("CalculateMyFightCap", null);
 		}
 
 		public bool IsEmptyCell(GridRect rect)

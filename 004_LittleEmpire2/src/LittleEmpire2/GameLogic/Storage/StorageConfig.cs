@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.Storage
                 // Null when the local account system is not registered yet; Path.Combine then
                 // throws on a null argument.
                 string path = null;
-                DataSysLocalAccount dataSysLocalAccount = App.Game.DataSysMgr.GetDataSys((int)BaseDataSystemType.DataSysLocalAccount) as DataSysLocalAccount;
+                DataSysLocalAccount dataSysLocalAccount = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
                 if (dataSysLocalAccount != null)
                 {
                     string folderName = GetUserFolderName(dataSysLocalAccount);
@@ -133,7 +133,7 @@ namespace LittleEmpire2.GameLogic.Storage
             get
             {
                 string path = null;
-                DataSysLocalAccount dataSysLocalAccount = App.Game.DataSysMgr.GetDataSys((int)BaseDataSystemType.DataSysLocalAccount) as DataSysLocalAccount;
+                DataSysLocalAccount dataSysLocalAccount = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
                 if (dataSysLocalAccount != null)
                 {
                     // Plain string concatenation, so the record path needs its own trailing
