@@ -60,5 +60,12 @@ namespace LittleEmpire2.Base.Util {
 			return isWaterFallbackDevice;
 		}
 
+		/// <summary>
+		/// The device's country, as its two-letter region code.
+		/// </summary>
+		public static string GetCountry() {
+			return System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName;
+		}
+
 	}
 }

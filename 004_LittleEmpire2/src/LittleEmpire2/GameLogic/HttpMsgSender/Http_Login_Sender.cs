@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         static void SetSsoToken(PBLoginMessage.PBRequest request)
         {
             request.languageCode = MultilanguageMgr.CurrentLanguageIndex.ToString();
-            request.countryCode = DeviceUtility.GetCountry();
+            request.countryCode = DeviceUtil.GetCountry();
         }
 
         public static void SendLoginRequestByLocalData_ServerIDSwitched(int serverID)
