@@ -1303,7 +1303,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     eState = EBattleState.eIdle;
                     // On surrender, quitting is deferred a frame, and the result state and finish
                     // coroutine are skipped.
-                    this.ExecuteNextFrame(BattleQuit);
+                    App.Main.ExecuteNextFrame(BattleQuit);
                     return;
                 }
 

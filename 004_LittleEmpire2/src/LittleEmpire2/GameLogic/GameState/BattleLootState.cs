@@ -88,7 +88,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // One second after quitting, a stamina of 1 or less opens the buy-stamina dialog.
             // Otherwise the target list refreshes once the loot list frame is the topmost modal
             // frame.
-            this.battle3DState.ExecuteLater(() =>
+            App.Main.ExecuteLater(() =>
             {
                 if (App.Game.DataSysMgr.DataSysUser.ViewUser.power <= 1)
                 {

@@ -715,7 +715,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void DisabelMeshCollider()
         {
-            foreach (GameObject go in FindObjectsOfType(typeof(GameObject)).Cast<GameObject>())
+            foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>())
             {
                 MeshCollider meshCollider = go.GetComponent<MeshCollider>();
                 if (meshCollider != null)
@@ -808,7 +808,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void LeaveClanMap() {
             if (clanIsland != null) {
-                Destroy(clanIsland);
+                UnityEngine.Object.Destroy(clanIsland);
                 clanIsland = null;
             }
         }
@@ -1071,7 +1071,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 cityCG = null;
             }
             if (transition != null) {
-                Destroy(transition);
+                UnityEngine.Object.Destroy(transition);
                 transition = null;
             }
 
