@@ -89,6 +89,14 @@ namespace LittleEmpire2.GameLogic.Camera
 		}
 
 		/// <summary>
+		/// The camera may pan anywhere again.
+		/// </summary>
+		public void ResetConstrain()
+		{
+			constrain = null;
+		}
+
+		/// <summary>
 		/// Pans by the drag from one screen point to the next: the ground point under the finger
 		/// stays under it.
 		/// </summary>

@@ -269,7 +269,7 @@ namespace LittleEmpire2.GameLogic.City
 			}
 		}
 
-		public void PushToCrusadeField(int levelIndex, bool animating, Action moveAnimationCallback)
+		public void PushToCrusadeField(int levelIndex, bool animating, Action moveAnimationCallback = null)
 		{
 			this.mainCam = App.Game.LogicSceneMgr.Camera.UnityCamera;
 			NormalCamAI cameraAI = (NormalCamAI)App.Game.LogicSceneMgr.Camera.CameraAI;
