@@ -400,7 +400,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
-                CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
+                CharacterDataComp comp = logicObj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
                 if (null != comp && comp.isLeftSide)
                 {
                     PBViewHero heroData = dataSys.GetHero(comp.ServerId);
@@ -970,7 +970,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
-                CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
+                CharacterDataComp comp = logicObj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
                 if (null != comp && !comp.isLeftSide)
                 {
                     if (comp.Type == 20000000) // 主角类型为玩家
@@ -1118,7 +1118,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
-                CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
+                CharacterDataComp comp = logicObj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
                 // Destroys only the player's army temp warriors. Enemy previews stay on the board.
                 if (comp.isMyArmy)
                 {
@@ -1250,7 +1250,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
-                EffectComp comp = logicObj.GetComp((int)LogicComponentType.Effect) as EffectComp;
+                EffectComp comp = logicObj.GetComp((int)LogicObj.CharacComps.EffectComp) as EffectComp;
                 if (null != comp)
                 {
                     comp.FreezingInvoke(freeze);
@@ -1368,7 +1368,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // parent before conversion.
             logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, obj =>
             {
-                CharacterDataComp comp = obj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
+                CharacterDataComp comp = obj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
                 return null != comp
                     && comp.isLeftSide == warrior.IsShowingLeft
                     && comp.LeftGrid == warrior.InitialLeftGrid
@@ -1389,7 +1389,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // case no new object is created and the callback is not run.
             var logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, obj =>
             {
-                CharacterDataComp comp = obj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
+                CharacterDataComp comp = obj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 
                 return (null != comp
                     && comp.isLeftSide == isLeft
@@ -1408,7 +1408,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 logicObj = LogicObjFactory.CreateTempWarroir(SysUtil.GenId(), conf, isLeft, opponentGender);
 
-                CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
+                CharacterDataComp comp = logicObj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
                 comp.Initiate(info.Type, info.source, info.level, info.leftGrid, info.topGrid, false, isLeft);
 
                 logicObj.AddOnLoaded(go =>
@@ -1499,7 +1499,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 }
                 if (logicObj != null)
                 {
-                    WarriorComp comp = logicObj.GetComp<WarriorComp>(((int)LogicComponentType.Warrior));
+                    WarriorComp comp = logicObj.GetComp<WarriorComp>(((int)LogicObj.CharacComps.WarriorComp));
                     if (comp != null)
                         comp.OnWarriorDead += BattleMainFrame.Instance.OnWarriorDead;
                 }
@@ -1540,7 +1540,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
-                EffectComp comp = logicObj.GetComp((int)LogicComponentType.Effect) as EffectComp;
+                EffectComp comp = logicObj.GetComp((int)LogicObj.CharacComps.EffectComp) as EffectComp;
                 comp.TryCancelLaunchedStartEffects();
             }
         }
@@ -1550,7 +1550,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
-                EffectComp comp = logicObj.GetComp((int)LogicComponentType.Effect) as EffectComp;
+                EffectComp comp = logicObj.GetComp((int)LogicObj.CharacComps.EffectComp) as EffectComp;
                 comp.DestroyAllEffectEffects();
             }
         }
@@ -1720,7 +1720,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
-                CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
+                CharacterDataComp comp = logicObj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
                 if (null != comp && comp.isLeftSide)
                 {
                     PBViewHero heroData = dataMilitary.GetHero(comp.ServerId);
@@ -1768,7 +1768,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
             foreach (LogicObj logicObj in list)
             {
-                CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as CharacterDataComp;
+                CharacterDataComp comp = logicObj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
                 if (null != comp && comp.isMyArmy)
                 {
                     PBViewHero heroData = dataMilitary.GetHero(comp.ServerId);
@@ -2075,7 +2075,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             return App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, logicObj =>
             {
-                CharacterDataComp comp = logicObj.GetComp((int)LogicComponentType.CharacterData) as
+                CharacterDataComp comp = logicObj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as
                     CharacterDataComp;
                 // Returns true if any temp warrior is on the left side. Every temp warrior is
                 // assumed to carry character data.

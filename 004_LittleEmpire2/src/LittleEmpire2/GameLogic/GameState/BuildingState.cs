@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     DataSysSoldierRecruitment soldierRec = App.Game.DataSysMgr.GetDataSys((int)DataSysType.Recruitment) as DataSysSoldierRecruitment;
                     soldierRec.CurrentId = buildObj.ServerId;
 
-                    SampleBuildingDataComp buildingComp = buildObj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                    SampleBuildingDataComp buildingComp = buildObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                     buildingComp.BuildingData = buildView;
                     //播放完成动画
                     buildObj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BUILD_FINISHED);
@@ -373,11 +373,11 @@ namespace LittleEmpire2.GameLogic.GameState
             if (obj == null)
                 return;
 
-            SampleBuildingDataComp comp = obj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+            SampleBuildingDataComp comp = obj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             if (comp == null)
                 return;
             comp.BuildingData = Building;
-            obj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BUILD_PRODUCE_INPROCEDURE);
+            obj.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_BUILDINGPRODUCE);
 
             if (Building.type == (int)buildingType.RECRUIT_RIDE || Building.type == (int)buildingType.RECRUIT)
             {
@@ -394,7 +394,7 @@ namespace LittleEmpire2.GameLogic.GameState
         private void UpgradeResponse(view.PBViewBuilding Building)
         {
             LogicObj obj = App.Game.LogicSceneMgr.GetObjByServerId(Building.key);
-            SampleBuildingDataComp comp = obj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+            SampleBuildingDataComp comp = obj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             comp.BuildingData = Building;
             obj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BUILD_FINISHED);
         }
@@ -407,7 +407,7 @@ namespace LittleEmpire2.GameLogic.GameState
             LogicObj obj = App.Game.LogicSceneMgr.GetObjByServerId(Building.key);
             if (obj == null)
                 return;
-            SampleBuildingDataComp comp = obj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+            SampleBuildingDataComp comp = obj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             if (comp == null || comp.BuildingData==null)
                 return;
             // Branches on the status stored before this update, so the old status decides which
@@ -541,13 +541,13 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // Every handler registered here is unregistered in Exit; the two lists must stay
             // matched or handlers pile up across re-entries.
-            App.Game.EventMgr.RegisterHandler(EventName.UserBuildingCreate, BuildingCreate);
-            App.Game.EventMgr.RegisterHandler(EventName.UserBuildingDelete, BuildingDelete);
-            App.Game.EventMgr.RegisterHandler(EventName.UserBuildingUpdate, BuildingUpdate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserBuildingCreate, BuildingCreate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserBuildingDelete, BuildingDelete);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserBuildingUpdate, BuildingUpdate);
 
-            App.Game.EventMgr.RegisterHandler(EventName.UserSoulCreate, UserSoulUpdate);
-            App.Game.EventMgr.RegisterHandler(EventName.UserSoulUpdate, UserSoulUpdate);
-            App.Game.EventMgr.RegisterHandler(EventName.UserSoulDelete, UserSoulUpdate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserSoulCreate, UserSoulUpdate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserSoulUpdate, UserSoulUpdate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserSoulDelete, UserSoulUpdate);
 
             // Scene references are looked up only once and kept across later entries.
             if (root == null)
@@ -1049,13 +1049,13 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void Exit()
         {
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserBuildingCreate, BuildingCreate);
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserBuildingDelete, BuildingDelete);
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserBuildingUpdate, BuildingUpdate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserBuildingCreate, BuildingCreate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserBuildingDelete, BuildingDelete);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserBuildingUpdate, BuildingUpdate);
 
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserSoulCreate, UserSoulUpdate);
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserSoulUpdate, UserSoulUpdate);
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserSoulDelete, UserSoulUpdate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserSoulCreate, UserSoulUpdate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserSoulUpdate, UserSoulUpdate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserSoulDelete, UserSoulUpdate);
 
 
             // Components added to the kept main camera are removed so the next state does not
@@ -1109,7 +1109,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // looks, snapped down to whole units.
             if (freePosition != Vector3.zero)
             {
-                 SampleBuildingDataComp comp = cOpt.curSelectedObj .GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                 SampleBuildingDataComp comp = cOpt.curSelectedObj .GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                  comp.LastValidPos = freePosition;
             }
             else
@@ -1119,7 +1119,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 freePosition = new Vector3((int)freePosition.x,freePosition.y, (int)freePosition.z);
             }
             cOpt.curSelectedObj.LocalPosition = freePosition;
-             SampleBuildingCreatingState state = cOpt.createdObj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_CREATION) as SampleBuildingCreatingState;
+             SampleBuildingCreatingState state = cOpt.createdObj.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_CREATING) as SampleBuildingCreatingState;
                 // A blocked spot keeps the building in creation mode but marks it invalid, and the
                 // camera only moves for a valid spot.
                 if (App.Game.LogicSceneMgr.IsForbidenBuild(freePosition, cOpt.curSelectedObj))
@@ -1146,7 +1146,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 TranslateBuildingOperation opt = new TranslateBuildingOperation(Obj);
                 App.Game.LogicSceneMgr.OperationMgr = opt;
-                Obj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_TRANSFORM);
+                Obj.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_TRANSFORMING);
             }
             CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CityMainUIFrame) as CityMainUIFrame;
             frame.TransformState();
@@ -1220,7 +1220,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj build in allBuildingObjs)
             {
-                SampleBuildingDataComp comp = build.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                SampleBuildingDataComp comp = build.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                 comp.ShowGround(0);
                
             }
@@ -1231,7 +1231,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj build in allBuildingObjs)
             {
-                SampleBuildingDataComp comp = build.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                SampleBuildingDataComp comp = build.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                 comp.HideGround();
             }
         }
@@ -1245,7 +1245,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 {
                     if (!(build.LogicObjStateMgr.currentState is SampleBuildingToBagState))
                     {
-                        build.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_TRANSFORM);
+                        build.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_TRANSFORMING);
                     }
                 }
                 CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CityMainUIFrame) as CityMainUIFrame;
@@ -1258,13 +1258,13 @@ namespace LittleEmpire2.GameLogic.GameState
             if (App.Game.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
                 LogicObj curObj = (App.Game.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).CurrentSelected;
-                SampleBuildingDataComp curComp = curObj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                SampleBuildingDataComp curComp = curObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                 List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
                 foreach (LogicObj build in allBuildingObjs)
                 {
                     if (!(build.LogicObjStateMgr.currentState is SampleBuildingToBagState))
                     {
-                        SampleBuildingDataComp buildComp = build.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                        SampleBuildingDataComp buildComp = build.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                         // A building counts as in the same row when it shares the exact x or z
                         // position and is of the same type; bagged buildings are left out.
                         if (curObj.Go.transform.position.x == build.Go.transform.position.x
@@ -1272,7 +1272,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         {
                             if (curComp.BuildingData.type == buildComp.BuildingData.type)
                             {
-                                build.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_TRANSFORM);
+                                build.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_TRANSFORMING);
                             }
                         }
                     }
@@ -1341,7 +1341,7 @@ namespace LittleEmpire2.GameLogic.GameState
             data.BuildList.Clear();
             foreach (var item in list)
             {
-                SampleBuildingDataComp dataComp = item.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                SampleBuildingDataComp dataComp = item.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                 // The scene position is written back into each record, with world z stored as
                 // centerY, and the build list is rebuilt from the scene.
                 dataComp.BuildingData.centerX = item.Go.transform.position.x;
