@@ -8,6 +8,7 @@ using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
 using rpc;
 using view;
+using LittleEmpire2.GameLogic.UI;
 
 namespace LittleEmpire2.GameLogic.GameState
 {
