@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 dataSys.ReBuildBagList();
 
                 // The backpack frame is refreshed without an IsActive check.
-                BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.FID_BACKPACK);
+                BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BagFrame);
                 bagFrame.CallWapperFunction("RefreshBag", null);
 
             }
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
-                BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.FID_BACKPACK);
+                BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BagFrame);
                 bagFrame.CallWapperFunction("RefreshBag", null);
 
             }
@@ -99,34 +99,34 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.UPGRADE_EQUIP_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipUpgradeFrame))
                 {
                     // viewEquip is looked up again by id after ReBuildBagList, so the frames below
                     // are given the equipment as it stands after the rebuild. This lookup has to
                     // stay after the rebuild.
                     EquipUpgradeFrame.viewEquip = dataSys.GetEquip(EquipUpgradeFrame.viewEquip.id);
 
-                    EquipUpgradeFrame equipUpgradeFrame = (EquipUpgradeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.UPGRADE_EQUIP_FRAME);
+                    EquipUpgradeFrame equipUpgradeFrame = (EquipUpgradeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipUpgradeFrame);
                     // The upgrade frame is given BatchViewEquip, while the choose and equip frames
                     // below get viewEquip.
                     equipUpgradeFrame.CallWapperFunction("OnUpgradeFromServer", EquipUpgradeFrame.Instance.BatchViewEquip);
 
                     // Nested inside the upgrade frame check, so the choose and equip frames are
                     // updated here only while the upgrade frame is open.
-                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_CHOOSE_FRAME))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipChooseFrame))
                     {
-                        EquipChooseFrame equipChooseFrame = (EquipChooseFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_CHOOSE_FRAME);
+                        EquipChooseFrame equipChooseFrame = (EquipChooseFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipChooseFrame);
                         equipChooseFrame.CallWapperFunction("UpdateItem", EquipUpgradeFrame.viewEquip);
                     }
 
-                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_FRAME))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                     {
-                        EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_FRAME);
+                        EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipFrame);
                         equipFrame.CallWapperFunction("UpdateItem", EquipUpgradeFrame.viewEquip);
                     }
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -162,12 +162,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_UPGRADE_RESULT_FRAME);
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                 {
                     EquipFrame.Instance.CallWapperFunction("RefreshTable", null);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -187,12 +187,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 dataSys.ReBuildBagList();
                 GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_INFORMATION_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipInformationFrame))
                 {
                     EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.viewEquip);
                 }
 
-                if(App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
+                if(App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GemAcquireStatckFrame))
                 {
                     GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 }
@@ -219,16 +219,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                     UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1049"), 0);
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GemAcquireStatckFrame))
                 {
                     GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_INFORMATION_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipInformationFrame))
                 {
                     EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.viewEquip);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -259,24 +259,24 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The equipment is read back by id before the bag list is rebuilt further down.
                 EquipInformationFrame.viewEquip = dataSys.GetEquip(EquipInformationFrame.viewEquip.id);
 
-                EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
+                EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipInformationFrame);
                 equipInformationFrame.CallWapperFunction("InitUI", EquipInformationFrame.viewEquip);
                 equipInformationFrame.CallWapperFunction("PlayInlayedGemAttTween", null);
                 dataSys.ReBuildBagList();
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_CHOOSE_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipChooseFrame))
                 {
-                    EquipChooseFrame equipChooseFrame = (EquipChooseFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_CHOOSE_FRAME);
+                    EquipChooseFrame equipChooseFrame = (EquipChooseFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipChooseFrame);
                     equipChooseFrame.CallWapperFunction("UpdateItem",GemInlayFrame.viewEquip);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                 {
-                    EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_FRAME);
+                    EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipFrame);
                     equipFrame.CallWapperFunction("UpdateItem", EquipInformationFrame.viewEquip);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -309,14 +309,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 GemChooseFrame.ViewEquip = dataSys.GetEquip(GemChooseFrame.ViewEquip.id);
                 switch (GemChooseFrame.SourceFrameId)
                 {
-                    case (int)GUIFrameID.EQUIP_INLAY_FRAME:
+                    case (int)GUIFrameID.EquipInlayFrame:
                         EquipInlayFrame.ViewEquip = dataSys.GetEquip(EquipInlayFrame.ViewEquip.id);
-                        EquipInlayFrame equipInlayFrame = (EquipInlayFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_INLAY_FRAME);
+                        EquipInlayFrame equipInlayFrame = (EquipInlayFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipInlayFrame);
                         equipInlayFrame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.ViewEquip);
                         break;
-                    case (int)GUIFrameID.EQUIP_INFORMATION_FRAME:
+                    case (int)GUIFrameID.EquipInformationFrame:
                         EquipInformationFrame.viewEquip = dataSys.GetEquip(EquipInformationFrame.viewEquip.id);
-                        EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
+                        EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipInformationFrame);
                         equipInformationFrame.CallWapperFunction("InitUI", GemChooseFrame.ViewEquip);
                        
                         break;
@@ -326,9 +326,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 dataSys.ReBuildBagList();
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                 {
-                    EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_FRAME);
+                    EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipFrame);
                     equipFrame.CallWapperFunction("UpdateItem", GemInlayFrame.viewEquip);
                 }
 
@@ -383,7 +383,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     GoldfingerInfoFrame.Instance.SetEffect();
 
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_SHOP))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ShopFrame))
                 {
                     // The second argument here is the fixed value 50000007, where the buy handler
                     // passes chooseShopItemIndex.
@@ -410,8 +410,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // Runs only when gid 50000063 was bought outside the shop while the common dialog
                 // is open. Value2 gets the unused count in the bag and Value1 the result of
                 // CalSingleShopItemMojo for that gid.
-                if ((!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_SHOP)) && HttpItemSender.CurrentBuyItemGid == 50000063
-                    && App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
+                if ((!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ShopFrame)) && HttpItemSender.CurrentBuyItemGid == 50000063
+                    && App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CommonDialogFrame))
                 {
 
                     DataSysShop dataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
@@ -423,7 +423,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_SHOP))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ShopFrame))
                 {
 
                     // The shop is refreshed on its current tab and chosen item, and the buy result
@@ -464,7 +464,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         // These checks are independent ifs, not else-ifs, so several open frames
                         // can all be updated by one reply.
-                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CROSS_PVP_ENTRANCE))
+                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CrossPvpEntryFrame))
                         {
                             CrossPvpEntryFrame.Instance.CallWapperFunction("InitCrossPvpEntry", null);
                         }
@@ -514,7 +514,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         {
                             // Value2 is set only while the common dialog is open, but Value1 is
                             // set for the stamina item whether or not it is.
-                            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
+                            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CommonDialogFrame))
                             {
                                 DataSysItem dataSys9 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys9.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
@@ -529,7 +529,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         // Returns early, so while the talk box is open none of the checks below
                         // run for this purchase, including the common item buy frame tips and the
                         // final message box. Toast text depends on TalkFrame.IsSpeak.
-                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_TALK_BOX))
+                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.TalkFrame))
                         {
                    
                             DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TALK);
@@ -551,7 +551,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.COMMON_ITEM_BUY_FRAME))
                         {
 
-                            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
+                            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CommonDialogFrame))
                             {
                                 DataSysItem dataSy2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                                 // Both the normal and the elite reset items show text_971 instead
@@ -631,7 +631,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (useMsg.commonResponse.success == true)
             {
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK) || App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.COMMON_ITEM_BUY_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame) || App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.COMMON_ITEM_BUY_FRAME))
                 {
                     // An empty success text skips both the reward frame and the toast, even when
                     // rewards were generated.
@@ -641,9 +641,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         {
                             // Rewards are assigned before the frame is activated, so it opens with
                             // this reply's rewards.
-                            ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.RECEIVE_REWARD_FRAME);
+                            ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame);
                             receiveReward.Rewards = useMsg.response.generateRewards;
-                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.RECEIVE_REWARD_FRAME);
+                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
                         }
                         else
                         {
@@ -657,9 +657,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                     dataSys.ReBuildBagList();
 
-                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                     {
-                        BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.FID_BACKPACK);
+                        BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BagFrame);
                         bagFrame.CallWapperFunction("RefreshBag", null);
                     }
                 }
@@ -680,7 +680,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         
                 // Unlike the buy handler, this talk box refresh does not return early, so the
                 // cross PVP check after it still runs.
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_TALK_BOX))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.TalkFrame))
                 {
                     DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TALK);
                     dataSys.Reset();
@@ -688,7 +688,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     TalkFrame.Instance.Root.GetComponent<TalkFrameWrapper>().SetLabaNum();
                     TalkFrame.Instance.Root.GetComponent<TalkFrameWrapper>().OnSend();
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CROSS_PVP_ENTRANCE))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CrossPvpEntryFrame))
                 {
                     CrossPvpEntryFrame.Instance.CallWapperFunction("InitCrossPvpEntry", null);
                 }
