@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using view;
