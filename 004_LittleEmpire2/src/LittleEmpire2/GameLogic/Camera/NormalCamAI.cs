@@ -18,12 +18,14 @@ namespace LittleEmpire2.GameLogic.Camera
 		}
 
 		/// <summary>
-		/// The rectangle (x and z) the camera's base may move in, and the ground plane the pan
-		/// follows.
+		/// The rectangle (x and z) the camera's base may move in, the heights its zoom stays
+		/// between, and the ground plane the pan follows.
 		/// </summary>
 		public class Constrain
 		{
 			public Rect cameraBaseBound;
+			public float CameraMinY;
+			public float CameraMaxY;
 			public Plane plane = new Plane(Vector3.up, Vector3.zero);
 		}
 
@@ -135,7 +137,12 @@ namespace LittleEmpire2.GameLogic.Camera
 				return;
 			}
 			Transform t = cam.Go.transform;
-			t.position = lookScaleStartPos + t.forward * ((distance - lookScaleStart) * param.scaleSpeed);
+			Vector3 pos = lookScaleStartPos + t.forward * ((distance - lookScaleStart) * param.scaleSpeed);
+			if (constrain != null && (pos.y < constrain.CameraMinY || pos.y > constrain.CameraMaxY))
+			{
+				return;
+			}
+			t.position = pos;
 		}
 
 		/// <summary>

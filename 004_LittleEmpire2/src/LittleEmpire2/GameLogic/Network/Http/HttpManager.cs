@@ -19,7 +19,7 @@ namespace LittleEmpire2.GameLogic.Network.Http
             ServerErrorEvent += OnServerError;
         }
 
-        public void SendMessage(PBBaseMessage requestMessage, Action<PBBaseMessage, PBBaseMessage> successCallback, bool handleCommonResponse = true)
+        public void SendMessage(PBBaseMessage requestMessage, Action<PBBaseMessage, PBBaseMessage> successCallback = null, bool handleCommonResponse = true)
         {
             base.SendMessage(requestMessage, new HttpCallback(successCallback, handleCommonResponse));
         }
