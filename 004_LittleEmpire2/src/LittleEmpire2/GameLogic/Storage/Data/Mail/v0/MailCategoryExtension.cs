@@ -9,5 +9,13 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 		{
 			return category == MailCategory.AttackReport || category == MailCategory.DefenceReport;
 		}
+
+		/// <summary>
+		/// System and player mails are mails.
+		/// </summary>
+		public static bool IsMail(this MailCategory category)
+		{
+			return category == MailCategory.SystemMail || category == MailCategory.PlayerMail;
+		}
 	}
 }
