@@ -22,7 +22,7 @@ namespace LittleEmpire2.GameLogic.Operation
 	/// </summary>
 	class EmbattleOperation : OperationMgr
 	{
-		public static Battle3DState.EBattleCameraMoveType cameraMoveType = Battle3DState.EBattleCameraMoveType.eDefault;
+		public static Battle3DState.EBattleCameraMoveType cameraMoveType = Battle3DState.EBattleCameraMoveType.eNone;
 		private const string CharacterHitTestTag = "CharacterHitTest";
 		private const string CharacterDragLayer = "CharacterDrag";
 		private Dictionary<int, GameObject> activeCharacterModelList = new Dictionary<int, GameObject>();
@@ -68,8 +68,8 @@ namespace LittleEmpire2.GameLogic.Operation
 		/// </summary>
 		public void InitBattleGridGameObjectReference()
 		{
-			battleGrids = App.Game.DataSysMgr.GetDataSys((int)DrawingSysDataSys.BattleGridData) as DataSysBattleGrid;
-			warriorSysData = App.Game.DataSysMgr.GetDataSys((int)DrawingSysDataSys.Warrior) as DataSysWarrior;
+			battleGrids = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BATTLE) as DataSysBattleGrid;
+			warriorSysData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 		}
 
 		private VALRORIO.Warrior[] VALRORIOHeros = new VALRORIO.Warrior[1];
@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
 						if (null != onDragLogicObj) 
 						{
-							CharacterDataComp theDragCharacterData = onDragLogicObj.GetComp((int)DrawingSysDataSys.Warrior) as CharacterDataComp;
+							CharacterDataComp theDragCharacterData = onDragLogicObj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 							// The hero's info and IDs are captured before its logic object is
 							// destroyed. A non-null draggingWarrior marks a move from the
 							// battlefield, not a new hero from the side panel.
@@ -208,7 +208,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
 					if (null != onDragLogicObj) 
 					{
-						CharacterDataComp theDragCharacterData = onDragLogicObj.GetComp((int)DrawingSysDataSys.Warrior) as CharacterDataComp;
+						CharacterDataComp theDragCharacterData = onDragLogicObj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 						draggingWarrior = theDragCharacterData.WarriorInfo;
 						theDragCharacterData.SetGridsActive(false);
 						DataSysCharacter.CurrentActiveCharacterGID = theDragCharacterData.CharacterIDs;
@@ -319,7 +319,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			{
 				for (int j = 0; j < DataSysBattleGrid.battleEndCol; j++)
 				{
-					GridData data = battleGrids.GetGridData(j, i);
+					BattleGridData data = battleGrids.GetGridData(j, i);
 					if(data != null)
 					{
 						data.Refresh ();
@@ -334,7 +334,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			{
 				for (int j = 0; j < DataSysBattleGrid.battleEndCol; j++)
 				{
-					GridData data = battleGrids.GetGridData(j, i);
+					BattleGridData data = battleGrids.GetGridData(j, i);
 					if(data != null && null != data.Root)
 					{
 						data.Root.SetActive(false);
@@ -356,7 +356,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			{
 				for (int j = 0; j < DataSysBattleGrid.battleEndCol; j++)
 				{
-					GridData data = battleGrids.GetGridData(j, i);
+					BattleGridData data = battleGrids.GetGridData(j, i);
 					if (data == null || data.groupSetOccupied || null == data.script) //如果已经涂红,则不重复设置
 					{
 						continue;
@@ -389,9 +389,9 @@ namespace LittleEmpire2.GameLogic.Operation
 		/// </summary>
 		bool TryToExchangeWarriorInRectSuccess(VALRORIO.Data.WarriorInfo warriorInfo)
 		{
-			return null != App.Game.LogicSceneMgr.FindLogicObj(GameObjType.MyArmy, (logicObj)=>
+			return null != App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, (logicObj)=>
 			                                           {
-				CharacterDataComp targetCharacter = logicObj.GetComp((int)DrawingSysDataSys.Warrior) as CharacterDataComp;
+				CharacterDataComp targetCharacter = logicObj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 				if(targetCharacter.isMyArmy && targetCharacter.IsPerfectMatch(warriorInfo))
 				{
 					targetCharacter.SetLeftTop(draggingWarrior.leftGrid, draggingWarrior.topGrid);
@@ -431,10 +431,10 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			List<CharacterDataComp> overLappedCharacters = new List<CharacterDataComp> ();
 			
-			List<LogicObj> logicObjs = App.Game.LogicSceneMgr.GetLogicObjsByType (GameObjType.MyArmy);
+			List<LogicObj> logicObjs = App.Game.LogicSceneMgr.GetLogicObjsByType (LogicObjTypeID.OT_TEMP_WARRIOR);
 			foreach (LogicObj selected in logicObjs)
 			{
-				CharacterDataComp targetCharacter = selected.GetComp((int)DrawingSysDataSys.Warrior) as CharacterDataComp;
+				CharacterDataComp targetCharacter = selected.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 				if (targetCharacter.isMyArmy && targetCharacter.IsHero && targetCharacter.Intersect(warriorInfo, true))
 				{
 					if (targetCharacter.Type == 20000000)
@@ -525,7 +525,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			}
 			LogicObj logic = CreateHeroGroup(conf, IDs.ID, col, row, false);
 	
-			CharacterDataComp characterComp = logic.GetComp ((int)DrawingSysDataSys.Warrior) as CharacterDataComp;
+			CharacterDataComp characterComp = logic.GetComp (LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 			characterComp.Initiate (IDs.GID, IDs.ID, 0,col, row, true, true);
 			if (draggingWarrior != null)
 			{
@@ -550,7 +550,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			}
 			LogicObj logic = CreateHeroGroup(conf, IDs.ID, col, row, false);
 			
-			CharacterDataComp characterComp = logic.GetComp ((int)DrawingSysDataSys.Warrior) as CharacterDataComp;
+			CharacterDataComp characterComp = logic.GetComp (LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 			characterComp.Initiate (IDs.GID, IDs.ID, 0, col, row, true, true);
 			
 			BattleMainFrame.ForceUseOneWarrior (IDs);
@@ -722,7 +722,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			if (null != logicObj && warriorInfo != null)
 			{
-				CharacterDataComp dataComp = logicObj.GetComp ((int)DrawingSysDataSys.Warrior) as CharacterDataComp;
+				CharacterDataComp dataComp = logicObj.GetComp (LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 				if (null != dataComp)
 				{
 					dataComp.Initiate(warriorInfo.Type, warriorInfo.source, warriorInfo.level, warriorInfo.leftGrid, warriorInfo.topGrid, true, true);
@@ -744,7 +744,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				int _row = (int)((DataSysBattleGrid.boardZeroPosition.z - 0.3f - _pos.z) / 0.6f + 0.5f);
 				if (_col >= 0 && _row >= 0 && _col < DataSysBattleGrid.battleEndCol && _row < DataSysBattleGrid.battleEndRow)
 				{
-					DataSysBattleGrid _gridData = App.Game.DataSysMgr.GetDataSys((int)DrawingSysDataSys.BattleGridData) as DataSysBattleGrid;
+					DataSysBattleGrid _gridData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BATTLE) as DataSysBattleGrid;
 					BattleGridData _battlegridData = _gridData.GetGridData(_col, _row);
 					if (_battlegridData != null && _battlegridData.isMyArmy && null != _battlegridData.referencedActor)
 					{
@@ -755,7 +755,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				}
 			}
 
-			Camera main = App.Game.LogicSceneMgr.Camera.UnityCamera;	
+			UnityEngine.Camera main = App.Game.LogicSceneMgr.Camera.UnityCamera;	
 			Ray r = main.ScreenPointToRay(new Vector3(screenPos.x, screenPos.y, 0));
 			
 			GameObject[] hits = GameObject.FindGameObjectsWithTag(CharacterHitTestTag);
@@ -861,8 +861,8 @@ namespace LittleEmpire2.GameLogic.Operation
 			Vector3 _pos = GetWarriorWorldPos(screenPos, Vector2.zero);
 			Vector2 groundPos = new Vector2(_pos.x, _pos.z);
 			
-			App.Game.LogicSceneMgr.FindLogicObj(GameObjType.MyArmy,(logicObj)=>{
-				CharacterDataComp cdc = logicObj.GetComp((int)DrawingSysDataSys.Warrior) as CharacterDataComp;
+			App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR,(logicObj)=>{
+				CharacterDataComp cdc = logicObj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 
 				if (null != cdc && !cdc.isMyArmy && cdc.ClickTest(groundPos))
 				{
@@ -1009,8 +1009,8 @@ namespace LittleEmpire2.GameLogic.Operation
 		void CreateAllVALRORIOHeroInfos()
 		{
 			List<PBViewHero> battleHeroInfos = new List<PBViewHero>();
-			DataSysUser userSysData = App.Game.DataSysMgr.GetDataSys((int)DrawingSysDataSys.User) as DataSysUser;
-			DataSysWarrior warriorSysData = App.Game.DataSysMgr.GetDataSys((int)DrawingSysDataSys.Warrior) as DataSysWarrior;
+			DataSysUser userSysData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+			DataSysWarrior warriorSysData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 
 			foreach (long heroId in warriorSysData.CarryedHeros)
 			{
