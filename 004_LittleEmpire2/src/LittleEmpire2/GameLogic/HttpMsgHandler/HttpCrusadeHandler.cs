@@ -72,7 +72,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 					dsc.CrusadeList.Add(friend.user.id, friend);
 				}
 				
-				App.Game.GUIFrameMgr.Active((int)Frameworks.FrameID.CRUSADE_FRIEND);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeSuggestFriendFrame);
 			}
 		}
 	}

@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             httpRequest.mojo = BistroFrame.IsRecruitByCost;
             httpRequest.isTenRecruite = BistroFrame.IsTenRecruit;
             // This local account lookup is not used further in this method.
-            DataSysLocalAccount localAccount = App.Game.DataSysMgr.GetDataSys((int)Defines.GameDataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
 
             PBCommonRequest commonRequest = new PBCommonRequest();
             commonRequest.token = DataSysUser.Token;
