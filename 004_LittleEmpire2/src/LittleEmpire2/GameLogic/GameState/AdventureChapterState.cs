@@ -1,3 +1,4 @@
+using Assets.Scripts.Battle;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.Operation;
 using UnityEngine;
@@ -25,7 +26,30 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public AdventureChapterState(int id) : base(id) { }
 
+        private const float FlyDuration = 1f;
+
+        private CityToBattleTransition transition;
+
         public AdventureMode Mode { get; private set; }
+
+        public void SwitchMode(AdventureMode mode)
+        {
+            Mode = mode;
+        }
+
+        /// <summary>
+        /// Flies the camera into the chapter at the anchor and on into the battle, which starts
+        /// once its playback has come.
+        /// </summary>
+        public void FlyToBattle(Battle3DState.EBattleType battleType, Transform anchor)
+        {
+            if (transition != null || anchor == null)
+            {
+                return;
+            }
+            transition = root.AddComponent<CityToBattleTransition>();
+            transition.Execute(battleType, anchor, Vector3.up, true, null, () => transition = null, FlyDuration);
+        }
 
         /// <summary>
         /// The scene's "ROOT" object.
