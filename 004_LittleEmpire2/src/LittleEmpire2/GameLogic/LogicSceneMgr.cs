@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.Operation;
+using Assets.Scripts.GameLogic.LogicObjs;
+using config;
 
 namespace LittleEmpire2.GameLogic
 {
@@ -174,6 +177,202 @@ namespace LittleEmpire2.GameLogic
 		public LogicObj FindLogicObj(int type, Predicate<LogicObj> match)
 		{
 			return GetLogicObjsByType(type).Find(match);
+		}
+
+		/// <summary>
+		/// How far, in grid units from the centre, FindFreeBuildingPos looks for room.
+		/// </summary>
+		private const int SearchRadius = 40;
+
+		private static SampleBuildingDataComp BuildingData(LogicObj obj)
+		{
+			return obj.GetComp(ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
+		}
+
+		private static int BuildingType(SampleBuildingDataComp data)
+		{
+			return data.Conf != null ? data.Conf.gId : data.BuildingData.type;
+		}
+
+		/// <summary>
+		/// The city's buildings, each with its data component.
+		/// </summary>
+		private List<KeyValuePair<LogicObj, SampleBuildingDataComp>> Buildings()
+		{
+			List<KeyValuePair<LogicObj, SampleBuildingDataComp>> list = new List<KeyValuePair<LogicObj, SampleBuildingDataComp>>();
+			foreach (LogicObj obj in GetLogicObjsByType(LogicObjTypeID.OT_BUILDING))
+			{
+				SampleBuildingDataComp data = BuildingData(obj);
+				if (data != null)
+				{
+					list.Add(new KeyValuePair<LogicObj, SampleBuildingDataComp>(obj, data));
+				}
+			}
+			return list;
+		}
+
+		public int GetBuildingCount(int type)
+		{
+			return Buildings().FindAll(e => BuildingType(e.Value) == type).Count;
+		}
+
+		public LogicObj GetFirstBuildingByType(int type)
+		{
+			foreach (KeyValuePair<LogicObj, SampleBuildingDataComp> building in Buildings())
+			{
+				if (BuildingType(building.Value) == type)
+				{
+					return building.Key;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The building whose work ends first, or null when none is working.
+		/// </summary>
+		public LogicObj GetMinLeftTimeBuilding()
+		{
+			LogicObj found = null;
+			long least = long.MaxValue;
+			foreach (KeyValuePair<LogicObj, SampleBuildingDataComp> building in Buildings())
+			{
+				view.PBViewBuilding viewBuilding = building.Value.BuildingData;
+				if (viewBuilding != null && viewBuilding.timeLeft > 0 && viewBuilding.timeLeft < least)
+				{
+					least = viewBuilding.timeLeft;
+					found = building.Key;
+				}
+			}
+			return found;
+		}
+
+		/// <summary>
+		/// The population that the buildings house, each by its config for its level.
+		/// </summary>
+		public int GetMaxPopulation()
+		{
+			int population = 0;
+			foreach (KeyValuePair<LogicObj, SampleBuildingDataComp> building in Buildings())
+			{
+				if (building.Value.Conf == null)
+				{
+					continue;
+				}
+				PBBuildingPopulationConf conf = building.Value.Conf.poplationConf.Find(e => e.level == building.Value.Level);
+				if (conf != null)
+				{
+					population += conf.popCount;
+				}
+			}
+			return population;
+		}
+
+		/// <summary>
+		/// Whether a building of the size its config gives would cover another building at the
+		/// position: buildings take width by height grid units round their position (x by z).
+		/// </summary>
+		public bool IsForbidenBuild(Vector3 position, LogicObj obj)
+		{
+			SampleBuildingDataComp data = BuildingData(obj);
+			return data == null || data.Conf == null || Overlaps(position, data.Conf.width, data.Conf.height, obj);
+		}
+
+		private bool Overlaps(Vector3 position, int width, int height, LogicObj self)
+		{
+			foreach (KeyValuePair<LogicObj, SampleBuildingDataComp> building in Buildings())
+			{
+				if (building.Key == self || building.Value.Conf == null)
+				{
+					continue;
+				}
+				Vector3 other = building.Key.LocalPosition;
+				if (Mathf.Abs(position.x - other.x) * 2 < width + building.Value.Conf.width
+					&& Mathf.Abs(position.z - other.z) * 2 < height + building.Value.Conf.height)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// The free place nearest the centre for the building, looking outward ring by ring; zero
+		/// when there is none.
+		/// </summary>
+		public Vector3 FindFreeBuildingPos(LogicObj obj)
+		{
+			SampleBuildingDataComp data = BuildingData(obj);
+			return data == null || data.Conf == null ? Vector3.zero : FindFreePos(data.Conf.width, data.Conf.height, obj);
+		}
+
+		private Vector3 FindFreePos(int width, int height, LogicObj self)
+		{
+			for (int ring = 1; ring <= SearchRadius; ring++)
+			{
+				for (int x = -ring; x <= ring; x++)
+				{
+					for (int z = -ring; z <= ring; z++)
+					{
+						if (Mathf.Max(Mathf.Abs(x), Mathf.Abs(z)) != ring)
+						{
+							continue;
+						}
+						Vector3 position = new Vector3(x, 0, z);
+						if (!Overlaps(position, width, height, self))
+						{
+							return position;
+						}
+					}
+				}
+			}
+			return Vector3.zero;
+		}
+
+		public bool CanPlaceNewBuilding(int type)
+		{
+			PBBuildingConf conf = App.Game.ConfigureMgr.GetBuildingConf(type);
+			return conf != null && FindFreePos(conf.width, conf.height, null) != Vector3.zero;
+		}
+
+		/// <summary>
+		/// Whether a building stands where it covers another, as a move can leave it.
+		/// </summary>
+		public bool HasForbidenBuildling()
+		{
+			return Buildings().Exists(e => IsForbidenBuild(e.Key.LocalPosition, e.Key));
+		}
+
+		/// <summary>
+		/// Puts the buildings that cover another back where they last stood free.
+		/// </summary>
+		public void ResetForbiddenBuilding()
+		{
+			foreach (KeyValuePair<LogicObj, SampleBuildingDataComp> building in Buildings())
+			{
+				if (IsForbidenBuild(building.Key.LocalPosition, building.Key))
+				{
+					building.Key.LocalPosition = building.Value.LastValidPos;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The alliance war icons over the buildings show while the alliance is in a war.
+		/// </summary>
+		public void SetAllianceStateIcon(int warStatus)
+		{
+			foreach (LogicObj obj in GetLogicObjsByType(LogicObjTypeID.OT_BUILDING))
+			{
+				if (obj.Go == null)
+				{
+					continue;
+				}
+				foreach (AllianceStateWrapper icon in obj.Go.GetComponentsInChildren<AllianceStateWrapper>(true))
+				{
+					icon.gameObject.SetActive(warStatus != 0);
+				}
+			}
 		}
 
 		/// <summary>
