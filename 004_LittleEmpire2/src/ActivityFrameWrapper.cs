@@ -235,7 +235,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void InitMakeWishActivity() {
         ClearWishItems();
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         userconfigs.PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.WISHING_WELL);
         this.WishActivityDesc.text = GameLogicUtil.GetRewardDesc(conf);
 
@@ -313,7 +313,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     /// </summary>
     bool CanBuyWishItem(int ShopGid) {
         bool Flag = true;
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         for (int i = 0; i < dataUser.ViewUser.wishShopItems.buyItem.Count; i++) {
             if (dataUser.ViewUser.wishShopItems.buyItem[i] == ShopGid) {
                 Flag = false;
@@ -340,7 +340,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
 
     //刷新createwish商店
     void RefreshWishByGold() {
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         int goldRefreshCount = dataUser.ViewUser.wishShopItems.goldRefreshCount;
         // Same clamp as in InitMakeWishActivity, so the price checked here matches the price shown
         // on the button.
@@ -363,7 +363,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     }
 
     void RefreshWishByMojo() {
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         int mojoRefreshCount = dataUser.ViewUser.wishShopItems.mojoRefreshCount;
         if (mojoRefreshCount > App.Game.ConfigureMgr.Cfg.globalConf.wishingWellMojoCost.Count - 1)
             mojoRefreshCount = App.Game.ConfigureMgr.Cfg.globalConf.wishingWellMojoCost.Count - 1;
@@ -383,7 +383,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     public void InitPhoneActivityPage() {
         ClearPhoneItem();
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.PHONE_CHARGE);
         if (conf == null)
             return;
@@ -500,7 +500,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void RefreshActivityIcon(bool ResetPos) {
         ClearActivityIcon();
         ActivityConfs = new List<PBActivityConf>();
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         // With no configs at all the icon list stays empty and the selection and scroll reset are
         // skipped.
         if (dataUser.ActivityConfs.Count != 0) {
@@ -583,7 +583,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void ShowActivityVipLogin() {
         LeftTime.SetActive(false);
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.VIP_LOGIN);
         if (conf == null) {
             return;
@@ -604,7 +604,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void ShowActivityVipLoginNew() {
         LeftTime.SetActive(false);
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.VIP_LOGIN);
         GoActivityVipLoginNew.GetComponent<ActivityVipLoginPanel>().LabDesc.text = GameLogicUtil.GetRewardDesc(conf);
         GoActivityVipLoginNew.GetComponent<ActivityVipLoginPanel>().Refresh();
@@ -613,7 +613,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void ShowActivityRechargingBonus() {
         LeftTime.SetActive(true);
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.RECHARGING_BONUS);
         PBViewUserActivity view = dataUser.GetActivity((int)ActivityType.RECHARGING_BONUS);
         
@@ -645,7 +645,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void ShowActivityExchangeGift() {
         LeftTime.SetActive(true);
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.EXCHANGE_GIFT);
 
         if (conf == null) {
@@ -671,7 +671,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void ShowActivityInviteOthers() {
         LeftTime.SetActive(true);
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.INVITE_FRIENDS);
 
         if (conf == null) {
@@ -761,7 +761,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void ShowActivityDrop() {
         LeftTime.SetActive(true);
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.RANDOM_DROP);
 
         if (conf == null) {
@@ -786,7 +786,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void InitShopItems(int Type) {
         LeftTime.SetActive(true);
 
-        DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf Conf = User.GetActivityConf(Type);
         if (Conf == null) {
             return;
@@ -1016,7 +1016,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void InitOtherActivity(int type) {
         LeftTime.SetActive(true);
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf(type);
         if (conf == null) {
             return;
@@ -1052,7 +1052,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
             BuySaleTitle.text = MultilanguageMgr.GetMutiText("text_1852");
         }
 
-        DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf Conf = User.GetActivityConf(Type);
         if (Conf == null) {
             return;
@@ -1322,7 +1322,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
 
         const int Type = (int)ActivityType.RANK;
 
-        DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf Conf = User.GetActivityConf(Type);
 
         if (Conf == null) {
@@ -1429,7 +1429,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
             //活动排行
             case (int)ActivityType.RANK:
                 int Type = (int)ActivityType.RANK;
-                DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+                DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                 PBActivityConf Conf = User.GetActivityConf(Type);
 
                 // Conf is not null-checked here. Rows are rebuilt only when the response succeeds.
@@ -1516,7 +1516,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         Index = 0;
 
         ClearRewardList();
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf conf = dataUser.GetActivityConf(Type);
         if (conf == null) {
             return;
@@ -1630,7 +1630,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     int HasGotRewardNewLevel(int Level, PBViewUserActivity Activity) {
         int Flag = 0;
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysId.ID_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         // Level rewards unlock one level early: with the player at level 9, the rule for level 10
         // is claimable. A claimed rule is stored as its level minus one.
         if (dataUser.ViewUser.level + 1 >= Level) {

@@ -126,7 +126,7 @@ public class ActivityInviteOthersPanel : MonoBehaviour
 
     void ShowInviteOthers()
     {
-        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpireEnums.DataSystemIndex.User) as DataSysUser;
+        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         // Rules whose value1 is 1 are the rewards for inviting others; value1 of 2 marks the
         // rewards for being invited. A missing config for 1044 leaves the panel unchanged.
@@ -161,7 +161,7 @@ public class ActivityInviteOthersPanel : MonoBehaviour
 
     void ShowOthersInvite()
     {
-        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpireEnums.DataSystemIndex.User) as DataSysUser;
+        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         PBActivityConf cfgActivityInviteOthers = dataUser.GetActivityConf(1044);
         if (cfgActivityInviteOthers == null)
@@ -198,7 +198,7 @@ public class ActivityInviteOthersPanel : MonoBehaviour
         ActivityParams.valueInt = 1;
         ActivityParams.valueString = code;
 
-        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpireEnums.DataSystemIndex.User) as DataSysUser;
+        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         PBActivityConf cfgActivityInviteOthers = dataUser.GetActivityConf(1044);
         PBActivityRuleConf cfgReward = null;
@@ -242,7 +242,7 @@ public class ActivityInviteOthersPanel : MonoBehaviour
     bool GetStatus()
     {
         bool status = false;
-        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpireEnums.DataSystemIndex.User) as DataSysUser;
+        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBViewUserActivity viewActivity = dataUser.GetActivity(1044);
         PBActivityConf cfgActivityInviteOthers = dataUser.GetActivityConf(1044);
         foreach (var cfgActivityRule in cfgActivityInviteOthers.rules)

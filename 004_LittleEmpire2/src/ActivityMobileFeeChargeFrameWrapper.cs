@@ -53,7 +53,7 @@ public class ActivityMobileFeeChargeFrameWrapper : MonoBehaviour
 
     void Start()
     {
-        var user = App.Game.DataSysMgr.GetDataSys(EnumDataSys.User) as DataSysUser;
+        var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         var activityconf = user.GetActivityConf((int)ActivityType.GetMobileFee);
         string valueCount1 = string.Empty;
         string valueCount2 = string.Empty;

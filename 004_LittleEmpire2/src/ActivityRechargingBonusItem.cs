@@ -87,7 +87,7 @@ public class ActivityRechargingBonusItem : MonoBehaviour
         }
         TableRewards.repositionNow = true;
 
-        DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpireEnums.DataSystemIndex.User) as DataSysUser;
+        DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBViewUserActivity viewActivity = dataSysUser.GetActivity(1101);
         LabTitle.text = string.Format(MultilanguageMgr.GetMutiText("text_2228"), ActivityRuleConf.value1);
         // value1, value3 and value4 are numeric strings; int.Parse throws on a blank or
@@ -129,7 +129,7 @@ public class ActivityRechargingBonusItem : MonoBehaviour
             LabBtnTitle.text = MultilanguageMgr.GetMutiText("text_452");
             UIEventListener.Get(GoBtn.GetComponentInChildren<UISprite>().gameObject).onClick = delegate(GameObject go)
             {
-                DataSysUser data = (DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpireEnums.DataSystemIndex.User);
+                DataSysUser data = (DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
                 // The price is compared with the mojo held when the button is clicked, not when
                 // the item was built.
                 if (price > data.ViewUser.mojo)

@@ -57,7 +57,7 @@ public class ActivityRewardFrameWrapper : MonoBehaviour
 
     private void UpdateSignTab()
     {
-        var user = App.Game.DataSysMgr.GetDataSys(EnumDataSys.User) as DataSysUser;
+        var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         var mCurActiviyConf = user.GetActivityConf(1024);
 
         // Both branches hide the tab, so the VIP sign tab is never shown whatever the config
@@ -77,7 +77,7 @@ public class ActivityRewardFrameWrapper : MonoBehaviour
     {
         ClearSignRewardItems();
 
-        var user = App.Game.DataSysMgr.GetDataSys(EnumDataSys.User) as DataSysUser;
+        var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         var mCurActiviyConf = user.GetActivityConf(1023);
 
         if (mCurActiviyConf == null)
@@ -131,7 +131,7 @@ public class ActivityRewardFrameWrapper : MonoBehaviour
 
     private void UpdateVipRewardIndicator()
     {
-        var user = App.Game.DataSysMgr.GetDataSys(EnumDataSys.User) as DataSysUser;
+        var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         var mCurUserActiviy = user.GetActivity(1021);
 
         if (mCurUserActiviy != null)

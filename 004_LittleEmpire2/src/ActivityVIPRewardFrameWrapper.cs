@@ -50,7 +50,7 @@ public class ActivityVIPRewardFrameWrapper : MonoBehaviour
 
     private void InitVipRewards()
     {
-        var user = App.Game.DataSysMgr.GetDataSys(EnumDataSys.User) as DataSysUser;
+        var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         var CurVipLevel = user.ViewUser.vip.vipLevel;
 
         // Viewing starts at vipLevel + 1. For example, vipLevel 0 opens on view level 1.
@@ -73,7 +73,7 @@ public class ActivityVIPRewardFrameWrapper : MonoBehaviour
     /// </summary>
     private PBActivityRuleConf GetRuleConf(int VipLv)
     {
-        var user = App.Game.DataSysMgr.GetDataSys(EnumDataSys.User) as DataSysUser;
+        var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         var mCurActiviyConf = user.GetActivityConf(1021);
         PBActivityRuleConf RConf = null;
         foreach (var rule in mCurActiviyConf.rules)
@@ -133,7 +133,7 @@ public class ActivityVIPRewardFrameWrapper : MonoBehaviour
 
         SignGrid.GetComponent<UIGrid>().repositionNow = true;
 
-        var user = App.Game.DataSysMgr.GetDataSys(EnumDataSys.User) as DataSysUser;
+        var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         CurVipLv.text = MultilanguageMgr.GetMutiText("text_1861").Replace("{0}", (user.ViewUser.vip.vipLevel + 1).ToString());
 
         // Claim state applies only to the player's own level: value1 == 1 shows the get button,
@@ -204,7 +204,7 @@ public class ActivityVIPRewardFrameWrapper : MonoBehaviour
 
     private void GetVipReward()
     {
-        var user = App.Game.DataSysMgr.GetDataSys(EnumDataSys.User) as DataSysUser;
+        var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         var CurVipLevel = user.ViewUser.vip.vipLevel;
         // Always claims the player's own level (vipLevel + 1), whichever level is being viewed.
         PBActivityRuleConf RConf = GetRuleConf(CurVipLevel + 1);

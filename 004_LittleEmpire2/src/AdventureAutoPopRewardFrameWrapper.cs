@@ -116,7 +116,7 @@ public class AdventureAutoPopRewardFrameWrapper : MonoBehaviour
     private void SetData(int instanceID)
     {
         this.instanceID = instanceID;
-        DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(EnumDataSys.Adventure) as DataSysAdventure;
+        DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
         if (adventureData != null)
         {
             int chestLevel = (fetchLevel == -1) ? adventureData.GetMinWidrawableChestLevel(instanceID) : fetchLevel;
@@ -134,7 +134,7 @@ public class AdventureAutoPopRewardFrameWrapper : MonoBehaviour
         App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AdventureAutoPopRewardFrame);
 
 
-        DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(EnumDataSys.Adventure) as DataSysAdventure;
+        DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
         int chestLevel = (fetchLevel == -1) ? adventureData.GetMinWidrawableChestLevel(instanceID) : fetchLevel;
 
         // A negative level means there is no chest to open, so no request is sent.

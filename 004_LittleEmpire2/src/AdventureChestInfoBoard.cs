@@ -37,7 +37,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
 
     void Start()
     {
-        userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysConstValues.SysId.USER);
+        userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         userData.Change += OnDataChange;
     }
 
@@ -71,7 +71,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
     public void PopChestPanelIfFull()
     {
         // The inner null check on data is redundant here, since this branch already requires it.
-        var data = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysConstValues.SysId.ADVENTURE);
+        var data = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);
         if (data != null)
         {
             int totalStarCount = data == null ? 0 : data.GetTotalLevelRank(instanceID, elite);
@@ -97,7 +97,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
 
     private void RefreshUI()
     {
-        var data = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysConstValues.SysId.ADVENTURE);
+        var data = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);
         int totalStarCount = data == null ? 0 : data.GetTotalLevelRank(instanceID, elite);
         int instStarCount = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceTotalStarCount(instanceID, elite);
         List<int> starCounts = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(instanceID, elite);
@@ -170,7 +170,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
                 index = i; break;
             }
         }
-        var data = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysConstValues.SysId.ADVENTURE);
+        var data = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);
         int totalStarCount = data == null ? 0 : data.GetTotalLevelRank(instanceID, elite);
         List<int> starCounts = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(instanceID, elite);
         // Below the threshold the chest shows as Locked; otherwise withdrawn chests show WithDraw

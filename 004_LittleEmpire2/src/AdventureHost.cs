@@ -139,7 +139,7 @@ public partial class AdventureHost : MonoBehaviour
         }
         else
         {
-            var dataSys = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysConstValues.SysId.ADVENTURE);
+            var dataSys = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);
             // First locked index minus one is the latest unlocked instance.
             islandIndex = App.Game.ConfigureMgr.InstanceConfMgr.GetIslandIndex(dataSys.GetFirstLockedInstanceIndex() - 1);
         }

@@ -87,7 +87,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		userDataForEvent = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysUser);
+		userDataForEvent = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 		// Unsubscribed in OnDestroy; without that, the user data system would keep calling into a
 		// destroyed frame.
 		userDataForEvent.Change += OnDataChange;
@@ -170,7 +170,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
 	void RefreshUI()
 	{
-		adventureData = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysAdventure);
+		adventureData = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);
 
 		// Difficulty resets to 0 only on the first refresh; later refreshes keep the current
 		// selection.
@@ -258,7 +258,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
 	int GetSweepItemCount()
 	{
-		DataSysItem itemDataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysItem);
+		DataSysItem itemDataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
 		if (itemDataSys == null)
 			return 0;
 
@@ -276,9 +276,9 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 	/// </summary>
 	void OnSweepCoolingDown(int difficulty)
 	{
-		DataSysUser userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysUser);
+		DataSysUser userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 
-		DataSysShop shopData = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysShop);
+		DataSysShop shopData = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
 		int sweepItemID = App.Game.ConfigureMgr.Cfg.globalConf.sweepItemId;
 		int sweepItemStoreID = App.Game.ConfigureMgr.Cfg.globalConf.sweepItemShopGid;
 		int cost = shopData.CalSingleShopItemMojo(sweepItemStoreID);
@@ -378,9 +378,9 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 	/// </summary>
 	public void Sweep(bool once)
 	{
-		DataSysUser dataUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysUser);
+		DataSysUser dataUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 		var vipConf = App.Game.ConfigureMgr.GetVipConf(dataUser.ViewUser.vip.vipLevel);
-		DataSysAdventure adventureData = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysAdventure);
+		DataSysAdventure adventureData = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);
 
 		int sweepCountLeft = adventureData.GetLevelSweepCountLeft(config.LevelID);
 		// A single sweep is capped by what is left, so with 0 left the request count is 0; the
@@ -529,8 +529,8 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
 	public void OnFightBtn()
 	{
-		DataSysUser dataUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysUser);
-		DataSysAdventure adventureData = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysAdventure);
+		DataSysUser dataUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
+		DataSysAdventure adventureData = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);
 
 		int dailyTotalEliteInstanceCount = App.Game.DataSysMgr.DataSysUser.ViewUser.dailyElitInstanceCount;
 		int vipLevel = dataUser.ViewUser.vip.vipLevel;
@@ -574,7 +574,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 			LittleEmpire2.GameLogic.HttpMsgSender.HttpBattleSender.InstancePrepareRequest(config.LevelID);
 		};
 
-		DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysModule.DataSysWarrior) as DataSysWarrior;
+		DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 		if (dataSysWarrior.IsCarriedHerosEmpty())
 		{
 			dataSysWarrior.InitializingDefaultCarriedHeros();

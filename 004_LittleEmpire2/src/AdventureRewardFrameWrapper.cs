@@ -46,7 +46,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
 
 	void Start()
 	{
-		userData = App.Game.DataSysMgr.GetDataSys(DataSysMgrName.User) as DataSysUser;
+		userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		// Any user data change redraws the whole frame, so OnDestroy must unsubscribe or a
 		// destroyed frame would keep being called.
 		userData.Change += OnDataChange;
@@ -74,7 +74,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
 	/// </summary>
 	void RefreshUI()
 	{
-		DataSysAdventure adventureDataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgrName.Adventure) as DataSysAdventure;
+		DataSysAdventure adventureDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
 
 		// A missing adventure data system counts as zero stars here, but the chest loop below
 		// still calls into it.
@@ -146,7 +146,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
 
 	public void WithdrawImpl(int level)
 	{
-		DataSysAdventure adventureDataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgrName.Adventure) as DataSysAdventure;
+		DataSysAdventure adventureDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
 		int totalRank = adventureDataSys == null ? 0 : adventureDataSys.GetTotalLevelRank(instanceID);
 		List<int> requiredCounts = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(instanceID);
 		// Checked on the client before asking the server; too few stars only shows a toast.

@@ -51,7 +51,7 @@ public class AdventureUI : MonoBehaviour
     void Start()
     {
         ActiveInstance = this;
-        userDataForChangeNotification = (DataSysUser)App.Game.DataSysMgr.GetDataSys(SystemDataType.User);
+        userDataForChangeNotification = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
         // Unsubscribed in OnDestroy; userDataForChangeNotification is kept so the same object is
         // unsubscribed.
         userDataForChangeNotification.Change += OnDataChange;
@@ -107,7 +107,7 @@ public class AdventureUI : MonoBehaviour
         // Any state other than an adventure chapter counts as normal mode.
         isNormalMode = (curState == null || curState.Mode == AdventureChapterState.AdventureMode.Normal);
         ModeLabel.text = MultilanguageMgr.GetMutiText(isNormalMode ? "text_1066" : "text_1065");
-        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(SystemDataType.User);
+        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 
         ModeButtonEffectObj.SetActive(user != null && user.ViewUser.level >= App.Game.ConfigureMgr.Cfg.globalConf.eliteInstanceOpenLevel);
 
@@ -135,7 +135,7 @@ public class AdventureUI : MonoBehaviour
     public void RefreshTaskIndicator()
     {
         NewTaskIndicator.SetActive(false);
-        DataSysTaskList data = App.Game.DataSysMgr.GetDataSys(SystemDataType.TaskList) as DataSysTaskList;
+        DataSysTaskList data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
         foreach (var info in data.TaskDic.Values)
         {
             if (info.TaskType == Task.normal && info.Task.status == (int)taskStatus.canGet)
@@ -161,7 +161,7 @@ public class AdventureUI : MonoBehaviour
         if (this.NewDailyTaskIndicator != null)
         {
             NewDailyTaskIndicator.SetActive(false);
-            DataSysTaskList data = App.Game.DataSysMgr.GetDataSys(SystemDataType.TaskList) as DataSysTaskList;
+            DataSysTaskList data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
             foreach (var info in data.DailyTaskDic.Values)
             {
                 if (info.TaskType == Task.dailyTask && info.DailyTask.status == (int)taskStatus.canGet)
@@ -174,7 +174,7 @@ public class AdventureUI : MonoBehaviour
 
     public void OnModeBtnClick()
     {
-        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(SystemDataType.User);
+        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
         if (user.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.eliteInstanceOpenLevel)
         {
             // The toast shows the open level plus one, since the button only unlocks once the
@@ -225,7 +225,7 @@ public class AdventureUI : MonoBehaviour
 
                 if (AdventureLevelCanvas.ActiveCanvas != null)
                 {
-                    DataSysAdventure dataSysAdventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(SystemDataType.Adventure);
+                    DataSysAdventure dataSysAdventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE);
                     int instanceID = dataSysAdventure.GetLastOpenEliteInstanceID();
                     AdventureLevelCanvas.AdventureMode mode = isNormalMode ? AdventureLevelCanvas.AdventureMode.Normal :
                         AdventureLevelCanvas.AdventureMode.Elite;
@@ -267,7 +267,7 @@ public class AdventureUI : MonoBehaviour
 
     void LocateToLastEliteChapter()
     {
-        DataSysAdventure dataSysAdventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(SystemDataType.Adventure);
+        DataSysAdventure dataSysAdventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE);
         int instanceID = dataSysAdventure.GetLastOpenEliteInstanceID();
         AdventureLevelCanvas.ActiveCanvas.SetChapter(instanceID, AdventureLevelCanvas.AdventureMode.Elite);
     }

@@ -102,7 +102,7 @@ public class AllianceAdventureDamageItem : MonoBehaviour
     }
     Damage.text = args.Info.dps.ToString();
 
-    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysModuleType.DataSys_User) as DataSysUser;
+    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
     // If the member cannot be found, the row keeps its rank and damage but the name, level and
     // icon stay unchanged.
     view.PBViewAllianceMember member = dataUser.GetAllianceMember(args.Info.userId);

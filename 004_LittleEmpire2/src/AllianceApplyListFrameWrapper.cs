@@ -15,7 +15,7 @@ public class AllianceApplyListFrameWrapper : MonoBehaviour {
     /// </summary>
     void RefreshApplyList() {
 		Grid.RemoveAllChildren();
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysMgrName.User) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		foreach(var user in dataUser.ViewUser.alliance.applicant) {
 		    AddApplyItem(user);
 		}

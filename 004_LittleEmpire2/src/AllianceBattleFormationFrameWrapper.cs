@@ -84,7 +84,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 		}
 		TimeObj.SetActive(true);
 
-		var alDataSys = App.Game.DataSysMgr.GetDataSys(Config.EDataSystemClass.EAlliance) as DataSysAlliance;
+		var alDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		layout = alDataSys.WarMemberList.warLayout;
 		if (layout == null)
 		{
@@ -258,7 +258,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 			return;
 		}
 
-		var allianceDataSys = App.Game.DataSysMgr.GetDataSys(Config.EDataSystemClass.EAlliance) as DataSysAlliance;
+		var allianceDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		if (allianceDataSys.InAllianceBattle())
 		{
 			//进入战争最外层UI

@@ -393,7 +393,7 @@ public class AllianceBattleMatchFrameWrapper : MonoBehaviour
 	        return;
 	    }
 
-	    DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysAlliance) as DataSysAlliance;
+	    DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ALLIANCE) as DataSysAlliance;
 	    if (!allianceData.InAllianceBattle())
 	    {
 	        // The war is over for this alliance: swap the map for the general alliance battle

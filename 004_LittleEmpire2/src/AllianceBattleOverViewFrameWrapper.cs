@@ -87,7 +87,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 		Timer.text = string.Empty;
 
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysUser) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
 		PBViewAllianceSimple us = dataUser.ViewUser.alliance.allianceSimple;
 		LeftIcon.RefreshItemByGid(us.icon, 0, 0, -1);
@@ -122,7 +122,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 	void RefreshUIByServerData()
 	{
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysUser) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
 		PBViewAllianceSimple us = dataUser.ViewUser.alliance.allianceSimple;
 		if (us.warStatus == PBAllianceWarStatusType.NOT_HAPPENING)
@@ -183,7 +183,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 	void ChangeToBattlePlayers()
 	{
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysUser) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple us = dataUser.ViewUser.alliance.allianceSimple;
 
 		PBViewAllianceMember myData = dataUser.ViewUser.alliance.members.Find(allMember => allMember.id == dataUser.ViewUser.userInfo.id);
@@ -208,7 +208,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 	void DefenceFormation()
 	{
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysUser) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple us = dataUser.ViewUser.alliance.allianceSimple;
 
 		if (us.warStatus != PBAllianceWarStatusType.CHOOSING)

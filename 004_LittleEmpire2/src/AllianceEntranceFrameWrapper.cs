@@ -125,7 +125,7 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
                 // checked, so the choice between the war map and the war frame uses fresh data.
                 HttpAllianceSender.SendPBAllianceWarMemberListMessage(() =>
                 {
-                    DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_ALLIANCE) as DataSysAlliance;
+                    DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
                     if (dataAlliance.InAllianceBattle())
                     {
                         HttpAllianceSender.SendPBAllianceWarMapMessage();

@@ -173,7 +173,7 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
     private void InitUIManage()
     {
         this.GoPanelButtons.SetActive(true);
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // Finds the viewing user's own entry in the alliance member list; the title taken from it
         // decides which management buttons appear.
         var myMember = dataUser.ViewUser.alliance.members.Find((view.PBViewAllianceMember member) =>
@@ -208,7 +208,7 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
         }
 
         // 是否已经是好友的
-        DataSysFriends dataFriend = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_SOCIAL) as DataSysFriends;
+        DataSysFriends dataFriend = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
         if (dataFriend.IsMyFriend(AllianceHostDashBoardFrame.CachedMember.id))
         {
             // Both the button state and its collider are turned off so an existing friend cannot
@@ -223,7 +223,7 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
     /// </summary>
     private void InitUIDonate()
     {
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // Daily donation cap grows with level and VIP, both stored zero-based. Example: lv factor
         // 10, level 4, vip factor 5, vip 1 gives 10*5 + 5*2 = 60.
         allDonate = App.Game.ConfigureMgr.Cfg.globalConf.contributionLvFactor * (dataUser.ViewUser.level + 1) + App.Game.ConfigureMgr.Cfg.globalConf.contributionVipFactor * (dataUser.ViewUser.vip.vipLevel + 1);
@@ -273,7 +273,7 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
         OnDonateValueRefresh(); 
         EventDelegate.Add(this.BtnDonate.onClick, () =>
         {
-            DataSysUser dataUserLocal = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_USER) as DataSysUser;
+            DataSysUser dataUserLocal = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // Checked against the crystals actually owned before the daily limit; too few crystals
             // opens the shortage flow and resets the input.
             if (currentDonate > dataUserLocal.ViewUser.mojo)
@@ -293,7 +293,7 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
                     this.InputDonate.value = this.InputDonate.defaultText;
                     this.OnInputEffect.SetActive(false);
 
-                    DataSysUser datauser = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_USER) as DataSysUser;
+                    DataSysUser datauser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                     // Score per donation is mojoScore times the amount, truncated to int for the
                     // toast. Example: 1.5 * 7 = 10.5 shows 10.
                     float getScore = App.Game.ConfigureMgr.GetAllianceLvConf(datauser.ViewUser.alliance.allianceSimple.level).mojoScore * (float)currentDonate;
@@ -312,7 +312,7 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
     /// </summary>
     private void OnDonateValueRefresh()
     {
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // Amount donated today is the cap minus what is left. Example: cap 60, left 45 gives
         // "15/60" and a slider of 0.25.
         int part = (int)this.allDonate - dataUser.ViewUser.allianceAttribute.leftDailyMojo;

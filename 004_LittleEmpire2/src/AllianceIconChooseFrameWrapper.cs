@@ -69,7 +69,7 @@ public class AllianceIconChooseFrameWrapper : MonoBehaviour {
     /// <param name="gid"></param>
     private void ChooseAllianceIcon(int gid)
     {
-        DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_ALLIANCE) as DataSysAlliance;
+        DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
         // Stored before either branch so the create frame can read the chosen gid when it
         // refreshes its icon.
         dataAlliance.IconRelatedGid = gid;

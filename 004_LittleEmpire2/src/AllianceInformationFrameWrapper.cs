@@ -62,7 +62,7 @@ public class AllianceInformationFrameWrapper : MonoBehaviour
         Icon.RefreshItemByGid(alliance.icon);
         Icon.IconBackGound.spriteName = UIUtils.GetAllianceLevelIconByLevel(alliance.level);
         InitContent(alliance.allianceName, alliance.leaderName, alliance.count, App.Game.ConfigureMgr.GetAllianceLvConf(alliance.level).maxMemberCount, alliance.rank, alliance.sign);
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // Members of any alliance see neither button.
         if (dataUser.ViewUser.alliance != null && dataUser.ViewUser.alliance.allianceSimple != null)
         {

@@ -24,7 +24,7 @@ public class AllianceInstanceRewardApplyItem : MonoBehaviour
   /// </summary>
   public void InitAllianceInstanceRewardApplyItem(long Id)
   {
-    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysModuleType.DataSys_User) as DataSysUser;
+    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
     view.PBViewAllianceMember data = dataUser.GetAllianceMember(Id);
     if (null == data)
     {

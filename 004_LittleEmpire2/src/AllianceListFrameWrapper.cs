@@ -92,7 +92,7 @@ public class AllianceListFrameWrapper : MonoBehaviour {
         {
             this.listPopulatorRank.transform.parent.gameObject.SetActive(true);
         }
-        DataSysAlliance dataAlliance = Game.DataSysMgr.GetDataSys(DataSystem.Alliance) as DataSysAlliance;
+        DataSysAlliance dataAlliance = Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
         System.Collections.ArrayList allianceList = new System.Collections.ArrayList();
         foreach (var item in dataAlliance.TempRankList)
         {
@@ -109,7 +109,7 @@ public class AllianceListFrameWrapper : MonoBehaviour {
 
     void RefreshAllianceByRandom()
     {
-        DataSysAlliance dataAlliance = Game.DataSysMgr.GetDataSys(DataSystem.Alliance) as DataSysAlliance;
+        DataSysAlliance dataAlliance = Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
         DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         System.Collections.ArrayList list = new System.Collections.ArrayList();

@@ -59,7 +59,7 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
         LastPlayerName.text = LittleEmpire2.GameLogic.UI.AllianceredbagopenFrame.Instance.Packet.lastFailOpenUser;
         TryTimes.text = LittleEmpire2.GameLogic.UI.AllianceredbagopenFrame.Instance.Packet.failOpenCount.ToString();
         Cost.text = GetCost().ToString();
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         CurMojo.text = user.ViewUser.mojo.ToString();
         // The packet time is divided by 1000 before conversion, so ServerLongToDateTime receives
         // seconds here.
@@ -106,7 +106,7 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
     /// </summary>
     public void OnCreateOrGetRedPacket()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         if (user.ViewUser.mojo < GetCost())
         {
             LittleEmpire2.GameLogic.UI.UICommon.ToBuyDiamond();

@@ -60,7 +60,7 @@ using UnityEngine;
 
             RedPacketpinlistClear();
 
-            LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+            LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
             foreach (view.PBViewRedEnvelopForAllianceLottery lottey in LittleEmpire2.GameLogic.UI.AllianceredbagpinFrame.Instance.Lotterys)
             {
                 GameObject go = GameObject.Instantiate(Item) as GameObject;

@@ -57,7 +57,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
             {
                 if (confirm)
                 {
-                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                     // Too little mojo sends the player to the buy-diamond flow and no request is
                     // sent.
                     if (user.ViewUser.mojo < M1)
@@ -93,7 +93,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
             {
                 if (confirm)
                 {
-                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                     if (user.ViewUser.mojo < M2)
                     {
                         LittleEmpire2.GameLogic.UI.UICommon.ToBuyDiamond();
@@ -125,7 +125,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
             {
                 if (confirm)
                 {
-                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                     if (user.ViewUser.mojo < M3)
                     {
                         LittleEmpire2.GameLogic.UI.UICommon.ToBuyDiamond();
@@ -154,7 +154,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
     /// </summary>
     private void InitAllianceRedBagSent()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         CurMojo.text = user.ViewUser.mojo.ToString();
         // Needs user.ViewUser.alliance to be set, so this frame is for alliance members.
         AllianceId = user.ViewUser.alliance.allianceSimple.key;

@@ -62,7 +62,7 @@ public class AllinceInfoItem : MonoBehaviour
 
   void InitAllianceItem(view.PBViewAllianceSimple alliance)
   {
-    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysModuleType.DataSys_User) as DataSysUser;
+    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
     // Resets the colour, rank label and medal first, because a reused row may still show a
     // previous alliance's top-three styling.
     Back.color = Color.white;

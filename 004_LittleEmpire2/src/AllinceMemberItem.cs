@@ -44,7 +44,7 @@ public class AllinceMemberItem : MonoBehaviour
   }
   public void InitAllianceMember(view.PBViewAllianceMember me)
   {
-    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysModuleType.DataSys_User) as DataSysUser;
+    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
     GoAllianceMemHead.GetComponent<LotteryItem>().Icon.spriteName = UIUtils.GetUserIcon(me.icon);
     int destinyQuality = App.Game.ConfigureMgr.GetDestinyQuality(me.userDestiny);
     GoAllianceMemHead.GetComponent<LotteryItem>().IconBackGound.spriteName = UIUtils.GetUserPlayerFrameByQuality(destinyQuality);
@@ -91,7 +91,7 @@ public class AllinceMemberItem : MonoBehaviour
 
   void OnClick()
   {
-    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(SysModuleType.DataSys_User) as DataSysUser;
+    DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
     // Looks up the local player in their own alliance's member list. If they are not found, me is
     // null and the title check below throws.
     view.PBViewAllianceMember me = dataUser.ViewUser.alliance.members.Find(allMember => allMember.id == dataUser.ViewUser.userInfo.id);

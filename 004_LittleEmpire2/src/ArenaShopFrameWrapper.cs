@@ -60,7 +60,7 @@ public partial class ArenaShopFrameWrapper : MonoBehaviour
     /// </summary>
     private void RefreshBuyBattleShopItem()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         Score.text = user.ViewUser.arena.score.ToString();
         foreach (KeyValuePair<int, GameObject> item in shopObjs)
         {
@@ -76,7 +76,7 @@ public partial class ArenaShopFrameWrapper : MonoBehaviour
 
     private void RefreshBuyAllianceShopItem()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         Score.text = user.ViewUser.allianceMember.allianceCoin.ToString();
         foreach (KeyValuePair<int, GameObject> item in shopObjs)
         {
@@ -91,7 +91,7 @@ public partial class ArenaShopFrameWrapper : MonoBehaviour
 
     private void RefreshBuyCrusadeShopItem()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         Score.text = user.ViewUser.crusadeCoin.ToString();
         foreach (KeyValuePair<int, GameObject> item in shopObjs)
         {
@@ -111,7 +111,7 @@ public partial class ArenaShopFrameWrapper : MonoBehaviour
         Icon.spriteName = "ui_common_icon_pvp_medal";  
         ClearShopList();
         Dictionary<int, config.PBArenaShopConf> dicBattleShop = LittleEmpire2.App.Game.ConfigureMgr.GetBattleShopDic();
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         // ToDictionary throws if buyRecord has two entries with the same gid.
         Dictionary<int, view.PBViewUserBuyRecord> dicBattleShopBuy = user.ViewUser.buyRecord.ToDictionary(dic => dic.gid);
         foreach (KeyValuePair<int, config.PBArenaShopConf> orderDic in dicBattleShop)
@@ -149,7 +149,7 @@ public partial class ArenaShopFrameWrapper : MonoBehaviour
         Icon.spriteName = "ui_common_icon_lianmeng"; 
         ClearShopList();
         Dictionary<int, config.PBAllianceShopConf> dicAllianceShop = LittleEmpire2.App.Game.ConfigureMgr.GetAllianceShopDic();
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         // Needs user.ViewUser.alliance to be set. The shop reads the alliance level from it.
         view.PBViewAllianceSimple viewAliiance = user.ViewUser.alliance.allianceSimple;
         Dictionary<int, view.PBViewUserBuyRecord> dicAllianceShopBuy = user.ViewUser.buyRecord.ToDictionary(dic => dic.gid);
@@ -194,7 +194,7 @@ public partial class ArenaShopFrameWrapper : MonoBehaviour
         // The war shop does not set Icon, so it keeps the sprite from the last shop shown.
         ClearShopList();
         Dictionary<int, config.PBCrusadeShopConf> dicWarShop = LittleEmpire2.App.Game.ConfigureMgr.GetCrusadeShopDic();
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         Dictionary<int, view.PBViewUserBuyRecord> dicWarShopBuy = user.ViewUser.buyRecord.ToDictionary(dic => dic.gid);
         foreach (KeyValuePair<int, config.PBCrusadeShopConf> orderDic in dicWarShop)
         {

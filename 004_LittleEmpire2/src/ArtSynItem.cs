@@ -76,7 +76,7 @@ public class ArtSynItem : LotteryItem
 	    }
 	    else
 	    {
-			DataSysUser user = App.Game.DataSysMgr.GetDataSys(EDataSystem.eUser) as DataSysUser;
+			DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 	        // One more than the unoccupied count, so artNum - 1 is the number left to show.
 	        artNum = user.GetUnoccupiedArtifactCount(viewArtifact.gid) + 1;
 	    }
@@ -133,7 +133,7 @@ public class ArtSynItem : LotteryItem
     {
         showNumModel = ShowItemType;
 
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys(EDataSystem.eUser) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         if (null == viewArtifact)
         {
             RefreshFragment(dontHaveArtifactGid, 0);
@@ -164,7 +164,7 @@ public class ArtSynItem : LotteryItem
     // 如果用户有碎片，使用此方法
     public void RefreshFragment(PBViewHeroArtifact viewArtifact)
     {
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys(EDataSystem.eUser) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         this.viewArtifact = viewArtifact;
         this.dontHaveArtifactGid = viewArtifact.gid;

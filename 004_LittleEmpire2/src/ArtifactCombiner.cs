@@ -277,7 +277,7 @@ using view;
 
         totalComponents = ArtifactConf.synConf.Count;
 
-        DataSysUser DataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)SystemType.SysUser));
+        DataSysUser DataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER));
 
         // Locked when not in chartArtGid, below showLevel and without scroll fragments: the icon
         // is greyed, the label shows showLevel + 1, and no pieces are built.

@@ -66,7 +66,7 @@ public class ArtifactComposeEffectItem : MonoBehaviour
         // The main character shows the player's own sex-based icon instead of the configured one.
         if (conf.IsMainCharacter())
         {
-            var dataSysUser = App.Game.DataSysMgr.GetDataSys(SysType.ST_USER) as DataSysUser;
+            var dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             AvatarSprite.spriteName = UIUtils.GetUserHeroIconName(dataSysUser.ViewUser.userInfo.sex);
         }
         else
@@ -129,7 +129,7 @@ public class ArtifactComposeEffectItem : MonoBehaviour
     public void SetEquip(PBEquipConf conf, PBViewHero viewHero,long equipId)
     {
 
-        DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys(SysType.ST_ITEM) as DataSysItem;
+        DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSysItem;
         // viewequip is null when the hero has no such equipment, which counts as not reaching the
         // star level below.
         PBViewEquip viewequip = dataSysItem.GetEquip(equipId);

@@ -67,7 +67,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     private void Start()
     {
         RightButtonLabel.text = MultilanguageMgr.GetMutiText("text_325");
-        userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.User);
+        userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         userData.ArtifactChange += OnDataChange;
     }
 
@@ -99,7 +99,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             // userData发生了变化，并且当前副本打开了，那么刷新UI，在刷新过程中已经考虑了是否是预览状态，不同状态下的刷新不用再考虑了
             if (isRichMode && targetHeroID != 0)         // 富人模式：侧边栏选英雄查看时，需要再次更新找到的artifact是哪一个，否则界面不刷新了。
             {
-                DataSysWarrior heroSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.Warrior);
+                DataSysWarrior heroSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR);
                 PBViewHero targetHero = heroSys.GetHero(targetHeroID);
                 if (targetHero != null && targetHero.artifactId != 0)
                 {
@@ -303,7 +303,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
            // The table is repositioned later (0.1s) so that grid repositioning and label sizes
            // have settled first.
            TimingExtension.ExecuteLater(this,this.RepositionLeftTable,0.1f);
-            userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.User);
+            userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             GoIndictorArtifactLvUp.SetActive(GameLogicUtil.HaveLvUpArtifact(artifact));
         }
         this.needsRefreshUI = false;

@@ -123,7 +123,7 @@ public class ArtifactLotteryItem : MonoBehaviour
 
     private void Refresh()
     {
-        DataSysUser DataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)SystemType.SysUser));
+        DataSysUser DataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER));
 
         // Type 1 always uses the single cost, whatever IsTen says.
         if (ArtifactLotteryConf.type == 1)

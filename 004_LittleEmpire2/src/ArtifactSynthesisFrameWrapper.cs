@@ -318,7 +318,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 		arrowUp0.SetActive(arrowActive);
 		arrowDown0.SetActive(arrowActive);
 
-		DataSysUser userData = App.Game.DataSysMgr.GetDataSys(EDataSystemType.User) as DataSysUser;
+		DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		// Config times are in seconds and are cut down to whole hours; only a negative start hour
 		// is wrapped, for example -3600 becomes -1 and then 23.
 		int protectStartHour = App.Game.ConfigureMgr.Cfg.globalConf.grabProtectStartTime/3600;
@@ -383,12 +383,12 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 	public void ShowNoWar()
 	{
 		DataSysUser user = App.Game.DataSysMgr.DataSysUser;
-		DataSysItem item = (DataSysItem)App.Game.DataSysMgr.GetDataSys(EDataSystemType.Item);
+		DataSysItem item = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
 		
 		PBItemConf itemConf = App.Game.ConfigureMgr.GetItemConf(noWarItemGid);
 		string leftBtn = MultilanguageMgr.GetMutiText("text_452");
 		string rightBtn = MultilanguageMgr.GetMutiText("text_453");
-		DataSysShop shopDataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys(EDataSystemType.Shop);
+		DataSysShop shopDataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP);
 		PBStoreConf storeConf = App.Game.ConfigureMgr.GetStoreItemConf(noWarItemGid, 0);
 		int price = shopDataSys.CalSingleShopItemMojo(noWarItemGid);
 		UICommon.ShowCommonDlg(MultilanguageMgr.GetMutiText("text_627"),
@@ -425,7 +425,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			DataSysShop shopDataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys(EDataSystemType.Shop);
+			DataSysShop shopDataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP);
 			int price = shopDataSys.CalSingleShopItemMojo(gid);
 			
 			if (ShopFrame.Instance.HasEnoughMojo(price))
@@ -436,7 +436,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 					PBItemBuyMessage response = msg.itemBuy;
 					if(response.commonResponse.success)
 					{
-						DataSysItem dataSystem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(EDataSystemType.Item);
+						DataSysItem dataSystem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
 
 						// Updates the still-open dialog's owned-count field by calling its wrapper
 						// by name.
@@ -506,7 +506,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 	/// </summary>
 	void RefreshCombineUIAndDataAfterCombineScroll()
 	{
-		DataSysUser userData = App.Game.DataSysMgr.GetDataSys(EDataSystemType.User) as DataSysUser;
+		DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		foreach (KeyValuePair<int, List<IExtensible>> item in artSynComponentList)
 		{
 			if (item.Key == needToRefreshScrollGid)
@@ -569,7 +569,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 			RemoveOneStackItem();
 			int curGid = artGidStack.Peek();
 			
-			DataSysUser userData = App.Game.DataSysMgr.GetDataSys(EDataSystemType.User) as DataSysUser;
+			DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			List<IExtensible> gidCountItemList = new List<IExtensible>();
 			PBArtifactConf artifactConf = App.Game.ConfigureMgr.GetArtifactConf(curGid);
 			Dictionary<int, int> tmpMaterGidCout = new Dictionary<int, int>();

@@ -109,7 +109,7 @@ public class BagFrameWrapper : MonoBehaviour
 		// The capacity of 55 is only an initial size; the list still grows if the category holds
 		// more.
 		List<BagSortItem> items = new List<BagSortItem>( 11 * 5 );
-		DataSysUser dataUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys( (int)DataSystemType.eUser );
+		DataSysUser dataUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys( (int)DataSysID.DS_USER );
 
 		// Sets the new-item markers from the static flags in MainUIFrame on every refresh, so
 		// clearing a flag takes effect on the next refresh.

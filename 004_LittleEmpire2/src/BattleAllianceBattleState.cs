@@ -30,7 +30,7 @@ public class BattleAllianceBattleState : BattleArenaState
 
     public override void OnFight()
     {
-        DataSysFormantion dataSysFormantion = (App.Game.DataSysMgr.GetDataSys((int)DataSysManager.DATA_SYS_ID.SYS_FORMATION) as DataSysFormantion);
+        DataSysFormantion dataSysFormantion = (App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FORMATION) as DataSysFormantion);
         // The current formation is saved first so the layout sent to the server matches what the
         // player placed.
         view.PBViewLayout layOut = dataSysFormantion.SaveFormationToDisk(0, true);

@@ -50,7 +50,7 @@ public class BattleReportFrameWrapper : UnityEngine.MonoBehaviour
     {
         // The subscription is made in Start and removed in OnDestroy. Both must stay paired so the
         // revenge data system does not keep a reference to a destroyed frame.
-        revengeDataForNotification = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys((int)DataSystemEnum.eRevenge);
+        revengeDataForNotification = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_REVENGE);
         revengeDataForNotification.Change += OnDataChange;
     }
     void OnDestroy()
@@ -90,7 +90,7 @@ public class BattleReportFrameWrapper : UnityEngine.MonoBehaviour
     }
     void RefreshUI()
     {
-        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSystemEnum.eUser) as DataSysUser;
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         // For defence and grab-lost reports the stored left army belongs to the other side. Left
         // and right are swapped so the viewing user's heroes and rank always appear on the right.
         // NameLeft and the avatars are not swapped here; they always use the Self fields.
@@ -152,7 +152,7 @@ public class BattleReportFrameWrapper : UnityEngine.MonoBehaviour
     //刷新复仇按钮状态
     private void RefreshRevegeBtn()
     {
-        DataSysRevenge data = (DataSysRevenge)(App.Game.DataSysMgr.GetDataSys((int)DataSystemEnum.eRevenge));
+        DataSysRevenge data = (DataSysRevenge)(App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_REVENGE));
         // This is re-evaluated on every revenge data change through OnDataChange, so the button
         // follows new revenge logs while the frame is open.
         bool enableRevenge = data.IsReportRevengable(item);
@@ -354,7 +354,7 @@ public class BattleReportFrameWrapper : UnityEngine.MonoBehaviour
     }
     public void GoFight()
     {
-        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSystemEnum.eUser) as DataSysUser;
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         // This refuses at a power of 1 or less, so at least 2 stamina is needed to start a revenge
         // fight. Below that the buy-stamina dialog opens instead.
         if (dataSysUser.ViewUser.power <= 1)

@@ -395,7 +395,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		FightAgainButton.transform.localPosition = fightAgainPos + Vector3.down * buttonAniOffset;
 		QuitUI.transform.localPosition = quitUIbuttonPos + Vector3.down * buttonAniOffset;
 
-		DataSysUser duser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
+		DataSysUser duser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 		// Below rookieProtectEndLevel, the protection text always shows. Otherwise the hint
 		// appears only when none of the player's warriors died.
 		if (duser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.rookieProtectEndLevel)
@@ -906,8 +906,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		HeroExpLabel[3].GetComponent<UILabel>().text = string.Empty;
 		HeroExpLabel[4].GetComponent<UILabel>().text = string.Empty;
 		
-		DataSysUser playerData = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-		DataSysWarrior warriordata = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+		DataSysUser playerData = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+		DataSysWarrior warriordata = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 		for(int i = 0; i < BattleResultFrame.carriedHeros.Count && i < 5; ++i)
 		{
 
@@ -1146,7 +1146,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eEvolution;
 			
-			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
 			// Opens on the first carried hero with a skill that can level up, otherwise on the
 			// first carried hero.
@@ -1191,7 +1191,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eSkill;
 			
-			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
 			long firstHeroId = BattleResultFrame.carriedHeros[0];
 			int count = BattleResultFrame.carriedHeros.Count;
@@ -1233,7 +1233,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eEquip;
 			
-			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
 			long firstHeroId = BattleResultFrame.carriedHeros[0];
 			int count = BattleResultFrame.carriedHeros.Count;
@@ -1273,7 +1273,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eSkill;
 			
-			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
 			long firstHeroId = BattleResultFrame.carriedHeros[0];
 			int count = BattleResultFrame.carriedHeros.Count;
@@ -1316,7 +1316,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	
 	public void OpenWearArtifact()
 	{
-		DataSysUser duser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
+		DataSysUser duser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 		if (duser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel)
 		{
 			UICommon.ShowToast(string.Format(MultilanguageMgr.GetMutiText("text_424"), App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel));
@@ -1340,8 +1340,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				 nextLevel = DataSysPlayBackData.NextLevelData.config;
 			}
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.ADVENTURE_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE));
 			// nextLevel stays null when NextLevelData is null, and the next line then throws. The
 			// attempt limit is checked before stamina.
 			if (daAdv.GetLevelCount(nextLevel.LevelID) >= nextLevel.MaxPlayCount)
@@ -1372,7 +1372,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(Battle3DState.CurrentBattleType ==Battle3DState.EBattleType.eLoot)
 		{
 			
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 			// A Loot retry needs power above 1. At 1 or less the buy dialog opens instead of
 			// restarting.
 			if (user.ViewUser.power <= 1)
@@ -1390,8 +1390,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		}
 		else if(Battle3DState.CurrentBattleType ==Battle3DState.EBattleType.eInstance)
 		{
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.ADVENTURE_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE));
 			if (daAdv.GetLevelCount(Battle3DState.CurrInstanceLevelConfig.LevelID) >= Battle3DState.CurrInstanceLevelConfig.MaxPlayCount)
 			{
 				GameResourceUtil.OnInsufficientChallengeCount(Battle3DState.CurrInstanceLevelConfig, Battle3DState.InstanceDifficulty);
@@ -1409,8 +1409,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		}
 		else if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eRaidInstance)
 		{
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-			DataSysEventAdventure eventData = (DataSysEventAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.EVENTADVENTURE_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+			DataSysEventAdventure eventData = (DataSysEventAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_EVENT_ADVENTURE));
 			DataSysEventAdventure.Data daEventInfo = eventData.GetData(Battle3DState.CurrRaidType);
 			EventInstanceConfig eventConfig = App.Game.ConfigureMgr.EventInstanceConfMgr.GetConfig(Battle3DState.CurrRaidType, Battle3DState.CurrRaidBelongType);
 			if (daEventInfo.PlayCount >= daEventInfo.MaxCount)
@@ -1430,8 +1430,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		}
 		else if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eEliteInstance)
 		{
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.ADVENTURE_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE));
 			// Elite attempts are checked against one daily counter stored under level id 0, not
 			// per level.
 			int count = daAdv.GetLevelCount(0);
@@ -1463,8 +1463,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	}
 	public void BuyStamina()
 	{
-		DataSysUser user = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-		DataSysShop shopData = (DataSysShop)(App.Game.DataSysMgr.GetDataSys(DSys.SHOP_DATE));
+		DataSysUser user = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+		DataSysShop shopData = (DataSysShop)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP));
 
 		int needMojo = shopData.CalSingleShopItemMojo(FrameWrapperBase.MojoAddStamina);
 
@@ -1487,7 +1487,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	
 	public void UserBeer()
 	{
-		DataSysUser user = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
+		DataSysUser user = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 		
 		PBViewItem itemBeer = user.GetItem(FrameWrapperBase.MojoAddStamina);
 		if (null == itemBeer || itemBeer.count <= 0)
@@ -1507,9 +1507,9 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	/// </summary>
 	List<int> CalculateLoseHintTypes()
 	{
-		DataSysItem duitem = (DataSysItem)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.ITEM_DATE));
+		DataSysItem duitem = (DataSysItem)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM));
 		duitem.ReBuildBagList();
-		DataSysWarrior warriordata = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+		DataSysWarrior warriordata = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 		
 		List<int> typeList = new List<int>();
 		foreach(long heroId in warriordata.CarryedHeros)

@@ -24,7 +24,7 @@ public class BigMapFrameWrapper : MonoBehaviour
     /// </summary>
     public void InitUI( int idx )
     {
-        DataSysAdventure dsAdv = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.SysDataIdEnum.Adventure) as DataSysAdventure;
+        DataSysAdventure dsAdv = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
         int lockIndex = dsAdv.GetFirstLockedInstanceIndex();
 
         D.InstanceConfigManager insConfMgr = LittleEmpire2.App.Game.ConfigureMgr.InstanceConfMgr;

@@ -102,7 +102,7 @@ public class BistroFrameWapper : MonoBehaviour
         // before Awake.
         if (baseType == null) { CopyField(); }
         UpdateResourceUIValue();
-        DataSysUser dsUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.SysDataIdEnum.User) as DataSysUser;
+        DataSysUser dsUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         WeeklyMystery.RefreshRewardItem(dsUser.MysteryConfs.weeklyReward, false);
         QuickItemInfo quickInfo = WeeklyMystery.GetComponent<QuickItemInfo>();
         quickInfo.Init((config.PBItemType) dsUser.MysteryConfs.weeklyReward.type, dsUser.MysteryConfs.weeklyReward.level, false);
@@ -123,7 +123,7 @@ public class BistroFrameWapper : MonoBehaviour
 
     void UpdateResourceUIValue()
     {
-        DataSysUser dsUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.SysDataIdEnum.User) as DataSysUser;
+        DataSysUser dsUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         UserGoldLabel.text = dsUser.ViewUser.gold.ToString();
         UserMojoLabel.text = dsUser.ViewUser.mojo.ToString();
     }

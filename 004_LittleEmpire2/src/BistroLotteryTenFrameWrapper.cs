@@ -152,7 +152,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
         }
         else
         {
-            DataSysUser dataSysUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)eDataSysType.eDataSysUser));
+            DataSysUser dataSysUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER));
             List<PBArtifactLotteryConf> confs = App.Game.ConfigureMgr.GetArtifactLotteryConfs();
             // Artifact redraws always check the ten-draw price, even when the frame was opened in
             // single-draw mode.
@@ -273,7 +273,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
     /// </summary>
     void CheckRune(List<PBViewUserReward> rewards)
     {
-        DataSysRune runeSys = App.Game.DataSysMgr.GetDataSys((int)eDataSysType.eDataSysRune) as DataSysRune;
+        DataSysRune runeSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_RUNE) as DataSysRune;
         foreach(var reward in rewards)
         {
             if (((GlobalType)reward.type).IsHero())

@@ -65,7 +65,7 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
 		/// </summary>
 		private void SetBaseInfo()
 		{
-			DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DATASYS.DATASYS_USER) as DataSysUser;
+			DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			this.CurVip.text = (dataUser.ViewUser.vip.vipLevel + 1).ToString();
 			
 			// At the top level there is no next config to read, so the bar and its labels are
@@ -123,7 +123,7 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
 		/// </summary>
 		private int GetVipGiftCount()
 		{
-			DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DATASYS.DATASYS_USER) as DataSysUser;
+			DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			int count = dataUser.ViewUser.vip.vipLevel - dataUser.ViewUser.vip.buyRewardLevel.Count;
 			return count;
 		}
@@ -135,7 +135,7 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
     {
         this.ClearItemList();
 
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DATASYS.DATASYS_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 				
         // This sorts the shared price list in place, so other readers of MojoConfs see the new
         // order too.
@@ -353,7 +353,7 @@ public class BuyDiamond2FrameWrapper : MonoBehaviour
     
     private void SetBaseInfo()
     {
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DATASYS.DATASYS_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         this.CurVip.text = (dataUser.ViewUser.vip.vipLevel + 1).ToString();
         
         if (dataUser.ViewUser.vip.vipLevel == MaxVipLevel) {
@@ -399,7 +399,7 @@ public class BuyDiamond2FrameWrapper : MonoBehaviour
 
     private int GetVipGiftCount()
     {
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DATASYS.DATASYS_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         int count = dataUser.ViewUser.vip.vipLevel - dataUser.ViewUser.vip.buyRewardLevel.Count;
         return count;
     }
@@ -408,7 +408,7 @@ public class BuyDiamond2FrameWrapper : MonoBehaviour
 	{
 		this.ClearItemList();
 
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DATASYS.DATASYS_USER) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		
 		// Subtracting gids orders them ascending. This is correct only while the difference fits
 		// in an int.
@@ -522,7 +522,7 @@ public class BuyDiamond2FrameWrapper : MonoBehaviour
 
         if (channelType == 0)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DATASYS.DATASYS_USER) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
             foreach (var conf in dataUser.MojoConfs[(int)MojoChannelEnum.IN_APP].prices)
             {

@@ -27,7 +27,7 @@ public class ChangePasswordFrameWapper : MonoBehaviour
     {
         // The last account to log in is the one whose password is changed; the email is shown only
         // once its registration is finished.
-        DataSysLocalAccount sysLocalAccount = App.Game.DataSysMgr.GetDataSys(DATASYS_KEYS.DATA_SYS_LOCAL_ACCOUNT) as DataSysLocalAccount;
+        DataSysLocalAccount sysLocalAccount = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
         currentAccount = sysLocalAccount.GetLastLoginUserAccount();
 
         if (currentAccount != null)

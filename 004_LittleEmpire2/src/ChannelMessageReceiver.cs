@@ -35,16 +35,16 @@ public class ChannelMessageReceiver : MonoBehaviour
 	    // Buying a card or a lite card turns off further buys of that card type.
 	    if (currentItemConf.type == (int) ItemType.Card)
 	    {
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysModName.User) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 	        dataSysUser.CanBuyMonthCard = false;
 	    }
         if (currentItemConf.type == (int)ItemType.LiteCard)
         {
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysModName.User) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             dataSysUser.CanBuyMonthLiteCard = false;
         }
 
-        DataSysUser dataSysUser2 = App.Game.DataSysMgr.GetDataSys(DataSysModName.User) as DataSysUser;
+        DataSysUser dataSysUser2 = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 	    if (dataSysUser2 != null)
 	    {
             // The price is sent multiplied by 100. For example, 6 becomes 600. currentOrderId is

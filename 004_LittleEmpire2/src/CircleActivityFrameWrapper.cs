@@ -49,7 +49,7 @@ public class CircleActivityFrameWrapper : MonoBehaviour
 
     void InitCircleActivity()
     {
-        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DATASYS_KEYS.DATA_SYS_USER) as DataSysUser;
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         // Integer division picks one config entry per five server-open days, e.g. day 12 gives 12
         // / 5 = 2, so loopRewards must hold an entry for every such block.
@@ -155,7 +155,7 @@ public class CircleActivityFrameWrapper : MonoBehaviour
 
     void OnCycleAbout()
     {
-        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DATASYS_KEYS.DATA_SYS_USER) as DataSysUser;
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         // Uses the same five-day index as InitCircleActivity, so both views read the same config
         // entry.

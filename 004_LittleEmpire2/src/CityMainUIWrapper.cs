@@ -65,7 +65,7 @@ public class CityMainUIWrapper : MonoBehaviour
             // list.
             if (Obj != null)
             {
-                DataSysBuildings sysBuildings = App.Game.DataSysMgr.GetDataSys(DATASYS_KEYS.DATASYS_BUILDINGS) as DataSysBuildings;
+                DataSysBuildings sysBuildings = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BUILDINGS) as DataSysBuildings;
                 sysBuildings.ObjsInBag.Remove(Obj);
             }
         }

@@ -21,7 +21,7 @@ public class ClickAudio : MonoBehaviour
 		{
 			// This cast throws if the registered system is not a DataSysUser, and the next line
 			// throws if it is null.
-			DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)BaseDataSystemType.DataSysUser);
+			DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 			if(dataSysUser.Sound)
 			    NGUITools.PlaySound(audioClip);
 		}

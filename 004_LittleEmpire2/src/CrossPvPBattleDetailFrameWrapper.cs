@@ -42,7 +42,7 @@ public class CrossPvPBattleDetailFrameWrapper:MonoBehaviour
 	{
 		ClearBattleItems();
 		
-		DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSystemDescType.DS_USER) as DataSysUser;
+		DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		List<view.PBViewForwardBattleNotification> items = new List<view.PBViewForwardBattleNotification>();
 		// Copied into a new list so the Reverse below does not reorder the notices held by the
 		// user data.

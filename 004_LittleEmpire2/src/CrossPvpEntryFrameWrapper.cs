@@ -70,7 +70,7 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
     /// </summary>
     private void InitBattleItems() {
         ClearBattleItems();
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) GDefine.GDataSysName.User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
         List<PBViewForwardBattleNotification> notify = new List<PBViewForwardBattleNotification>();
         // Copies into a new list so Reverse does not reorder the user's own note list.
         notify.AddRange(user.ViewUser.forwardBattleNote);
@@ -93,7 +93,7 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
     }
 
     private void InitCrossPvpEntry() {
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) GDefine.GDataSysName.User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
         if (user.ViewUser.forwardBattleUser != null && user.ViewUser.forwardBattleUser.isJoin) {
             GoJoinIn.SetActive(true);
             GoNotJoinIn.SetActive(false);
@@ -120,7 +120,7 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
     /// cost and latest news.
     /// </summary>
     private void InitJoin() {
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) GDefine.GDataSysName.User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
         int index = 0;
         // All three opponent slots are hidden first so slots without an opponent stay hidden; more
         // than three opponents would index past Opps.
@@ -252,7 +252,7 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
     /// is shown.
     /// </summary>
     void OnRefreshOpps() {
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int) GDefine.GDataSysName.User) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
 
         if (dataUser.ViewUser.forwardBattleUser.danGrading == 5) {
             UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2541"), 0);

@@ -64,7 +64,7 @@ public class CrossPvpRankFrameWrapper : MonoBehaviour {
         CurSprite.spriteName = "Rank" + CrossPvpRankFrame.Instance.Response.myGrading.ToString();
         int rank = CrossPvpRankFrame.Instance.Response.mySmallGrading - 1;
         CurRank.text = GetRankText(CrossPvpRankFrame.Instance.Response.myRank);
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) GDefine.GDataSysName.User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
         if (user.ViewUser.forwardBattleUser.isTop16) {
             CurSprite.spriteName = "Rank6";
         }

@@ -78,7 +78,7 @@ public class CrossPvpRewardsFrameWrapper : MonoBehaviour {
     /// </summary>
     private void LoadTournamentRewardItems() {
         GameObjectExtension.RemoveAllChildren(this.GridTournament.gameObject);
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) GDefine.GDataSysName.User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
         int index = 0;
         List<ForwardRoundReward> rewards = new List<ForwardRoundReward>();
         rewards.AddRange(user.ViewUser.forwardBattle.roundReward);
@@ -115,7 +115,7 @@ public class CrossPvpRewardsFrameWrapper : MonoBehaviour {
     /// </summary>
     private void LoadOverLordRewards() {
         GameObjectExtension.RemoveAllChildren(this.TabCrlOverlord.gameObject);
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) GDefine.GDataSysName.User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
 
         foreach (var reward in user.ViewUser.forwardBattle.rewardChampionServer) {
             GameObject go = GameObject.Instantiate(GoPrefabOverlordReward) as GameObject;

@@ -27,7 +27,7 @@ public class CrossPvpUpgradeFrameWrapper : MonoBehaviour {
     /// to 4.
     /// </summary>
     private void InitCrossPvpUpgrade() {
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) GDefine.GDataSysName.User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
         Icon.spriteName = "Rank" + user.ViewUser.forwardBattleUser.danGrading;
         switch (user.ViewUser.forwardBattleUser.danGrading) {
             case 2:

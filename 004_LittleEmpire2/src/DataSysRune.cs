@@ -21,7 +21,7 @@ public class DataSysRune : LittleEmpire2.GameLogic.DataSystem.DataSys
     public bool CanEquipedMoreRune()
     {
         //判断自己剩余符文可装备容量
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.GlobalDataSys.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         // Another rune fits only while both the level's rune slots and the count of unlocked runes
         // exceed the equipped count.
         return EquipedRune.Count < LittleEmpire2.App.Game.ConfigureMgr.GetUserLevelConf(userData.ViewUser.level).runeCount && ActivedRunesCount > EquipedRune.Count;
@@ -30,7 +30,7 @@ public class DataSysRune : LittleEmpire2.GameLogic.DataSystem.DataSys
     //获取可容量
     public int CanEquipedRuneCount()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.GlobalDataSys.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         return LittleEmpire2.App.Game.ConfigureMgr.GetUserLevelConf(userData.ViewUser.level).runeCount;
     }
 
@@ -84,7 +84,7 @@ public class DataSysRune : LittleEmpire2.GameLogic.DataSystem.DataSys
         ReBuildRuneQualityMap();
         //缓存Quality为0的符文
         System.Collections.Generic.List<int> newRunes = new System.Collections.Generic.List<int>();
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.GlobalDataSys.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         foreach (int gid in RuneQualityMap.Keys)
         {
             if (RuneQualityMap[gid] == 0
@@ -111,7 +111,7 @@ public class DataSysRune : LittleEmpire2.GameLogic.DataSystem.DataSys
     {
         EquipedRune.Clear();
         // 任何类型数据（冒险，竞技场等）之后，初始化用户符文数据
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.GlobalDataSys.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         EquipedRune.AddRange(userData.ViewUser.runes);
     }
 
@@ -169,7 +169,7 @@ public class DataSysRune : LittleEmpire2.GameLogic.DataSystem.DataSys
     /// <returns>返回-1表示符文处于未开启状态</returns>
     public int GetCurrentRuneUpgrade(int runeGid)
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.GlobalDataSys.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         config.PBHeroRuneConf runeConf = LittleEmpire2.App.Game.ConfigureMgr.GetRuneConf(runeGid);
         foreach (int gid in runeConf.heroId)
         {

@@ -138,7 +138,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
 		PBBuildingUpgradeConf buconf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(comp.BuildingData.type,comp.BuildingData.level);
 		SSpace.text = buconf.produceSoldierCount.ToString();
-		SoldierRecruitmentUnit unit = (App.Game.DataSysMgr.GetDataSys(DataSysNames.SoldierRecruitment) as DataSysSoldierRecruitment)
+		SoldierRecruitmentUnit unit = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment)
 			.Units[SelBuilding.ServerId];
 		IconGrid.RemoveAllChildren();
 		foreach(var info in unit.SoldierProduceInfos)
@@ -160,7 +160,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 	{
 		SoldierUpgradeItem.SetActive(true);
 		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
-		DataSysWarrior warrior = App.Game.DataSysMgr.GetDataSys(DataSysNames.Warrior) as DataSysWarrior;
+		DataSysWarrior warrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 		// Only the first production entry is used, so recruiting status needs at least one
 		// production.
 		int pId = comp.BuildingData.productions[0].production;

@@ -108,8 +108,8 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour {
 
 	void RefreshUI(){
 		TitleLabel.text = MultilanguageMgr.GetMutiText(config.NameID);
-		DataSysUser userSys = (DataSysMgr.Instance.GetDataSys(DataSysNames.User) as DataSysUser);
-		DataSysAdventure advSys = (DataSysMgr.Instance.GetDataSys(DataSysNames.Advertures) as DataSysAdventure);
+		DataSysUser userSys = (DataSysMgr.Instance.GetDataSys(DataSysID.DS_USER) as DataSysUser);
+		DataSysAdventure advSys = (DataSysMgr.Instance.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure);
 
 		// The stamina cost turns red when the player's current stamina is below it.
 		StaminaLabel.color = userSys.ViewUser.stamina < config.StaminaCost ? Color.red : staminaCountDefaultColor;
@@ -166,8 +166,8 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour {
 	}
 
 	public void OnFightBtn(){
-		DataSysUser userSys = (DataSysMgr.Instance.GetDataSys(DataSysNames.User) as DataSysUser);
-		DataSysAdventure advSys = (DataSysMgr.Instance.GetDataSys(DataSysNames.Advertures) as DataSysAdventure);
+		DataSysUser userSys = (DataSysMgr.Instance.GetDataSys(DataSysID.DS_USER) as DataSysUser);
+		DataSysAdventure advSys = (DataSysMgr.Instance.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure);
 
 		int levelCount = advSys.GetLevelCount(PlayCountMockupID);
 		// The attempt check comes before the stamina check, so a player out of attempts gets the

@@ -144,7 +144,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		
 		UIEventListener.Get( ButtonRefine.gameObject ).onClick = delegate ( GameObject go )
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 			int needLevel = (int)App.Game.ConfigureMgr.Cfg.globalConf.equipStarLevel;
 			// The refine screen opens only when the player's level reaches the configured level
 			// and the item is not at max legend. The toast shows the level plus one because levels
@@ -340,7 +340,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		{
 			// 以下是专属装备技
 			
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 			view.PBViewHero viewHero = dataSysUser.ViewUser.heroes.Find( delegate(view.PBViewHero e)
 			                                                            {
 				return e.id == viewEquip.heroId;
@@ -665,7 +665,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		 LevelDistinct.text = string.Format( MultilanguageMgr.GetMutiText( "text_2059" ), viewEquip.GetEquipDistinctLevel() );
 		RefreshEquipAtt( viewEquip );
 		
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 		RefreshGold( dataSysUser.ViewUser.gold, viewBaseEquip.type, viewBaseEquip.quality, viewEquip.level, viewEquip.gid );
 		
 		
@@ -826,7 +826,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 			return;
 		}
 		
-		DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.ITEM ) as DataSysItem;
+		DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_ITEM ) as DataSysItem;
 		dataSysItem.ReBuildBagList();
 		List<UIGameItem> gemList = dataSysItem.GetGemList();
 		int inlayedGemID = 0;
@@ -955,7 +955,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		EquipInformationFrame.Instance.BatchViewEquip = CurViewEquip;
 		EquipInformationFrame.Instance.BatchViewEquip.level++;
 		
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 		config.PBEquipConf viewBaseEquip = App.Game.ConfigureMgr.GetEquipConf( EquipInformationFrame.Instance.BatchViewEquip.gid );
 		config.PBEquipEnhanceConf enhanceConfs = App.Game.ConfigureMgr.Cfg.equipEnhanceConfs;
 		
@@ -1015,7 +1015,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 	
 	public void OnEquipLevelUpBtnClick()
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 		int intLegendLevel = (int)App.Game.ConfigureMgr.Cfg.globalConf.equipLegendLevel;
 		if( dataSysUser.ViewUser.level < intLegendLevel )
 		{

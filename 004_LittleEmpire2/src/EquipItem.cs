@@ -133,7 +133,7 @@ public class EquipItem : GameItem
         }
         else if (item.ViewEquipFrag != null)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(GameDataSystemConst.sUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // Unlike the other branches this one has no null check on SpFrag, so a fragment row
             // needs that sprite assigned.
             SpFrag.gameObject.SetActive(true);

@@ -166,7 +166,7 @@ public class EquipSelectFrameWrapper : MonoBehaviour
     public void ChooseEquip(EquipItem item)
     {
         // Used only for fragments, to record the owned count of that fragment gid.
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysDefine.EUser) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         // The desired new state is the inverse of the item's current state.
         var selected = !item.IsSelected;

@@ -96,7 +96,7 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
         // displays as "Lv.1".
         Level.text = "Lv." + (viewEquip.level + 1);
 
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysDefine.EUser) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         // The displayed cap is based on the user's level, using the same +1 offset as the
         // equipment label.
         MaxLevel.text = string.Format(MultilanguageMgr.GetMutiText(multilanguage.equip_strengthen_max_level), user.ViewUser.level + 1);

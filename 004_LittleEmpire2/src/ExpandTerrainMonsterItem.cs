@@ -61,7 +61,7 @@ public class ExpandTerrainMonsterItem : MonoBehaviour
             && App.Game.NewbieGuideMgr.ActiveNewbieGuide.mArrow.mNameTarget == "Camera/Anchor/Panel/guanka1")
             App.Game.NewbieGuideMgr.NextStep();
 
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys(E_DataSysType.User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // The player needs a level of at least NeedLevel, yet the toast shows NeedLevel + 1, e.g.
         // NeedLevel 9 with user level 8 reads "10".
         if (user.ViewUser.level < Info.NeedLevel)

@@ -93,7 +93,7 @@ public class FightAtlasInformationWrapper : MonoBehaviour
         UIEventListener.Get(BtnUpgrade.gameObject).onClick = (GameObject go) =>
         {
             int level = (FormationView == null) ? 0 : FormationView.level;
-            DataSysUser userSys = App.Game.DataSysMgr.GetDataSys(eDataSysType.User) as DataSysUser;
+            DataSysUser userSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (FormationConf.levelConf[level].needGold > userSys.ViewUser.gold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
@@ -128,7 +128,7 @@ public class FightAtlasInformationWrapper : MonoBehaviour
 
     private void Refresh()
     {
-        DataSysItem itemSys = App.Game.DataSysMgr.GetDataSys(eDataSysType.Item) as DataSysItem;
+        DataSysItem itemSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSysItem;
         FormationView = itemSys.GetFormation(FormationConf.gid);
         FormationMaterialView = itemSys.GetFormationMaterial(FormationConf.gid);
         FormationFragView = itemSys.GetFormationFragment(FormationConf.gid);

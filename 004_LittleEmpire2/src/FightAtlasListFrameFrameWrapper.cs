@@ -49,7 +49,7 @@ public class FightAtlasListFrameFrameWrapper : MonoBehaviour
         EventDelegate.Add(Toggle3rd.onChange, () => { Refresh(); });
         EventDelegate.Add(Toggle4th.onChange, () => { Refresh(); });
 
-        DataSysItem itemSys = (App.Game.DataSysMgr.GetDataSys(eDataSysType.Item) as DataSysItem);
+        DataSysItem itemSys = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSysItem);
         // Rebuilds the bag list on open so the panels read current item counts.
         itemSys.ReBuildBagList();
     }

@@ -124,7 +124,7 @@ public class FightHeroItem : MonoBehaviour
     {
         viewHero = hero;
         HeroIcon.RefreshItemByGid(viewHero.gid, 0, 0, -1);
-        DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(E_DataSysType.PlayerHeroData) as DataSysWarrior;
+        DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 
         DeadMask.SetActive(false);
         hpProgress.gameObject.SetActive(false);
@@ -169,7 +169,7 @@ public class FightHeroItem : MonoBehaviour
         if (dead)
             return;
 
-        DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(E_DataSysType.PlayerHeroData) as DataSysWarrior;
+        DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
         // At most five heroes are carried; a sixth is refused, while tapping an already carried
         // hero still passes so it can be toggled off.
         if (dataSysWarrior.CarryedHeros.Count == 5
@@ -186,7 +186,7 @@ public class FightHeroItem : MonoBehaviour
 
     void RefreshSelectedMask()
     {
-        DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(E_DataSysType.PlayerHeroData) as DataSysWarrior;
+        DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
         SelectedMask.SetActive(dataSysWarrior.CarryedHeros.Contains(viewHero.id));
     }
 

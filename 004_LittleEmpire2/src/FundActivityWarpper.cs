@@ -52,7 +52,7 @@ public class FundActivityWarpper : MonoBehaviour
         // Reads the welfare activity (1039) and splits its value1 into four decimal digit labels,
         // thousands first; e.g. 1234 shows 1, 2, 3, 4. Values of 10000 or more put two digits in
         // the first label, and nothing is updated when the activity is missing.
-        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( EnumDataType.User )as DataSysUser;
+        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER )as DataSysUser;
         PBViewUserActivity ac = dsUser.GetActivity( 1039 );
         if ( ac != null )
         {
@@ -107,7 +107,7 @@ public class FundActivityWarpper : MonoBehaviour
         SubTitle3.enabled = true;
         SubTitle4.enabled = true;
 
-        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( EnumDataType.User )as DataSysUser;
+        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER )as DataSysUser;
         // With no fund config (1010) the grid stays empty and the join button keeps whatever state
         // it had before.
         PBActivityConf conf = dsUser.GetActivityConf( 1010 );
@@ -171,7 +171,7 @@ public class FundActivityWarpper : MonoBehaviour
         SubTitle3.enabled = false;
         SubTitle4.enabled = false;
 
-        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( EnumDataType.User )as DataSysUser;
+        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER )as DataSysUser;
         PBActivityConf conf = dsUser.GetActivityConf( 1039 );
         if ( conf == null )
         {
@@ -232,7 +232,7 @@ public class FundActivityWarpper : MonoBehaviour
     {
         bool needIndicate = false;
 
-        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( EnumDataType.User )as DataSysUser;
+        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER )as DataSysUser;
         PBActivityConf conf = dsUser.GetActivityConf( 1010 );
         PBViewUserActivity viewUser = dsUser.GetActivity( 1010 );
         if ( conf != null )
@@ -278,7 +278,7 @@ public class FundActivityWarpper : MonoBehaviour
     }
     void RefreshWalfareIndicator()
     {
-        DataSysUser u = App.Game.DataSysMgr.GetDataSys( EnumDataType.User ) as DataSysUser;
+        DataSysUser u = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
         PBViewUserActivity ac = u.GetActivity( 1039 );
         if ( ac == null )
         {
@@ -345,7 +345,7 @@ public class FundActivityWarpper : MonoBehaviour
             return RewardState;
         }
 
-        DataSysUser u = App.Game.DataSysMgr.GetDataSys( EnumDataType.User ) as DataSysUser;
+        DataSysUser u = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
         if(u.ViewUser.level + 1 >= Level)//玩家可领取
         {
             RewardState = 1;

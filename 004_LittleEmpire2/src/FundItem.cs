@@ -78,7 +78,7 @@ public class FundItem : MonoBehaviour
     /// </summary>
     public void SentFund()
     {
-        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( EnumDataType.User )as DataSysUser;
+        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER )as DataSysUser;
         PBViewUserActivity viewUser = dsUser.GetActivity( 1010 ) ;
         if ( viewUser != null )
         {

@@ -68,7 +68,7 @@ public class GemItem : GameItem
         {
             return;
         }
-        DataSysItem itemDataSys = App.Game.DataSysMgr.GetDataSys(GameDataSystemConst.sItem) as DataSysItem; 
+        DataSysItem itemDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSysItem; 
         PBViewGem newGemData = itemDataSys.GetGem(id);
         if (newGemData == null)
         {

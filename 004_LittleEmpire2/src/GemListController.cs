@@ -85,7 +85,7 @@ public class GemListController : MonoBehaviour
             this.preSelectDict = GemDecomposeFrameWrapper.ActiveInstance.SelectedDict;
         }
 
-        userData = App.Game.DataSysMgr.GetDataSys(EnumDataType.User) as DataSysUser;
+        userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         RefreshUI();
         this.preSelectDict = null;
         userData.Change += OnDataChange;
@@ -122,7 +122,7 @@ public class GemListController : MonoBehaviour
     /// </summary>
     void RefreshUI()
     {
-        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys(EnumDataType.User) as DataSysUser;
+        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         // Keeps only the gems matching the filter, in the user's gem order.
         var gemList = dsUser.ViewUser.gem.FindAll(e => filters[(int)Filter](e)).ToList();

@@ -26,7 +26,7 @@ public class GemSynItem : MonoBehaviour
     {
         this.gid = gid;
 
-        DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys(GameDataSystemConst.sUser) as DataSysUser;
+        DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // A gid that is not a gem is read as a fragment, and its gem config provides the icon and
         // quality.
         bool IsGem = GlobalTypeExtension.IsGem((GlobalType)gid);
@@ -86,7 +86,7 @@ public class GemSynItem : MonoBehaviour
         {
             return false;
         }
-        DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys(GameDataSystemConst.sUser) as DataSysUser;
+        DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         PBGemConf gemConfig = App.Game.ConfigureMgr.GetGemConf(gid);
         int index = userDataSys.ViewUser.gemFragment.FindIndex(p => p.gid == gemFragmentConf.gid);
         if (index == -1 || userDataSys.ViewUser.gemFragment[index].count < gemFragmentConf.needCount)

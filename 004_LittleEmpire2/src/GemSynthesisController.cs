@@ -126,7 +126,7 @@ public class GemSynthesisController : MonoBehaviour
 	
 	void RefreshGoldColor()
 	{
-		DataSysUser dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysMgr.DATASYS_USER));
+		DataSysUser dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER));
 		// Gold label turns orange-red when the total gold, synthesisNum times currentCostGold, is
 		// more than the player holds.
 		if(synthesisNum * currentCostGold > dataUser.ViewUser.gold)

@@ -130,7 +130,7 @@ public class GemSynthesisFrameWrapper : MonoBehaviour
     private void RefreshGoldColor()
     {
         
-        DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+        DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         
         if (GemSynthesisFrame.SynthesisNum * currentCostGold > user.ViewUser.gold)
         {

@@ -55,7 +55,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
         // follows the task link.
         UIEventListener.Get(BtnGo.gameObject).onClick = (GameObject go) =>
             {
-                DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+                DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                 if (app_data.ViewUser.guideTask.isComplete)
                 {
                     HttpActivitySender.SendGetGuideTaskRewardMessage(app_data.ViewUser.guideTask.taskGid,
@@ -126,7 +126,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
     /// </summary>
     private void Refresh()
     {
-        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         if (GuideTaskConf.taskLink == 0
             && !app_data.ViewUser.guideTask.isComplete)
         {

@@ -40,7 +40,7 @@ public class GuildWelfareFrameWrapper : MonoBehaviour
     void Start()
     {
         // allianceSimple is captured at Start; the claim request later uses this captured key.
-        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBViewAllianceSimple allianceSimple = app_data.ViewUser.alliance.allianceSimple;
 
         // Shown level is one above the stored level.
@@ -90,7 +90,7 @@ public class GuildWelfareFrameWrapper : MonoBehaviour
     {
         var allianceLevelConfs = App.Game.ConfigureMgr.GetAllianceLvConfs() as List<PBAllianceLevelConf>;
 
-        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         TabRewards.gameObject.RemoveAllChildren();
         RefreshBtn();
@@ -124,7 +124,7 @@ public class GuildWelfareFrameWrapper : MonoBehaviour
     /// </summary>
     private void RefreshBtn()
     {
-        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         BtnGetReward.isEnabled = app_data.ViewUser.allianceMember.hasDailyReward;
 

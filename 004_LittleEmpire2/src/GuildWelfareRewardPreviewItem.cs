@@ -31,7 +31,7 @@ public class GuildWelfareRewardPreviewItem : MonoBehaviour
 	/// </summary>
 	void InitiateByData (object data)
 	{
-		DataSysUser dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysMgr.DATASYS_USER));
+		DataSysUser dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER));
 		PBAllianceLevelConf levelConf = (PBAllianceLevelConf)data;
 		
 		// Config levels are stored from zero, so level 0 is shown as Lv1.

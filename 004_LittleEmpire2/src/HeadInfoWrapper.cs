@@ -28,7 +28,7 @@ public class HeadInfoWrapper : MonoBehaviour
     /// </summary>
     public void UpdateHeadInfo()
     {
-        var headData = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+        var headData = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         UILabel label = Level.GetComponent<UILabel>();
         label.text = (headData.ViewUser.level + 1).ToString();

@@ -34,7 +34,7 @@ public class HeadItem : MonoBehaviour {
 		// Closes the editor, stores the new icon on the local user, sends the change request, then
 		// refreshes the player info view.
 		App.Game.GUIFrameMgr.DeActive(((int)FrameDefine.FrameID.HeadEditor), false);
-		DataSysUser userData = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysMgr.DATASYS_USER));
+		DataSysUser userData = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER));
 		userData.ViewUser.userInfo.icon = IconId;
 		HttpSocialSender.SendChangeHeadIconRequset();
 		PlayerInfoFrame.Instance.Refresh();

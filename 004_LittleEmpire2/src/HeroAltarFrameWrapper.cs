@@ -199,7 +199,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
         UIEventListener.Get(GOEquipReset).onClick = (go => 
         {
 			// 选择装备进行重置
-             DataSysItem ds = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Item) as DataSysItem;
+             DataSysItem ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 			 ds.ReBuildBagList();
 			 List<UIGameItem> ueList = new List<UIGameItem>();
 			 foreach (UIGameItem item in ds.GetEquipList())
@@ -457,7 +457,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
     {
         List<IExtensible> autoSelectedList = new List<IExtensible>();
 		
-		DataSysWarrior ds = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Warrior) as DataSysWarrior;
+		DataSysWarrior ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 		// 将品质不高于4且未培养的武将选中
 		Dictionary<long, PBViewHero> heroByID = ds.GetHeroDic();
 		foreach (PBViewHero heroData in heroByID.Values)
@@ -579,7 +579,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
         }
         else
         {
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.User) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // Takes the first six candidates in sorted order; position equals list index.
             for (int i = 0, max = Mathf.Min(autoSelectedList.Count, maxCount); i < max; ++i)
             {
@@ -619,7 +619,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		}
 		if (index != -1)
 		{
-			DataSysItem ds = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Item);
+			DataSysItem ds = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
 			List<UIGameItem> ueList = new List<UIGameItem>();
 			ds.ReBuildBagList();
 			if(ds.GetEquipList().Count == 0)
@@ -652,7 +652,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 	public void OnAutoSelect()
 	{
 		selectedIDs.Clear();
-		DataSysItem ds = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Item) as DataSysItem;
+		DataSysItem ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 		ds.ReBuildBagList();
 		List<UIGameItem> fragList = ds.GetEquipFragList();
 		// Only fragments below quality 4 are picked automatically; the higher-quality fragments
@@ -763,7 +763,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		{
 			if (selectedIDs.Count > 0)
             {
-                DataSysUser ds = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.User) as DataSysUser;
+                DataSysUser ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                 // 拿到的是碎片gid，只留下碎片数量
                 for (int i = 0; i < selectedIDs.Count; i++)
                 {
@@ -858,8 +858,8 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		/// </summary>
 		void RefreshUI()
 		{
-			DataSysItem ds = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Item);
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.User) as DataSysUser;
+			DataSysItem ds = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			
 			// 去掉已有的物品ID
 			List<long> haveIDs = new List<long>();

@@ -35,7 +35,7 @@ public class HeroBreakOutItem : MonoBehaviour {
 	/// </summary>
 	public void InitHeroBreakItem(long HeroId, int HeroStar)
 	{
-		DataSysWarrior dataWarrior = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys (DataSysMgr.DATASYS_WARRIOR));
+		DataSysWarrior dataWarrior = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys (DataSysID.DS_WARRIOR));
 		view.PBViewHero viewHero =dataWarrior.GetHero(HeroId);
 		if(viewHero !=null)
 		{

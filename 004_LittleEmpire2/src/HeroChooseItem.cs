@@ -98,7 +98,7 @@ public class HeroChooseItem : MonoBehaviour {
 		// an empty energy bar.
 		if(HeroToBattleFrame.isOpenInCrusade)
 		{
-			DataSysUser dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysMgr.DATASYS_USER));
+			DataSysUser dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER));
 			var currCrusade = dataUser.ViewUser.crusade;
 			if(currCrusade.deadHeros.Contains(In.gid))
 			{
@@ -137,7 +137,7 @@ public class HeroChooseItem : MonoBehaviour {
 		// The main character's picture depends on the user's sex, not on the config icon.
 		if(warriorConf.IsMainCharacter())
 		{
-			DataSysUser dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysMgr.DATASYS_USER));
+			DataSysUser dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER));
 			HeadIcon.spriteName=UIUtils.GetUserHeroIconName(dataUser.ViewUser.userInfo.sex);
 		}
 		else
@@ -244,7 +244,7 @@ public class HeroChooseItem : MonoBehaviour {
 			( App.Game.GUIFrameMgr.GUIMsgMgr).SendMsg (message);
 		}else if(type == TypeForHeroBattle)
 		{
-			DataSysWarrior dataWarrior = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys (DataSysMgr.DATASYS_WARRIOR)); 
+			DataSysWarrior dataWarrior = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys (DataSysID.DS_WARRIOR)); 
 			// Battle type: if carried heroes are full, a toast with the battle count is shown.
 			// Otherwise the hero is sent and a toast appears one frame later.
 			if(dataWarrior.IsCarriedHerosFull())
@@ -293,7 +293,7 @@ public class HeroChooseItem : MonoBehaviour {
 	/// </summary>
 	private void OnAltarSoulClick()
 	{
-		var dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_USER));
+		var dataUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 		var contains = HeroAltarFrame.Instance.ContainsItem(pbSoul);
 		var hasCount = dataUser.GetSoulNumber(pbSoul.gid);
 		

@@ -82,7 +82,7 @@ public class HeroImprintItem : MonoBehaviour
 	
 	void InitUIbysoulID(config.PBSoulFragmentConf soulConf)
     {
-        DataSysWarrior WarriorData = Game.DataSysMgr.GetDataSys((int)DataSystemEnum.DS_WARRIOR) as DataSysWarrior;
+        DataSysWarrior WarriorData = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
         // A null soul means none owned, so the count stays 0 and the tile shows 0 / cost.
         PBViewSoulFragment soul = WarriorData.GetSoul(soulConf.gid);

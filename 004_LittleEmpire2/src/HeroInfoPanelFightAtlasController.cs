@@ -98,7 +98,7 @@ public class HeroInfoPanelFightAtlasController : MonoBehaviour
                 {
                     Http_HeroManagemnet_Sender.SendPBHeroEquipFormationMessage(0, HeroInformationFrame.Hero.id, (msgReq, msgRsp) =>
                     {
-                        DataSysWarrior data = Game.DataSysMgr.GetDataSys((int)DataSystemEnum.DS_WARRIOR) as DataSysWarrior;
+                        DataSysWarrior data = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
                         HeroInformationFrame.Hero = data.GetHero(HeroInformationFrame.HeroID);
                         HeroInformationFrame.Formation = null;
                         HeroInformationFrame.Instance.Refresh();
@@ -125,7 +125,7 @@ public class HeroInfoPanelFightAtlasController : MonoBehaviour
         DataSysUser UserData = Game.DataSysMgr.DataSysUser;
         config.PBFormationConf FormationConf = Game.ConfigureMgr.GetFormationConf(HeroInformationFrame.Hero.formationGid);
 
-        DataSysItem ItemData = Game.DataSysMgr.GetDataSys((int)DataSystemEnum.DS_ITEM) as DataSysItem;
+        DataSysItem ItemData = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 
         // All slots are hidden first so positions not named by the current formation stay hidden.
         Clean();

@@ -34,7 +34,7 @@ public class HeroInheritItem : MonoBehaviour
     void InitHeroItem(long heroID)
     {
         ID = heroID;
-        DataSysWarrior data = Game.DataSysMgr.GetDataSys((int)DataSystemEnum.DS_WARRIOR) as DataSysWarrior;
+        DataSysWarrior data = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
         PBViewHero hero = data.GetHero(heroID);
 
         config.PBWarriorItemConf conf = Game.ConfigureMgr.GetWarriorConf(hero.gid);

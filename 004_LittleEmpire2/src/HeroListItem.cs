@@ -267,7 +267,7 @@ public class HeroListItem : MonoBehaviour
         {
             if (expFull)
             {
-                Warrior mWarrior = (Warrior)App.Game.DataSysMgr.GetDataSys((int)DataSysMgr.DATASYS_TYPE.WARRIOR);
+                Warrior mWarrior = (Warrior)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR);
                 expBar.SetPercent(1);
                 // Full exp is read from the data system, not from the bar percent.
                 GOFullExpFlag.SetActive(mWarrior.IsHeroFullExp(hero)); //不可用根据当前值算百分比的方式设置满经验显示状态
@@ -325,7 +325,7 @@ public class HeroListItem : MonoBehaviour
     private void UseItem(int count)
     {
         lastAddPercent = 0;
-        DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysMgr.DATASYS_TYPE.ITEM);
+        DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
         DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.WARRIOR);
         int retainCount = HeroListFrame.Instance.GetRetainCount();
         int itemCount = itemSys.GetItemCount(HeroListFrame.Instance.itemGid) - retainCount;

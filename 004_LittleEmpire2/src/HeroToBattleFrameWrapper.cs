@@ -314,7 +314,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 		// = 36.
 		int factor = toLevel - startLevel;
 
-		var dse = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.user);
+		var dse = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 		var equip = dse.ViewUser.equips.Find(e=>e.id == equipId);
 		// equip is used without a null check, so equipId must exist in the user's own equip list.
 		var equipConf = App.Game.ConfigureMgr.GetEquipConf(equip.gid);
@@ -356,7 +356,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 			return;
 		TweenPosition tweenLeft = HeroAttTweens[0];
 		TweenPosition tweenRight = HeroAttTweens[1];
-		var dse = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.user);
+		var dse = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 		var viewEquip = dse.ViewUser.equips.Find(e=>e.id == CurEquipId);
 		// An id not found among the user's equips is passed to the artifact variant instead.
 		if(viewEquip == null)
@@ -589,8 +589,8 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 		if (!HeroToBattleFrame.Instance.ViewOthersHeros)
 		{
 			//本人英雄
-			DataSysUser dsu = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.user) as DataSysUser;
-			DataSysWarrior dswr = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.warrior) as DataSysWarrior;
+			DataSysUser dsu = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+			DataSysWarrior dswr = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 			foreach(var heroId in dswr.CarryedHeros)
 			{
 				// Carried ids with no matching hero in the user view are skipped rather than added
@@ -748,7 +748,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 	{
 		if (equipId <= 0)
 			return false;
-		DataSysUser dsu = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.user) as DataSysUser;
+		DataSysUser dsu = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		var equip = dsu.ViewUser.equips.Find(e=>e.id == equipId);
 		if (equip == null)
 			return false;
@@ -851,7 +851,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 	private void ShowHeroModel(PBViewHero Hero)
 	{
 		Debug.Log("----> Hero:" + Hero.gid);
-		DataSysFriends dsf = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.friends_SysData) as DataSysFriends;
+		DataSysFriends dsf = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
 		
 		Name.text =string.Empty;
 		
@@ -882,7 +882,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 			}
 		}else if (PBViewHeroExtension.IsMainCharacter(Hero) && HeroToBattleFrame.Instance.PVPRankId != -1)
 		{
-			DataSysBattleList dsbl = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.battleList) as DataSysBattleList;
+			DataSysBattleList dsbl = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BATTLELIST) as DataSysBattleList;
 			if (dsbl.TopListInfos != null && dsbl.TopListInfos.Count > 0)
 			{
 				foreach(var item in dsbl.TopListInfos.Values)
@@ -1069,7 +1069,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 		ClothGem.gameObject.SetActive(false);
 		WeaponGem.gameObject.SetActive(false);	
 		
-		var dsi = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.item) as DataSysItem;
+		var dsi = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 		
 		foreach(var go in EquipsEffects)
 		{
@@ -1466,7 +1466,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 	{
 		bool result = false;
 		
-		var dsi = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.item) as DataSysItem;
+		var dsi = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 		
 		PBViewEquip ve; 
 		int wep = 0;
@@ -1510,7 +1510,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 	//有无可装备
 	public static bool HasEquip(int ChangeEquipIndex)
 	{
-		var dsi = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.item) as DataSysItem;
+		var dsi = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 		bool result = false;
 		
 		// Both decoration slots check the same decoration list.
@@ -1543,7 +1543,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 	public static bool GetCanUseEquip(List<UIGameItem> equipList)
 	{
 		bool result = false;
-		DataSysItem dsi = App.Game.DataSysMgr.GetDataSys((int)SysDataEnum.item) as DataSysItem;
+		DataSysItem dsi = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 		dsi.ReBuildBagList();
 		
 		

@@ -278,7 +278,7 @@ public class HomeBuildingData: MonoBehaviour
         }
         else if(Type == HomeBuildingType.AncientBattleG)
         {
-            var adventure = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.EVENT_ADVENTURE) as DataSysEventAdventure;
+            var adventure = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_EVENT_ADVENTURE) as DataSysEventAdventure;
             if(Indicator != null)
             {
                 Indicator.SetActive(adventure.ShowRaidIndicator() || adventure.IsWorldBossOpen());
@@ -286,7 +286,7 @@ public class HomeBuildingData: MonoBehaviour
         }
         else if(Type == HomeBuildingType.ExpeditionCamp)
         {
-            var dataSysTowerRaid = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.TOWER_RAID) as DataSysTowerRaid;
+            var dataSysTowerRaid = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
             bool indicator = dataSysTowerRaid.GetCurRemainSweepCount() != 0 ? true : false;
             indicator = indicator || dataSysUser.HaveCrusadeIndicator();
             indicator = indicator || dataSysUser.HaveMistyInstIndicator();

@@ -79,7 +79,7 @@ public class InstanceMapFrameWrapper : MonoBehaviour
         LittleEmpire2.GameLogic.ConfigureMgr ConfMgr = LittleEmpire2.App.Game.ConfigureMgr;
         LittleEmpire2.GameLogic.Conf.InstanceConfigManager InstanceConfMgr = ConfMgr.InstanceConfMgr;
         LittleEmpire2.GameLogic.DataSystem.DataSysAdventure sysAdventure =
-            LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.Define.SystemID.Adventure) as LittleEmpire2.GameLogic.DataSystem.DataSysAdventure;
+            LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as LittleEmpire2.GameLogic.DataSystem.DataSysAdventure;
 
 		int firstLockedIdx;
 
@@ -131,7 +131,7 @@ public class InstanceMapFrameWrapper : MonoBehaviour
         if (Mode == InstanceMode.Elite)
         {
             EliteChallengeObj.SetActive(true);
-            var sysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.Define.SystemID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+            var sysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
             int vipLv = sysUser.ViewUser.vip.vipLevel;  // 玩家当前VIP等级
             int vipExtra = LittleEmpire2.App.Game.ConfigureMgr.Cfg.vipConf[vipLv].eliteRaidExtra;
             int dailyElitInstanceCount = LittleEmpire2.App.Game.DataSysMgr.DataSysUser.ViewUser.dailyElitInstanceCount;

@@ -64,7 +64,7 @@ public class ItemBackground : MonoBehaviour
             int heroGrade = 0;
             if (QueryPlayerHeroGrade)
             {
-                var dataSysWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)BaseDataSystemType.DataSysWarrior);
+                var dataSysWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR);
                 var hero = dataSysWarrior.GetHeroWithSameGid((int)type);
                 if (hero != null)
                 {

@@ -56,8 +56,8 @@ public class ItemInteractionUIWrapper : MonoBehaviour
 
     public void InitUI(PBViewReward reward)
     {
-        var sysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.Define.SystemID.User) as DataSysUser;
-        var itemSys = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.Define.SystemID.Item) as DataSysItem;
+        var sysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+        var itemSys = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSysItem;
 
         // Equipment items are drawn from ViewEquip. Anything else is drawn from the reward, with
         // the boosted total used only when outHeroUpgrade has been set to 0 or above.

@@ -57,7 +57,7 @@ public class LanguageSelectionFrameWrapper : MonoBehaviour
 			if (LittleEmpire2.MultilanguageMgr.TrySwitchingToLanguage (selectedLanguageID)) {
 				LittleEmpire2.MultilanguageMgr.StoreLanguageIDSetting (selectedLanguageID);
 				// try initialize local strings config in case switching from language which is not in local string table list
-				var sysLogin = (LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount)LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.Define.SystemID.Login);
+				var sysLogin = (LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount)LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_LOCAL_ACCOUNT);
 				sysLogin.TryInitLocalStringConfig();
 
 				// Reloading the home state makes the screens rebuild with the new language text.

@@ -22,7 +22,7 @@ public class LoginedAccountListFrameWrapper : MonoBehaviour
 
 	private void RealRefresh()
 	{
-		DataSysLocalAccount sysLogin = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.Define.SystemID.Login) as DataSysLocalAccount;
+		DataSysLocalAccount sysLogin = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
 		ArrayList lista = new ArrayList();
 		foreach (view.PBViewUserAccount item in sysLogin.localAcounts.Values)
 		{

@@ -68,7 +68,7 @@ public class LootArtifactItem : LotteryItem
         if (null != ArtIcon)
         {
             PBArtifactConf artConf = App.Game.ConfigureMgr.GetArtifactConf(this.Gid);
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysTypeDefine.DataSysTypeUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             ArtIcon.color = Color.white;
 
             // The icon is greyed only when the artifact is not yet charted, its showLevel is above

@@ -113,7 +113,7 @@ public class LootFragmentItem : LotteryItem
     /// </summary>
     public bool RefreshFragmentData()
     {
-        DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysTypeDefine.DataSysTypeUser) as DataSysUser;
+        DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         viewFragment = du.GetArtifactFragment(this.dontHaveFragmentGid);
 
         if (viewFragment == null)
@@ -287,11 +287,11 @@ public class LootFragmentItem : LotteryItem
     /// </summary>
     public void BuyStamina()
     {
-        DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysTypeDefine.DataSysTypeUser) as DataSysUser;
+        DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         config.PBStoreConf pbstoreConf = App.Game.ConfigureMgr.GetStoreItemConf(50000063, 0);
 
-        DataSysShop dataSysShop = App.Game.DataSysMgr.GetDataSys(DataSysTypeDefine.DataSysTypeShop) as DataSysShop;
+        DataSysShop dataSysShop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
         int price = dataSysShop.CalSingleShopItemMojo(50000063);
         if (!LittleEmpire2.GameLogic.UI.ShopFrame.Instance.HasEnoughMojo(price, null))
         {
@@ -317,7 +317,7 @@ public class LootFragmentItem : LotteryItem
     /// </summary>
     public void UserItem()
     {
-        DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysTypeDefine.DataSysTypeUser) as DataSysUser;
+        DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         PBViewItem po = du.GetItem(50000063);
         if (po == null || po.count <= 0)
         {

@@ -68,8 +68,8 @@ public class MysteryShopFrameWrapper : MonoBehaviour
 
     public void SetRefreshTime()
     {
-        var dataShop = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.Shop) as DataSysShop;
-        var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser;
+        var dataShop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
+        var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // Both branches read only the server's nextRefreshTime; remainTime is computed but never
         // feeds the label.
         if (!MysteryShopFrame.Instance.IsGemShop)
@@ -121,13 +121,13 @@ public class MysteryShopFrameWrapper : MonoBehaviour
     {
         if(!MysteryShopFrame.Instance.IsGemShop)
         {
-            var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser;
+            var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             List<int> totalItemList = userData.ViewUser.mysteryItem.mysteryShopItem;
             rememberPos = totalItemList.IndexOf(ItemId);
         }
         else
         {
-            var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser;
+            var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             List<int> totalItemList = userData.ViewUser.crusadeShop.shopItem;
             rememberPos = totalItemList.IndexOf(ItemId);
 
@@ -159,7 +159,7 @@ public class MysteryShopFrameWrapper : MonoBehaviour
         var mysteryShopConfs = App.Game.ConfigureMgr.Cfg.mysteryShopConfs;
         // ToDictionary throws if two configs share a gid, so gids must be unique.
         Dictionary<int, PBMysteryShopConf> dicMysteryConfs = mysteryShopConfs.ToDictionary(conf => conf.gid);
-        var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser;
+        var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         LabelNumValue.text = userData.ViewUser.altar.sacrificePoint.ToString();
 
@@ -230,7 +230,7 @@ public class MysteryShopFrameWrapper : MonoBehaviour
         var GemShopConfs = App.Game.ConfigureMgr.Cfg.crusadeShopConf;
         // ToDictionary throws if two crusade shop configs share a gid.
         Dictionary<int, PBCrusadeShopConf> dicGemConfs = GemShopConfs.ToDictionary(conf => conf.gid);
-        var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser;
+        var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         LabelNumValue.text = userData.ViewUser.crusadeCoin.ToString();
 
         List<int> totalItemList = userData.ViewUser.crusadeShop.shopItem;
@@ -324,7 +324,7 @@ public class MysteryShopFrameWrapper : MonoBehaviour
 
     public void RefreshMysteriousShopTicket()
     {
-        var values = (App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser);
+        var values = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
         int ticketCount = values.GetItemCount(50000047);
 
         // The ticket counter is hidden when the count is zero; the label is updated only while it

@@ -151,7 +151,7 @@ public class MysteryShopItem : MonoBehaviour
         if (!MysteryShopFrame.Instance.IsGemShop)
         {
             PBMysteryShopConf itemConf = GetMysteryItemConf(this.gid);
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GlobalConfig.DataIDEnum.E_ID_USER) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // Altar points are enough only when altarCount is non-zero, since altarCount 0 means
             // the item has no altar price.
             if (dataUser.ViewUser.altar.sacrificePoint >= itemConf.altarCount && itemConf.altarCount != 0)
@@ -183,7 +183,7 @@ public class MysteryShopItem : MonoBehaviour
         else
         {        
             PBCrusadeShopConf itemConf = GetCrusadeShopItemConf(this.gid);
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)GlobalConfig.DataIDEnum.E_ID_USER) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // The gem shop uses crusade coin only, compared with scoreCount.
             if (dataUser.ViewUser.crusadeCoin >= itemConf.scoreCount)
             {

@@ -73,7 +73,7 @@ using LittleEmpire2.Base.Sound;
             state = st;
             entryData = activityEntry;
             // Only the level task (key 1) reads dataSysUser below.
-            LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysDefine.DataSysUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+            LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
             Title.text = title;
             // The three finished or failed states hide the button; every other state keeps it, and
             // the per-key blocks below may relabel or hide it.
@@ -175,7 +175,7 @@ using LittleEmpire2.Base.Sound;
             {
                 if (state == (int)PhoneChargeActivityState.IsActive)
                 {
-                    DataSysUser sysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysDefine.DataSysUser) as DataSysUser;
+                    DataSysUser sysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                     PBViewUserActivity activity = sysUser.GetActivity((int)PBActivityType.PHONE_CHARGE_RECRUIT_FRIEND);
                     // Assumes the activity exists and has an entry keyed "2"; Find returns null
                     // otherwise, and the next line would throw.

@@ -155,7 +155,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour
     /// </summary>
     void Update()
     {
-        var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser;
+        var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         float currXp;
         // Level is zero-based. Experience for the current level is that level's total minus the
@@ -232,7 +232,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour
     private IEnumerator HttpRequestAddItem()
     {
 
-        var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser;
+        var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         var netParams = new Dictionary<string, string>();
         netParams.Add("fm", "json");
         netParams.Add("uname", Uri.EscapeUriString(userData.ViewUser.userInfo.name));
@@ -273,7 +273,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour
 
     private IEnumerator HttpRequestAdvise()
     {
-        var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser;
+        var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         var netParams = new Dictionary<string, string>();
         netParams.Add("id", userData.ViewUser.userInfo.id.ToString());
@@ -295,7 +295,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour
 
     void SetPlayerInfo()
     {
-        var userData = (App.Game.DataSysMgr.GetDataSys(DataSysModuleType.User) as DataSysUser);
+        var userData = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
         HeadIcon.spriteName = UIUtils.GetUserIcon(userData.ViewUser.userInfo.icon);
 
         NickName.text = userData.ViewUser.userInfo.name;

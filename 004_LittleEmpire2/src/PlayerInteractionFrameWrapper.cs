@@ -74,7 +74,7 @@ public class PlayerInteractionFrameWrapper : MonoBehaviour
             BtnDelete.SetActive(false);
             BtnMail.SetActive(true);
             BtnFriend.SetActive(true);
-            var userData = App.Game.DataSysMgr.GetDataSys(DataSysModuleType.Friends) as DataSysFriends;
+            var userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
             // If the player is already a friend, the friend button stays visible but cannot be
             // clicked; both the button and its collider are disabled.
             if (userData.IsMyFriend(PlayerInteractionFrame.Instance.UserId))

@@ -115,7 +115,7 @@ using userconfigs;
 
         public void Refresh()
         {
-            DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysDefine.DataSysUser) as DataSysUser;
+            DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBActivityConf activityConf = dataSysUser.GetActivityConf((int)PBActivityType.MOBILE_BUND);
             Debug.Log("---> RegisterType: " + RegisterType);
             // Without bundle data, RewardStatus keeps its previous value.
@@ -326,7 +326,7 @@ using userconfigs;
             ap.valueInt = 0;
             ap.valueString = input;
 
-            DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysDefine.DataSysUser) as DataSysUser;
+            DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             switch (RegisterType)
             {
                 case PlayerRegisterType.Mail:

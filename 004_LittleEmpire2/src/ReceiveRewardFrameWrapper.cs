@@ -106,7 +106,7 @@ public class ReceiveRewardFrameWrapper : MonoBehaviour
                 {
                     if (controller.Reward.count > 0)
                     {
-                        var userDataSys = (App.Game.DataSysMgr.GetDataSys(DataSystemType.DataSystemUser) as DataSysUser);
+                        var userDataSys = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
                         var item_one = userDataSys.GetItem(controller.Reward.type);
                         HttpItemSender.SendPBItemUseMessage(item_one.id, 1, 0);
                         // The reward is read, changed and written back through the Reward

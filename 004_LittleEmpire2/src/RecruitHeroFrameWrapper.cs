@@ -49,7 +49,7 @@ using config;
                 Destroy(go);
                 go = null;
             }
-            DataSysWarrior dataSys = App.Game.DataSysMgr.GetDataSys(DataSystemType.DataSystemWarrior) as DataSysWarrior;
+            DataSysWarrior dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 
             PBViewHero hero = dataSys.GetHero(heroID);
             PBWarriorItemConf config = App.Game.ConfigureMgr.GetHeroConf(hero);

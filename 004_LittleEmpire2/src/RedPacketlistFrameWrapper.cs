@@ -42,7 +42,7 @@ using LittleEmpire2.GameLogic.DataSystem;
         public void InitRedPacketList()
         {
             RedPacketlistClear();
-            var liset = (App.Game.DataSysMgr.GetDataSys(DataSystemType.DataSystemUser) as DataSysUser);
+            var liset = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
             foreach (var pack in liset.ViewUser.redEnvelopeForPlayer)
             {
                 GameObject gObj = GameObject.Instantiate(Item) as GameObject;

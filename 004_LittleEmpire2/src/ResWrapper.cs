@@ -21,7 +21,7 @@ public class ResWrapper : MonoBehaviour {
 
 	public void UpdateRes()
 	{
-		DataSysUser user = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystem.USER) as DataSysUser);
+		DataSysUser user = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
 		
 		// Before user data arrives the labels keep their old text.
 		if (user == null || user.ViewUser == null)

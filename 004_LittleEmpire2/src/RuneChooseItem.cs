@@ -77,7 +77,7 @@ public class RuneChooseItem : MonoBehaviour
 		this.currentHeroTeamId = gid;
 		PBHeroRuneConf runeConf = LittleEmpire2.App.Game.ConfigureMgr.GetRuneConf(this.currentHeroTeamId);
 		this.RuneIcon.spriteName = runeConf.icon;
-		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysId.RUNE) as DataSysRune;
+		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 		// The player's quality for this rune indexes qualityConf; it is assumed to be a valid
 		// index here.
 		int currentRuneQuality = dataSysRune.GetCurrentRuneQuality(this.currentHeroTeamId);
@@ -123,7 +123,7 @@ public class RuneChooseItem : MonoBehaviour
 
 	private void RefreshSelectedMask()
 	{
-		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysId.RUNE) as DataSysRune;
+		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 		if (null != this.SelectedHint)
 		{
 			this.SelectedHint.SetActive(dataSysRune.EquipedRune.Contains(this.currentHeroTeamId));
@@ -217,12 +217,12 @@ public class RuneChooseItem : MonoBehaviour
 	{
 		if (this.SelectedHint != null)
 		{
-			DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysId.RUNE) as DataSysRune;
+			DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 			// Picking a new rune when no slot is free is refused; already-equipped runes may still
 			// be toggled off.
 			if (!dataSysRune.CanEquipedMoreRune() && !dataSysRune.EquipedRune.Contains(this.currentHeroTeamId))
 			{
-				DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysId.User) as DataSysUser;
+				DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 				// A level with zero rune slots shows the next level as the unlock level, e.g.
 				// level 7 gives 8.
 				if (LittleEmpire2.App.Game.ConfigureMgr.GetUserLevelConf(dataSysUser.ViewUser.level).runeCount == 0)
@@ -241,7 +241,7 @@ public class RuneChooseItem : MonoBehaviour
 		// A locked slot reports its unlock level and stops before any choice is sent.
 		if (this.SpRuneLock != null && this.SpRuneLock.gameObject.activeSelf)
 		{
-			DataSysRune dataSysRune2 = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysId.RUNE) as DataSysRune;
+			DataSysRune dataSysRune2 = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 			UICommon.ShowToast(string.Format(MultilanguageMgr.GetMutiText("text_1426"), dataSysRune2.GetRuneOpenLevelByCount(this.Index) + 1), 0f);
 			return;
 		}

@@ -86,8 +86,8 @@ public class RuneItem : MonoBehaviour
 		PBHeroRuneConf runeConf = LittleEmpire2.App.Game.ConfigureMgr.GetRuneConf(this.currentRuneId);
 		this.RuneName.text = MultilanguageMgr.GetMutiText(runeConf.nameId);
 		this.RuneIcon.spriteName = runeConf.icon;
-		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysId.RUNE) as DataSysRune;
-		DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysId.User) as DataSysUser;
+		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
+		DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		int currentRuneQuality = dataSysRune.GetCurrentRuneQuality(this.currentRuneId);
 		// A quality of -1 falls back to row 0 so the lookups below stay in range.
 		if (currentRuneQuality == -1)

@@ -47,7 +47,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 	{
 		Title.text = MultilanguageMgr.GetMutiText(SendRedPacketFrame.Instance.ItemConf.nameId);
 		MaxSendMoney.text = SendRedPacketFrame.Instance.ItemConf.giftMojo.ToString();
-		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysManager.USER_DATA_NAME) as DataSysUser;
+		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		CurMoney.text = du.ViewUser.mojo.ToString();
 	}
 
@@ -72,7 +72,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 	/// </summary>
 	void OnSendRedPacket()
 	{
-		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysManager.USER_DATA_NAME) as DataSysUser;
+		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		// A zero SendUserId means no friend has been chosen yet.
 		if(SendRedPacketFrame.Instance.SendUserId == 0)
 		{

@@ -43,7 +43,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 	
 	void Start()
 	{
-		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysManager.USER_DATA_NAME) as DataSysUser;
+		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		serverAtt = du.ViewUser.userServerAttr;
 	}
 	
@@ -61,7 +61,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 	{
 		if(serverAtt != null)
 		{
-			DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysManager.SERVER_PARTY_TASK_LIST_DATA) as DataSysTaskList;
+			DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
 			long ctime = SysUtil.currentTimeMillis();
 			if(dataTasks.NewerTaskActiveEndTime * 1000 < ctime)
 			{
@@ -99,7 +99,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 		// Refreshes the countdowns every second, starting almost at once.
 		InvokeRepeating("RefreshLeftTime",0.02f,1);
 		
-		DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysManager.SERVER_PARTY_TASK_LIST_DATA) as DataSysTaskList;
+		DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
 		
 		foreach(int day in dataTasks.ServerPartyDayToTasksDic.Keys)
 		{
@@ -113,7 +113,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 		DayItemGrid.GetComponent<UIGrid>().repositionNow = true;
 		
 		int curDay = 1;
-		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysManager.USER_DATA_NAME) as DataSysUser;
+		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		if(du.ViewUser.userServerAttr != null)
 		{
 			// openDay is zero-based and capped at the last event day; for example, openDay 0 opens
@@ -138,7 +138,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 	/// </summary>
 	private void SetSmallTitleName()
 	{
-		DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysManager.SERVER_PARTY_TASK_LIST_DATA) as DataSysTaskList;
+		DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
 		// Throws if currentDay has no entry in the day-to-tasks dictionary.
 		Dictionary<int,List<PBNewerTaskConf>> DayTaskDic = dataTasks.ServerPartyDayToTasksDic[currentDay];
 		int i=0;
@@ -163,7 +163,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 		// the frame, and they would still be laid out by the grid until then.
 		Radical.DeactivateChildren(TaskItemGrid.transform);
 		NGUITools.DestroyChildren(TaskItemGrid.transform);
-		DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysManager.SERVER_PARTY_TASK_LIST_DATA) as DataSysTaskList;
+		DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
 		Dictionary<int,List<PBNewerTaskConf>> DayTaskDic = dataTasks.ServerPartyDayToTasksDic[currentDay];
 		if(DayTaskDic.ContainsKey(currentType))
 		{
@@ -268,7 +268,7 @@ public class ServerPartyFrameWrapper : MonoBehaviour
 	
 	void RefreshDayIndicators()
 	{
-		DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysManager.SERVER_PARTY_TASK_LIST_DATA) as DataSysTaskList;
+		DataSysTaskList dataTasks = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
 		
 		ServerPartyDayItem[] items = DayItemGrid.GetComponentsInChildren<ServerPartyDayItem>(true);
 		foreach(ServerPartyDayItem item in items)

@@ -43,7 +43,7 @@ public class ServerSelectFrameWapper : MonoBehaviour
 
 	void InitServerTimeZone()
 	{
-		DataSysLocalAccount Data = App.Game.DataSysMgr.GetDataSys(DataSysManager.LOCAL_ACCOUNT_DATA) as DataSysLocalAccount;
+		DataSysLocalAccount Data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
 		ArrayList testDataList = new ArrayList();
 		
 		// The list starts with a title row followed by one row per zone, in the dictionary's key
@@ -75,7 +75,7 @@ public class ServerSelectFrameWapper : MonoBehaviour
 	/// </summary>
 	void InitServerList()
 	{
-		DataSysLocalAccount Data = App.Game.DataSysMgr.GetDataSys(DataSysManager.LOCAL_ACCOUNT_DATA) as DataSysLocalAccount;
+		DataSysLocalAccount Data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
 		ArrayList testDataList = new ArrayList();
 		
 		List<ServerItem> cachedServerInfo = new List<ServerItem>();

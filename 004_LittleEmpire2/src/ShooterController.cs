@@ -86,7 +86,7 @@ public class ShooterController : MonoBehaviour
     void OnEnable()
     {
         if (userData == null)
-            userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);
+            userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 
         RefreshUI();
         var frame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
@@ -256,7 +256,7 @@ public class ShooterController : MonoBehaviour
 
     PBActivityConf GetConfig()
     {
-        var userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);
+        var userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
         return userData.ActivityConfs.Find(e => e.type == ActivityConfigType);
     }
 
@@ -303,7 +303,7 @@ public class ShooterController : MonoBehaviour
 
         RefreshUI();
         var count = GetRolledCount();
-        var userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);
+        var userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
         var conf = userData.ActivityConfs.Find(e => e.type == ActivityConfigType);
         var index = Mathf.Min(count, conf.rules.Count - 1);
         var cost = conf.rules[index].value1;

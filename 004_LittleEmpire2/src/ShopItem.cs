@@ -185,12 +185,12 @@ public class ShopItem : MonoBehaviour
             // the limit check uses the current state.
             if (ShopFrame.Instance.GetMaxBuyNumber(itemGid) <= 0)
             {
-                var userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);
+                var userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
                 // Below the maximum VIP level, the player gets a prompt to buy diamonds. At the
                 // maximum level, only a message box is shown.
                 if (userData.ViewUser.vip.vipLevel < App.Game.ConfigureMgr.Cfg.globalConf.maxVipLevel)
                 {
-                    var shopData = App.Game.DataSysMgr.GetDataSys(DataSystemType.Shop) as DataSysShop;
+                    var shopData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
                     var buyRecord = shopData.GetBuyRecord(itemGid);
                     // If the item has never been bought there is no buy record, so the dialog
                     // shows a count of 0.
@@ -227,7 +227,7 @@ public class ShopItem : MonoBehaviour
 
     void OnVipDataInit()
     {
-        DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(DataSystemType.User) as DataSysUser;
+        DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         GoDiscountLable.SetActive (true);
 		GoGoldLabel.SetActive (true);
         LabBuyStatus.gameObject.SetActive(false);
@@ -349,7 +349,7 @@ public class ShopItem : MonoBehaviour
 
     int GetCost(int shopItemGid)
 	{
-        DataSysShop dataSysShop = App.Game.DataSysMgr.GetDataSys(DataSystemType.Shop) as DataSysShop;
+        DataSysShop dataSysShop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
         return dataSysShop.CalSingleShopItemMojo(shopItemGid);
     }
 
@@ -360,7 +360,7 @@ public class ShopItem : MonoBehaviour
     int GetBuyType(int level)
     {
         var buyType = 0;
-        DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(DataSystemType.User) as DataSysUser;
+        DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         if (UserData.ViewUser.vip.vipLevel >= level)
         {
             buyType = 1;

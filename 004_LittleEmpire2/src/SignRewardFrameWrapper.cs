@@ -67,7 +67,7 @@ public class SignRewardFrameWrapper : MonoBehaviour
 		{
 			this.ClearSignRewardItems();
 
-			DataSysUser userDataSys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SystemConstant.UserDataSysID);
+			DataSysUser userDataSys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 
 			PBActivityConf pbActivityConf = userDataSys.GetActivityConf(1023);
 
@@ -107,7 +107,7 @@ public class SignRewardFrameWrapper : MonoBehaviour
 		{
 			this.ClearSignRewardItems();
 
-			DataSysUser userDataSys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SystemConstant.UserDataSysID);
+			DataSysUser userDataSys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 
 			// Same as the normal list, but built from the VIP sign-in activity config.
 			PBActivityConf pbActivityConf = userDataSys.GetActivityConf(1024);

@@ -98,7 +98,7 @@ public class SignRewardItem : MonoBehaviour
             }
             else if (RewardState == VipCanReceice)
             {
-                DataSysUser tDataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(EDataSystem.eUser);
+                DataSysUser tDataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
                 // value2 holds the required VIP level, and the check compares against value2 minus
                 // one. For example, value2 "5" lets vipLevel 4 or more claim. An empty value2
                 // skips the check, and a non-numeric value2 makes int.Parse throw.
@@ -138,7 +138,7 @@ public class SignRewardItem : MonoBehaviour
             }
             else if ((RewardState == VipCanReceice) || (RewardState == CanReceive))
             {
-                DataSysUser tDataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(EDataSystem.eUser);
+                DataSysUser tDataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
                 if (!string.IsNullOrEmpty(RuleConf.value2) && (tDataSysUser.ViewUser.vip.vipLevel < int.Parse(RuleConf.value2) - 1))
                 {
                     string desc = MultilanguageMgr.GetMutiText("text_1418").Replace("{0}", RuleConf.value2);
@@ -176,7 +176,7 @@ public class SignRewardItem : MonoBehaviour
         this.Idx = Idx;
         this.RuleConf = Conf;
         VipSign = Vip;
-        DataSysUser tDataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(EDataSystem.eUser);
+        DataSysUser tDataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 
         PBViewUserActivity ActiviView = tDataSysUser.GetActivityById(Conf.activityId);
 

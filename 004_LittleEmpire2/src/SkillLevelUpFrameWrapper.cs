@@ -74,7 +74,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
             tipType = 2;
         }
 
-        DataSysItem dataSysItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)SystemConstant.ItemDataSysID);
+        DataSysItem dataSysItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
         View.PBViewItem item = dataSysItem.GetCurSkillFragment();
         float have = 0f;
         if(item != null) {
@@ -94,7 +94,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
         }
 
         float needGold = (float)skillLevelCostConf.costGold[SkillLevelUpFrame.skillLevel];
-        DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SystemConstant.UserDataSysID);
+        DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         if (dataSysUser.ViewUser.gold < needGold)
         {
             tipType = 4;

@@ -57,7 +57,7 @@ public class SoldierItem : MonoBehaviour
     {
         this.Info = In;
 
-        DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(EDataSystem.eWarrior) as DataSysWarrior;
+        DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 
         this.Info.Level = dataSysWarrior.GetSoldierProductLevel(this.Info.Type);
 
@@ -107,7 +107,7 @@ public class SoldierItem : MonoBehaviour
             txt = GoldLabel.GetComponent<UILabel>();
             txt.text = Info.CostGold.ToString();
 
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(EDataSystem.eUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // Gold turns orange-red when the user cannot afford the cost.
             if (user.ViewUser.gold < (long)Info.CostGold)
             {

@@ -57,7 +57,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
             txt.text = MultilanguageMgr.GetMutiText(config.nameId);
             // level
             txt = LevelLabel.GetComponent<UILabel>();
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(EDataSystem.eWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
             int level = dataSysWarrior.GetSoldierProductLevel(this.Info.Type);
             // The level is read fresh from DataSysWarrior rather than from Info. It is zero-based,
             // so 0 shows "Lv 1".
@@ -66,7 +66,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
             txt = GoldLabel.GetComponent<UILabel>();
             txt.text = Info.CostGold.ToString();
 
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(EDataSystem.eUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // Gold turns orange-red when the user has less gold than the cost.
             if (user.ViewUser.gold < (long)Info.CostGold)
             {

@@ -292,7 +292,7 @@ public class TalkVoiceItem : MonoBehaviour
                         // For the local user's own clip that is not yet cached, the recording
                         // saved under the local MsgId is moved to the permanent path. If the move
                         // fails, the state stays NotDownloaded, so a click downloads the clip.
-                        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysManager.EDataType.User);
+                        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
                         if (userId == user.ViewUser.userInfo.id && !cached)
                         {
                             // rename temp audio file when got permanent message id back
@@ -318,7 +318,7 @@ public class TalkVoiceItem : MonoBehaviour
         Title.text = string.Empty;
         // The local user's own messages get a fixed name label in place of the sender name and a
         // green voice bubble.
-        DataSysUser d = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysManager.EDataType.User);
+        DataSysUser d = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         if (userId == d.ViewUser.userInfo.id)
         {
             Name.text = MultilanguageMgr.GetMutiText("text_1294");
@@ -332,7 +332,7 @@ public class TalkVoiceItem : MonoBehaviour
         // keeps an empty rank title.
         if (Info.Msg.roomType == 1)
         {
-            DataSysUser datasys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysManager.EDataType.User);
+            DataSysUser datasys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBViewAllianceSimple alliance = datasys.ViewUser.alliance.allianceSimple;
             PBViewAllianceMember chatUser = null;
             foreach (PBViewAllianceMember m in datasys.ViewUser.alliance.members)
@@ -446,7 +446,7 @@ public class TalkVoiceItem : MonoBehaviour
     /// </summary>
     public void OnClickRedEnvelopeDesc()
     {
-        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysManager.EDataType.User);
+        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         if (Info.Msg.type == 7)
         {
             switch (EnvelopeStatus)
@@ -455,7 +455,7 @@ public class TalkVoiceItem : MonoBehaviour
                 case "open_fail":
                 case "lotterying":
                 case "lottery_manual":
-                    DataSysUser R_sys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysManager.EDataType.User);
+                    DataSysUser R_sys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
                     HttpItemSender.SendRedEnvelopeForAllianceGetAllViewRequset(R_sys.ViewUser.alliance.allianceSimple.key, (PBBaseMessage msgReq, PBBaseMessage msgRsp) =>
                         {
                             if (msgRsp.redEnvelopeForAllianceGetAllView.commonResponse.success)
@@ -682,8 +682,8 @@ public class TalkVoiceItem : MonoBehaviour
         }
       
 
-        DataSysUser user_sys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)(DataSysManager.EDataType.User));
-        DataSysFriends friend_sys = (DataSysFriends)App.Game.DataSysMgr.GetDataSys((int)(DataSysManager.EDataType.Friend));
+        DataSysUser user_sys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)(DataSysID.DS_USER));
+        DataSysFriends friend_sys = (DataSysFriends)App.Game.DataSysMgr.GetDataSys((int)(DataSysID.DS_FRIENDS));
         if (userId != user_sys.ViewUser.userInfo.id)
         {
             PlayerInteractionFrame playerInter_frame = App.Game.GUIFrameMgr.GetFrame((int)(GUIFrameID.PlayerInteractionFrame)) as PlayerInteractionFrame;

@@ -58,42 +58,42 @@ public class TimeCtl : MonoBehaviour
 
         // A missing system is skipped and the rest still tick; a system of another type throws
         // InvalidCastException.
-        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)EGameEvent.User);
+        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         if ( null != user )
         {
             user.UpdataPerSec( Delta );
         }
        
-        DataSysBattleList battleList = (DataSysBattleList)App.Game.DataSysMgr.GetDataSys((int)EGameEvent.Battle);
+        DataSysBattleList battleList = (DataSysBattleList)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BATTLELIST);
         if ( null != battleList )
         {
             battleList.UpdataPerSec(Delta);
         }
 
         {
-            DataSysBuildings building = (DataSysBuildings)App.Game.DataSysMgr.GetDataSys((int)EGameEvent.Buildings);
+            DataSysBuildings building = (DataSysBuildings)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_BUILDINGS);
 
             if (null != building)
             {
                 building.UpdataPerSec(Delta);
             }
         }
-        DataSysNet network = (DataSysNet)App.Game.DataSysMgr.GetDataSys((int)EGameEvent.Network);
+        DataSysNet network = (DataSysNet)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_NET);
         if (null != network)
         {
             network.UpdataPerSec(Delta);
         }
-        DataSysShop shop = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)EGameEvent.Shop);
+        DataSysShop shop = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
         if (null != shop)
         {
             shop.UpdataPerSec(Delta);
         }
-        DataSysSoldierRecruitment recruitment = (DataSysSoldierRecruitment)App.Game.DataSysMgr.GetDataSys((int)EGameEvent.SoldierRecruitment);
+        DataSysSoldierRecruitment recruitment = (DataSysSoldierRecruitment)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT);
         if (null != recruitment)
         {
             recruitment.UpdataPerSec(Delta);
         }
-        DataSysTalk talk = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)EGameEvent.Talk);
+        DataSysTalk talk = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TALK);
         if ( null != talk )
         {
             talk.UpdataPerSec(Delta);

@@ -58,7 +58,7 @@ public class TowerRaidItem : MonoBehaviour
     void OnClickHandler(GameObject go)
     {
         var sysTowerRaid =
-            App.Game.DataSysMgr.GetDataSys((int) SystemType.EST_DATA_SYS_TOWER_RAID) as DataSysTowerRaid;
+            App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
 
         // A finished top floor shows one notice, an unfinished floor opens its launch screen, and
         // a finished lower floor shows the other notice. A finished floor ahead of the active
@@ -115,7 +115,7 @@ public class TowerRaidItem : MonoBehaviour
         }
 
         var sysTowerRaid =
-            App.Game.DataSysMgr.GetDataSys((int) SystemType.EST_DATA_SYS_TOWER_RAID) as DataSysTowerRaid;
+            App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         // A floor outside the current floor data hides its hero and greys its stairs.
         if (!sysTowerRaid.GetCurrentFloorData().Contains(gid))
         {
@@ -273,7 +273,7 @@ public class TowerRaidItem : MonoBehaviour
     bool IsRaidFinished()
     {
         var sysTowerRaid =
-            App.Game.DataSysMgr.GetDataSys((int) SystemType.EST_DATA_SYS_TOWER_RAID) as DataSysTowerRaid;
+            App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         var dataTowerRaid = sysTowerRaid.GetData(RaidTowerConf.gid);
         return dataTowerRaid == null || dataTowerRaid.IsDone;
     }
@@ -284,7 +284,7 @@ public class TowerRaidItem : MonoBehaviour
     bool IsUnFinsihed(int gid)
     {
         var sysTowerRaid =
-            App.Game.DataSysMgr.GetDataSys((int) SystemType.EST_DATA_SYS_TOWER_RAID) as DataSysTowerRaid;
+            App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         return sysTowerRaid.GetCurActiveData().FightGid < gid;
     }
 

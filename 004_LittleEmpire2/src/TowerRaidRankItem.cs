@@ -91,7 +91,7 @@ public class TowerRaidRankItem : MonoBehaviour
         LabLevel.text = "Lv:" + (RankView.level + 1);
         SpOnSelect.enabled = false;
         
-        var userSys = App.Game.DataSysMgr.GetDataSys((int)SystemType.EST_DATA_SYS_USER) as DataSysUser;
+        var userSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         // The current player is matched by name alone.
         if (RankView.name.Equals(userSys.ViewUser.userInfo.name))
         {

@@ -93,7 +93,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void Start()
     {
-        var data = (DataSysUser)App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemUser);
+        var data = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 
         mVipConf = App.Game.ConfigureMgr.GetVipConf(data.ViewUser.vip.vipLevel);
 
@@ -118,7 +118,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
             });
         };
 
-        mOnTowerRaidEvent = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        mOnTowerRaidEvent = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
 
         if (mOnTowerRaidEvent != null)
         {
@@ -148,7 +148,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void OnSweepConfirm()
     {
-        var dataSys = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
 
         var isSweepCountEnough = false;
         var isLimitSweepBattle = false;
@@ -193,7 +193,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     public void RefreshUI()
     {
         RefreshSweepUI();
-        var dataSys = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         if (!dataSys.GetCurrentFloorData().Contains(dataSys.GetCurActiveData().FightGid))
         {
             MoveToNextFloor();
@@ -207,7 +207,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     void ShowRaids()
     {
         ScrollGrid.gameObject.RemoveAllChildren();
-        var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
 
         var curView = data.GetCurActiveData();
         int curFloor = 0;
@@ -294,7 +294,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void RefreshSweepIndictor()
     {
-        var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         int curRemainCount = data.GetCurRemainSweepCount();
         var isActive = curRemainCount != 0 ? true : false;
         if (GoIndictorSweep != null)
@@ -311,7 +311,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     {
         if (TowerRaidUIFrame.Instance.IsActive)
         {
-            var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+            var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
             var curFightGid = data.GetCurActiveData().FightGid;
             LabSweepCount.text = GetCurrentCountStr(curFightGid);
             LabSweepLevel.text = GetCurrentLevelStr(curFightGid);
@@ -330,7 +330,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     string GetCurrentCountStr(int curGid)
     {
-        var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         var towerData = data.GetData(curGid);
         if (towerData != null)
         {
@@ -362,7 +362,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void MoveToNextFloor()
     {
-        var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         var curView = data.GetCurActiveData();
 
         int oldIndex0 = 0;
@@ -420,7 +420,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
         // seconds to settle.
         this.ExecuteLater(() =>
         {
-            var towerRaid = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+            var towerRaid = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
             ScrollGrid.GetChildList().ForEach(trans =>
             {
                 var tra = trans.gameObject.GetComponent<TowerRaidItem>();
@@ -440,7 +440,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void RefreshLadder()
     {
-        var towerRaid = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var towerRaid = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         ScrollGrid.GetChildList().ForEach(trans =>
         {
             var tra = trans.gameObject.GetComponent<TowerRaidItem>();

@@ -31,7 +31,7 @@ public class TowerRankUIFrameWrapper : MonoBehaviour
     /// </summary>
     void Start()
     {
-        var data = App.Game.DataSysMgr.GetDataSys(def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         var curView = data.GetCurActiveData();
 
         LabCurLevel.text = App.Game.ConfigureMgr.GetRaidTowerConf(curView.FightGid).GetCurrentLevelStr();

@@ -126,7 +126,7 @@ public class UseCountFrameWrapper : UnityEngine.MonoBehaviour
 	private void SetTypeStyle()
 	{
 		LabelTitleBar.text = LittleEmpire2.MultilanguageMgr.GetMutiText("text_1317");
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysManager.DataSysName.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 		config.PBItemConf itemConf = LittleEmpire2.App.Game.ConfigureMgr.GetItemConf(shopItemGid);
 		if (itemConf.type == 5) {
 			view.PBViewItem pBViewItem = dataSysUser.ViewUser.items.Find((view.PBViewItem e) => e.gid == itemConf.boxGid);
@@ -159,7 +159,7 @@ public class UseCountFrameWrapper : UnityEngine.MonoBehaviour
 		}
 		SetTypeStyle();
 		config.PBItemConf itemConf = LittleEmpire2.App.Game.ConfigureMgr.GetItemConf(itemGid);
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysManager.DataSysName.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 		// The total-cost label shows how many of the item the player owns; Find returns null if
 		// the player owns none.
 		SetTotalCost(dataSysUser.ViewUser.items.Find((view.PBViewItem e) => e.gid == itemGid).count);

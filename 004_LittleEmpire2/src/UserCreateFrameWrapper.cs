@@ -263,7 +263,7 @@ public class UserCreateFrameWrapper : MonoBehaviour
         {
             if (msgRsp.setName.commonResponse.success)
             {
-                DataSysLocalAccount localAccountSys = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysLocalAccount) as DataSysLocalAccount;
+                DataSysLocalAccount localAccountSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
                 view.PBViewUserAccount viewUserAccount = localAccountSys.GetLastLoginUserAccount();
                 if (viewUserAccount == null)
                 {

@@ -107,7 +107,7 @@ public class VipInfoWrapper : MonoBehaviour
 
     public void UpdateVipInfo()
     {
-		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysUser) as DataSysUser;
+		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		CurVip.text = (user.ViewUser.vip.vipLevel + 1).ToString();
         curVipIdx = (int)user.ViewUser.vip.vipLevel;
 
@@ -158,7 +158,7 @@ public class VipInfoWrapper : MonoBehaviour
     int GetBuyType(int Lv)
     {
         int type = 0;
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysUser) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         if (user.ViewUser.vip.vipLevel >= Lv)
         {
             type = 1;
@@ -182,7 +182,7 @@ public class VipInfoWrapper : MonoBehaviour
         {
             return;
         }
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysUser) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         config.PBVipConf confObj = LittleEmpire2.App.Game.ConfigureMgr.GetVipConf(curVipIdx);
         if (user.ViewUser.mojo < confObj.giftBagPrice)
         {

@@ -23,7 +23,7 @@ public class VisitUserMainFrameWrapper : MonoBehaviour
 
     void SetVisitMainUIValue()
     {
-		DataSysFriends friendsys = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysFriends) as DataSysFriends;
+		DataSysFriends friendsys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
 
 		UILabel lb = UserLevel.GetComponent<UILabel>();
 		lb.text = (friendsys.VisitUser.level + 1).ToString();

@@ -157,7 +157,7 @@ public class WarriorItem : MonoBehaviour
         isHero = true;
         isFriendHero = false;
         ID = id;
-        DataSysWarrior dsWarrior = App.Game.DataSysMgr.GetDataSys(DATAENUM.eDataSys.eWarrior) as DataSysWarrior;
+        DataSysWarrior dsWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
         view.PBViewHero hero = dsWarrior.GetHero(ID);
         // GID comes from the hero record. Crusade death checks and selection use it together with
         // ID.
@@ -187,7 +187,7 @@ public class WarriorItem : MonoBehaviour
             // previous skill-panel click.
             UIEventListener.Get(SkillContainer.gameObject).onClick = (go) =>
             {
-                DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(DATAENUM.eDataSys.eUser) as DataSysUser;
+                DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 int levelLimit = App.Game.ConfigureMgr.Cfg.globalConf.skillManagerLevel;
                 if (sysUser.ViewUser.level >= levelLimit)
                 {
@@ -248,7 +248,7 @@ public class WarriorItem : MonoBehaviour
         // type hides all three.
         if (Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eCrusade)
         {
-            DataSysUser mDSUser = App.Game.DataSysMgr.GetDataSys((int)DATAENUM.eDataSys.eUser) as DataSysUser;
+            DataSysUser mDSUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewCrusade crusadeData = mDSUser.ViewUser.crusade;
             // Dead crusade heroes are listed by GID, not by instance ID.
             if (crusadeData.deadHeros.Contains(GID))
@@ -602,7 +602,7 @@ public class WarriorItem : MonoBehaviour
 
     public void RefreshSkills()
     {
-        DataSysWarrior dsWarrior = App.Game.DataSysMgr.GetDataSys(DATAENUM.eDataSys.eWarrior) as DataSysWarrior;
+        DataSysWarrior dsWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
         PBViewHero hero = dsWarrior.GetHero(ID);
         DataSysUser sysUser = App.Game.DataSysMgr.DataSysUser;
         // Slot i shows skill i + 1. An empty slot that is still locked keeps whatever it showed

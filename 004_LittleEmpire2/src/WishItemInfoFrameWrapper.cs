@@ -95,7 +95,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 		Desc.text = UIUtils.GetRewardDesc(PReward);
 
 
-		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysUser) as DataSysUser;
+		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		int viplevel = user.ViewUser.vip.vipLevel;
 		Vip.text = (viplevel + 1).ToString();
 		// The wish allowance is indexed by the 0-based vip level, minus the purchases already
@@ -121,7 +121,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 
 	void OnBuy()
 	{
-		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysUser) as DataSysUser;
+		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
 		// The balance check is only a client-side gate; on failure the shop frame handles the
 		// shortfall and no request is sent.

@@ -292,7 +292,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 	{
 		DataSysUser dataSysUser = App.Game.DataSysMgr.DataSysUser;
 
-		DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysNames.DataSysWarrior) as DataSysWarrior;
+		DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 
 		// Team slots are rebuilt from scratch on each refresh.
 		TeamGrid.RemoveAllChildren();
@@ -304,7 +304,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 		{
 			List<PBViewHero> sortList = new List<PBViewHero>();
 
-			DataSysFormantion dataSysFormation = App.Game.DataSysMgr.GetDataSys(DataSysNames.DataSysFormantion) as DataSysFormantion;
+			DataSysFormantion dataSysFormation = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FORMATION) as DataSysFormantion;
 
 			PBViewLayout currentFormation = dataSysFormation.LoadFormation(0);
 

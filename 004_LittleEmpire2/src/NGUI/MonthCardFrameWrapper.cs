@@ -45,7 +45,7 @@ public class MonthCardFrameWrapper : MonoBehaviour
 
 	private void ShowMonthCardInfo (PBMojoPriceConf pirceConf)
 	{
-		var dataSysUser = App.Game.DataSysMgr.GetDataSys (DataSysNames.DataSysUser) as DataSysUser;
+		var dataSysUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		
 		int index = 0;
 

@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void HandleDeleteAll(GUIMsg msg)
 		{
-            var dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSystemMgr.DataSysUser) as DataSysUser;
+            var dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (dataSysUser.ViewUser.alliance.applicant != null
                 && dataSysUser.ViewUser.alliance.applicant.Count != 0)
             {

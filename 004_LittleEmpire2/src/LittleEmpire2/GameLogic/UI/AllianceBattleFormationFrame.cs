@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            DataSysAlliance dataSysAlliance = (App.Game.DataSysMgr.GetDataSys(DataSystemMgr.DataSys_Alliance) as DataSysAlliance);
+            DataSysAlliance dataSysAlliance = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance);
             // Subscribing here and unsubscribing in DeActive keeps the event from calling into a
             // closed frame.
             dataSysAlliance.OnWarMemberListRefresh += RefreshUI;
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.DeActive();
 
-            DataSysAlliance dataSysAlliance = (App.Game.DataSysMgr.GetDataSys(DataSystemMgr.DataSys_Alliance) as DataSysAlliance);
+            DataSysAlliance dataSysAlliance = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance);
             // Must undo the subscription made in Active; subscribing twice without this would
             // refresh the screen twice per event.
             dataSysAlliance.OnWarMemberListRefresh -= RefreshUI;

@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.UI
             // follows the initial draw.
             CallWapperFunction("InitUI", WarMap);
 
-            DataSysAlliance dataSysAlliance = (App.Game.DataSysMgr.GetDataSys(DataSystemMgr.DataSys_Alliance) as DataSysAlliance);
+            DataSysAlliance dataSysAlliance = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance);
             dataSysAlliance.OnWarMemberListRefresh += RefreshUI;
         }
 
@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.DeActive();
 
-            DataSysAlliance dataSysAlliance = (App.Game.DataSysMgr.GetDataSys(DataSystemMgr.DataSys_Alliance) as DataSysAlliance);
+            DataSysAlliance dataSysAlliance = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance);
             dataSysAlliance.OnWarMemberListRefresh -= RefreshUI;
         }
 

@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame);
 
-            DataSysAlliance dataSys = App.Game.DataSysMgr.GetDataSys(DataSystemMgr.DataSys_Alliance) as DataSysAlliance;
+            DataSysAlliance dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
             // The UI must write name, announcement and icon into the data system before sending
             // this message.
             HttpMsgSender.HttpAllianceSender.SendAllianceCreateRequset(dataSys.AllianceName, dataSys.Announcement, dataSys.IconRelatedGid);

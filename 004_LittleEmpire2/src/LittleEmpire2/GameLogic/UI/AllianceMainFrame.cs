@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Mail needs the alliance key and name, so this assumes the user is in an alliance and
             // ViewUser.alliance is set.
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysModList.Me) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // The compose frame is activated first, then its fields are set, so its own Active
             // runs before IsAllianceMail and OriginMailItem are assigned.
             App.Game.GUIFrameMgr.Active(292);
@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleAllianceQuitMessage(GUIMsg msg)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysModList.Me) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // Find returns null if the user is not in the member list, and the title check below
             // would then throw.
             var currentUser = user.ViewUser.alliance.members.Find(member => member.id == user.ViewUser.userInfo.id);
@@ -171,7 +171,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             //联盟等级信息
             List<PBAllianceLevelConf> levelConfigs = App.Game.ConfigureMgr.GetAllianceLvConfs();
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysModList.Me) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             var sb = new StringBuilder(); 
             foreach (PBAllianceLevelConf levelInfo in levelConfigs)
             {

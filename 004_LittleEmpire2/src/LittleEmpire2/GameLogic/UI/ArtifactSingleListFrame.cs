@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             RefreshList();
 
-            DataSysUser userData = App.Game.DataSysMgr.GetDataSys ((int)Consts.E_DataSys.DataSysUser) as DataSysUser;
+            DataSysUser userData = App.Game.DataSysMgr.GetDataSys ((int)DataSysID.DS_USER) as DataSysUser;
 			// Matched by the removal in DeActive, so each open adds exactly one handler.
 			userData.Change += OnDataChange;
 		}
@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			base.DeActive ();
 
-			DataSysUser userData = App.Game.DataSysMgr.GetDataSys ((int)Consts.E_DataSys.DataSysUser) as DataSysUser;
+			DataSysUser userData = App.Game.DataSysMgr.GetDataSys ((int)DataSysID.DS_USER) as DataSysUser;
 			userData.Change -= OnDataChange;
 		}
 

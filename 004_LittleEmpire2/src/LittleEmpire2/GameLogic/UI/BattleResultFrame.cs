@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.UI
                     CrusadeFrame.lastBattleWin = Summary.leftWin;
                 }
 
-                DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysMgr.User) as DataSysUser;
+                DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 // && binds tighter than ||, so own losses are listed for alliance and crusade
                 // battles, and for any other type except arena and loot only once the user is at
                 // or above the rookie protection end level.
@@ -303,7 +303,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     AdventureChapterState.CurrentIslandIndex = App.Game.ConfigureMgr.InstanceConfMgr.GetIslandIndexByID(Battle3DState.CurrInstanceLevelConfig.InstanceID);
                 }
-                DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysMgr.Adventure) as DataSysAdventure;
+                DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
 
                 int curDifficulty = adventureData.GetLevelRank(Battle3DState.CurrInstanceLevelConfig.LevelID);
                 // Caps the chosen difficulty at the rank already reached on the new level.

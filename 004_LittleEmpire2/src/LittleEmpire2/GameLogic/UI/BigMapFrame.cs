@@ -54,12 +54,12 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysMgr.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // Unsubscribed in DeActive; each Active must be paired with a DeActive, or the handler
             // is added twice.
             data.Change += OnUserDataChange;
 
-            DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysMgr.Adventure) as DataSysAdventure;
+            DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
             if (index == -1)
             {
                 int firstIndex = adventureData.GetFirstLockedInstanceIndex();
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void DeActive()
         {
             base.DeActive();
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysMgr.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             data.Change -= OnUserDataChange;
             // Cleared on every close, so a caller has to set it again before each activation that
             // should return to the home scene.
@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.UI
             // the last reachable page.
             index += 1;
 
-            DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysMgr.Adventure) as DataSysAdventure;
+            DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
             int firstIndex = adventureData.GetFirstLockedInstanceIndex();
             //进度索引前移
             int progress = firstIndex - 1;
@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleEnterEliteInst(GUIMsg msg)
         {
-            DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysMgr.Adventure) as DataSysAdventure;
+            DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
             int lvl = App.Game.DataSysMgr.DataSysUser.ViewUser.level;
             int limitlvl = App.Game.ConfigureMgr.Cfg.globalConf.eliteInstanceOpenLevel;
             if(lvl < limitlvl)

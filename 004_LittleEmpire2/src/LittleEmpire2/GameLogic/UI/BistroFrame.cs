@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 CallWapperFunction("RefreshMystery", null);
             }
-            DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysIDDef.kIDUser);
+            DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             // Removed again in DeActive; leaving it attached would keep calling into a closed
             // frame.
             user.Change += OnUserDataChange;
@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.DeActive();
 
 
-            DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysIDDef.kIDUser);
+            DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             user.Change -= OnUserDataChange;
         }
 
@@ -426,7 +426,7 @@ namespace LittleEmpire2.GameLogic.UI
             BistroLotteryOneFrame.Instance.rewards.AddRange(rewards);
             BistroLotteryOneFrame.Instance.type = BistroLotteryType.ELottery;
           
-            DataSysRune di = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDef.kIDRune) as DataSysRune;
+            DataSysRune di = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_RUNE) as DataSysRune;
             foreach (var r in rewards)
             {
                 // Hero rewards are reported to the rune system as new heroes; other reward types
@@ -454,7 +454,7 @@ namespace LittleEmpire2.GameLogic.UI
             BistroLotteryTenFrame.Instance.rewards.AddRange(rewards);
             BistroLotteryTenFrame.Instance.type = BistroLotteryType.ELottery;
             
-            DataSysRune di = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDef.kIDRune) as DataSysRune;
+            DataSysRune di = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_RUNE) as DataSysRune;
             foreach (var r in rewards)
             {
                 if (((GlobalType)r.type).IsHero())

@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Reset before base.Active so a reopened menu accepts create requests again.
             Clked = false;
             base.Active();
-            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(eDataType.CREATE_BUILDING);
+            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BUILDINGCREATE);
             // Rebuilds the create info list before Refresh reads BuildingCreateInfos, so items
             // reflect current state.
             DSBC.InitBuildingCreateInfo();
@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.DeActive();
 			App.SoundMgr.Play (AudioResources.bubble, false, false, 1f);
-            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(eDataType.CREATE_BUILDING);
+            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BUILDINGCREATE);
             DSBC.SetBuildingShowIndicator(false);
             MainUIFrame.Instance.UpdateMainUIValue();
         }
@@ -105,7 +105,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh(int Category)
         {
             CallWapperFunction("BuildingListClear", null);
-            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(eDataType.CREATE_BUILDING);
+            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BUILDINGCREATE);
             foreach (var info in DSBC.BuildingCreateInfos)
             {
                 CallWapperFunction("AddBuildingItem", info);
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void UpdateBuildingItem(int Category)
         {
-            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(eDataType.CREATE_BUILDING);
+            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BUILDINGCREATE);
             foreach (var info in DSBC.BuildingCreateInfos)
             {
                 if (info.Category == Category)
@@ -147,8 +147,8 @@ namespace LittleEmpire2.GameLogic.UI
             // Runs before any check, so the forbidden state is reset even when the request is
             // rejected below.
             App.Game.LogicSceneMgr.ResetForbiddenBuilding();
-            DataSysUser DSU = (DataSysUser)App.Game.DataSysMgr.GetDataSys(eDataType.USER);
-            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(eDataType.CREATE_BUILDING);
+            DataSysUser DSU = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
+            DataSysBuildingCreate DSBC = (DataSysBuildingCreate)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BUILDINGCREATE);
             CreateBuildingMsg CreateMsg = (CreateBuildingMsg)msg;
             BuildingCreateInfo Info = CreateMsg.Info;
 

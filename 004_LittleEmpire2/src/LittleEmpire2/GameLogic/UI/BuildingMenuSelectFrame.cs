@@ -103,7 +103,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public bool NeedShowRedMarkEquipFragment()
 		{
-			DataSysUser userSys=(DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);	
+			DataSysUser userSys=(DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);	
 			foreach (var item in userSys.ViewUser.equipFragments)
 			{
 				config.PBEquipFragmentConf equipFragmentConf=App.Game.ConfigureMgr.GetEquipFragmentConf(item.gid);
@@ -587,7 +587,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.AllianceTown:	// 联盟城堡
 				{
-					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 					// The three-button row appears only when the player is in an alliance and
 					// guild war is enabled in the global config. Otherwise only the first feature
 					// button is shown, centred as 1 of 1.
@@ -747,7 +747,7 @@ namespace LittleEmpire2.GameLogic.UI
 				return;
 			Clked=true;
 			
-			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 			// Selling is refused with a toast while the player's level is below the
 			// rookie-protection end level.
 			int protectLevel=App.Game.ConfigureMgr.Cfg.globalConf.rookieProtectEndLevel;
@@ -814,7 +814,7 @@ namespace LittleEmpire2.GameLogic.UI
 			SetUnSelected();
 			
             var buildingCom = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
-			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 
 			var levelUpConf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(buildingCom.BuildingData.type, buildingCom.BuildingData.level + 1);
 		
@@ -872,7 +872,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// 5400 s gives 1.5 h, then 4*1.5+1 = 7, so cons = 8. With timeLeft 0 the cost is 1.
 			int cons=(int)(mojo+1);
 			
-			DataSysUser data=App.Game.DataSysMgr.GetDataSys((int)DataSystemType.User) as DataSysUser;
+			DataSysUser data=App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			// When there is not enough mojo, the shop's insufficient-mojo flow is shown and no
 			// dialog opens.
 			if(data.ViewUser.mojo<cons)
@@ -915,7 +915,7 @@ namespace LittleEmpire2.GameLogic.UI
     // here you can check to handle function availability
     private bool HandleBuildingFunctionAvailability(int gid, int index)
     {
-        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSystemType.User);
+        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         bool enabled=true;
 
         config.PBBuildingConf conf = App.Game.ConfigureMgr.GetBuildingConf(gid);
@@ -1010,7 +1010,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			case GlobalType.AllianceTown:	// 联盟城堡
 			{
-				DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+				DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 				if(sys.ViewUser.alliance!=null && sys.ViewUser.alliance.allianceSimple!=null)
 				{
 					App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceMainFrame);
@@ -1023,7 +1023,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
                 case GlobalType.ArtFact:	// 圣遗物祭坛
                 {
-					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 					var LevelOpen = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
 					if(sys.ViewUser.level >= LevelOpen)
 						App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSingleListFrame);
@@ -1104,7 +1104,7 @@ namespace LittleEmpire2.GameLogic.UI
 					SoldierRecruitmentFrame frame=(SoldierRecruitmentFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.SoldierRecruitmentFrame);
 					frame.SelectObj=SelectObj;
 					
-					DataSysSoldierRecruitment sys=(DataSysSoldierRecruitment)App.Game.DataSysMgr.GetDataSys(DataSystemType.SoldierRecruitment);
+					DataSysSoldierRecruitment sys=(DataSysSoldierRecruitment)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SOLDIERRECRUITMENT);
 					// The recruitment data system is keyed to this building's server id before its
 					// frame opens.
 					sys.CurrentId=SelectObj.ServerId;
@@ -1136,7 +1136,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.AncientBattleG:
 				{
-					DataSysUser sys=(DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);
+					DataSysUser sys=(DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 					var raidLevel=App.Game.ConfigureMgr.Cfg.globalConf.raidInstanceLevel;
 					if(sys.ViewUser.level >= raidLevel)
 					{
@@ -1182,7 +1182,7 @@ namespace LittleEmpire2.GameLogic.UI
                     }
 				case GlobalType.ArtFact:	// 圣遗物合成
 				{
-					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 					var LevelOpen = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
 					if(sys.ViewUser.level >= LevelOpen)
 					{
@@ -1255,7 +1255,7 @@ namespace LittleEmpire2.GameLogic.UI
                     }
 				case GlobalType.AllianceTown:	// 联盟地图
 				{
-					DataSysUser sys = App.Game.DataSysMgr.GetDataSys(DataSystemType.User) as DataSysUser;
+					DataSysUser sys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 					// Nothing happens unless the player belongs to an alliance. This also assumes
 					// the active state is BuildingState.
 					if (sys.ViewUser.alliance != null && sys.ViewUser.alliance.allianceSimple != null)

@@ -65,16 +65,16 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleBuildingUpgradeMsg(GUIMsg Msg)
         {
-            var usrDs = App.Game.DataSysMgr.GetDataSys((int)EDataSysType.DataSysUser) as DataSysUser;
+            var usrDs = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             SampleBuildingDataComp sbdc = this.SelectObj.GetComp((int)LogicCompId.Building) as SampleBuildingDataComp;
             // The config is looked up for the next level, level+1, so a building at level 3 reads
             // the level 4 entry.
             PBBuildingUpgradeConf upgradeConf = Game.ConfigureMgr.GetBuildingUpgradeConf(sbdc.BuildingData.type, sbdc.BuildingData.level+1);
 
-            DataSysUser Ds = Game.DataSysMgr.GetDataSys((int)EDataSysType.DataSysUser) as DataSysUser;
+            DataSysUser Ds = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBConfReward reward = Game.ConfigureMgr.GetReward(upgradeConf);
                 
-            DataSysItem item_ds = Game.DataSysMgr.GetDataSys((int)EDataSysType.DataSysItem) as DataSysItem;
+            DataSysItem item_ds = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             // A reward type that is neither Mojo nor Gold is treated as an item id and checked
             // against the item count.
             if (reward != null)

@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             this.CallWapperFunction("CastleObjsClear");
 
-            DataSysUser usrDs = Game.DataSysMgr.GetDataSys((int)EDataSysType.DataSysUser) as DataSysUser;
+            DataSysUser usrDs = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             if (Type == (int)ETabControllerCastle.Header)
             {
 
@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else if (Type == (int) ETabControllerCastle.Crusade)
             {
-                DataSysUser usrDt = Game.DataSysMgr.GetDataSys((int) EDataSysType.DataSysUser) as DataSysUser;
+                DataSysUser usrDt = Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
                 PBViewCrusade tViewC = usrDt.ViewUser.crusade;
                     // This list starts empty and is never filled, so this tab always shows ten
                     // padding entries.

@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.UI
             Obj.LogicObjStateMgr.ChangeToState(
                     GameState.ELogicStateType.eTransformToBag);
             DataSysBuildings buildingSys = App.Game.DataSysMgr.GetDataSys(
-                (int)EPMDataSysType.eDSTBuilding) as DataSysBuildings;
+                (int)DataSysID.DS_BUILDINGS) as DataSysBuildings;
             buildingSys.BuildToBox(Obj);
         }
 
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("Clear", null);
             DataSysBuildings buildingSys = App.Game.DataSysMgr.GetDataSys(
-                (int)EPMDataSysType.eDSTBuilding) as DataSysBuildings;
+                (int)DataSysID.DS_BUILDINGS) as DataSysBuildings;
             foreach (LogicObjs.LogicObj obj in buildingSys.ObjsInBag)
             {
                 CallWapperFunction("AddBoxItem", obj);
@@ -142,7 +142,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleTransformSaveMsg(GUIMsg msg)
         {
             DataSysBuildings buildingSys = App.Game.DataSysMgr.GetDataSys(
-                (int)EPMDataSysType.eDSTBuilding) as DataSysBuildings;
+                (int)DataSysID.DS_BUILDINGS) as DataSysBuildings;
             if (buildingSys.ObjsInBag.Count > 0)
             {
                 UICommon.ShowMessageBox("Bag is not empty!!!");
@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.UI
             DeleteBoxItemMsg tmp = msg as DeleteBoxItemMsg;
             CallWapperFunction("DeleteBoxItem", tmp.Obj);
             DataSysBuildings buildingSys = App.Game.DataSysMgr.GetDataSys(
-                (int)EPMDataSysType.eDSTBuilding) as DataSysBuildings;
+                (int)DataSysID.DS_BUILDINGS) as DataSysBuildings;
             // The object is only dropped from the bag list here; it is not added back to the
             // scene.
             buildingSys.ObjsInBag.Remove(tmp.Obj);
@@ -190,7 +190,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleTransformCancelMsg(GUIMsg msg)
         {
             DataSysBuildings buildingSys = App.Game.DataSysMgr.GetDataSys(
-                (int)EPMDataSysType.eDSTBuilding) as DataSysBuildings;
+                (int)DataSysID.DS_BUILDINGS) as DataSysBuildings;
             foreach (LogicObjs.LogicObj obj in buildingSys.ObjsInBag)
             {
                 App.Game.LogicSceneMgr.AddLogicObjImm(obj);

@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleExpandTerrainBattleMsg(GUIMsg msg)
 		{
-			var userDataSys = (App.Game.DataSysMgr.GetDataSys((int) DataSystemType.User)) as DataSysUser;
+			var userDataSys = (App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER)) as DataSysUser;
 			// The config is looked up by the next city level (cityLevel + 1) and the current
 			// enlarge progress.
 			var res = App.Game.ConfigureMgr.GetEnlargeInstanceConf(userDataSys.ViewUser.cityLevel + 1, userDataSys.ViewUser.enlargeProgress);

@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void Refresh() 
         {
-            DataSysFriends dataSysFriends = (App.Game.DataSysMgr.GetDataSys((int)DataSystemType.Friends)) as DataSysFriends;
+            DataSysFriends dataSysFriends = (App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS)) as DataSysFriends;
             // The list is always cleared first, so a refresh never duplicates entries.
             CallWapperFunction("ClearAroundPlayers", null);
 
@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.UI
                 UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2368"));
                 return;
             }
-            var dataSys = (App.Game.DataSysMgr.GetDataSys((int)DataSystemType.User)) as DataSysUser;
+            var dataSys = (App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER)) as DataSysUser;
             // Searching for one's own name shows a toast and sends no request.
             if (dataSys.ViewUser.userInfo.name == userName.text)
             {

@@ -115,31 +115,18 @@ namespace LittleEmpire2.GameLogic.UI
             }
         }
 
-        private static System.Collections.Generic.Dictionary<string, Type> behaviourTypes;
-
         /// <summary>
         /// The wrapper is the MonoBehaviour named after the frame's type, as in RuneActiveFrameWrapper
         /// or HeroInformationFrameWapper.
         /// </summary>
         private Type FindWrapperType()
         {
-            if (behaviourTypes == null)
-            {
-                behaviourTypes = new System.Collections.Generic.Dictionary<string, Type>();
-                foreach (Type type in GetType().Assembly.GetTypes())
-                {
-                    if (typeof(MonoBehaviour).IsAssignableFrom(type) && !behaviourTypes.ContainsKey(type.Name))
-                    {
-                        behaviourTypes.Add(type.Name, type);
-                    }
-                }
-            }
             string name = FrameConf.TypeName;
             string shortName = name.EndsWith("Frame") ? name.Substring(0, name.Length - 5) : name;
             foreach (string candidate in new string[] { name + "Wrapper", name + "Wapper", shortName + "Wrapper", shortName + "Wapper" })
             {
-                Type type;
-                if (behaviourTypes.TryGetValue(candidate, out type))
+                Type type = CodeUpdateManager.FindBehaviourType(candidate);
+                if (type != null)
                 {
                     return type;
                 }

@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public List<PBViewSoulFragment> GetAltarSoulList()
         {
-            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR) as DataSystem.DataSysWarrior;
+            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_WARRIOR) as DataSystem.DataSysWarrior;
             Dictionary<int, PBViewSoulFragment> tmpDic = warriorSys.GetSoulDic();
 
             return tmpDic.Values.ToList<PBViewSoulFragment>();
@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             List<PBViewHero> resultList = new List<PBViewHero>();
 
-            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR) as DataSystem.DataSysWarrior;
+            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_WARRIOR) as DataSystem.DataSysWarrior;
             Dictionary<long, PBViewHero> tmpDic = warriorSys.GetHeroDic();
 
             foreach (PBViewHero hero in tmpDic.Values)
@@ -326,7 +326,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             bool needCheck = true;
 
-            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR) as DataSystem.DataSysWarrior;
+            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_WARRIOR) as DataSystem.DataSysWarrior;
             foreach(long guid in msgHeroList)
             {
                 PBViewHero hero = warriorSys.GetHero(guid);
@@ -447,7 +447,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // Cost grows linearly with the hero's upgrade. For example, with heroResetMojo 50
                 // and upgrade 3, the reset costs 150 mojo.
                 int needMojo = App.Game.ConfigureMgr.Cfg.globalConf.heroResetMojo * Instance.ResetPbHero.upgrade;
-                DataSystem.DataSysUser userSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.LITTLE_EMPIRE_USER_ID) as DataSystem.DataSysUser;
+                DataSystem.DataSysUser userSys = App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSystem.DataSysUser;
 
                 // With too little mojo, the shop's insufficient-mojo flow runs and no request is
                 // sent.

@@ -112,9 +112,9 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public static List<PBViewHero> GetAvailHeroList()
         {
-            DataSysUser userSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.LITTLE_EMPIRE_USER_ID) as DataSysUser;
+            DataSysUser userSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             List<PBViewHero> heroList = new List<PBViewHero>();
-            DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR);
+            DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR);
             foreach (PBViewHero item in userSys.ViewUser.heroes)
             {
                 if (item.IsMainCharacter())
@@ -170,7 +170,7 @@ namespace LittleEmpire2.GameLogic.UI
                     PBViewHero item = heroToFightMsg.Info;
                     Http_HeroManagemnet_Sender.SendPBHeroCanFightMessage(item.id, delegate(PBBaseMessage msgReq, PBBaseMessage msgRsp)
                     {
-                        DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR) as DataSysWarrior;
+                        DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
                         warriorSys.SaveCarriedHerosToDisk();
 

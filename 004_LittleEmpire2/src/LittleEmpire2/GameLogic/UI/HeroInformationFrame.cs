@@ -201,7 +201,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleHeroMasterMsg(GUIMsg msg)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // Mastery is gated on the account level. The message shows masteryLevel + 1 because
             // the check is a strict "less than".
             if (user.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.masteryLevel)
@@ -220,7 +220,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         int GetEquipEnhanceToMaxCostGold(long equipId, ref int equipLevel)
         {
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewEquip equip = dataSysUser.ViewUser.equips.Find(delegate(PBViewEquip e) { return e.id == equipId; });
             if (equip == null)
             {
@@ -296,7 +296,7 @@ namespace LittleEmpire2.GameLogic.UI
             totalGold += GetEquipEnhanceToMaxCostGold(Hero.decorationLeftId, ref DecorationLeftLevel);
             totalGold += GetEquipEnhanceToMaxCostGold(Hero.decorationRightId, ref DecorationRightLevel);
 
-            DataSysItem itemDS = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EItem) as DataSysItem;
+            DataSysItem itemDS = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 
             // These levels are captured before the request so the callback can tell which slots
             // actually gained levels. An id of 0 means an empty slot and is recorded as -1, so it
@@ -358,7 +358,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void ShowStrAtts()
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             if (null != this.Root)
             {
                 HeroInformationFrameWapper wapper = this.Root.GetComponent<HeroInformationFrameWapper>();
@@ -403,7 +403,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             UIUtils.ShowHeroInfoDetailAttr(Hero, HeroAttrDetailFrameOpenMode.EFromHeroSuite);
-            DataSysUser dsu = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser dsu = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             dsu.SetHeroEquipStatus(Hero.gid);
             CallWapperFunction("RefreshIndicators");
         }
@@ -418,7 +418,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleSkillChangeMsg(GUIMsg msg)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             int levelLimited = App.Game.ConfigureMgr.Cfg.globalConf.skillManagerLevel;
             // Same gating pattern as mastery: level >= limit passes, and the toast quotes limit +
             // 1.
@@ -442,7 +442,7 @@ namespace LittleEmpire2.GameLogic.UI
         [Obsolete("This function is removed by design.")]
         void HandleSkillResetMsg(GUIMsg msg)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             int resetCost = App.Game.ConfigureMgr.Cfg.globalConf.skillResetMojo;
             //累计所有技能返还技 = sum(每个等级的技能点)
             int returnPoint = 0, returnGold = 0, maxLevel = 0;
@@ -561,7 +561,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleChangeHeroMsg(GUIMsg msg)
         {
-            DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EWarrior) as DataSysWarrior;
+            DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             // The choose screen is opened only when at least one hero is available, to avoid an
             // empty list.
             int[] heroGidArray = dsw.GetAllOnHomeHeroGid();
@@ -639,7 +639,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void Refresh()
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             // Replaces the static Hero with the latest copy from the warrior data, so later
             // wrapper calls see current values. If the hero is no longer found, the old copy is
             // kept.
@@ -797,7 +797,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleOnFateClick(GUIMsg msg)
         {
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             int levelLimited = App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel;
 
             // Fate screen gating follows the same rule: the user level must be at least

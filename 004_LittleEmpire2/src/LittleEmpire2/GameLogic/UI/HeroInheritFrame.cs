@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+            DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
             PBViewHero inheritHero = warriorSys.GetHero(inheritID);
             PBWarriorItemConf inheritWarriorConf = App.Game.ConfigureMgr.GetWarriorConf(inheritHero.gid);
             // Quality 4 and above asks for confirmation first; lower quality sends the request at

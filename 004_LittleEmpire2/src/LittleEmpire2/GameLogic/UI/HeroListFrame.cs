@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // DeActive can show the gain.
                 if (_ComparePowerRank)
                 {
-                    DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+                    DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
                     orgPowerRank = warriorSys.GetCarriedHerosPowerAll();
                 }
             }
@@ -151,7 +151,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void SendUseItemMsg(int itemGid, int count, long heroId)
         {
-            DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysDefine.ITEM);
+            DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
             HttpItemSender.SendPBItemUseMessage(itemSys.GetItemId(itemGid), count, heroId);
         }
 
@@ -174,7 +174,7 @@ namespace LittleEmpire2.GameLogic.UI
             userSys.Change -= OnDataChange;
             if(ComparePowerRank)
             {
-                DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+                DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
                 int powerRank = warriorSys.GetCarriedHerosPowerAll();
                 // The power-up popup appears only on a strict increase against the snapshot taken
                 // when comparison was enabled.
@@ -214,7 +214,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleSelectHeroInList(GUIMsg msg)
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
-            DataSysWarrior warriorData = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+            DataSysWarrior warriorData = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
             PBViewHero hero = warriorData.GetHero(quickMsg._long);
 
             // HeroInformationFrame reads these statics when it becomes active, so they must be set
@@ -230,7 +230,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleHeroListEvolve(GUIMsg msg)
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
-            DataSysWarrior warToDatas = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+            DataSysWarrior warToDatas = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
 
             PBViewHero hero = warToDatas.GetHeroBySoulID(quickMsg._int);
             // warConf is null only when hero is null, and the && below keeps it from being

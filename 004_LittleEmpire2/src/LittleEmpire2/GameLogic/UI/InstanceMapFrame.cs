@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
 
-            var sacData = App.Game.DataSysMgr.GetDataSys((int) EDataSysType.eDST_Adventure) as DataSysAdventure;
+            var sacData = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_ADVENTURE) as DataSysAdventure;
             // The elite index is reset when either index is unset or GotoLast is false; the normal
             // index is never reset here.
             if (normalIndex == -1 || eliteIndex == -1 || GotoLast == false)
@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             var showPre = true;
             var userData = App.Game.DataSysMgr.DataSysUser;
-            var dsAdventure = App.Game.DataSysMgr.GetDataSys((int) EDataSysType.eDST_Adventure) as DataSysAdventure;
+            var dsAdventure = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_ADVENTURE) as DataSysAdventure;
 
             if (Mode == InstanceMode.Normal)
             {
@@ -217,7 +217,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleExchangeMode(GUIMsg msg)
         {
-            var sacData = App.Game.DataSysMgr.GetDataSys((int) EDataSysType.eDST_Adventure) as DataSysAdventure;
+            var sacData = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_ADVENTURE) as DataSysAdventure;
 
             //想要切换到精英副本的时候检查需求等级以及是否通关解锁关卡
             if (Mode == InstanceMode.Normal)

@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void SelectAccount(view.PBViewUserAccount account)
         {
             //Note:选择账号后，自动登录
-            var lac = App.Game.DataSysMgr.GetDataSys((int) EDataSysType.eDST_LocalAccount) as DataSysLocalAccount;
+            var lac = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
             lac.LoginCachedEmail = account.email;
             lac.LoginCachedPassword = account.password;
             Http_Login_Sender.SendGetSevrerListRequestEx(account.email, account.password);

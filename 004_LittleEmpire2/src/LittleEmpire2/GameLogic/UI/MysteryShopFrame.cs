@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void ShowMysteryShopFrame()
         {
-            DataSysShop shopData = App.Game.DataSysMgr.GetDataSys(DataSysShop.SYS_ID) as DataSysShop;
+            DataSysShop shopData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
             // The auto-refresh request is sent before the frame is opened or rebuilt, so the first
             // draw uses data that may still be stale.
             if (false == Instance.IsGemShop && shopData.NeedRefresh) //神秘商店，自动刷新
@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else
                 {
-                    DataSysShop shopData = App.Game.DataSysMgr.GetDataSys(DataSysShop.SYS_ID) as DataSysShop;
+                    DataSysShop shopData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
                     List<int> costList = App.Game.ConfigureMgr.Cfg.globalConf.mysteryMojoCount;
                     int value = App.Game.ConfigureMgr.Cfg.globalConf.mysteryMojoAddCount;
                     // The cost steps up with today's refresh count and stays at the last entry;
@@ -157,7 +157,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                DataSysShop shopData = App.Game.DataSysMgr.GetDataSys(DataSysShop.SYS_ID) as DataSysShop;
+                DataSysShop shopData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
                 List<int> costList = App.Game.ConfigureMgr.Cfg.globalConf.crusadeCost;
                 int value = App.Game.ConfigureMgr.Cfg.globalConf.crusadeAddCost;
                 // Same clamped lookup as the mojo cost, indexed by today's crusade refresh count.

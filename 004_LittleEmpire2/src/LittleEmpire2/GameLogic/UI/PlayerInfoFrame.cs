@@ -72,7 +72,7 @@ namespace  LittleEmpire2.GameLogic.UI
 		{
 			// The rename cooldown is checked before the mojo cost, so a player still on cooldown
 			// sees the wait time, not the shop.
-			DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DS.USER) as DataSysUser;
+			DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			
 			if(user.SetNameLeftTime>0)
 			{

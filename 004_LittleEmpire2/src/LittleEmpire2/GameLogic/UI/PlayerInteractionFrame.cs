@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.UI
 			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInteractionFrame);
 			if(UserType == (int)FriendType.NEARBY || UserType == (int)FriendType.RECENTLY_CONTACT) 
 			{
-				DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DS.USER) as DataSysUser;
+				DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 				
 				// The player's own id is refused here, so a self-invite never reaches the server.
 				if(UserId == user.ViewUser.userInfo.id)
@@ -115,7 +115,7 @@ namespace LittleEmpire2.GameLogic.UI
 					return;
 				}
 				
-				DataSysFriends df = App.Game.DataSysMgr.GetDataSys((int)DS.FRIENDS) as DataSysFriends;
+				DataSysFriends df = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
 				// The check is strictly greater than 50, so an invite is still allowed with
 				// exactly 50 friends.
 				if(df.Friends.Count > 50)
@@ -150,7 +150,7 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		private void HandleVisitFriendMsg(GUIMsg msg)
 		{
-			DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DS.USER) as DataSysUser;
+			DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			
 			// The self check runs before the dialog is closed, so for the player's own id the
 			// dialog stays open and only a toast is shown.
@@ -160,7 +160,7 @@ namespace LittleEmpire2.GameLogic.UI
 				return;
 			}
 			App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.PlayerInteractionFrame);
-			DataSysFriends df = App.Game.DataSysMgr.GetDataSys((int)DS.FRIENDS) as DataSysFriends;
+			DataSysFriends df = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
 			// VisitType is set before the visit request so the visit knows how this player is
 			// related to the user.
 			df.VisitType = UserType;

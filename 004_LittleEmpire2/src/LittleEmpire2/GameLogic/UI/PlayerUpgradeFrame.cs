@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public bool NeedShow()
 		{
-			DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DS.USER) as DataSysUser;
+			DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			int levelCur = user.ViewUser.level;
 			return levelCur > heroNewLv;
 		}
@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.UI
 	    {
 		    bool result = false;
 
-			DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DS.USER) as DataSysUser;
+			DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		  	int levelCur = user.ViewUser.level;
 			// heroNewLv is updated before anything is shown, so one level change produces at most
 			// one notice. Example: going from 4 to 6 sets heroNewLv to 6 and shows a single

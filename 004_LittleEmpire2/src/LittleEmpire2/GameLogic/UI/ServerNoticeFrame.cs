@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void SetAfterLoginNotice(List<PBViewNotification> notis)
         {
             int levelLimit = App.Game.ConfigureMgr.Cfg.globalConf.eventsOpenLevel;
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (user.ViewUser.level >= levelLimit)
             {
                 afterLoginNotis.Clear();

@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleSelectServer(GUIMsg msg)
         {
-            DataSysLocalAccount data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.LocalAccount) as DataSysLocalAccount;
+            DataSysLocalAccount data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
 
             QuickParamMsg quickMsg = msg as QuickParamMsg;
             data.CurrentSelectServerID = quickMsg._int;

@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI
             // swiching stays true and later quality taps are ignored.
             AutoRunEvent autoEvent = new AutoRunEvent(() =>
             {
-                DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+                DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 if (data.SetQualityLevel(quality))
                 {
                     swiching = false;
@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleMusicOpenMsg(GUIMsg msg)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             data.Music = !data.Music;
             SetMusic(data.Music);
             Change();
@@ -149,7 +149,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleMusicCloseMsg(GUIMsg msg)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             data.Music = false;
             SetMusic(false);
             Change();
@@ -160,7 +160,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleSoundOpenMsg(GUIMsg msg)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             data.Sound = !data.Sound;
             SetSound(data.Sound);
             Change();
@@ -168,7 +168,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleSoundCloseMsg(GUIMsg msg)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             data.Sound = false;
             SetSound(false);
             Change();
@@ -176,14 +176,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleSendOpenMsg(GUIMsg msg)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             data.Send = !data.Send;            
             Change();
         }
 
         private void HandleSendCloseMsg(GUIMsg msg)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             data.Send = false;
             Change();
         }
@@ -229,7 +229,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.DeActive();
             if (changed)
             {
-                DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+                DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 data.SaveLocalSetting();
                 changed = false;
             }

@@ -97,7 +97,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void ShowBuyResultTips()
         {
-            DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.Shop) as DataSysShop;
+            DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
             if (null == data)
                 return;
             PBStoreConf config = data.GetShopItemById(ShopItemGid);

@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public int GetMaxBuyNumber(int shopItemGid)
         {
-            DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.Shop) as DataSysShop;
+            DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
             PBStoreConf config = data.GetShopItemById(shopItemGid);
             if (null == config)
                 return 0;
@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.UI
         private int GetVipAddBuyNum(int shopItemGid)
         {
              int addNum=0;
-            DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             PBVipConf vipConf = App.Game.ConfigureMgr.GetVipConf(userData.ViewUser.vip.vipLevel);
             if (vipConf == null)
                 return addNum;
@@ -150,7 +150,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public bool HasEnoughMojo(int mojoCost, string showTips = null)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (data.ViewUser.mojo >= mojoCost)
             {
                 return true;
@@ -164,14 +164,14 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public bool HasEnoughMojoEx(int mojoCost)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (data.ViewUser.mojo >= mojoCost)
                 return true;
             return false;
         }
         public bool HasEnoughGold(int goldCost, string showTips)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (data.ViewUser.gold >= goldCost)
             {
                 return true;
@@ -181,7 +181,7 @@ namespace LittleEmpire2.GameLogic.UI
         }
         public bool HasEnoughGoldEx(int goldCost)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (data.ViewUser.gold >= goldCost)
             {
                 return true;
@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnBuyNumberChange(int wantBuyNumber)
         {
-            DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.Shop) as DataSysShop;
+            DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
             int num = data.CalMultiShopItemMojo(chooseShopItemGid, wantBuyNumber);
             ShopCountFrame.Instance.SetTotalCost(num);
             App.SoundMgr.Play(AudioResources.clickbutton, false);
@@ -264,7 +264,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void OnConfirmBuy(int amount, int totalCost)
         {
-            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (HasEnoughMojo(totalCost))
             {
                 HttpItemSender.SendBuyItemRequset(this.chooseShopItemGid, 0,

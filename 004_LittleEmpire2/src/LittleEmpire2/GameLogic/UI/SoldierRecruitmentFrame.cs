@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.User) as DataSysUser;
+            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
             // Snapshot taken before any edits, so that closing can roll back population and gold.
             OriUsedPopulation = du.ViewUser.usedPopulation;
@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void RefreshSoldier()
         {
             CallWapperFunction("SoldierItemClear", null);
-            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierRecruitment) as DataSysSoldierRecruitment;
+            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             SoldierRecruitmentUnit unit = dsSoldier.Units[dsSoldier.CurrentId];
             foreach (SoldierRecruitmentInfo Info in unit.SoldierRecruitmentInfos)
             {
@@ -105,7 +105,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void RefreshRecruitment()
         {
-            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierRecruitment) as DataSysSoldierRecruitment;
+            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             SoldierRecruitmentUnit unit = dsSoldier.Units[dsSoldier.CurrentId];
             foreach (SoldierProduceInfo Info in unit.SoldierProduceInfos)
             {
@@ -121,7 +121,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public int GetEmptySpace()
         {
-            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierRecruitment) as DataSysSoldierRecruitment;
+            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             SampleBuildingDataComp builddc = SelectObj.GetComp((int)ELogicCompType.SampleBuildingData) as SampleBuildingDataComp;
             PBBuildingUpgradeConf info = App.Game.ConfigureMgr.GetBuildingUpgradeConf(builddc.BuildingData.type, builddc.BuildingData.level);
             EmptySpace = info.produceSoldierCount;
@@ -138,7 +138,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             App.SoundMgr.Play(AudioResources.clickbutton);
 
-            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.User) as DataSysUser;
+            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             SoldierItemMsg msg1 = msg as SoldierItemMsg;
             MessageBoxFrame msgframe = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MessageBoxFrame) as MessageBoxFrame;
 
@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierRecruitment) as DataSysSoldierRecruitment;
+            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             SampleBuildingDataComp builddc = SelectObj.GetComp((int)ELogicCompType.SampleBuildingData) as SampleBuildingDataComp;
             PBBuildingUpgradeConf info = App.Game.ConfigureMgr.GetBuildingUpgradeConf(builddc.BuildingData.type, builddc.BuildingData.level);
             SoldierRecruitmentUnit unit = dsSoldier.Units[dsSoldier.CurrentId];
@@ -210,8 +210,8 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleRecruitmentItemMsg(GUIMsg msg)
         {
             App.SoundMgr.Play(AudioResources.clickbutton);
-            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.User) as DataSysUser;
-            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierRecruitment) as DataSysSoldierRecruitment;
+            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             RecruitmentItemMsg msg1 = msg as RecruitmentItemMsg;
             // The soldier's population is released before the entry is found. Removing a soldier
             // reverses the additions made when it was queued.
@@ -259,7 +259,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (!Closed)
             {
-                DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierRecruitment) as DataSysSoldierRecruitment;
+                DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
                 foreach (long id in dsSoldier.Units.Keys)
                 {
                     if (id == dsSoldier.CurrentId)
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.UI
                     }
                 }
 
-                DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.User) as DataSysUser;
+                DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                 du.ViewUser.usedPopulation = OriUsedPopulation;
                 du.ViewUser.gold = OriGold;
                 App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierRecruitmentFrame);
@@ -298,7 +298,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandlePreRecruitMsg(GUIMsg msg)
         {
-            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierRecruitment) as DataSysSoldierRecruitment;
+            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             foreach (long id in dsSoldier.Units.Keys)
             {
                 if (id != dsSoldier.CurrentId)
@@ -315,7 +315,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleNextRecruitMsg(GUIMsg msg)
         {
-            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierRecruitment) as DataSysSoldierRecruitment;
+            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             foreach (long id in dsSoldier.Units.Keys)
             {
                 if (id != dsSoldier.CurrentId)

@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("SoldierUpgradeItemClear");
 
-            DataSysSoldierUpgrade dsSoldierUpgrade = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierUpgrade) as DataSysSoldierUpgrade;
+            DataSysSoldierUpgrade dsSoldierUpgrade = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERUPGRADE) as DataSysSoldierUpgrade;
             dsSoldierUpgrade.InitSoldierUpgradeInfo(SelectObj.ServerId);
             foreach (SoldierUpgradeInfo Info in dsSoldierUpgrade.SoldierUpgradeInfos)
             {

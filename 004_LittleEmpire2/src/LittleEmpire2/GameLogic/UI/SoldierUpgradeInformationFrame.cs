@@ -58,11 +58,11 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleSoldierInformationOkMsg(GUIMsg msg)
         {
-            DataSysSoldierUpgrade dsSoldierUpgrade = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierUpgrade) as DataSysSoldierUpgrade;
+            DataSysSoldierUpgrade dsSoldierUpgrade = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERUPGRADE) as DataSysSoldierUpgrade;
             // The selected upgrade is stored in the data system before the gold check, so it
             // remains set even when the check fails.
             dsSoldierUpgrade.UpgradeInfo = Info;
-            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.User) as DataSysUser;
+            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // A gold shortfall opens the shop flow and sends no request.
             if (du.ViewUser.gold < Info.CostGold)
             {

@@ -106,8 +106,8 @@ namespace LittleEmpire2.GameLogic.UI
                 config.InstanceLevelConfig conf = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceLevelConfig(Link);
                 if (conf != null)
                 {
-                    DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_USER) as DataSysUser;
-                    DataSysAdventure instance = App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_ADVENTURE) as DataSysAdventure;
+                    DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+                    DataSysAdventure instance = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
                     if(user.ViewUser.level>= conf.MinUserLevel && !instance.IsLevelLocked(Link))
                     {
                         AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AdventureLevelInfoFrame);
@@ -226,7 +226,7 @@ namespace LittleEmpire2.GameLogic.UI
                 
                 case 33: //精英副本
                     {
-                        DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_ADVENTURE);
+                        DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE);
                         if (adventure.IsEliteInstanceLocked())
                         {
                             // The shown level is eliteInstanceOpenLevel + 1, so a config value of
@@ -329,7 +329,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // list is empty.
                 CurTaskInfo = null;
                 CallWapperFunction("TaskListClear",null);
-                DataSysTaskList dataSys = App.Game.DataSysMgr.GetDataSys(DataSysManager.TASK_LIST) as DataSysTaskList;
+                DataSysTaskList dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
                 List<TaskInfo> templist = new List<TaskInfo>();
                 foreach (TaskInfo info in dataSys.TaskDic.Values)
                 {                   
@@ -369,7 +369,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 CurTaskInfo = null;
                 CallWapperFunction("TaskListClear",null);
-                DataSysTaskList dataSys = App.Game.DataSysMgr.GetDataSys(DataSysManager.TASK_LIST) as DataSysTaskList;
+                DataSysTaskList dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
 
                 List<TaskInfo> templist = new List<TaskInfo>();
                 foreach (TaskInfo info in dataSys.DailyTaskDic.Values)

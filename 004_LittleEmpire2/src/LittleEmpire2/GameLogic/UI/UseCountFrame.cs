@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			UseItemGid = itemGid;
 			UseItemId = itemId;
-			DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(DataDef.ID_USER) as DataSysUser;
+			DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			// The limit is the lower of the caller's cap and the owned count. For example, a cap
 			// of 10 with 3 owned gives 3. Find returns null when the item is not in the bag, and
 			// reading count would then throw.

@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleButtonOtherHeroMsg(GUIMsg msg)
 		{
-			DataSysFriends f = App.Game.DataSysMgr.GetDataSys(DataDef.ID_FRIENDS_DATA) as DataSysFriends;
+			DataSysFriends f = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
 			// The visited player's army data, version and sex come from the friends data system,
 			// which must already hold the visit. HeroToBattleFrame.Instance must already exist.
 			HeroToBattleFrame.Instance.InitOtherDatasWithArmyData(f.VisitArmyData, f.VisitArmyVersion, f.VisitUser.sex);

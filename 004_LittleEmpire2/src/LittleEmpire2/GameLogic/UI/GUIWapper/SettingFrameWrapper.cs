@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
 		
 		void SetSettingInfo()
 		{
-			DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysManager.USER_DATA_NAME) as DataSysUser;
+			DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			bool musicopen = du.Music;
 			bool soundopen = du.Sound;
 			bool isSend = du.Send;

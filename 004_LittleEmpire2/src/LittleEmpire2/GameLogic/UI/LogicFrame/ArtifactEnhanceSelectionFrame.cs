@@ -55,8 +55,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 			if (ConfirmDelegate != null && App.Game.GUIFrameMgr.IsActive(ID))
 			{
 				EnhanceInputSelectionContainter container = Root.gameObject.GetComponent<EnhanceInputSelectionContainter>();
-				var DataSysUser = App.Game.DataSysMgr.GetDataSys((int)Consts.E_DataSys.DataSysUser) as DataSysUser;
-				var itemDataSys = App.Game.DataSysMgr.GetDataSys((int)Consts.E_DataSys.DataSysItem) as DataSysItem;
+				var DataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+				var itemDataSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 
 				bool hasHighQuality = false;
 				foreach (var entry in container.SelectedIDs)

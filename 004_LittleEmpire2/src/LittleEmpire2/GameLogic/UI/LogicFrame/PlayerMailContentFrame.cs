@@ -93,7 +93,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             // it.
             if (Item.Type != MailType.AllianceNormal)
             {
-                DataSysFriends df = App.Game.DataSysMgr.GetDataSys((int)DS.FRIENDS) as DataSysFriends;
+                DataSysFriends df = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
                 if(df != null)
                 {
                     // VisitType is updated only when the friends data system exists, but the visit

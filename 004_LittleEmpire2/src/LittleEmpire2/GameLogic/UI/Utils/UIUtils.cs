@@ -763,7 +763,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         {
             if (DataSysUser.CanBuyDiamond == true)
             {
-                DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(DataSysName.User) as DataSysUser;
+                DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 if (sysUser.ThirdPartyMojoConf == null)
                     App.Game.GUIFrameMgr.Active(GUIFrameID.BuyDiamondFrame);
                 else
@@ -976,7 +976,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             PBEquipConf EquipConf = App.Game.ConfigureMgr.GetEquipConf(viewEquip.gid);
             if (EquipConf == null)
                 return 0;
-            LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysName.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+            LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 
             return 0;
         }
@@ -1008,14 +1008,14 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         public static int GetHeroAdvItemCount(int itemGid)
         {
             int ret = 0;
-            LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSysName.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+            LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
             if (GlobalTypeExtension.IsEquip((GlobalType)itemGid))
             {
                 ret = userData.GetHeroAdvCanUseEquip(itemGid);
             }
             else if(GlobalTypeExtension.IsItem((GlobalType)itemGid))
             {
-                LittleEmpire2.GameLogic.DataSystem.DataSysItem itemData = App.Game.DataSysMgr.GetDataSys(DataSysName.Item) as LittleEmpire2.GameLogic.DataSystem.DataSysItem;
+                LittleEmpire2.GameLogic.DataSystem.DataSysItem itemData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as LittleEmpire2.GameLogic.DataSystem.DataSysItem;
                 ret = itemData.GetItemCount(itemGid);
             }
             return ret;
@@ -1449,7 +1449,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 spriteFrameBg.color = GetQualityColor(warriorConf.GetQuality());
                 if (warriorConf.IsMainCharacter())
                 {
-                    DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(DataSysName.User) as DataSysUser;
+                    DataSysUser sysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                     spriteIcon.spriteName = GetUserHeroIconName(sysUser.ViewUser.userInfo.sex);
                 }
                 else
@@ -1662,7 +1662,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             PBWarriorItemConf  conf = App.Game.ConfigureMgr.GetWarriorConf(viewHero.gid);
             VALRORIO.Ability[] abilities = null;
             VALRORIO.Warrior tempWarrior = null;
-            LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dataWarrior = (App.Game.DataSysMgr.GetDataSys(DataSysName.Warrior) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior);
+            LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dataWarrior = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior);
             tempWarrior = GameLogicUtil.CreateWarrior(viewHero);
             abilities = tempWarrior.Abilities;
             HeroAttrDetailFrame.Instance.Star = viewHero.star;
@@ -1841,7 +1841,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
 
             int offset = 0;
 
-            DataSysUser sysUser = (App.Game.DataSysMgr.GetDataSys(DataSysName.User) as DataSysUser);
+            DataSysUser sysUser = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
 
             //为当天12:00 转换 字符串的时候加时区差值
             System.DateTime dt = new System.DateTime(year, month, day, 12, 0, 0);
@@ -1880,7 +1880,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 hour = 0;
             }
 
-            DataSysUser sysUser = (App.Game.DataSysMgr.GetDataSys(DataSysName.User) as DataSysUser);
+            DataSysUser sysUser = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
 
             //为当天 转换 字符串的时候加时区差值
             System.DateTime dt = new System.DateTime(year, month, day, hour, 0, 0);
@@ -2003,7 +2003,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
                     break;
                 case 33:
-                    DataSysAdventure sys = App.Game.DataSysMgr.GetDataSys(DataSysName.Adventure) as DataSysAdventure;
+                    DataSysAdventure sys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
                     if (sys.IsEliteInstanceLocked() == true)
                     {
                         // The toast shows the configured open level plus one.
