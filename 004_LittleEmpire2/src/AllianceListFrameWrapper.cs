@@ -58,7 +58,7 @@ public class AllianceListFrameWrapper : MonoBehaviour {
 			}
 		}
 
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
+		DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		// A player already in an alliance gets no random-list tab and no create button, and the
 		// screen opens on the ranking tab.
 		if(dataUser.ViewUser.alliance!=null&&dataUser.ViewUser.alliance.allianceSimple!=null)
@@ -92,7 +92,7 @@ public class AllianceListFrameWrapper : MonoBehaviour {
         {
             this.listPopulatorRank.transform.parent.gameObject.SetActive(true);
         }
-        DataSysAlliance dataAlliance = Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
+        DataSysAlliance dataAlliance = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
         System.Collections.ArrayList allianceList = new System.Collections.ArrayList();
         foreach (var item in dataAlliance.TempRankList)
         {
@@ -109,8 +109,8 @@ public class AllianceListFrameWrapper : MonoBehaviour {
 
     void RefreshAllianceByRandom()
     {
-        DataSysAlliance dataAlliance = Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
-        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+        DataSysAlliance dataAlliance = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
+        DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
         System.Collections.ArrayList list = new System.Collections.ArrayList();
         List<long> appList = new List<long>();

@@ -166,14 +166,14 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 					showLogNotice();
 				}
 				AllianceReportFrame.Instance.Logs=logs;
-				Game.GUIFrameMgr.Active(GUIFrameID.AllianceReportFrame);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceReportFrame);
 			}
 		});
 	}
 
 	void RefreshApplyListNumer()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
         int applicantCount = dataUser.ViewUser.alliance.applicant.Count;
         this.ApplyNum.text = applicantCount.ToString();
         // The new-application marker is shown only when there is at least one applicant.
@@ -182,7 +182,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 
 	void InitAllianceInformation()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Refresh();
 		
@@ -270,12 +270,12 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	public void OpenChooseIcon()
 	{
 		AllianceIconChooseFrame.OpenType = 1;
-		Game.GUIFrameMgr.Active (GUIFrameID.AllianceIconChooseFrame);
+		App.Game.GUIFrameMgr.Active (GUIFrameID.AllianceIconChooseFrame);
 	}
 
 	public void RefreshIcon()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Icon.RefreshItemByGid (alliance.icon,0,0);
 		Icon.IconBackGound.spriteName = UIUtils.GetAllianceLevelIconByLevel (alliance.level);
@@ -283,7 +283,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 
 	public void CheckAllianceSing ()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		
 		
 		if(null != dataUser.ViewUser.alliance && null != dataUser.ViewUser.alliance.allianceSimple)
@@ -301,12 +301,12 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	
 	public void Refresh()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		Icon.RefreshItemByGid (alliance.icon,0,0);
 		Icon.IconBackGound.spriteName = UIUtils.GetAllianceLevelIconByLevel (alliance.level);
 		AllianceName.text = alliance.allianceName;
-		AlliancePeopleNum.text = alliance.memberCount.ToString()+"/"+Game.ConfigureMgr.GetAllianceLvConf(alliance.level).maxMemberCount.ToString();
+		AlliancePeopleNum.text = alliance.memberCount.ToString()+"/"+App.Game.ConfigureMgr.GetAllianceLvConf(alliance.level).maxMemberCount.ToString();
 		AllianceDesc.text = alliance.sign;
 		AllianceRank.text = alliance.rank.ToString();
 		// The ID label shows the score field.
@@ -325,18 +325,18 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	int GetAllianceExp()
 	{
 		int num = 0;
-		DataSysUser dataUser = Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple alliance = dataUser.ViewUser.alliance.allianceSimple;
 		if (alliance.level >= 1) {
-			num = Mathf.Min (alliance.level, Game.ConfigureMgr.GetAllianceLvConfs ().Count - 1);
-			int needExp = Game.ConfigureMgr.GetAllianceLvConf (num).xp;
-			int oldNeedExp = Game.ConfigureMgr.GetAllianceLvConf (Mathf.Min (alliance.level - 1, Game.ConfigureMgr.GetAllianceLvConfs ().Count - 1)).xp;
+			num = Mathf.Min (alliance.level, App.Game.ConfigureMgr.GetAllianceLvConfs ().Count - 1);
+			int needExp = App.Game.ConfigureMgr.GetAllianceLvConf (num).xp;
+			int oldNeedExp = App.Game.ConfigureMgr.GetAllianceLvConf (Mathf.Min (alliance.level - 1, App.Game.ConfigureMgr.GetAllianceLvConfs ().Count - 1)).xp;
 			num = needExp - oldNeedExp;
 		} 
 		else 
 		{
-			num = Mathf.Min (alliance.level, Game.ConfigureMgr.GetAllianceLvConfs ().Count - 1);
-			num = Game.ConfigureMgr.GetAllianceLvConf (num).xp;
+			num = Mathf.Min (alliance.level, App.Game.ConfigureMgr.GetAllianceLvConfs ().Count - 1);
+			num = App.Game.ConfigureMgr.GetAllianceLvConf (num).xp;
 		}
 		return num;
 	}

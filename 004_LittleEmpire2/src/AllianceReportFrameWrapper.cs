@@ -20,7 +20,7 @@ public class AllianceReportFrameWrapper : MonoBehaviour {
 	}
 	
 	public void CloseUI(){
-		Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceReportFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceReportFrame, false);
 	}
 	
 	void Awake() {

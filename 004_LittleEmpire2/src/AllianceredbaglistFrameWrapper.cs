@@ -50,7 +50,7 @@ public class AllianceredbaglistFrameWrapper : MonoBehaviour {
     {
         // Destroys the previously created rows first so that rows are never duplicated.
         RedPacketlistClear();
-        DataSysUser dataUser = Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         
         foreach (PBViewRedEnvelopForAlliance packet in AllianceredbaglistFrame.Instance.RedPacketsForAlliance)
         {
@@ -75,11 +75,11 @@ public class AllianceredbaglistFrameWrapper : MonoBehaviour {
     }
 	public void OnCloseAllianceRedPacketList()
 	{
-		Game.GUIFrameMgr.DeActive (GUIFrameID.AllianceredbaglistFrame, false);
+		App.Game.GUIFrameMgr.DeActive (GUIFrameID.AllianceredbaglistFrame, false);
 	}
 	public void OnOpenAllianceRedPacketSend()
 	{
-		Game.GUIFrameMgr.Active (GUIFrameID.AllianceredbagsentFrame);
+		App.Game.GUIFrameMgr.Active (GUIFrameID.AllianceredbagsentFrame);
 	}
 	void Awake() {
 	    XDataAllianceredbaglistFrameWrapper temp = GetComponent<XDataAllianceredbaglistFrameWrapper>();

@@ -46,7 +46,7 @@ public class ArtifactWashCompleteFrameWrapper : MonoBehaviour
         int oldSuitIndex = data.Artifact.GetSuit();
         // Indexed by slot alongside starAttribute, so the set list must have at least as many
         // entries as the artifact has star attributes.
-        List<PBArtifactStarAttributeConf> suitConfList = Game.ConfigureMgr.GetArtifactStarAttrsBySuit(data.SuitIndex);
+        List<PBArtifactStarAttributeConf> suitConfList = LittleEmpire2.App.Game.ConfigureMgr.GetArtifactStarAttrsBySuit(data.SuitIndex);
         for (int i = 0; i < data.Artifact.starAttribute.Count; i++)
         {
             int starAttId = data.Artifact.starAttribute[i];
@@ -54,7 +54,7 @@ public class ArtifactWashCompleteFrameWrapper : MonoBehaviour
             // get a row. Unchanged slots are skipped.
             if (starAttId != suitConfList[i].gid)
             {
-                PBArtifactStarAttributeConf starAttConf = Game.ConfigureMgr.GetArtifactStarAttr(starAttId);
+                PBArtifactStarAttributeConf starAttConf = LittleEmpire2.App.Game.ConfigureMgr.GetArtifactStarAttr(starAttId);
                 GameObject item = NGUITools.AddChild(NewAttGrid, NewAttItem);
                 item.SetActive(true);
                 item.GetComponent<ArtifactWashCompleteItem>().InitUI(i, starAttConf, suitConfList[i]);
@@ -70,7 +70,7 @@ public class ArtifactWashCompleteFrameWrapper : MonoBehaviour
         HideAttObj.localPosition = oldpos;
 
         HideAttGrid.RemoveAllChildren();
-        view.PBViewHeroArtifact currentData = Game.DataSysMgr.DataSysUser.GetArtifactByID(data.Artifact.id);
+        view.PBViewHeroArtifact currentData = LittleEmpire2.App.Game.DataSysMgr.DataSysUser.GetArtifactByID(data.Artifact.id);
         for (int i = 0; i < data.Artifact.starAttribute.Count; i++)
         {
             // When the artifact's current set differs from the chosen set, every slot is listed.
@@ -106,6 +106,6 @@ public class ArtifactWashCompleteFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashCompleteFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashCompleteFrame);
     }
 }

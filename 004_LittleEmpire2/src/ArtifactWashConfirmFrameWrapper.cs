@@ -42,20 +42,20 @@ public class ArtifactWashConfirmFrameWrapper : MonoBehaviour
     public void InitUI(ArtifactWashAutoItemData view)
     {
         this.artifact = view;
-        PBArtifactStarAttributeConf conf = Game.ConfigureMgr.GetArtifactStarAttrBySuit(view.SuitIndex);
+        PBArtifactStarAttributeConf conf = App.Game.ConfigureMgr.GetArtifactStarAttrBySuit(view.SuitIndex);
         SuitName.text = MultilanguageMgr.GetMutiText(conf.nameId);
         CostMojo.text = view.CostMojo.ToString();
         int oldSuitIndex = view.Artifact.GetSuit();
         // Cleared before rebuilding because the same list instance is reused each time the dialog
         // is opened.
         array.Clear();
-        List<PBArtifactStarAttributeConf> suitConfList = Game.ConfigureMgr.GetArtifactStarAttrsBySuit(view.SuitIndex);
+        List<PBArtifactStarAttributeConf> suitConfList = App.Game.ConfigureMgr.GetArtifactStarAttrsBySuit(view.SuitIndex);
         for (int i = 0; i < view.Artifact.starAttribute.Count; i++)
         {
             int starAttId = view.Artifact.starAttribute[i];
             if (starAttId != suitConfList[i].gid)
             {
-                PBArtifactStarAttributeConf starAttConf = Game.ConfigureMgr.GetArtifactStarAttr(starAttId);
+                PBArtifactStarAttributeConf starAttConf = App.Game.ConfigureMgr.GetArtifactStarAttr(starAttId);
                 // The old attribute is marked as a set attribute only when the artifact currently
                 // has a nonzero set. The new attribute is always marked as one.
                 ArtifactStarAttributeData oldAttr = new ArtifactStarAttributeData(starAttConf, i, oldSuitIndex != 0);
@@ -68,12 +68,12 @@ public class ArtifactWashConfirmFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashConfirmFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashConfirmFrame);
     }
 
     public void OnConfirm()
     {
-        DataSysUser user = Game.DataSysMgr.DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.DataSysUser;
         // The balance is checked on the client before anything is sent. When it is short, the
         // shop's top-up flow runs and no request goes out.
         if (user.ViewUser.mojo < artifact.CostMojo)
@@ -89,12 +89,12 @@ public class ArtifactWashConfirmFrameWrapper : MonoBehaviour
                 // The result screen reads this data, so it is assigned before that frame is
                 // activated.
                 ArtifactWashCompleteFrame.Instance.ConfirmData = artifact;
-                Game.GUIFrameMgr.Active(GUIFrameID.ArtifactWashCompleteFrame);
-                Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashAutoFrame);
-                Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashConfirmFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactWashCompleteFrame);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashAutoFrame);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashConfirmFrame);
                 // Re-reads the artifact from the user data so the wash screen shows the state
                 // after the server's reply.
-                ArtifactWashFrame.Instance.Artifact = Game.DataSysMgr.DataSysUser.GetArtifactByID(artifact.Artifact.id);
+                ArtifactWashFrame.Instance.Artifact = App.Game.DataSysMgr.DataSysUser.GetArtifactByID(artifact.Artifact.id);
                 ArtifactWashFrame.Instance.Refresh();
             }
         });

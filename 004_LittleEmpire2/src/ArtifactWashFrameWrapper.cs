@@ -63,7 +63,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
             for (int i = 0; i < view.starAttribute.Count; i++)
             {
                 int starAttId = view.starAttribute[i];
-                PBArtifactStarAttributeConf starAttConf = Game.ConfigureMgr.GetArtifactStarAttr(starAttId);
+                PBArtifactStarAttributeConf starAttConf = App.Game.ConfigureMgr.GetArtifactStarAttr(starAttId);
                 ArtifactWashStarAttItemData data = new ArtifactWashStarAttItemData(starAttConf, i, suit != 0);
                 if (i==LastSelIndex)
                 {
@@ -114,13 +114,13 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashFrame);
     }
 
     public void OnGoldWash()
     {
         PBArtifactStarLevelUpConf conf = artifact.GetConf().starConf[LastSelIndex + 1];
-        DataSysUser user = Game.DataSysMgr.DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.DataSysUser;
         if (user.ViewUser.gold < conf.refreshGold)
         {
             ShopFrame.Instance.DealInsufficientGold();
@@ -141,7 +141,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
     public void OnMojoWash()
     {
         PBArtifactStarLevelUpConf conf = artifact.GetConf().starConf[LastSelIndex + 1];
-        DataSysUser user = Game.DataSysMgr.DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.DataSysUser;
         if (user.ViewUser.mojo < conf.refreshMojo)
         {
             ShopFrame.Instance.DealInsufficientMojo();
@@ -163,7 +163,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
     /// </summary>
     private void onWashSuccess()
     {
-        DataSysUser user = Game.DataSysMgr.DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.DataSysUser;
         PBViewHeroArtifact currentData = user.GetArtifactByID(artifact.id);
         ArtifactWashFrame.Instance.Artifact = currentData;
 
@@ -194,7 +194,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
             for (int i = 0; i < newArt.starAttribute.Count; i++)
             {
                 int starAttId = newArt.starAttribute[i];
-                PBArtifactStarAttributeConf starAttConf = Game.ConfigureMgr.GetArtifactStarAttr(starAttId);
+                PBArtifactStarAttributeConf starAttConf = App.Game.ConfigureMgr.GetArtifactStarAttr(starAttId);
                 if (starAttConf.suitIndex !=0)
                 {
                     ret.Add(i);
@@ -221,7 +221,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
             return;
         }
         ArtifactWashAutoFrame.Instance.ArtifactId = artifact.id;
-        Game.GUIFrameMgr.Active(GUIFrameID.ArtifactWashAutoFrame);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactWashAutoFrame);
     }
 
     public void OnTipClick()

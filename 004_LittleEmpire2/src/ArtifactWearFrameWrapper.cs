@@ -26,7 +26,7 @@ public class ArtifactWearFrameWrapper : MonoBehaviour
     /// </summary>
     public void RefreshUI()
     {
-        DataSysUser user = Game.DataSysMgr.DataSysUser;
+        DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.DataSysUser;
         // Only artifacts whose config type is ArtifactReproduction are offered here.
         var artifacts = user.ViewUser.artifacts.Where(delegate (view.PBViewHeroArtifact artifact)
         {

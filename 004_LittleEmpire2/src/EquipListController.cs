@@ -112,7 +112,7 @@ public class EquipListController : MonoBehaviour
     /// </summary>
     void LoadEquipList(List<long> selectedIDs)
     {
-        DataSysItem dataSysItem = Game.DataSysMgr.GetDataSys(201) as DataSysItem;
+        DataSysItem dataSysItem = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(201) as DataSysItem;
         dataSysItem.ReBuildBagList();
 
         List<UIGameItem> uiEquipList = new List<UIGameItem>();
@@ -146,7 +146,7 @@ public class EquipListController : MonoBehaviour
     /// </summary>
     void LoadEquipFragList(List<long> selectedIDs)
     {
-        DataSysItem dataSysItem = Game.DataSysMgr.GetDataSys(201) as DataSysItem;
+        DataSysItem dataSysItem = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(201) as DataSysItem;
         dataSysItem.ReBuildBagList();
         List<UIGameItem> uiEquipList = new List<UIGameItem>();
         uiEquipList.AddRange(dataSysItem.GetEquipFragList());
@@ -184,7 +184,7 @@ public class EquipListController : MonoBehaviour
     /// </summary>
     void LoadArtifactList(List<long> selectedIDs)
     {
-        DataSysItem dataSysItem = Game.DataSysMgr.GetDataSys(201) as DataSysItem;
+        DataSysItem dataSysItem = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(201) as DataSysItem;
         dataSysItem.ReBuildBagList();
 
         List<UIGameItem> uiEquipList = new List<UIGameItem>();

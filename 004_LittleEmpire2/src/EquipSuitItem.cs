@@ -44,7 +44,7 @@ public class EquipSuitItem : MonoBehaviour
       this.equipGid = gid;
 
       //获取装备配置
-      PBEquipConf equipConf = Game.ConfigureMgr.GetEquipConf(gid);
+      PBEquipConf equipConf = LittleEmpire2.App.Game.ConfigureMgr.GetEquipConf(gid);
       // With an unknown gid the visuals stay as they were, but the gid and worn flag are still
       // stored for OnClick.
       if (equipConf == null)
@@ -70,10 +70,10 @@ public class EquipSuitItem : MonoBehaviour
   {
       if (!alreadyWare)
       {
-          ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)Game.GUIFrameMgr.GetFrame(142);
+          ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(142);
           // The fragment config id is the equipment gid offset by 3000000.
-          frame.SetEquipFragmentConfig(Game.ConfigureMgr.GetEquipFragmentConf(equipGid + 3000000));
-          Game.GUIFrameMgr.Active(142);
+          frame.SetEquipFragmentConfig(LittleEmpire2.App.Game.ConfigureMgr.GetEquipFragmentConf(equipGid + 3000000));
+          LittleEmpire2.App.Game.GUIFrameMgr.Active(142);
       }
   }
 }

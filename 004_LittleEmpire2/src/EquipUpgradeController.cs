@@ -135,8 +135,8 @@ public class EquipUpgradeController : MonoBehaviour
     public void RefreshTotal(PBViewEquip pbViewEquip)
     {
         //Refreash数据初始化
-        PBEquipConf equipConfig = Game.ConfigureMgr.GetEquipConf(pbViewEquip.gid);
-        DataSysUser dataSysUser = Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        PBEquipConf equipConfig = App.Game.ConfigureMgr.GetEquipConf(pbViewEquip.gid);
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
 
         RefreshIcon(equipConfig.icon, MultilanguageMgr.GetMutiText(equipConfig.nameId), equipConfig.quality, 0);
         //刷新属性模块
@@ -152,7 +152,7 @@ public class EquipUpgradeController : MonoBehaviour
     private void RefreshGold(int totalGold, int type, int quality, int level)
     {
         //金币不够则显示红色颜色
-        PBEquipEnhanceConf equipEnhanceConf = Game.ConfigureMgr.Cfg.equipEnhanceConfs;
+        PBEquipEnhanceConf equipEnhanceConf = App.Game.ConfigureMgr.Cfg.equipEnhanceConfs;
         if (equipEnhanceConf != null)
         {
             // enhanceGold is indexed by the current level, so its length must exceed every
@@ -180,12 +180,12 @@ public class EquipUpgradeController : MonoBehaviour
     /// <param name="level"></param>
     private void RefreshEquipAtt(int gid, int level)
     {
-        PBEquipConf equipConf = Game.ConfigureMgr.GetEquipConf(gid);
+        PBEquipConf equipConf = App.Game.ConfigureMgr.GetEquipConf(gid);
         if (equipConf == null)
             return;
 
         // 玩家等级
-        DataSysUser dataSys = Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSys = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
         // Equipment cannot go past the player's level. At equal level the next-level column is
         // hidden.
         bool maxLv = dataSys.ViewUser.level <= viewEquip.level;
@@ -215,7 +215,7 @@ public class EquipUpgradeController : MonoBehaviour
             Atts[index].SetActive(true);
 
             // 属性信息
-            PBAttributeConf attConf = Game.ConfigureMgr.GetAttributeConf(attributeConf.attrType);
+            PBAttributeConf attConf = App.Game.ConfigureMgr.GetAttributeConf(attributeConf.attrType);
             // 属性基础值
             double before = attributeConf.initValue + level * attributeConf.attrGrowth;
             // 属性下一值
@@ -310,9 +310,9 @@ public class EquipUpgradeController : MonoBehaviour
         ignoreMessage = true;
         Invoke("CloseIgnore", 0.2f);
 
-        DataSysUser dataSysUser = Game.DataSysMgr.GetDataSys(14) as DataSysUser;
-        PBEquipConf equipConfig = Game.ConfigureMgr.GetEquipConf(viewEquip.gid);
-        PBEquipEnhanceConf equipEnhanceConf = Game.ConfigureMgr.Cfg.equipEnhanceConfs;
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        PBEquipConf equipConfig = App.Game.ConfigureMgr.GetEquipConf(viewEquip.gid);
+        PBEquipEnhanceConf equipEnhanceConf = App.Game.ConfigureMgr.Cfg.equipEnhanceConfs;
 
         //判断升级是否可以进行
         if (equipEnhanceConf.enhanceGold[viewEquip.level] > dataSysUser.ViewUser.gold)
@@ -331,7 +331,7 @@ public class EquipUpgradeController : MonoBehaviour
         EquipUpgradeFrame.viewEquip = viewEquip;
         dataSysUser.ViewUser.gold = dataSysUser.ViewUser.gold - equipEnhanceConf.enhanceGold[viewEquip.level - 1];
 
-        if (Game.GUIFrameMgr.IsActive(294))
+        if (App.Game.GUIFrameMgr.IsActive(294))
         {
             MainUIFrame.Instance.UpdateGold();
         }
@@ -344,7 +344,7 @@ public class EquipUpgradeController : MonoBehaviour
             EquipUpgradeFrame.Instance.BatchViewEquip = viewEquip;
         }
 
-        EquipUpgradeFrame equipFrame = Game.GUIFrameMgr.GetFrame(228) as EquipUpgradeFrame;
+        EquipUpgradeFrame equipFrame = App.Game.GUIFrameMgr.GetFrame(228) as EquipUpgradeFrame;
         equipFrame.CallWapperFunction("OnUpgradeSuccess",EquipUpgradeFrame.viewEquip);
 
         //播放金属声音

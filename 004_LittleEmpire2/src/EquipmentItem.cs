@@ -27,7 +27,7 @@ public class EquipmentItem : MonoBehaviour
     {
         QuickParamMsg quickParamMsg = new QuickParamMsg("ShowEquipmentInfomation");
         quickParamMsg._long = ID;
-        Game.GUIFrameMgr.GUIMsgMgr.SendMsg(quickParamMsg);
+        LittleEmpire2.App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(quickParamMsg);
     }
 
     void InitEquipItem(long itemID)

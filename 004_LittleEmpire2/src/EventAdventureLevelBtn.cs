@@ -28,7 +28,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
 	}
 	
 	private bool IsLockedByLevel() {
-		var dataSysUser = (DataSysUser) Game.DataSysMgr.GetDataSys(14);
+		var dataSysUser = (DataSysUser) App.Game.DataSysMgr.GetDataSys(14);
 		// Levels are zero-based here, so the unlock level is shown as MinUserLevel + 1.
 		return dataSysUser.ViewUser.level < config.MinUserLevel;
 	}
@@ -48,9 +48,9 @@ public class EventAdventureLevelBtn : MonoBehaviour
 			return;
 		}
 		
-		var eventAdventure = (DataSysEventAdventure) Game.DataSysMgr.GetDataSys(302);
+		var eventAdventure = (DataSysEventAdventure) App.Game.DataSysMgr.GetDataSys(302);
 		var data = eventAdventure.GetData(config.EventInstanceConfig.Type);
-		var dataSysUser = (DataSysUser) Game.DataSysMgr.GetDataSys(14);
+		var dataSysUser = (DataSysUser) App.Game.DataSysMgr.GetDataSys(14);
 		
 		// A stage whose play count has reached the maximum does not open.
 		if (data.PlayCount >= data.MaxCount) {
@@ -58,9 +58,9 @@ public class EventAdventureLevelBtn : MonoBehaviour
 			return;
 		}
 		
-		var eventAdventureLevelInfoFrame = (EventAdventureLevelInfoFrame) Game.GUIFrameMgr.GetFrame(232);
+		var eventAdventureLevelInfoFrame = (EventAdventureLevelInfoFrame) App.Game.GUIFrameMgr.GetFrame(232);
 		eventAdventureLevelInfoFrame.Config = config;
-		Game.GUIFrameMgr.Active(232);
+		App.Game.GUIFrameMgr.Active(232);
 	}
 
 	void ShowInsufficientMojo()

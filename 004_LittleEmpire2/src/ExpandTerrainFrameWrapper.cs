@@ -123,13 +123,13 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
 	void SetExpandTerrainDesc()
 	{
 		int MaxLevelCount = GetMaxLevelCount();
-		DataSysUser User = Game.DataSysMgr.GetDataSys(DataSysType.User) as DataSysUser;
+		DataSysUser User = App.Game.DataSysMgr.GetDataSys(DataSysType.User) as DataSysUser;
 		// Levels are 1-based to match GetCurMonsterItem and the KIndex argument of
 		// GetEnlargeInstanceConf.
 		for ( int KIndex = 1; KIndex <= MaxLevelCount; KIndex++)
 		{
 			// Battles are looked up for the next city level (cityLevel + 1), not the current one.
-			PBEnlargeInstanceConf EnlargeConf = Game.ConfigureMgr.GetEnlargeInstanceConf(User.ViewUser.cityLevel + 1, KIndex);
+			PBEnlargeInstanceConf EnlargeConf = App.Game.ConfigureMgr.GetEnlargeInstanceConf(User.ViewUser.cityLevel + 1, KIndex);
 			GameObject CurMonsterItem = GetCurMonsterItem(KIndex);
 			MonsterItemInfo MonsterItemInfo = new MonsterItemInfo();
 			if (EnlargeConf == null)
@@ -173,7 +173,7 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
 		}
 		// The description uses the config at enlargeProgress; unlike the loop above, a null result
 		// is not checked here.
-		PBEnlargeInstanceConf CurEnlargeConf = Game.ConfigureMgr.GetEnlargeInstanceConf(User.ViewUser.cityLevel + 1, User.ViewUser.enlargeProgress);
+		PBEnlargeInstanceConf CurEnlargeConf = App.Game.ConfigureMgr.GetEnlargeInstanceConf(User.ViewUser.cityLevel + 1, User.ViewUser.enlargeProgress);
 		UILabel DescLab = Desc.GetComponent<UILabel>();
 		DescLab.text = MultilanguageMgr.GetMutiText(CurEnlargeConf.descriptionId);
 	}

@@ -46,7 +46,7 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
     {
         yield return null;    
         Scroll.ResetPosition();
-        dataUser = Game.DataSysMgr.DataSysUser;
+        dataUser = App.Game.DataSysMgr.DataSysUser;
         PBViewCrusade viewCrusade = dataUser.ViewUser.crusade;
         // currentStage is 1-based; 0 means no stage has been started, so no scroll offset is
         // applied.
@@ -62,7 +62,7 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
 	/////////////////////////////////////////////////////////////////////////////////////////////////
 	public void InitUI()
 	{
-		dataUser = Game.DataSysMgr.DataSysUser ;
+		dataUser = App.Game.DataSysMgr.DataSysUser ;
 
 		PBViewCrusade viewCrusade = dataUser.ViewUser.crusade ;
 		
@@ -110,7 +110,7 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
 			}
 		}
 		
-		PBVipConf vipConfs = Game.ConfigureMgr.GetVipConf (dataUser.ViewUser.vip.vipLevel);
+		PBVipConf vipConfs = App.Game.ConfigureMgr.GetVipConf (dataUser.ViewUser.vip.vipLevel);
 
 		// Attempts left = VIP battle count + 1 free attempt - played. With a count of 2 and 1
 		// played, 2 are shown.
@@ -174,26 +174,26 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
 		}
 		
 		// The store frame opens at once, without waiting for either request to answer.
-		Game.GUIFrameMgr.PushStoreFrame ();
+		App.Game.GUIFrameMgr.PushStoreFrame ();
 	}
 	
 	public void OnWarShop()
 	{
 		MysteryShopFrame.Instance.IsGemShop = true ;
-		Game.GUIFrameMgr.Active ((int)GUIFrameID.MysteryShopFrame);
+		App.Game.GUIFrameMgr.Active ((int)GUIFrameID.MysteryShopFrame);
 	}
 	
 	public void OnCrusadeSummary()
 	{
-		Game.GUIFrameMgr.Active ((int)GUIFrameID.CrusadeFrame);
+		App.Game.GUIFrameMgr.Active ((int)GUIFrameID.CrusadeFrame);
 	}
 	
 	private void ResetCrusade()
 	{
-		DataSysUser dataUser = Game.DataSysMgr.DataSysUser ;
+		DataSysUser dataUser = App.Game.DataSysMgr.DataSysUser ;
 		
 		PBViewCrusade viewCrusade = dataUser.ViewUser.crusade;
-		PBVipConf vipConfs = Game.ConfigureMgr.GetVipConf (dataUser.ViewUser.vip.vipLevel);
+		PBVipConf vipConfs = App.Game.ConfigureMgr.GetVipConf (dataUser.ViewUser.vip.vipLevel);
 
 		// No attempts used yet, but the VIP level grants extra ones: the player confirms the
 		// reset, and the select frame opens after it succeeds.
@@ -203,7 +203,7 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
                             (confirm) => { 
                                 if (confirm) {
                                     ResetConfirm(() => {
-					                    Game.GUIFrameMgr.Active ((int)GUIFrameID.CrusadeFrame);
+					                    App.Game.GUIFrameMgr.Active ((int)GUIFrameID.CrusadeFrame);
 				                    });
                                 }
                             }, true);
@@ -252,12 +252,12 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
 				});
 
         // Closes the gem dialog right away, without waiting for the server reply.
-        Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
     }
 	
 	public void CancelConfirm()
 	{
-        Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
+        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
 	}
 
 	// XData GameObject Data Extractor

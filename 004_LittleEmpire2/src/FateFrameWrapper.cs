@@ -33,9 +33,9 @@ public class FateFrameWrapper : MonoBehaviour
 
     void RefreshUI()
     {
-        view.PBViewUser viewUser = Game.DataSysMgr.DataSysUser.ViewUser;
+        view.PBViewUser viewUser = App.Game.DataSysMgr.DataSysUser.ViewUser;
 
-        List<PBHeroDestinyConf> confs = Game.ConfigureMgr.Cfg.heroDestinyConf;
+        List<PBHeroDestinyConf> confs = App.Game.ConfigureMgr.Cfg.heroDestinyConf;
         ShowTip(confs);
         int level = viewUser.destiny.level;
         // Clamped so a full level (level == confs.Count) still points at the last config entry.
@@ -128,7 +128,7 @@ public class FateFrameWrapper : MonoBehaviour
         {
             GameObject obj = NGUITools.AddChild(AttriTable.gameObject, AttrItem);
             obj.SetActive(true);
-            PBAttributeConf conf = Game.ConfigureMgr.GetAttributeConf(kv.Key);
+            PBAttributeConf conf = App.Game.ConfigureMgr.GetAttributeConf(kv.Key);
             string key = MultilanguageMgr.GetMutiText( conf.nameId);
             List<GameObject> childrens = obj.GetAllChildren();
             GameObject nameObj = childrens.Find(e => e.name == "Name");
@@ -168,7 +168,7 @@ public class FateFrameWrapper : MonoBehaviour
     /// </summary>
     public static List<int> FateQualityUpLevels()
     {
-        List<config.PBHeroDestinyConf> confs = Game.ConfigureMgr.Cfg.heroDestinyConf;
+        List<config.PBHeroDestinyConf> confs = App.Game.ConfigureMgr.Cfg.heroDestinyConf;
         List<int> levels = new List<int>();
         int quality = confs[0].quality;
         for (int i = 0; i < confs.Count; i++)

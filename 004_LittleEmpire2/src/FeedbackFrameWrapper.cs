@@ -31,7 +31,7 @@ public class FeedbackFrameWrapper : MonoBehaviour
         {
             this.ExecuteNextFrame(() =>
             {
-                var user= Game.DataSysMgr.GetDataSys(DataSysType.User) as DataSysUser;
+                var user= App.Game.DataSysMgr.GetDataSys(DataSysType.User) as DataSysUser;
                 var form= new Dictionary<string, string>();
                 form.Add("id",user.ViewUser.userInfo.id.ToString());
                 form.Add("v","1.1.3");
@@ -42,14 +42,14 @@ public class FeedbackFrameWrapper : MonoBehaviour
                 form.Add("server", user.ViewUser.userInfo.serverId);
                 form.Add("r", SystemInfo.operatingSystem);
 
-                var url = AddFormParams(Game.ConfigureMgr.Cfg.globalConf.customerServiceUrl, form);
+                var url = AddFormParams(App.Game.ConfigureMgr.Cfg.globalConf.customerServiceUrl, form);
                 Application.OpenURL(url);
             });
 		};
 
         UIEventListener.Get(BtnForum.gameObject).onClick = (go) =>
         {
-            Application.OpenURL(Game.ConfigureMgr.Cfg.globalConf.bbsUrl);
+            Application.OpenURL(App.Game.ConfigureMgr.Cfg.globalConf.bbsUrl);
         };
     }
 

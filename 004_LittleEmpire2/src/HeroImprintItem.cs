@@ -82,7 +82,7 @@ public class HeroImprintItem : MonoBehaviour
 	
 	void InitUIbysoulID(config.PBSoulFragmentConf soulConf)
     {
-        DataSysWarrior WarriorData = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
+        DataSysWarrior WarriorData = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
         // A null soul means none owned, so the count stays 0 and the tile shows 0 / cost.
         PBViewSoulFragment soul = WarriorData.GetSoul(soulConf.gid);
@@ -93,7 +93,7 @@ public class HeroImprintItem : MonoBehaviour
             haveNumber = soul.count;
         }
 		
-		config.PBWarriorItemConf warriorItemConf = Game.ConfigureMgr.GetWarriorConf(soulConf.recruitHeroId);
+		config.PBWarriorItemConf warriorItemConf = App.Game.ConfigureMgr.GetWarriorConf(soulConf.recruitHeroId);
 
 		Name.GetComponent<UILabel>().text = MultilanguageMgr.GetMutiText(warriorItemConf.nameId);
 		Name.GetComponent<UILabel>().color = UIUtils.GetTextColorByHeroQuality(warriorItemConf.GetQuality());
@@ -176,13 +176,13 @@ public class HeroImprintItem : MonoBehaviour
         {
 			QuickParamMsg quiMsg = new QuickParamMsg(this.FunctionName);
 			quiMsg._int = soulConf.gid;
-			Game.GUIFrameMgr.GUIMsgMgr.SendMsg(quiMsg);
+			App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(quiMsg);
         }
         else
         {
-            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
+            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             frame.SetSoulConfig(soulConf);
-            Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);   // Goto the imprint instance
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);   // Goto the imprint instance
         }
     }
 

@@ -74,15 +74,15 @@ public class HeroInfoPanelFightAtlasController : MonoBehaviour
                 // above formationStartLevel; the toast shows openLevel + 1 as the required level.
                 if (HeroInformationFrame.Hero.IsInBattleState())
                 {
-                    int level = Game.DataSysMgr.DataSysUser.ViewUser.level;
-                    int openLevel = Game.ConfigureMgr.Cfg.globalConf.formationStartLevel;
+                    int level = App.Game.DataSysMgr.DataSysUser.ViewUser.level;
+                    int openLevel = App.Game.ConfigureMgr.Cfg.globalConf.formationStartLevel;
                     if (level < openLevel)
                     {
                         UICommon.ShowToast(string.Format(MultilanguageMgr.GetMutiText("text_2568"), openLevel+1), 0);
                     }
                     else
                     {
-                        Game.GUIFrameMgr.Active(GUIFrameID.FightAtlasListFrameFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.FightAtlasListFrameFrame);
                     }	
                 }
                 else
@@ -98,7 +98,7 @@ public class HeroInfoPanelFightAtlasController : MonoBehaviour
                 {
                     Http_HeroManagemnet_Sender.SendPBHeroEquipFormationMessage(0, HeroInformationFrame.Hero.id, (msgReq, msgRsp) =>
                     {
-                        DataSysWarrior data = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
+                        DataSysWarrior data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
                         HeroInformationFrame.Hero = data.GetHero(HeroInformationFrame.HeroID);
                         HeroInformationFrame.Formation = null;
                         HeroInformationFrame.Instance.Refresh();
@@ -122,10 +122,10 @@ public class HeroInfoPanelFightAtlasController : MonoBehaviour
 
     public void Refresh()
     {
-        DataSysUser UserData = Game.DataSysMgr.DataSysUser;
-        config.PBFormationConf FormationConf = Game.ConfigureMgr.GetFormationConf(HeroInformationFrame.Hero.formationGid);
+        DataSysUser UserData = App.Game.DataSysMgr.DataSysUser;
+        config.PBFormationConf FormationConf = App.Game.ConfigureMgr.GetFormationConf(HeroInformationFrame.Hero.formationGid);
 
-        DataSysItem ItemData = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
+        DataSysItem ItemData = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 
         // All slots are hidden first so positions not named by the current formation stay hidden.
         Clean();
@@ -147,8 +147,8 @@ public class HeroInfoPanelFightAtlasController : MonoBehaviour
                 HeroFormationAtlas[index].HeroGid = heroGID;
 
                 // Attribute
-                config.PBFormationConf confForm = Game.ConfigureMgr.GetFormationConf(HeroInformationFrame.Hero.formationGid);
-                config.PBAttributeConf attrConf = Game.ConfigureMgr.GetAttributeConf(confForm.levelConf[forma.level].attrConfs[i / 2].attrType);
+                config.PBFormationConf confForm = App.Game.ConfigureMgr.GetFormationConf(HeroInformationFrame.Hero.formationGid);
+                config.PBAttributeConf attrConf = App.Game.ConfigureMgr.GetAttributeConf(confForm.levelConf[forma.level].attrConfs[i / 2].attrType);
                 if(attrConf != null)
                 {
                     HeroFormationAtlas[index].SpAttrIcon.spriteName = attrConf.icon;

@@ -34,10 +34,10 @@ public class HeroInheritItem : MonoBehaviour
     void InitHeroItem(long heroID)
     {
         ID = heroID;
-        DataSysWarrior data = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
+        DataSysWarrior data = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
         PBViewHero hero = data.GetHero(heroID);
 
-        config.PBWarriorItemConf conf = Game.ConfigureMgr.GetWarriorConf(hero.gid);
+        config.PBWarriorItemConf conf = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(hero.gid);
         
         Name.GetComponent<UILabel>().text = hero.GetName();
         // Level is shown one higher than stored, e.g. stored 0 shows Lv.1.
@@ -75,7 +75,7 @@ public class HeroInheritItem : MonoBehaviour
     {
         QuickParamMsg quiMsg = new QuickParamMsg("SelectHeroInInherit");
 		quiMsg._long = ID;
-        Game.GUIFrameMgr.GUIMsgMgr.SendMsg(quiMsg);
+        LittleEmpire2.App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(quiMsg);
     }
 
     string IDtoQuality(int id)

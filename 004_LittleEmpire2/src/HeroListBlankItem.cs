@@ -44,7 +44,7 @@ public class HeroListBlankItem : MonoBehaviour
     {
         // For a locked slot, the count is replaced by the slot's object name, so "2" asks for the
         // level unlocking 3 battle heroes and "3" for 4.
-        int BattleCount = Game.DataSysMgr.DataSysUser.GetBattleCount();
+        int BattleCount = App.Game.DataSysMgr.DataSysUser.GetBattleCount();
         if (IsLocked)
         {
             // Resolve the position index in the heroList
@@ -52,7 +52,7 @@ public class HeroListBlankItem : MonoBehaviour
             if (gameObject.name.Equals("3")) { BattleCount = 4; }
 
             // Get the unlock level
-            int Level = Game.DataSysMgr.DataSysUser.GetNextBattleCountLevel(BattleCount);
+            int Level = App.Game.DataSysMgr.DataSysUser.GetNextBattleCountLevel(BattleCount);
             // The shown unlock level is the stored level plus one.
             LabTip.text = string.Format(MultilanguageMgr.GetMutiText("text_724"), Level+1);
             Indicator.SetActive(false);
@@ -91,7 +91,7 @@ public class HeroListBlankItem : MonoBehaviour
         else
         {
             HeroChooseFrame.Instance.OpenType = HeroChooseFrame.TypeForHeroBattle;   // Battle Hero switch have same choose ui
-            Game.GUIFrameMgr.Active(GUIFrameID.HeroChooseFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.HeroChooseFrame);
         }
     }
 }

@@ -100,14 +100,14 @@ public class HeroListWapper : MonoBehaviour
 	{
 		UIEventListener.Get(this.BtnRune.gameObject).onClick = delegate(GameObject go)
 		{
-			Game.GUIFrameMgr.Active(326);
+			LittleEmpire2.App.Game.GUIFrameMgr.Active(326);
 		};
 		this.RefreshRuneIndicitor();
 	}
 
 	private void RefreshRuneIndicitor()
 	{
-		DataSysRune dataSysRune = Game.DataSysMgr.GetDataSys(304) as DataSysRune;
+		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
 		// The badge shows only while more runes can be equipped. It is evaluated once, in Start.
 		this.SpRuneIndictor.gameObject.SetActive(dataSysRune.CanEquipedMoreRune());
 	}
@@ -154,7 +154,7 @@ public class HeroListWapper : MonoBehaviour
 					{
 						flag = true;
 						PBViewHero hero = (PBViewHero)current.Value;
-						DataSysUser dataSysUser = Game.DataSysMgr.DataSysUser;
+						DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.DataSysUser;
 						PBViewHero value = dataSysUser.ViewUser.heroes.Find((PBViewHero e) => e.gid == hero.gid);
 						current.Value = value;
 					}
@@ -173,7 +173,7 @@ public class HeroListWapper : MonoBehaviour
 	{
 		this.TableHeros.gameObject.RemoveAllChildren();
 		List<PoolItemData> list = new List<PoolItemData>();
-		DataSysWarrior dataSysWarrior = Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+		DataSysWarrior dataSysWarrior = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
 		list.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitOnBattle));
 		Dictionary<long, PBViewHero> heroDic = dataSysWarrior.GetHeroDic();
 		this.HeroCount.text = heroDic.Count.ToString();
@@ -255,7 +255,7 @@ public class HeroListWapper : MonoBehaviour
 			}
 		});
 		List<HeroListWapper.SoulTempSortData> list3 = new List<HeroListWapper.SoulTempSortData>();
-		Dictionary<int, PBSoulFragmentConf> soulDic = Game.ConfigureMgr.GetSoulDic();
+		Dictionary<int, PBSoulFragmentConf> soulDic = LittleEmpire2.App.Game.ConfigureMgr.GetSoulDic();
 		foreach (int current in soulDic.Keys)
 		{
 			PBViewSoulFragment soul = dataSysWarrior.GetSoul(current);
@@ -277,7 +277,7 @@ public class HeroListWapper : MonoBehaviour
 					{
 						if (heroType != 0)
 						{
-							PBWarriorItemConf warriorConf = Game.ConfigureMgr.GetWarriorConf(pBSoulFragmentConf.recruitHeroId);
+							PBWarriorItemConf warriorConf = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(pBSoulFragmentConf.recruitHeroId);
 							if (warriorConf.type != heroType)
 							{
 								continue;
@@ -357,7 +357,7 @@ public class HeroListWapper : MonoBehaviour
 	{
 		Debug.Log("---> LoadRunes");
 		this.TableRunes.gameObject.RemoveAllChildren();
-		DataSysRune dataSysRune = Game.DataSysMgr.GetDataSys(304) as DataSysRune;
+		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
 		// The quality map is rebuilt first because the sort and the split below both read
 		// GetCurrentQuality.
 		dataSysRune.ReBuildRuneQualityMap();
@@ -366,7 +366,7 @@ public class HeroListWapper : MonoBehaviour
 		List<PBHeroRuneConf> list3 = new List<PBHeroRuneConf>();
 		// Runes with quality -1 go into list3 and are appended after the runes that have a
 		// quality.
-		foreach (PBHeroRuneConf current in Game.ConfigureMgr.Cfg.heroRuneConf)
+		foreach (PBHeroRuneConf current in LittleEmpire2.App.Game.ConfigureMgr.Cfg.heroRuneConf)
 		{
 			if (current.GetCurrentQuality() == -1)
 			{

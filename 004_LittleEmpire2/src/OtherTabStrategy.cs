@@ -46,7 +46,7 @@ internal class OtherTabStrategy : TabStrategy
 
     public ArrayList FilterData(long heroid)
     {
-        var dicConf = Game.ConfigureMgr.GetAllArifactConfigs();
+        var dicConf = LittleEmpire2.App.Game.ConfigureMgr.GetAllArifactConfigs();
 
         // Only type 3 configs whose quality maps to this tab's colour are kept, so qualities 4 and
         // 5 both land on the Purple tab.

@@ -16,17 +16,17 @@ internal class RecommandTabStrategy : TabStrategy
     public ArrayList FilterData(long heroid)
     {
         ArrayList listdatas = new ArrayList();
-        var userSys = Game.DataSysMgr.DataSysUser;
+        var userSys = LittleEmpire2.App.Game.DataSysMgr.DataSysUser;
         var myLv = userSys.ViewUser.level;
         var hView = ConfigureMgr.GetHeroView(heroid);
-        var conf = Game.ConfigureMgr.GetWarriorConf(hView.gid);
+        var conf = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(hView.gid);
         var recommendList = new List<int>();
         conf.recommendArt.ForEach(e => { recommendList.Add(e); });
 
         var recommandDatas = new List<ArtifactSingleItemData>();
         recommendList.ForEach(gid => {
 
-            var conf1 = Game.ConfigureMgr.GetArtifactConf(gid);
+            var conf1 = LittleEmpire2.App.Game.ConfigureMgr.GetArtifactConf(gid);
             var data = new ArtifactSingleItemData();
             data.targetHeroID = heroid;
             data.ArtifactConf = conf1;

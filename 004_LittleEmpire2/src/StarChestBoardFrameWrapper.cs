@@ -36,7 +36,7 @@ public class StarChestBoardFrameWrapper : MonoBehaviour
         StarChestBoardFrame.Type type = StarChestBoardFrame.Instance.BoardType;
         bool isElite = StarChestBoardFrame.Instance.Elite;
         // The indexer throws if the chest id is not in the dictionary.
-        InstanceChestConfig chestConfig = Game.ConfigureMgr.InstanceChestConfMgr.ChestConfigDict[id];
+        InstanceChestConfig chestConfig = App.Game.ConfigureMgr.InstanceChestConfMgr.ChestConfigDict[id];
         // The range check uses Rewards.Count even when EliteRewards is read.
         if (index < 0 || index >= chestConfig.Rewards.Count)
         {

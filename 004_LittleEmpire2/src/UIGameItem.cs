@@ -38,7 +38,7 @@ public class UIGameItem : System.IComparable
         ViewGem = null;
         ViewItem = null;
 
-        config.PBEquipConf conf = Game.ConfigureMgr.GetEquipConf(ViewEquip.gid);
+        config.PBEquipConf conf = App.Game.ConfigureMgr.GetEquipConf(ViewEquip.gid);
         Quality = conf.quality;
         IconName = conf.icon;
         Name = MultilanguageMgr.GetMutiText(conf.nameId);
@@ -63,8 +63,8 @@ public class UIGameItem : System.IComparable
 
         // Quality and icon come from the equipment the fragment belongs to, but the name comes
         // from the fragment's own config.
-        config.PBEquipFragmentConf confFrag = Game.ConfigureMgr.GetEquipFragmentConf(item.gid);
-        config.PBEquipConf conf = Game.ConfigureMgr.GetEquipConf(confFrag.equipGid);
+        config.PBEquipFragmentConf confFrag = App.Game.ConfigureMgr.GetEquipFragmentConf(item.gid);
+        config.PBEquipConf conf = App.Game.ConfigureMgr.GetEquipConf(confFrag.equipGid);
 
         Quality = conf.quality;
         IconName = conf.icon;
@@ -92,7 +92,7 @@ public class UIGameItem : System.IComparable
 
         ViewArtifact = item;
 
-        config.PBArtifactConf conf = Game.ConfigureMgr.GetArtifactConf(item.gid);
+        config.PBArtifactConf conf = App.Game.ConfigureMgr.GetArtifactConf(item.gid);
         Quality = conf.quality;
         IconName = conf.icon;
         Name = MultilanguageMgr.GetMutiText(conf.nameId);
@@ -116,7 +116,7 @@ public class UIGameItem : System.IComparable
 
         ViewFormation = item;
 
-        config.PBFormationConf conf = Game.ConfigureMgr.GetFormationConf(item.gid);
+        config.PBFormationConf conf = App.Game.ConfigureMgr.GetFormationConf(item.gid);
         Quality = conf.quality;
         IconName = conf.icon;
         Name = MultilanguageMgr.GetMutiText(conf.nameId);
@@ -141,7 +141,7 @@ public class UIGameItem : System.IComparable
 
         ViewFormationMaterial = item;
 
-        config.PBFormationConf conf = Game.ConfigureMgr.GetFormationConf(item.gid);
+        config.PBFormationConf conf = App.Game.ConfigureMgr.GetFormationConf(item.gid);
         Quality = conf.quality;
         IconName = conf.icon;
         Name = MultilanguageMgr.GetMutiText(conf.nameId);
@@ -168,8 +168,8 @@ public class UIGameItem : System.IComparable
 
         // Display data comes from the formation the fragment merges into; Count stays 0 unless a
         // nonzero count is passed.
-        config.PBFormationFragmentConf confFrag = Game.ConfigureMgr.GetFormationFragmentConf(item.gid);
-        config.PBFormationConf conf = Game.ConfigureMgr.GetFormationConf(confFrag.mergeFormationGid);
+        config.PBFormationFragmentConf confFrag = App.Game.ConfigureMgr.GetFormationFragmentConf(item.gid);
+        config.PBFormationConf conf = App.Game.ConfigureMgr.GetFormationConf(confFrag.mergeFormationGid);
 
         Quality = conf.quality;
         IconName = conf.icon;
@@ -189,7 +189,7 @@ public class UIGameItem : System.IComparable
         ViewGem = item;
         ViewItem = null;
 
-        config.PBGemConf conf = Game.ConfigureMgr.GetGemConf(ViewGem.gid);
+        config.PBGemConf conf = App.Game.ConfigureMgr.GetGemConf(ViewGem.gid);
         Quality = conf.quality;
         IconName = conf.icon;
         Name = MultilanguageMgr.GetMutiText(conf.nameId);
@@ -211,7 +211,7 @@ public class UIGameItem : System.IComparable
 
         // Index takes the item's order, which drives CompareTo sorting; config fields are only
         // filled when a config exists, so a missing config leaves Quality 0 and IconName null.
-        config.PBItemConf conf = Game.ConfigureMgr.GetItemConf(item.gid);
+        config.PBItemConf conf = App.Game.ConfigureMgr.GetItemConf(item.gid);
         Index = ViewItem.order;
 
         if (conf != null)
@@ -242,7 +242,7 @@ public class UIGameItem : System.IComparable
         ViewGem = null;
         ViewItem = null;
 
-        config.PBGemConf conf = Game.ConfigureMgr.GetGemConf(gid);
+        config.PBGemConf conf = App.Game.ConfigureMgr.GetGemConf(gid);
         Quality = 1;
         IconName = conf.icon;
         Name = MultilanguageMgr.GetMutiText(conf.nameId);

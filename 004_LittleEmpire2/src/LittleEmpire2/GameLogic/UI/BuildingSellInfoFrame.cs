@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleOk(GUIMsg msg)
 		{
-			Game.GUIFrameMgr.DeActive(178);
+			App.Game.GUIFrameMgr.DeActive(178);
 			// The object is moved to Destroy locally before the sell request is sent, so the
 			// building leaves the scene without waiting for the reply.
 			SelectObj.LogicObjStateMgr.ChangeToState(LogicObj.LogicState.Destroy);
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleCancel(GUIMsg msg)
 		{
-			Game.GUIFrameMgr.DeActive(178);
+			App.Game.GUIFrameMgr.DeActive(178);
 			App.SoundMgr.Play(AudioResources.bubble);
 		}
 	}

@@ -69,12 +69,12 @@ namespace LittleEmpire2.GameLogic.UI
             SampleBuildingDataComp sbdc = this.SelectObj.GetComp((int)LogicCompId.Building) as SampleBuildingDataComp;
             // The config is looked up for the next level, level+1, so a building at level 3 reads
             // the level 4 entry.
-            PBBuildingUpgradeConf upgradeConf = Game.ConfigureMgr.GetBuildingUpgradeConf(sbdc.BuildingData.type, sbdc.BuildingData.level+1);
+            PBBuildingUpgradeConf upgradeConf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(sbdc.BuildingData.type, sbdc.BuildingData.level+1);
 
-            DataSysUser Ds = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-            PBConfReward reward = Game.ConfigureMgr.GetReward(upgradeConf);
+            DataSysUser Ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+            PBConfReward reward = App.Game.ConfigureMgr.GetReward(upgradeConf);
                 
-            DataSysItem item_ds = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
+            DataSysItem item_ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
             // A reward type that is neither Mojo nor Gold is treated as an item id and checked
             // against the item count.
             if (reward != null)
@@ -99,7 +99,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else
                 {
-                    PBItemConf itemconf = Game.ConfigureMgr.GetItemConf(reward.type);
+                    PBItemConf itemconf = App.Game.ConfigureMgr.GetItemConf(reward.type);
                     if (item_ds.GetItemCount(reward.type) < reward.count)
                     {
                         UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_881"), 0f);
@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
 
             // The frame closes before the request is sent, and no sound plays on this path.
-            Game.GUIFrameMgr.DeActive((int) GUIFrameID.BuildingUpgradeInfoFrame);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.BuildingUpgradeInfoFrame);
             
             Http_Building_Sender.UpgradeBuildingRequest(this.SelectObj);
         }
@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleBuildingUpgradeCloseMsg(GUIMsg Msg)
         {
             
-            Game.GUIFrameMgr.DeActive((int) GUIFrameID.BuildingUpgradeInfoFrame);
+            App.Game.GUIFrameMgr.DeActive((int) GUIFrameID.BuildingUpgradeInfoFrame);
 		
             App.SoundMgr.Play(AudioResources.bubble);
 

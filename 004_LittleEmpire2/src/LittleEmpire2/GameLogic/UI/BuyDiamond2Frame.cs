@@ -38,17 +38,17 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleMonthCardMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.Active((int)GUIFrameID.MonthCardFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.MonthCardFrame);
         }
 
         private void HandleVipInfoMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.Active((int)GUIFrameID.VipInfoFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.VipInfoFrame);
         }
 
         private void HandleCloseBuyDiamondMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.DeActive((int)GUIFrameID.BuyDiamond2Frame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BuyDiamond2Frame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 

@@ -116,8 +116,8 @@ namespace LittleEmpire2.GameLogic.UI
             view.PBViewArmy.PBViewArmySoldierCount rts)
         {
             int result = 0;
-            config.PBWarriorItemConf lw = Game.ConfigureMgr.GetWarriorConf(lts.type);
-            config.PBWarriorItemConf rw = Game.ConfigureMgr.GetWarriorConf(rts.type);
+            config.PBWarriorItemConf lw = App.Game.ConfigureMgr.GetWarriorConf(lts.type);
+            config.PBWarriorItemConf rw = App.Game.ConfigureMgr.GetWarriorConf(rts.type);
             return result;
         }
 
@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             this.CallWapperFunction("CastleObjsClear");
 
-            DataSysUser usrDs = Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+            DataSysUser usrDs = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             if (Type == (int)ETabControllerCastle.Header)
             {
 
@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else if (Type == (int) ETabControllerCastle.Crusade)
             {
-                DataSysUser usrDt = Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
+                DataSysUser usrDt = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_USER) as DataSysUser;
                 PBViewCrusade tViewC = usrDt.ViewUser.crusade;
                     // This list starts empty and is never filled, so this tab always shows ten
                     // padding entries.

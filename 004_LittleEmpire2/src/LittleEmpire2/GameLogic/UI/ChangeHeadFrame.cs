@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseChangeHeadMsg(GUIMsg msg)
         {
-            Game.GUIFrameMgr.DeActive((int)GUIFrameID.ChangeHeadFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ChangeHeadFrame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 
@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.UI
 	    private void ShowIcons()
 	    {
 	        int tNum = 0;
-            Dictionary<int,PBIconConf> tDic = Game.ConfigureMgr.GetIconConfDic();
+            Dictionary<int,PBIconConf> tDic = App.Game.ConfigureMgr.GetIconConfDic();
 	        foreach (var item in tDic.Values)
 	        {
 	            this.CallWapperFunction("AddHeadItem", item);

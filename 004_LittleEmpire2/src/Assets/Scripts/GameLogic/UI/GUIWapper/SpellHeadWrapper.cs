@@ -152,7 +152,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
             Reset();
             bigSpell = hero.GetBigSpell(spellIndex);
             
-            LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = Game.DataSysMgr.DataSysUser;
+            LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.DataSysUser;
             // Guide prompts are only wanted for a user whose level is 0.
             needShowGuide = dataSysUser.ViewUser.level == 0;
             if (needShowGuide)
@@ -224,7 +224,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
 
             gameObject.SetActive(true);
             ClearEffect();
-            PBWarriorItemConf conf = Game.ConfigureMgr.GetWarriorConf(hero.Config.type);
+            PBWarriorItemConf conf = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(hero.Config.type);
             // The base icon is tinted to half grey on every reset.
             icon.color = new Color(0.5f,0.5f,0.5f,1.0f);
             icon.spriteName = conf.icon;
@@ -245,14 +245,14 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
                 // Cost markers are placed along the bar in proportion to cost over current energy,
                 // e.g. a 200 px bar, cost 30 and energy 60 put the marker at 100 px.
                 int cdSkillBarWidth = cdProgress.GetComponent<UISprite>().width;
-                PBViewHero user = Game.DataSysMgr.DataSysUser.GetMaiCharHero();
+                PBViewHero user = LittleEmpire2.App.Game.DataSysMgr.DataSysUser.GetMaiCharHero();
                 icon.spriteName = user.GetHeroIconName();
                 for (int i = 0; i < Skills.Length; i++)
                 {
                     BigSpell bigSpell = hero.GetBigSpell(i);
                     if (bigSpell != null)
                     {
-                        PBSkillConf conf2 = Game.ConfigureMgr.GetSkillConf(bigSpell.Type);
+                        PBSkillConf conf2 = LittleEmpire2.App.Game.ConfigureMgr.GetSkillConf(bigSpell.Type);
                         Skills[i].Icon.spriteName = conf2 == null ? string.Empty : conf2.icon;
                         Skills[i].Icon.SetSpriteInGray(false);
                         Skills[i].IconFill.enabled = true;
@@ -543,14 +543,14 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
 
         int GetMainCharSkillId(int index)
         {
-            PBViewHero user = Game.DataSysMgr.DataSysUser.GetMaiCharHero();
+            PBViewHero user = LittleEmpire2.App.Game.DataSysMgr.DataSysUser.GetMaiCharHero();
 
             return user.GetSkillGid(index);
 
         }
         int GetMainCharSkillIndex(int skillId)
         {
-            LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = Game.DataSysMgr.DataSysUser;
+            LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.DataSysUser;
             return dataSysUser.GetMainCharSkillIndexBySkillGid(skillId);
         }
 
