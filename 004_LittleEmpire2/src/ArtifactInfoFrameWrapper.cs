@@ -161,7 +161,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             LeftRightButtonObjs.SetActive(false);
             RightButton.gameObject.SetActive(false);
             this.hideComposeGuide = true;
-            if (App.Game.GUIFrameMgr.IsActive((int)(GUIFrame.ArtifactSynthesisFrame)) == false &&
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ArtifactSynthesisFrame) == false &&
                 this.hideComposeGuide == false)
             {
                 MiddleButton.gameObject.SetActive(true);
@@ -332,9 +332,9 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     {
         if (userData.ViewUser.artifacts.Count > 1)
         {
-            ArtifactWearFrame frame = (ArtifactWearFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrame.ArtifactWearFrame);
+            ArtifactWearFrame frame = (ArtifactWearFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactWearFrame);
             frame.TargetHeroID = targetHeroID;
-            App.Game.GUIFrameMgr.Active((int)GUIFrame.ArtifactWearFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactWearFrame);
         }
         else
         {
@@ -361,7 +361,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     private void OnGoToCompose()
     {
         ArtifactSynthesisFrameWrapper.currentCombineGid = this.artifact.gid;
-        App.Game.GUIFrameMgr.Active((int)GUIFrame.ArtifactSynthesisFrame);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
     }
 
     /// <summary>
@@ -375,9 +375,9 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         }
         else
         {
-            ArtifactEnhanceFrame frame = (ArtifactEnhanceFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrame.ArtifactEnhanceFrame);
+            ArtifactEnhanceFrame frame = (ArtifactEnhanceFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactEnhanceFrame);
             frame.Artifact = this.artifact;
-            App.Game.GUIFrameMgr.Active((int)GUIFrame.ArtifactEnhanceFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactEnhanceFrame);
         }
     }
 
@@ -391,14 +391,14 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             // The literal 6 is passed as-is to the unequip message together with the hero ID. The
             // panel closes right away, without waiting for a reply.
             Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage(6, this.targetHeroID);
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrame.ArtifactInfoFrame, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ArtifactInfoFrame, false);
         }
     }
 
     public void SpecialSuitDesc()
     {
         ArtifactEnhanceInfoFrame.Instance.Artifact = artifact;
-        App.Game.GUIFrameMgr.Active((int)(GUIFrame.ArtifactEnhanceInfoFrame));
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactEnhanceInfoFrame);
     }
 
     /// <summary>
@@ -413,7 +413,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         else
         {
             ArtifactEvolveFrame.Instance.Artifact = artifact;
-            App.Game.GUIFrameMgr.Active((int)(GUIFrame.ArtifactEvolveFrame));
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactEvolveFrame);
         }
     }
 
@@ -427,7 +427,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             return;
         }
         ArtifactWashFrame.Instance.Artifact = artifact;
-        App.Game.GUIFrameMgr.Active((int)(GUIFrame.ArtifactWashFrame));
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactWashFrame);
     }
 
     public void OnIconClick()

@@ -1202,7 +1202,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         }
         else
         {
-            App.Game.GUIFrameMgr.Active((int)GUIFrameID.BATTLE_RUNECHOOSE);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.RuneChooseFrame);
         }
     }
 

@@ -1119,7 +1119,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	{
 		Battle3DState.ChangeBattleQuitJumpType(Battle3DState.BattleQuitSceneJumpType.jumpToMainCity);
 		App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		BattleListFrame.Instance.NeedShowBattleRet = false;
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
 	}
@@ -1128,7 +1128,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	{
 		Battle3DState.ChangeBattleQuitJumpType(Battle3DState.BattleQuitSceneJumpType.jumpToMainCity);
 		App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		BattleListFrame.Instance.NeedShowBattleRet = false;
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseSceneAndBattleResultMsg"));
@@ -1141,7 +1141,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(BattleResultFrame.carriedHeros.Count > 0)
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.HEROINFORMATION_FRAME);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
 			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eEvolution;
@@ -1173,7 +1173,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			HeroToBattleFrame.CurHero = null;
 			HeroToBattleFrame.Instance.CurHeroIndex = -1;
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		}
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
@@ -1186,7 +1186,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(BattleResultFrame.carriedHeros.Count > 0)
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.HEROINFORMATION_FRAME);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
 			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eSkill;
@@ -1216,7 +1216,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			HeroToBattleFrame.CurHero = null;
 			HeroToBattleFrame.Instance.CurHeroIndex = -1;
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		}
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
 	}
@@ -1228,7 +1228,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(BattleResultFrame.carriedHeros.Count > 0)
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.HEROINFORMATION_FRAME);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
 			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eEquip;
@@ -1255,7 +1255,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		else
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		}
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseSceneAndBattleResultMsg"));
@@ -1268,7 +1268,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(BattleResultFrame.carriedHeros.Count > 0)
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.HEROINFORMATION_FRAME);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
 			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eSkill;
@@ -1298,7 +1298,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			HeroToBattleFrame.CurHero = null;
 			HeroToBattleFrame.Instance.CurHeroIndex = -1;
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		}
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
@@ -1308,7 +1308,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	{
 		Battle3DState.ChangeBattleQuitJumpType(Battle3DState.BattleQuitSceneJumpType.jumpToMainCity);
 		App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		BattleListFrame.Instance.NeedShowBattleRet = false;
 
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
@@ -1325,7 +1325,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		
 		Battle3DState.ChangeBattleQuitJumpType(Battle3DState.BattleQuitSceneJumpType.jumpToMainCity);
 		App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		BattleListFrame.Instance.NeedShowBattleRet = false;
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
@@ -1356,14 +1356,14 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).StartNextBattleTransition();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		else if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eCrusade)
 		{
 			((Battle3DState)(App.Game.GameStateMgr.ActiveState)).StartNextBattleTransition();
 			
-			App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 		}
 	}
 	
@@ -1385,7 +1385,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 				Battle3DState.AutoSkipThisBattle = true; 
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).PrepareRestartBattle();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		else if(Battle3DState.CurrentBattleType ==Battle3DState.EBattleType.eInstance)
@@ -1404,7 +1404,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).PrepareRestartBattle();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		else if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eRaidInstance)
@@ -1425,7 +1425,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).PrepareRestartBattle();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		else if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eEliteInstance)
@@ -1447,7 +1447,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).PrepareRestartBattle();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		//远征模式，暂时只有扫荡
@@ -1498,7 +1498,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		{
 			HttpMsgSender.HttpItemSender.SendPBItemUseMessage(itemBeer.id, 1);
 			
-			App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_FAILBUY_FRAME, false);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
 		}
 	}
 	/// <summary>

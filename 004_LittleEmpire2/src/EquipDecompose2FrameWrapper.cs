@@ -297,7 +297,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour
                     {
                         // The reward frame is filled now and opened half a second later by
                         // ShowRewardsUI, letting the effect start first.
-                        ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameMgr.ReceiveReward) as ReceiveRewardFrame;
+                        ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                         frame.Rewards = rewards;
                         frame.ViewType = 3;
                         Invoke("ShowRewardsUI", 0.5f);
@@ -333,6 +333,6 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour
     /// </summary>
     void ShowRewardsUI()
     {
-        App.Game.GUIFrameMgr.Active(GUIFrameMgr.ReceiveReward);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
     }
 }

@@ -45,7 +45,7 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
     /// </summary>
     private void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive(GUIFrameMgr.EquipEvolveConfirm, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.EquipEvolveConfirmFrame, false);
     }
 
     private void InitUI()

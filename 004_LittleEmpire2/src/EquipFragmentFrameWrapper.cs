@@ -74,7 +74,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
         EquipInformationFrame.viewEquip = viewEqui;
         EquipInformationFrame.OpenModel = EquipInformationFrame.OpenModeOnlyStrength;
         EquipInformationFrame.NeedPlayEffect = true;
-        App.Game.GUIFrameMgr.Active(GUIFrameMgr.InformationEquip);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.EquipInformationFrame);
         // Rebuilds the list so used fragments disappear or show their new count.
         ShowEquipFragmentFrame();
     }
@@ -111,10 +111,10 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     {
         PBGemFragmentConf config = App.Game.ConfigureMgr.GetGemFragmentConf(pbFragment.gid);
 
-        ArtifactAdventureListFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameMgr.ArtifactAdventureList) as ArtifactAdventureListFrame;
+        ArtifactAdventureListFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame) as ArtifactAdventureListFrame;
         frame.SetGemFragmentConfig(config);
 
-        App.Game.GUIFrameMgr.Active(GUIFrameMgr.ArtifactAdventureList);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
     }
 
     void FragmentBarClick(PBViewGemFragment pbFragment)

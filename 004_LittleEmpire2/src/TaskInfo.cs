@@ -1,10 +1,14 @@
 using view;
 
 /// <summary>
-/// One task of the task lists: TaskType 1 is an adventure task (Task), 2 a daily task (DailyTask).
+/// One row of the task lists: an adventure task (Task), a daily task (DailyTask) or a blank row.
 /// </summary>
 public class TaskInfo
 {
+    public const int BLANK = 0;
+    public const int TASK = 1;
+    public const int DAILY_TASK = 2;
+
     public int TaskType;
     public PBViewUserTask Task;
     public PBViewUserDailyTask DailyTask;

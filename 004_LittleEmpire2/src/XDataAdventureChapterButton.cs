@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Holds the locked and open states, the labels and the sprites for one chapter button.
 /// </summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// The GlowObjs, ChestIcons and StarCountLabels arrays are filled in the inspector; nothing shown
 /// keeps their lengths equal.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Exposes the world root transform to the bound handler.
 /// </summary>

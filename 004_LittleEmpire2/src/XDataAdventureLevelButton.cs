@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Stars is an inspector-filled array, so its length comes from the prefab, not from code.
 /// </summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Has no Start method; registration in Awake is its only behaviour.
 /// </summary>

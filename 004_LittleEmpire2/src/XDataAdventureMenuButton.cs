@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 public class XDataAdventureMenuButton : MonoBehaviour
 {
     public Transform ButtonGroup;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Reward display slots; the three indicator objects are independent GameObjects and nothing here
 /// makes them exclusive.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Holds the indicator and mode-switch references for the adventure HUD.
 /// </summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Holds the scene references for the alliance adventure map: button prefabs, their parent
 /// transforms and the UI camera.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Registers its title label with the code-update manager under its own type name.
 /// </summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Holds the name, count, icon and indicator references for one chest reward entry.
 /// </summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 /// <summary>
 /// Has no fields; its only job is to register its GameObject on Awake.
 /// </summary>

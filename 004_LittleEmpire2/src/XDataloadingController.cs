@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using com.zenmera.framework;
 /// <summary>
 /// Holds the sprite and progress objects of the loading screen and binds them on Awake.
 /// </summary>

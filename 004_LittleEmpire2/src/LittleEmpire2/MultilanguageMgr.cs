@@ -58,14 +58,21 @@ namespace LittleEmpire2
             get { return (int)currentLanguageID; }
         }
 
-        public static string GetMutiText(string id)
+        /// <summary>
+        /// The text of id, filled with args when any are given.
+        /// </summary>
+        public static string GetMutiText(string id, params object[] args)
         {
             string text;
-            if (id != null && texts.TryGetValue(id, out text))
+            if (id == null || !texts.TryGetValue(id, out text))
             {
-                return text;
+                text = id;
             }
-            return id;
+            if (args != null && args.Length > 0)
+            {
+                return string.Format(text, args);
+            }
+            return text;
         }
 
         /// <summary>

@@ -16,6 +16,7 @@ namespace LittleEmpire2.Base.InfiniteList
 
         private ArrayList dataList = new ArrayList();
         private List<Transform> items = new List<Transform>();
+        private int startIndex;
 
         void Awake()
         {
@@ -44,12 +45,13 @@ namespace LittleEmpire2.Base.InfiniteList
             }
             items.Clear();
             dataList = inDataList != null ? inDataList : new ArrayList();
+            startIndex = Mathf.Max(0, inStartIndex);
             if (itemPrefab == null)
             {
                 return;
             }
             Transform parent = table != null ? table.transform : transform;
-            for (int i = Mathf.Max(0, inStartIndex); i < dataList.Count; i++)
+            for (int i = startIndex; i < dataList.Count; i++)
             {
                 GameObject item = NGUITools.AddChild(parent.gameObject, itemPrefab.gameObject);
                 item.name = itemPrefab.name + i;
@@ -60,6 +62,23 @@ namespace LittleEmpire2.Base.InfiniteList
             if (table != null)
             {
                 table.Reposition();
+            }
+        }
+
+        /// <summary>
+        /// Puts data in the list at index and tells the item that shows it, if that item is built.
+        /// </summary>
+        public void RefreshItem(object data, int index)
+        {
+            if (index < 0 || index >= dataList.Count)
+            {
+                return;
+            }
+            dataList[index] = data;
+            int item = index - startIndex;
+            if (item >= 0 && item < items.Count && items[item] != null)
+            {
+                items[item].SendMessage("InitiateByData", data, SendMessageOptions.DontRequireReceiver);
             }
         }
     }

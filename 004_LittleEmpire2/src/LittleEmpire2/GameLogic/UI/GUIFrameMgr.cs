@@ -153,7 +153,7 @@ namespace LittleEmpire2.GameLogic.UI
             foreach (var item in activeList)
             {
                 int id = item;
-                if (ecepts.FindIndex(e => e == id) == -1)
+                if (Array.FindIndex(ecepts, e => e == id) == -1)
                 {
                     GetFrame(id).DeActive();
                 }
@@ -161,7 +161,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			// Removal happens after the loop because changing activeList inside its foreach would
 			// throw.
-			activeList.RemoveAll(e => ecepts.FindIndex(f => f == e) == -1);
+			activeList.RemoveAll(e => Array.FindIndex(ecepts, f => f == e) == -1);
         }
 
         public void Update()

@@ -36,7 +36,7 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
             needBlurScene = false;
             haveShowAnimation = false;
-            needResBarType = GUIFrame.ENeedResBarType.eIgnore;
+            needResBarType = ENeedResBarType.eIgnore;
             Instance = this;
         }        
         /// <summary>

@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         {
             this.isModal = true;
             this.needBlurScene = false;
-            this.needResBarType = GUIFrame.ENeedResBarType.eIgnore;
+            this.needResBarType = ENeedResBarType.eIgnore;
             Instance = this;
         }
 
