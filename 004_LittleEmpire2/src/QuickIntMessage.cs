@@ -1,5 +1,6 @@
 using UnityEngine;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
 
 /// <summary>
 /// Attach this script to any button for quick event notification.

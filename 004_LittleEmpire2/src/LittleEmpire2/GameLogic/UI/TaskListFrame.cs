@@ -21,7 +21,7 @@ namespace LittleEmpire2.GameLogic.UI
     {
 
         public static TaskListFrame Instance = null;
-        public int Category = GUITaskListMsg.AllTask;
+        public int Category = TaskInfo.TASK;
 
         public TaskInfo CurTaskInfo;
 
@@ -323,7 +323,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh(int Category)
         {
             Clked = false;
-            if (Category == GUITaskListMsg.AllTask)
+            if (Category == TaskInfo.TASK)
             {
                 // The first row after sorting becomes the current task; it stays null when the
                 // list is empty.
@@ -365,7 +365,7 @@ namespace LittleEmpire2.GameLogic.UI
                 listPopulator.InitTableView(temp);
             }
 
-            if (Category == GUITaskListMsg.DailyTask)
+            if (Category == TaskInfo.DAILY_TASK)
             {
                 CurTaskInfo = null;
                 CallWapperFunction("TaskListClear",null);
