@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 GameObject go = UnityEngine.Object.Instantiate(Resources.Load("ToastUI")) as GameObject;
                 toastWrapper = go.GetComponent<ToastView>();
-                Camera cam = go.GetComponentInChildren<Camera>();
+                UnityEngine.Camera cam = go.GetComponentInChildren<UnityEngine.Camera>();
                 // Depth 1000 keeps the toast camera drawn above the other UI cameras.
                 cam.depth = 1000;
             }
@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.UI
                 toastWrapper.MessageWidget.transform.localPosition = new Vector3(0, -150, 0);
                 toastWrapper.GetComponentInChildren<TweenPosition>().from = toastWrapper.MessageWidget.transform.localPosition;
                 toastWrapper.GetComponentInChildren<TweenPosition>().to = new Vector3(0, -100, 0);
-                Camera cam = go.GetComponentInChildren<Camera>();
+                UnityEngine.Camera cam = go.GetComponentInChildren<UnityEngine.Camera>();
                 cam.depth = 1000;
             }
             toastWrapper.ShowMessage(message);
@@ -364,12 +364,12 @@ namespace LittleEmpire2.GameLogic.UI
 
             if (hasNoItem)
             {
-                ShowToast(LittleEmpire2.GameLogic.UI.MultilanguageMgr.GetMutiText("text_1807"));                
+                ShowToast(MultilanguageMgr.GetMutiText("text_1807"));                
                 return;
             }
 
             ReceiveRewardFrame.Instance.ShowPrivateDesc = true;
-            ReceiveRewardFrame.Instance.SetTitle(LittleEmpire2.GameLogic.UI.MultilanguageMgr.GetMutiText("text_1809"));            
+            ReceiveRewardFrame.Instance.SetTitle(MultilanguageMgr.GetMutiText("text_1809"));            
             App.Game.GUIFrameMgr.Active(RewardBroadcastFrameId);
         }
 
