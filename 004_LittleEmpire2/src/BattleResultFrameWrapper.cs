@@ -1144,7 +1144,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
-			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eEvolution;
+			HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoAttr;
 			
 			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
@@ -1165,7 +1165,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.HeroID = firstHeroId;
 			HeroInformationFrame.Hero = firstHero;
-			HeroInformationFrame.ShowState = (int)HeroInformationFrame.EHeroShowState.eHeroList;
+			HeroInformationFrame.ShowState = 1;
 		}
 		else
 		{
@@ -1189,7 +1189,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
-			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eSkill;
+			HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoSkill;
 			
 			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
@@ -1208,7 +1208,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.HeroID = firstHeroId;
 			HeroInformationFrame.Hero = firstHero;
-			HeroInformationFrame.ShowState = (int)HeroInformationFrame.EHeroShowState.eHeroList;
+			HeroInformationFrame.ShowState = 1;
 		}
 		else
 		{
@@ -1231,7 +1231,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
-			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eEquip;
+			HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoAttr;
 			
 			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
@@ -1250,7 +1250,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.HeroID = firstHeroId;
 			HeroInformationFrame.Hero = firstHero;
-			HeroInformationFrame.ShowState = (int)HeroInformationFrame.EHeroShowState.eHeroList;
+			HeroInformationFrame.ShowState = 1;
 		}
 		else
 		{
@@ -1271,7 +1271,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
-			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eSkill;
+			HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoSkill;
 			
 			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
@@ -1290,7 +1290,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.HeroID = firstHeroId;
 			HeroInformationFrame.Hero = firstHero;
-			HeroInformationFrame.ShowState = (int)HeroInformationFrame.EHeroShowState.eHeroList;
+			HeroInformationFrame.ShowState = 1;
 		}
 		else
 		{

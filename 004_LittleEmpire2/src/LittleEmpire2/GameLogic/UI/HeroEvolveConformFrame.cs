@@ -57,9 +57,9 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 // CurTab and CurSkillIdx are set before SetActiveTab and Refresh so that both
                 // calls see the new tab and skill index.
-                HeroInformationFrame.CurTab = (int)HeroInformationFrame.TabType.Skill;
+                HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoSkill;
                 HeroInformationFrame.CurSkillIdx = HeroInformationFrame.Instance.GetNextIndexOfSkillEnhanceable();
-                HeroInformationFrame.Instance.CallWapperFunction("SetActiveTab", (int)HeroInformationFrame.TabType.Skill);
+                HeroInformationFrame.Instance.CallWapperFunction("SetActiveTab", (int)ETabConstants.EHeroInfoSkill);
                 HeroInformationFrame.Instance.Refresh();
             }
         }

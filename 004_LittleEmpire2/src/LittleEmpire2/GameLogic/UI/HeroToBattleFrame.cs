@@ -942,7 +942,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (CurHero != null)
             {
                 HeroInformationFrame.Hero = CurHero;
-                HeroInformationFrame.ShowState = (int)(HEROINFO_SHOW__STATE.BATTLE);
+                HeroInformationFrame.ShowState = 2;
             }
         }
 
