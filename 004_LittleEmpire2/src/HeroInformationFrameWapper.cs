@@ -1,4 +1,5 @@
 using System;
+using LittleEmpire2;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;

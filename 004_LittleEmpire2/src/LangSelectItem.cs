@@ -1,4 +1,5 @@
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.Utils;
 using static LittleEmpire2.MultilanguageMgr;
 using LittleEmpire2.UnityEx;

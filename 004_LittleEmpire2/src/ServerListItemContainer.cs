@@ -1,4 +1,5 @@
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2;
 using view;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;

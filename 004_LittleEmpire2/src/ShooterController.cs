@@ -1,4 +1,5 @@
 using UnityEngine;
+using LittleEmpire2;
 using System.Collections;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Network;

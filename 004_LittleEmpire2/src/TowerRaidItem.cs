@@ -1,4 +1,5 @@
 using System;
+using LittleEmpire2;
 using System.Collections;
 using System.Linq;
 using LittleEmpire2.GameLogic.Conf.Extension;
