@@ -20,7 +20,7 @@ public class GemListItem : MonoBehaviour
     public GameObject SelectIndicatorObj;   //已选中指示物体
     public UITweener SelectedTween;         // 选中tween
 
-    public XDataGemListItem.ItemClickBehavior ClickBehavior = XDataGemListItem.ItemClickBehavior.SelectOrUnselect;  //点击增减SelectCount
+    public XDataGemListItem.ItemClickBehavior ClickBehavior = XDataGemListItem.ItemClickBehavior.Select;  //点击增减SelectCount
 
     private GemListController.GemItemData gemData;
 
@@ -59,7 +59,7 @@ public class GemListItem : MonoBehaviour
 
     void OnClick()
     {
-        if (ClickBehavior == XDataGemListItem.ItemClickBehavior.SelectOrUnselect)
+        if (ClickBehavior == XDataGemListItem.ItemClickBehavior.Select)
         {
             if (SelectLabel != null)
             {

@@ -14,7 +14,7 @@ public class QuickButton : MonoBehaviour
 	/// Sends functionName as a GUI message when the configured trigger occurs.
 	/// </summary>
 	public string functionName;
-    public XDataQuickButton.Receiver receiver = XDataQuickButton.Receiver.ME;
+    public XDataQuickButton.Receiver receiver = XDataQuickButton.Receiver.FrameMgr;
     public XDataQuickButton.Trigger trigger = XDataQuickButton.Trigger.OnClick;
 
     bool mStarted = false;
@@ -90,7 +90,7 @@ public class QuickButton : MonoBehaviour
 
         // ME posts a plain GUIMsg. UIRoot sends the name upward from this object with no argument.
         // Any other receiver value does nothing.
-        if (receiver == XDataQuickButton.Receiver.ME)
+        if (receiver == XDataQuickButton.Receiver.FrameMgr)
         {
             App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg(functionName));
             SoundMgr.Play(AudioResources.clickbutton);

@@ -15,7 +15,7 @@ public class QuickParamButton : MonoBehaviour
 	/// repeat the send.
 	/// </summary>
 	public string functionName;
-    public XDataQuickParamButton.Receiver receiver = XDataQuickParamButton.Receiver.ME;
+    public XDataQuickParamButton.Receiver receiver = XDataQuickParamButton.Receiver.FrameMgr;
     public XDataQuickParamButton.Trigger trigger = XDataQuickParamButton.Trigger.OnClick;
 
     [Header("Long Press Time Intervals")]
@@ -163,7 +163,7 @@ public class QuickParamButton : MonoBehaviour
 			return;
 		}
 
-        if (receiver == XDataQuickParamButton.Receiver.ME)
+        if (receiver == XDataQuickParamButton.Receiver.FrameMgr)
         {
             QuickParamMsg msg = new QuickParamMsg(functionName);
             msg._int = _int;

@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Artifact
         public int QualityHighBound;
         public EnhanceInputSelectionContainter selectionContainer = null;
         public bool HideEquipped = false;
-        public SortModeEnum SortMode = SortModeEnum.SortMode_System;
+        public SortModeEnum SortMode = SortModeEnum.Default;
 
         private List<PBViewHeroArtifact> artifacts = null;
         private bool needsRefreshData = false;
@@ -142,7 +142,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Artifact
                 }
                 return false;
             }).ToList();
-            if(SortMode == SortModeEnum.SortMode_System) {
+            if(SortMode == SortModeEnum.Default) {
                 filtered.Sort(new CompareChain<PBViewHeroArtifact>(true)
                               .Add(artifact => artifact.GetConfType(), false) // 道具 / 强化 真升序
                               .Add(artifact => artifact.GetConfQuality(), false) // quality 真升序
