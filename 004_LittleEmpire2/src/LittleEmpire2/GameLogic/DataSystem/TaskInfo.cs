@@ -8,6 +8,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
     /// </summary>
     public class TaskInfo
     {
+        public const int BLANK = 0;
+        public const int TASK = 1;
+        public const int DAILY_TASK = 2;
+
         public int TaskType;
         public PBViewUserTask Task;
         public PBViewUserDailyTask DailyTask;
