@@ -108,7 +108,7 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
             {
                 // The shop frame serves more than one shop, so the type has to be set before the
                 // frame is activated or it opens with whatever type it held last.
-                ArenaShopFrame.Instance.ShopType = ArenaShopFrame.ALLIANCE_MALL;
+                ArenaShopFrame.Instance.ShopType = ArenaShopFrame.AllianceShop;
                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
             }
             else

@@ -204,6 +204,19 @@ namespace LittleEmpire2.GameLogic.UI
             }
         }
 
+        /// <summary>
+        /// Runs action after delaySec seconds of the game's frames.
+        /// </summary>
+        public void ExecuteLater(Action action, float delaySec = 0f)
+        {
+            LittleEmpire2.UnityEx.TimingExtension.ExecuteLater(App.Main, action, delaySec);
+        }
+
+        public void ExecuteNextFrame(Action action)
+        {
+            LittleEmpire2.UnityEx.TimingExtension.ExecuteNextFrame(App.Main, action);
+        }
+
         public void SetDepth(int depth)
         {
             topDepth = depth;
