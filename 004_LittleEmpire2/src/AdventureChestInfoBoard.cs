@@ -209,7 +209,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
         if (autoPop)
         {
             // Index -1 passes no specific chest to the auto-pop frame.
-            AdventureAutoPopRewardFrame.Instance.ShowPanel(instanceID, index: -1);
+            AdventureAutoPopRewardFrame.Instance.ShowPanel(instanceID, fetchLevel: -1);
         }
         else
         {

@@ -135,7 +135,7 @@ public class EquipSelectFrameWrapper : MonoBehaviour
             selectedCount = selectedIDs.Count / 3;
         }
 
-        SelectedCountLabel.text=MultilanguageMgr.GetMutiText(multilanguage.text_722)+": "+selectedCount+"/"+allcount;      
+        SelectedCountLabel.text=MultilanguageMgr.GetMutiText("text_722")+": "+selectedCount+"/"+allcount;      
     }
 
     void SetFrameType(ItemSelectType type)

@@ -99,7 +99,7 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
         DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         // The displayed cap is based on the user's level, using the same +1 offset as the
         // equipment label.
-        MaxLevel.text = string.Format(MultilanguageMgr.GetMutiText(multilanguage.equip_strengthen_max_level), user.ViewUser.level + 1);
+        MaxLevel.text = string.Format(MultilanguageMgr.GetMutiText("equip_strengthen_max_level"), user.ViewUser.level + 1);
         RefreshStar(equipConf.quality);
         RefreshEquipAtt(viewEquip.gid, viewEquip.level);
 

@@ -10,6 +10,13 @@ namespace LittleEmpire2.Base.InfiniteList
     /// </summary>
     public class InfiniteListPopulator : MonoBehaviour
     {
+        public delegate void InfiniteItemIsClicked(int itemDataIndex);
+
+        /// <summary>
+        /// Raised with the index in the data list of the item that was clicked.
+        /// </summary>
+        public event InfiniteItemIsClicked InfiniteItemIsClickedEvent;
+
         public UITable table;
         public UIScrollView draggablePanel;
         public Transform itemPrefab;
@@ -57,6 +64,8 @@ namespace LittleEmpire2.Base.InfiniteList
                 item.name = itemPrefab.name + i;
                 item.SetActive(true);
                 items.Add(item.transform);
+                int dataIndex = i;
+                UIEventListener.Get(item).onClick = go => OnItemClicked(dataIndex);
                 item.SendMessage("InitiateByData", dataList[i], SendMessageOptions.DontRequireReceiver);
             }
             if (table != null)
@@ -79,6 +88,14 @@ namespace LittleEmpire2.Base.InfiniteList
             if (item >= 0 && item < items.Count && items[item] != null)
             {
                 items[item].SendMessage("InitiateByData", data, SendMessageOptions.DontRequireReceiver);
+            }
+        }
+
+        private void OnItemClicked(int dataIndex)
+        {
+            if (InfiniteItemIsClickedEvent != null)
+            {
+                InfiniteItemIsClickedEvent(dataIndex);
             }
         }
     }
