@@ -1,4 +1,5 @@
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
 using view;

@@ -53,6 +53,29 @@ namespace LittleEmpire2.GameLogic.UI
             }
         }
 
+        public void RegisterHandler(uint id, GUIMsgHandler handler)
+        {
+            RegisterHandler((int)id, handler);
+        }
+
+        public void UnRegisterHandler(uint id, GUIMsgHandler handler)
+        {
+            UnRegisterHandler((int)id, handler);
+        }
+
+        /// <summary>
+        /// Registers under the hash of the message name, as GUIMsg computes it.
+        /// </summary>
+        public void RegisterHandler(string name, GUIMsgHandler handler)
+        {
+            RegisterHandler(LittleEmpire2.Base.Util.SysUtil.StringToHash(name), handler);
+        }
+
+        public void UnRegisterHandler(string name, GUIMsgHandler handler)
+        {
+            UnRegisterHandler(LittleEmpire2.Base.Util.SysUtil.StringToHash(name), handler);
+        }
+
         /// <summary>
         /// Queues the message for the next Update; a message nobody listens for is dropped there.
         /// </summary>
