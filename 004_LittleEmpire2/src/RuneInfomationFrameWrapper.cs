@@ -20,7 +20,7 @@ public class RuneInfomationFrameWrapper : MonoBehaviour {
 
 		// RuneName is set from this conf without a null check, so an unknown gid throws.
 		PBHeroRuneConf conf = App.Game.ConfigureMgr.GetRuneConf(gid);
-		RuneName.text = conf.nameId.GetMutiText();
+		RuneName.text = MultilanguageMgr.GetMutiText(conf.nameId);
 
 		for (int i = 0; i < conf.qualityConf.Count; ++i) 
 		{

@@ -110,7 +110,7 @@ namespace LittleEmpire2.GameLogic.UI
             int maxCount = App.Game.ConfigureMgr.GetUserLevelConf(user.ViewUser.level).battleCount;
 
             var cs = BattleState.GetConstrains();
-            var s = cs.Constrans.FindIndex(c => c.type == BattleConstrain.Type.HeroCount);
+            var s = Array.FindIndex(cs.Constrans, c => c.type == BattleConstrain.Type.HeroCount);
 
             if (s != -1)
             {
