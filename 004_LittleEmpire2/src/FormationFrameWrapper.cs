@@ -28,7 +28,7 @@ public class FormationFrameWrapper : MonoBehaviour {
         // a gap is never shown.
         for (int i = 1; i <= 8; i++)
         {
-            DataSysFormantion fmtSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_Formation) as DataSysFormantion;
+            DataSysFormantion fmtSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FORMATION) as DataSysFormantion;
             var viewlayout = fmtSys.LoadFormation(i);
             if (viewlayout != null)
             {

@@ -62,7 +62,7 @@ public class FriendToWarFrameWrapper : MonoBehaviour {
     ///
     private void UpdateFriendList()
     {
-        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_Friends) as DataSysFriends;
+        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
         int index = 0;
     
         int num = dataSysFriends.CrusadeList.Values.Count;

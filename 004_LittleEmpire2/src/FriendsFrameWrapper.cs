@@ -61,7 +61,7 @@ public class FriendsFrameWrapper : MonoBehaviour {
     /// </summary>
     private void SetTabFriend()
     {
-        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_Friends) as DataSysFriends;
+        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
 
         FriendTitle2.gameObject.SetActive(false);
         FriendTitle.gameObject.SetActive(true);
@@ -83,7 +83,7 @@ public class FriendsFrameWrapper : MonoBehaviour {
 
     private void SetTabGift()
     {
-        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_Friends) as DataSysFriends;
+        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
 
         FriendTitle.gameObject.SetActive(false);
         FriendTitle2.gameObject.SetActive(true);
@@ -95,11 +95,11 @@ public class FriendsFrameWrapper : MonoBehaviour {
 
     private void UpdateFriendNum()
     {
-        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_User) as DataSysUser;
+        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         LeftTimes.text = dataSysUser.ViewUser.giftReceiveNum.ToString();
 
         DataSysFriends dataFriend =
-            (App.Game.DataSysMgr.GetDataSys((int) DataSysID.DataID_Friends) as DataSysFriends);
+            (App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_FRIENDS) as DataSysFriends);
 
         // Claim-all is hidden when no gifts have been received.
         if (dataFriend.PowerList.Values.Count == 0)
@@ -209,7 +209,7 @@ public class FriendsFrameWrapper : MonoBehaviour {
 
     private void AddPowerListItem(PowerFriendInfo Info)
     {
-        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_Friends) as DataSysFriends;
+        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
 
         // A gift whose sender is no longer a friend is skipped and gets no item.
         FriendInfo friend = dataSysFriends.GetFriendInfo(Info.Gift.friendId);

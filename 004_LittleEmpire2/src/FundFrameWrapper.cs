@@ -40,7 +40,7 @@ public class FundFrameWrapper : MonoBehaviour {
 
     private void InitFundFrame()
 	{
-        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_User) as DataSysUser;
+        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         // Without a config for activity 1010 the screen keeps its current button states.
         PBActivityConf config = dataSysUser.GetActivityConf(1010);
@@ -110,7 +110,7 @@ public class FundFrameWrapper : MonoBehaviour {
 			return State;
 		}
 
-        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_User) as DataSysUser;
+        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         // Compares level + 1 with the rule level; for rule level 25, ViewUser.level 24 is enough.
         if (dataSysUser.ViewUser.level + 1 >= Level)//达到等级
@@ -138,7 +138,7 @@ public class FundFrameWrapper : MonoBehaviour {
 
     void JoinInFund() 
     {
-        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_User) as DataSysUser;
+        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         // Passes when vipLevel + 1 is at least 3, so vipLevel 2 or more.
         if (dataSysUser.ViewUser.vip.vipLevel + 1 >= 3)//VIP条件已满足
@@ -162,7 +162,7 @@ public class FundFrameWrapper : MonoBehaviour {
 
     void SentFund(int Lv) 
     {
-        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_User) as DataSysUser;
+        var dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBViewUserActivity viewUserActivity = dataSysUser.GetActivity(1010);
         if (viewUserActivity != null)
         {

@@ -60,7 +60,7 @@ public class StarChestBoardFrameWrapper : MonoBehaviour
             ConfirmBtnObj.SetActive(true);
             ConfirmBtnLabel.text = MultilanguageMgr.GetMutiText("text_13");
         }
-        else if (type == StarChestBoardFrame.Type.CantUnlock)
+        else if (type == StarChestBoardFrame.Type.Obtain)
         {
             ConfirmBtnObj.SetActive(true);
             ConfirmBtnLabel.text = MultilanguageMgr.GetMutiText("text_1673");

@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
 
             // The bag list is rebuilt before the view's Init so it reads current items.
-            DataSystem.DataSysItem ds = App.Game.DataSysMgr.GetDataSys(DataSysID.Item) as DataSystem.DataSysItem;
+            DataSystem.DataSysItem ds = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSystem.DataSysItem;
             ds.ReBuildBagList();
 
             CallWapperFunction("Init", null);

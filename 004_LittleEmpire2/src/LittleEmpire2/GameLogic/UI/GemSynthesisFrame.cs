@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
 
-            DataSystem.DataSysItem ds = App.Game.DataSysMgr.GetDataSys(DataSysID.Item) as DataSystem.DataSysItem;
+            DataSystem.DataSysItem ds = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSystem.DataSysItem;
             // The bag is rebuilt before RefreshUI so counts match current items.
             ds.ReBuildBagList();
 

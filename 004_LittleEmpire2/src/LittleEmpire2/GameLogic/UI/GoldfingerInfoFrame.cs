@@ -54,14 +54,14 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The same item gid is hardcoded in HandleUseGoldfingerMsg; both must change together.
             int itemGid = 50000007;
-            DataSysShop ds = App.Game.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
+            DataSysShop ds = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
             int mojo = ds.CalSingleShopItemMojo(itemGid);
             config.PBItemConf itemConf = App.Game.ConfigureMgr.GetItemConf(itemGid);
             string fname = MultilanguageMgr.GetMutiText(itemConf.nameId);
             string fdescrip = MultilanguageMgr.GetMutiText(itemConf.descId);
             view.PBViewUserBuyRecord buyRecord = ds.GetBuyRecord(itemGid);
 
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.User) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.DS_USER) as DataSysUser;
 
             config.PBUserLevelConf userLvConf = App.Game.ConfigureMgr.GetUserLevelConf(dataUser.ViewUser.level);
 
@@ -91,8 +91,8 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleUseGoldfingerMsg(GUIMsg msg)
         {
             int itemGid = 50000007;
-            DataSysShop ds = App.Game.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.User) as DataSysUser;
+            DataSysShop ds = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.DS_USER) as DataSysUser;
             
             int mojo = ds.CalSingleShopItemMojo(itemGid);
 

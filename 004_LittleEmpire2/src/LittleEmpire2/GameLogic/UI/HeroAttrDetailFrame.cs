@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
             // Each mode calls Refresh last, after its sections have been handed over. A mode not
             // listed here only runs base.Active.
-            if (OpenMode == HeroAttrDetailFrameOpenMode.EFromHeroMain)
+            if (OpenMode == HeroAttrDetailFrameOpenMode.EFromHeroInfo)
             {
                 CallWapperFunction("ShowHeroDescriptions", HeroDesc);
                 CallWapperFunction("ShowHeroTalents", null);

@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
                 gemCost = 2f * timeLeft + 15;
             else if (timeLeft > 24)
                 gemCost = 1f * timeLeft + 19;
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.User) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // The comparison is against the fractional cost, so a user holding exactly the
             // truncated amount may still be sent to the shop.
             if (dataSysUser.ViewUser.mojo < gemCost)

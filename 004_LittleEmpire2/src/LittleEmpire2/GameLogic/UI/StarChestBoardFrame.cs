@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleObtainChest()
         {
-            DataSysAdventure data = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.ADVENTURE);            
+            DataSysAdventure data = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ADVENTURE);            
             // An Index of -1 asks for the lowest withdrawable chest level; a negative result means
             // none, and no request is sent.
             int index = (Index == -1)? data.GetMinWidrawableChestLevel(InstanceID) : Index;
