@@ -128,12 +128,12 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour
 
         if (index != -1)
         {
-            DataSysItem dsItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSys.SYS_Item);
+            DataSysItem dsItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
             // The picked list is rebuilt from scratch, so earlier picks are dropped and every
             // unequipped item is passed to the select frame.
             selectedIDs.Clear();
 
-            DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys(DataSys.SYS_User) as DataSysUser;
+            DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             List<view.PBViewEquip> equips = new List<view.PBViewEquip>();
             equips.AddRange(dsUser.ViewUser.equips);
             // heroId 0 marks equipment worn by no hero; only those can be decomposed.
@@ -189,7 +189,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour
 
     private void RefreshUI()
     {
-        DataSysItem dsItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSys.SYS_Item);
+        DataSysItem dsItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
 
         // First pass empties slots whose equipment is no longer picked and records the ids already
         // shown, so kept items stay in their slots.
@@ -247,7 +247,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour
 
     private bool HasEnoughMojo(int cost)
     {
-        DataSysUser dsUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSys.SYS_User);
+        DataSysUser dsUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
         return dsUser.ViewUser.mojo >= cost;
     }
     #endregion
@@ -260,7 +260,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour
     public void OnAutoSelect()
     {
         selectedIDs.Clear();
-        DataSysUser dsUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSys.SYS_User);
+        DataSysUser dsUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 
         List<view.PBViewEquip> equips = new List<view.PBViewEquip>();
         equips.AddRange(dsUser.ViewUser.equips);

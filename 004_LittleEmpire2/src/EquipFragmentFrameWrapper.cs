@@ -44,7 +44,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     /// </summary>
     int GetSuccessFragGid()
     {
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSys.SYS_User) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         List<PBViewEquipFragment> viewFragents = user.ViewUser.equipFragments;
         foreach (KeyValuePair<int, int> kv in fragNumberDic)
         {
@@ -66,7 +66,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
 
     void EquipFragmentSynthesisSuccess(long id)
     {
-        DataSysUser dsUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSys.SYS_User);
+        DataSysUser dsUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
         // FindLast picks the last match if an id appears more than once; a missing id gives null
         // to the information frame.
         view.PBViewEquip viewEqui = dsUser.ViewUser.equips.FindLast(equip => equip.id == id);
@@ -82,7 +82,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     void ShowEquipFragmentFrame()
     {
         Clear();
-        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys(DataSys.SYS_User) as DataSysUser;
+        DataSysUser dsUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         List<PBViewGemFragment> viewFragents = dsUser.ViewUser.gemFragment;
 
         // The placeholder shows only when the player owns no fragments.

@@ -168,8 +168,8 @@ public class HeroListItem : MonoBehaviour
         for (int i = 0; i < HeroEquips.Length; i++)
         {
             long gid = GetEquipId(Hero, i);
-            DataSysItem itemsys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.ITEM);
-            DataSysUser userSys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.USER);
+            DataSysItem itemsys = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
+            DataSysUser userSys = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
             HeroEquipItem heroEquip = HeroEquips[i].GetComponent<HeroEquipItem>();
             if (heroEquip != null)
             {
@@ -300,7 +300,7 @@ public class HeroListItem : MonoBehaviour
 
     private void SetHeroExp()
     {
-        DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.WARRIOR);
+        DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
         GOFullExpFlag.SetActive(mWarrior.IsHeroFullExp(hero));//不可用根据当前值算百分比的方式设置满经验显示状态
 
         // Fraction of the current level. For example, xp 30 of 120 needed gives 0.25.
@@ -326,7 +326,7 @@ public class HeroListItem : MonoBehaviour
     {
         lastAddPercent = 0;
         DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
-        DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.WARRIOR);
+        DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
         int retainCount = HeroListFrame.Instance.GetRetainCount();
         int itemCount = itemSys.GetItemCount(HeroListFrame.Instance.itemGid) - retainCount;
         // Only zero is checked, so a negative value skips the loop with no tip.

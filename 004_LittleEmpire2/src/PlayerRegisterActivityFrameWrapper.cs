@@ -34,7 +34,7 @@ public class PlayerRegisterActivityFrameWrapper : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSys.User) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
 		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)ActivityType.ACTIVITY_REGISTER);
 		
 		view.PBViewUserActivity 	dailyuseActivity = dataSysUser.GetActivity((int)ActivityType.ACTIVITY_REGISTER);
@@ -71,7 +71,7 @@ public class PlayerRegisterActivityFrameWrapper : MonoBehaviour
 	
 	private void Refresh()
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSys.User) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
 		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)ActivityType.ACTIVITY_REGISTER);
 		
 		if(TableCtl.GetChildList().Count != 0)
@@ -99,7 +99,7 @@ public class PlayerRegisterActivityFrameWrapper : MonoBehaviour
 	
 	private void AddAndRefresh()
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSys.User) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
 		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)ActivityType.ACTIVITY_REGISTER);
 			GameObject go = GameObject.Instantiate(GoSectionPrefab) as GameObject;
 				
@@ -122,7 +122,7 @@ public class PlayerRegisterActivityFrameWrapper : MonoBehaviour
 	
 	private void RemoveAndRefresh()
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSys.User) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
 		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)ActivityType.ACTIVITY_REGISTER);
 		
 		if(TableCtl.GetChildList().Count != 0)

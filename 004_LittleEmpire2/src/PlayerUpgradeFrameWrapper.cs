@@ -178,7 +178,7 @@ public class PlayerUpgradeFrameWrapper : MonoBehaviour
 		List<int>    oldValueList = new List<int>();
 		List<int>    newValueList = new List<int>();
 		
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys (DataSys.User) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		// The level row is always added for any non-negative level; the +1 turns the zero-based
 		// config level into the shown level.
 		if (curConf.userLevel >= 0)

@@ -55,7 +55,7 @@ public class QuickLoginFrameWapper : MonoBehaviour
 		
 		NewUserButton.SetActive(false);
 		
-		DataSysLocalAccount localAccount = App.Game.DataSysMgr.GetDataSys (DataSys.LocalAccount) as DataSysLocalAccount;
+		DataSysLocalAccount localAccount = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
 		view.PBViewUserAccount account = localAccount.GetLastLoginUserAccount();
 		
         // Both branches hide the hint, so it never shows whatever the account state.

@@ -36,7 +36,7 @@ public class RankActivityRewardUIFrameWrapper : MonoBehaviour
 	userconfigs.PBActivityRuleConf GetRuleConfByRank(int Rank)
 	{
 		userconfigs.PBActivityRuleConf retConf = null;
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSys.User) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		int HSKey = (int)ActivityType.ACTIVITY_RANK_POWER_REWARD;
 		userconfigs.PBActivityConf HSConf = dataSysUser.GetActivityConf(HSKey);
 		foreach	(userconfigs.PBActivityRuleConf rule in HSConf.rules)
@@ -60,7 +60,7 @@ public class RankActivityRewardUIFrameWrapper : MonoBehaviour
 		LeftTime.text = StrLeftTime;
 		
 		int HSKey = (int)ActivityType.ACTIVITY_RANK_POWER_REWARD;
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSys.User) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		userconfigs.PBActivityConf HSConf = dataSysUser.GetActivityConf(HSKey);
 		if (HSConf == null) return;
 		int Idx = 0;
