@@ -1,5 +1,6 @@
 using LittleEmpire2;
 using UnityEngine;
+using LittleEmpire2;
 
 using LittleEmpire2.GameLogic.DataSystem;
 using view;

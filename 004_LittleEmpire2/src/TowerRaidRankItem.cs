@@ -1,5 +1,6 @@
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.Conf.Extension;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
@@ -92,7 +93,7 @@ public class TowerRaidRankItem : MonoBehaviour
         LabLevel.text = "Lv:" + (RankView.level + 1);
         SpOnSelect.enabled = false;
         
-        var userSys = App.Game.DataSysMgr.GetDataSys((int)SystemType.EST_DATA_SYS_USER) as DataSysUser;
+        var userSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         // The current player is matched by name alone.
         if (RankView.name.Equals(userSys.ViewUser.userInfo.name))
         {

@@ -1,5 +1,6 @@
 using LittleEmpire2;
 using System;
+using LittleEmpire2;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
@@ -94,7 +95,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void Start()
     {
-        var data = (DataSysUser)App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemUser);
+        var data = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 
         mVipConf = App.Game.ConfigureMgr.GetVipConf(data.ViewUser.vip.vipLevel);
 
@@ -119,7 +120,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
             });
         };
 
-        mOnTowerRaidEvent = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        mOnTowerRaidEvent = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
 
         if (mOnTowerRaidEvent != null)
         {
@@ -149,7 +150,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void OnSweepConfirm()
     {
-        var dataSys = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
 
         var isSweepCountEnough = false;
         var isLimitSweepBattle = false;
@@ -194,7 +195,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     public void RefreshUI()
     {
         RefreshSweepUI();
-        var dataSys = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         if (!dataSys.GetCurrentFloorData().Contains(dataSys.GetCurActiveData().FightGid))
         {
             MoveToNextFloor();
@@ -208,7 +209,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     void ShowRaids()
     {
         ScrollGrid.gameObject.RemoveAllChildren();
-        var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
 
         var curView = data.GetCurActiveData();
         int curFloor = 0;
@@ -295,7 +296,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void RefreshSweepIndictor()
     {
-        var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         int curRemainCount = data.GetCurRemainSweepCount();
         var isActive = curRemainCount != 0 ? true : false;
         if (GoIndictorSweep != null)
@@ -312,7 +313,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     {
         if (TowerRaidUIFrame.Instance.IsActive)
         {
-            var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+            var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
             var curFightGid = data.GetCurActiveData().FightGid;
             LabSweepCount.text = GetCurrentCountStr(curFightGid);
             LabSweepLevel.text = GetCurrentLevelStr(curFightGid);
@@ -331,7 +332,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     string GetCurrentCountStr(int curGid)
     {
-        var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         var towerData = data.GetData(curGid);
         if (towerData != null)
         {
@@ -363,7 +364,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void MoveToNextFloor()
     {
-        var data = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         var curView = data.GetCurActiveData();
 
         int oldIndex0 = 0;
@@ -421,7 +422,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
         // seconds to settle.
         this.ExecuteLater(() =>
         {
-            var towerRaid = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+            var towerRaid = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
             ScrollGrid.GetChildList().ForEach(trans =>
             {
                 var tra = trans.gameObject.GetComponent<TowerRaidItem>();
@@ -441,7 +442,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     /// </summary>
     void RefreshLadder()
     {
-        var towerRaid = App.Game.DataSysMgr.GetDataSys(sys_def.def.SystemTowerRaid) as DataSysTowerRaid;
+        var towerRaid = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         ScrollGrid.GetChildList().ForEach(trans =>
         {
             var tra = trans.gameObject.GetComponent<TowerRaidItem>();
