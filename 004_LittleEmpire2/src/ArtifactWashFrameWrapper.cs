@@ -114,7 +114,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        Game.GUIFrameMgr.DeActive(GUIFrameDefine.FRAME_ID_ARTIFACTWASH);
+        Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWashFrame);
     }
 
     public void OnGoldWash()
@@ -221,7 +221,7 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
             return;
         }
         ArtifactWashAutoFrame.Instance.ArtifactId = artifact.id;
-        Game.GUIFrameMgr.Active(GUIFrameDefine.FRAME_ID_ARTIFACTWASHAUTO);
+        Game.GUIFrameMgr.Active(GUIFrameID.ArtifactWashAutoFrame);
     }
 
     public void OnTipClick()

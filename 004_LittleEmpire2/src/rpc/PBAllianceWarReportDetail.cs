@@ -15,6 +15,8 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"warId")]
+            public long warId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -24,6 +26,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"events")]
+            public global::System.Collections.Generic.List<rpc.PBAllianceWarReportDetail.PBWarEvent> events { get; set; } = new global::System.Collections.Generic.List<rpc.PBAllianceWarReportDetail.PBWarEvent>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"opponent")]
+            public rpc.PBAllianceWarReportDetail.PBWarDetail opponent { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"self")]
+            public rpc.PBAllianceWarReportDetail.PBWarDetail self { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -44,7 +52,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(5, Name=@"defenceWinCount")]
             public int defenceWinCount { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"icon")]
-            public string icon { get; set; } = "";
+            public int icon { get; set; }
             [global::ProtoBuf.ProtoMember(7, Name=@"level")]
             public int level { get; set; }
             [global::ProtoBuf.ProtoMember(8, Name=@"name")]
@@ -87,7 +95,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(9, Name=@"newRank")]
             public int newRank { get; set; }
             [global::ProtoBuf.ProtoMember(10, Name=@"remainTime")]
-            public int remainTime { get; set; }
+            public long remainTime { get; set; }
             [global::ProtoBuf.ProtoMember(11, Name=@"scorePerPlayer")]
             public int scorePerPlayer { get; set; }
             [global::ProtoBuf.ProtoMember(12, Name=@"type")]
