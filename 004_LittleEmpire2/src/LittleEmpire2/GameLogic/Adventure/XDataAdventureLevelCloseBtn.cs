@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 namespace LittleEmpire2.GameLogic.Adventure
 {
     /// <summary>

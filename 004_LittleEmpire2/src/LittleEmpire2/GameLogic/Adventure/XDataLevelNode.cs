@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.zenmera.framework;
 namespace LittleEmpire2.GameLogic.Adventure
 {
     /// <summary>
