@@ -8,6 +8,7 @@ namespace VALRORIO
 		Soldier,
 		Hero,
 		Monster,
-		Wall
+		Wall,
+		MINION
 	}
 }

@@ -127,6 +127,16 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             return comp;
         }
 
+        public T GetComp<T>(int id) where T : LogicObjComp
+        {
+            return GetComp(id) as T;
+        }
+
+        void Update()
+        {
+            if (stateMgr != null) stateMgr.Update();
+        }
+
         public void SetActive(bool active)
         {
             gameObject.SetActive(active);
