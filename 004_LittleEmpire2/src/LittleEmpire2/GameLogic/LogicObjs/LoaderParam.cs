@@ -86,4 +86,28 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
         }
     }
+
+    public class LevelNodeObjLoaderParam : LoaderParam
+    {
+        public GameObject levelNodeObject;
+        public LevelNodeObjLoaderParam(GameObject levelNodeObject)
+        {
+            this.levelNodeObject = levelNodeObject;
+        }
+    }
+
+    public class BuildingLoaderParam : LoaderParam
+    {
+        public string meshName = string.Empty;
+        public string texName = string.Empty;
+        public string lmtexName = string.Empty;
+        public bool isRemote;
+        public BuildingLoaderParam(string meshName, string texName, string lmtexName, bool isRemote)
+        {
+            this.meshName = meshName;
+            this.texName = texName;
+            this.lmtexName = lmtexName;
+            this.isRemote = isRemote;
+        }
+    }
 }
