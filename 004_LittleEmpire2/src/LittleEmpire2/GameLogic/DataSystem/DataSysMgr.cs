@@ -8,6 +8,41 @@ namespace LittleEmpire2.GameLogic.DataSystem
     /// </summary>
     public class DataSysMgr
     {
+        // The ids under the names some callers use; the values are DataSysID's.
+        public const int User = DataSysID.DS_USER;
+        public const int DATASYS_USER = DataSysID.DS_USER;
+        public const int DATASYS_WARRIOR = DataSysID.DS_WARRIOR;
+        public const int Adventure = DataSysID.DS_ADVENTURE;
+
+        public enum DATASYS_TYPE
+        {
+            USER = DataSysID.DS_USER,
+            ITEM = DataSysID.DS_ITEM,
+            WARRIOR = DataSysID.DS_WARRIOR,
+        }
+
+        public static class SysDataIdEnum
+        {
+            public const int User = DataSysID.DS_USER;
+            public const int Adventure = DataSysID.DS_ADVENTURE;
+        }
+
+        public static class DataSysType
+        {
+            public const int Formantion = DataSysID.DS_FORMATION;
+            public const int Warrior = DataSysID.DS_WARRIOR;
+        }
+
+        /// <summary>
+        /// The manager that the game made last.
+        /// </summary>
+        public static DataSysMgr Instance { get; private set; }
+
+        public DataSysMgr()
+        {
+            Instance = this;
+        }
+
         public DataSysUser DataSysUser
         {
             get { return GetDataSys(14) as DataSysUser; }
@@ -77,6 +112,19 @@ namespace LittleEmpire2.GameLogic.DataSystem
             if (!dataSysDic.ContainsKey(id)) return null;
 
             return dataSysDic[id];
+        }
+
+        /// <summary>
+        /// The first registered system of that type.
+        /// </summary>
+        public T GetDataSys<T>() where T : DataSys
+        {
+            foreach (DataSys dataSys in dataSysDic.Values)
+            {
+                T found = dataSys as T;
+                if (found != null) return found;
+            }
+            return null;
         }
 
         public DataSys GetDataSys(GlobalType type)
