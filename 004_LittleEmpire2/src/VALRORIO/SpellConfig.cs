@@ -104,7 +104,8 @@ namespace VALRORIO
 			{
 				tapToLaunch,
 				attackToLaunch,
-				passive
+				passive,
+				Buff
 			}
 
 			public enum WeaponRepeatType

@@ -52,5 +52,15 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public const int DS_RUNE = 304;
         public const int DS_TOWERRAID = 305;
 
+        // The same ids under the names some callers use.
+        public const int User = DS_USER;
+        public const int DataID_User = DS_USER;
+        public const int DataID_Formation = DS_FORMATION;
+        public const int DataID_Friends = DS_FRIENDS;
+        public const int Shop = DS_SHOP;
+        public const int Item = DS_ITEM;
+        public const int Adventure = DS_ADVENTURE;
+        public const int ADVENTURE = DS_ADVENTURE;
+
     }
 }

@@ -8,6 +8,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
         Weapon = 1,
         Armor,
         Helmet,
-        Decoration
+        Decoration,
+        // The same kinds, in order, as the equip configs' types name them.
+        PBET_WEAPON = Weapon,
+        PBET_SUIT = Armor,
+        PBET_BODY = Helmet,
+        PBET_HELM = Decoration,
     }
 }

@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public long Guid { get; private set; }
 
-        public int Type { get; private set; }
+        public int Type { get; set; }
 
         public long ServerId { get; set; }
 

@@ -552,7 +552,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			if (action.SpellConfig.type != 0)
 			{
 				var conf = App.Game.ConfigureMgr.GetSkillConf(action.SpellConfig.type);
-				if (conf.pathType == (int)SpellPathType.SkillLinking)
+				if (conf.pathType == (int)WeaponComp.WeaponFlyPathType.linking)
 				{
 					var sourceObj = App.Game.LogicSceneMgr.GetLogicObjectByWarrior(action.Source);
 					var sourceEffect = sourceObj.GetComp(LogicObj.CharacComps.EffectComp) as EffectComp;
@@ -561,11 +561,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 						return;
 					}
 
-					var sourceTransform = sourceEffect.GetBoneTransformByType((int)Assets.Scripts.GameLogic.LogicObjs.Component.EffectComp.AbstractBoneType.RightBoneTransform);
+					var sourceTransform = sourceEffect.GetBoneTransformByType(EffectPointType.Hands);
 
 					var targetObj = App.Game.LogicSceneMgr.GetLogicObjectByWarrior(action.FirstTarget);
 					var targetEffect = targetObj.GetComp(LogicObj.CharacComps.EffectComp) as EffectComp;
-					var targetTransform = targetEffect.GetBoneTransformByType((int)Assets.Scripts.GameLogic.LogicObjs.Component.EffectComp.AbstractBoneType.RightBoneTransform);
+					var targetTransform = targetEffect.GetBoneTransformByType(EffectPointType.Hands);
 
 					var lineObj = UnityEngine.Object.Instantiate(Resources.Load(conf.flyEffect)) as GameObject;
 					var lineRender = lineObj.GetComponent<LineRenderer>();
