@@ -13,6 +13,9 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
         {
             this.ID = ID;
             this.Flag = flag;
+            this.TitleID = string.Empty;
+            this.ContentID = string.Empty;
+            this.TitleParameters = new List<string>();
         }
 
         public long ID { get; set; }
@@ -22,6 +25,19 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
         public MailCategory Category { get; set; }
 
         public MailType Type { get; set; }
+
+        /// <summary>
+        /// Text ids of the title and the content, and where their parameters split.
+        /// </summary>
+        public string TitleID { get; set; }
+
+        public List<string> TitleParameters { get; set; }
+
+        public int TitleSeperateIndex { get; set; }
+
+        public string ContentID { get; set; }
+
+        public int ContentSeperateIndex { get; set; }
 
         public bool IsFavorite { get; set; }
 
@@ -34,6 +50,11 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             obj["Flag"] = Flag as object;
             obj["Category"] = (int)Category as object;
             obj["Type"] = (int)Type as object;
+            obj["TitleID"] = TitleID as object;
+            obj["TitleParameters"] = TitleParameters as object;
+            obj["TitleSeperateIndex"] = TitleSeperateIndex as object;
+            obj["ContentID"] = ContentID as object;
+            obj["ContentSeperateIndex"] = ContentSeperateIndex as object;
             obj["IsFavorite"] = IsFavorite as object;
             obj["IsRemovedFromSourceFolder"] = IsRemovedFromSourceFolder as object;
             return obj;
@@ -46,6 +67,12 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             Flag = JSONUtils.TryGetLong(_obj, "Flag");
             Category = (MailCategory)JSONUtils.TryGet<int>(_obj, "Category");
             Type = (MailType)JSONUtils.TryGet<int>(_obj, "Type");
+            TitleID = JSONUtils.TryGet<string>(_obj, "TitleID") ?? string.Empty;
+            List<object> titleParameters = JSONUtils.TryGet<List<object>>(_obj, "TitleParameters");
+            TitleParameters = titleParameters != null ? titleParameters.ConvertAll(e => e as string) : new List<string>();
+            TitleSeperateIndex = JSONUtils.TryGet<int>(_obj, "TitleSeperateIndex");
+            ContentID = JSONUtils.TryGet<string>(_obj, "ContentID") ?? string.Empty;
+            ContentSeperateIndex = JSONUtils.TryGet<int>(_obj, "ContentSeperateIndex");
             IsFavorite = JSONUtils.TryGet<bool>(_obj, "IsFavorite");
             IsRemovedFromSourceFolder = JSONUtils.TryGet<bool>(_obj, "IsRemovedFromSourceFolder");
         }
