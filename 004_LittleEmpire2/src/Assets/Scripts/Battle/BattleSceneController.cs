@@ -184,10 +184,10 @@ namespace Assets.Scripts.Battle
 			transitionTime = maxTransitTime;
 
 			//enemies
-			var enemies = App.Game.LogicSceneMgr.GetLogicObjsByType((int)EntityType.Type_Character_Enemy);
+			var enemies = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
 			foreach (var enemy in enemies)
 			{
-				var data = enemy.GetComp((int)FieldID.CompID_CharacterData) as CharacterDataComp;
+				var data = enemy.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 				if (data != null && data.isLeftSide)
 				{
 					if (((GlobalType)data.Type).IsMonster())
@@ -262,10 +262,10 @@ namespace Assets.Scripts.Battle
 			var armyInfo = new ArmyInfo();
 			armyInfo.Initiate(PlaybackElem.ToIntsInts(raidPalace.armyData.ToArray()), raidPalace.playbackVersion);
 
-			var enemies = App.Game.LogicSceneMgr.GetLogicObjsByType((int)EntityType.Type_Character_Enemy);
+			var enemies = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
 			foreach (var enemy in enemies)
 			{
-				var data = enemy.GetComp((int)FieldID.CompID_CharacterData) as CharacterDataComp;
+				var data = enemy.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 				if (data != null && data.isLeftSide)
 				{
 					var go = enemy.Go;
@@ -325,12 +325,12 @@ namespace Assets.Scripts.Battle
 		{
 			transitionTime = 1f;
 
-			var preBattle = App.Game.LogicSceneMgr.GetLogicObjsByType((int)EntityType.Type_Character_PreBattle);
-			var allBattle = App.Game.LogicSceneMgr.GetLogicObjsByType((int)EntityType.Type_Character_Enemy);
+			var preBattle = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
+			var allBattle = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
 
 			foreach (var obj in preBattle)
 			{
-				var data = obj.GetComp((int)FieldID.CompID_CharacterData) as CharacterDataComp;
+				var data = obj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 				if (data != null && data.isLeftSide)
 				{
 					Vector3 to;
@@ -346,7 +346,7 @@ namespace Assets.Scripts.Battle
 					var from = Vector3.zero;
 					foreach (var battle in allBattle)
 					{
-						var battleData = battle.GetComp((int)FieldID.CompID_CharacterData) as CharacterDataComp;
+						var battleData = battle.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 						if (battleData != null && battleData.isLeftSide)
 						{
 							if (battleData.Type == data.Type && battleData.IsPerfectMatch(data.WarriorInfo))

@@ -158,7 +158,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 			ActiveInstance = this;
 			InitAnchors();
 			this.shouldShowHeroPanel = false;
-			userData = Global.Instance.App.Game.DataSysMgr.GetDataSys(Global.EReservedSys.DS_USER) as DataSysUser;
+			userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			userData.Change += OnDataChange;
 			// The widths set in the scene are taken as the full bar lengths before RefreshUI
 			// shrinks them.
@@ -249,9 +249,9 @@ namespace LittleEmpire2.GameLogic.Adventure
 			// totals, e.g. 300 and 1000 give 700.
 			int levelUpExp;
 			if (data.ViewUser.level == 0)
-				levelUpExp = Global.Instance.App.Game.ConfigureMgr.GetUserLevelConf(data.ViewUser.level).xp;
+				levelUpExp = App.Game.ConfigureMgr.GetUserLevelConf(data.ViewUser.level).xp;
 			else
-				levelUpExp = Global.Instance.App.Game.ConfigureMgr.GetUserLevelConf(data.ViewUser.level).xp - Global.Instance.App.Game.ConfigureMgr.GetUserLevelConf(data.ViewUser.level - 1).xp;
+				levelUpExp = App.Game.ConfigureMgr.GetUserLevelConf(data.ViewUser.level).xp - App.Game.ConfigureMgr.GetUserLevelConf(data.ViewUser.level - 1).xp;
 			EXLabel.text = exp.ToString() + "/" + levelUpExp;
 			// A zero requirement fills the bar, which also avoids dividing by zero. Integer maths:
 			// 350 of 700 on a 200 bar gives 100.
@@ -260,7 +260,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 			EXProgress.gameObject.SetActive(exp > 0 || levelUpExp == 0);
 
 			int stamina = data.ViewUser.stamina;
-			int maxStamina = Global.Instance.App.Game.ConfigureMgr.GetUserLevelConf(data.ViewUser.level).stamina;
+			int maxStamina = App.Game.ConfigureMgr.GetUserLevelConf(data.ViewUser.level).stamina;
 			this.StaminaLabel.text = stamina.ToString() + "/" + maxStamina;
 			// Clamped so stamina above the maximum does not draw past the full length.
 			this.StaminaProgress.width = maxStamina == 0 ? StaminaProgressFullLength : Mathf.Min(StaminaProgressFullLength * stamina / maxStamina, StaminaProgressFullLength);
@@ -272,7 +272,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 		public void RefreshChapterButtonUI()
 		{
 			LittleEmpire2.GameLogic.DataSystem.DataSysAdventure adData = App.Game.DataSysMgr.GetDataSys(301) as LittleEmpire2.GameLogic.DataSystem.DataSysAdventure;
-			var state = Global.Instance.App.Game.GameStateMgr.ActiveState as GameState.AdventureChapterState;
+			var state = App.Game.GameStateMgr.ActiveState as GameState.AdventureChapterState;
 			// Falls back to general mode when the active state is not a chapter state.
 			if (state == null || state.Mode == GameState.AdventureChapterState.AdventureMode.General)
 				firstLockedChapterIndex = adData.GetFirstLockedInstanceIndex();
@@ -335,8 +335,8 @@ namespace LittleEmpire2.GameLogic.Adventure
 		{
 			if (IsButtonResponsable())
 			{
-				Global.Instance.App.Game.GUIFrameMgr.Active(293);
-				Global.Instance.App.SoundMgr.Play(Base.Sound.AudioResources.clickbutton, false, false, 1.0f);
+				App.Game.GUIFrameMgr.Active(293);
+				App.SoundMgr.Play(Base.Sound.AudioResources.clickbutton, false, false, 1.0f);
 			}
 		}
 
@@ -344,8 +344,8 @@ namespace LittleEmpire2.GameLogic.Adventure
 		{
 			if (IsButtonResponsable())
 			{
-				Global.Instance.App.Game.GUIFrameMgr.Active(161);
-				Global.Instance.App.SoundMgr.Play(Base.Sound.AudioResources.clickbutton, false, false, 1.0f);
+				App.Game.GUIFrameMgr.Active(161);
+				App.SoundMgr.Play(Base.Sound.AudioResources.clickbutton, false, false, 1.0f);
 			}
 		}
 
@@ -354,8 +354,8 @@ namespace LittleEmpire2.GameLogic.Adventure
 			if (IsButtonResponsable())
 			{
 				UI.TaskListFrame.Instance.Category = 1;
-				Global.Instance.App.Game.GUIFrameMgr.Active(351);
-				Global.Instance.App.SoundMgr.Play(Base.Sound.AudioResources.clickbutton, false, false, 1.0f);
+				App.Game.GUIFrameMgr.Active(351);
+				App.SoundMgr.Play(Base.Sound.AudioResources.clickbutton, false, false, 1.0f);
 			}
 		}
 
@@ -367,13 +367,13 @@ namespace LittleEmpire2.GameLogic.Adventure
 		{
 			if (IsButtonResponsable())
 			{
-				DataSysUser user = Global.Instance.App.Game.DataSysMgr.GetDataSys(Global.EReservedSys.DS_USER) as DataSysUser;
-				int openLevel = LittleEmpire2.Global.Instance.App.Game.ConfigureMgr.Cfg.globalConf.dailyTaskOpenLevel;
+				DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+				int openLevel = LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.dailyTaskOpenLevel;
 				if (user.ViewUser.level >= openLevel)
 				{
 					UI.TaskListFrame.Instance.Category = 2;
-					Global.Instance.App.Game.GUIFrameMgr.Active(351);
-					Global.Instance.App.SoundMgr.Play(Base.Sound.AudioResources.clickbutton, false, false, 1.0f);
+					App.Game.GUIFrameMgr.Active(351);
+					App.SoundMgr.Play(Base.Sound.AudioResources.clickbutton, false, false, 1.0f);
 				}
 				else
 				{

@@ -9,7 +9,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 
 		void Start()
 		{
-			userData = Global.Instance.App.Game.DataSysMgr.GetDataSys(Global.EReservedSys.DS_USER) as DataSysUser;
+			userData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			userData.Change += OnDataChange;
 			UpdateData(userData);
             // Asks for a sync at start so the label moves to server values through Change.
@@ -19,7 +19,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 		void UpdateData(DataSysUser userData)
 		{
 			// Shows current stamina over the cap for the user's level.
-			EnergyLabel.text = userData.ViewUser.stamina.ToString() + "/" + Global.Instance.App.Game.ConfigureMgr.GetUserLevelConf(userData.ViewUser.level).stamina;
+			EnergyLabel.text = userData.ViewUser.stamina.ToString() + "/" + App.Game.ConfigureMgr.GetUserLevelConf(userData.ViewUser.level).stamina;
 		}
 
 		void OnDataChange(DataSysUser userData)

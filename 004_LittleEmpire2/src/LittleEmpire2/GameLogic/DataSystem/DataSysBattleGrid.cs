@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 				{
 					if (referencedActor != null)
 					{
-						var charDataComp = referencedActor.GetComp<LogicObjs.CharacterDataComp> ((int)EntityCompType.CharacterData);
+						var charDataComp = referencedActor.GetComp<LogicObjs.CharacterDataComp> (LogicObjs.LogicObj.CharacComps.CharacterDataComp);
 						if (charDataComp != null && !charDataComp.isMyArmy)
 						{
 							return false;

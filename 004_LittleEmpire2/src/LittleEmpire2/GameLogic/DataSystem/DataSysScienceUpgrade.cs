@@ -42,11 +42,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             ScienceUpgradeInfos.Clear();
             LogicObj obj = App.Game.LogicSceneMgr.GetObjByServerId(Id);
-            SampleBuildingDataComp buildingData = obj.GetComp(ObjComp.Data) as SampleBuildingDataComp;
+            SampleBuildingDataComp buildingData = obj.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
 
             PBBuildingConf buildingConf = App.Game.ConfigureMgr.GetBuildingConf(buildingData.CreateType);
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(GlobalDataSys.BuildingProductConfig) as DataSysWarrior;
-            DataSysUser userData = App.Game.DataSysMgr.GetDataSys(GlobalDataSys.User) as DataSysUser;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysType.Warrior) as DataSysWarrior;
+            DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSysType.User) as DataSysUser;
 
             foreach (PBBuildingProductionConf conf in buildingConf.productionConf)
             {

@@ -666,7 +666,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 
             }
 
-            DataSysWarrior WarriorData = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysWarrior) as DataSysWarrior;
+            DataSysWarrior WarriorData = App.Game.DataSysMgr.GetDataSys(DataSysType.Warrior) as DataSysWarrior;
             foreach(var hero in create.heroes)
             {
                 WarriorData.AddHero(hero);
@@ -677,7 +677,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 WarriorData.AddSoul(soul);
             }
 
-            DataSysItem ItemData = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysItem) as DataSysItem;
+            DataSysItem ItemData = App.Game.DataSysMgr.GetDataSys(DataSysType.Item) as DataSysItem;
 
             foreach (var equip in create.equips)
             {
@@ -689,7 +689,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 ItemData.AddGem(gem);
             }
             
-            DataSysRune dsr = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysRune) as DataSysRune;
+            DataSysRune dsr = App.Game.DataSysMgr.GetDataSys(DataSysType.Rune) as DataSysRune;
             foreach(var rune in create.runes)
             {
                 dsr.EquipedRune.Add(rune.runeGid);
@@ -702,7 +702,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (create.newertask.Count > 0)
             {
-                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysTaskList) as DataSysTaskList;
+                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysType.TaskList) as DataSysTaskList;
                 foreach (PBViewUserNewerTask task in create.newertask)
                 {
                     DataSysTask.ServerPartyTaskViewDic[task.gid] = task;
@@ -744,7 +744,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (create.friends.Count != 0)
             {
-                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysFriends) as DataSysFriends;
+                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysType.Friends) as DataSysFriends;
                 foreach (PBViewUserSimple friend in create.friends)
                 {
                     FriendInfo friendInfo = new FriendInfo();
@@ -763,7 +763,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (create.friendRelation.Count != 0)
             {
-                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysFriends) as DataSysFriends;
+                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysType.Friends) as DataSysFriends;
                 foreach (PBViewFriendRelation relation in create.friendRelation)
                 {
                     DataSysFriends.UpdateFriendRelation(relation);
@@ -776,7 +776,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (create.invites.Count != 0)
             {
-                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysFriends) as DataSysFriends;
+                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysType.Friends) as DataSysFriends;
                 foreach (PBViewUserSimple invite in create.invites)
                 {
                     InviteUserInfo friendInfo = new InviteUserInfo();
@@ -812,7 +812,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (create.tasks.Count != 0)
             {
-                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysTaskList) as DataSysTaskList;
+                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysType.TaskList) as DataSysTaskList;
                 foreach (PBViewUserTask task in create.tasks)
                 {
                     TaskInfo taskInfo = new TaskInfo();
@@ -846,13 +846,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (create.pvpRevenge.Count != 0)
             {
-                var sys = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysRevenge);
+                var sys = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys(DataSysType.Revenge);
                 sys.CreateData(create.pvpRevenge, DataSysRevenge.RevengeBattleType.Arena);
             }
 
             if (create.grabRevenge.Count != 0)
             {
-                var sys = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysRevenge);
+                var sys = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys(DataSysType.Revenge);
                 sys.CreateData(create.grabRevenge, DataSysRevenge.RevengeBattleType.Grab);
             }
             
@@ -923,8 +923,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             Dictionary<long,DataItemValueUpdateType> ids =new Dictionary<long, DataItemValueUpdateType>();
             Updates = update;
-            DataSysWarrior WarriorData = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysWarrior) as DataSysWarrior;
-            DataSysItem ItemData = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysItem) as DataSysItem;
+            DataSysWarrior WarriorData = App.Game.DataSysMgr.GetDataSys(DataSysType.Warrior) as DataSysWarrior;
+            DataSysItem ItemData = App.Game.DataSysMgr.GetDataSys(DataSysType.Item) as DataSysItem;
             UpdateListAttri(ViewUser.artifacts, update.artfacts, delegate(PBViewHeroArtifact a, PBViewHeroArtifact b)
             {
                 return a.id == b.id;
@@ -1012,7 +1012,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             });
             if(update.updateNewerTask.Count > 0)
             {
-                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysTaskList) as DataSysTaskList;
+                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysType.TaskList) as DataSysTaskList;
                 foreach (PBViewUserNewerTask task in update.updateNewerTask)
                 {
                     DataSysTask.ServerPartyTaskViewDic[task.gid] = task;
@@ -1077,7 +1077,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     if (i[j].type == newSoldierLevel.type)
                     {
                         i[j] = newSoldierLevel;
-                        DataSysWarrior WarriorDataTmp = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysWarrior) as DataSysWarrior;
+                        DataSysWarrior WarriorDataTmp = App.Game.DataSysMgr.GetDataSys(DataSysType.Warrior) as DataSysWarrior;
                         WarriorDataTmp.SetArmy(ViewUser.army);
                         break;
                     }
@@ -1087,7 +1087,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 ViewUser.army.soldierLevel.Clear();
                 ViewUser.army.soldierLevel.AddRange(update.soldierLevel);
-                DataSysWarrior WarriorDataTmp = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysWarrior) as DataSysWarrior;
+                DataSysWarrior WarriorDataTmp = App.Game.DataSysMgr.GetDataSys(DataSysType.Warrior) as DataSysWarrior;
                 WarriorDataTmp.SetArmy(ViewUser.army);
             }
             if (update.activity.Count != 0)
@@ -1107,7 +1107,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             }
             if (update.tasks.Count != 0)
             {
-                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysTaskList) as DataSysTaskList;
+                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysType.TaskList) as DataSysTaskList;
                 foreach (PBViewUserTask task in update.tasks)
                 {
                     if (DataSysTask.TaskDic.ContainsKey(task.taskGid))
@@ -1119,7 +1119,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             }
             if (update.friendRelation.Count != 0)
             {
-                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysFriends) as DataSysFriends;
+                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysType.Friends) as DataSysFriends;
                 foreach (PBViewFriendRelation relation in update.friendRelation)
                 {
                     DataSysFriends.UpdateFriendRelation(relation);
@@ -1131,7 +1131,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             }
             if (update.dailytasks.Count != 0)
             {
-                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysTaskList) as DataSysTaskList;
+                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysType.TaskList) as DataSysTaskList;
                 foreach (PBViewUserDailyTask task in update.dailytasks)
                 {
                     if (DataSysTask.DailyTaskDic.ContainsKey(task.taskGid))
@@ -1149,7 +1149,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 }
                 else
                 {
-                    DataSysBuildings dataSysBuildings = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysBuildings) as DataSysBuildings;
+                    DataSysBuildings dataSysBuildings = App.Game.DataSysMgr.GetDataSys(DataSysType.Buildings) as DataSysBuildings;
                     foreach (PBViewBuilding building in update.buildings)
                     {
                         dataSysBuildings.UpdateBuilding(building);
@@ -1212,8 +1212,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public void UpdateDeletes(PBViewDelete delete)
         {
             Deletes = delete;
-            DataSysWarrior WarriorData = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysWarrior) as DataSysWarrior;
-            DataSysItem ItemData = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysItem) as DataSysItem;
+            DataSysWarrior WarriorData = App.Game.DataSysMgr.GetDataSys(DataSysType.Warrior) as DataSysWarrior;
+            DataSysItem ItemData = App.Game.DataSysMgr.GetDataSys(DataSysType.Item) as DataSysItem;
             if (delete.artfacts.Count > 0)
             {
                 delete.artfacts.ForEach(delegate(PBViewHeroArtifact delArtifact)
@@ -1497,7 +1497,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (delete.friends.Count != 0)
             {
-                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysFriends) as DataSysFriends;
+                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysType.Friends) as DataSysFriends;
                 foreach (long user in delete.friends)
                 {
                     DataSysFriends.Friends.Remove(user);
@@ -1511,7 +1511,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (delete.gifts.Count != 0)
             {
-                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysFriends) as DataSysFriends;
+                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysType.Friends) as DataSysFriends;
                 foreach (PBViewFriendGift gift in delete.gifts)
                 {
                     DataSysFriends.PowerList.Remove(gift.friendId);
@@ -1524,7 +1524,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (delete.invites.Count != 0)
             {
-                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysFriends) as DataSysFriends;
+                DataSysFriends DataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysType.Friends) as DataSysFriends;
                 foreach (long invites in delete.invites)
                 {
                     DataSysFriends.InviteUsers.Remove(invites);
@@ -1541,7 +1541,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (delete.tasks.Count != 0)
             {
-                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysTaskList) as DataSysTaskList;
+                DataSysTaskList DataSysTask = App.Game.DataSysMgr.GetDataSys(DataSysType.TaskList) as DataSysTaskList;
                 // Every deleted task is pushed and the last one is popped for the completion
                 // frame. Only that one is shown at once, and the others stay on the stack.
                 DataSysTask.FinishedTasks.Clear();
@@ -1561,13 +1561,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if(delete.pvpRevenge.Count != 0)
             {
-                var sys = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysRevenge);
+                var sys = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys(DataSysType.Revenge);
                 sys.DeleteData(delete.pvpRevenge, DataSysRevenge.RevengeBattleType.Arena);
             }
 
             if (delete.grabRevenge.Count != 0)
             {
-                var sys = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysRevenge);
+                var sys = (DataSysRevenge)App.Game.DataSysMgr.GetDataSys(DataSysType.Revenge);
                 sys.DeleteData(delete.grabRevenge, DataSysRevenge.RevengeBattleType.Grab);
             }
 
@@ -2212,7 +2212,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public bool SkipBigMap()
         {
-            DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysAdventures) as DataSysAdventure;
+            DataSysAdventure adventureData = App.Game.DataSysMgr.GetDataSys(DataSysType.Adventure) as DataSysAdventure;
             int idx = adventureData.GetFirstLockedInstanceIndex();
             return idx == 1;
         }
@@ -2222,7 +2222,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             bool available = false;
             // Looks up this data system through the manager rather than using this instance, and
             // bails out if it is not registered.
-            DataSysUser DataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysConst.DataSysUser) as DataSysUser;
+            DataSysUser DataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysType.User) as DataSysUser;
             if (null == DataSysUser || null == DataSysUser.ViewUser)
             {
                 return available;

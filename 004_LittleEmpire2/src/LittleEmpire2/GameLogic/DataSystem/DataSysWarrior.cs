@@ -225,7 +225,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			}
 			else
 			{
-				Debuger.Error("the add hero is already in ,the heroid is : "+hero.id);
+				Debug.LogError("the add hero is already in ,the heroid is : "+hero.id);
 			}
 		}
 
@@ -257,7 +257,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			}
 			else
 			{
-				Debuger.Error("the remove hero is not in ,the heroid is : "+heroID);
+				Debug.LogError("the remove hero is not in ,the heroid is : "+heroID);
 			}
 		}
 		

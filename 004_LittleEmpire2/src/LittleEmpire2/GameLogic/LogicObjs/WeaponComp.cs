@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 LogicObj obj2 = App.Game.LogicSceneMgr.GetLogicObjectByWarrior(this.weapon.Source);
                 if (null != obj2)
                 {
-                    WarriorComp comp = obj2.GetComp(LogicCompType.WarriorComp) as WarriorComp;
+                    WarriorComp comp = obj2.GetComp(LogicObj.CharacComps.WarriorComp) as WarriorComp;
                     if (null != comp)
                     {
                         comp.RotateToFace(this.positionUpdator.GetTargetPosition(), 16f);
