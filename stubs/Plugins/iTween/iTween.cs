@@ -135,6 +135,26 @@ public class iTween : MonoBehaviour
 		target.transform.position = PointOnPath(path, percent);
 	}
 
+	public static void PutOnPath(GameObject target, Transform[] path, float percent)
+	{
+		PutOnPath(target, Positions(path), percent);
+	}
+
+	public static Vector3 PointOnPath(Transform[] path, float percent)
+	{
+		return PointOnPath(Positions(path), percent);
+	}
+
+	static Vector3[] Positions(Transform[] path)
+	{
+		Vector3[] points = new Vector3[path.Length];
+		for (int i = 0; i < path.Length; ++i)
+		{
+			points[i] = path[i].position;
+		}
+		return points;
+	}
+
 	/// <summary>
 	/// The point at a share of the way along a smooth curve through the path's points.
 	/// </summary>
@@ -155,6 +175,11 @@ public class iTween : MonoBehaviour
 	public static void DrawPath(Vector3[] path)
 	{
 		DrawPath(path, Color.white);
+	}
+
+	public static void DrawPath(Transform[] path, Color color)
+	{
+		DrawPath(Positions(path), color);
 	}
 
 	/// <summary>
