@@ -8,14 +8,11 @@ public class TweenAlpha : UITweener
 
 	UIWidget mWidget;
 	UIPanel mPanel;
-	bool mCached;
 
 	void Cache()
 	{
-		if (mCached) return;
-		mCached = true;
-		mWidget = GetComponent<UIWidget>();
-		if (mWidget == null) mPanel = GetComponent<UIPanel>();
+		if (mWidget == null) mWidget = GetComponent<UIWidget>();
+		if (mWidget == null && mPanel == null) mPanel = GetComponent<UIPanel>();
 	}
 
 	public float value
