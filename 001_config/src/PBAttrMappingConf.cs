@@ -18,7 +18,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(6, Name=@"tenacity")]
         public global::System.Collections.Generic.List<float> tenacity { get; set; } = new global::System.Collections.Generic.List<float>();
         [global::ProtoBuf.ProtoMember(7, Name=@"value")]
-        public global::System.Collections.Generic.List<float> value { get; set; } = new global::System.Collections.Generic.List<float>();
+        public global::System.Collections.Generic.List<int> value { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -8,9 +8,9 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
         public int gid { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"killRewards")]
-        public int killRewards { get; set; }
+        public global::System.Collections.Generic.List<config.PBConfReward> killRewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
         [global::ProtoBuf.ProtoMember(3, Name=@"lastBeatRewards")]
-        public int lastBeatRewards { get; set; }
+        public global::System.Collections.Generic.List<config.PBConfReward> lastBeatRewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

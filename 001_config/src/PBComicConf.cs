@@ -6,7 +6,7 @@ namespace config
     public partial class PBComicConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"comic")]
-        public global::System.Collections.Generic.List<config.PBComicConf> comic { get; set; } = new global::System.Collections.Generic.List<config.PBComicConf>();
+        public global::System.Collections.Generic.List<string> comic { get; set; } = new global::System.Collections.Generic.List<string>();
         [global::ProtoBuf.ProtoMember(2, Name=@"timePointType")]
         public int timePointType { get; set; }
 

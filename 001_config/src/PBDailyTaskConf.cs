@@ -12,7 +12,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(3, Name=@"nameId")]
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(4, Name=@"rewards")]
-        public global::System.Collections.Generic.List<view.PBViewReward> rewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+        public config.PBConfReward rewards { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"showId")]
         public int showId { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"targetDesc")]

@@ -32,7 +32,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(13, Name=@"revisionHp")]
         public float revisionHp { get; set; }
         [global::ProtoBuf.ProtoMember(14, Name=@"reward")]
-        public int reward { get; set; }
+        public config.PBConfReward reward { get; set; }
         [global::ProtoBuf.ProtoMember(15, Name=@"scene")]
         public string scene { get; set; } = "";
         [global::ProtoBuf.ProtoMember(16, Name=@"sceneColor")]

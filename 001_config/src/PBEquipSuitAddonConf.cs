@@ -14,7 +14,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(4, Name=@"passiveSkillLv")]
         public int passiveSkillLv { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"powerPercent")]
-        public float powerPercent { get; set; }
+        public int powerPercent { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"powerScore")]
         public int powerScore { get; set; }
 

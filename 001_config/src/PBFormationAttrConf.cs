@@ -8,7 +8,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"attrType")]
         public string attrType { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"extra")]
-        public double extra { get; set; }
+        public float extra { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"percent")]
         public float percent { get; set; }
 

@@ -6,7 +6,7 @@ namespace config
     public partial class PBGemConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"ability")]
-        public int ability { get; set; }
+        public string ability { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"abilityValue")]
         public float abilityValue { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"description")]

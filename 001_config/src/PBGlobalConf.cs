@@ -182,7 +182,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(88, Name=@"worldChatCD")]
         public int worldChatCD { get; set; }
         [global::ProtoBuf.ProtoMember(89, Name=@"worldChatCDCost")]
-        public string worldChatCDCost { get; set; } = "";
+        public int worldChatCDCost { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

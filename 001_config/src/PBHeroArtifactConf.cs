@@ -27,7 +27,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(9, Name=@"powerRank")]
         public int powerRank { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"powerRankRate_X10000")]
-        public float powerRankRate_X10000 { get; set; }
+        public int powerRankRate_X10000 { get; set; }
         [global::ProtoBuf.ProtoMember(11, Name=@"quality")]
         public int quality { get; set; }
 

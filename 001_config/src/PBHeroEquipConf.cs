@@ -32,7 +32,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(13, Name=@"powerRank")]
         public int powerRank { get; set; }
         [global::ProtoBuf.ProtoMember(14, Name=@"powerRankRate_X10000")]
-        public float powerRankRate_X10000 { get; set; }
+        public int powerRankRate_X10000 { get; set; }
         [global::ProtoBuf.ProtoMember(15, Name=@"quality")]
         public int quality { get; set; }
 

@@ -43,7 +43,7 @@ namespace config
             [global::ProtoBuf.ProtoMember(1, Name=@"powerRank")]
             public int powerRank { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"powerRankRate_X10000")]
-            public float powerRankRate_X10000 { get; set; }
+            public int powerRankRate_X10000 { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"values")]
             public global::System.Collections.Generic.List<int> values { get; set; } = new global::System.Collections.Generic.List<int>();
 

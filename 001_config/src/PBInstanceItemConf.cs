@@ -38,13 +38,13 @@ namespace config
         [global::ProtoBuf.ProtoMember(16, Name=@"openLevelGid")]
         public int openLevelGid { get; set; }
         [global::ProtoBuf.ProtoMember(17, Name=@"opponentInfo")]
-        public global::System.Collections.Generic.List<string> opponentInfo { get; set; } = new global::System.Collections.Generic.List<string>();
+        public global::System.Collections.Generic.List<int> opponentInfo { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(18, Name=@"playerExp")]
         public int playerExp { get; set; }
         [global::ProtoBuf.ProtoMember(19, Name=@"refreshCount")]
         public int refreshCount { get; set; }
         [global::ProtoBuf.ProtoMember(20, Name=@"rewardInfo")]
-        public global::System.Collections.Generic.List<string> rewardInfo { get; set; } = new global::System.Collections.Generic.List<string>();
+        public global::System.Collections.Generic.List<int> rewardInfo { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(21, Name=@"sceneDirection")]
         public int sceneDirection { get; set; }
         [global::ProtoBuf.ProtoMember(22, Name=@"showBoss")]

@@ -6,11 +6,11 @@ namespace config
     public partial class PBInstanceNewConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"eliteInstances")]
-        public global::System.Collections.Generic.List<config.PBEliteInstanceConf> eliteInstances { get; set; } = new global::System.Collections.Generic.List<config.PBEliteInstanceConf>();
+        public global::System.Collections.Generic.List<config.PBInstanceItemConf> eliteInstances { get; set; } = new global::System.Collections.Generic.List<config.PBInstanceItemConf>();
         [global::ProtoBuf.ProtoMember(2, Name=@"instanceArts")]
         public global::System.Collections.Generic.List<config.PBInstanceArtConf> instanceArts { get; set; } = new global::System.Collections.Generic.List<config.PBInstanceArtConf>();
         [global::ProtoBuf.ProtoMember(3, Name=@"normalInstances")]
-        public global::System.Collections.Generic.List<int> normalInstances { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBInstanceItemConf> normalInstances { get; set; } = new global::System.Collections.Generic.List<config.PBInstanceItemConf>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -34,7 +34,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(14, Name=@"revisionHp")]
         public float revisionHp { get; set; }
         [global::ProtoBuf.ProtoMember(15, Name=@"rewardInfo")]
-        public global::System.Collections.Generic.List<string> rewardInfo { get; set; } = new global::System.Collections.Generic.List<string>();
+        public global::System.Collections.Generic.List<int> rewardInfo { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(16, Name=@"sceneDirection")]
         public int sceneDirection { get; set; }
         [global::ProtoBuf.ProtoMember(17, Name=@"specialEffectId")]

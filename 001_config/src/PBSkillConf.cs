@@ -14,7 +14,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(4, Name=@"animationWeights")]
         public global::System.Collections.Generic.List<float> animationWeights { get; set; } = new global::System.Collections.Generic.List<float>();
         [global::ProtoBuf.ProtoMember(5, Name=@"animations")]
-        public global::System.Collections.Generic.List<int> animations { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<string> animations { get; set; } = new global::System.Collections.Generic.List<string>();
         [global::ProtoBuf.ProtoMember(6, Name=@"attackDelay")]
         public float attackDelay { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"attackDoTimes")]
@@ -149,7 +149,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(58, Name=@"triggerPossibility")]
         public float triggerPossibility { get; set; }
         [global::ProtoBuf.ProtoMember(59, Name=@"triggerTypeEnum")]
-        public int triggerTypeEnum { get; set; }
+        public config.PBTriggerType triggerTypeEnum { get; set; }
         [global::ProtoBuf.ProtoMember(60, Name=@"weaponRepeatDelayTimes")]
         public global::System.Collections.Generic.List<float> weaponRepeatDelayTimes { get; set; } = new global::System.Collections.Generic.List<float>();
         [global::ProtoBuf.ProtoMember(61, Name=@"weaponRepeatTypeEnum")]

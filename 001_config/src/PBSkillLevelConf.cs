@@ -6,15 +6,15 @@ namespace config
     public partial class PBSkillLevelConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"apRate_X10000")]
-        public float apRate_X10000 { get { return _apRate_X10000 ?? default(float); } set { _apRate_X10000 = value; } }
-        private float? _apRate_X10000;
+        public int apRate_X10000 { get { return _apRate_X10000 ?? default(int); } set { _apRate_X10000 = value; } }
+        private int? _apRate_X10000;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool apRate_X10000Specified { get { return _apRate_X10000 != null; } set { if (value == (_apRate_X10000 == null)) _apRate_X10000 = value ? this.apRate_X10000 : (float?)null; } }
+        public bool apRate_X10000Specified { get { return _apRate_X10000 != null; } set { if (value == (_apRate_X10000 == null)) _apRate_X10000 = value ? this.apRate_X10000 : (int?)null; } }
         [global::ProtoBuf.ProtoMember(2, Name=@"attackRate_X10000")]
-        public float attackRate_X10000 { get { return _attackRate_X10000 ?? default(float); } set { _attackRate_X10000 = value; } }
-        private float? _attackRate_X10000;
+        public int attackRate_X10000 { get { return _attackRate_X10000 ?? default(int); } set { _attackRate_X10000 = value; } }
+        private int? _attackRate_X10000;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool attackRate_X10000Specified { get { return _attackRate_X10000 != null; } set { if (value == (_attackRate_X10000 == null)) _attackRate_X10000 = value ? this.attackRate_X10000 : (float?)null; } }
+        public bool attackRate_X10000Specified { get { return _attackRate_X10000 != null; } set { if (value == (_attackRate_X10000 == null)) _attackRate_X10000 = value ? this.attackRate_X10000 : (int?)null; } }
         [global::ProtoBuf.ProtoMember(3, Name=@"autoSpellDelay")]
         public float autoSpellDelay { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"autoSpellDuration")]
@@ -27,11 +27,11 @@ namespace config
         [global::System.Xml.Serialization.XmlIgnore]
         public bool autoSpellTypeSpecified { get { return _autoSpellType != null; } set { if (value == (_autoSpellType == null)) _autoSpellType = value ? this.autoSpellType : (int?)null; } }
         [global::ProtoBuf.ProtoMember(7, Name=@"effects")]
-        public global::System.Collections.Generic.List<int> effects { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBSkillEffectConf> effects { get; set; } = new global::System.Collections.Generic.List<config.PBSkillEffectConf>();
         [global::ProtoBuf.ProtoMember(8, Name=@"extraDamageInt")]
         public float extraDamageInt { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"extraShoot_X10000")]
-        public float extraShoot_X10000 { get; set; }
+        public int extraShoot_X10000 { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"field0")]
         public int field0 { get { return _field0 ?? default(int); } set { _field0 = value; } }
         private int? _field0;

@@ -6,9 +6,9 @@ namespace config
     public partial class PBSkillLevelCost : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"costGold")]
-        public global::System.Collections.Generic.List<float> costGold { get; set; } = new global::System.Collections.Generic.List<float>();
+        public global::System.Collections.Generic.List<int> costGold { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(2, Name=@"costItemCount")]
-        public global::System.Collections.Generic.List<float> costItemCount { get; set; } = new global::System.Collections.Generic.List<float>();
+        public global::System.Collections.Generic.List<int> costItemCount { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(3, Name=@"heroLevel")]
         public global::System.Collections.Generic.List<int> heroLevel { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(4, Name=@"id")]

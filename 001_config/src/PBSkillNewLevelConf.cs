@@ -6,9 +6,9 @@ namespace config
     public partial class PBSkillNewLevelConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"apRate_X10000")]
-        public float apRate_X10000 { get; set; }
+        public int apRate_X10000 { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"attackRate_X10000")]
-        public float attackRate_X10000 { get; set; }
+        public int attackRate_X10000 { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"effects")]
         public global::System.Collections.Generic.List<config.PBSkillEffectConf> effects { get; set; } = new global::System.Collections.Generic.List<config.PBSkillEffectConf>();
         [global::ProtoBuf.ProtoMember(4, Name=@"extraDamage")]
@@ -16,9 +16,9 @@ namespace config
         [global::ProtoBuf.ProtoMember(5, Name=@"extraDamageGrowth")]
         public float extraDamageGrowth { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"extraShootBase_X10000")]
-        public float extraShootBase_X10000 { get; set; }
+        public int extraShootBase_X10000 { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"extraShootGrowth_X10000")]
-        public float extraShootGrowth_X10000 { get; set; }
+        public int extraShootGrowth_X10000 { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"levelUpType")]
         public int levelUpType { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"lvBaseValue1")]

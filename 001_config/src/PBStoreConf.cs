@@ -6,7 +6,7 @@ namespace config
     public partial class PBStoreConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"buyCosts")]
-        public int buyCosts { get; set; }
+        public config.PBConfReward buyCosts { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"dailyQuantity")]
         public int dailyQuantity { get { return _dailyQuantity ?? default(int); } set { _dailyQuantity = value; } }
         private int? _dailyQuantity;

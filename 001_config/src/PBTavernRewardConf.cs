@@ -8,7 +8,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"level")]
         public int level { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"rewards")]
-        public int rewards { get; set; }
+        public config.PBConfReward rewards { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

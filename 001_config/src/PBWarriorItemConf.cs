@@ -10,7 +10,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(2, Name=@"attackGrow_X10")]
         public global::System.Collections.Generic.List<int> attackGrow_X10 { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(3, Name=@"attackRange")]
-        public float attackRange { get; set; }
+        public int attackRange { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"attackedPoint")]
         public int attackedPoint { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"baseAp")]
@@ -73,11 +73,11 @@ namespace config
         [global::ProtoBuf.ProtoMember(32, Name=@"dialogPosZ")]
         public float dialogPosZ { get; set; }
         [global::ProtoBuf.ProtoMember(33, Name=@"dialogRotX")]
-        public float dialogRotX { get; set; }
+        public int dialogRotX { get; set; }
         [global::ProtoBuf.ProtoMember(34, Name=@"dialogRotY")]
-        public float dialogRotY { get; set; }
+        public int dialogRotY { get; set; }
         [global::ProtoBuf.ProtoMember(35, Name=@"dialogRotZ")]
-        public float dialogRotZ { get; set; }
+        public int dialogRotZ { get; set; }
         [global::ProtoBuf.ProtoMember(36, Name=@"dialogScale")]
         public float dialogScale { get; set; }
         [global::ProtoBuf.ProtoMember(37, Name=@"effectDetailList")]

@@ -16,7 +16,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(5, Name=@"leftName")]
         public string leftName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(6, Name=@"leftServer")]
-        public int leftServer { get; set; }
+        public string leftServer { get; set; } = "";
         [global::ProtoBuf.ProtoMember(7, Name=@"leftUserIcon")]
         public string leftUserIcon { get; set; } = "";
         [global::ProtoBuf.ProtoMember(8, Name=@"leftWin")]
@@ -28,7 +28,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(11, Name=@"rightName")]
         public string rightName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(12, Name=@"rightServer")]
-        public int rightServer { get; set; }
+        public string rightServer { get; set; } = "";
         [global::ProtoBuf.ProtoMember(13, Name=@"rightUserIcon")]
         public string rightUserIcon { get; set; } = "";
         [global::ProtoBuf.ProtoMember(14, Name=@"round")]

@@ -6,7 +6,7 @@ namespace view
     public partial class PBViewMailTransferContent : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"attackUser")]
-        public int attackUser { get; set; }
+        public view.PBViewUserSimple attackUser { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"content")]
         public string content { get { return _content ?? ""; } set { _content = value; } }
         private string _content;
@@ -24,9 +24,9 @@ namespace view
         [global::ProtoBuf.ProtoMember(6, Name=@"data")]
         public global::System.Collections.Generic.List<view.PBViewMailTransferContent.Pair> data { get; set; } = new global::System.Collections.Generic.List<view.PBViewMailTransferContent.Pair>();
         [global::ProtoBuf.ProtoMember(7, Name=@"defenceUser")]
-        public int defenceUser { get; set; }
+        public view.PBViewUserSimple defenceUser { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"id")]
-        public int id { get; set; }
+        public long id { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"property")]
         public global::System.Collections.Generic.List<view.PBViewReward> property { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
         [global::ProtoBuf.ProtoMember(10, Name=@"sender")]

@@ -6,10 +6,10 @@ namespace view
     public partial class PBViewReward : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"count")]
-        public string count { get { return _count ?? ""; } set { _count = value; } }
-        private string _count;
+        public int count { get { return _count ?? default(int); } set { _count = value; } }
+        private int? _count;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool countSpecified { get { return _count != null; } set { if (value == (_count == null)) _count = value ? this.count : (string)null; } }
+        public bool countSpecified { get { return _count != null; } set { if (value == (_count == null)) _count = value ? this.count : (int?)null; } }
         [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get { return _level ?? default(int); } set { _level = value; } }
         private int? _level;
@@ -18,7 +18,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(3, Name=@"reward")]
         public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
         [global::ProtoBuf.ProtoMember(4, Name=@"type")]
-        public string type { get; set; } = "";
+        public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -10,7 +10,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(2, Name=@"l10nName")]
         public view.PBViewGlobalNotification.PBViewL10nKeyValue l10nName { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"offsetHour")]
-        public string offsetHour { get; set; } = "";
+        public int offsetHour { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -98,7 +98,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(34, Name=@"forwardBattleUser")]
         public view.PBViewForwardBattleUser forwardBattleUser { get; set; }
         [global::ProtoBuf.ProtoMember(35, Name=@"forwardOpps")]
-        public global::System.Collections.Generic.List<int> forwardOpps { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewForwardBattleOpponent> forwardOpps { get; set; } = new global::System.Collections.Generic.List<view.PBViewForwardBattleOpponent>();
         [global::ProtoBuf.ProtoMember(36, Name=@"friendRelation")]
         public global::System.Collections.Generic.List<view.PBViewFriendRelation> friendRelation { get; set; } = new global::System.Collections.Generic.List<view.PBViewFriendRelation>();
         [global::ProtoBuf.ProtoMember(37, Name=@"friends")]
@@ -293,7 +293,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(94, Name=@"raidPalace")]
         public view.PBViewUserRaidPalace raidPalace { get; set; }
         [global::ProtoBuf.ProtoMember(95, Name=@"redEnvelopeForPlayer")]
-        public global::System.Collections.Generic.List<int> redEnvelopeForPlayer { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewRedEnvelopForPlayer> redEnvelopeForPlayer { get; set; } = new global::System.Collections.Generic.List<view.PBViewRedEnvelopForPlayer>();
         [global::ProtoBuf.ProtoMember(96, Name=@"runes")]
         public global::System.Collections.Generic.List<int> runes { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(97, Name=@"scrolls")]

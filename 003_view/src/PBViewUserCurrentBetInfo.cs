@@ -6,13 +6,13 @@ namespace view
     public partial class PBViewUserCurrentBetInfo : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"leftHasBetGold")]
-        public string leftHasBetGold { get; set; } = "";
+        public int leftHasBetGold { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"leftUserBetCount")]
         public int leftUserBetCount { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"leftUserTotalGold")]
         public int leftUserTotalGold { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"rightHasBetGold")]
-        public string rightHasBetGold { get; set; } = "";
+        public int rightHasBetGold { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"rightUserBetCount")]
         public int rightUserBetCount { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"rightUserTotalGold")]

@@ -12,7 +12,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(3, Name=@"qualifyingEndCountDown")]
         public int qualifyingEndCountDown { get; set; }
         [global::ProtoBuf.ProtoMember(4, Name=@"rewardChampionServer")]
-        public global::System.Collections.Generic.List<int> rewardChampionServer { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewReward> rewardChampionServer { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
         [global::ProtoBuf.ProtoMember(5, Name=@"round")]
         public int round { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"roundReward")]

@@ -37,7 +37,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(3, Name=@"endTime")]
             public int endTime { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"opponentIcon")]
-            public string opponentIcon { get; set; } = "";
+            public int opponentIcon { get; set; }
             [global::ProtoBuf.ProtoMember(5, Name=@"opponentLevel")]
             public int opponentLevel { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"opponentName")]

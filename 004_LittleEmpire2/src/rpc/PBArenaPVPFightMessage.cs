@@ -50,7 +50,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(5, Name=@"oppName")]
             public string oppName { get; set; } = "";
             [global::ProtoBuf.ProtoMember(6, Name=@"opps")]
-            public global::System.Collections.Generic.List<int> opps { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<view.PBViewPVPOpponent> opps { get; set; } = new global::System.Collections.Generic.List<view.PBViewPVPOpponent>();
             [global::ProtoBuf.ProtoMember(7, Name=@"playback")]
             public VALRORIO.Data.PlaybackData playback { get; set; }
             [global::ProtoBuf.ProtoMember(8, Name=@"reward")]

@@ -18,7 +18,7 @@ namespace rpc
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"artifacts")]
-            public global::System.Collections.Generic.List<config.PBArtifactConf> artifacts { get; set; } = new global::System.Collections.Generic.List<config.PBArtifactConf>();
+            public global::System.Collections.Generic.List<long> artifacts { get; set; } = new global::System.Collections.Generic.List<long>();
             [global::ProtoBuf.ProtoMember(2, Name=@"enhanceId")]
             public long enhanceId { get; set; }
 

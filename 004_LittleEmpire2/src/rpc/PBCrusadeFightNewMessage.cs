@@ -22,7 +22,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(2, Name=@"buffSkill")]
             public global::System.Collections.Generic.List<int> buffSkill { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(3, Name=@"playbacks")]
-            public global::System.Collections.Generic.List<int> playbacks { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<VALRORIO.Data.PlaybackData> playbacks { get; set; } = new global::System.Collections.Generic.List<VALRORIO.Data.PlaybackData>();
             [global::ProtoBuf.ProtoMember(4, Name=@"stage")]
             public int stage { get; set; }
 

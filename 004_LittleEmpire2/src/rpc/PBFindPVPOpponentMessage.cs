@@ -27,7 +27,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"opps")]
-            public global::System.Collections.Generic.List<int> opps { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<view.PBViewPVPOpponent> opps { get; set; } = new global::System.Collections.Generic.List<view.PBViewPVPOpponent>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

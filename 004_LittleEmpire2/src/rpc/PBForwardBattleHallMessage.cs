@@ -26,7 +26,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(4, Name=@"number")]
             public int number { get; set; }
             [global::ProtoBuf.ProtoMember(5, Name=@"server")]
-            public int server { get; set; }
+            public string server { get; set; } = "";
             [global::ProtoBuf.ProtoMember(6, Name=@"userId")]
             public long userId { get; set; }
 

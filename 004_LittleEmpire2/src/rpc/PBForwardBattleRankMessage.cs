@@ -27,7 +27,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"items")]
-            public global::System.Collections.Generic.List<view.PBViewItem> items { get; set; } = new global::System.Collections.Generic.List<view.PBViewItem>();
+            public global::System.Collections.Generic.List<view.PBForwardBattleRankItem> items { get; set; } = new global::System.Collections.Generic.List<view.PBForwardBattleRankItem>();
             [global::ProtoBuf.ProtoMember(2, Name=@"myGrading")]
             public int myGrading { get; set; }
             [global::ProtoBuf.ProtoMember(3, Name=@"myRank")]

@@ -27,7 +27,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"topRankItems")]
-            public global::System.Collections.Generic.List<int> topRankItems { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<view.PBViewPVPRankItem> topRankItems { get; set; } = new global::System.Collections.Generic.List<view.PBViewPVPRankItem>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

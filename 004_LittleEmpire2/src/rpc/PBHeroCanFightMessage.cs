@@ -18,7 +18,7 @@ namespace rpc
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"hero")]
-            public global::System.Collections.Generic.List<view.PBViewHero> hero { get; set; } = new global::System.Collections.Generic.List<view.PBViewHero>();
+            public global::System.Collections.Generic.List<long> hero { get; set; } = new global::System.Collections.Generic.List<long>();
             [global::ProtoBuf.ProtoMember(2, Name=@"pos")]
             public int pos { get; set; }
 

@@ -29,7 +29,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"playback")]
-            public int playback { get; set; }
+            public VALRORIO.Data.PlaybackData playback { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"specialBattle")]
             public bool specialBattle { get; set; }
 

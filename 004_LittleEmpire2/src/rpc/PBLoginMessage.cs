@@ -26,7 +26,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(4, Name=@"email")]
             public string email { get; set; } = "";
             [global::ProtoBuf.ProtoMember(5, Name=@"id")]
-            public int id { get; set; }
+            public long id { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"languageCode")]
             public string languageCode { get; set; } = "";
             [global::ProtoBuf.ProtoMember(7, Name=@"password")]

@@ -33,7 +33,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"constrainData")]
             public global::System.Collections.Generic.List<int> constrainData { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(2, Name=@"playbacks")]
-            public int playbacks { get; set; }
+            public VALRORIO.Data.PlaybackData playbacks { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

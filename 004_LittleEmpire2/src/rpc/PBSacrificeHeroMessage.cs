@@ -18,7 +18,7 @@ namespace rpc
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"heros")]
-            public global::System.Collections.Generic.List<view.PBViewHero> heros { get; set; } = new global::System.Collections.Generic.List<view.PBViewHero>();
+            public global::System.Collections.Generic.List<long> heros { get; set; } = new global::System.Collections.Generic.List<long>();
             [global::ProtoBuf.ProtoMember(2, Name=@"soulFragments")]
             public global::System.Collections.Generic.List<int> soulFragments { get; set; } = new global::System.Collections.Generic.List<int>();
 

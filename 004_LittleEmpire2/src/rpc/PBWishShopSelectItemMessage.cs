@@ -18,7 +18,7 @@ namespace rpc
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"item")]
-            public global::System.Collections.Generic.List<view.PBViewItem> item { get; set; } = new global::System.Collections.Generic.List<view.PBViewItem>();
+            public global::System.Collections.Generic.List<int> item { get; set; } = new global::System.Collections.Generic.List<int>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

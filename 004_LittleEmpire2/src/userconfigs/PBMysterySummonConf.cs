@@ -6,9 +6,9 @@ namespace userconfigs
     public partial class PBMysterySummonConf : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"dailyReward")]
-        public global::System.Collections.Generic.List<config.PBConfReward> dailyReward { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
+        public global::System.Collections.Generic.List<view.PBViewReward> dailyReward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
         [global::ProtoBuf.ProtoMember(2, Name=@"weeklyReward")]
-        public config.PBConfReward weeklyReward { get; set; }
+        public view.PBViewReward weeklyReward { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
