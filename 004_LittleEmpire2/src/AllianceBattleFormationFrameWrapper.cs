@@ -84,7 +84,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 		}
 		TimeObj.SetActive(true);
 
-		var alDataSys = App.Game.DataSysMgr.GetDataSys(Config.EDataSystemClass.EAlliance) as DataSysAlliance;
+		var alDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		layout = alDataSys.WarMemberList.warLayout;
 		if (layout == null)
 		{
@@ -258,11 +258,11 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 			return;
 		}
 
-		var allianceDataSys = App.Game.DataSysMgr.GetDataSys(Config.EDataSystemClass.EAlliance) as DataSysAlliance;
+		var allianceDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		if (allianceDataSys.InAllianceBattle())
 		{
 			//进入战争最外层UI
-			App.Game.GUIFrameMgr.DeActive(LittleEmpire2.EGUIFrame.EAllianceWarFormation);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleFormationFrame);
 
 			HttpAllianceSender.SendPBAllianceWarMapMessage(0, null);
 		}
@@ -526,7 +526,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 			Action sendLayout = ()=>
 				{
 					HttpAllianceSender.SendPBAllianceWarSelectPlayerMessage(layout);
-					App.Game.GUIFrameMgr.DeActive(LittleEmpire2.EGUIFrame.EAllianceWarFormation);
+					App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleFormationFrame);
 				};
 
 			var count = GetLayoutMemberCount();
@@ -551,7 +551,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			App.Game.GUIFrameMgr.DeActive(LittleEmpire2.EGUIFrame.EAllianceWarFormation);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleFormationFrame);
 		}
 	}
 

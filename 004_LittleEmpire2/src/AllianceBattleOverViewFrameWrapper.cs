@@ -87,7 +87,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 		Timer.text = string.Empty;
 
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysUser) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
 		PBViewAllianceSimple us = dataUser.ViewUser.alliance.allianceSimple;
 		LeftIcon.RefreshItemByGid(us.icon, 0, 0, -1);
@@ -122,7 +122,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 	void RefreshUIByServerData()
 	{
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysUser) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
 		PBViewAllianceSimple us = dataUser.ViewUser.alliance.allianceSimple;
 		if (us.warStatus == PBAllianceWarStatusType.NOT_HAPPENING)
@@ -183,7 +183,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 	void ChangeToBattlePlayers()
 	{
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysUser) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple us = dataUser.ViewUser.alliance.allianceSimple;
 
 		PBViewAllianceMember myData = dataUser.ViewUser.alliance.members.Find(allMember => allMember.id == dataUser.ViewUser.userInfo.id);
@@ -203,12 +203,12 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 			return;
 		}
 
-		App.Game.GUIFrameMgr.Active((int)FrameID.ALLIANCE_BATTLE_FORMATION_FRAME);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceBattleFormationFrame);
 	}
 
 	void DefenceFormation()
 	{
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysModuleType.DataSysUser) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		PBViewAllianceSimple us = dataUser.ViewUser.alliance.allianceSimple;
 
 		if (us.warStatus != PBAllianceWarStatusType.CHOOSING)
@@ -243,7 +243,7 @@ public class AllianceBattleOverViewFrameWrapper : MonoBehaviour
 
 	void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)FrameID.ALLIANCE_BATTLE_OVERVIEW, false);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceBattleOverViewFrame, false);
 	}
 
 	void ShowInfo()

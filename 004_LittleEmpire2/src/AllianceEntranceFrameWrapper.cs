@@ -93,12 +93,12 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
             if (sysUser.HaveAlliance())
             {
                 //联盟信息
-                App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_AllianceMainFrame_UI);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceMainFrame);
             }
             else
             {
                 //联盟创建
-                App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_AllianceCreateFrame_UI);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceCreateFrame);
             }
         };
 
@@ -108,8 +108,8 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
             {
                 // The shop frame serves more than one shop, so the type has to be set before the
                 // frame is activated or it opens with whatever type it held last.
-                ArenaShopFrame.Instance.ShopType = ArenaShopFrame.ALLIANCE_MALL;
-                App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_ArenaShopMainFrame_UI);
+                ArenaShopFrame.Instance.ShopType = ArenaShopFrame.AllianceShop;
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
             }
             else
             {
@@ -125,14 +125,14 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
                 // checked, so the choice between the war map and the war frame uses fresh data.
                 HttpAllianceSender.SendPBAllianceWarMemberListMessage(() =>
                 {
-                    DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_ALLIANCE) as DataSysAlliance;
+                    DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
                     if (dataAlliance.InAllianceBattle())
                     {
                         HttpAllianceSender.SendPBAllianceWarMapMessage();
                     }
                     else
                     {
-                        App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_AllianceWarFrame_UI);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceBattleMatchFrame);
                     }
                 });
             }
@@ -163,7 +163,7 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
                             // when it opens.
                             UnionBossMainFrame.Instance.WorldData = msg.response;
                             UnionBossMainFrame.Instance.First = true;
-                            App.Game.GUIFrameMgr.Active((int)UI_Index_Windows.GUI_AllianceBossWorldFrame);
+                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.UnionBossMainFrame);
                         }
                         
                     }

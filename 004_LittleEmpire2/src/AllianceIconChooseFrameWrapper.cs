@@ -69,7 +69,7 @@ public class AllianceIconChooseFrameWrapper : MonoBehaviour {
     /// <param name="gid"></param>
     private void ChooseAllianceIcon(int gid)
     {
-        DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_ALLIANCE) as DataSysAlliance;
+        DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
         // Stored before either branch so the create frame can read the chosen gid when it
         // refreshes its icon.
         dataAlliance.IconRelatedGid = gid;
@@ -78,12 +78,12 @@ public class AllianceIconChooseFrameWrapper : MonoBehaviour {
         if (AllianceIconChooseFrame.OpenType == 1)
         {
             HttpAllianceSender.SendPBAllianceChangeIconMessageMessage(gid);
-            App.Game.GUIFrameMgr.DeActive((int)UI_Index_Windows.GUI_AllianceIconChooseFrame_UI, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceIconChooseFrame, false);
         }
         else
         {
             AllianceCreateFrame.Instance.CallWapperFunction("RefreshIcon");
-            App.Game.GUIFrameMgr.DeActive((int)UI_Index_Windows.GUI_AllianceIconChooseFrame_UI, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceIconChooseFrame, false);
         }
     }
 

@@ -59,7 +59,7 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
         LastPlayerName.text = LittleEmpire2.GameLogic.UI.AllianceredbagopenFrame.Instance.Packet.lastFailOpenUser;
         TryTimes.text = LittleEmpire2.GameLogic.UI.AllianceredbagopenFrame.Instance.Packet.failOpenCount.ToString();
         Cost.text = GetCost().ToString();
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         CurMojo.text = user.ViewUser.mojo.ToString();
         // The packet time is divided by 1000 before conversion, so ServerLongToDateTime receives
         // seconds here.
@@ -97,7 +97,7 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
 
     public void OnCloseAllianceRedbagOpen()
     {
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagopenFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagopenFrame);
     }
 
     /// <summary>
@@ -106,7 +106,7 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
     /// </summary>
     public void OnCreateOrGetRedPacket()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         if (user.ViewUser.mojo < GetCost())
         {
             LittleEmpire2.GameLogic.UI.UICommon.ToBuyDiamond();
@@ -122,19 +122,19 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
                 // Zero or less shows a toast instead, and both paths close this frame.
                 if (msgRsp.redEnvelopeForAllianceOpen.response.mojoGain > 0)
                 {
-                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagopenFrame);
+                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagopenFrame);
                     LittleEmpire2.GameLogic.UI.RedPacketGetFrame.Instance.AlliancePacket = LittleEmpire2.GameLogic.UI.AllianceredbagopenFrame.Instance.Packet;
-                    LittleEmpire2.App.Game.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_RedPacketGetFrame);
+                    LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.RedPacketGetFrame);
                 }
                 else
                 {
                     LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2237"));
-                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagopenFrame);
+                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagopenFrame);
                 }
 
                 // The gift list frame is closed on every successful response, whether or not
                 // anything was gained.
-                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceRedPacketGetFrame);
+                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
             }
         });
     }

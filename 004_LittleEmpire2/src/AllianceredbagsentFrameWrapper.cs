@@ -57,7 +57,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
             {
                 if (confirm)
                 {
-                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                     // Too little mojo sends the player to the buy-diamond flow and no request is
                     // sent.
                     if (user.ViewUser.mojo < M1)
@@ -73,7 +73,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
                             InitAllianceRedBagSent();
                             // After a successful send the labels are refreshed and the gift list
                             // frame is closed so it does not show old data.
-                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceRedPacketGetFrame);
+                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
                             //发送成功
                             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2190"));
                         }
@@ -93,7 +93,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
             {
                 if (confirm)
                 {
-                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                     if (user.ViewUser.mojo < M2)
                     {
                         LittleEmpire2.GameLogic.UI.UICommon.ToBuyDiamond();
@@ -105,7 +105,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
                         {
                             //刷新用户数据
                             InitAllianceRedBagSent();
-                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceRedPacketGetFrame);
+                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
                             //发送成功
                             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2190"));
                         }
@@ -125,7 +125,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
             {
                 if (confirm)
                 {
-                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+                    LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                     if (user.ViewUser.mojo < M3)
                     {
                         LittleEmpire2.GameLogic.UI.UICommon.ToBuyDiamond();
@@ -137,7 +137,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
                         {
                             //刷新用户数据
                             InitAllianceRedBagSent();
-                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceRedPacketGetFrame);
+                            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
                             //发送成功
                             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2190"));
                         }
@@ -154,7 +154,7 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
     /// </summary>
     private void InitAllianceRedBagSent()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSystemType.EDSUser) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser user = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         CurMojo.text = user.ViewUser.mojo.ToString();
         // Needs user.ViewUser.alliance to be set, so this frame is for alliance members.
         AllianceId = user.ViewUser.alliance.allianceSimple.key;
@@ -170,6 +170,6 @@ public partial class AllianceredbagsentFrameWrapper : MonoBehaviour
 
     public void OnCloseAllianceRedPacketSend()
     {
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.UIFrameType.EUIFT_AllianceredbagsentFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagsentFrame);
     }
 }

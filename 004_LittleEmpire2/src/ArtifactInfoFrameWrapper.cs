@@ -67,7 +67,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     private void Start()
     {
         RightButtonLabel.text = MultilanguageMgr.GetMutiText("text_325");
-        userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.User);
+        userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         userData.ArtifactChange += OnDataChange;
     }
 
@@ -99,7 +99,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             // userData发生了变化，并且当前副本打开了，那么刷新UI，在刷新过程中已经考虑了是否是预览状态，不同状态下的刷新不用再考虑了
             if (isRichMode && targetHeroID != 0)         // 富人模式：侧边栏选英雄查看时，需要再次更新找到的artifact是哪一个，否则界面不刷新了。
             {
-                DataSysWarrior heroSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.Warrior);
+                DataSysWarrior heroSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR);
                 PBViewHero targetHero = heroSys.GetHero(targetHeroID);
                 if (targetHero != null && targetHero.artifactId != 0)
                 {
@@ -161,7 +161,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             LeftRightButtonObjs.SetActive(false);
             RightButton.gameObject.SetActive(false);
             this.hideComposeGuide = true;
-            if (App.Game.GUIFrameMgr.IsActive((int)(GUIFrame.ArtifactSynthesisFrame)) == false &&
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ArtifactSynthesisFrame) == false &&
                 this.hideComposeGuide == false)
             {
                 MiddleButton.gameObject.SetActive(true);
@@ -303,7 +303,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
            // The table is repositioned later (0.1s) so that grid repositioning and label sizes
            // have settled first.
            TimingExtension.ExecuteLater(this,this.RepositionLeftTable,0.1f);
-            userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysIndex.User);
+            userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             GoIndictorArtifactLvUp.SetActive(GameLogicUtil.HaveLvUpArtifact(artifact));
         }
         this.needsRefreshUI = false;
@@ -332,9 +332,9 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     {
         if (userData.ViewUser.artifacts.Count > 1)
         {
-            ArtifactWearFrame frame = (ArtifactWearFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrame.ArtifactWearFrame);
+            ArtifactWearFrame frame = (ArtifactWearFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactWearFrame);
             frame.TargetHeroID = targetHeroID;
-            App.Game.GUIFrameMgr.Active((int)GUIFrame.ArtifactWearFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactWearFrame);
         }
         else
         {
@@ -361,7 +361,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     private void OnGoToCompose()
     {
         ArtifactSynthesisFrameWrapper.currentCombineGid = this.artifact.gid;
-        App.Game.GUIFrameMgr.Active((int)GUIFrame.ArtifactSynthesisFrame);
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
     }
 
     /// <summary>
@@ -375,9 +375,9 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         }
         else
         {
-            ArtifactEnhanceFrame frame = (ArtifactEnhanceFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrame.ArtifactEnhanceFrame);
+            ArtifactEnhanceFrame frame = (ArtifactEnhanceFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactEnhanceFrame);
             frame.Artifact = this.artifact;
-            App.Game.GUIFrameMgr.Active((int)GUIFrame.ArtifactEnhanceFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactEnhanceFrame);
         }
     }
 
@@ -391,14 +391,14 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             // The literal 6 is passed as-is to the unequip message together with the hero ID. The
             // panel closes right away, without waiting for a reply.
             Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage(6, this.targetHeroID);
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrame.ArtifactInfoFrame, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ArtifactInfoFrame, false);
         }
     }
 
     public void SpecialSuitDesc()
     {
         ArtifactEnhanceInfoFrame.Instance.Artifact = artifact;
-        App.Game.GUIFrameMgr.Active((int)(GUIFrame.ArtifactEnhanceInfoFrame));
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactEnhanceInfoFrame);
     }
 
     /// <summary>
@@ -413,7 +413,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         else
         {
             ArtifactEvolveFrame.Instance.Artifact = artifact;
-            App.Game.GUIFrameMgr.Active((int)(GUIFrame.ArtifactEvolveFrame));
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactEvolveFrame);
         }
     }
 
@@ -427,7 +427,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             return;
         }
         ArtifactWashFrame.Instance.Artifact = artifact;
-        App.Game.GUIFrameMgr.Active((int)(GUIFrame.ArtifactWashFrame));
+        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactWashFrame);
     }
 
     public void OnIconClick()

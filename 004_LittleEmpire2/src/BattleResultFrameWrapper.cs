@@ -395,7 +395,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		FightAgainButton.transform.localPosition = fightAgainPos + Vector3.down * buttonAniOffset;
 		QuitUI.transform.localPosition = quitUIbuttonPos + Vector3.down * buttonAniOffset;
 
-		DataSysUser duser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
+		DataSysUser duser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 		// Below rookieProtectEndLevel, the protection text always shows. Otherwise the hint
 		// appears only when none of the player's warriors died.
 		if (duser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.rookieProtectEndLevel)
@@ -906,8 +906,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		HeroExpLabel[3].GetComponent<UILabel>().text = string.Empty;
 		HeroExpLabel[4].GetComponent<UILabel>().text = string.Empty;
 		
-		DataSysUser playerData = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-		DataSysWarrior warriordata = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+		DataSysUser playerData = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+		DataSysWarrior warriordata = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 		for(int i = 0; i < BattleResultFrame.carriedHeros.Count && i < 5; ++i)
 		{
 
@@ -1119,7 +1119,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	{
 		Battle3DState.ChangeBattleQuitJumpType(Battle3DState.BattleQuitSceneJumpType.jumpToMainCity);
 		App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		BattleListFrame.Instance.NeedShowBattleRet = false;
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
 	}
@@ -1128,7 +1128,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	{
 		Battle3DState.ChangeBattleQuitJumpType(Battle3DState.BattleQuitSceneJumpType.jumpToMainCity);
 		App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		BattleListFrame.Instance.NeedShowBattleRet = false;
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseSceneAndBattleResultMsg"));
@@ -1141,12 +1141,12 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(BattleResultFrame.carriedHeros.Count > 0)
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.HEROINFORMATION_FRAME);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
-			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eEvolution;
+			HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoAttr;
 			
-			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
 			// Opens on the first carried hero with a skill that can level up, otherwise on the
 			// first carried hero.
@@ -1165,7 +1165,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.HeroID = firstHeroId;
 			HeroInformationFrame.Hero = firstHero;
-			HeroInformationFrame.ShowState = (int)HeroInformationFrame.EHeroShowState.eHeroList;
+			HeroInformationFrame.ShowState = 1;
 		}
 		else
 		{
@@ -1173,7 +1173,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			HeroToBattleFrame.CurHero = null;
 			HeroToBattleFrame.Instance.CurHeroIndex = -1;
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		}
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
@@ -1186,12 +1186,12 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(BattleResultFrame.carriedHeros.Count > 0)
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.HEROINFORMATION_FRAME);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
-			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eSkill;
+			HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoSkill;
 			
-			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
 			long firstHeroId = BattleResultFrame.carriedHeros[0];
 			int count = BattleResultFrame.carriedHeros.Count;
@@ -1208,7 +1208,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.HeroID = firstHeroId;
 			HeroInformationFrame.Hero = firstHero;
-			HeroInformationFrame.ShowState = (int)HeroInformationFrame.EHeroShowState.eHeroList;
+			HeroInformationFrame.ShowState = 1;
 		}
 		else
 		{
@@ -1216,7 +1216,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			HeroToBattleFrame.CurHero = null;
 			HeroToBattleFrame.Instance.CurHeroIndex = -1;
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		}
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
 	}
@@ -1228,12 +1228,12 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(BattleResultFrame.carriedHeros.Count > 0)
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.HEROINFORMATION_FRAME);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
-			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eEquip;
+			HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoAttr;
 			
-			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
 			long firstHeroId = BattleResultFrame.carriedHeros[0];
 			int count = BattleResultFrame.carriedHeros.Count;
@@ -1250,12 +1250,12 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.HeroID = firstHeroId;
 			HeroInformationFrame.Hero = firstHero;
-			HeroInformationFrame.ShowState = (int)HeroInformationFrame.EHeroShowState.eHeroList;
+			HeroInformationFrame.ShowState = 1;
 		}
 		else
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		}
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseSceneAndBattleResultMsg"));
@@ -1268,12 +1268,12 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(BattleResultFrame.carriedHeros.Count > 0)
 		{
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.HEROINFORMATION_FRAME);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.HeroInformationFrame);
 			BattleListFrame.Instance.NeedShowBattleRet = false;
 			
-			HeroInformationFrame.CurTab = (int)HeroInformationFrame.EHeroInfo.eSkill;
+			HeroInformationFrame.CurTab = (int)ETabConstants.EHeroInfoSkill;
 			
-			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+			DataSysWarrior data = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 			
 			long firstHeroId = BattleResultFrame.carriedHeros[0];
 			int count = BattleResultFrame.carriedHeros.Count;
@@ -1290,7 +1290,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			
 			HeroInformationFrame.HeroID = firstHeroId;
 			HeroInformationFrame.Hero = firstHero;
-			HeroInformationFrame.ShowState = (int)HeroInformationFrame.EHeroShowState.eHeroList;
+			HeroInformationFrame.ShowState = 1;
 		}
 		else
 		{
@@ -1298,7 +1298,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			HeroToBattleFrame.CurHero = null;
 			HeroToBattleFrame.Instance.CurHeroIndex = -1;
 			App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+			App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		}
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
@@ -1308,7 +1308,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	{
 		Battle3DState.ChangeBattleQuitJumpType(Battle3DState.BattleQuitSceneJumpType.jumpToMainCity);
 		App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		BattleListFrame.Instance.NeedShowBattleRet = false;
 
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
@@ -1316,7 +1316,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	
 	public void OpenWearArtifact()
 	{
-		DataSysUser duser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
+		DataSysUser duser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 		if (duser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel)
 		{
 			UICommon.ShowToast(string.Format(MultilanguageMgr.GetMutiText("text_424"), App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel));
@@ -1325,7 +1325,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		
 		Battle3DState.ChangeBattleQuitJumpType(Battle3DState.BattleQuitSceneJumpType.jumpToMainCity);
 		App.Game.GUIFrameMgr.ClearFrameNeedRestoreStack();
-		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrame.MainFrame);
+		App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.MainUIFrame);
 		BattleListFrame.Instance.NeedShowBattleRet = false;
 		
 		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
@@ -1340,8 +1340,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				 nextLevel = DataSysPlayBackData.NextLevelData.config;
 			}
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.ADVENTURE_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE));
 			// nextLevel stays null when NextLevelData is null, and the next line then throws. The
 			// attempt limit is checked before stamina.
 			if (daAdv.GetLevelCount(nextLevel.LevelID) >= nextLevel.MaxPlayCount)
@@ -1356,14 +1356,14 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).StartNextBattleTransition();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		else if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eCrusade)
 		{
 			((Battle3DState)(App.Game.GameStateMgr.ActiveState)).StartNextBattleTransition();
 			
-			App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 		}
 	}
 	
@@ -1372,7 +1372,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		if(Battle3DState.CurrentBattleType ==Battle3DState.EBattleType.eLoot)
 		{
 			
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 			// A Loot retry needs power above 1. At 1 or less the buy dialog opens instead of
 			// restarting.
 			if (user.ViewUser.power <= 1)
@@ -1385,13 +1385,13 @@ public class BattleResultFrameWrapper : MonoBehaviour
 				Battle3DState.AutoSkipThisBattle = true; 
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).PrepareRestartBattle();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		else if(Battle3DState.CurrentBattleType ==Battle3DState.EBattleType.eInstance)
 		{
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.ADVENTURE_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE));
 			if (daAdv.GetLevelCount(Battle3DState.CurrInstanceLevelConfig.LevelID) >= Battle3DState.CurrInstanceLevelConfig.MaxPlayCount)
 			{
 				GameResourceUtil.OnInsufficientChallengeCount(Battle3DState.CurrInstanceLevelConfig, Battle3DState.InstanceDifficulty);
@@ -1404,13 +1404,13 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).PrepareRestartBattle();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		else if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eRaidInstance)
 		{
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-			DataSysEventAdventure eventData = (DataSysEventAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.EVENTADVENTURE_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+			DataSysEventAdventure eventData = (DataSysEventAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_EVENT_ADVENTURE));
 			DataSysEventAdventure.Data daEventInfo = eventData.GetData(Battle3DState.CurrRaidType);
 			EventInstanceConfig eventConfig = App.Game.ConfigureMgr.EventInstanceConfMgr.GetConfig(Battle3DState.CurrRaidType, Battle3DState.CurrRaidBelongType);
 			if (daEventInfo.PlayCount >= daEventInfo.MaxCount)
@@ -1425,13 +1425,13 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).PrepareRestartBattle();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		else if(Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eEliteInstance)
 		{
-			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.ADVENTURE_DATE));
+			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE));
 			// Elite attempts are checked against one daily counter stored under level id 0, not
 			// per level.
 			int count = daAdv.GetLevelCount(0);
@@ -1447,7 +1447,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			{
 				((Battle3DState)(App.Game.GameStateMgr.ActiveState)).PrepareRestartBattle();
 				
-				App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_RESULT_FRAME, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
 			}
 		}
 		//远征模式，暂时只有扫荡
@@ -1463,8 +1463,8 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	}
 	public void BuyStamina()
 	{
-		DataSysUser user = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
-		DataSysShop shopData = (DataSysShop)(App.Game.DataSysMgr.GetDataSys(DSys.SHOP_DATE));
+		DataSysUser user = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
+		DataSysShop shopData = (DataSysShop)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP));
 
 		int needMojo = shopData.CalSingleShopItemMojo(FrameWrapperBase.MojoAddStamina);
 
@@ -1487,7 +1487,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	
 	public void UserBeer()
 	{
-		DataSysUser user = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DSys.USER_DATE));
+		DataSysUser user = (DataSysUser)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 		
 		PBViewItem itemBeer = user.GetItem(FrameWrapperBase.MojoAddStamina);
 		if (null == itemBeer || itemBeer.count <= 0)
@@ -1498,7 +1498,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		{
 			HttpMsgSender.HttpItemSender.SendPBItemUseMessage(itemBeer.id, 1);
 			
-			App.Game.GUIFrameMgr.DeActive(GUIFrame.BATTLE_FAILBUY_FRAME, false);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
 		}
 	}
 	/// <summary>
@@ -1507,9 +1507,9 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	/// </summary>
 	List<int> CalculateLoseHintTypes()
 	{
-		DataSysItem duitem = (DataSysItem)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DSys.ITEM_DATE));
+		DataSysItem duitem = (DataSysItem)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM));
 		duitem.ReBuildBagList();
-		DataSysWarrior warriordata = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DSys.WARRIOR_DATE));
+		DataSysWarrior warriordata = (DataSysWarrior)(App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR));
 		
 		List<int> typeList = new List<int>();
 		foreach(long heroId in warriordata.CarryedHeros)

@@ -66,7 +66,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
             // Disabling recruit first stops a second draw from being sent while the frame is
             // closing.
             BtnRecuit.isEnabled = false;
-            App.Game.GUIFrameMgr.DeActive((int)GUIPanel.eGUIPanel_BistroLotteryTenFrame, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BistroLotteryTenFrame, false);
         };
 
         RefreshUI();
@@ -152,7 +152,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
         }
         else
         {
-            DataSysUser dataSysUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)eDataSysType.eDataSysUser));
+            DataSysUser dataSysUser = (DataSysUser)(App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER));
             List<PBArtifactLotteryConf> confs = App.Game.ConfigureMgr.GetArtifactLotteryConfs();
             // Artifact redraws always check the ten-draw price, even when the frame was opened in
             // single-draw mode.
@@ -239,7 +239,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
                 || (((GlobalType)BistroLotteryTenFrame.Instance.rewards[i].type).IsHeroSoul() && BistroLotteryTenFrame.Instance.rewards[i].fromHero))
             {
                 BistroLotteryHeroFrame.Instance.RewardHero = BistroLotteryTenFrame.Instance.rewards[i];
-                App.Game.GUIFrameMgr.Active((int)GUIPanel.eGUIPanel_BistroLotteryHeroFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroLotteryHeroFrame);
                 while(BistroLotteryHeroFrame.Instance.RewardHero != null)
                 {
                     yield return null;
@@ -273,7 +273,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
     /// </summary>
     void CheckRune(List<PBViewUserReward> rewards)
     {
-        DataSysRune runeSys = App.Game.DataSysMgr.GetDataSys((int)eDataSysType.eDataSysRune) as DataSysRune;
+        DataSysRune runeSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_RUNE) as DataSysRune;
         foreach(var reward in rewards)
         {
             if (((GlobalType)reward.type).IsHero())
@@ -286,6 +286,6 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
     void Stop()
     {
         StopAllCoroutines();
-         App.Game.GUIFrameMgr.DeActive((int)GUIPanel.eGUIPanel_BistroLotteryTenFrame, false);
+         App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.BistroLotteryTenFrame, false);
     }
 }

@@ -42,7 +42,7 @@ public class CrossPvPBattleDetailFrameWrapper:MonoBehaviour
 	{
 		ClearBattleItems();
 		
-		DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSystemDescType.DS_USER) as DataSysUser;
+		DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 		List<view.PBViewForwardBattleNotification> items = new List<view.PBViewForwardBattleNotification>();
 		// Copied into a new list so the Reverse below does not reorder the notices held by the
 		// user data.
@@ -74,7 +74,7 @@ public class CrossPvPBattleDetailFrameWrapper:MonoBehaviour
 
 	void OnCloseBattleDetail()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)EViewFrameID.VFI_CROSS_PVP_BATTLE_DETAIL);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrossPvPBattleDetailFrame);
 	}
 
 

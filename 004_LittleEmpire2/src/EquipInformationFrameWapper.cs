@@ -144,7 +144,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		
 		UIEventListener.Get( ButtonRefine.gameObject ).onClick = delegate ( GameObject go )
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 			int needLevel = (int)App.Game.ConfigureMgr.Cfg.globalConf.equipStarLevel;
 			// The refine screen opens only when the player's level reaches the configured level
 			// and the item is not at max legend. The toast shows the level plus one because levels
@@ -154,7 +154,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 				if( !CurViewEquip.IsMaxLegend() )
 				{
 					EquipRefineFrame.Instance.ViewEquip = CurViewEquip;
-					App.Game.GUIFrameMgr.Active( GameFrameIDs.EQUIP_STONE_CONFIRM );
+					App.Game.GUIFrameMgr.Active( GUIFrameID.EquipRefineFrame );
 				}
 				else
 				{
@@ -340,7 +340,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		{
 			// 以下是专属装备技
 			
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 			view.PBViewHero viewHero = dataSysUser.ViewUser.heroes.Find( delegate(view.PBViewHero e)
 			                                                            {
 				return e.id == viewEquip.heroId;
@@ -665,7 +665,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		 LevelDistinct.text = string.Format( MultilanguageMgr.GetMutiText( "text_2059" ), viewEquip.GetEquipDistinctLevel() );
 		RefreshEquipAtt( viewEquip );
 		
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 		RefreshGold( dataSysUser.ViewUser.gold, viewBaseEquip.type, viewBaseEquip.quality, viewEquip.level, viewEquip.gid );
 		
 		
@@ -826,7 +826,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 			return;
 		}
 		
-		DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.ITEM ) as DataSysItem;
+		DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_ITEM ) as DataSysItem;
 		dataSysItem.ReBuildBagList();
 		List<UIGameItem> gemList = dataSysItem.GetGemList();
 		int inlayedGemID = 0;
@@ -889,10 +889,10 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		}
 		
 		GemChooseFrame.ViewEquip = EquipInformationFrame.viewEquip;
-		GemChooseFrame.SourceFrameId = GameFrameIDs.ITEM_EQUIPMENT;
+		GemChooseFrame.SourceFrameId = GUIFrameID.EquipInformationFrame;
 		GemChooseFrame.SlotIndex = index;
 		
-		App.Game.GUIFrameMgr.Active( GameFrameIDs.GEM_CHOOSE );
+		App.Game.GUIFrameMgr.Active( GUIFrameID.GemChooseFrame );
 	}
 	
 	public void CloseUI()
@@ -903,7 +903,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		// stays open.
 		this.ExecuteWhen( delegate()
 		{
-			App.Game.GUIFrameMgr.DeActive( GameFrameIDs.ITEM_EQUIPMENT, false );
+			App.Game.GUIFrameMgr.DeActive( GUIFrameID.EquipInformationFrame, false );
 			//添加一个判断，如果标记为批量强化（或升星）没有完成，则设置IsBatchEquipEnhanceMessage（或IsBatchEquipBreakOutMessage）为false，这样不会导致异常
 			CleanUpGrade();
 			CleanBreakout();
@@ -955,7 +955,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		EquipInformationFrame.Instance.BatchViewEquip = CurViewEquip;
 		EquipInformationFrame.Instance.BatchViewEquip.level++;
 		
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 		config.PBEquipConf viewBaseEquip = App.Game.ConfigureMgr.GetEquipConf( EquipInformationFrame.Instance.BatchViewEquip.gid );
 		config.PBEquipEnhanceConf enhanceConfs = App.Game.ConfigureMgr.Cfg.equipEnhanceConfs;
 		
@@ -991,7 +991,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 			dataSysUser.ViewUser.gold -= (int)gold;
 			// 此步操作导致：在开启界面后，提升强化等级导致，但因没有动态更改主菜单界面的钱，然后导致主菜单界面钱显示不正确，
 			// 若在购买界面购买钱，则显示会正确，在此处调用ui更新，用一种简单的方式解决开启界面时强化后主菜单金币显示不正确问题
-			if( App.Game.GUIFrameMgr.IsActive( GameFrameIDs.MAIN_UI ) )  // 当为TRUE时，列表和队伍界面，队伍动态切换界面则不更新
+			if( App.Game.GUIFrameMgr.IsActive( GUIFrameID.MainUIFrame ) )  // 当为TRUE时，列表和队伍界面，队伍动态切换界面则不更新
 			{
 				MainUIFrame.Instance.UpdateGold();
 			}
@@ -1015,7 +1015,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 	
 	public void OnEquipLevelUpBtnClick()
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( GameDataSys.EDSCategory.USER ) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 		int intLegendLevel = (int)App.Game.ConfigureMgr.Cfg.globalConf.equipLegendLevel;
 		if( dataSysUser.ViewUser.level < intLegendLevel )
 		{

@@ -11,7 +11,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 using rpc;
 using view;
-using ConfigFieldDef = userconfigs.ConfigFieldDef;
 
 /// <summary>
 /// Shows crusade friends who can join a battle, four per row, and the count of chosen ones out of
@@ -63,7 +62,7 @@ public class FriendToWarFrameWrapper : MonoBehaviour {
     ///
     private void UpdateFriendList()
     {
-        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DataID_Friends) as DataSysFriends;
+        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
         int index = 0;
     
         int num = dataSysFriends.CrusadeList.Values.Count;

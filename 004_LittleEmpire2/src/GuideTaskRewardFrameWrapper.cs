@@ -1,4 +1,5 @@
 using UnityEngine;
+using LittleEmpire2.UnityEx;
 using System.Collections.Generic;
 using rpc;
 using view;
@@ -55,7 +56,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
         // follows the task link.
         UIEventListener.Get(BtnGo.gameObject).onClick = (GameObject go) =>
             {
-                DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+                DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                 if (app_data.ViewUser.guideTask.isComplete)
                 {
                     HttpActivitySender.SendGetGuideTaskRewardMessage(app_data.ViewUser.guideTask.taskGid,
@@ -126,7 +127,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
     /// </summary>
     private void Refresh()
     {
-        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)GUIFrameDataSysID.GUIFrameDataUser) as DataSysUser;
+        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         if (GuideTaskConf.taskLink == 0
             && !app_data.ViewUser.guideTask.isComplete)
         {

@@ -188,7 +188,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 			if (HeroChooseFrame.Instance.HasSatisfyResetHero())
              {
                  HeroChooseFrame.Instance.OpenType = HeroChooseFrame.TypeForHeroReset;
-                 App.Game.GUIFrameMgr.Active((int)GUIFrameConfig.UI.HeroChoose);
+                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroChooseFrame);
 			}
 			else
 			{
@@ -199,7 +199,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
         UIEventListener.Get(GOEquipReset).onClick = (go => 
         {
 			// 选择装备进行重置
-             DataSysItem ds = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Item) as DataSysItem;
+             DataSysItem ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 			 ds.ReBuildBagList();
 			 List<UIGameItem> ueList = new List<UIGameItem>();
 			 foreach (UIGameItem item in ds.GetEquipList())
@@ -223,7 +223,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 				// mode by EquipChooseFrame together with IsResetFilter.
 				EquipChooseFrame.CurrnetPosIndex = 7;
          		EquipChooseFrame.IsResetFilter = true;
-         		App.Game.GUIFrameMgr.Active((int)GUIFrameConfig.UI.EquipChoose);
+         		App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipChooseFrame);
 			 }
              else
 			 {
@@ -457,7 +457,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
     {
         List<IExtensible> autoSelectedList = new List<IExtensible>();
 		
-		DataSysWarrior ds = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Warrior) as DataSysWarrior;
+		DataSysWarrior ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 		// 将品质不高于4且未培养的武将选中
 		Dictionary<long, PBViewHero> heroByID = ds.GetHeroDic();
 		foreach (PBViewHero heroData in heroByID.Values)
@@ -579,7 +579,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
         }
         else
         {
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.User) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // Takes the first six candidates in sorted order; position equals list index.
             for (int i = 0, max = Mathf.Min(autoSelectedList.Count, maxCount); i < max; ++i)
             {
@@ -619,7 +619,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		}
 		if (index != -1)
 		{
-			DataSysItem ds = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Item);
+			DataSysItem ds = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
 			List<UIGameItem> ueList = new List<UIGameItem>();
 			ds.ReBuildBagList();
 			if(ds.GetEquipList().Count == 0)
@@ -652,7 +652,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 	public void OnAutoSelect()
 	{
 		selectedIDs.Clear();
-		DataSysItem ds = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Item) as DataSysItem;
+		DataSysItem ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 		ds.ReBuildBagList();
 		List<UIGameItem> fragList = ds.GetEquipFragList();
 		// Only fragments below quality 4 are picked automatically; the higher-quality fragments
@@ -763,7 +763,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		{
 			if (selectedIDs.Count > 0)
             {
-                DataSysUser ds = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.User) as DataSysUser;
+                DataSysUser ds = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                 // 拿到的是碎片gid，只留下碎片数量
                 for (int i = 0; i < selectedIDs.Count; i++)
                 {
@@ -825,7 +825,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 					if(success)
 					{
 						// 展示统一奖励面板
-						ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameConfig.UI.ReceiveReward) as ReceiveRewardFrame;
+						ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
 				        frame.Rewards = rewards;
 				        frame.ViewType = (int)DoubleViewGeneral.EquipDecompose;
 				        // Delay lets the decompose effect start before the reward panel covers the
@@ -850,7 +850,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		
 		void ShowRewardsUI()
 		{
-			App.Game.GUIFrameMgr.Active((int)GUIFrameConfig.UI.ReceiveReward);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
 		}
 		
 		/// <summary>
@@ -858,8 +858,8 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		/// </summary>
 		void RefreshUI()
 		{
-			DataSysItem ds = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.Item);
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysConfig.Def.User) as DataSysUser;
+			DataSysItem ds = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			
 			// 去掉已有的物品ID
 			List<long> haveIDs = new List<long>();
@@ -1020,7 +1020,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
                         ResetEquipItem(GOEquipReset);
 
 					    //[注] 装备重置回滚ui
-					    ReceiveRewardFrame receiveFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameConfig.UI.ReceiveReward) as ReceiveRewardFrame;
+					    ReceiveRewardFrame receiveFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
 					    receiveFrame.Rewards = msgRsp.equipReset.response.rewards;
 					    receiveFrame.ViewType = (int)DoubleViewGeneral.ResetEquip;
                         Invoke("ShowRewardsUI", 0.5f);

@@ -1,4 +1,6 @@
+using LittleEmpire2;
 using System;
+using LittleEmpire2;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -23,7 +25,6 @@ using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using config.Language;
 
 
 public class HeroInformationFrameWapper : MonoBehaviour

@@ -168,8 +168,8 @@ public class HeroListItem : MonoBehaviour
         for (int i = 0; i < HeroEquips.Length; i++)
         {
             long gid = GetEquipId(Hero, i);
-            DataSysItem itemsys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.ITEM);
-            DataSysUser userSys = (DataSysUser)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.USER);
+            DataSysItem itemsys = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
+            DataSysUser userSys = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
             HeroEquipItem heroEquip = HeroEquips[i].GetComponent<HeroEquipItem>();
             if (heroEquip != null)
             {
@@ -267,7 +267,7 @@ public class HeroListItem : MonoBehaviour
         {
             if (expFull)
             {
-                Warrior mWarrior = (Warrior)App.Game.DataSysMgr.GetDataSys((int)DataSysMgr.DATASYS_TYPE.WARRIOR);
+                Warrior mWarrior = (Warrior)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR);
                 expBar.SetPercent(1);
                 // Full exp is read from the data system, not from the bar percent.
                 GOFullExpFlag.SetActive(mWarrior.IsHeroFullExp(hero)); //不可用根据当前值算百分比的方式设置满经验显示状态
@@ -300,7 +300,7 @@ public class HeroListItem : MonoBehaviour
 
     private void SetHeroExp()
     {
-        DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.WARRIOR);
+        DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
         GOFullExpFlag.SetActive(mWarrior.IsHeroFullExp(hero));//不可用根据当前值算百分比的方式设置满经验显示状态
 
         // Fraction of the current level. For example, xp 30 of 120 needed gives 0.25.
@@ -325,8 +325,8 @@ public class HeroListItem : MonoBehaviour
     private void UseItem(int count)
     {
         lastAddPercent = 0;
-        DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysMgr.DATASYS_TYPE.ITEM);
-        DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((ushort)DataSysMgr.DATASYS_TYPE.WARRIOR);
+        DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
+        DataSysWarrior mWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
         int retainCount = HeroListFrame.Instance.GetRetainCount();
         int itemCount = itemSys.GetItemCount(HeroListFrame.Instance.itemGid) - retainCount;
         // Only zero is checked, so a negative value skips the loop with no tip.
@@ -468,7 +468,7 @@ public class HeroListItem : MonoBehaviour
     private void OnClick()
     {
         // Clicks are ignored while HeroListFrame is active.
-        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameMgr.FrameType.HeroListFrame))
+        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroListFrame))
         {
             return;
         }

@@ -115,7 +115,7 @@ using userconfigs;
 
         public void Refresh()
         {
-            DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysDefine.DataSysUser) as DataSysUser;
+            DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBActivityConf activityConf = dataSysUser.GetActivityConf((int)PBActivityType.MOBILE_BUND);
             Debug.Log("---> RegisterType: " + RegisterType);
             // Without bundle data, RewardStatus keeps its previous value.
@@ -259,9 +259,9 @@ using userconfigs;
                             if (msgRsp.getActivityReward.commonResponse.success)
                             {
                                 ReceiveRewardFrame _wapper =
-                                    (ReceiveRewardFrame) LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int) EGUIFrame.ReceiveReward);
+                                    (ReceiveRewardFrame) LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int) GUIFrameID.ReceiveRewardFrame);
                                 _wapper.Rewards = msgRsp.getActivityReward.response.reward;
-                                LittleEmpire2.App.Game.GUIFrameMgr.Active((int) EGUIFrame.ReceiveReward);
+                                LittleEmpire2.App.Game.GUIFrameMgr.Active((int) GUIFrameID.ReceiveRewardFrame);
                                 LittleEmpire2.App.SoundMgr.Play(AudioResources.reward);
                                 //更新界面
                                 PlayerRegisterActivityFrame.Instance.CallWapperFunction("Refresh", null);
@@ -326,7 +326,7 @@ using userconfigs;
             ap.valueInt = 0;
             ap.valueString = input;
 
-            DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysDefine.DataSysUser) as DataSysUser;
+            DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             switch (RegisterType)
             {
                 case PlayerRegisterType.Mail:

@@ -106,7 +106,7 @@ public class ReceiveRewardFrameWrapper : MonoBehaviour
                 {
                     if (controller.Reward.count > 0)
                     {
-                        var userDataSys = (App.Game.DataSysMgr.GetDataSys(DataSystemType.DataSystemUser) as DataSysUser);
+                        var userDataSys = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser);
                         var item_one = userDataSys.GetItem(controller.Reward.type);
                         HttpItemSender.SendPBItemUseMessage(item_one.id, 1, 0);
                         // The reward is read, changed and written back through the Reward
@@ -170,7 +170,7 @@ public class ReceiveRewardFrameWrapper : MonoBehaviour
 
     public void SetTitle()
     {
-        ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameCfgId.ReceiveReward) as ReceiveRewardFrame;
+        ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
         if (frame.ViewType == ScriptViewType.ScriptViewHeroFrag)
         {
             LabelTitle.text = MultilanguageMgr.GetMutiText("text_751");

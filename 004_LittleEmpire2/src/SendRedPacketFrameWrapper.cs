@@ -47,7 +47,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 	{
 		Title.text = MultilanguageMgr.GetMutiText(SendRedPacketFrame.Instance.ItemConf.nameId);
 		MaxSendMoney.text = SendRedPacketFrame.Instance.ItemConf.giftMojo.ToString();
-		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysManager.USER_DATA_NAME) as DataSysUser;
+		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		CurMoney.text = du.ViewUser.mojo.ToString();
 	}
 
@@ -63,7 +63,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 	void OpenIconChooseUI()
 	{
 		FriendsFrame.Instance.UseForSendPacket = true;
-		App.Game.GUIFrameMgr.Active((int)UIFrameName.FriendsFrame);
+		App.Game.GUIFrameMgr.Active((int)GUIFrameID.FriendsFrame);
 	}
 	
 	/// <summary>
@@ -72,7 +72,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 	/// </summary>
 	void OnSendRedPacket()
 	{
-		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysManager.USER_DATA_NAME) as DataSysUser;
+		DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		// A zero SendUserId means no friend has been chosen yet.
 		if(SendRedPacketFrame.Instance.SendUserId == 0)
 		{
@@ -101,7 +101,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 						// no message.
 						if(res.commonResponse.success)
 						{
-							App.Game.GUIFrameMgr.DeActive((int)UIFrameName.SendRedPackFrame);
+							App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.SendRedPacketFrame);
 							UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2190"), 0.0f);
 						}
 					});
@@ -117,7 +117,7 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 	
 	void CloseSendRedPack()
 	{
-		App.Game.GUIFrameMgr.DeActive((int)UIFrameName.SendRedPackFrame);
+		App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.SendRedPacketFrame);
 	}
 	
 	/// <summary>

@@ -1,4 +1,6 @@
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.Conf.Extension;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 using config;

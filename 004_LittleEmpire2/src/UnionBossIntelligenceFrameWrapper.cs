@@ -1,4 +1,6 @@
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using config;
@@ -78,7 +80,7 @@ public class UnionBossIntelligenceFrameWrapper : MonoBehaviour
 
 	public void OnClose()
 	{
-        App.Game.GUIFrameMgr.DeActive(GuiFrameDefine.UNION_BOSS_INTELLIGENCE);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.UnionBossIntelligenceFrame);
 	}
 
 	void Awake()

@@ -95,7 +95,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 		Desc.text = UIUtils.GetRewardDesc(PReward);
 
 
-		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysUser) as DataSysUser;
+		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		int viplevel = user.ViewUser.vip.vipLevel;
 		Vip.text = (viplevel + 1).ToString();
 		// The wish allowance is indexed by the 0-based vip level, minus the purchases already
@@ -110,7 +110,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 		{
 			if(res.wishShopSelectItem.commonResponse.success)
 			{
-                App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 				ActivityFrame.Instance.Refresh();
 				ActivityFrame.Instance.CallWapperFunction("RefreshActivityIcon", false);
 				UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2502", null), 0f);
@@ -121,7 +121,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 
 	void OnBuy()
 	{
-		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysId.DataSysUser) as DataSysUser;
+		DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
 		// The balance check is only a client-side gate; on failure the shop frame handles the
 		// shortfall and no request is sent.
@@ -137,7 +137,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 				{
 					if(res.wishShopBuyItem.commonResponse.success)
 					{
-                        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 						ActivityFrame.Instance.Refresh();
 						UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_820", null), 0f);
 					}
@@ -156,7 +156,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 				{
 					if(res.wishShopBuyItem.commonResponse.success)
 					{
-                        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+                        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 						ActivityFrame.Instance.Refresh();
 						UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_820", null), 0f);
 					}
@@ -167,7 +167,7 @@ public class WishItemInfoFrameWrapper : MonoBehaviour
 
 	void CloseWishItemInfo()
 	{
-        App.Game.GUIFrameMgr.DeActive(SharedGameDefinition.WishItemInfoFrameId);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.WishItemInfoFrame);
 
 	}
     

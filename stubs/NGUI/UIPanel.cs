@@ -12,7 +12,6 @@ public class UIPanel : MonoBehaviour
 
 	public Clipping clipping = Clipping.None;
 	public int depth;
-	public int sortingOrder;
 	public Vector4 baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
 	public Vector2 clipOffset = Vector2.zero;
 	public Vector2 clipSoftness = new Vector2(4f, 4f);
@@ -46,9 +45,19 @@ public class UIPanel : MonoBehaviour
 		get { return baseClipRegion.w; }
 	}
 
-	public bool isChanged
+	/// <summary>
+	/// Whether the widget overlaps the clip region, moved by the clip offset; always when the panel does not clip.
+	/// </summary>
+	public bool IsVisible(UIWidget w)
 	{
-		get { return mChanged; }
+		if (clipping == Clipping.None) return true;
+		Vector3 pos = transform.InverseTransformPoint(w.transform.position);
+		Vector4 edges = w.localEdges;
+		float cx = baseClipRegion.x + clipOffset.x;
+		float cy = baseClipRegion.y + clipOffset.y;
+		float hw = baseClipRegion.z * 0.5f;
+		float hh = baseClipRegion.w * 0.5f;
+		return pos.x + edges.z > cx - hw && pos.x + edges.x < cx + hw && pos.y + edges.w > cy - hh && pos.y + edges.y < cy + hh;
 	}
 
 	/// <summary>

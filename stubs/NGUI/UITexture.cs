@@ -6,12 +6,22 @@ public class UITexture : UIBasicSprite
 	Texture mTexture;
 
 	public Material material;
-	public Shader shader;
-	public Rect uvRect = new Rect(0f, 0f, 1f, 1f);
 
 	public Texture mainTexture
 	{
 		get { return mTexture; }
 		set { if (mTexture != value) { mTexture = value; MarkAsChanged(); } }
+	}
+
+	/// <summary>
+	/// Sizes the widget to its texture, one unit a pixel.
+	/// </summary>
+	public override void MakePixelPerfect()
+	{
+		base.MakePixelPerfect();
+		Texture tex = mainTexture != null ? mainTexture : (material != null ? material.mainTexture : null);
+		if (tex == null) return;
+		width = tex.width;
+		height = tex.height;
 	}
 }

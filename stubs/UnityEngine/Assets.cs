@@ -22,6 +22,11 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, object> m_Properties = new Dictionary<string, object>();
 
+		// A blank material, as Resources.Load gives one.
+		internal Material()
+		{
+		}
+
 		public Material(Shader shader)
 		{
 			this.shader = shader;
@@ -72,8 +77,6 @@ namespace UnityEngine
 		public void SetFloat(string name, float value) { m_Properties[name] = value; }
 		public Texture GetTexture(string name) { return Get<Texture>(name); }
 		public void SetTexture(string name, Texture value) { m_Properties[name] = value; }
-		public Vector4 GetVector(string name) { return Get<Vector4>(name); }
-		public void SetVector(string name, Vector4 value) { m_Properties[name] = value; }
 	}
 
 	public class Texture : Object
@@ -84,6 +87,11 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
+		// A blank texture, as Resources.Load gives one.
+		internal Texture2D()
+		{
+		}
+
 		public Texture2D(int width, int height)
 		{
 			this.width = width;
@@ -155,8 +163,16 @@ namespace UnityEngine
 	public class Mesh : Object
 	{
 		public Vector3[] vertices { get; set; }
+		public Vector2[] uv { get; set; }
 		public int[] triangles { get; set; }
 		public Bounds bounds { get; set; }
+
+		public void Clear()
+		{
+			vertices = new Vector3[0];
+			uv = new Vector2[0];
+			triangles = new int[0];
+		}
 	}
 
 	public class GUISkin : Object
@@ -166,7 +182,6 @@ namespace UnityEngine
 	public class LightmapData
 	{
 		public Texture2D lightmapFar { get; set; }
-		public Texture2D lightmapNear { get; set; }
 	}
 
 	public sealed class Keyframe

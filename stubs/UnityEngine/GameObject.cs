@@ -64,8 +64,6 @@ namespace UnityEngine
 
 		public string tag { get; set; }
 
-		public bool isStatic { get; set; }
-
 		public bool activeSelf
 		{
 			get { return m_ActiveSelf; }
@@ -115,11 +113,6 @@ namespace UnityEngine
 					child.gameObject.ActiveChanged(nowActive);
 		}
 
-		public bool CompareTag(string tag)
-		{
-			return this.tag == tag;
-		}
-
 		public Component AddComponent(Type componentType)
 		{
 			if (componentType == typeof(Transform))
@@ -127,6 +120,8 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance(componentType, true);
 			c.Attach(this);
 			m_Components.Add(c);
+			if (m_Placeholder)
+				Resources.FillPlaceholderFields(c);
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
 					if (t != null && !t.IsAbstract && GetComponent(t) == null)
@@ -178,9 +173,12 @@ namespace UnityEngine
 			return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c);
 		}
 
+		// A placeholder with none in its tree makes one on itself.
 		public Component GetComponentInChildren(Type type, bool includeInactive)
 		{
 			Component[] all = GetComponentsInChildren(type, includeInactive);
+			if (all.Length == 0 && m_Placeholder)
+				return GetComponent(type);
 			return all.Length > 0 ? all[0] : null;
 		}
 
@@ -252,25 +250,6 @@ namespace UnityEngine
 			return (T)(object)GetComponentInParent(typeof(T));
 		}
 
-		public Component[] GetComponentsInParent(Type type, bool includeInactive)
-		{
-			List<Component> found = new List<Component>();
-			for (Transform t = m_Transform; t != null; t = t.parent)
-				if (includeInactive || t.gameObject.activeInHierarchy)
-					found.AddRange(t.gameObject.GetComponents(type));
-			return found.ToArray();
-		}
-
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			return Array.ConvertAll(GetComponentsInParent(typeof(T), includeInactive), c => (T)(object)c);
-		}
-
-		public T[] GetComponentsInParent<T>()
-		{
-			return GetComponentsInParent<T>(false);
-		}
-
 		// Find: an active object by name, or by a path "a/b" from a root ("/a/b" from a root only).
 		public static GameObject Find(string name)
 		{
@@ -298,11 +277,6 @@ namespace UnityEngine
 		}
 
 		public static GameObject FindWithTag(string tag)
-		{
-			return FindGameObjectWithTag(tag);
-		}
-
-		public static GameObject FindGameObjectWithTag(string tag)
 		{
 			GameObject[] all = FindGameObjectsWithTag(tag);
 			return all.Length > 0 ? all[0] : null;

@@ -9,7 +9,6 @@ using UnityEngine;
 using userconfigs;
 using view;
 using NGUI;
-using rpc.PBUserClientMessage;
 namespace NGUI {
 /// <summary>
 /// Shows one month card's reward: the purchase amount item, the daily amount and the total over the
@@ -46,7 +45,7 @@ public class MonthCardFrameWrapper : MonoBehaviour
 
 	private void ShowMonthCardInfo (PBMojoPriceConf pirceConf)
 	{
-		var dataSysUser = App.Game.DataSysMgr.GetDataSys (DataSysNames.DataSysUser) as DataSysUser;
+		var dataSysUser = App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER) as DataSysUser;
 		
 		int index = 0;
 

@@ -10,12 +10,20 @@ namespace LittleEmpire2.Base.InfiniteList
     /// </summary>
     public class InfiniteListPopulator : MonoBehaviour
     {
+        public delegate void InfiniteItemIsClicked(int itemDataIndex);
+
+        /// <summary>
+        /// Raised with the index in the data list of the item that was clicked.
+        /// </summary>
+        public event InfiniteItemIsClicked InfiniteItemIsClickedEvent;
+
         public UITable table;
         public UIScrollView draggablePanel;
         public Transform itemPrefab;
 
         private ArrayList dataList = new ArrayList();
         private List<Transform> items = new List<Transform>();
+        private int startIndex;
 
         void Awake()
         {
@@ -44,22 +52,50 @@ namespace LittleEmpire2.Base.InfiniteList
             }
             items.Clear();
             dataList = inDataList != null ? inDataList : new ArrayList();
+            startIndex = Mathf.Max(0, inStartIndex);
             if (itemPrefab == null)
             {
                 return;
             }
             Transform parent = table != null ? table.transform : transform;
-            for (int i = Mathf.Max(0, inStartIndex); i < dataList.Count; i++)
+            for (int i = startIndex; i < dataList.Count; i++)
             {
                 GameObject item = NGUITools.AddChild(parent.gameObject, itemPrefab.gameObject);
                 item.name = itemPrefab.name + i;
                 item.SetActive(true);
                 items.Add(item.transform);
+                int dataIndex = i;
+                UIEventListener.Get(item).onClick = go => OnItemClicked(dataIndex);
                 item.SendMessage("InitiateByData", dataList[i], SendMessageOptions.DontRequireReceiver);
             }
             if (table != null)
             {
                 table.Reposition();
+            }
+        }
+
+        /// <summary>
+        /// Puts data in the list at index and tells the item that shows it, if that item is built.
+        /// </summary>
+        public void RefreshItem(object data, int index)
+        {
+            if (index < 0 || index >= dataList.Count)
+            {
+                return;
+            }
+            dataList[index] = data;
+            int item = index - startIndex;
+            if (item >= 0 && item < items.Count && items[item] != null)
+            {
+                items[item].SendMessage("InitiateByData", data, SendMessageOptions.DontRequireReceiver);
+            }
+        }
+
+        private void OnItemClicked(int dataIndex)
+        {
+            if (InfiniteItemIsClickedEvent != null)
+            {
+                InfiniteItemIsClickedEvent(dataIndex);
             }
         }
     }

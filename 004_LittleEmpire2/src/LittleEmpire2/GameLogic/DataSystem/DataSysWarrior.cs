@@ -4,7 +4,6 @@ using view;
 using System;
 using VALRORIO;
 using VALRORIO.Data;
-using Logger;
 using System.Linq;
 using LittleEmpire2.GameLogic.Storage;
 
@@ -226,7 +225,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			}
 			else
 			{
-				Debuger.Error("the add hero is already in ,the heroid is : "+hero.id);
+				Debug.LogError("the add hero is already in ,the heroid is : "+hero.id);
 			}
 		}
 
@@ -258,7 +257,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			}
 			else
 			{
-				Debuger.Error("the remove hero is not in ,the heroid is : "+heroID);
+				Debug.LogError("the remove hero is not in ,the heroid is : "+heroID);
 			}
 		}
 		

@@ -7,6 +7,8 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
 using rpc;
+using view;
+using LittleEmpire2.GameLogic.UI;
 
 namespace LittleEmpire2.GameLogic.GameState
 {
@@ -72,7 +74,7 @@ public class BattleCrossArenaState : BattleTypeState
 
     public override void OnBattleQuit()
     {
-        App.Game.LogicSceneMgr.DestroyLogicObjsByType((int)LogicObjType.WARIOR);
+        App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
         App.SoundMgr.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.city);
         // Unlike the ranked arena, quitting goes straight back to the home state.
         App.Game.GameStateMgr.SwitchTo((int)GameStateID.ST_HOME, new HomeStateParam(), true, false);
@@ -80,7 +82,7 @@ public class BattleCrossArenaState : BattleTypeState
 
     public override void OnFight()
     {
-        DataSysFormantion dataSysFormantion = (App.Game.DataSysMgr.GetDataSys((int)DataSysManager.DATA_SYS_ID.SYS_FORMATION) as DataSysFormantion);
+        DataSysFormantion dataSysFormantion = (App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FORMATION) as DataSysFormantion);
         view.PBViewLayout layOut = dataSysFormantion.SaveFormationToDisk(0, true);
         HttpCrossPvpSender.SendBattleFightRequset(layOut, CurOpp.userId,
             (req, res) =>

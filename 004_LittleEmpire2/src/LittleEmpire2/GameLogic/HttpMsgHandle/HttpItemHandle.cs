@@ -43,12 +43,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 // Rebuild before refreshing, so RefreshBag reads the reordered list.
                 dataSys.ReBuildBagList();
 
                 // The backpack frame is refreshed without an IsActive check.
-                BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.FID_BACKPACK);
+                BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BagFrame);
                 bagFrame.CallWapperFunction("RefreshBag", null);
 
             }
@@ -63,10 +63,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
-                BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.FID_BACKPACK);
+                BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BagFrame);
                 bagFrame.CallWapperFunction("RefreshBag", null);
 
             }
@@ -96,37 +96,37 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.UPGRADE_EQUIP_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipUpgradeFrame))
                 {
                     // viewEquip is looked up again by id after ReBuildBagList, so the frames below
                     // are given the equipment as it stands after the rebuild. This lookup has to
                     // stay after the rebuild.
                     EquipUpgradeFrame.viewEquip = dataSys.GetEquip(EquipUpgradeFrame.viewEquip.id);
 
-                    EquipUpgradeFrame equipUpgradeFrame = (EquipUpgradeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.UPGRADE_EQUIP_FRAME);
+                    EquipUpgradeFrame equipUpgradeFrame = (EquipUpgradeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipUpgradeFrame);
                     // The upgrade frame is given BatchViewEquip, while the choose and equip frames
                     // below get viewEquip.
                     equipUpgradeFrame.CallWapperFunction("OnUpgradeFromServer", EquipUpgradeFrame.Instance.BatchViewEquip);
 
                     // Nested inside the upgrade frame check, so the choose and equip frames are
                     // updated here only while the upgrade frame is open.
-                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_CHOOSE_FRAME))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipChooseFrame))
                     {
-                        EquipChooseFrame equipChooseFrame = (EquipChooseFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_CHOOSE_FRAME);
+                        EquipChooseFrame equipChooseFrame = (EquipChooseFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipChooseFrame);
                         equipChooseFrame.CallWapperFunction("UpdateItem", EquipUpgradeFrame.viewEquip);
                     }
 
-                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_FRAME))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                     {
-                        EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_FRAME);
+                        EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipFrame);
                         equipFrame.CallWapperFunction("UpdateItem", EquipUpgradeFrame.viewEquip);
                     }
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -162,12 +162,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_UPGRADE_RESULT_FRAME);
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                 {
                     EquipFrame.Instance.CallWapperFunction("RefreshTable", null);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -183,16 +183,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
 
                 dataSys.ReBuildBagList();
                 GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_INFORMATION_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipInformationFrame))
                 {
                     EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.viewEquip);
                 }
 
-                if(App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
+                if(App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GemAcquireStatckFrame))
                 {
                     GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 }
@@ -209,7 +209,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
                 if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_FRAGMENT_FRAME))
@@ -219,16 +219,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                     UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1049"), 0);
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GemAcquireStatckFrame))
                 {
                     GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_INFORMATION_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipInformationFrame))
                 {
                     EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.viewEquip);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -255,28 +255,28 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 // The equipment is read back by id before the bag list is rebuilt further down.
                 EquipInformationFrame.viewEquip = dataSys.GetEquip(EquipInformationFrame.viewEquip.id);
 
-                EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
+                EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipInformationFrame);
                 equipInformationFrame.CallWapperFunction("InitUI", EquipInformationFrame.viewEquip);
                 equipInformationFrame.CallWapperFunction("PlayInlayedGemAttTween", null);
                 dataSys.ReBuildBagList();
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_CHOOSE_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipChooseFrame))
                 {
-                    EquipChooseFrame equipChooseFrame = (EquipChooseFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_CHOOSE_FRAME);
+                    EquipChooseFrame equipChooseFrame = (EquipChooseFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipChooseFrame);
                     equipChooseFrame.CallWapperFunction("UpdateItem",GemInlayFrame.viewEquip);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                 {
-                    EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_FRAME);
+                    EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipFrame);
                     equipFrame.CallWapperFunction("UpdateItem", EquipInformationFrame.viewEquip);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -303,20 +303,20 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GEM_CHOOSE_FRAME, false);
 
-                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 // Reloaded by id before the switch, so both branches hand the frame the current
                 // record.
                 GemChooseFrame.ViewEquip = dataSys.GetEquip(GemChooseFrame.ViewEquip.id);
                 switch (GemChooseFrame.SourceFrameId)
                 {
-                    case (int)GUIFrameID.EQUIP_INLAY_FRAME:
+                    case (int)GUIFrameID.EquipInlayFrame:
                         EquipInlayFrame.ViewEquip = dataSys.GetEquip(EquipInlayFrame.ViewEquip.id);
-                        EquipInlayFrame equipInlayFrame = (EquipInlayFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_INLAY_FRAME);
+                        EquipInlayFrame equipInlayFrame = (EquipInlayFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipInlayFrame);
                         equipInlayFrame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.ViewEquip);
                         break;
-                    case (int)GUIFrameID.EQUIP_INFORMATION_FRAME:
+                    case (int)GUIFrameID.EquipInformationFrame:
                         EquipInformationFrame.viewEquip = dataSys.GetEquip(EquipInformationFrame.viewEquip.id);
-                        EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
+                        EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipInformationFrame);
                         equipInformationFrame.CallWapperFunction("InitUI", GemChooseFrame.ViewEquip);
                        
                         break;
@@ -326,9 +326,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 dataSys.ReBuildBagList();
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EQUIP_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                 {
-                    EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EQUIP_FRAME);
+                    EquipFrame equipFrame = (EquipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipFrame);
                     equipFrame.CallWapperFunction("UpdateItem", GemInlayFrame.viewEquip);
                 }
 
@@ -383,7 +383,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     GoldfingerInfoFrame.Instance.SetEffect();
 
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_SHOP))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ShopFrame))
                 {
                     // The second argument here is the fixed value 50000007, where the buy handler
                     // passes chooseShopItemIndex.
@@ -410,20 +410,20 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // Runs only when gid 50000063 was bought outside the shop while the common dialog
                 // is open. Value2 gets the unused count in the bag and Value1 the result of
                 // CalSingleShopItemMojo for that gid.
-                if ((!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_SHOP)) && HttpItemSender.CurrentBuyItemGid == 50000063
-                    && App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
+                if ((!App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ShopFrame)) && HttpItemSender.CurrentBuyItemGid == 50000063
+                    && App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CommonDialogFrame))
                 {
 
-                    DataSysShop dataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                    DataSysShop dataSys = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                     int totalMojo = dataSys.CalSingleShopItemMojo(50000063);
 
-                    DataSysItem dataSy1 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                    DataSysItem dataSy1 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSy1.GetUnUsedItemCount(50000063).ToString());
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
 
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_SHOP))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ShopFrame))
                 {
 
                     // The shop is refreshed on its current tab and chosen item, and the buy result
@@ -449,12 +449,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HERO_FRAGMENT_FRAME))
                         {
                    
-                            DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                             if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid)
                             {
                    
-                                DataSysShop dataSys1 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                                DataSysShop dataSys1 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                                 int totalMojo = dataSys1.CalSingleShopItemMojo(App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                             }
@@ -464,7 +464,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         // These checks are independent ifs, not else-ifs, so several open frames
                         // can all be updated by one reply.
-                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CROSS_PVP_ENTRANCE))
+                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CrossPvpEntryFrame))
                         {
                             CrossPvpEntryFrame.Instance.CallWapperFunction("InitCrossPvpEntry", null);
                         }
@@ -475,26 +475,26 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.RAFFLE_BUY_DIALOG))
                         {
                    
-                            DataSysItem dataSys2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys2.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                         }
 
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.TOGUILD_CONFIRM_DIALOG))
                         {
                    
-                            DataSysItem dataSys3 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys3 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys3.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                         }
 
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HERO_FRAGMENT_FRAME))
                         {
                    
-                            DataSysItem dataSys4 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys4 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys4.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                             if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid)
                             {
                    
-                                DataSysShop dataSys5 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                                DataSysShop dataSys5 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                                 int totalMojo = dataSys5.CalSingleShopItemMojo(App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                             }
@@ -504,9 +504,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                             // Uses powerShopGid from config for both the count and the price, not
                             // the gid just bought.
                             int powerShopGid = App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid;
-                            DataSysShop dataSys7 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                            DataSysShop dataSys7 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                             int totalMojo = dataSys7.CalSingleShopItemMojo(powerShopGid);
-                            DataSysItem dataSys8 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                            DataSysItem dataSys8 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys8.GetUnUsedItemCount(powerShopGid).ToString());
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                         }
@@ -514,14 +514,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         {
                             // Value2 is set only while the common dialog is open, but Value1 is
                             // set for the stamina item whether or not it is.
-                            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
+                            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CommonDialogFrame))
                             {
-                                DataSysItem dataSys9 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                                DataSysItem dataSys9 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue2", dataSys9.GetUnUsedItemCount(HttpItemSender.CurrentBuyItemGid).ToString());
                             }
                             if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid)
                             {
-                                DataSysShop dataSys10 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                                DataSysShop dataSys10 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                                 int totalMojo = dataSys10.CalSingleShopItemMojo(App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                             }
@@ -529,10 +529,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         // Returns early, so while the talk box is open none of the checks below
                         // run for this purchase, including the common item buy frame tips and the
                         // final message box. Toast text depends on TalkFrame.IsSpeak.
-                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_TALK_BOX))
+                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.TalkFrame))
                         {
                    
-                            DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_TALK);
+                            DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TALK);
                             dataSys.Reset();
 
                             TalkFrame.Instance.Root.GetComponent<TalkFrameWrapper>().SetLabaNum();
@@ -551,9 +551,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.COMMON_ITEM_BUY_FRAME))
                         {
 
-                            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_COMMON_DIALOG))
+                            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CommonDialogFrame))
                             {
-                                DataSysItem dataSy2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                                DataSysItem dataSy2 = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                                 // Both the normal and the elite reset items show text_971 instead
                                 // of the buy result tips.
                                 if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.instanceResetItemId
@@ -565,7 +565,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                                 {
                                     if (HttpItemSender.CurrentBuyItemGid == App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid)
                                     {
-                                        DataSysShop dataSys6 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_SHOP);
+                                        DataSysShop dataSys6 = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
                                         int totalMojo = dataSys6.CalSingleShopItemMojo(App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
                                         CommonDialogFrame.Instance.CallWapperFunction("SetValue1", totalMojo.ToString());
                                     }
@@ -631,7 +631,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (useMsg.commonResponse.success == true)
             {
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK) || App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.COMMON_ITEM_BUY_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame) || App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.COMMON_ITEM_BUY_FRAME))
                 {
                     // An empty success text skips both the reward frame and the toast, even when
                     // rewards were generated.
@@ -641,9 +641,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         {
                             // Rewards are assigned before the frame is activated, so it opens with
                             // this reply's rewards.
-                            ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.RECEIVE_REWARD_FRAME);
+                            ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame);
                             receiveReward.Rewards = useMsg.response.generateRewards;
-                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.RECEIVE_REWARD_FRAME);
+                            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
                         }
                         else
                         {
@@ -654,12 +654,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // again.
                     BagFrame.UseItemSuccessText = string.Empty;
 
-                    DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_BACKPACK);
+                    DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                     dataSys.ReBuildBagList();
 
-                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_BACKPACK))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BagFrame))
                     {
-                        BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.FID_BACKPACK);
+                        BagFrame bagFrame = (BagFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BagFrame);
                         bagFrame.CallWapperFunction("RefreshBag", null);
                     }
                 }
@@ -680,15 +680,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         
                 // Unlike the buy handler, this talk box refresh does not return early, so the
                 // cross PVP check after it still runs.
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.FID_TALK_BOX))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.TalkFrame))
                 {
-                    DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)GameSysType.ST_TALK);
+                    DataSysTalk dataSys = (DataSysTalk)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TALK);
                     dataSys.Reset();
 
                     TalkFrame.Instance.Root.GetComponent<TalkFrameWrapper>().SetLabaNum();
                     TalkFrame.Instance.Root.GetComponent<TalkFrameWrapper>().OnSend();
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CROSS_PVP_ENTRANCE))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.CrossPvpEntryFrame))
                 {
                     CrossPvpEntryFrame.Instance.CallWapperFunction("InitCrossPvpEntry", null);
                 }

@@ -1,19 +1,13 @@
 using VALRORIO;
-using VALRORIO.Map.Effect;
 using UnityEngine;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GameState;
 using config;
-using VALRORIO.JSon;
-using LittleEmpire2.GameLogic.LogicObjs.Avatar;
-using LittleEmpire2.GameLogic.LogicObjs.Adventure;
-using Assets.Scripts.GameLogic.LogicObjs.Avatar;
 using Assets.Scripts.GameLogic.LogicObjs.Building;
 
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding;
 
-using proto;
 using System.Collections.Generic;
 using System;
 namespace LittleEmpire2.GameLogic.LogicObjs
@@ -558,7 +552,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			if (action.SpellConfig.type != 0)
 			{
 				var conf = App.Game.ConfigureMgr.GetSkillConf(action.SpellConfig.type);
-				if (conf.pathType == (int)SpellPathType.SkillLinking)
+				if (conf.pathType == (int)WeaponComp.WeaponFlyPathType.linking)
 				{
 					var sourceObj = App.Game.LogicSceneMgr.GetLogicObjectByWarrior(action.Source);
 					var sourceEffect = sourceObj.GetComp(LogicObj.CharacComps.EffectComp) as EffectComp;
@@ -567,11 +561,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 						return;
 					}
 
-					var sourceTransform = sourceEffect.GetBoneTransformByType((int)Assets.Scripts.GameLogic.LogicObjs.Component.EffectComp.AbstractBoneType.RightBoneTransform);
+					var sourceTransform = sourceEffect.GetBoneTransformByType(EffectPointType.Hands);
 
 					var targetObj = App.Game.LogicSceneMgr.GetLogicObjectByWarrior(action.FirstTarget);
 					var targetEffect = targetObj.GetComp(LogicObj.CharacComps.EffectComp) as EffectComp;
-					var targetTransform = targetEffect.GetBoneTransformByType((int)Assets.Scripts.GameLogic.LogicObjs.Component.EffectComp.AbstractBoneType.RightBoneTransform);
+					var targetTransform = targetEffect.GetBoneTransformByType(EffectPointType.Hands);
 
 					var lineObj = UnityEngine.Object.Instantiate(Resources.Load(conf.flyEffect)) as GameObject;
 					var lineRender = lineObj.GetComponent<LineRenderer>();

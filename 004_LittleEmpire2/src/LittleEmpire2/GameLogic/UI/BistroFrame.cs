@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 CallWapperFunction("RefreshMystery", null);
             }
-            DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysIDDef.kIDUser);
+            DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             // Removed again in DeActive; leaving it attached would keep calling into a closed
             // frame.
             user.Change += OnUserDataChange;
@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.DeActive();
 
 
-            DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysIDDef.kIDUser);
+            DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             user.Change -= OnUserDataChange;
         }
 
@@ -361,7 +361,7 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("StopCounting", null);
 
             // The second argument is passed as false; its meaning depends on the frame manager.
-            App.Game.GUIFrameMgr.DeActive(GUIFrameTypeIDDef.kBistroFrame, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroFrame, false);
 
             RuneActiveFrame.Instance.TryActive();
         }
@@ -373,7 +373,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandlePreviewRecruit(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active(GUIFrameTypeIDDef.kArtifactLotteryProbabilityFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.RecuritPreviewFrame);
         }
 
 
@@ -426,7 +426,7 @@ namespace LittleEmpire2.GameLogic.UI
             BistroLotteryOneFrame.Instance.rewards.AddRange(rewards);
             BistroLotteryOneFrame.Instance.type = BistroLotteryType.ELottery;
           
-            DataSysRune di = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDef.kIDRune) as DataSysRune;
+            DataSysRune di = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_RUNE) as DataSysRune;
             foreach (var r in rewards)
             {
                 // Hero rewards are reported to the rune system as new heroes; other reward types
@@ -438,9 +438,9 @@ namespace LittleEmpire2.GameLogic.UI
             }
             // If the frame is already open it is not activated again, so it shows the new rewards
             // without reopening.
-            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameTypeIDDef.kBistroLotteryOneFrame))
+            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryOneFrame))
             {
-                App.Game.GUIFrameMgr.Active(GUIFrameTypeIDDef.kBistroLotteryOneFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryOneFrame);
             }
 
           
@@ -454,7 +454,7 @@ namespace LittleEmpire2.GameLogic.UI
             BistroLotteryTenFrame.Instance.rewards.AddRange(rewards);
             BistroLotteryTenFrame.Instance.type = BistroLotteryType.ELottery;
             
-            DataSysRune di = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDef.kIDRune) as DataSysRune;
+            DataSysRune di = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_RUNE) as DataSysRune;
             foreach (var r in rewards)
             {
                 if (((GlobalType)r.type).IsHero())
@@ -462,9 +462,9 @@ namespace LittleEmpire2.GameLogic.UI
                     di.PushNewHero(r.type);
                 }
             }
-            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameTypeIDDef.kBistroLotteryTenFrame))
+            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryTenFrame))
             {
-                App.Game.GUIFrameMgr.Active(GUIFrameTypeIDDef.kBistroLotteryTenFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryTenFrame);
             }
         }
     }

@@ -103,7 +103,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public bool NeedShowRedMarkEquipFragment()
 		{
-			DataSysUser userSys=(DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);	
+			DataSysUser userSys=(DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);	
 			foreach (var item in userSys.ViewUser.equipFragments)
 			{
 				config.PBEquipFragmentConf equipFragmentConf=App.Game.ConfigureMgr.GetEquipFragmentConf(item.gid);
@@ -450,7 +450,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 				case GlobalType.Castle:
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.Logic_CastleInfoFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.CastleFrame);
 					break;
 				}
 				case GlobalType.Goldmine:
@@ -514,7 +514,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.HeroTavern:		// 英雄酒馆
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.RecruitMain);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroFrame);
 					break;
 				}
 				case GlobalType.TrainingInstitute:
@@ -571,7 +571,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.HeroAltar: // 英雄祭坛
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.SummonUIFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroAltarFrame);
 					break;
 				}
 				case GlobalType.GemFactory:		// 宝石工坊
@@ -587,7 +587,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.AllianceTown:	// 联盟城堡
 				{
-					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 					// The three-button row appears only when the player is in an alliance and
 					// guild war is enabled in the global config. Otherwise only the first feature
 					// button is shown, centred as 1 of 1.
@@ -663,29 +663,29 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				case GlobalType.ArtFact:	// 圣遗物祭坛
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactSynthesis);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
 					break;
 				}
 				case GlobalType.ExpeditionCamp:	// 冒险营地
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.SimpleCastleScene);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ExpeditionMainFrame);
 					break;
 				}
 				case GlobalType.Warmill:		// 磨坊：竞技场
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.ArenaMainFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleListFrame);
 					break;
 				}
 				case GlobalType.AncientBattleG:
 				{
-					LogicFrame.EventAdventureFrame frame=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.EventAdventureFrame);
+					LogicFrame.EventAdventureFrame frame=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EventAdventureFrame);
 					frame.BelongType=1;
-					App.Game.GUIFrameMgr.Active((int)FrameId.EventAdventureFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.EventAdventureFrame);
 					break;
 				}
 				case GlobalType.MysteryLand:	// 神秘商店
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.MysteryShopFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.MysteryShopFrame);
 					break;
 				}
 				}
@@ -747,7 +747,7 @@ namespace LittleEmpire2.GameLogic.UI
 				return;
 			Clked=true;
 			
-			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 			// Selling is refused with a toast while the player's level is below the
 			// rookie-protection end level.
 			int protectLevel=App.Game.ConfigureMgr.Cfg.globalConf.rookieProtectEndLevel;
@@ -761,7 +761,7 @@ namespace LittleEmpire2.GameLogic.UI
 				return;
 			}
 			
-			BuildingSellInfoFrame frame=App.Game.GUIFrameMgr.GetFrame((int)FrameId.Logic_BuildingSellInfoFrame) as BuildingSellInfoFrame;
+			BuildingSellInfoFrame frame=App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BuildingSellInfoFrame) as BuildingSellInfoFrame;
 			string str=MultilanguageMgr.GetMutiText("text_522");
 			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)LogicObjComponentType.BuildingData)as SampleBuildingDataComp);
 			// The name and refund come from CreateType's config. upgradeConf is indexed by the
@@ -776,7 +776,7 @@ namespace LittleEmpire2.GameLogic.UI
 			CommonDialogFrame.Instance.OnDialogConfirm+=Sell;
 			CommonDialogFrame.Instance.ShowText=str;
 			CommonDialogFrame.Instance.NormalShow=true;
-			App.Game.GUIFrameMgr.Active((int)FrameId.CommonDialogFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
 		}
 		
 		public void Sell(bool confirm)
@@ -814,11 +814,11 @@ namespace LittleEmpire2.GameLogic.UI
 			SetUnSelected();
 			
             var buildingCom = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
-			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 
 			var levelUpConf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(buildingCom.BuildingData.type, buildingCom.BuildingData.level + 1);
 		
-			BuildingUpgradeInfoFrame frame=(BuildingUpgradeInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.Logic_BuildingUpgradeInfoFrame);
+			BuildingUpgradeInfoFrame frame=(BuildingUpgradeInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BuildingUpgradeInfoFrame);
 			BuildingUpgradeInfoData data=new BuildingUpgradeInfoData();
 			data.Type=buildingCom.BuildingData.type;
 			data.CurLevel=buildingCom.BuildingData.level;
@@ -826,7 +826,7 @@ namespace LittleEmpire2.GameLogic.UI
 			frame.SelectObj=SelectObj;
 			frame.Data=data;
 			
-			App.Game.GUIFrameMgr.Active((int)FrameId.Logic_BuildingUpgradeInfoFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.BuildingUpgradeInfoFrame);
 		}
 		
 		/// <summary>
@@ -872,7 +872,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// 5400 s gives 1.5 h, then 4*1.5+1 = 7, so cons = 8. With timeLeft 0 the cost is 1.
 			int cons=(int)(mojo+1);
 			
-			DataSysUser data=App.Game.DataSysMgr.GetDataSys((int)DataSystemType.User) as DataSysUser;
+			DataSysUser data=App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			// When there is not enough mojo, the shop's insufficient-mojo flow is shown and no
 			// dialog opens.
 			if(data.ViewUser.mojo<cons)
@@ -886,7 +886,7 @@ namespace LittleEmpire2.GameLogic.UI
 				CommonDialogFrame.Instance.OnDialogConfirm+=SpeedUp;
 				CommonDialogFrame.Instance.NormalShow=true;
 				CommonDialogFrame.Instance.ShowText=str;
-				App.Game.GUIFrameMgr.Active((int)FrameId.CommonDialogFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
 			}
 		}
 
@@ -915,7 +915,7 @@ namespace LittleEmpire2.GameLogic.UI
     // here you can check to handle function availability
     private bool HandleBuildingFunctionAvailability(int gid, int index)
     {
-        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSystemType.User);
+        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
         bool enabled=true;
 
         config.PBBuildingConf conf = App.Game.ConfigureMgr.GetBuildingConf(gid);
@@ -952,7 +952,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 			case GlobalType.Castle:
 			{
-				App.Game.GUIFrameMgr.Active((int)FrameId.Logic_CastleInfoNewFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.CastleFrame);
 				break;
 			}
 			case GlobalType.Goldmine:
@@ -967,7 +967,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
                 case GlobalType.Forgingshop:	// 装备升级
                 {
-                    App.Game.GUIFrameMgr.Active((int)FrameId.ForgeExpandMainFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipUpgradeFrame);
 
                     break;
                 }
@@ -979,54 +979,54 @@ namespace LittleEmpire2.GameLogic.UI
                     IndicatorButton but = btavern.Go.transform.GetComponentInChildren<IndicatorButton>();
                     if (but != null)
                         but.gameObject.SetActive(false);
-                    App.Game.GUIFrameMgr.Active((int)FrameId.RecruitMain);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroFrame);
                     break;
                 }
 
                 case GlobalType.HeroAltar: // 英雄祭坛
                 {
-                    App.Game.GUIFrameMgr.Active((int)FrameId.SummonUIFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroAltarFrame);
 						
                     break;
                 }
 
                 case GlobalType.GemFactory:		// 宝石工坊
                 {
-                    App.Game.GUIFrameMgr.Active((int)FrameId.GemMainFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.GemManFrame);
                     break;
                 }
 			case GlobalType.ExpeditionCamp:	// 冒险营地
 			{
-				LogicFrame.EventAdventureFrame frame=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.EventAdventureFrame);
+				LogicFrame.EventAdventureFrame frame=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EventAdventureFrame);
 				frame.BelongType=1;
-				App.Game.GUIFrameMgr.Active((int)FrameId.EventAdventureFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.EventAdventureFrame);
 				break;
 			}
 			case GlobalType.Warmill:		// 磨坊：竞技场
 			{
 				ArenaShopFrame.Instance.ShopType=1;
-				App.Game.GUIFrameMgr.Active((int)FrameId.ArenaShopFrame);
+				App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
 				break;
 			}
 			case GlobalType.AllianceTown:	// 联盟城堡
 			{
-				DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+				DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 				if(sys.ViewUser.alliance!=null && sys.ViewUser.alliance.allianceSimple!=null)
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.WorldMain_AllianceMain);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceMainFrame);
 				}
 				else
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.WorldMain_AllianceNone);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.AllianceEntranceFrame);
 				}
 				break;
 			}
                 case GlobalType.ArtFact:	// 圣遗物祭坛
                 {
-					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 					var LevelOpen = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
 					if(sys.ViewUser.level >= LevelOpen)
-						App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactSingle);
+						App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSingleListFrame);
 					else
 					{
 						string str=MultilanguageMgr.GetMutiText("text_724");
@@ -1048,9 +1048,9 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void ShowInfo()
 		{
-			LogicFrame.DecoBuildingInfoFrame frame=(LogicFrame.DecoBuildingInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.Logic_DecoBuildingInfo);
+			LogicFrame.DecoBuildingInfoFrame frame=(LogicFrame.DecoBuildingInfoFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.DecoBuildingInfoFrame);
 			frame.SelBuilding=this.SelectObj;
-			App.Game.GUIFrameMgr.Active((int)FrameId.Logic_DecoBuildingInfo);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.DecoBuildingInfoFrame);
 
 		}
 		
@@ -1073,7 +1073,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
                     case GlobalType.Forgingshop:	// 合成 
                     {
-                        App.Game.GUIFrameMgr.Active((int)FrameId.ForgeCombineMainFrame);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipFrame);
                         break;
                     }
 				case GlobalType.AllianceTown:	// 联盟任务
@@ -1083,7 +1083,7 @@ namespace LittleEmpire2.GameLogic.UI
 				case GlobalType.HeroTavern:		// 英雄碎片
 					{
 						BistroFrame.IsMysteryLottery = true;
-						App.Game.GUIFrameMgr.Active((int)FrameId.RecruitMain);
+						App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroFrame);
 					break;
 				}
 				case GlobalType.MysteryLand:	// 神秘商店
@@ -1095,54 +1095,54 @@ namespace LittleEmpire2.GameLogic.UI
 				case GlobalType.GemFactory:		// 宝石购物
 				{
 					MysteryShopFrame.Instance.IsGemShop=true;
-					App.Game.GUIFrameMgr.Active((int)FrameId.MysteryShopFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.MysteryShopFrame);
 					break;
 				}
 				case GlobalType.Barracks:
 				case GlobalType.ElfTreeHouse://每类士兵的补兵
 				{
-					SoldierRecruitmentFrame frame=(SoldierRecruitmentFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.SoldierRecruitment_Frame);
+					SoldierRecruitmentFrame frame=(SoldierRecruitmentFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.SoldierRecruitmentFrame);
 					frame.SelectObj=SelectObj;
 					
-					DataSysSoldierRecruitment sys=(DataSysSoldierRecruitment)App.Game.DataSysMgr.GetDataSys(DataSystemType.SoldierRecruitment);
+					DataSysSoldierRecruitment sys=(DataSysSoldierRecruitment)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SOLDIERRECRUITMENT);
 					// The recruitment data system is keyed to this building's server id before its
 					// frame opens.
 					sys.CurrentId=SelectObj.ServerId;
 					
-					App.Game.GUIFrameMgr.Active((int)FrameId.SoldierRecruitment_Frame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.SoldierRecruitmentFrame);
 					break;
 				}
 				case GlobalType.TrainingInstitute:
 				case GlobalType.Knowledgetrees://每类士兵的升级
 				{
-					SoldierUpgradeFrame frame=(SoldierUpgradeFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.SoldierUpgrade_Frame);
+					SoldierUpgradeFrame frame=(SoldierUpgradeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.SoldierUpgradeFrame);
 					frame.SelectObj=SelectObj;
 					
-					App.Game.GUIFrameMgr.Active((int)FrameId.SoldierUpgrade_Frame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.SoldierUpgradeFrame);
 					break;
 				}
                     case GlobalType.Warmill:		// 磨坊：竞技场
                     {
-                        App.Game.GUIFrameMgr.Active((int)FrameId.ArenaMainFrame);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleListFrame);
                         break;
                     }
 				case GlobalType.ArtFact:	// 圣遗物祭坛
 				{
-					ArtifactSingleListFrame frame=(ArtifactSingleListFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.Artifact_ArtifactSingleList);
+					ArtifactSingleListFrame frame=(ArtifactSingleListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactSingleListFrame);
 					frame.ShowOneTab=false;
 					frame.TargetHeroID=0L;
-					App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactSingleList);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSingleListFrame);
                     break;
 				}
 				case GlobalType.AncientBattleG:
 				{
-					DataSysUser sys=(DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSystemType.User);
+					DataSysUser sys=(DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 					var raidLevel=App.Game.ConfigureMgr.Cfg.globalConf.raidInstanceLevel;
 					if(sys.ViewUser.level >= raidLevel)
 					{
-						LogicFrame.EventAdventureFrame frameNew=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)FrameId.EventAdventureFrame);
+						LogicFrame.EventAdventureFrame frameNew=(LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EventAdventureFrame);
 						frameNew.BelongType=2;
-						App.Game.GUIFrameMgr.Active((int)FrameId.EventAdventureFrame);
+						App.Game.GUIFrameMgr.Active((int)GUIFrameID.EventAdventureFrame);
 					}
 					else
 					{
@@ -1177,12 +1177,12 @@ namespace LittleEmpire2.GameLogic.UI
 				{
                     case GlobalType.Forgingshop:	// 装备分解
                     {
-                        App.Game.GUIFrameMgr.Active((int)FrameId.ForgeCombineMainFrame);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipFrame);
                         break;
                     }
 				case GlobalType.ArtFact:	// 圣遗物合成
 				{
-					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSystemType.User)as DataSysUser;
+					DataSysUser sys=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 					var LevelOpen = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
 					if(sys.ViewUser.level >= LevelOpen)
 					{
@@ -1190,7 +1190,7 @@ namespace LittleEmpire2.GameLogic.UI
 						// fixed item gid.
 						if(App.Game.NewbieGuideMgr.ActiveNewbieGuide!=null)
 							ArtifactSynthesisFrameWrapper.currentCombineGid = 31100010;
-			            App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactSynthesis);
+			            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
 					}
 					else
 					{
@@ -1204,17 +1204,17 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					//直接是联军商店的
 					ArenaShopFrame.Instance.ShopType=2;
-					App.Game.GUIFrameMgr.Active((int)FrameId.ArenaShopFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
 					break;
 				}
 				case GlobalType.HeroAltar:	// 召唤宝典
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.SummonTreasureTable);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroAltarFrame);
 					break;
 				}
 				case GlobalType.GemFactory:	// 吞噬宝石
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.GemMergeMainFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.GemSynthesisFrame);
 					break;
 				}
             }
@@ -1240,22 +1240,22 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 				case GlobalType.HeroAltar:	// 英雄祭坛
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.SummonUIFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroAltarFrame);
 					break;
 				}
 				case GlobalType.GemFactory:	// 吞噬宝石
 				{
-					App.Game.GUIFrameMgr.Active((int)FrameId.GemMergeMainFrame);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.GemSynthesisFrame);
 					break;
 				}
                     case GlobalType.ArtFact:	// 圣遗物商店
                     {
-                        App.Game.GUIFrameMgr.Active((int)FrameId.Artifact_ArtifactShop);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
                         break;
                     }
 				case GlobalType.AllianceTown:	// 联盟地图
 				{
-					DataSysUser sys = App.Game.DataSysMgr.GetDataSys(DataSystemType.User) as DataSysUser;
+					DataSysUser sys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 					// Nothing happens unless the player belongs to an alliance. This also assumes
 					// the active state is BuildingState.
 					if (sys.ViewUser.alliance != null && sys.ViewUser.alliance.allianceSimple != null)

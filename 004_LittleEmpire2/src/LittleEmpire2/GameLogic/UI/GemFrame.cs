@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The event can arrive while the screen is closed, so the view is only asked to check
             // for new items while the gem frame is active.
-            if (App.Game.GUIFrameMgr.IsActive(Def.SpriteIds.GemFrame))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemFrame))
             {
                 CallWapperFunction("CheckNewItem", null);
             }
@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
 
             // The bag list is rebuilt before the view's Init so it reads current items.
-            DataSystem.DataSysItem ds = App.Game.DataSysMgr.GetDataSys(DataSysID.Item) as DataSystem.DataSysItem;
+            DataSystem.DataSysItem ds = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSystem.DataSysItem;
             ds.ReBuildBagList();
 
             CallWapperFunction("Init", null);

@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
 
-            DataSystem.DataSysItem ds = App.Game.DataSysMgr.GetDataSys(DataSysID.Item) as DataSystem.DataSysItem;
+            DataSystem.DataSysItem ds = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSystem.DataSysItem;
             // The bag is rebuilt before RefreshUI so counts match current items.
             ds.ReBuildBagList();
 
@@ -49,8 +49,8 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleCloseGemSynthesis(GUIMsg msg)
         {
             // Closing returns to the main gem frame instead of only hiding this one.
-            App.Game.GUIFrameMgr.DeActive(Def.SpriteIds.GemSynthesisFrame);   
-            App.Game.GUIFrameMgr.Active(Def.SpriteIds.GemFrame);   
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GemSynthesisFrame);   
+            App.Game.GUIFrameMgr.Active(GUIFrameID.GemFrame);   
         }
         
         

@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public List<PBViewSoulFragment> GetAltarSoulList()
         {
-            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR) as DataSystem.DataSysWarrior;
+            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_WARRIOR) as DataSystem.DataSysWarrior;
             Dictionary<int, PBViewSoulFragment> tmpDic = warriorSys.GetSoulDic();
 
             return tmpDic.Values.ToList<PBViewSoulFragment>();
@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             List<PBViewHero> resultList = new List<PBViewHero>();
 
-            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR) as DataSystem.DataSysWarrior;
+            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_WARRIOR) as DataSystem.DataSysWarrior;
             Dictionary<long, PBViewHero> tmpDic = warriorSys.GetHeroDic();
 
             foreach (PBViewHero hero in tmpDic.Values)
@@ -291,10 +291,10 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("ClearResetHero", null);
 
-            ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)FrameId.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
+            ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
             receiveRewardFrame.Rewards = rewardList;
             receiveRewardFrame.ViewType = 2;
-            App.Game.GUIFrameMgr.Active((int)FrameId.RECEIVE_REWARD_FRAME);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
         }
 
         private void OnHeroResetDescription(GUIMsg msg)
@@ -326,7 +326,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             bool needCheck = true;
 
-            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR) as DataSystem.DataSysWarrior;
+            DataSystem.DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_WARRIOR) as DataSystem.DataSysWarrior;
             foreach(long guid in msgHeroList)
             {
                 PBViewHero hero = warriorSys.GetHero(guid);
@@ -357,7 +357,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                App.Game.GUIFrameMgr.Active((int)FrameId.COMMON_DIALOG_FRAME);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
                 CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_433");
                 // This handler is added with +=. Whether earlier subscriptions are cleared when
                 // the dialog opens is decided by CommonDialogFrame.
@@ -382,10 +382,10 @@ namespace LittleEmpire2.GameLogic.UI
                     {
                         CallWapperFunction("PlayFengXianEffect", null);
 
-                        ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)FrameId.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
+                        ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                         receiveRewardFrame.Rewards = response.sacrificeHero.response.rewards;
                         receiveRewardFrame.ViewType = 1;
-                        App.Game.GUIFrameMgr.Active((int)FrameId.RECEIVE_REWARD_FRAME);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
 
                         // The selection is cleared only after the server reports success, so a
                         // failed sacrifice keeps the player's picks.
@@ -447,7 +447,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // Cost grows linearly with the hero's upgrade. For example, with heroResetMojo 50
                 // and upgrade 3, the reset costs 150 mojo.
                 int needMojo = App.Game.ConfigureMgr.Cfg.globalConf.heroResetMojo * Instance.ResetPbHero.upgrade;
-                DataSystem.DataSysUser userSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.LITTLE_EMPIRE_USER_ID) as DataSystem.DataSysUser;
+                DataSystem.DataSysUser userSys = App.Game.DataSysMgr.GetDataSys((int)LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSystem.DataSysUser;
 
                 // With too little mojo, the shop's insufficient-mojo flow runs and no request is
                 // sent.
@@ -464,10 +464,10 @@ namespace LittleEmpire2.GameLogic.UI
                         CallWapperFunction("ClearResetHero", null);
                         ResetPbHero = null;
 
-                        ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)FrameId.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
+                        ReceiveRewardFrame receiveRewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                         receiveRewardFrame.Rewards = response.heroReset.response.rewards;
                         receiveRewardFrame.ViewType = 2;
-                        App.Game.GUIFrameMgr.Active((int)FrameId.RECEIVE_REWARD_FRAME);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
 
                         CallWapperFunction("PlayEffect", null);
                     }
@@ -524,7 +524,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void CloseHeroAltar(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_ALTAR_FRAME);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroAltarFrame);
             App.SoundMgr.Play(Base.Sound.AudioResources.bubble, false, false, 1.0F);
         }
     }

@@ -112,9 +112,9 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public static List<PBViewHero> GetAvailHeroList()
         {
-            DataSysUser userSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.LITTLE_EMPIRE_USER_ID) as DataSysUser;
+            DataSysUser userSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             List<PBViewHero> heroList = new List<PBViewHero>();
-            DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR);
+            DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR);
             foreach (PBViewHero item in userSys.ViewUser.heroes)
             {
                 if (item.IsMainCharacter())
@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseHeroChoose(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_CHOOSE_FRAME);  
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroChooseFrame);  
 			App.SoundMgr.Play(AudioResources.bubble, false, false, 1.0F);
         }
 
@@ -170,14 +170,14 @@ namespace LittleEmpire2.GameLogic.UI
                     PBViewHero item = heroToFightMsg.Info;
                     Http_HeroManagemnet_Sender.SendPBHeroCanFightMessage(item.id, delegate(PBBaseMessage msgReq, PBBaseMessage msgRsp)
                     {
-                        DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)ModuleIDDefine.WARRIOR) as DataSysWarrior;
+                        DataSysWarrior warriorSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
 
                         warriorSys.SaveCarriedHerosToDisk();
 
                         HeroToBattleFrame.Instance.NewActiveHeroPos = HeroPos;
 
-                        App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_CHOOSE_FRAME);
-                        App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_INFORMATION_FRAME);
+                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroChooseFrame);
+                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroInformationFrame);
                     });
                 }
             }
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.UI
                 PBViewHero heroResetHero = (msg as HeroToFightMsg).Info;
                 HeroAltarFrame.Instance.SetHeroForReset(heroResetHero);
 
-                App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_CHOOSE_FRAME);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroChooseFrame);
             }
             else if (OpenType == TypeForHeroBattle)
             {
@@ -204,13 +204,13 @@ namespace LittleEmpire2.GameLogic.UI
 
                 Hero.SaveCarriedHeros(tobeSaveHeroesList, delegate()
                 {
-                    App.Game.GUIFrameMgr.DeActive((int)FrameId.HERO_CHOOSE_FRAME);
+                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroChooseFrame);
                     HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
                     ReplaceHero = null;
 
                     // The information screen is refreshed only if it is open, so it shows the
                     // swapped-in hero.
-                    if (App.Game.GUIFrameMgr.IsActive((int)FrameId.HERO_INFORMATION_FRAME))
+                    if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroInformationFrame))
                     {
                         HeroInformationFrame.HeroID = Hero.id;
                         HeroInformationFrame.Hero = Hero;

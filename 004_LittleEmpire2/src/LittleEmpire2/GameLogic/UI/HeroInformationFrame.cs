@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 FightAtlasInformationFrame.FormationConf = App.Game.ConfigureMgr.GetFormationConf(Hero.formationGid);
 
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EFightAtlasInformationFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.FightAtlasInformationFrame);
             }
             else
             {
@@ -146,7 +146,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleOnMasterDetail(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EPlayerMasterFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.MasterDetailFrame);
         }
 
         void HandleArtifactClickMsg(GUIMsg msg)
@@ -169,9 +169,9 @@ namespace LittleEmpire2.GameLogic.UI
                 // one artifact. Otherwise the player gets a toast instead of an empty list.
                 if (dataSysUser.ViewUser.artifacts.Count > 0)
                 {
-                    ArtifactWearFrame artifactWearFrame = App.Game.GUIFrameMgr.GetFrame((int)EGUIFrameID.EArtifactWearFrame) as ArtifactWearFrame;
+                    ArtifactWearFrame artifactWearFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactWearFrame) as ArtifactWearFrame;
                     artifactWearFrame.TargetHeroID = Hero.id;
-                    App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EArtifactWearFrame);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactWearFrame);
                 }
                 else
                 {
@@ -184,13 +184,13 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     return;
                 }
-                ArtifactInfoFrame artifactInfo = App.Game.GUIFrameMgr.GetFrame((int)EGUIFrameID.EArtifactInfoFrame) as ArtifactInfoFrame;
+                ArtifactInfoFrame artifactInfo = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactInfoFrame) as ArtifactInfoFrame;
                 artifactInfo.Artifact = artifact;
                 artifactInfo.TargetHeroID = Hero.id;
                 artifactInfo.IsRichMode = true;
                 artifactInfo.IsPreview = false;
                 artifactInfo.HideComposeGuide = false;
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EArtifactInfoFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactInfoFrame);
             }
         }
 
@@ -201,7 +201,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleHeroMasterMsg(GUIMsg msg)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // Mastery is gated on the account level. The message shows masteryLevel + 1 because
             // the check is a strict "less than".
             if (user.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.masteryLevel)
@@ -220,7 +220,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         int GetEquipEnhanceToMaxCostGold(long equipId, ref int equipLevel)
         {
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewEquip equip = dataSysUser.ViewUser.equips.Find(delegate(PBViewEquip e) { return e.id == equipId; });
             if (equip == null)
             {
@@ -269,9 +269,9 @@ namespace LittleEmpire2.GameLogic.UI
             PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(Hero.gid);
             int sf_id = warriorConf.sfId;
             PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(sf_id);
-            ArtifactAdventureListFrame adventureFrame = App.Game.GUIFrameMgr.GetFrame((int)EGUIFrameID.EArtifactAdventureList) as ArtifactAdventureListFrame;
+            ArtifactAdventureListFrame adventureFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame) as ArtifactAdventureListFrame;
             adventureFrame.SetSoulConfig(soulConf);
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EArtifactAdventureList);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace LittleEmpire2.GameLogic.UI
             totalGold += GetEquipEnhanceToMaxCostGold(Hero.decorationLeftId, ref DecorationLeftLevel);
             totalGold += GetEquipEnhanceToMaxCostGold(Hero.decorationRightId, ref DecorationRightLevel);
 
-            DataSysItem itemDS = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EItem) as DataSysItem;
+            DataSysItem itemDS = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 
             // These levels are captured before the request so the callback can tell which slots
             // actually gained levels. An id of 0 means an empty slot and is recorded as -1, so it
@@ -358,7 +358,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void ShowStrAtts()
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             if (null != this.Root)
             {
                 HeroInformationFrameWapper wapper = this.Root.GetComponent<HeroInformationFrameWapper>();
@@ -403,7 +403,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             UIUtils.ShowHeroInfoDetailAttr(Hero, HeroAttrDetailFrameOpenMode.EFromHeroSuite);
-            DataSysUser dsu = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser dsu = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             dsu.SetHeroEquipStatus(Hero.gid);
             CallWapperFunction("RefreshIndicators");
         }
@@ -418,13 +418,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleSkillChangeMsg(GUIMsg msg)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             int levelLimited = App.Game.ConfigureMgr.Cfg.globalConf.skillManagerLevel;
             // Same gating pattern as mastery: level >= limit passes, and the toast quotes limit +
             // 1.
             if (user.ViewUser.level >= levelLimited)
             {
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameID.ESkillManagerFame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroSkillManageFrame);
             }
             else
             {
@@ -442,7 +442,7 @@ namespace LittleEmpire2.GameLogic.UI
         [Obsolete("This function is removed by design.")]
         void HandleSkillResetMsg(GUIMsg msg)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             int resetCost = App.Game.ConfigureMgr.Cfg.globalConf.skillResetMojo;
             //累计所有技能返还技 = sum(每个等级的技能点)
             int returnPoint = 0, returnGold = 0, maxLevel = 0;
@@ -561,7 +561,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleChangeHeroMsg(GUIMsg msg)
         {
-            DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EWarrior) as DataSysWarrior;
+            DataSysWarrior dsw = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             // The choose screen is opened only when at least one hero is available, to avoid an
             // empty list.
             int[] heroGidArray = dsw.GetAllOnHomeHeroGid();
@@ -572,7 +572,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             //让Frame知道目标对象
             HeroChooseFrame.HeroPos = Hero.pos;
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EHeroChooseFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroChooseFrame);
         }
 
         public override void Active()
@@ -639,7 +639,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void Refresh()
         {
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EWarrior) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             // Replaces the static Hero with the latest copy from the warrior data, so later
             // wrapper calls see current values. If the hero is no longer found, the old copy is
             // kept.
@@ -786,25 +786,25 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("OnClose", null);
             // OnClose is sent to the wrapper before the wrapper frame is deactivated, so it still
             // runs while the view exists.
-            App.Game.GUIFrameMgr.DeActive((int)EGUIFrameID.EHeroInformationFrameWapper, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroInformationFrame, false);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 
         void OnMasterDetail()
         {
-            App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EPlayerMasterFrame);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.MasterDetailFrame);
         }
 
         void HandleOnFateClick(GUIMsg msg)
         {
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysIDDefine.EUser) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             int levelLimited = App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel;
 
             // Fate screen gating follows the same rule: the user level must be at least
             // destinyLevel, and the toast shows destinyLevel + 1.
             if (dataSysUser.ViewUser.level >= levelLimited)
             {
-                App.Game.GUIFrameMgr.Active((int)EGUIFrameID.EFateInformationFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.FateFrame);
             }
             else
             {

@@ -71,14 +71,14 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+            DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
             PBViewHero inheritHero = warriorSys.GetHero(inheritID);
             PBWarriorItemConf inheritWarriorConf = App.Game.ConfigureMgr.GetWarriorConf(inheritHero.gid);
             // Quality 4 and above asks for confirmation first; lower quality sends the request at
             // once.
             if(inheritWarriorConf.GetQuality() >= 4)
             {
-                App.Game.GUIFrameMgr.Active((int)FrameDefine.COMMON_DIALOG);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
                 CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_434");
                 CommonDialogFrame.Instance.NormalShow = true;
                 // The handler is added on every press and never removed here, so repeated presses
@@ -98,12 +98,12 @@ namespace LittleEmpire2.GameLogic.UI
                 Http_HeroManagemnet_Sender.SendHeroPromoteRequest(heroID, inheritID);
             }
             // The dialog is closed whether or not the player confirmed.
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.COMMON_DIALOG);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame);
         }
 
         void HandleCloseHeroInherit(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.INHERIT_HERO_LIST);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroInheritFrame);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // DeActive can show the gain.
                 if (_ComparePowerRank)
                 {
-                    DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+                    DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
                     orgPowerRank = warriorSys.GetCarriedHerosPowerAll();
                 }
             }
@@ -113,7 +113,7 @@ namespace LittleEmpire2.GameLogic.UI
             ShowSoul = false;
             HeroListFrame.eOpenModel = HeroListFrameOpenModel.eHeroExp;
             HeroListFrame.Instance.ComparePowerRank = true;
-            App.Game.GUIFrameMgr.Active((int)FrameDefine.HERO_LIST);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroListFrame);
         }
 
         public int GetRetainCount()
@@ -151,7 +151,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void SendUseItemMsg(int itemGid, int count, long heroId)
         {
-            DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysDefine.ITEM);
+            DataSysItem itemSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
             HttpItemSender.SendPBItemUseMessage(itemSys.GetItemId(itemGid), count, heroId);
         }
 
@@ -174,7 +174,7 @@ namespace LittleEmpire2.GameLogic.UI
             userSys.Change -= OnDataChange;
             if(ComparePowerRank)
             {
-                DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+                DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
                 int powerRank = warriorSys.GetCarriedHerosPowerAll();
                 // The power-up popup appears only on a strict increase against the snapshot taken
                 // when comparison was enabled.
@@ -186,11 +186,11 @@ namespace LittleEmpire2.GameLogic.UI
             // Clear the flag after the comparison so the popup is not shown again on the next
             // close.
             ComparePowerRank = false;
-            if(App.Game.GUIFrameMgr.IsActive((int)FrameDefine.SILVA_CIVILIZATION))
+            if(App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BigMapFrame))
             {
                 BigMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
             }
-            if (App.Game.GUIFrameMgr.IsActive((int)FrameDefine.HELL_MAP))
+            if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.InstanceMapFrame))
             {
                 InstanceMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
             }
@@ -205,16 +205,16 @@ namespace LittleEmpire2.GameLogic.UI
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
             HeroInheritFrame.heroID = quickMsg._long;
-            App.Game.GUIFrameMgr.Active((int)FrameDefine.INHERIT_HERO_LIST);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroInheritFrame);
             // Opening the inherit frame first, then closing this list with false, hands the hero
             // id over through the static field.
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.HERO_LIST, false);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroListFrame, false);
         }
 
         void HandleSelectHeroInList(GUIMsg msg)
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
-            DataSysWarrior warriorData = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+            DataSysWarrior warriorData = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
             PBViewHero hero = warriorData.GetHero(quickMsg._long);
 
             // HeroInformationFrame reads these statics when it becomes active, so they must be set
@@ -224,13 +224,13 @@ namespace LittleEmpire2.GameLogic.UI
             HeroInformationFrame.ShowState = 1;
             HeroInformationFrame.OpenFromHeroList = true;
 
-            App.Game.GUIFrameMgr.Active((int)FrameDefine.WARRIOR_INFORMATION);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroInformationFrame);
         }
 
         void HandleHeroListEvolve(GUIMsg msg)
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
-            DataSysWarrior warToDatas = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysDefine.WARRIOR);
+            DataSysWarrior warToDatas = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
 
             PBViewHero hero = warToDatas.GetHeroBySoulID(quickMsg._int);
             // warConf is null only when hero is null, and the && below keeps it from being
@@ -244,7 +244,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseHeroList(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive((int)FrameDefine.HERO_LIST);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.HeroListFrame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 

@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     this.notis = notis;
                     isInternalNotify = false;
-                    App.Game.GUIFrameMgr.Active(FrameResource.ServerNoticeFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ServerNoticeFrame);
                 }
             }
         }
@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void SetAfterLoginNotice(List<PBViewNotification> notis)
         {
             int levelLimit = App.Game.ConfigureMgr.Cfg.globalConf.eventsOpenLevel;
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSystemResource.User) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (user.ViewUser.level >= levelLimit)
             {
                 afterLoginNotis.Clear();
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     isInternalNotify = true;
                     notis = afterLoginNotis;
-                    App.Game.GUIFrameMgr.Active(FrameResource.ServerNoticeFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ServerNoticeFrame);
                 }
             }
         }

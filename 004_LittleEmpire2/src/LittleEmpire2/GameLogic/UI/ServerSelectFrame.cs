@@ -87,19 +87,19 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleSelectServer(GUIMsg msg)
         {
-            DataSysLocalAccount data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.LocalAccount) as DataSysLocalAccount;
+            DataSysLocalAccount data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_LOCAL_ACCOUNT) as DataSysLocalAccount;
 
             QuickParamMsg quickMsg = msg as QuickParamMsg;
             data.CurrentSelectServerID = quickMsg._int;
             DataSysLocalAccount.eLoginState = UserLoginState.eLocalAccountSwitchServer;
-            App.Game.GUIFrameMgr.Active(FrameResource.LoginFrame3);
-            App.Game.GUIFrameMgr.DeActive(FrameResource.ServerSelectFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.AccountLoginFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.ServerSelectFrame);
         }
 
         private void HandleCloseSelectServer(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active(FrameResource.LoginFrame3);
-            App.Game.GUIFrameMgr.DeActive(FrameResource.ServerSelectFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.AccountLoginFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.ServerSelectFrame);
         }
 
         /// <summary>

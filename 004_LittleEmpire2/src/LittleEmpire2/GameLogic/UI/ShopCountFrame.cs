@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void HandleCloseShopCountMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(FrameResource.ShopCountFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.ShopCountFrame);
             App.SoundMgr.Play(AudioResources.bubble, false);
         }
 
@@ -97,7 +97,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void ShowBuyResultTips()
         {
-            DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSystemResource.Shop) as DataSysShop;
+            DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
             if (null == data)
                 return;
             PBStoreConf config = data.GetShopItemById(ShopItemGid);
@@ -117,11 +117,11 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 ShopItemGid = shopItemGid;
                 MaxValue = maxValue;
-                App.Game.GUIFrameMgr.Active(FrameResource.ShopCountFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.ShopCountFrame);
             }
             else
             {
-                App.Game.GUIFrameMgr.Active(FrameResource.MakeGoldFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.BuyDiamondFrame);
             }
         }
 

@@ -52,29 +52,29 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseSoldierUpgradeInformationMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_UPGRADE_INFORMATION);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierUpgradeInformationFrame);
             App.SoundMgr.Play(AudioResources.bubble);
         }
 
         private void HandleSoldierInformationOkMsg(GUIMsg msg)
         {
-            DataSysSoldierUpgrade dsSoldierUpgrade = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.SoldierUpgrade) as DataSysSoldierUpgrade;
+            DataSysSoldierUpgrade dsSoldierUpgrade = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERUPGRADE) as DataSysSoldierUpgrade;
             // The selected upgrade is stored in the data system before the gold check, so it
             // remains set even when the check fails.
             dsSoldierUpgrade.UpgradeInfo = Info;
-            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)EBuiltInDataSys.User) as DataSysUser;
+            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             // A gold shortfall opens the shop flow and sends no request.
             if (du.ViewUser.gold < Info.CostGold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
                 return;
             }
-            SoldierUpgradeFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameDef.FRM_SOLDIER_UPGRADE) as SoldierUpgradeFrame;
+            SoldierUpgradeFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.SoldierUpgradeFrame) as SoldierUpgradeFrame;
               // The target building comes from the upgrade list frame's SelectObj. Both frames
               // close without waiting for the reply.
               Http_Building_Sender.BuildingUpgradeSoldierRequest(frame.SelectObj);
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_UPGRADE_INFORMATION);
-            App.Game.GUIFrameMgr.DeActive(GUIFrameDef.FRM_SOLDIER_UPGRADE);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierUpgradeInformationFrame);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierUpgradeFrame);
         }
     }
 }

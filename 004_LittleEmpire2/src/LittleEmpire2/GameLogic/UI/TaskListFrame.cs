@@ -21,7 +21,7 @@ namespace LittleEmpire2.GameLogic.UI
     {
 
         public static TaskListFrame Instance = null;
-        public int Category = GUITaskListMsg.AllTask;
+        public int Category = TaskInfo.TASK;
 
         public TaskInfo CurTaskInfo;
 
@@ -106,8 +106,8 @@ namespace LittleEmpire2.GameLogic.UI
                 config.InstanceLevelConfig conf = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceLevelConfig(Link);
                 if (conf != null)
                 {
-                    DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_USER) as DataSysUser;
-                    DataSysAdventure instance = App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_ADVENTURE) as DataSysAdventure;
+                    DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
+                    DataSysAdventure instance = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
                     if(user.ViewUser.level>= conf.MinUserLevel && !instance.IsLevelLocked(Link))
                     {
                         AdventureLevelInfoFrame frame = (AdventureLevelInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AdventureLevelInfoFrame);
@@ -140,36 +140,36 @@ namespace LittleEmpire2.GameLogic.UI
                 case 4:
                     if (App.Game.GameStateMgr.ActiveState is HomeState)
                     {
-                        App.Game.GUIFrameMgr.Active(GUIFrameID.CityMainUIFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.BattleListFrame);
                     }
                     else
                     {
                         // Outside the home state the empire screen is queued to reopen after the
                         // state switch, rather than being activated now.
-                        App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.CityMainUIFrame);
+                        App.Game.GUIFrameMgr.PushOneAdditionFrameToRestoreStack(GUIFrameID.BattleListFrame);
                         App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, new HomeStateParam());
                     }
                     
                     break;
                 case 5:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 7:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 11:
                     UIUtils.ShowBuyDiamondFrame();
                     break;
                 case 12:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.EliteInstanceInfoFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BistroFrame);
                     break;
                 case 14:
                     break;
                 case 15:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.RecuritPreviewFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                     break;
                 case 16:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.FriendsFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.EquipFrame);
                     break;
                 case 18:
                     App.Game.GameStateMgr.SwitchTo(3, new LoginStateParam());
@@ -180,15 +180,15 @@ namespace LittleEmpire2.GameLogic.UI
                     App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
                     break;
                 case 20:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceMainFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.LootFrame);
                     break;
                 case 21:
                     break;
                 case 22:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 23:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.CommonRankFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ExpeditionMainFrame);
                     break;
                 case 24:
                     UIUtils.ShowBuyDiamondFrame();
@@ -218,7 +218,7 @@ namespace LittleEmpire2.GameLogic.UI
                     App.Game.GUIFrameMgr.Active(GUIFrameID.HeroInformationFrame);
                     break;
                 case 31:
-                    App.Game.GUIFrameMgr.Active(GUIFrameID.VipInfoFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.RuneFrame);
                     break;
                 case 32:
                     App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
@@ -226,7 +226,7 @@ namespace LittleEmpire2.GameLogic.UI
                 
                 case 33: //精英副本
                     {
-                        DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysManager.SYS_ADVENTURE);
+                        DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE);
                         if (adventure.IsEliteInstanceLocked())
                         {
                             // The shown level is eliteInstanceOpenLevel + 1, so a config value of
@@ -323,13 +323,13 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh(int Category)
         {
             Clked = false;
-            if (Category == GUITaskListMsg.AllTask)
+            if (Category == TaskInfo.TASK)
             {
                 // The first row after sorting becomes the current task; it stays null when the
                 // list is empty.
                 CurTaskInfo = null;
                 CallWapperFunction("TaskListClear",null);
-                DataSysTaskList dataSys = App.Game.DataSysMgr.GetDataSys(DataSysManager.TASK_LIST) as DataSysTaskList;
+                DataSysTaskList dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
                 List<TaskInfo> templist = new List<TaskInfo>();
                 foreach (TaskInfo info in dataSys.TaskDic.Values)
                 {                   
@@ -365,11 +365,11 @@ namespace LittleEmpire2.GameLogic.UI
                 listPopulator.InitTableView(temp);
             }
 
-            if (Category == GUITaskListMsg.DailyTask)
+            if (Category == TaskInfo.DAILY_TASK)
             {
                 CurTaskInfo = null;
                 CallWapperFunction("TaskListClear",null);
-                DataSysTaskList dataSys = App.Game.DataSysMgr.GetDataSys(DataSysManager.TASK_LIST) as DataSysTaskList;
+                DataSysTaskList dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
 
                 List<TaskInfo> templist = new List<TaskInfo>();
                 foreach (TaskInfo info in dataSys.DailyTaskDic.Values)

@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public void HandleCloseShopCountMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.DeActive(GUIDef.ID_UseCountFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.UseCountFrame);
 			App.SoundMgr.Play(AudioResources.bubble);
 		}
 
@@ -85,12 +85,12 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			UseItemGid = itemGid;
 			UseItemId = itemId;
-			DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(DataDef.ID_USER) as DataSysUser;
+			DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			// The limit is the lower of the caller's cap and the owned count. For example, a cap
 			// of 10 with 3 owned gives 3. Find returns null when the item is not in the bag, and
 			// reading count would then throw.
 			MaxValue = Mathf.Min(maxValue, UserData.ViewUser.items.Find(e => e.id == itemId).count);
-			App.Game.GUIFrameMgr.Active(GUIDef.ID_UseCountFrame);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.UseCountFrame);
 		}
 	}
 }

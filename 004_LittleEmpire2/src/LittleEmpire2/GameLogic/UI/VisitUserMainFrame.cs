@@ -48,14 +48,14 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleButtonFriendsOthersMsg(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.Active(GUIDef.ID_FriendsOthersFrame);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.FriendsFrame);
 		}
 
 		private void HandleToHomeMsg(GUIMsg msg)
 		{
 			// The overlay is closed before the state switch, so it cannot linger over the home
 			// state. The switch uses a default HomeStateParam.
-			App.Game.GUIFrameMgr.DeActive(GUIDef.ID_VisitUserMainFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.VisitUserMainFrame);
 			
 			HomeStateParam param = new HomeStateParam();
 			App.Game.GameStateMgr.SwitchTo(GameStateID.ST_HOME, param);
@@ -63,14 +63,14 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleButtonOtherHeroMsg(GUIMsg msg)
 		{
-			DataSysFriends f = App.Game.DataSysMgr.GetDataSys(DataDef.ID_FRIENDS_DATA) as DataSysFriends;
+			DataSysFriends f = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
 			// The visited player's army data, version and sex come from the friends data system,
 			// which must already hold the visit. HeroToBattleFrame.Instance must already exist.
 			HeroToBattleFrame.Instance.InitOtherDatasWithArmyData(f.VisitArmyData, f.VisitArmyVersion, f.VisitUser.sex);
 			// The flag is set before activation, so the hero frame opens in read-only mode for
 			// another player's heroes.
 			HeroToBattleFrame.Instance.ViewOthersHeros = true;
-			App.Game.GUIFrameMgr.Active(GUIDef.ID_HeroToBattleFrame);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
 
 		}
 		

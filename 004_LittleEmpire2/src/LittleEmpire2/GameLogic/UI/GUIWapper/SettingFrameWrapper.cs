@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
 		
 		void SetSettingInfo()
 		{
-			DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysManager.USER_DATA_NAME) as DataSysUser;
+			DataSysUser du = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			bool musicopen = du.Music;
 			bool soundopen = du.Sound;
 			bool isSend = du.Send;
@@ -158,7 +158,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
 
 		public void OnChangeLanguageButton()
 		{
-			App.Game.GUIFrameMgr.Active((int)UIFrameName.ChangeLanguageFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.LanguageSelectionFrame);
 		}
 
 		void Awake()

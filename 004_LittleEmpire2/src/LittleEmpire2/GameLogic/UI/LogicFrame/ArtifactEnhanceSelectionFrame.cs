@@ -55,8 +55,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 			if (ConfirmDelegate != null && App.Game.GUIFrameMgr.IsActive(ID))
 			{
 				EnhanceInputSelectionContainter container = Root.gameObject.GetComponent<EnhanceInputSelectionContainter>();
-				var DataSysUser = App.Game.DataSysMgr.GetDataSys((int)Consts.E_DataSys.DataSysUser) as DataSysUser;
-				var itemDataSys = App.Game.DataSysMgr.GetDataSys((int)Consts.E_DataSys.DataSysItem) as DataSysItem;
+				var DataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+				var itemDataSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
 
 				bool hasHighQuality = false;
 				foreach (var entry in container.SelectedIDs)
@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
 				if (hasHighQuality)
 				{
-					App.Game.GUIFrameMgr.Active((int)Consts.E_Frame.CommonDialog);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.CommonDialogFrame);
 					CommonDialogFrame.Instance.ShowText = MultilanguageMgr.GetMutiText("text_328");
 					CommonDialogFrame.Instance.NormalShow = true;
 					// The handler is added with +=, so every high-quality confirm adds another
