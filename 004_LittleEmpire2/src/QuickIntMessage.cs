@@ -81,7 +81,7 @@ public class QuickIntMessage : MonoBehaviour
         if (!string.IsNullOrEmpty(functionName))
         {
             App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, functionName, param, SendMessageOptions.DontRequireReceiver));
-            SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.clickbutton);
+            App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.clickbutton);
         }
 	}
 

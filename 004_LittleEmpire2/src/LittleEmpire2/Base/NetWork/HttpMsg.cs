@@ -8,6 +8,11 @@ namespace LittleEmpire2.Base.NetWork
 	/// </summary>
 	public class HttpMsg
 	{
+		/// <summary>
+		/// When set, the wait indicator shows until the reply is back.
+		/// </summary>
+		public bool isNetWait;
+
 		public HttpMsg(PBBaseMessage message, bool handleCommonResponse = true)
 		{
 			Message = message;

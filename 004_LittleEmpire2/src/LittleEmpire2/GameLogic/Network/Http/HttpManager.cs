@@ -31,10 +31,23 @@ namespace LittleEmpire2.GameLogic.Network.Http
 
         /// <summary>
         /// Sends the message; its reply, success or error, goes to the handler of its action.
+        /// A message that asks for it shows the wait indicator meanwhile.
         /// </summary>
         public void Request(HttpMsg msg)
         {
-            base.SendMessage(msg.Message, new HttpCallback(MsgMgr.Dispatch, MsgMgr.Dispatch, msg.HandleCommonResponse));
+            if (msg.isNetWait)
+            {
+                UICommon.ShowNetWait();
+            }
+            Action<PBBaseMessage, PBBaseMessage> dispatch = (request, response) =>
+            {
+                if (msg.isNetWait)
+                {
+                    UICommon.HideNetWait();
+                }
+                MsgMgr.Dispatch(request, response);
+            };
+            base.SendMessage(msg.Message, new HttpCallback(dispatch, dispatch, msg.HandleCommonResponse));
         }
 
         private void OnNetworkError(List<PBBaseMessage> requestMessages)
