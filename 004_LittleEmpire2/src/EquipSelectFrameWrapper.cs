@@ -135,7 +135,7 @@ public class EquipSelectFrameWrapper : MonoBehaviour
             selectedCount = selectedIDs.Count / 3;
         }
 
-        SelectedCountLabel.text=MultilanguageMgr.GetMutiText(multilanguage.text_722)+": "+selectedCount+"/"+allcount;      
+        SelectedCountLabel.text=MultilanguageMgr.GetMutiText("text_722")+": "+selectedCount+"/"+allcount;      
     }
 
     void SetFrameType(ItemSelectType type)
@@ -166,7 +166,7 @@ public class EquipSelectFrameWrapper : MonoBehaviour
     public void ChooseEquip(EquipItem item)
     {
         // Used only for fragments, to record the owned count of that fragment gid.
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysDefine.EUser) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 
         // The desired new state is the inverse of the item's current state.
         var selected = !item.IsSelected;

@@ -36,7 +36,7 @@ public class StarChestBoardFrameWrapper : MonoBehaviour
         StarChestBoardFrame.Type type = StarChestBoardFrame.Instance.BoardType;
         bool isElite = StarChestBoardFrame.Instance.Elite;
         // The indexer throws if the chest id is not in the dictionary.
-        InstanceChestConfig chestConfig = Game.ConfigureMgr.InstanceChestConfMgr.ChestConfigDict[id];
+        InstanceChestConfig chestConfig = App.Game.ConfigureMgr.InstanceChestConfMgr.ChestConfigDict[id];
         // The range check uses Rewards.Count even when EliteRewards is read.
         if (index < 0 || index >= chestConfig.Rewards.Count)
         {
@@ -60,7 +60,7 @@ public class StarChestBoardFrameWrapper : MonoBehaviour
             ConfirmBtnObj.SetActive(true);
             ConfirmBtnLabel.text = MultilanguageMgr.GetMutiText("text_13");
         }
-        else if (type == StarChestBoardFrame.Type.CantUnlock)
+        else if (type == StarChestBoardFrame.Type.Obtain)
         {
             ConfirmBtnObj.SetActive(true);
             ConfirmBtnLabel.text = MultilanguageMgr.GetMutiText("text_1673");
