@@ -147,7 +147,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     {
                         state.ShowEverything(false);
                     }
-                });
+                }, 1f);
             }
         }
 
