@@ -8,7 +8,6 @@ using LittleEmpire2.GameLogic.Conf;
 using view;
 using config;
 
-using com.zenmera.framework.net.http;
 using com.zenmera.ralrorex;
 using LittleEmpire2.GameLogic.GameState;
 
