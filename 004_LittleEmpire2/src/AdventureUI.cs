@@ -1,4 +1,5 @@
 using UnityEngine;
+using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using LittleEmpire2.GameLogic.Controller;
 using System;
 using System.Linq;
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using LittleEmpire2.GameLogic.Controller;
 using System;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;

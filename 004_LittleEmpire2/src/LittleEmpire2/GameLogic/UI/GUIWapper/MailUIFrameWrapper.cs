@@ -1,4 +1,5 @@
 using System;
+using LittleEmpire2.GameLogic.Controller;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

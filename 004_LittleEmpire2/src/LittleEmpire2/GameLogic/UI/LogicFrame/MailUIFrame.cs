@@ -1,4 +1,5 @@
 using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using LittleEmpire2.GameLogic.Controller;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using LittleEmpire2.GameLogic.Storage;

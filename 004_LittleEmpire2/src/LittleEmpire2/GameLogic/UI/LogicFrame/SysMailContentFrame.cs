@@ -1,4 +1,5 @@
 using System.Linq;
+using LittleEmpire2.GameLogic.Controller;
 using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.Base.Sound;
