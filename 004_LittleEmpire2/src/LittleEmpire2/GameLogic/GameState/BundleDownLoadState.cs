@@ -242,7 +242,7 @@ namespace LittleEmpire2.GameLogic.GameState
             App.Game.GUIFrameMgr.InitAssetBarUI();
             UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.SystemSetting;
 
-            DataSystem.DataSysLocalAccount lcdata = App.Game.DataSysMgr.GetDataSys(DataSystem.DataSysFact.DS_LocalCache) as DataSystem.DataSysLocalAccount;
+            DataSystem.DataSysLocalAccount lcdata = App.Game.DataSysMgr.GetDataSys(DataSystem.DataSysID.DS_LOCAL_ACCOUNT) as DataSystem.DataSysLocalAccount;
             lcdata.TryInitLocalConfig();
 
             LoginStateParam param = new LoginStateParam();
