@@ -236,7 +236,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         ClearWishItems();
 
         DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-        userconfigs.PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.WISHING_WELL);
+        userconfigs.PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.WISHING_WELL);
         this.WishActivityDesc.text = GameLogicUtil.GetRewardDesc(conf);
 
         int mojoRefreshCount = dataUser.ViewUser.wishShopItems.mojoRefreshCount;
@@ -384,11 +384,11 @@ public class ActivityFrameWrapper : MonoBehaviour {
         ClearPhoneItem();
 
         DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-        PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.PHONE_CHARGE);
+        PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.PHONE_CHARGE);
         if (conf == null)
             return;
 
-        view.PBViewUserActivity activity = dataUser.GetActivity((int)ActivityType.PHONE_CHARGE);
+        view.PBViewUserActivity activity = dataUser.GetActivity((int)userconfigs.PBActivityConf.PBActivityType.PHONE_CHARGE);
 
         // Tiers are numbered 1 to 4; each tier's extra data is found by its string key parsed as
         // an int, so a non-numeric key throws. A missing entry passes null.
@@ -523,7 +523,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
 
             foreach (PBActivityConf conf in ActivityConfs) {
                 // These two types are kept in ActivityConfs but get no icon.
-                if (conf.type == (int)ActivityType.MOJO_LEFTOVER_EX || conf.type == (int)ActivityType.MOJO_CAL_GAME) {
+                if (conf.type == (int)userconfigs.PBActivityConf.PBActivityType.MOJO_LEFTOVER_EX || conf.type == (int)userconfigs.PBActivityConf.PBActivityType.MOJO_CAL_GAME) {
                 } else
                     AddActivityIcon(conf.type, GameLogicUtil.GetActivityIndicator(conf.type));
             }
@@ -584,7 +584,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         LeftTime.SetActive(false);
 
         DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-        PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.VIP_LOGIN);
+        PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.VIP_LOGIN);
         if (conf == null) {
             return;
         }
@@ -605,7 +605,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         LeftTime.SetActive(false);
 
         DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-        PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.VIP_LOGIN);
+        PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.VIP_LOGIN);
         GoActivityVipLoginNew.GetComponent<ActivityVipLoginPanel>().LabDesc.text = GameLogicUtil.GetRewardDesc(conf);
         GoActivityVipLoginNew.GetComponent<ActivityVipLoginPanel>().Refresh();
     }
@@ -614,8 +614,8 @@ public class ActivityFrameWrapper : MonoBehaviour {
         LeftTime.SetActive(true);
 
         DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-        PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.RECHARGING_BONUS);
-        PBViewUserActivity view = dataUser.GetActivity((int)ActivityType.RECHARGING_BONUS);
+        PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.RECHARGING_BONUS);
+        PBViewUserActivity view = dataUser.GetActivity((int)userconfigs.PBActivityConf.PBActivityType.RECHARGING_BONUS);
         
         if (conf == null) {
             return;
@@ -646,7 +646,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         LeftTime.SetActive(true);
 
         DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-        PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.EXCHANGE_GIFT);
+        PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.EXCHANGE_GIFT);
 
         if (conf == null) {
             return;
@@ -672,7 +672,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         LeftTime.SetActive(true);
 
         DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-        PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.INVITE_FRIENDS);
+        PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.INVITE_FRIENDS);
 
         if (conf == null) {
             return;
@@ -685,12 +685,12 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void ShowActivityWechatShare() {
         bool Flag = false;
         DataSysUser dataUser = App.Game.DataSysMgr.DataSysUser;
-        PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.WECHAT_SHARE);
+        PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.WECHAT_SHARE);
 
         if (conf == null) {
             return;
         }
-        view.PBViewUserActivity activityView = dataUser.GetActivity((int)ActivityType.WECHAT_SHARE);
+        view.PBViewUserActivity activityView = dataUser.GetActivity((int)userconfigs.PBActivityConf.PBActivityType.WECHAT_SHARE);
         // Without the first extra-data entry no rows are built, and the indicator is left as it
         // is.
         if (activityView.data.entry == null || activityView.data.entry.Count <= 0)
@@ -762,7 +762,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         LeftTime.SetActive(true);
 
         DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-        PBActivityConf conf = dataUser.GetActivityConf((int)ActivityType.RANDOM_DROP);
+        PBActivityConf conf = dataUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.RANDOM_DROP);
 
         if (conf == null) {
             return;
@@ -802,8 +802,8 @@ public class ActivityFrameWrapper : MonoBehaviour {
                     foreach (PBActivityRuleConf RConf in Conf.rules) {
                         // This check is the same for every rule, so either all rules are added or
                         // none.
-                        if (Conf.type == (int)ActivityType.NEW_SALES ||
-                            Conf.type == (int)ActivityType.WEEKLY_SALES) {
+                        if (Conf.type == (int)userconfigs.PBActivityConf.PBActivityType.NEW_SALES ||
+                            Conf.type == (int)userconfigs.PBActivityConf.PBActivityType.WEEKLY_SALES) {
                             AddShopItem(RConf, Idx, Activity, Conf.type);
                             Idx++;
                         }
@@ -885,7 +885,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         }
 
         if (activity != null) {
-            if (activity.actitityType != (int)ActivityType.MOJO_LEFTOVER) {
+            if (activity.actitityType != (int)userconfigs.PBActivityConf.PBActivityType.MOJO_LEFTOVER) {
                 if (int.Parse(rconf.value1) == 0) {
                     if (activity.value1 - activity.value2 >= ruleValue1) {
                         Flag = 1;
@@ -933,7 +933,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
         }
         if (Activity != null) {
             // This condition holds for every type, so the else branch below is never reached.
-            if (Activity.actitityType != (int)ActivityType.MOJO_LEFTOVER || Activity.actitityType != (int)ActivityType.CONSUMPTION) {
+            if (Activity.actitityType != (int)userconfigs.PBActivityConf.PBActivityType.MOJO_LEFTOVER || Activity.actitityType != (int)userconfigs.PBActivityConf.PBActivityType.CONSUMPTION) {
                 if (Activity.value1 != 0 && Activity.value1 >= Value) {
                     Flag = 1;
                 }
@@ -956,13 +956,13 @@ public class ActivityFrameWrapper : MonoBehaviour {
                 }
             }
 
-            if (Activity.actitityType == (int)ActivityType.MOJO_LEFTOVER && Activity.data != null && Activity.data.entry.Count == 0) {
+            if (Activity.actitityType == (int)userconfigs.PBActivityConf.PBActivityType.MOJO_LEFTOVER && Activity.data != null && Activity.data.entry.Count == 0) {
                 Flag = 0;
             }
 
             // The charge type recomputes from scratch: only rules whose value1 is 2 have a
             // threshold, taken from value2; other rules have threshold 0.
-            if (Activity.actitityType == (int)ActivityType.CHARGE) {
+            if (Activity.actitityType == (int)userconfigs.PBActivityConf.PBActivityType.CHARGE) {
                 Flag = 0;
 
                 Value = 0;
@@ -1040,15 +1040,15 @@ public class ActivityFrameWrapper : MonoBehaviour {
         // T picks the page: 0 is charge, 1 is consumption, 2 is mojo leftover. Any other value
         // leaves Type at 0.
         if (T == 0) {
-            Type = (int)ActivityType.CHARGE;
+            Type = (int)userconfigs.PBActivityConf.PBActivityType.CHARGE;
             BuySaleTitle.text = MultilanguageMgr.GetMutiText("text_1852");
         }
         else if (T == 1) {
-            Type = (int)ActivityType.CONSUMPTION;
+            Type = (int)userconfigs.PBActivityConf.PBActivityType.CONSUMPTION;
             BuySaleTitle.text = MultilanguageMgr.GetMutiText("text_1855");
         }
         else if (T == 2) {
-            Type = (int)ActivityType.MOJO_LEFTOVER;
+            Type = (int)userconfigs.PBActivityConf.PBActivityType.MOJO_LEFTOVER;
             BuySaleTitle.text = MultilanguageMgr.GetMutiText("text_1852");
         }
 
@@ -1077,7 +1077,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
                 // Charge rules with value1 of 2 and a value3 become card rows; those without
                 // value3 use the normal reward row. Idx counts every rule, so the keys stay
                 // unique.
-                if (Conf.type == (int)ActivityType.CHARGE && int.Parse(RConf.value1) == 2 && !string.IsNullOrEmpty(RConf.value3)) {
+                if (Conf.type == (int)userconfigs.PBActivityConf.PBActivityType.CHARGE && int.Parse(RConf.value1) == 2 && !string.IsNullOrEmpty(RConf.value3)) {
                     GameObject go = (GameObject)GameObject.Instantiate(ActivityRewardItem);
                     go.SetActive(true);
 
@@ -1106,7 +1106,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
                     
                     activityReward.ActivityRuleConf = RConf;
 
-                }else if (Conf.type == (int)ActivityType.CHARGE && int.Parse(RConf.value1) == 2 && T == 0) {
+                }else if (Conf.type == (int)userconfigs.PBActivityConf.PBActivityType.CHARGE && int.Parse(RConf.value1) == 2 && T == 0) {
                     GameObject go = (GameObject)GameObject.Instantiate(ActivityRewardItem);
                     go.SetActive(true);
 
@@ -1133,7 +1133,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
 
 
                     activityReward.InitActivityRewardInfo(Info.Rewards, GotRewardState, Info.Name, Info.ActivityId, Info.Val);
-                } else if (Conf.type == (int)ActivityType.MOJO_LEFTOVER) {
+                } else if (Conf.type == (int)userconfigs.PBActivityConf.PBActivityType.MOJO_LEFTOVER) {
                     //摇钱树，1035
                     SetActivity1035RewardItem(Idx, RConf, Activity, RConf.activityId);
                 }else
@@ -1320,7 +1320,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     public void InitRankActivity(rpc.PBGetActivityRankMessage.PBResponse Rsp) {
         LeftTime.SetActive(true);
 
-        const int Type = (int)ActivityType.RANK;
+        const int Type = (int)userconfigs.PBActivityConf.PBActivityType.RANK;
 
         DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
         PBActivityConf Conf = User.GetActivityConf(Type);
@@ -1378,22 +1378,22 @@ public class ActivityFrameWrapper : MonoBehaviour {
         Debug.Log("--> CurActivityType: " + CurActivityType);
 
         switch (CurActivityType) {
-            case (int)ActivityType.FUND:
+            case (int)userconfigs.PBActivityConf.PBActivityType.FUND:
                 LeftTime.SetActive(false);
                 FundActiviy.SetActive(true);
                 FundActiviy.GetComponent<FundActivityWarpper>().RefreshUI();
                 ClearPhoneItem();
                 break;
-            case (int)ActivityType.NEW_LOGIN:
-            case (int)ActivityType.CONTINUTY_CONSUMPTIONS:
-            case (int)ActivityType.NEW_LEVEL:
+            case (int)userconfigs.PBActivityConf.PBActivityType.NEW_LOGIN:
+            case (int)userconfigs.PBActivityConf.PBActivityType.CONTINUTY_CONSUMPTIONS:
+            case (int)userconfigs.PBActivityConf.PBActivityType.NEW_LEVEL:
                 ClearActivityReward();
 
                 NewLevelOrNewLoginActiviy.SetActive(true);
                 InitActivityRewardFrame(CurActivityType);
                 break;
-            case (int)ActivityType.NEW_SALES:
-            case (int)ActivityType.WEEKLY_SALES:
+            case (int)userconfigs.PBActivityConf.PBActivityType.NEW_SALES:
+            case (int)userconfigs.PBActivityConf.PBActivityType.WEEKLY_SALES:
                 ClearActivityReward();
 
                 ShopActivity.SetActive(true);
@@ -1401,25 +1401,25 @@ public class ActivityFrameWrapper : MonoBehaviour {
                 InitShopItems(CurActivityType);
                 ClearPhoneItem();
                 break;
-            case (int)ActivityType.CHARGE:
+            case (int)userconfigs.PBActivityConf.PBActivityType.CHARGE:
                 BuySellActivity.SetActive(true);
                 ClearActivityReward();
                 InitActivityRewardItem(0);
                 ClearPhoneItem();
                 break;
-            case (int)ActivityType.CONSUMPTION:
+            case (int)userconfigs.PBActivityConf.PBActivityType.CONSUMPTION:
                 BuySellActivity.SetActive(true);
                 ClearActivityReward();
                 InitActivityRewardItem(1);
                 ClearPhoneItem();
                 break;
-            case (int)ActivityType.MOJO_LEFTOVER:
+            case (int)userconfigs.PBActivityConf.PBActivityType.MOJO_LEFTOVER:
                 BuySellActivity.SetActive(true);
                 ClearActivityReward();
                 InitActivityRewardItem(2);
                 ClearPhoneItem();
                 break;
-            case (int)ActivityType.PHONE_CHARGE:
+            case (int)userconfigs.PBActivityConf.PBActivityType.PHONE_CHARGE:
                 {
                     ClearActivityReward();
                     PhoneBillActiviy.SetActive(true);
@@ -1427,8 +1427,8 @@ public class ActivityFrameWrapper : MonoBehaviour {
                 }
                 break;
             //活动排行
-            case (int)ActivityType.RANK:
-                int Type = (int)ActivityType.RANK;
+            case (int)userconfigs.PBActivityConf.PBActivityType.RANK:
+                int Type = (int)userconfigs.PBActivityConf.PBActivityType.RANK;
                 DataSysUser User = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
                 PBActivityConf Conf = User.GetActivityConf(Type);
 
@@ -1443,24 +1443,24 @@ public class ActivityFrameWrapper : MonoBehaviour {
                     }
                 });
                 break;
-            case (int)ActivityType.VIP_LOGIN:
+            case (int)userconfigs.PBActivityConf.PBActivityType.VIP_LOGIN:
                 GoActivityVipLoginNew.SetActive(true);
                 ShowActivityVipLoginNew();
 
                 break;
-            case (int)ActivityType.SHOOTER:
+            case (int)userconfigs.PBActivityConf.PBActivityType.SHOOTER:
                     this.BaseType.ShooterActivity.SetActive(true);
                     this.InitShooterActivity();                    
                     break;
-            case (int)ActivityType.RECHARGING_BONUS:
+            case (int)userconfigs.PBActivityConf.PBActivityType.RECHARGING_BONUS:
                 GoActivityRechargingBonus.SetActive(true);
                 ShowActivityRechargingBonus();
                 break;
-            case (int)ActivityType.EXCHANGE_GIFT:
+            case (int)userconfigs.PBActivityConf.PBActivityType.EXCHANGE_GIFT:
                 GoActivityExchangeGift.SetActive(true);
                 ShowActivityExchangeGift();
                 break;
-            case (int)ActivityType.INVITE_FRIENDS:
+            case (int)userconfigs.PBActivityConf.PBActivityType.INVITE_FRIENDS:
                 GoActivityInviteOthers.SetActive(true);
                 // The invite panel refreshes one frame after being activated.
                 this.ExecuteNextFrame(()=>{
@@ -1468,15 +1468,15 @@ public class ActivityFrameWrapper : MonoBehaviour {
                 });
                 ShowActivityInviteOthers();
                 break;
-            case (int)ActivityType.WECHAT_SHARE:
+            case (int)userconfigs.PBActivityConf.PBActivityType.WECHAT_SHARE:
                 GoActivityWechatShare.SetActive(true);
                 ShowActivityWechatShare();
                 break;
-            case (int)ActivityType.RANDOM_DROP:
+            case (int)userconfigs.PBActivityConf.PBActivityType.RANDOM_DROP:
                 GoActivityDrop.SetActive(true);
                 ShowActivityDrop();
                 break;
-            case (int)ActivityType.WISHING_WELL:
+            case (int)userconfigs.PBActivityConf.PBActivityType.WISHING_WELL:
                 GoActivityMakeWish.SetActive(true);
                 InitMakeWishActivity();
                 break;
@@ -1524,13 +1524,13 @@ public class ActivityFrameWrapper : MonoBehaviour {
 
         PBViewUserActivity activity = dataUser.GetActivity(Type);
         foreach (userconfigs.PBActivityRuleConf rconf in conf.rules) {
-            if (conf.type == (int)ActivityType.NEW_LOGIN) {
+            if (conf.type == (int)userconfigs.PBActivityConf.PBActivityType.NEW_LOGIN) {
                 SetSignInRewardItem(rconf, activity, rconf.activityId, ref list);
             }
-            else if (conf.type == (int)ActivityType.CONTINUTY_CONSUMPTIONS) {
+            else if (conf.type == (int)userconfigs.PBActivityConf.PBActivityType.CONTINUTY_CONSUMPTIONS) {
                 SetLoginRewardItem(rconf, activity, rconf.activityId, ref list);
             }
-            else if (conf.type == (int)ActivityType.NEW_LEVEL) {
+            else if (conf.type == (int)userconfigs.PBActivityConf.PBActivityType.NEW_LEVEL) {
                 SetNewLevelRewardItem(rconf, activity, rconf.activityId, ref list);
             }
 

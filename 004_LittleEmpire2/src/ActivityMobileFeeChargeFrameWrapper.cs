@@ -54,7 +54,7 @@ public class ActivityMobileFeeChargeFrameWrapper : MonoBehaviour
     void Start()
     {
         var user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
-        var activityconf = user.GetActivityConf((int)ActivityType.GetMobileFee);
+        var activityconf = user.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.GetMobileFee);
         string valueCount1 = string.Empty;
         string valueCount2 = string.Empty;
         for (int i = 0; i < activityconf.rules.Count; i++)

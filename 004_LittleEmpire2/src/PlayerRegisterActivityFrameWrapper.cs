@@ -35,9 +35,9 @@ public class PlayerRegisterActivityFrameWrapper : MonoBehaviour
 	void Start () 
 	{
 		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
-		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)ActivityType.ACTIVITY_REGISTER);
+		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_REGISTER);
 		
-		view.PBViewUserActivity 	dailyuseActivity = dataSysUser.GetActivity((int)ActivityType.ACTIVITY_REGISTER);
+		view.PBViewUserActivity 	dailyuseActivity = dataSysUser.GetActivity((int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_REGISTER);
 		
 		//init
 		TableCtl.gameObject.RemoveAllChildren();
@@ -72,7 +72,7 @@ public class PlayerRegisterActivityFrameWrapper : MonoBehaviour
 	private void Refresh()
 	{
 		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
-		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)ActivityType.ACTIVITY_REGISTER);
+		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_REGISTER);
 		
 		if(TableCtl.GetChildList().Count != 0)
 		{
@@ -100,7 +100,7 @@ public class PlayerRegisterActivityFrameWrapper : MonoBehaviour
 	private void AddAndRefresh()
 	{
 		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
-		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)ActivityType.ACTIVITY_REGISTER);
+		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_REGISTER);
 			GameObject go = GameObject.Instantiate(GoSectionPrefab) as GameObject;
 				
 			var dailyActivityModel = go.GetComponent<XDataPlayerRegisterActivityModel>();
@@ -123,7 +123,7 @@ public class PlayerRegisterActivityFrameWrapper : MonoBehaviour
 	private void RemoveAndRefresh()
 	{
 		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
-		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)ActivityType.ACTIVITY_REGISTER);
+		userconfigs.PBActivityConf dailyUseActivityConf = dataSysUser.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_REGISTER);
 		
 		if(TableCtl.GetChildList().Count != 0)
 		{

@@ -37,12 +37,12 @@ public class RankActivityRewardUIFrameWrapper : MonoBehaviour
 	{
 		userconfigs.PBActivityRuleConf retConf = null;
 		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
-		int HSKey = (int)ActivityType.ACTIVITY_RANK_POWER_REWARD;
+		int HSKey = (int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_RANK_POWER_REWARD;
 		userconfigs.PBActivityConf HSConf = dataSysUser.GetActivityConf(HSKey);
 		foreach	(userconfigs.PBActivityRuleConf rule in HSConf.rules)
 		{
 			// The type check is the same for every rule, so either all rules are tested or none.
-			if (HSConf.type ==(int)ActivityType.ACTIVITY_RANK_POWER_REWARD)
+			if (HSConf.type ==(int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_RANK_POWER_REWARD)
 			{
 				int Lower = int.Parse(rule.value2);
 				int Upper = int.Parse(rule.value3);
@@ -59,7 +59,7 @@ public class RankActivityRewardUIFrameWrapper : MonoBehaviour
 	{
 		LeftTime.text = StrLeftTime;
 		
-		int HSKey = (int)ActivityType.ACTIVITY_RANK_POWER_REWARD;
+		int HSKey = (int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_RANK_POWER_REWARD;
 		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		userconfigs.PBActivityConf HSConf = dataSysUser.GetActivityConf(HSKey);
 		if (HSConf == null) return;
@@ -75,7 +75,7 @@ public class RankActivityRewardUIFrameWrapper : MonoBehaviour
 		view.PBViewUserActivity HSAct = dataSysUser.GetActivity(HSKey);
 		foreach	(userconfigs.PBActivityRuleConf rule in HSConf.rules)
 		{
-			if (HSConf.type ==(int)ActivityType.ACTIVITY_RANK_POWER_REWARD)
+			if (HSConf.type ==(int)userconfigs.PBActivityConf.PBActivityType.ACTIVITY_RANK_POWER_REWARD)
 			{
 				AddRankRewardItem(Idx,rule,false);
 				Idx++;

@@ -58,8 +58,8 @@ namespace LittleEmpire2.GameLogic.UI
         void Refresh()
         {
             DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
-            var activityConf = UserData.GetActivityConf((int)PBConfigActivityType.NEWBIE_CHEST_PREVIEW);
-            var view = UserData.GetActivity((int)PBConfigActivityType.NEWBIE_CHEST_PREVIEW);
+            var activityConf = UserData.GetActivityConf((int)userconfigs.PBActivityConf.PBActivityType.NEWBIE_CHEST_PREVIEW);
+            var view = UserData.GetActivity((int)userconfigs.PBActivityConf.PBActivityType.NEWBIE_CHEST_PREVIEW);
             
             if (null != activityConf)
 	        {
