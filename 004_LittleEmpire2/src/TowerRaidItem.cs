@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using System;
 using LittleEmpire2;
 using System.Collections;

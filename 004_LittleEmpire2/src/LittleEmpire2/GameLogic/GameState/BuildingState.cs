@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     DataSysSoldierRecruitment soldierRec = App.Game.DataSysMgr.GetDataSys((int)DataSysType.Recruitment) as DataSysSoldierRecruitment;
                     soldierRec.CurrentId = buildObj.ServerId;
 
-                    SampleBuildingDataComp buildingComp = buildObj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                    SampleBuildingDataComp buildingComp = buildObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                     buildingComp.BuildingData = buildView;
                     //播放完成动画
                     buildObj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BUILD_FINISHED);
@@ -373,11 +373,11 @@ namespace LittleEmpire2.GameLogic.GameState
             if (obj == null)
                 return;
 
-            SampleBuildingDataComp comp = obj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+            SampleBuildingDataComp comp = obj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             if (comp == null)
                 return;
             comp.BuildingData = Building;
-            obj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BUILD_PRODUCE_INPROCEDURE);
+            obj.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_BUILDINGPRODUCE);
 
             if (Building.type == (int)buildingType.RECRUIT_RIDE || Building.type == (int)buildingType.RECRUIT)
             {
@@ -394,7 +394,7 @@ namespace LittleEmpire2.GameLogic.GameState
         private void UpgradeResponse(view.PBViewBuilding Building)
         {
             LogicObj obj = App.Game.LogicSceneMgr.GetObjByServerId(Building.key);
-            SampleBuildingDataComp comp = obj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+            SampleBuildingDataComp comp = obj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             comp.BuildingData = Building;
             obj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BUILD_FINISHED);
         }
@@ -407,7 +407,7 @@ namespace LittleEmpire2.GameLogic.GameState
             LogicObj obj = App.Game.LogicSceneMgr.GetObjByServerId(Building.key);
             if (obj == null)
                 return;
-            SampleBuildingDataComp comp = obj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+            SampleBuildingDataComp comp = obj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             if (comp == null || comp.BuildingData==null)
                 return;
             // Branches on the status stored before this update, so the old status decides which
@@ -434,7 +434,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     // cycle.
                     if (comp.BuildingData.type == (int)buildingType.SPEENDERSCOFFER && obj.LogicObjStateMgr.currentState is SampleBuildingProduceCompleteState)
                     {
-                        GameObject effectObj = Instantiate(App.ResourceMgr.LoadRes("fxs010")) as GameObject;
+                        GameObject effectObj = UnityEngine.Object.Instantiate(App.ResourceMgr.LoadRes("fxs010")) as GameObject;
                         Vector3 pos = obj.Go.transform.position;
                         pos.y += 3;
                         effectObj.transform.position = pos;
@@ -442,7 +442,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
                         //对应的资源-
                         DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysType.User) as DataSysUser;
-                        GameObject harvestGoldNumObj = Instantiate(App.ResourceMgr.LoadRes("HarvestGoldNum")) as GameObject;
+                        GameObject harvestGoldNumObj = UnityEngine.Object.Instantiate(App.ResourceMgr.LoadRes("HarvestGoldNum")) as GameObject;
                         harvestGoldNumObj.transform.parent = obj.Go.transform;
                         BoxCollider collider = obj.Go.GetComponent<BoxCollider>();
                         
@@ -541,13 +541,13 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // Every handler registered here is unregistered in Exit; the two lists must stay
             // matched or handlers pile up across re-entries.
-            App.Game.EventMgr.RegisterHandler(EventName.UserBuildingCreate, BuildingCreate);
-            App.Game.EventMgr.RegisterHandler(EventName.UserBuildingDelete, BuildingDelete);
-            App.Game.EventMgr.RegisterHandler(EventName.UserBuildingUpdate, BuildingUpdate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserBuildingCreate, BuildingCreate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserBuildingDelete, BuildingDelete);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserBuildingUpdate, BuildingUpdate);
 
-            App.Game.EventMgr.RegisterHandler(EventName.UserSoulCreate, UserSoulUpdate);
-            App.Game.EventMgr.RegisterHandler(EventName.UserSoulUpdate, UserSoulUpdate);
-            App.Game.EventMgr.RegisterHandler(EventName.UserSoulDelete, UserSoulUpdate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserSoulCreate, UserSoulUpdate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserSoulUpdate, UserSoulUpdate);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UserSoulDelete, UserSoulUpdate);
 
             // Scene references are looked up only once and kept across later entries.
             if (root == null)
@@ -621,7 +621,7 @@ namespace LittleEmpire2.GameLogic.GameState
             if (App.Game.NeedCg)
             {
                 //阻塞
-                cityCG = Instantiate(Resources.Load("CityCG")) as GameObject;
+                cityCG = UnityEngine.Object.Instantiate(Resources.Load("CityCG")) as GameObject;
                 GameObject cgCam = GameObject.Find("CGCamera");
                 if (cgCam != null)
                 {
@@ -715,7 +715,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void DisabelMeshCollider()
         {
-            foreach (GameObject go in FindObjectsOfType(typeof(GameObject)).Cast<GameObject>())
+            foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>())
             {
                 MeshCollider meshCollider = go.GetComponent<MeshCollider>();
                 if (meshCollider != null)
@@ -727,7 +727,7 @@ namespace LittleEmpire2.GameLogic.GameState
         #endregion
         private void InitNameFrame()
         {
-            App.Game.GUIFrameMgr.Active((int)FrameType.NAME);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.CreateNameFrame);
         }
         #region SelectHero
         private void ChooseHero(bool Confirm)
@@ -752,7 +752,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         && !string.IsNullOrEmpty(enlgConf.sucessHintID))
                     {
                         UI.ExpandTerrainWinFrame.Instance.Text = MultilanguageMgr.GetMutiText(enlgConf.sucessHintID);
-                        App.Game.GUIFrameMgr.Active((int)FrameType.EXPAND_TERRAIN_WIN);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.ExpandTerrainWinFrame);
                         user.OriCityLevel = user.ViewUser.cityLevel;
                     }
                 }
@@ -799,7 +799,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // Only one clan island exists at a time; calling again while it is shown does not
             // refresh it.
             if (clanIsland == null) {
-                clanIsland = Instantiate(Resources.Load("island_clan")) as GameObject;
+                clanIsland = UnityEngine.Object.Instantiate(Resources.Load("island_clan")) as GameObject;
                 clanIsland.transform.parent = other;
                 var clanMap = clanIsland.GetComponent<ClanMap>();
                 clanMap.Refresh(mapInfo);
@@ -808,7 +808,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void LeaveClanMap() {
             if (clanIsland != null) {
-                Destroy(clanIsland);
+                UnityEngine.Object.Destroy(clanIsland);
                 clanIsland = null;
             }
         }
@@ -818,13 +818,13 @@ namespace LittleEmpire2.GameLogic.GameState
           
             if (!App.Game.NeedCg)
             {
-                App.Game.GUIFrameMgr.Active((int)FrameType.MAINUI);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.MainUIFrame);
             
                 MainUIFrame.Instance.NormalState();
                 // During a story guide step the main UI is hidden again after being activated.
                 if (App.Game.NewbieGuideMgr.HasNewGuide && App.Game.NewbieGuideMgr.ActiveNewbieGuide != null&&App.Game.NewbieGuideMgr.ActiveNewbieGuide.StoryGid!=0)
                 {
-                    App.Game.GUIFrameMgr.DeActive((int)FrameType.MAINUI,false);
+                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MainUIFrame,false);
                 }
             }
 
@@ -1049,13 +1049,13 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void Exit()
         {
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserBuildingCreate, BuildingCreate);
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserBuildingDelete, BuildingDelete);
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserBuildingUpdate, BuildingUpdate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserBuildingCreate, BuildingCreate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserBuildingDelete, BuildingDelete);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserBuildingUpdate, BuildingUpdate);
 
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserSoulCreate, UserSoulUpdate);
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserSoulUpdate, UserSoulUpdate);
-            App.Game.EventMgr.UnRegisterHandler(EventName.UserSoulDelete, UserSoulUpdate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserSoulCreate, UserSoulUpdate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserSoulUpdate, UserSoulUpdate);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UserSoulDelete, UserSoulUpdate);
 
 
             // Components added to the kept main camera are removed so the next state does not
@@ -1071,7 +1071,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 cityCG = null;
             }
             if (transition != null) {
-                Destroy(transition);
+                UnityEngine.Object.Destroy(transition);
                 transition = null;
             }
 
@@ -1109,7 +1109,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // looks, snapped down to whole units.
             if (freePosition != Vector3.zero)
             {
-                 SampleBuildingDataComp comp = cOpt.curSelectedObj .GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                 SampleBuildingDataComp comp = cOpt.curSelectedObj .GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                  comp.LastValidPos = freePosition;
             }
             else
@@ -1119,7 +1119,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 freePosition = new Vector3((int)freePosition.x,freePosition.y, (int)freePosition.z);
             }
             cOpt.curSelectedObj.LocalPosition = freePosition;
-             SampleBuildingCreatingState state = cOpt.createdObj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_CREATION) as SampleBuildingCreatingState;
+             SampleBuildingCreatingState state = cOpt.createdObj.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_CREATING) as SampleBuildingCreatingState;
                 // A blocked spot keeps the building in creation mode but marks it invalid, and the
                 // camera only moves for a valid spot.
                 if (App.Game.LogicSceneMgr.IsForbidenBuild(freePosition, cOpt.curSelectedObj))
@@ -1133,7 +1133,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 }
             
             mode = BuildingMode.create;
-            MainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.MAINUI) as MainUIFrame;
+            MainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MainUIFrame) as MainUIFrame;
             frame.CreateState();
         }
         public void ToTranslateOperation(LogicObj Obj)
@@ -1146,13 +1146,13 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 TranslateBuildingOperation opt = new TranslateBuildingOperation(Obj);
                 App.Game.LogicSceneMgr.OperationMgr = opt;
-                Obj.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_TRANSFORM);
+                Obj.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_TRANSFORMING);
             }
-            CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.CITYMAIN) as CityMainUIFrame;
+            CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CityMainUIFrame) as CityMainUIFrame;
             frame.TransformState();
             App.Game.GUIFrameMgr.DeActive((int)FrameType.OUTPUTRETRUE, false);
-            App.Game.GUIFrameMgr.DeActive((int)FrameType.MAINUI, false);
-            App.Game.GUIFrameMgr.Active((int)FrameType.CITYMAIN);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MainUIFrame, false);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.CityMainUIFrame);
 
         }
 
@@ -1162,11 +1162,11 @@ namespace LittleEmpire2.GameLogic.GameState
             OperationMgr opt = new BuildingOperationMgr();
             App.Game.LogicSceneMgr.OperationMgr = opt;
             HideAllBuildingsGrounds();
-            MainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.MAINUI) as MainUIFrame;
+            MainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MainUIFrame) as MainUIFrame;
             frame.NormalState();
 
-            App.Game.GUIFrameMgr.Active((int)FrameType.MAINUI);
-            App.Game.GUIFrameMgr.DeActive((int)FrameType.CITYMAIN, false);
+            App.Game.GUIFrameMgr.Active((int)GUIFrameID.MainUIFrame);
+            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CityMainUIFrame, false);
         }
 
         #region Bag Operation
@@ -1193,7 +1193,7 @@ namespace LittleEmpire2.GameLogic.GameState
             DataSysBuildings daSysBui = App.Game.DataSysMgr.GetDataSys((int)DataSysType.Building) as DataSysBuildings;
             // Clearing first keeps one entry per building guid; Add would throw on a duplicate.
             daSysBui.BuildingOriPosDic.Clear();
-            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj build in allBuildingObjs)
             {
                 daSysBui.BuildingOriPosDic.Add(build.Guid, build.Go.transform.position);
@@ -1217,10 +1217,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void ShowAllBuildingsGrounds()
         {
-            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj build in allBuildingObjs)
             {
-                SampleBuildingDataComp comp = build.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                SampleBuildingDataComp comp = build.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                 comp.ShowGround(0);
                
             }
@@ -1228,10 +1228,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void HideAllBuildingsGrounds()
         {
-            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+            List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj build in allBuildingObjs)
             {
-                SampleBuildingDataComp comp = build.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                SampleBuildingDataComp comp = build.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                 comp.HideGround();
             }
         }
@@ -1240,15 +1240,15 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             if (App.Game.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
-                List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+                List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
                 foreach (LogicObj build in allBuildingObjs)
                 {
                     if (!(build.LogicObjStateMgr.currentState is SampleBuildingToBagState))
                     {
-                        build.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_TRANSFORM);
+                        build.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_TRANSFORMING);
                     }
                 }
-                CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.CITYMAIN) as CityMainUIFrame;
+                CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CityMainUIFrame) as CityMainUIFrame;
                 frame.ToAllTransformState();
             }
         }
@@ -1258,13 +1258,13 @@ namespace LittleEmpire2.GameLogic.GameState
             if (App.Game.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
                 LogicObj curObj = (App.Game.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).CurrentSelected;
-                SampleBuildingDataComp curComp = curObj.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
-                List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+                SampleBuildingDataComp curComp = curObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
+                List<LogicObj> allBuildingObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
                 foreach (LogicObj build in allBuildingObjs)
                 {
                     if (!(build.LogicObjStateMgr.currentState is SampleBuildingToBagState))
                     {
-                        SampleBuildingDataComp buildComp = build.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                        SampleBuildingDataComp buildComp = build.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                         // A building counts as in the same row when it shares the exact x or z
                         // position and is of the same type; bagged buildings are left out.
                         if (curObj.Go.transform.position.x == build.Go.transform.position.x
@@ -1272,12 +1272,12 @@ namespace LittleEmpire2.GameLogic.GameState
                         {
                             if (curComp.BuildingData.type == buildComp.BuildingData.type)
                             {
-                                build.LogicObjStateMgr.ChangeToState((int)SampleObjStateType.BEGIN_TRANSFORM);
+                                build.LogicObjStateMgr.ChangeToState((int)LogicObjStateID.BST_TRANSFORMING);
                             }
                         }
                     }
                 }
-                CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)FrameType.CITYMAIN) as CityMainUIFrame;
+                CityMainUIFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CityMainUIFrame) as CityMainUIFrame;
                 frame.ToSelectRowState();
             }
         }
@@ -1336,12 +1336,12 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         void SaveLocalBuildingData()
         {
-            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.BUILDING);
+            List<LogicObj> list = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             DataSysBuildings data = App.Game.DataSysMgr.GetDataSys((int)DataSysType.Building) as DataSysBuildings;
             data.BuildList.Clear();
             foreach (var item in list)
             {
-                SampleBuildingDataComp dataComp = item.GetComp((int)CompType.BUILDING_DATA) as SampleBuildingDataComp;
+                SampleBuildingDataComp dataComp = item.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
                 // The scene position is written back into each record, with world z stored as
                 // centerY, and the build list is rebuilt from the scene.
                 dataComp.BuildingData.centerX = item.Go.transform.position.x;

@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public long Guid { get; private set; }
 
-        public int Type { get; private set; }
+        public int Type { get; set; }
 
         public long ServerId { get; set; }
 
@@ -125,6 +125,16 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObjComp comp;
             comps.TryGetValue(id, out comp);
             return comp;
+        }
+
+        public T GetComp<T>(int id) where T : LogicObjComp
+        {
+            return GetComp(id) as T;
+        }
+
+        void Update()
+        {
+            if (stateMgr != null) stateMgr.Update();
         }
 
         public void SetActive(bool active)
