@@ -142,7 +142,7 @@ public class ShooterController : MonoBehaviour
             var endTime = SysUtil.ServerLongToDateTime(conf.endTime / 1000L);
             var now = DateTime.UtcNow;
             var span = endTime - now;
-            var text = string.Format(MultilanguageMgr.GetMutiText(TextIDType.text_1985), (int)span.TotalDays, span.Hours, span.Minutes, span.Seconds);
+            var text = string.Format(MultilanguageMgr.GetMutiText("text_1985"), (int)span.TotalDays, span.Hours, span.Minutes, span.Seconds);
             BaseType.LeftTimeLabel.text = text;
             if (countdownLabel != null)
                 countdownLabel.text = text;
@@ -314,7 +314,7 @@ public class ShooterController : MonoBehaviour
         // numeric even after all spins are used.
         if (count >= conf.rules.Count)
         {
-            UICommon.ShowToast(MultilanguageMgr.GetMutiText(TextIDType.text_1990));
+            UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1990"));
         }
         else if (userData.ViewUser.mojo < costInt)
         {

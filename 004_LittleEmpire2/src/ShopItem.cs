@@ -114,7 +114,7 @@ public class ShopItem : MonoBehaviour
             BackIcon.atlas = UIUtils.UICommonAtlas;
             BackIcon.spriteName = "ui_common_item_bg_flash";
 
-            BuyInfo.text = MultilanguageMgr.GetMutiText(TextIDType.text_1732);
+            BuyInfo.text = MultilanguageMgr.GetMutiText("text_1732");
             // A dailyQuantity of zero hides the limit text and leaves the remaining-count label
             // empty.
             if (Info.ConfStore.dailyQuantity == 0)
@@ -197,7 +197,7 @@ public class ShopItem : MonoBehaviour
                     // If the item has never been bought there is no buy record, so the dialog
                     // shows a count of 0.
                     var dailyCount = buyRecord != null ? buyRecord.dailyCount : 0;
-                    UICommon.ShowCommonDlg(string.Format(MultilanguageMgr.GetMutiText(TextIDType.text_1863),dailyCount), confirm =>
+                    UICommon.ShowCommonDlg(string.Format(MultilanguageMgr.GetMutiText("text_1863"),dailyCount), confirm =>
                     {
                         if (confirm)
                         {
@@ -207,7 +207,7 @@ public class ShopItem : MonoBehaviour
                 }
                 else
                 {
-                    UICommon.ShowMessageBox(MultilanguageMgr.GetMutiText(TextIDType.text_577));
+                    UICommon.ShowMessageBox(MultilanguageMgr.GetMutiText("text_577"));
                 }
 
                 return;
@@ -271,7 +271,7 @@ public class ShopItem : MonoBehaviour
             // The label shows vipLevel plus one, matching the dialog text built from the same
             // value.
             LabVipLevel.text = string.Format("VIP{0}",Info.ConfVip.vipLevel+1);
-            BuyInfo.text = MultilanguageMgr.GetMutiText(TextIDType.text_1859);
+            BuyInfo.text = MultilanguageMgr.GetMutiText("text_1859");
             LeftBuyTimes.text = string.Empty;
             // Type 2 means this level is in buyRewardLevel, which the code treats as already
             // bought. The button is then hidden and only the status label is shown.
@@ -289,12 +289,12 @@ public class ShopItem : MonoBehaviour
 				LabVipLevel.gameObject.SetActive(true);
                 GoBtnBuy.GetComponent<UIButton>().gameObject.SetActive(true);
                 GoBtnBuy.GetComponent<UIButton>().SetStatus(true);
-                GoBtnBuy.GetComponentInChildren<UILabel>().text = MultilanguageMgr.GetMutiText(TextIDType.text_452);
+                GoBtnBuy.GetComponentInChildren<UILabel>().text = MultilanguageMgr.GetMutiText("text_452");
 
                 UIEventListener.Get(GoBtnBuy.GetComponent<UIButton>().gameObject).onClick = btn =>
                 {
 					var vipData = Info.ConfVip;
-                    var shopVipText = MultilanguageMgr.GetMutiText(TextIDType.text_1418);
+                    var shopVipText = MultilanguageMgr.GetMutiText("text_1418");
                     shopVipText = shopVipText.Replace("{0}", (vipData.vipLevel + 1).ToString());
                     UICommon.ShowCommonDlg(shopVipText, confirm =>
                     {
@@ -312,7 +312,7 @@ public class ShopItem : MonoBehaviour
 				LabVipLevel.gameObject.SetActive(true);
                 GoBtnBuy.GetComponent<UIButton>().gameObject.SetActive(true);
                 GoBtnBuy.GetComponent<UIButton>().SetStatus(true);
-                GoBtnBuy.GetComponentInChildren<UILabel>().text = MultilanguageMgr.GetMutiText(TextIDType.text_452);
+                GoBtnBuy.GetComponentInChildren<UILabel>().text = MultilanguageMgr.GetMutiText("text_452");
                 UIEventListener.Get(GoBtnBuy.GetComponent<UIButton>().gameObject).onClick = btn =>
                 {
 					var vipData = Info.ConfVip;
