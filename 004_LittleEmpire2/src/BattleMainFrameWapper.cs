@@ -880,7 +880,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         List<LogicObj> ls = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.HeroArmy);
         foreach (LogicObj obj in ls)
         {
-            CharacterDataComp comp = obj.GetComp((int)CompType.CharacterData) as CharacterDataComp;
+            CharacterDataComp comp = obj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 
             if (comp != null && comp.isLeftSide)
             {

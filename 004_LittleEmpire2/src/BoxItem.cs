@@ -34,7 +34,7 @@ public class BoxItem : MonoBehaviour
     void InitBoxItemID(LogicObj Obj)
     {
         LObj = Obj;
-        SampleBuildingDataComp sbd = LObj.GetComp((int)CompType.BuildingData) as SampleBuildingDataComp;
+        SampleBuildingDataComp sbd = LObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
         // This null check does nothing, and the lines after it dereference sbd regardless.
         if (sbd == null)
         {

@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.UI
 				// also get a level suffix.
 				Transform txt=root.transform.FindChild("Camera/Anchor/Panel/MenuPos/NameLabel");
 				UILabel label=txt.gameObject.GetComponent<UILabel>();
-				SampleBuildingDataComp buildingCom=SelectObj.GetComp((int)LogicObjComponentType.BuildingData)as SampleBuildingDataComp;
+				SampleBuildingDataComp buildingCom=SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp)as SampleBuildingDataComp;
 				config.PBBuildingConf conf=App.Game.ConfigureMgr.GetBuildingConf(buildingCom.BuildingData.type);
 				// For these building type ids the label shows the level as level+1, so a stored
 				// level of 0 reads as "Lv1".
@@ -409,7 +409,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			
             HideAll();
-			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)LogicObjComponentType.BuildingData)as SampleBuildingDataComp);
+			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp)as SampleBuildingDataComp);
          
 			bool bMax=false;
 			// bMax is true when there is no upgrade config for the next level. In that case the
@@ -699,14 +699,14 @@ namespace LittleEmpire2.GameLogic.UI
 		public void ShowConstructSelect()
 		{
 			HideAll();
-			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)LogicObjComponentType.BuildingData)as SampleBuildingDataComp);
+			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp)as SampleBuildingDataComp);
 			ShowSpeedUp(1,1);
 		}
 		
 		public void ShowProduceSelect()
 		{
 			HideAll();
-			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)LogicObjComponentType.BuildingData)as SampleBuildingDataComp);
+			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp)as SampleBuildingDataComp);
 			// These four building types also keep the info button while producing, which makes a
 			// two-button row.
 			if(buildingCom.BuildingData.type==10000011||buildingCom.BuildingData.type==10000013||
@@ -726,7 +726,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public void ShowUpgradeSelect()
 		{
 			HideAll();
-			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)LogicObjComponentType.BuildingData)as SampleBuildingDataComp);
+			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp)as SampleBuildingDataComp);
 			ShowSpeedUp(1,1);
 		}
 		
@@ -763,7 +763,7 @@ namespace LittleEmpire2.GameLogic.UI
 			
 			BuildingSellInfoFrame frame=App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.BuildingSellInfoFrame) as BuildingSellInfoFrame;
 			string str=MultilanguageMgr.GetMutiText("text_522");
-			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)LogicObjComponentType.BuildingData)as SampleBuildingDataComp);
+			SampleBuildingDataComp buildingCom=(SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp)as SampleBuildingDataComp);
 			// The name and refund come from CreateType's config. upgradeConf is indexed by the
 			// zero-based level, so level 0 reads the first entry.
 			config.PBBuildingConf conf=App.Game.ConfigureMgr.GetBuildingConf(buildingCom.CreateType);
@@ -813,7 +813,7 @@ namespace LittleEmpire2.GameLogic.UI
 			
 			SetUnSelected();
 			
-            var buildingCom = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
+            var buildingCom = (SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp);
 			DataSysUser sysUser=App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER)as DataSysUser;
 
 			var levelUpConf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(buildingCom.BuildingData.type, buildingCom.BuildingData.level + 1);
@@ -844,7 +844,7 @@ namespace LittleEmpire2.GameLogic.UI
 			
 			//加速需要的魔法石计算公式：0.5小时以下的，6石每小时；0.5--2小时的，4石每小时+1；2--12小时的，3石每小时+3；12--24小时的；2石每小时+15，24小时以上的，1石每小时+19
 			
-            var buildingCom = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
+            var buildingCom = (SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp);
 			float mojo=0;
 			float hour=(float)(buildingCom.BuildingData.timeLeft/3600.0);
 			if(hour<0.5)
@@ -900,7 +900,7 @@ namespace LittleEmpire2.GameLogic.UI
 	    {
 	    	App.SoundMgr.Play(AudioResources.training_finished, false, false, 1.0f);
 	    	Http_Building_Sender.SpeedUpBuildingRequest(SelectObj);
-                SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
+                SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp);
 				foreach(var production in BuildingDataComp.BuildingData.productions)
 				{
 					if(production.productionType==1)
@@ -937,7 +937,7 @@ namespace LittleEmpire2.GameLogic.UI
 			
 			SetUnSelected();
 			
-            SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
+            SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp);
 
             // Feature button 1 checks level-limit slot 0. Feature2, Feature3 and Feature4 check
             // slots 1, 2 and 3.
@@ -1063,7 +1063,7 @@ namespace LittleEmpire2.GameLogic.UI
 			
 			SetUnSelected();
 			
-            SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
+            SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp);
 
             if(HandleBuildingFunctionAvailability(BuildingDataComp.BuildingData.type, 1))
             {
@@ -1166,7 +1166,7 @@ namespace LittleEmpire2.GameLogic.UI
 			
 			SetUnSelected();
 			
-            SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
+            SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp);
 
             if(HandleBuildingFunctionAvailability(BuildingDataComp.BuildingData.type, 2))
             {
@@ -1230,7 +1230,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			SetUnSelected();
 			
-            SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)LogicObjComponentType.BuildingData) as SampleBuildingDataComp);
+            SampleBuildingDataComp BuildingDataComp = (SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp);
 
             if(HandleBuildingFunctionAvailability(BuildingDataComp.BuildingData.type, 3))
             {

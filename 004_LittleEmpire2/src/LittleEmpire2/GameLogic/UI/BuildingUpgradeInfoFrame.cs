@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleBuildingUpgradeMsg(GUIMsg Msg)
         {
             var usrDs = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
-            SampleBuildingDataComp sbdc = this.SelectObj.GetComp((int)LogicCompId.Building) as SampleBuildingDataComp;
+            SampleBuildingDataComp sbdc = this.SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             // The config is looked up for the next level, level+1, so a building at level 3 reads
             // the level 4 entry.
             PBBuildingUpgradeConf upgradeConf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(sbdc.BuildingData.type, sbdc.BuildingData.level+1);

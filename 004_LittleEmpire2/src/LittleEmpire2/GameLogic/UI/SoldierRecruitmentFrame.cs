@@ -122,7 +122,7 @@ namespace LittleEmpire2.GameLogic.UI
         public int GetEmptySpace()
         {
             DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
-            SampleBuildingDataComp builddc = SelectObj.GetComp((int)ELogicCompType.SampleBuildingData) as SampleBuildingDataComp;
+            SampleBuildingDataComp builddc = SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             PBBuildingUpgradeConf info = App.Game.ConfigureMgr.GetBuildingUpgradeConf(builddc.BuildingData.type, builddc.BuildingData.level);
             EmptySpace = info.produceSoldierCount;
             SoldierRecruitmentUnit unit = dsSoldier.Units[dsSoldier.CurrentId];
@@ -164,7 +164,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
 
             DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
-            SampleBuildingDataComp builddc = SelectObj.GetComp((int)ELogicCompType.SampleBuildingData) as SampleBuildingDataComp;
+            SampleBuildingDataComp builddc = SelectObj.GetComp((int)Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             PBBuildingUpgradeConf info = App.Game.ConfigureMgr.GetBuildingUpgradeConf(builddc.BuildingData.type, builddc.BuildingData.level);
             SoldierRecruitmentUnit unit = dsSoldier.Units[dsSoldier.CurrentId];
             // Population is reserved as soon as a soldier is queued, so the next click sees less
