@@ -8,7 +8,7 @@ namespace LittleEmpire2
     /// string table of the configuration (PerformStringUpdateFromConfig); a key with no text reads
     /// as itself. The chosen language is kept in PlayerPrefs.
     /// </summary>
-    public static class MultilanguageMgr
+    public static partial class MultilanguageMgr
     {
         /// <summary>
         /// The value is the language's index in the configuration's text entries (l10nKey).
