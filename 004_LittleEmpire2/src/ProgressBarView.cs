@@ -56,7 +56,7 @@ public class ProgressBarView : MonoBehaviour
     }
     
 
-    public void SetProgress(float progress, int level)
+    public void SetProgress(float progress, int level = 0)
     {
         // Any pending delayed animation is cancelled, including when Update calls this every
         // frame.
