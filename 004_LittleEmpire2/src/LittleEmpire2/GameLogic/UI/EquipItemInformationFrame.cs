@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// If the tooltip is already open it is redrawn in place; otherwise it is activated, and
         /// Active does the drawing.
         /// </summary>
-        public void ShowEquipTips(view.PBViewEquip equip, view.PBViewHero hero)
+        public void ShowEquipTips(view.PBViewEquip equip, view.PBViewHero hero = null)
         {
             isShowOtherHero = false;
             viewEquip = equip;

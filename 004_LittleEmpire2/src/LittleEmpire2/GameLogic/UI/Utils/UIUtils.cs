@@ -693,7 +693,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             return DecorationSpriteNames[Mathf.Min(grade, DecorationSpriteNames.Length - 1)];
         }
 
-        public static string GetFrameDecorationForEquip(int quality, int distinctionLevel)
+        public static string GetFrameDecorationForEquip(int quality, int distinctionLevel = 0)
         {
             int grade = GetEquipGrade(quality, distinctionLevel);
             return DecorationSpriteNames[Mathf.Min(grade, DecorationSpriteNames.Length - 1)];
