@@ -298,7 +298,7 @@ public class LootFragmentItem : LotteryItem
             LittleEmpire2.GameLogic.UI.ShopFrame.Instance.DealInsufficientMojo();
             return;
         }
-        if (LittleEmpire2.GameLogic.UI.ShopFrame.Instance.GetMaxBuyNumber(50000063, null) <= 0)
+        if (LittleEmpire2.GameLogic.UI.ShopFrame.Instance.GetMaxBuyNumber(50000063) <= 0)
         {
             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_1474"), 0f);
             return;

@@ -95,7 +95,7 @@ public class ProgressBarView : MonoBehaviour
     /// <param name="progress">目标进度</param>
     /// <param name="level">跟等级设置的属性，用于决定”升级或者降级“进度颜色</param>
     /// <param name="delay">延时多久进行动</param>
-    public void SetProgressWithAnimation(float startProgress, float progress, int level, float delay = 0)
+    public void SetProgressWithAnimation(float startProgress, float progress, int level = 0, float delay = 0)
     {
         if (aniPorcress.Length <= level)
         {

@@ -40,7 +40,7 @@ public class TypewritterLabelEffect : MonoBehaviour
         TotalDraftTime = 0;
         finishCallback = null;
     }
-    public void ShowText(string content,System.Action finishCallback)
+    public void ShowText(string content,System.Action finishCallback = null)
     {
         Reset();
         this.content = content;

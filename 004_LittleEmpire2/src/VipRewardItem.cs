@@ -184,7 +184,7 @@ public class VipRewardItem : MonoBehaviour
     /// Count sets both the total and the amount still left. A non-empty Pro replaces only the label
     /// text.
     /// </summary>
-    public void InitVipRewardInfo(int Gid, int Count, int Level,string Pro="")
+    public void InitVipRewardInfo(int Gid, int Count, int Level = 0,string Pro="")
     {
         ItemId = Gid;
         ItemLevel = Level;

@@ -57,7 +57,7 @@ namespace LittleEmpire2.GameLogic.UI
             needResBarType = ENeedResBarType.eNotNeed;
         }
 
-        public void InitOtherDatasWithArmyData(List<int> armyData, int version, int playerSex)
+        public void InitOtherDatasWithArmyData(List<int> armyData, int version, int playerSex = 0)
         {
             // The army data is expanded into heroes, equips, artifacts and runes. Every list for
             // the other player is then replaced, not appended to.

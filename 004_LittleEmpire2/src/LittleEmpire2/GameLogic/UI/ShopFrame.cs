@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return true;
             return false;
         }
-        public bool HasEnoughGold(int goldCost, string showTips)
+        public bool HasEnoughGold(int goldCost, string showTips = null)
         {
             DataSysUser data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (data.ViewUser.gold >= goldCost)

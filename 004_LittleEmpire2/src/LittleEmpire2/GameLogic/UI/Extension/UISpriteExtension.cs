@@ -19,7 +19,7 @@ namespace LittleEmpire2.GameLogic.UI.Extension
             return sprite.color == Color.black;
         }
 
-        public static void SetSpriteInGray(this UISprite sprite, bool enable)
+        public static void SetSpriteInGray(this UISprite sprite, bool enable = true)
         {
             // Gray is shown as a black tint, and turning it off restores white, which also clears
             // any flash tint.
