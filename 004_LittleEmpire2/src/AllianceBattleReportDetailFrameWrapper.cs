@@ -121,10 +121,10 @@ public class AllianceBattleReportDetailFrameWrapper : MonoBehaviour
 
 		temp.gameObject.SetActive (true);
 		temp.GetComponent<AllianceBattleReportInfo>().LeftIcon.RefreshItemByGid(AllianceBattleReportDetailFrame.Self.icon,0,0,-1);
-		temp.GetComponent<AllianceBattleReportInfo>().LeftIcon.IconBackGound.spriteName = Utils.UIUtils.GetAllianceLevelIconByLevel(AllianceBattleReportDetailFrame.Self.level);
+		temp.GetComponent<AllianceBattleReportInfo>().LeftIcon.IconBackGound.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetAllianceLevelIconByLevel(AllianceBattleReportDetailFrame.Self.level);
 
 		temp.GetComponent<AllianceBattleReportInfo>().RightIcon.RefreshItemByGid(AllianceBattleReportDetailFrame.Opponent.icon,0,0,-1);
-		temp.GetComponent<AllianceBattleReportInfo>().RightIcon.IconBackGound.spriteName = Utils.UIUtils.GetAllianceLevelIconByLevel(AllianceBattleReportDetailFrame.Opponent.level);
+		temp.GetComponent<AllianceBattleReportInfo>().RightIcon.IconBackGound.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetAllianceLevelIconByLevel(AllianceBattleReportDetailFrame.Opponent.level);
 
 		temp.GetComponent<AllianceBattleReportInfo> ().LeftName.text = AllianceBattleReportDetailFrame.Self.name;
 		temp.GetComponent<AllianceBattleReportInfo> ().LeftRank.text = AllianceBattleReportDetailFrame.Self.rank.ToString();
@@ -199,10 +199,10 @@ public class AllianceBattleReportDetailFrameWrapper : MonoBehaviour
 
 		temp.gameObject.SetActive (true);
 		temp.GetComponent<AllianceBattleReportInfo>().LeftIcon.RefreshItemByGid(AllianceBattleReportDetailFrame.Self.icon,0,0,-1);
-		temp.GetComponent<AllianceBattleReportInfo>().LeftIcon.IconBackGound.spriteName = Utils.UIUtils.GetAllianceLevelIconByLevel(AllianceBattleReportDetailFrame.Self.level);
+		temp.GetComponent<AllianceBattleReportInfo>().LeftIcon.IconBackGound.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetAllianceLevelIconByLevel(AllianceBattleReportDetailFrame.Self.level);
 
 		temp.GetComponent<AllianceBattleReportInfo>().RightIcon.RefreshItemByGid(AllianceBattleReportDetailFrame.Opponent.icon,0,0,-1);
-		temp.GetComponent<AllianceBattleReportInfo>().RightIcon.IconBackGound.spriteName = Utils.UIUtils.GetAllianceLevelIconByLevel(AllianceBattleReportDetailFrame.Opponent.level);
+		temp.GetComponent<AllianceBattleReportInfo>().RightIcon.IconBackGound.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetAllianceLevelIconByLevel(AllianceBattleReportDetailFrame.Opponent.level);
 
 		temp.GetComponent<AllianceBattleReportInfo> ().LeftName.text = AllianceBattleReportDetailFrame.Self.name;
 		temp.GetComponent<AllianceBattleReportInfo> ().LeftRank.text = AllianceBattleReportDetailFrame.Self.rank.ToString();

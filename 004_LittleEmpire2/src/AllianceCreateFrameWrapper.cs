@@ -117,7 +117,7 @@ public class AllianceCreateFrameWrapper : MonoBehaviour
 		// which is filled just above.
 		App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame);
 
-		HttpMsgSender.HttpAllianceSender.SendAllianceCreateRequset(allianceData.AllianceName, allianceData.Announcement, allianceData.IconRelatedGid);
+		LittleEmpire2.GameLogic.HttpMsgSender.HttpAllianceSender.SendAllianceCreateRequset(allianceData.AllianceName, allianceData.Announcement, allianceData.IconRelatedGid);
 	}
 
 	void RefreshUI()
@@ -125,7 +125,7 @@ public class AllianceCreateFrameWrapper : MonoBehaviour
 		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		Icon.RefreshItemByGid(allianceData.IconRelatedGid,0,0,-1);
 		// A new alliance always shows the level-0 frame.
-		Icon.IconBackGound.spriteName = Utils.UIUtils.GetAllianceLevelIconByLevel(0);
+		Icon.IconBackGound.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetAllianceLevelIconByLevel(0);
         Name.value = allianceData.AllianceName;
         Announcement.value = allianceData.Announcement;
 		
@@ -135,7 +135,7 @@ public class AllianceCreateFrameWrapper : MonoBehaviour
 	{
 		DataSysAlliance allianceData = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
 		Icon.RefreshItemByGid(allianceData.IconRelatedGid,0,0,-1);
-		Icon.IconBackGound.spriteName = Utils.UIUtils.GetAllianceLevelIconByLevel(0);
+		Icon.IconBackGound.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetAllianceLevelIconByLevel(0);
 	}
 
 	void OpenIconChooseUI ()

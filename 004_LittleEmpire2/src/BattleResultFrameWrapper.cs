@@ -1481,7 +1481,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			HttpMsgSender.HttpItemSender.SendBuyItemRequset(FrameWrapperBase.MojoAddStamina, 0, 1, 0);
+			LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendBuyItemRequset(FrameWrapperBase.MojoAddStamina, 0, 1, 0);
 		}
 	}
 	
@@ -1496,7 +1496,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			HttpMsgSender.HttpItemSender.SendPBItemUseMessage(itemBeer.id, 1);
+			LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendPBItemUseMessage(itemBeer.id, 1);
 			
 			App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
 		}

@@ -141,7 +141,7 @@ public class BattleShopItem : MonoBehaviour
             if (userDataSys.ViewUser.allianceMember != null &&
                 userDataSys.ViewUser.allianceMember.allianceCoin >= itemConf.scoreCount)
             {
-                HttpMsgSender.HttpShopSender.AllianceShopExchangeRequest(gid);
+                LittleEmpire2.GameLogic.HttpMsgSender.HttpShopSender.AllianceShopExchangeRequest(gid);
             }
             else
             {
@@ -156,7 +156,7 @@ public class BattleShopItem : MonoBehaviour
             // reuses the alliance exchange request.
             if (userDataSys.ViewUser.crusade != null && userDataSys.ViewUser.crusadeCoin >= itemConf.scoreCount)
             {
-                HttpMsgSender.HttpShopSender.AllianceShopExchangeRequest(gid);
+                LittleEmpire2.GameLogic.HttpMsgSender.HttpShopSender.AllianceShopExchangeRequest(gid);
             }
             else
             {

@@ -72,7 +72,7 @@ public class FightAtlasInformationWrapper : MonoBehaviour
         {
             if (IsSynthesisEnable)
             {
-                HttpMsgSender.Http_HeroManagemnet_Sender.SendPBFormationSynthesisMessage(FormationConf.gid, (msgReq, msgRsp) =>
+                LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBFormationSynthesisMessage(FormationConf.gid, (msgReq, msgRsp) =>
                 {
                     config.PBFormationFragmentConf conf = App.Game.ConfigureMgr.GetFormationFragmentConf(FormationConf.gid + 1000000);
                     string strText = string.Format(MultilanguageMgr.GetMutiText("text_693"), conf.needNum, MultilanguageMgr.GetMutiText(conf.nameId));
@@ -103,7 +103,7 @@ public class FightAtlasInformationWrapper : MonoBehaviour
             {
                 if (IsUpgradeEnable)
                 {
-                    HttpMsgSender.Http_HeroManagemnet_Sender.SendPBFormationEnhanceMessage(FormationConf.gid, (msgReq, msgRsp) =>
+                    LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBFormationEnhanceMessage(FormationConf.gid, (msgReq, msgRsp) =>
                     {                        
                         Refresh();
                         GoEffectSynthesis.EnableParticleEffect("GUI");

@@ -496,7 +496,7 @@ public class HeroInformationFrameWapper : MonoBehaviour
 		if (isSending == false && levelUp != -1)
 		{
 			isSending = true;
-			HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEnhanceHeroSkillMessage(CurHero.id, HeroInformationFrame.CurSkillIdx, 1, TogglePVP.value, delegate (PBBaseMessage msgReq, PBBaseMessage msgRsp)
+			LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEnhanceHeroSkillMessage(CurHero.id, HeroInformationFrame.CurSkillIdx, 1, TogglePVP.value, delegate (PBBaseMessage msgReq, PBBaseMessage msgRsp)
 			{
 				if (msgRsp.enhanceHeroSkill.commonResponse.success)
 				{
@@ -515,7 +515,7 @@ public class HeroInformationFrameWapper : MonoBehaviour
 		{
 			isSending = true;
 			// TogglePVP.value tells the server which skill set the upgrade belongs to.
-			HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEnhanceHeroSkillMessage(CurHero.id, HeroInformationFrame.CurSkillIdx, levelUp, TogglePVP.value, delegate (PBBaseMessage msgReq, PBBaseMessage msgRsp)
+			LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEnhanceHeroSkillMessage(CurHero.id, HeroInformationFrame.CurSkillIdx, levelUp, TogglePVP.value, delegate (PBBaseMessage msgReq, PBBaseMessage msgRsp)
 			{
 				if (msgRsp.enhanceHeroSkill.commonResponse.success)
 				{

@@ -52,7 +52,7 @@ public class VipRewardItem : MonoBehaviour
         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.LootFrame))
         {
 
-            if (DataSystem.DataSysUser.IsItem(ItemId))
+            if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsItem(ItemId))
             {
                 config.PBItemConf itemConf = App.Game.ConfigureMgr.GetItemConf(ItemId);
                 if (itemConf.type == (int)MobileTypes.Item_Mastery)
@@ -128,21 +128,21 @@ public class VipRewardItem : MonoBehaviour
     {
         if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.LootFrame))
         {
-            if (DataSystem.DataSysUser.IsSoul(ItemId))
+            if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsSoul(ItemId))
             {
                 PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(ItemId);
                 ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame);
                 frame.SetSoulConfig(soulConf);
                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
             }
-            else if (DataSystem.DataSysUser.IsArtifact(ItemId))
+            else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsArtifact(ItemId))
             {
                 ArtifactSynthesisFrameWrapper.currentCombineGid = ItemId;
                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactSynthesisFrame);
             }
             else
             {
-                if (DataSystem.DataSysUser.IsItem(ItemId))
+                if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsItem(ItemId))
                 {
                     config.PBItemConf itemConf = App.Game.ConfigureMgr.GetItemConf(ItemId);
                     if (itemConf.type == (int)MobileTypes.Item_Mastery)
@@ -204,7 +204,7 @@ public class VipRewardItem : MonoBehaviour
             ArtView.SetActive(false);
         if (SumMasterItem != null)
             SumMasterItem.SetActive(false);
-        if (DataSystem.DataSysUser.IsWarrior(Gid))
+        if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsWarrior(Gid))
         {
             config.PBWarriorItemConf tt = App.Game.ConfigureMgr.GetWarriorConf(Gid);
             if (tt != null)
@@ -218,7 +218,7 @@ public class VipRewardItem : MonoBehaviour
                 }
             }
         }
-        else if (DataSystem.DataSysUser.IsItem(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsItem(Gid))
         {
             config.PBItemConf tt = App.Game.ConfigureMgr.GetItemConf(Gid);
             if (tt != null)
@@ -230,7 +230,7 @@ public class VipRewardItem : MonoBehaviour
             }
 
         }
-        else if (DataSystem.DataSysUser.IsGem(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsGem(Gid))
         {
             PBGemConf tt = App.Game.ConfigureMgr.GetGemConf(Gid);
             if (tt != null)
@@ -241,7 +241,7 @@ public class VipRewardItem : MonoBehaviour
                 NameStr = MultilanguageMgr.GetMutiText(tt.nameId);
             }
         }
-        else if (DataSystem.DataSysUser.IsGemFrag(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsGemFrag(Gid))
         {
             PBGemFragmentConf Temp = App.Game.ConfigureMgr.GetGemFragmentConf(Gid);
             // The gem is looked up through Temp before the null check, so a missing fragment
@@ -256,7 +256,7 @@ public class VipRewardItem : MonoBehaviour
             }
             Fragment.SetActive(true);
         }
-        else if (DataSystem.DataSysUser.IsEquip(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsEquip(Gid))
         {
             PBEquipConf tt = App.Game.ConfigureMgr.GetEquipConf(Gid);
             if (tt != null)
@@ -267,7 +267,7 @@ public class VipRewardItem : MonoBehaviour
                 NameStr = MultilanguageMgr.GetMutiText(tt.nameId);
             }
         }
-        else if (DataSystem.DataSysUser.IsSoul(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsSoul(Gid))
         {
             PBSoulFragmentConf tt = App.Game.ConfigureMgr.GetSoulConf(Gid);
             if (tt != null)
@@ -279,7 +279,7 @@ public class VipRewardItem : MonoBehaviour
                 Soul.SetActive(true);
             }
         }
-        else if (DataSystem.DataSysUser.IsArtifact(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsArtifact(Gid))
         {
             PBArtifactConf tt = App.Game.ConfigureMgr.GetArtifactConf(Gid);
             if (tt != null)
@@ -291,7 +291,7 @@ public class VipRewardItem : MonoBehaviour
                 ArtView.SetActive(true);
             }
         }
-        else if (DataSystem.DataSysUser.IsScorll(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsScorll(Gid))
         {
             PBScrollConf tt = App.Game.ConfigureMgr.GetScrollConf(Gid);
             if (tt != null)
@@ -302,7 +302,7 @@ public class VipRewardItem : MonoBehaviour
                 NameStr = MultilanguageMgr.GetMutiText(tt.nameId);
             }
         }
-        else if (DataSystem.DataSysUser.IsHero(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsHero(Gid))
         {
             PBWarriorItemConf tt = App.Game.ConfigureMgr.GetWarriorConf(Gid);
             if (tt != null)
@@ -313,13 +313,13 @@ public class VipRewardItem : MonoBehaviour
                 NameStr = MultilanguageMgr.GetMutiText(tt.nameId);
             }
         }
-        else if (DataSystem.DataSysUser.IsArtifactFragment(Gid))
+        else if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsArtifactFragment(Gid))
         {
             PBArtifactFragmentConf tt = App.Game.ConfigureMgr.GetArtifactFragmentConf(Gid);
             // The fragment's quality comes from what it combines into, which is either a scroll or
             // an artifact.
             int q = 0;
-            if (DataSystem.DataSysUser.IsScorll(tt.synthesisArtifactGid))
+            if (LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsScorll(tt.synthesisArtifactGid))
             {
                 PBScrollConf Scro = App.Game.ConfigureMgr.GetScrollConf(tt.synthesisArtifactGid);
                 q = Scro.quality;
