@@ -102,7 +102,7 @@ public class ReceiveRewardFrameWrapper : MonoBehaviour
             {
                 // In the plain reward view a click uses one unit of the item and lowers the shown
                 // count locally, without waiting for a server reply.
-                if (ReceiveRewardFrame.Instance.ViewType == ScriptViewType.ScriptViewRewardFrame)
+                if (ReceiveRewardFrame.Instance.ViewType == ReceiveRewardFrame.UseStaminaItem)
                 {
                     if (controller.Reward.count > 0)
                     {
@@ -121,9 +121,9 @@ public class ReceiveRewardFrameWrapper : MonoBehaviour
                         UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_655"));
                     }
                 }
-                else if (ReceiveRewardFrame.Instance.ViewType == ScriptViewType.ScriptViewArenaBuyRankReward
-                    || ReceiveRewardFrame.Instance.ViewType == ScriptViewType.ScriptViewArenaDailyReward
-                    || ReceiveRewardFrame.Instance.ViewType == ScriptViewType.ScriptViewBuff)
+                else if (ReceiveRewardFrame.Instance.ViewType == ReceiveRewardFrame.ViewTypeForArenaBuyRankReward
+                    || ReceiveRewardFrame.Instance.ViewType == ReceiveRewardFrame.ViewTypeForArenaDailyReward
+                    || ReceiveRewardFrame.Instance.ViewType == ReceiveRewardFrame.PreviewReward)
                 {
                     UIUtils.OnIconClickShowTips(go.GetComponent<LotteryItem>().Reward.type, go.GetComponent<LotteryItem>().Reward.level,false,0,0);
                 }
@@ -171,27 +171,27 @@ public class ReceiveRewardFrameWrapper : MonoBehaviour
     public void SetTitle()
     {
         ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
-        if (frame.ViewType == ScriptViewType.ScriptViewHeroFrag)
+        if (frame.ViewType == ReceiveRewardFrame.ViewTypeForHeroReset)
         {
             LabelTitle.text = MultilanguageMgr.GetMutiText("text_751");
         }
-        else if (frame.ViewType == ScriptViewType.ScriptViewResearchPointViewFrag)
+        else if (frame.ViewType == ReceiveRewardFrame.ViewTypeForResearchPoint)
         {
             LabelTitle.text = MultilanguageMgr.GetMutiText("text_1025");
         }
-        else if (frame.ViewType == ScriptViewType.ScriptViewEquip)
+        else if (frame.ViewType == ReceiveRewardFrame.ViewTypeForEquipDecompose)
         {
             LabelTitle.text = MultilanguageMgr.GetMutiText("text_751");
         }
-        else if (frame.ViewType == ScriptViewType.ScriptViewBuff)
+        else if (frame.ViewType == ReceiveRewardFrame.PreviewReward)
         {
             LabelTitle.text = MultilanguageMgr.GetMutiText("text_1408");
         }
-        else if (frame.ViewType == ScriptViewType.ScriptViewArenaBuyRankReward)
+        else if (frame.ViewType == ReceiveRewardFrame.ViewTypeForArenaBuyRankReward)
         {
             LabelTitle.text = MultilanguageMgr.GetMutiText("text_2266");
         }
-        else if (frame.ViewType == ScriptViewType.ScriptViewArenaDailyReward)
+        else if (frame.ViewType == ReceiveRewardFrame.ViewTypeForArenaDailyReward)
         {
             LabelTitle.text = MultilanguageMgr.GetMutiText("text_2265");
         }

@@ -33,6 +33,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public const int ViewTypeForExchangeGift = 7;
         public const int ViewTypeForExchangeMultiGift = 8;
         public const int ViewTypeForHeroReset = 2;
+        public const int ViewTypeForArenaBuyRankReward = 9;
+        public const int ViewTypeForArenaDailyReward = 10;
+        public const int ViewTypeForResearchPoint = 11;
 
         // Methods
         public ReceiveRewardFrame(int id) : base(id)
