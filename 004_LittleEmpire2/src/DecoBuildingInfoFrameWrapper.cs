@@ -38,7 +38,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 
 	void RefreshDecoUI()
 	{
-		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
+		SampleBuildingDataComp comp = SelBuilding.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
 		Grid.gameObject.SetActive(true);
 		PBBuildingConf bconf = App.Game.ConfigureMgr.GetBuildingConf(comp.BuildingData.type);
 		if(bconf != null)
@@ -73,7 +73,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 	
 	public void RefreshCommonUI()
 	{
-		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
+		SampleBuildingDataComp comp = SelBuilding.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
 		// The building icon depends on type and level, while title and description depend only on
 		// type.
 		PBBuildingUpgradeConf buconf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(comp.BuildingData.type,comp.BuildingData.level);
@@ -91,7 +91,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 
 	void RefreshResidenceUI()
 	{
-		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
+		SampleBuildingDataComp comp = SelBuilding.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
 		Grid.gameObject.SetActive(true);
 		PBBuildingConf bconf = App.Game.ConfigureMgr.GetBuildingConf(comp.BuildingData.type);
 		if(bconf != null)
@@ -114,7 +114,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 	void RefreshGoldUI()
 	{		
 		GoldItem.SetActive(true);
-		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
+		SampleBuildingDataComp comp = SelBuilding.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
 		PBBuildingConf bconf = App.Game.ConfigureMgr.GetBuildingConf(comp.BuildingData.type);
 		string text = MultilanguageMgr.GetMutiText("text_733");
 		// goldenMineConf entries per level give hourly production and storage cap; bconf is not
@@ -135,7 +135,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 	void RefreshSoldierUI()
 	{
 		SoldierItem.SetActive(true);
-		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
+		SampleBuildingDataComp comp = SelBuilding.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
 		PBBuildingUpgradeConf buconf = App.Game.ConfigureMgr.GetBuildingUpgradeConf(comp.BuildingData.type,comp.BuildingData.level);
 		SSpace.text = buconf.produceSoldierCount.ToString();
 		SoldierRecruitmentUnit unit = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment)
@@ -159,7 +159,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 	void RefreshSoldierUpgradeUI()
 	{
 		SoldierUpgradeItem.SetActive(true);
-		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
+		SampleBuildingDataComp comp = SelBuilding.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
 		DataSysWarrior warrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 		// Only the first production entry is used, so recruiting status needs at least one
 		// production.
@@ -191,7 +191,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour {
 		GoldItem.SetActive(false);
 		SoldierItem.SetActive(false);
 		SoldierUpgradeItem.SetActive(false);
-		SampleBuildingDataComp comp = SelBuilding.GetComp(LogicCompType.BuildingData) as SampleBuildingDataComp;
+		SampleBuildingDataComp comp = SelBuilding.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
 		// Decoration types are checked first, so a type that is both decoration and one of the
 		// later types takes the decoration view.
 		if(((GlobalType)comp.BuildingData.type).IsDecoBuilding())

@@ -122,8 +122,8 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour {
 		int levelCount = advSys.GetLevelCount(PlayCountMockupID);
 		// Remaining attempts are the daily limit minus attempts used, e.g. a limit of 5 with 2
 		// used shows "3".
-		CountLabel.text = (ConfigureManager.Instance.Cfg.globalConf.eliteInstanceDayCount - levelCount).ToString();
-		CountLabel.color = levelCount < ConfigureManager.Instance.Cfg.globalConf.eliteInstanceDayCount ? challengeCountDefaultColor : Color.red;
+		CountLabel.text = (App.Game.ConfigureMgr.Cfg.globalConf.eliteInstanceDayCount - levelCount).ToString();
+		CountLabel.color = levelCount < App.Game.ConfigureMgr.Cfg.globalConf.eliteInstanceDayCount ? challengeCountDefaultColor : Color.red;
 
 		// At most as many rewards as there are frames are shown; extra rewards are dropped. The
 		// other indicator arrays must be at least as long as RewardFrames.
@@ -172,14 +172,14 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour {
 		int levelCount = advSys.GetLevelCount(PlayCountMockupID);
 		// The attempt check comes before the stamina check, so a player out of attempts gets the
 		// limit toast rather than the stamina purchase dialog.
-		if (levelCount >= ConfigureManager.Instance.Cfg.globalConf.eliteInstanceDayCount){
+		if (levelCount >= App.Game.ConfigureMgr.Cfg.globalConf.eliteInstanceDayCount){
 			UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_208"));
 			return;
 		}
 
 		if (userSys.ViewUser.stamina < config.StaminaCost){
 			UICommon.ShowBuyStaminaDlg(
-				ConfigureManager.Instance.Cfg.globalConf.staminaItemShopGid);
+				App.Game.ConfigureMgr.Cfg.globalConf.staminaItemShopGid);
             return;
 		}
 

@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
             string fdescrip = MultilanguageMgr.GetMutiText(itemConf.descId);
             view.PBViewUserBuyRecord buyRecord = ds.GetBuyRecord(itemGid);
 
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.DS_USER) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
             config.PBUserLevelConf userLvConf = App.Game.ConfigureMgr.GetUserLevelConf(dataUser.ViewUser.level);
 
@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             int itemGid = 50000007;
             DataSysShop ds = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.DS_USER) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             
             int mojo = ds.CalSingleShopItemMojo(itemGid);
 

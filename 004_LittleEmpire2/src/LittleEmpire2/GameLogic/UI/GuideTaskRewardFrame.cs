@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void Refresh()
         {
-            DataSysUser User = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.DS_USER) as DataSysUser;
+            DataSysUser User = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             // Reads the task gid from the live user data on every activation, so the reward shown
             // always matches the current task.
             PBGuideTaskConf conf = App.Game.ConfigureMgr.GetGuideTaskConf(User.ViewUser.guideTask.taskGid);

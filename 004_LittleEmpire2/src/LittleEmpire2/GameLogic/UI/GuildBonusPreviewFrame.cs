@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh()
         {
             List<PBAllianceLevelConf> lvConfs = App.Game.ConfigureMgr.GetAllianceLvConfs();
-            DataSysUser User = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.DS_USER) as DataSysUser;
+            DataSysUser User = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             ArrayList version = new ArrayList();
 
             foreach (PBAllianceLevelConf lvConf in lvConfs)

@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Marks the building idle locally right away instead of waiting for the reply; then
             // the network wait indicator blocks input.
             LogicObj obj = App.Game.LogicSceneMgr.GetObjByServerId(m.Building.ServerId);
-            SampleBuildingDataComp buildingData = obj.GetComp(GameLogicDef.GameLogicCompsType.EBuildingDataComp) as SampleBuildingDataComp;
+            SampleBuildingDataComp buildingData = obj.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             if (buildingData != null)
             {
                 buildingData.BuildingData.timeLeft = 0;  // 测试假想采集成功后为空闲状态
@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.UI
             HarvestSelectMsg m = msg as HarvestSelectMsg;
 
             LogicObj obj = App.Game.LogicSceneMgr.GetObjByServerId(m.Building.ServerId);
-            SampleBuildingDataComp buildingData = obj.GetComp(GameLogicDef.GameLogicCompsType.EBuildingDataComp) as SampleBuildingDataComp;
+            SampleBuildingDataComp buildingData = obj.GetComp(Assets.Scripts.GameLogic.LogicObjs.ComponentID.SampleBuildingDataComp) as SampleBuildingDataComp;
             if (buildingData != null)
             {
                 buildingData.BuildingData.timeLeft = 0;  // 测试假想采集成功后为空闲状态

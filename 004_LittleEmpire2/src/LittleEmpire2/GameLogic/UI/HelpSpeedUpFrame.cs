@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // The building is moved into its request state before the request is sent, so the
                 // UI shows it as pending.
                 SelectObj.LogicObjStateMgr.ChangeToState(GameLogicDef.GameLogicStateId.EBuildingHelpSpeedUpRequest);
-                DataSysUser user = App.Game.DataSysMgr.GetDataSys(Def.DataSysID.DS_USER) as DataSysUser;
+                DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                
                 // 这里需要的是已有建筑SID以备查看
                 HttpMsgSender.HttpSocialSender.SendHelpSpeedUpRequset(user.ViewUser.userInfo.id, SelectObj.ServerId);
