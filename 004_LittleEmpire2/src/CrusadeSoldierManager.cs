@@ -80,7 +80,7 @@ public class CrusadeSoldierManager : MonoBehaviour {
       return;
     }
 
-    var pieces = new FrameAssistantScript.ResourcePieces();
+    var pieces = new LittleEmpire2.GameLogic.UI.FrameAssistantScript.ResourcePieces();
 
     System.Action OnResourcePiecesReady = () => {
       // Runs after each load, so the template is built only once both pieces are ready.

@@ -33,7 +33,7 @@ public class HeadItem : MonoBehaviour {
 	{
 		// Closes the editor, stores the new icon on the local user, sends the change request, then
 		// refreshes the player info view.
-		App.Game.GUIFrameMgr.DeActive(((int)FrameDefine.FrameID.HeadEditor), false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.ChangeHeadFrame, false);
 		DataSysUser userData = (DataSysUser)(App.Game.DataSysMgr.GetDataSys (DataSysID.DS_USER));
 		userData.ViewUser.userInfo.icon = IconId;
 		HttpSocialSender.SendChangeHeadIconRequset();

@@ -34,7 +34,7 @@ public class ServerTimeZoneItem : MonoBehaviour
 		// data must be a ServerZoneItem, or the cast throws. Title rows show only the zone name
 		// label and zone rows show only the UTC label.
 		Item = (ServerZoneItem)data;
-		if (Item.Type == ServerZoneItemType.ListTitleItem) {
+		if (Item.Type == ServerZoneItemType.ServerZoneTitle) {
 			LabTimeZoneName.gameObject.SetActive (true);
 			LabUTCName.gameObject.SetActive (false);
 		} else if (Item.Type == ServerZoneItemType.ServerZoneItem) {

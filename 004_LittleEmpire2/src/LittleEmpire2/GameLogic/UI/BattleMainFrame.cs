@@ -561,7 +561,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
 
             }
-            StartCoroutine(DoFightWhenReady());
+            App.Main.StartCoroutine(DoFightWhenReady());
         }
 
         IEnumerator DoFightWhenReady()

@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// after deactivation.
 			App.Game.GUIFrameMgr.DeActive(ID, false);
 			
-			StartCoroutine(ConfirmCoroutine());
+			App.Main.StartCoroutine(ConfirmCoroutine());
 		}
 		
 		private IEnumerator ConfirmCoroutine()
