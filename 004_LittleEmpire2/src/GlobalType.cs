@@ -1,6 +1,6 @@
 /// <summary>
 /// Kinds of game object by id: each kind owns a range of config ids (Start to End, both
-/// inclusive), the fixed currencies sit in the player properties' range, and a few names stand
+/// inclusive; an id's millions tell its kind), the fixed currencies sit in the player properties' range, and a few names stand
 /// for the data system ids and the frame ids that the callers pass on.
 /// </summary>
 public enum GlobalType
@@ -77,21 +77,21 @@ public enum GlobalType
     BuildingDecoEnd = 10999999,
     BuildingEnd = 10999999,
 
-    // warriors
-    HeroStart = 11000000,
-    HeroEnd = 11099999,
-    HeroNameStart = 11100000,
-    HeroNameEnd = 11199999,
-    SoldierStart = 11200000,
-    SoldierEnd = 11299999,
-    MonsterStart = 11300000,
-    MonsterEnd = 11999999,
+    // warriors: heroes are 20 (the player's own is 20000000), soldiers 22
+    HeroStart = 20000000,
+    HeroEnd = 20999999,
+    HeroNameStart = 21000000,
+    HeroNameEnd = 21999999,
+    SoldierStart = 22000000,
+    SoldierEnd = 22999999,
+    MonsterStart = 23000000,
+    MonsterEnd = 23999999,
 
     // skills
-    SkillStart = 12000000,
-    SkillEnd = 12499999,
-    SkillFragmentStart = 12500000,
-    SkillFragmentEnd = 12999999,
+    SkillStart = 40000000,
+    SkillEnd = 40999999,
+    SkillFragmentStart = 41000000,
+    SkillFragmentEnd = 41999999,
 
     // equipment
     EquipStart = 13000000,
@@ -107,20 +107,20 @@ public enum GlobalType
     GemFragmentStart = 14500000,
     GemFragmentEnd = 14999999,
 
-    // artifacts and scrolls
-    ArtifactStart = 15000000,
-    ArtifactEnd = 15499999,
-    ArtifactFragmentStart = 15500000,
-    ArtifactFragmentEnd = 15899999,
-    ScrollStart = 15900000,
-    ScrollEnd = 15999999,
+    // runes are 27, hero souls 28
+    RunesStart = 27000000,
+    RunesEnd = 27999999,
+    HeroSoulStart = 28000000,
+    HERO_PIECE = 28000000,
+    HeroSoulEnd = 28999999,
 
-    // souls and runes
-    HeroSoulStart = 16000000,
-    HERO_PIECE = 16000000,
-    HeroSoulEnd = 16499999,
-    RunesStart = 16500000,
-    RunesEnd = 16999999,
+    // artifacts 31, their fragments 32, scrolls 33
+    ArtifactStart = 31000000,
+    ArtifactEnd = 31999999,
+    ArtifactFragmentStart = 32000000,
+    ArtifactFragmentEnd = 32999999,
+    ScrollStart = 33000000,
+    ScrollEnd = 33999999,
 
     // formations
     FormationStart = 17000000,
@@ -146,15 +146,15 @@ public enum GlobalType
     ActivityExchangeGift = 19400002,
     ActivityInviteGiveHero = 19400003,
 
-    // adventure
-    AdventureChapterStart = 20000000,
-    AdventureChapterEnd = 20099999,
-    AdventureLevelStart = 20100000,
-    AdventureLevelEnd = 20499999,
-    AdventureLevelStartElite = 20500000,
-    AdventureLevelEndElite = 20999999,
-    TowerRaidStart = 21000000,
-    TowerRaidEnd = 21999999,
+    // adventure: chapters are 81 (their elite ones 82), the tower raid's floors 83
+    AdventureChapterStart = 81000000,
+    AdventureChapterEnd = 81999999,
+    TowerRaidStart = 83000000,
+    TowerRaidEnd = 83999999,
+    AdventureLevelStart = 84000000,
+    AdventureLevelEnd = 84999999,
+    AdventureLevelStartElite = 85000000,
+    AdventureLevelEndElite = 85999999,
 
     // the player's properties and currencies, as ResourceType numbers them
     PlayerPropStart = 98000000,
