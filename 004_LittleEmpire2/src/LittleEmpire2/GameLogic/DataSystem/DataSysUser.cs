@@ -659,7 +659,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             ViewUser.userAppAlliance.AddRange(create.userAppAlliance);
             if (create.allianceMember.Count > 0)
             {
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.ALLIANCE_MAIN))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("RefreshApplyListNumer", null);
                 }
@@ -755,7 +755,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     }
                     
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.FRIENDS))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -768,7 +768,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 {
                     DataSysFriends.UpdateFriendRelation(relation);
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.FRIENDS))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -785,7 +785,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     // unlike the friends branch above, which checks first.
                     DataSysFriends.InviteUsers.Add(friendInfo.User.id, friendInfo);
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.REQUEST_LIST))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.RequestListFrame))
                 {
                     RequestListFrame.Instance.Refresh();
                 }
@@ -804,7 +804,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 } else {
                     ViewUser.forwardBattleNote.AddRange(create.forwardNote);
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.CROSSPVP_ENTRY))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.CrossPvpEntryFrame))
                 {
                     CrossPvpEntryFrame.Instance.CallWapperFunction("InitCrossPvpEntry", null);
                 }
@@ -867,10 +867,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 MainUIFrame.haveNewEquipInBag = create.equips.Count == 0 ? false : true;
                 MainUIFrame.haveNewEquipFragInBag = create.equipFragments.Count == 0 ? false : true;
                 MainUIFrame.haveNewArtificateInBag = create.artfacts.Count == 0 ? false : true;
-                if (!App.Game.GUIFrameMgr.IsActive(FrameConst.EQUIP))
+                if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipFrame))
                 {
                     MainUIFrame.haveNewItemInBag = true;
-                    if (App.Game.GUIFrameMgr.IsActive(FrameConst.MAIN_UI))
+                    if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame))
                     {
                         MainUIFrame.Instance.CallWapperFunction("RefreshBagItem", null);
                     }
@@ -1124,7 +1124,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 {
                     DataSysFriends.UpdateFriendRelation(relation);
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.FRIENDS))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -1198,7 +1198,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 update.gemFragment.Count != 0 ||
                 update.fragments.Count != 0)
             {
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.EQUIP))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
@@ -1317,7 +1317,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                         return member.id == allianceMember.id;
                     });
                 });
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.ALLIANCE_MAIN))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame))
                 {
                     AllianceMainFrame.Instance.CallWapperFunction("RefreshApplyListNumer", null);
                 }
@@ -1503,7 +1503,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     DataSysFriends.Friends.Remove(user);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.FRIENDS))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -1516,7 +1516,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 {
                     DataSysFriends.PowerList.Remove(gift.friendId);
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.FRIENDS))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -1529,11 +1529,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 {
                     DataSysFriends.InviteUsers.Remove(invites);
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.REQUEST_LIST))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.RequestListFrame))
                 {
                     RequestListFrame.Instance.Refresh();
                 }
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.FRIENDS))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -1551,10 +1551,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     DataSysTask.FinishedTasks.Push(task);
                 }
 
-                TaskCompleteFrame frame = App.Game.GUIFrameMgr.GetFrame(FrameConst.TASK_COMPLETE) as TaskCompleteFrame;
+                TaskCompleteFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.TaskCompleteFrame) as TaskCompleteFrame;
                 PBViewUserTask tmp = DataSysTask.FinishedTasks.Pop();
                 frame.TaskId = tmp.taskGid;
-                App.Game.GUIFrameMgr.Active(FrameConst.TASK_COMPLETE);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame);
 
                 App.Game.EventMgr.SendEvent(new NorGameEvent(GameEventConst.UpdateAdvTaskIndicator));
             }
@@ -1579,7 +1579,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 delete.Gemfragment.Count != 0 ||
                 delete.fragments.Count != 0)
             {
-                if (App.Game.GUIFrameMgr.IsActive(FrameConst.EQUIP))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipFrame))
                 {
                     BagFrame.Instance.CallWapperFunction("RefreshBag", null);
                 }
