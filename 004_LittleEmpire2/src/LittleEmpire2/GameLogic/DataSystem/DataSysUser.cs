@@ -2182,7 +2182,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 var state = App.Game.GameStateMgr.ActiveState as Battle3DState;
                 VALRORIO.BattleConstrains constrains = state.GetConstrains();
-                int index = constrains.Constrans.FindIndex(e => e.type == VALRORIO.BattleConstrain.Type.HeroCount);
+                int index = System.Array.FindIndex(constrains.Constrans, e => e.type == VALRORIO.BattleConstrain.Type.HeroCount);
                 if (index != -1)
                 {
                     maxCanBattleHero = constrains.Constrans[index].count;
