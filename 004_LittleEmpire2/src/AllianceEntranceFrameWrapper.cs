@@ -108,7 +108,7 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
             {
                 // The shop frame serves more than one shop, so the type has to be set before the
                 // frame is activated or it opens with whatever type it held last.
-                ArenaShopFrame.Instance.ShopType = ArenaShopFrame.ALLIANCE_MALL;
+                ArenaShopFrame.Instance.ShopType = ArenaShopFrame.AllianceShop;
                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArenaShopFrame);
             }
             else
@@ -125,7 +125,7 @@ public class AllianceEntranceFrameWrapper : MonoBehaviour
                 // checked, so the choice between the war map and the war frame uses fresh data.
                 HttpAllianceSender.SendPBAllianceWarMemberListMessage(() =>
                 {
-                    DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(SysNameDefine.SYS_ALLIANCE) as DataSysAlliance;
+                    DataSysAlliance dataAlliance = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE) as DataSysAlliance;
                     if (dataAlliance.InAllianceBattle())
                     {
                         HttpAllianceSender.SendPBAllianceWarMapMessage();

@@ -3,42 +3,48 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The prefabs carry the XData* behaviours, which only hold the serialized fields; each one
-/// binds its object here on waking, and the behaviour of the same name without "XData", which
-/// copies those fields in its own Awake, is added to the object.
+/// Joins the prefabs' data components to the code that runs them: each XData component, as it
+/// wakes, binds its object, and the object gets the component of the same name without the
+/// "XData" prefix (XDataRuneActiveFrameWrapper gives RuneActiveFrameWrapper), which copies the
+/// data in its own Awake.
 /// </summary>
 public class CodeUpdateManager : SingletonMonoBehavior<CodeUpdateManager>
 {
     private const string DataPrefix = "XData";
 
-    private Dictionary<string, Type> behaviours;
+    private static Dictionary<string, Type> behaviourTypes;
 
     public void bind(string dataTypeName, GameObject go)
     {
-        string name = dataTypeName.StartsWith(DataPrefix) ? dataTypeName.Substring(DataPrefix.Length) : dataTypeName;
-        Type type = FindBehaviour(name);
+        if (go == null || !dataTypeName.StartsWith(DataPrefix))
+        {
+            return;
+        }
+        Type type = FindBehaviourType(dataTypeName.Substring(DataPrefix.Length));
         if (type != null && go.GetComponent(type) == null)
         {
             go.AddComponent(type);
         }
     }
 
-    private Type FindBehaviour(string name)
+    /// <summary>
+    /// The MonoBehaviour type of this assembly with that simple name, or null.
+    /// </summary>
+    public static Type FindBehaviourType(string name)
     {
-        if (behaviours == null)
+        if (behaviourTypes == null)
         {
-            behaviours = new Dictionary<string, Type>();
+            behaviourTypes = new Dictionary<string, Type>();
             foreach (Type type in typeof(CodeUpdateManager).Assembly.GetTypes())
             {
-                if (typeof(MonoBehaviour).IsAssignableFrom(type) && !type.IsAbstract && !type.IsGenericTypeDefinition
-                    && !behaviours.ContainsKey(type.Name))
+                if (typeof(MonoBehaviour).IsAssignableFrom(type) && !type.IsAbstract && !behaviourTypes.ContainsKey(type.Name))
                 {
-                    behaviours[type.Name] = type;
+                    behaviourTypes.Add(type.Name, type);
                 }
             }
         }
         Type found;
-        behaviours.TryGetValue(name, out found);
+        behaviourTypes.TryGetValue(name, out found);
         return found;
     }
 }

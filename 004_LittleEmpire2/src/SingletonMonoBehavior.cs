@@ -1,24 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// A behaviour of which one lives for the whole game: Instance finds it, else makes it on an
-/// object of its own that stays across scenes.
+/// The name the XData components use for LittleEmpire2.GameLogic.UI.Singleton: the one instance
+/// of T, found in the scene or made on a persistent object.
 /// </summary>
-public class SingletonMonoBehavior<T> : MonoBehaviour where T : MonoBehaviour
+public class SingletonMonoBehavior<T> : LittleEmpire2.GameLogic.UI.Singleton<T> where T : MonoBehaviour
 {
-    private static T instance;
-
-    public static T Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                GameObject go = new GameObject(typeof(T).Name);
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<T>();
-            }
-            return instance;
-        }
-    }
 }

@@ -1,4 +1,6 @@
+using LittleEmpire2;
 using UnityEngine;
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using view;
@@ -179,7 +180,7 @@ namespace LittleEmpire2.GameLogic
 				}
 				HttpItemSender.SendPBItemUseMessage(pbitem.id, 1, 0);
 				// Only the use path closes the confirm dialog; the buy path leaves it open.
-				App.Game.GUIFrameMgr.DeActive((int)FrameName.ConfirmDialog, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 
 			}, false
 
