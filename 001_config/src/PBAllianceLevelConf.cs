@@ -17,6 +17,8 @@ namespace config
         public int mojoExp { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"mojoScore")]
         public float mojoScore { get; set; }
+        [global::ProtoBuf.ProtoMember(7, Name=@"xp")]
+        public int xp { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

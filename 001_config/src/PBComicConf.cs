@@ -7,7 +7,9 @@ namespace config
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"comic")]
         public global::System.Collections.Generic.List<string> comic { get; set; } = new global::System.Collections.Generic.List<string>();
-        [global::ProtoBuf.ProtoMember(2, Name=@"timePointType")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"levelId")]
+        public int levelId { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"timePointType")]
         public int timePointType { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

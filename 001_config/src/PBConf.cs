@@ -42,7 +42,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(18, Name=@"buildingConf")]
         public global::System.Collections.Generic.List<config.PBBuildingConf> buildingConf { get; set; } = new global::System.Collections.Generic.List<config.PBBuildingConf>();
         [global::ProtoBuf.ProtoMember(19, Name=@"comicConf")]
-        public int comicConf { get; set; }
+        public global::System.Collections.Generic.List<config.PBComicConf> comicConf { get; set; } = new global::System.Collections.Generic.List<config.PBComicConf>();
         [global::ProtoBuf.ProtoMember(20, Name=@"conditionsConf")]
         public global::System.Collections.Generic.List<config.PBConditionsConf> conditionsConf { get; set; } = new global::System.Collections.Generic.List<config.PBConditionsConf>();
         [global::ProtoBuf.ProtoMember(21, Name=@"crusadeLevelConfs")]
@@ -134,7 +134,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(64, Name=@"raidTowerConf")]
         public global::System.Collections.Generic.List<config.PBRaidTowerConf> raidTowerConf { get; set; } = new global::System.Collections.Generic.List<config.PBRaidTowerConf>();
         [global::ProtoBuf.ProtoMember(65, Name=@"scenarioConfs")]
-        public int scenarioConfs { get; set; }
+        public global::System.Collections.Generic.List<config.PBScenarioConf> scenarioConfs { get; set; } = new global::System.Collections.Generic.List<config.PBScenarioConf>();
         [global::ProtoBuf.ProtoMember(66, Name=@"scrolls")]
         public global::System.Collections.Generic.List<config.PBScrollConf> scrolls { get; set; } = new global::System.Collections.Generic.List<config.PBScrollConf>();
         [global::ProtoBuf.ProtoMember(67, Name=@"skillConf")]

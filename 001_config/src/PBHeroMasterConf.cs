@@ -5,11 +5,13 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBHeroMasterConf")]
     public partial class PBHeroMasterConf : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"heroLevel")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"exp")]
+        public global::System.Collections.Generic.List<int> exp { get; set; } = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"heroLevel")]
         public global::System.Collections.Generic.List<int> heroLevel { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(2, Name=@"powerRank")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"powerRank")]
         public global::System.Collections.Generic.List<int> powerRank { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(3, Name=@"typeConf")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"typeConf")]
         public global::System.Collections.Generic.List<config.PBHeroMasterConf.PBTypeConf> typeConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroMasterConf.PBTypeConf>();
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBTypeConf")]

@@ -11,9 +11,11 @@ namespace config
         public global::System.Collections.Generic.List<config.PBEvolveConf> evolveConfs { get; set; } = new global::System.Collections.Generic.List<config.PBEvolveConf>();
         [global::ProtoBuf.ProtoMember(3, Name=@"heroSfConfs")]
         public global::System.Collections.Generic.List<config.PBHeroSfConf> heroSfConfs { get; set; } = new global::System.Collections.Generic.List<config.PBHeroSfConf>();
-        [global::ProtoBuf.ProtoMember(4, Name=@"powerRankGrowConfs")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"powerGoldList")]
+        public global::System.Collections.Generic.List<config.PBPowerGoldListConf> powerGoldList { get; set; } = new global::System.Collections.Generic.List<config.PBPowerGoldListConf>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"powerRankGrowConfs")]
         public global::System.Collections.Generic.List<config.PBPowerRankListConf> powerRankGrowConfs { get; set; } = new global::System.Collections.Generic.List<config.PBPowerRankListConf>();
-        [global::ProtoBuf.ProtoMember(5, Name=@"warriors")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"warriors")]
         public global::System.Collections.Generic.List<config.PBWarriorItemConf> warriors { get; set; } = new global::System.Collections.Generic.List<config.PBWarriorItemConf>();
 
         private global::ProtoBuf.IExtension extensionObject;

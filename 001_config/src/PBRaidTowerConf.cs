@@ -21,9 +21,11 @@ namespace config
         public string monsterName { get; set; } = "";
         [global::ProtoBuf.ProtoMember(8, Name=@"opponentInfo")]
         public global::System.Collections.Generic.List<int> opponentInfo { get; set; } = new global::System.Collections.Generic.List<int>();
-        [global::ProtoBuf.ProtoMember(9, Name=@"reward")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"recommendedPower")]
+        public int recommendedPower { get; set; }
+        [global::ProtoBuf.ProtoMember(10, Name=@"reward")]
         public global::System.Collections.Generic.List<config.PBConfReward> reward { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
-        [global::ProtoBuf.ProtoMember(10, Name=@"wallHp")]
+        [global::ProtoBuf.ProtoMember(11, Name=@"wallHp")]
         public int wallHp { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBRaidTowerType")]

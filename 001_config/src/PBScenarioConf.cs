@@ -9,17 +9,23 @@ namespace config
         public string dialogId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(2, Name=@"icon")]
         public string icon { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(3, Name=@"roleId")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"levelId")]
+        public int levelId { get; set; }
+        [global::ProtoBuf.ProtoMember(4, Name=@"roleId")]
         public int roleId { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"serialNumber")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"scenarioId")]
+        public int scenarioId { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"serialNumber")]
         public int serialNumber { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"showHeros")]
+        [global::ProtoBuf.ProtoMember(7, Name=@"showHeros")]
         public int showHeros { get; set; }
-        [global::ProtoBuf.ProtoMember(6, Name=@"talkerId")]
+        [global::ProtoBuf.ProtoMember(8, Name=@"talkerId")]
         public string talkerId { get; set; } = "";
-        [global::ProtoBuf.ProtoMember(7, Name=@"talkerType")]
+        [global::ProtoBuf.ProtoMember(9, Name=@"talkerType")]
         public config.PBScenarioConf.PBInterlocutorType talkerType { get; set; }
-        [global::ProtoBuf.ProtoMember(8, Name=@"voice")]
+        [global::ProtoBuf.ProtoMember(10, Name=@"timePointType")]
+        public int timePointType { get; set; }
+        [global::ProtoBuf.ProtoMember(11, Name=@"voice")]
         public string voice { get; set; } = "";
 
         [global::ProtoBuf.ProtoContract(Name=@"PBGamePointType")]

@@ -108,9 +108,9 @@ namespace config
         [global::ProtoBuf.ProtoMember(45, Name=@"pathType")]
         public int pathType { get; set; }
         [global::ProtoBuf.ProtoMember(46, Name=@"shakeDelay")]
-        public int shakeDelay { get; set; }
+        public float shakeDelay { get; set; }
         [global::ProtoBuf.ProtoMember(47, Name=@"shakeDuration")]
-        public int shakeDuration { get; set; }
+        public float shakeDuration { get; set; }
         [global::ProtoBuf.ProtoMember(48, Name=@"shakePowers")]
         public global::System.Collections.Generic.List<float> shakePowers { get; set; } = new global::System.Collections.Generic.List<float>();
         [global::ProtoBuf.ProtoMember(49, Name=@"spellExecuteTypeEnum")]

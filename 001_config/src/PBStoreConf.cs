@@ -5,18 +5,20 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBStoreConf")]
     public partial class PBStoreConf : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"buyCosts")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"addPrice")]
+        public int addPrice { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"buyCosts")]
         public config.PBConfReward buyCosts { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"dailyQuantity")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"dailyQuantity")]
         public int dailyQuantity { get { return _dailyQuantity ?? default(int); } set { _dailyQuantity = value; } }
         private int? _dailyQuantity;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool dailyQuantitySpecified { get { return _dailyQuantity != null; } set { if (value == (_dailyQuantity == null)) _dailyQuantity = value ? this.dailyQuantity : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(3, Name=@"display")]
+        [global::ProtoBuf.ProtoMember(4, Name=@"display")]
         public bool display { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"goodsLevel")]
+        [global::ProtoBuf.ProtoMember(5, Name=@"goodsLevel")]
         public int goodsLevel { get; set; }
-        [global::ProtoBuf.ProtoMember(5, Name=@"itemGid")]
+        [global::ProtoBuf.ProtoMember(6, Name=@"itemGid")]
         public int itemGid { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBConfStorePageType")]

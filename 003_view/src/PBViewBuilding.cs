@@ -34,6 +34,8 @@ namespace view
             public int production { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"productionCount")]
             public int productionCount { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"productionType")]
+            public int productionType { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -46,7 +46,7 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool titleIdSpecified { get { return _titleId != null; } set { if (value == (_titleId == null)) _titleId = value ? this.titleId : (string)null; } }
         [global::ProtoBuf.ProtoMember(15, Name=@"titleParams")]
-        public int titleParams { get; set; }
+        public global::System.Collections.Generic.List<string> titleParams { get; set; } = new global::System.Collections.Generic.List<string>();
         [global::ProtoBuf.ProtoMember(16, Name=@"titleSeperateIndex")]
         public int titleSeperateIndex { get; set; }
         [global::ProtoBuf.ProtoMember(17, Name=@"transferType")]

@@ -13,10 +13,10 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool dailyMojoRefreshCountSpecified { get { return _dailyMojoRefreshCount != null; } set { if (value == (_dailyMojoRefreshCount == null)) _dailyMojoRefreshCount = value ? this.dailyMojoRefreshCount : (int?)null; } }
         [global::ProtoBuf.ProtoMember(3, Name=@"leftRefreshTime")]
-        public int leftRefreshTime { get { return _leftRefreshTime ?? default(int); } set { _leftRefreshTime = value; } }
-        private int? _leftRefreshTime;
+        public float leftRefreshTime { get { return _leftRefreshTime ?? default(float); } set { _leftRefreshTime = value; } }
+        private float? _leftRefreshTime;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool leftRefreshTimeSpecified { get { return _leftRefreshTime != null; } set { if (value == (_leftRefreshTime == null)) _leftRefreshTime = value ? this.leftRefreshTime : (int?)null; } }
+        public bool leftRefreshTimeSpecified { get { return _leftRefreshTime != null; } set { if (value == (_leftRefreshTime == null)) _leftRefreshTime = value ? this.leftRefreshTime : (float?)null; } }
         [global::ProtoBuf.ProtoMember(4, Name=@"nextRefreshTime")]
         public int nextRefreshTime { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"shopItem")]

@@ -16,10 +16,10 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool isHighlightSpecified { get { return _isHighlight != null; } set { if (value == (_isHighlight == null)) _isHighlight = value ? this.isHighlight : (bool?)null; } }
         [global::ProtoBuf.ProtoMember(3, Name=@"leftMysteryRefreshTime")]
-        public int leftMysteryRefreshTime { get { return _leftMysteryRefreshTime ?? default(int); } set { _leftMysteryRefreshTime = value; } }
-        private int? _leftMysteryRefreshTime;
+        public float leftMysteryRefreshTime { get { return _leftMysteryRefreshTime ?? default(float); } set { _leftMysteryRefreshTime = value; } }
+        private float? _leftMysteryRefreshTime;
         [global::System.Xml.Serialization.XmlIgnore]
-        public bool leftMysteryRefreshTimeSpecified { get { return _leftMysteryRefreshTime != null; } set { if (value == (_leftMysteryRefreshTime == null)) _leftMysteryRefreshTime = value ? this.leftMysteryRefreshTime : (int?)null; } }
+        public bool leftMysteryRefreshTimeSpecified { get { return _leftMysteryRefreshTime != null; } set { if (value == (_leftMysteryRefreshTime == null)) _leftMysteryRefreshTime = value ? this.leftMysteryRefreshTime : (float?)null; } }
         [global::ProtoBuf.ProtoMember(4, Name=@"mysteryBuyItem")]
         public global::System.Collections.Generic.List<int> mysteryBuyItem { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(5, Name=@"mysteryShopItem")]

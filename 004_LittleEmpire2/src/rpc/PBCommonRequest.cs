@@ -17,7 +17,7 @@ namespace rpc
         [global::System.Xml.Serialization.XmlIgnore]
         public bool instanceMd5Specified { get { return _instanceMd5 != null; } set { if (value == (_instanceMd5 == null)) _instanceMd5 = value ? this.instanceMd5 : (byte[])null; } }
         [global::ProtoBuf.ProtoMember(5, Name=@"md5")]
-        public int md5 { get; set; }
+        public string md5 { get; set; } = "";
         [global::ProtoBuf.ProtoMember(6, Name=@"strExtraVersion")]
         public int strExtraVersion { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"token")]

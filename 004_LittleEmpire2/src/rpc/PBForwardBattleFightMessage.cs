@@ -44,7 +44,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(4, Name=@"scoreDelta")]
             public int scoreDelta { get; set; }
             [global::ProtoBuf.ProtoMember(5, Name=@"summary")]
-            public int summary { get; set; }
+            public view.PBBattleSummaryMessage summary { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"winCount")]
             public int winCount { get; set; }
 
