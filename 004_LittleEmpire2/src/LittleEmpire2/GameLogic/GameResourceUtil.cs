@@ -109,19 +109,19 @@ namespace LittleEmpire2.GameLogic
 				// time.
 				if (userData.ViewUser.mojo < cost)
 				{
-					App.Game.GUIFrameMgr.DeActive((int)FrameName.AdventureBuyResetCountConfirm, false);
+					App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 					ShopFrame.Instance.DealInsufficientMojo();
 				}
 				else
 				{
 					HttpItemSender.SendBuyItemRequset(targetItemGID, 0, 1, config.LevelID);
-					App.Game.GUIFrameMgr.DeActive((int)FrameName.AdventureBuyResetCountConfirm, false);
+					App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 				}
 			});
 
 			DialogFeature2EventHandler dialogFeature2EventHandler = new DialogFeature2EventHandler(() =>
 			{
-				App.Game.GUIFrameMgr.DeActive((int)FrameName.AdventureBuyResetCountConfirm, false);
+				App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
 			});
 			// The general dialog callback does nothing; the two feature handlers do all the work.
 			DialogEventHandler dialogEventHandler = new DialogEventHandler(confirm =>

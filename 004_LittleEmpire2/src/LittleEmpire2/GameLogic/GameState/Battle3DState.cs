@@ -538,7 +538,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                App.Game.GUIFrameMgr.Active((int)GUIDef.BattleResultEndFrame);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleResultFrame);
             }
         }
 

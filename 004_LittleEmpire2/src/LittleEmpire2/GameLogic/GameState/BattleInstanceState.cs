@@ -147,7 +147,7 @@ namespace LittleEmpire2.GameLogic.GameState
             else
             {
                 BigMapFrame.Instance.SwitchSceneOnClose = true;
-                App.Game.GUIFrameMgr.Active((int)EGUISystem.MapFrmId);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.BigMapFrame);
                 InstanceMapFrame.Instance.SwitchSceneOnClose = false;
                 App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
             }

@@ -160,7 +160,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 EquipInformationFrame.viewEquip = resortMsg.response.newEquip;
                 EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.viewEquip);
 
-                App.Game.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_UPGRADE_RESULT_FRAME);
+                App.Game.GUIFrameMgr.Active((int)GUIFrameID.EquipInformationFrame);
 
                 if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFrame))
                 {
@@ -212,7 +212,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 dataSys.ReBuildBagList();
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_FRAGMENT_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipFragmentFrame))
                 {
                     // The toast shows only while the gem fragment frame is open.
                     EquipFragmentFrame.Instance.Refresh();
@@ -301,7 +301,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             var resortMsg = msg.gemUnInlay;
             if (resortMsg.commonResponse.success == true)
             {
-                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GEM_CHOOSE_FRAME, false);
+                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GemChooseFrame, false);
 
                 DataSysItem dataSys = (DataSysItem)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM);
                 // Reloaded by id before the switch, so both branches hand the frame the current
@@ -372,7 +372,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (resortMsg.commonResponse.success == true)
             {
 
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ACTIVITY_GOLD_FINGER_ENTRANCE_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GoldfingerInfoFrame))
                 {
 
                     GoldfingerInfoFrame.Instance.Refresh();
@@ -389,7 +389,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // passes chooseShopItemIndex.
                     ShopFrame.Instance.Refresh(ShopFrame.Instance.CurrentTab, 50000007);
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ARTIFACT_ENHANCE_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ArtifactEnhanceFrame))
                 {
                     ArtifactEnhanceFrame.Instance.Refresh();
                 }
@@ -442,7 +442,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                    
                         ShopCountFrame.Instance.ShowBuyGoldTips();
-                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BISTRO_LOTTERY_FRAME))
+                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BistroLotteryFrame))
                         {
                             BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
                         }
@@ -468,7 +468,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         {
                             CrossPvpEntryFrame.Instance.CallWapperFunction("InitCrossPvpEntry", null);
                         }
-                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ACTIVITY_FRAME))
+                        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ActivityFrame))
                         {
                             ActivityFrame.Instance.Refresh();
                         }
@@ -673,7 +673,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         UICommon.ShowToast(BagFrame.UseItemSuccessText, 0);
                     }
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ARTIFACT_COMBINE_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ArtifactSynthesisFrame))
                 {
                     ArtifactSynthesisFrame.Instance.CallWapperFunction("RefreshStamina", null);
                 }

@@ -73,7 +73,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // remain.
                 HeroToBattleFrame.Instance.PowerList.Clear();
                 HeroToBattleFrame.Instance.PowerList.AddRange(visitMessage.response.powerList);
-                App.Game.GUIFrameMgr.Active(FrameType.VisitHeroFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
             }
         }
         public static void HandleChangeSignResponse(PBBaseMessage msg) { }

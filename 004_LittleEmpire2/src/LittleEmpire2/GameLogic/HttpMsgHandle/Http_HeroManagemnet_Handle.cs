@@ -149,14 +149,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 // If the recruit frame is already open it is re-initialised in place rather than
                 // activated again.
-                if (App.Game.GUIFrameMgr.IsActive((int)FrameID.RECURIT_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BistroLotteryFrame))
                 {
 					BistroLotteryFrame.Instance.CallWapperFunction("InitUI", null);
                 } 
                 else
                 {
 					if (inNormalOrCrystal) {
-                        App.Game.GUIFrameMgr.Active((int)FrameID.RECURIT_FRAME);
+                        App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroLotteryFrame);
 					} else {
 						
 						App.Game.GUIFrameMgr.Active((int)FrameID.RECURIT_FRAME_SPECIAL);
@@ -217,13 +217,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     App.Game.GUIFrameMgr.DeActive((int)FrameID.RECURIT_FRAME_MORE, false);
                 }
-                if (App.Game.GUIFrameMgr.IsActive((int)FrameID.RECURIT_FRAME))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.BistroLotteryFrame))
                 {
                     BistroLotteryFrame.Instance.CallWapperFunction("InitUI", null);
                 }
                 else
                 {
-					App.Game.GUIFrameMgr.Active((int)FrameID.RECURIT_FRAME);
+					App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroLotteryFrame);
                 }
 
                 BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
@@ -300,7 +300,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
                 }
 
-                if (App.Game.GUIFrameMgr.IsActive((int)FrameID.HERO_INFORMATION_SKILL))
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroInformationFrame))
                 {
                     // The skill table is refreshed only when the skill view is the one showing.
                     HeroInformationFrame.Instance.RefreshToSkillTable();
@@ -371,7 +371,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // reward.
                     reward.count = 0;
                     BistroLotteryHeroFrame.Instance.RewardHero = reward;
-                    App.Game.GUIFrameMgr.Active((int)FrameID.HEROLOTTERYRESULT_FRAME);
+                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.BistroLotteryHeroFrame);
                 };
                 playUI();
             }

@@ -205,14 +205,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 }
                 // An open login frame is closed first and the main UI values are refreshed, so the
                 // reward frame opens over the main screen.
-                if (App.Game.GUIFrameMgr.IsActive(FrameType.LoginFrame))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.AccountLoginFrame))
                 {
-                    App.Game.GUIFrameMgr.DeActive(FrameType.LoginFrame, false);
+                    App.Game.GUIFrameMgr.DeActive(GUIFrameID.AccountLoginFrame, false);
                     MainUIFrame.Instance.UpdateMainUIValue();
                 }
                 if (temp.response!=null)
                 {
-                    ReceiveRewardFrame rwFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(FrameType.ReceiveGiftFrame);
+                    ReceiveRewardFrame rwFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
                     // Rewards is set to the response's reward list itself, not a copy, so the
                     // AddRange below also grows that list.
                     rwFrame.Rewards =  temp.response.reward;
@@ -223,7 +223,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                         rwFrame.Rewards.AddRange(temp.response.vipExtraReward);
                         ReceiveRewardFrame.Instance.SetTitle(MultilanguageMgr.GetMutiText("text_570"));
                     }
-                    App.Game.GUIFrameMgr.Active(FrameType.ReceiveGiftFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
                 }
                 // The reward sound plays on every success, even when there is no response body and
                 // no reward frame opens.
@@ -250,9 +250,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                     VipInfoFrame.Instance.SetCurVipInfo();
                     if (tempMsg.response != null)
                     {
-                        ReceiveRewardFrame rwFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(FrameType.ReceiveGiftFrame);
+                        ReceiveRewardFrame rwFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
                         rwFrame.Rewards =  tempMsg.response.reward;
-                        App.Game.GUIFrameMgr.Active(FrameType.ReceiveGiftFrame);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
                     }
                 }
             }
@@ -273,9 +273,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 App.Game.GUIFrameMgr.DeActive(GUIFrameID.ActivationCodeFrame, false);
                 if (message.response!=null)
                 {
-                    ReceiveRewardFrame receiveRw = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(FrameType.ReceiveGiftFrame);
+                    ReceiveRewardFrame receiveRw = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
                     receiveRw.Rewards = message.response.reward;
-                    App.Game.GUIFrameMgr.Active(FrameType.ReceiveGiftFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
                 }
 
             }

@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		{
 		    // The synthesis screen's stack is cached before the prepare request goes out, so that
 		    // it can be restored after the battle if that screen is open now.
-		    if (App.Game.GUIFrameMgr.IsActive(FrameTypes.Synthesis))
+		    if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSynthesisFrame))
 		    {
                 ArtifactSynthesisFrame.Instance.CacheStack();
 		    }

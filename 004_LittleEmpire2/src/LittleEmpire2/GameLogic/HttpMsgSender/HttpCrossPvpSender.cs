@@ -297,7 +297,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 					// behind.
 					HeroToBattleFrame.Instance.PowerList.Clear();
 					HeroToBattleFrame.Instance.PowerList.AddRange(res.forwardBattleViewLayout.response.armyData.powerList);
-					App.Game.GUIFrameMgr.Active(FrameTypes.RankingHeroTo);
+					App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
 				}
 			});
 		}
