@@ -1,10 +1,15 @@
 using System;
 using System.Net.Sockets;
+using System.Threading;
+using com.zenmera.ralrorex;
+using com.zenmera.ralrorexserver.proto.chat;
+using ProtoBuf;
 using UnityEngine;
 
 /// <summary>
 /// The client of the chat server: the game server names the chat server's address ("host:port"),
-/// and the connection is open while a player is logged in.
+/// and the connection is open while a player is logged in. Messages go both ways as protocol
+/// buffers, each with its length before it; those that come in go to MessageDistributor.
 /// </summary>
 public class ChatManager
 {
@@ -13,6 +18,7 @@ public class ChatManager
 	private string serverUrl;
 	private bool loggedIn;
 	private TcpClient client;
+	private DataModelSerializer serializer = new DataModelSerializer();
 
 	public static ChatManager Instance
 	{
@@ -57,6 +63,9 @@ public class ChatManager
 		{
 			client = new TcpClient(uri.Host, uri.Port);
 			Log("Connected to " + serverUrl);
+			TcpClient reading = client;
+			new Thread(() => Receive(reading)) { IsBackground = true }.Start();
+			MessageDistributor.Instance.DistributeLogin();
 		}
 		catch (SocketException e)
 		{
@@ -72,5 +81,68 @@ public class ChatManager
 			client.Close();
 			client = null;
 		}
+	}
+
+	private void Receive(TcpClient reading)
+	{
+		try
+		{
+			foreach (PBChatBaseMessage message in serializer.DeserializeItems<PBChatBaseMessage>(reading.GetStream(), PrefixStyle.Base128, 0))
+			{
+				MessageDistributor.Instance.Distribute(message);
+			}
+		}
+		catch (Exception e)
+		{
+			Log("Connection closed: " + e.Message);
+		}
+		MessageDistributor.Instance.DistributeConnectionClose();
+	}
+
+	private void Send(PBChatBaseMessage message)
+	{
+		if (client == null)
+		{
+			Log("Not connected: message not sent");
+			return;
+		}
+		try
+		{
+			serializer.SerializeWithLengthPrefix(client.GetStream(), message, typeof(PBChatBaseMessage), PrefixStyle.Base128, 0);
+		}
+		catch (Exception e)
+		{
+			Log("Send failed: " + e.Message);
+		}
+	}
+
+	public void SendEnterMessage()
+	{
+		Send(new PBChatBaseMessage { enterChat = new PBChatEnterChatMessage { request = new PBChatEnterChatMessage.PBRequest() } });
+	}
+
+	public void SendExitMessage()
+	{
+		Log("Left the chat room");
+	}
+
+	public void SendSyncMessage()
+	{
+		Send(new PBChatBaseMessage { sync = new PBChatSyncMessage { request = new PBChatSyncMessage.PBRequest() } });
+	}
+
+	public void SendDownloadMessage(long messageId)
+	{
+		Send(new PBChatBaseMessage { messageDownload = new PBChatMessageDownloadMessage { request = new PBChatMessageDownloadMessage.PBRequest() } });
+	}
+
+	public void SendTextMessage(string text, PBChatViewMessage.RoomType roomType)
+	{
+		Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
+	}
+
+	public void SendAudioMessage(byte[] audio, PBChatViewMessage.RoomType roomType, int seconds)
+	{
+		Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
 	}
 }

@@ -2,7 +2,8 @@ using System.Globalization;
 
 /// <summary>
 /// Stand-in for the app store's product information (prices and the locale they are shown in).
-/// There is no store here: the locale is this machine's culture.
+/// There is no store here: the locale is this machine's culture, and a product's price is the one
+/// its configuration names.
 /// </summary>
 public class ProductInfoManager
 {
@@ -16,5 +17,10 @@ public class ProductInfoManager
 	public string PriceLocale
 	{
 		get { return CultureInfo.CurrentCulture.Name; }
+	}
+
+	public string getProductPrice(userconfigs.PBMojoPriceConf conf)
+	{
+		return conf.amount.ToString("0.##", CultureInfo.CurrentCulture);
 	}
 }

@@ -75,6 +75,7 @@ namespace LittleEmpire2
 		public void Update()
 		{
 			clock.Update();
+			MainThreadExecutor.Instance.Update();
 			inputMgr.Update();
 			httpManager.OnUpdate();
 			game.Update();

@@ -437,6 +437,11 @@ namespace LittleEmpire2.GameLogic
 		/// Takes an object of the prefab from its pool, or makes one, at the position. With a life
 		/// time it goes back to the pool when that has passed.
 		/// </summary>
+		public GameObject SpawnBattlePrefab(string name)
+		{
+			return SpawnBattlePrefab(name, Vector3.zero);
+		}
+
 		public GameObject SpawnBattlePrefab(string name, Vector3 position, float lifeTime = 0)
 		{
 			Stack<GameObject> pool;
