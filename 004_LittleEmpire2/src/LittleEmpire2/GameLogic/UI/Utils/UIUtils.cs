@@ -327,7 +327,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         {
             // Hero ids take the icon from their warrior config and give an empty string if that
             // config is missing. Every other id goes to the avatar table.
-            if (LittleEmpire2.GameLogic.DataSystem.GlobalTypeExtension.IsHero((GlobalType)iconId))
+            if (GlobalTypeExtension.IsHero((GlobalType)iconId))
             {
                 PBWarriorItemConf conf = App.Game.ConfigureMgr.GetWarriorConf(iconId);
                 if (conf == null)
