@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
-using LittleEmpire2.GameLogic.Network;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 using UnityEngine;

@@ -103,7 +103,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (Link > 1000)//go to instance level
             {
 
-                config.InstanceLevelConfig conf = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceLevelConfig(Link);
+                LittleEmpire2.GameLogic.Conf.InstanceLevelConfig conf = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceLevelConfig(Link);
                 if (conf != null)
                 {
                     DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
