@@ -6,6 +6,8 @@ using VALRORIO;
 using VALRORIO.Configs;
 using VALRORIO.Data;
 using VALRORIO.Ralrorex;
+using UnityEngine;
+using Assets.Scripts.GameLogic.Camera;
 using view;
 using Xunit;
 
@@ -104,5 +106,13 @@ public class BattleTests
 
 		Assert.True(friends.GetFriendInfo(7).HasSendGift);
 		Assert.False(friends.Friends.ContainsKey(8));
+	}
+
+	[Fact]
+	public void XDataHolderOnAPrefabGetsTheBehaviourOfItsName()
+	{
+		var mask = new GameObject("mask");
+		mask.AddComponent<XDataBlackMaskBehaviour>();
+		Assert.NotNull(mask.GetComponent<BlackMaskBehaviour>());
 	}
 }
