@@ -44,8 +44,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
             bigRecruitServerSyncTime = DateTime.Now;
 
             App.Game.EventMgr.SendEvent(new NorGameEvent("UpdateTimeDataFromServer"));
-            if (App.Game.GUIFrameMgr.IsActive(GUIFrameType.HallOfHeroFrame)
-                || App.Game.GUIFrameMgr.IsActive(GUIFrameType.HeroRecruitFrame))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame)
+                || App.Game.GUIFrameMgr.IsActive(GUIFrameID.RecruitHeroFrame))
             {
                 return;
             }
