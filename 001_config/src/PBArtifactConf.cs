@@ -51,6 +51,7 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"PBArtifactType")]
         public enum PBArtifactType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"ArtifactTypeEquip", Value=0)] ArtifactTypeEquip = 0,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -27,6 +27,7 @@ namespace view
         [global::ProtoBuf.ProtoContract(Name=@"PBAllianceTitle")]
         public enum PBAllianceTitle
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"PBAT_NORMAL", Value=0)] PBAT_NORMAL = 0,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

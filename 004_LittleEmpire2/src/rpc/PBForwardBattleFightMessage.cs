@@ -17,6 +17,9 @@ namespace rpc
         [global::ProtoBuf.ProtoContract(Name=@"FightResultType")]
         public enum FightResultType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"jump", Value=0)] jump = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"lose", Value=1)] lose = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"win", Value=2)] win = 2,
         }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
