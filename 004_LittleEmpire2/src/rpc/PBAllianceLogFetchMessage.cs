@@ -29,7 +29,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"logs")]
-            public global::System.Collections.Generic.List<int> logs { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<view.PBViewAllianceLog> logs { get; set; } = new global::System.Collections.Generic.List<view.PBViewAllianceLog>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -23,6 +23,31 @@ namespace userconfigs
         [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
         public enum PBActivityType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_RANK_POWER_REWARD", Value=0)] ACTIVITY_RANK_POWER_REWARD = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_REGISTER", Value=1)] ACTIVITY_REGISTER = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"CHARGE", Value=2)] CHARGE = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"CONSUMPTION", Value=3)] CONSUMPTION = 3,
+            [global::ProtoBuf.ProtoEnum(Name=@"CONTINUTY_CONSUMPTIONS", Value=4)] CONTINUTY_CONSUMPTIONS = 4,
+            [global::ProtoBuf.ProtoEnum(Name=@"EXCHANGE_GIFT", Value=5)] EXCHANGE_GIFT = 5,
+            [global::ProtoBuf.ProtoEnum(Name=@"FUND", Value=6)] FUND = 6,
+            [global::ProtoBuf.ProtoEnum(Name=@"GetMobileFee", Value=7)] GetMobileFee = 7,
+            [global::ProtoBuf.ProtoEnum(Name=@"INVITE_FRIENDS", Value=8)] INVITE_FRIENDS = 8,
+            [global::ProtoBuf.ProtoEnum(Name=@"MOJO_CAL_GAME", Value=9)] MOJO_CAL_GAME = 9,
+            [global::ProtoBuf.ProtoEnum(Name=@"MOJO_LEFTOVER", Value=10)] MOJO_LEFTOVER = 10,
+            [global::ProtoBuf.ProtoEnum(Name=@"MOJO_LEFTOVER_EX", Value=11)] MOJO_LEFTOVER_EX = 11,
+            [global::ProtoBuf.ProtoEnum(Name=@"NEW_LEVEL", Value=12)] NEW_LEVEL = 12,
+            [global::ProtoBuf.ProtoEnum(Name=@"NEW_LOGIN", Value=13)] NEW_LOGIN = 13,
+            [global::ProtoBuf.ProtoEnum(Name=@"NEW_SALES", Value=14)] NEW_SALES = 14,
+            [global::ProtoBuf.ProtoEnum(Name=@"NEWBIE_CHEST_PREVIEW", Value=15)] NEWBIE_CHEST_PREVIEW = 15,
+            [global::ProtoBuf.ProtoEnum(Name=@"PHONE_CHARGE", Value=16)] PHONE_CHARGE = 16,
+            [global::ProtoBuf.ProtoEnum(Name=@"RANDOM_DROP", Value=17)] RANDOM_DROP = 17,
+            [global::ProtoBuf.ProtoEnum(Name=@"RANK", Value=18)] RANK = 18,
+            [global::ProtoBuf.ProtoEnum(Name=@"RECHARGING_BONUS", Value=19)] RECHARGING_BONUS = 19,
+            [global::ProtoBuf.ProtoEnum(Name=@"SHOOTER", Value=20)] SHOOTER = 20,
+            [global::ProtoBuf.ProtoEnum(Name=@"VIP_LOGIN", Value=21)] VIP_LOGIN = 21,
+            [global::ProtoBuf.ProtoEnum(Name=@"WECHAT_SHARE", Value=22)] WECHAT_SHARE = 22,
+            [global::ProtoBuf.ProtoEnum(Name=@"WEEKLY_SALES", Value=23)] WEEKLY_SALES = 23,
+            [global::ProtoBuf.ProtoEnum(Name=@"WISHING_WELL", Value=24)] WISHING_WELL = 24,
         }
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBEntry")]
