@@ -3,6 +3,7 @@ using System.Net.Sockets;
 using System.Threading;
 using com.zenmera.ralrorex;
 using com.zenmera.ralrorexserver.proto.chat;
+using LittleEmpire2.GameLogic.Chat;
 using ProtoBuf;
 using UnityEngine;
 
@@ -19,6 +20,7 @@ public class ChatManager
 	private bool loggedIn;
 	private TcpClient client;
 	private DataModelSerializer serializer = new DataModelSerializer();
+	private long lastRequestId;
 
 	public static ChatManager Instance
 	{
@@ -99,12 +101,16 @@ public class ChatManager
 		MessageDistributor.Instance.DistributeConnectionClose();
 	}
 
-	private void Send(PBChatBaseMessage message)
+	/// <summary>
+	/// Sends the message and gives the id of its request, which the server's answer names.
+	/// </summary>
+	private long Send(PBChatBaseMessage message)
 	{
+		long requestId = Interlocked.Increment(ref lastRequestId);
 		if (client == null)
 		{
 			Log("Not connected: message not sent");
-			return;
+			return requestId;
 		}
 		try
 		{
@@ -114,6 +120,7 @@ public class ChatManager
 		{
 			Log("Send failed: " + e.Message);
 		}
+		return requestId;
 	}
 
 	public void SendEnterMessage()
@@ -126,23 +133,23 @@ public class ChatManager
 		Log("Left the chat room");
 	}
 
-	public void SendSyncMessage()
+	public long SendSyncMessage()
 	{
-		Send(new PBChatBaseMessage { sync = new PBChatSyncMessage { request = new PBChatSyncMessage.PBRequest() } });
+		return Send(new PBChatBaseMessage { sync = new PBChatSyncMessage { request = new PBChatSyncMessage.PBRequest() } });
 	}
 
-	public void SendDownloadMessage(long messageId)
+	public long SendDownloadMessage(long messageId)
 	{
-		Send(new PBChatBaseMessage { messageDownload = new PBChatMessageDownloadMessage { request = new PBChatMessageDownloadMessage.PBRequest() } });
+		return Send(new PBChatBaseMessage { messageDownload = new PBChatMessageDownloadMessage { request = new PBChatMessageDownloadMessage.PBRequest() } });
 	}
 
-	public void SendTextMessage(string text, PBChatViewMessage.RoomType roomType)
+	public long SendTextMessage(string text, PBChatViewMessage.RoomType roomType)
 	{
-		Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
+		return Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
 	}
 
-	public void SendAudioMessage(byte[] audio, PBChatViewMessage.RoomType roomType, int seconds)
+	public long SendAudioMessage(byte[] audio, PBChatViewMessage.RoomType roomType, int seconds)
 	{
-		Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
+		return Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
 	}
 }

@@ -7,6 +7,7 @@ using UnityEngine;
 public class GameBoardPiece : MonoBehaviour
 {
     public Color occupiedColor = Color.green;
+    public Color blockedColor = Color.red;
 
     private Color normalColor = Color.white;
 
@@ -30,6 +31,22 @@ public class GameBoardPiece : MonoBehaviour
     {
         IsOccupied = false;
         SetColor(normalColor);
+    }
+
+    /// <summary>
+    /// A dragged soldier covers this cell but doesn't fit on the board there: red.
+    /// </summary>
+    public void NotEnoughGrid()
+    {
+        SetColor(blockedColor);
+    }
+
+    /// <summary>
+    /// A dragged soldier covers this cell: red where a soldier stands, else the occupied colour.
+    /// </summary>
+    public void InputEnter(bool occupied)
+    {
+        SetColor(occupied ? blockedColor : occupiedColor);
     }
 
     private void SetColor(Color color)

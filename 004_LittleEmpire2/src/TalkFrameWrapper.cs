@@ -9,6 +9,7 @@ using LittleEmpire2.GameLogic.UI;
 using view;
 using LittleEmpire2.GameLogic.Storage;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic.Chat;
 using System.Linq;
 using System.IO;
 

@@ -10,6 +10,7 @@ using LittleEmpire2.GameLogic.Storage;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic.Chat;
 using view;
 using rpc;
 

@@ -21,14 +21,14 @@ namespace LittleEmpire2.GameLogic
 		/// </summary>
 		public static void OnInsufficientChallengeCount(InstanceLevelConfig config, int difficulty)
 		{
-			DataSysAdventure dataSys = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)(SceneType.Adventrue));
+			DataSysAdventure dataSys = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)(DataSysID.DS_ADVENTURE));
 			int currentDifficultyOpenedCount = dataSys.GetLevelResetCount(config.LevelID);
 			int vipPurchasedCount = 0;
 			// Only elite levels add the VIP bonus; normal levels cap resets at config.RefreshCount
 			// alone.
 			if (config.IsNormalLevel == false)
 			{
-				DataSysUser userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SceneType.User);
+				DataSysUser userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
 				var vipConf = App.Game.ConfigureMgr.GetVipConf(userData.ViewUser.vip.vipLevel);
 				vipPurchasedCount = vipConf.elitInstanceCount;
 			}
@@ -79,9 +79,9 @@ namespace LittleEmpire2.GameLogic
 		/// </summary>
 		private static void popBuyResetDialog(InstanceLevelConfig config, int totalResettableCount)
 		{
-			DataSysAdventure dataSys = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)(SceneType.Adventrue));
-			DataSysUser userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)SceneType.User);
-			DataSysShop storeData = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)SceneType.Shop);
+			DataSysAdventure dataSys = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys((int)(DataSysID.DS_ADVENTURE));
+			DataSysUser userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
+			DataSysShop storeData = (DataSysShop)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP);
 			int currentDifficultyOpenedCount = dataSys.GetLevelResetCount(config.LevelID);
 			int itemId1 = App.Game.ConfigureMgr.Cfg.globalConf.instanceResetItemId;   //limit  itemid
 			int itemId2 = App.Game.ConfigureMgr.Cfg.globalConf.instanceElitResetItem;//limit itemid
@@ -149,9 +149,9 @@ namespace LittleEmpire2.GameLogic
 			string nmg = MultilanguageMgr.GetMutiText("text_516");
 			// Replace is used instead of string.Format, so only the "{0}" placeholder is filled.
 			nmg = nmg.Replace("{0}", beerConf.power.ToString());
-			DataSysItem itemSys = App.Game.DataSysMgr.GetDataSys((int)SceneType.Item) as DataSysItem;
-			DataSysShop shopSys = App.Game.DataSysMgr.GetDataSys((int)SceneType.Shop) as DataSysShop;
-			DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)SceneType.User) as DataSysUser;
+			DataSysItem itemSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_ITEM) as DataSysItem;
+			DataSysShop shopSys = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SHOP) as DataSysShop;
+			DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
 			int mojo = shopSys.CalSingleShopItemMojo(beerGid);
 			string leftbuttonname = MultilanguageMgr.GetMutiText("text_452");
 			string rightbuttonname = MultilanguageMgr.GetMutiText("text_453");

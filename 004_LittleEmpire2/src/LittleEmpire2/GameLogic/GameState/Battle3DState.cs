@@ -1050,20 +1050,20 @@ namespace LittleEmpire2.GameLogic.GameState
             loadCarriedHeros();
         }
 
-        public void LoadFormation(int num)
+        public void LoadFormation(int type)
         {
             ClearFormation();
-            loadFormation();
+            loadFormation(type);
             loadCarriedHeros();
         }
 
-        private void loadFormation()
+        private void loadFormation(int type = 0)
         {
             EmbattleOperation bop = App.Game.LogicSceneMgr.OperationMgr as EmbattleOperation;
             DataSysFormantion dataformation = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FORMATION) as
                 DataSysFormantion;
 
-            PBViewLayout viewLayout = dataformation.LoadFormation();
+            PBViewLayout viewLayout = dataformation.LoadFormation(type);
             List<FormationElement> formationList = null;
             if (viewLayout != null)
             {

@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void InitCamera()
         {
-            DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysAdventure.DataSysID); 
+            DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE); 
             int rank = adventure.GetLevelRank(LevelConfig.LevelID);
             // The level rank is read but not used here; the camera always starts on the player's
             // own army.
@@ -175,7 +175,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void OnFight()
         {
-            DataSysFormantion formation = App.Game.DataSysMgr.GetDataSys(DataSysFormantion.DataSysID) as DataSysFormantion;
+            DataSysFormantion formation = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FORMATION) as DataSysFormantion;
             // The formation is saved to slot 0 before the fight starts, so the next story battle
             // loads the same layout.
             formation.SaveFormationToDisk(0, false);

@@ -112,7 +112,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void OnFight()
         {
-            DataSysFormantion formation = App.Game.DataSysMgr.GetDataSys(DataSysFormantion.DataSysID) as DataSysFormantion;
+            DataSysFormantion formation = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FORMATION) as DataSysFormantion;
             // The layout is saved with the second flag true, and the returned layout is sent along
             // with the loot request.
             PBViewLayout layout = formation.SaveFormationToDisk(0, true);

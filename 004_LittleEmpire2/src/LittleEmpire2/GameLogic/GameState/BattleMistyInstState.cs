@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // started only when the lock succeeds.
             HttpMistyInstSender.SendPBMistyInstanceLockMessage(() =>
             {
-                DataSysFormantion formation = App.Game.DataSysMgr.GetDataSys(DataSysFormantion.DataSysID) as DataSysFormantion;
+                DataSysFormantion formation = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FORMATION) as DataSysFormantion;
                 formation.SaveFormationToDisk(0, false);
                 battle3DState.StartInstanceFight();
             }, mistyData.currentStage, InviteId);

@@ -262,7 +262,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 yield return true;
             }
             battle3DState.SetBattleStateToIdle();
-            DataSysEventAdventure eventSys = (DataSysEventAdventure)App.Game.DataSysMgr.GetDataSys(DataSysEventAdventure.DataSysID);
+            DataSysEventAdventure eventSys = (DataSysEventAdventure)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_EVENT_ADVENTURE);
             // A palace with another playback queued moves on to the next wave instead of showing
             // the final result.
             if (RaidInstanceConfig.EventInstanceConfig.Type == 3 && eventSys.NextPlayback != null)

@@ -159,7 +159,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // The left formation is saved before the fight starts, so a later quit or crash still
             // keeps the layout the player chose.
             DataSysFormantion formationDS = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FORMATION) as DataSysFormantion;
-			formationDS.SaveFormationToDisk(type: 0, validated: false);
+			formationDS.SaveFormationToDisk(0, false);
 			this.battle3DState.StartInstanceFight();
         }
 

@@ -458,7 +458,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                     // requested userid, not from the reply.
                     DataSysAlliance.CurrentOpponentUser = new PBViewUserSimple { id = userid, sex = resp.response.sex };
                     // The frame data is set before Active so the frame has it when it opens.
-                    App.Game.GUIFrameMgr.Active((int)AllianceBattleOpponentFrame.FrameId);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.AllianceBattleOpponentFrame);
                 }
             }, true);
         }
