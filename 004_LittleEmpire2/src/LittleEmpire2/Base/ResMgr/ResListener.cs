@@ -11,7 +11,7 @@ namespace LittleEmpire2.Base.ResMgr
 		public ResCallback callback;
 		public string param;
 
-		public ResListener(ResCallback callback, string param)
+		public ResListener(ResCallback callback, string param = "")
 		{
 			this.callback = callback;
 			this.param = param;

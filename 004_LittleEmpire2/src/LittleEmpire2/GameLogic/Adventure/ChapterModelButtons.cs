@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.UnityEx;
+using LittleEmpire2.Base.Util;
 using config;
 
 namespace LittleEmpire2.GameLogic.Adventure
