@@ -573,7 +573,7 @@ namespace LittleEmpire2.GameLogic
                 int heroGid = soulConf.recruitHeroId;
 
                 //已经拥有这个英雄了
-                int findHeroGid = HearthStone.Radical.FindIndex(dataSysWarrior.GetHeroDic(), hero => hero.Value.gid == heroGid);
+                int findHeroGid = Radical.FindIndex(dataSysWarrior.GetHeroDic(), hero => hero.Value.gid == heroGid);
                 if (findHeroGid != -1)
                 {
                     continue;
@@ -922,7 +922,7 @@ namespace LittleEmpire2.GameLogic
         public static int GetHeroMaxHp(PBViewHero hero)
         {
             Ability[] abilitys = GetHeroAbilitys(hero);
-            int index = HearthStone.Radical.FindIndex(abilitys, e => e.type == AbilityType.hp);
+            int index = Radical.FindIndex(abilitys, e => e.type == AbilityType.hp);
             if (index == -1)
             {
                 return 0;
@@ -937,7 +937,7 @@ namespace LittleEmpire2.GameLogic
 
             Ability[] abilitys = warrior.Abilities;
 
-            int index = HearthStone.Radical.FindIndex(abilitys, e => e.type == AbilityType.hp);
+            int index = Radical.FindIndex(abilitys, e => e.type == AbilityType.hp);
             if (index == -1)
             {
                 return 0;
@@ -2213,22 +2213,22 @@ namespace LittleEmpire2.GameLogic
 
         public static void UpdateGoogleUI()
         {
-            if (App.Game.GUIFrameMgr.IsActive(QuickLoginFrame.Instance.Tag))
+            if (App.Game.GUIFrameMgr.IsActive(QuickLoginFrame.Instance.ID))
             {
                 QuickLoginFrame.Instance.UpdateGoogleUI();
             }
 
-            if (App.Game.GUIFrameMgr.IsActive(MainUIFrame.Instance.Tag))
+            if (App.Game.GUIFrameMgr.IsActive(MainUIFrame.Instance.ID))
             {
                 MainUIFrame.Instance.UpdateMainUIValue();
             }
 
-            if (App.Game.GUIFrameMgr.IsActive(PlayerInfoFrame.Instance.Tag))
+            if (App.Game.GUIFrameMgr.IsActive(PlayerInfoFrame.Instance.ID))
             {
                 PlayerInfoFrame.Instance.Refresh();
             }
 
-            if (App.Game.GUIFrameMgr.IsActive(TowerRaidUIFrame.Instance.Tag))
+            if (App.Game.GUIFrameMgr.IsActive(TowerRaidUIFrame.Instance.ID))
             {
                 TowerRaidUIFrame.Instance.UpdateGoogleBtn();
             }
