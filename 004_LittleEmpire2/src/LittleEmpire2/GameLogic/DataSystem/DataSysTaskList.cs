@@ -11,8 +11,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
     /// </summary>
     public class DataSysTaskList : DataSys
     {
-        public Dictionary<int, TaskInfo> TaskDic = new Dictionary<int, TaskInfo>();
-        public Dictionary<int, TaskInfo> DailyTaskDic = new Dictionary<int, TaskInfo>();
+        public Dictionary<long, TaskInfo> TaskDic = new Dictionary<long, TaskInfo>();
+        public Dictionary<long, TaskInfo> DailyTaskDic = new Dictionary<long, TaskInfo>();
         public Stack<PBViewUserTask> FinishedTasks = new Stack<PBViewUserTask>();
         public Dictionary<int, PBViewUserNewerTask> ServerPartyTaskViewDic = new Dictionary<int, PBViewUserNewerTask>();
         public Dictionary<int, Dictionary<int, List<PBNewerTaskConf>>> ServerPartyDayToTasksDic = new Dictionary<int, Dictionary<int, List<PBNewerTaskConf>>>();
