@@ -6,6 +6,7 @@ namespace LittleEmpire2.GameLogic.GameEvent
     public static class GameEventConst
     {
         public const string UpdateAdvTaskIndicator = "UpdateAdvTaskIndicator";
+        public const string UpdateTimeDataFromServer = "UpdateTimeDataFromServer";
         public const string UserBuildingCreate = "UserBuildingCreate";
         public const string UserBuildingDelete = "UserBuildingDelete";
         public const string UserBuildingUpdate = "UserBuildingUpdate";

@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.UI
             
             // Server time sync lands on the global event manager, not the GUI manager, so
             // cooldowns can be rebuilt from the new server time.
-            App.Game.EventMgr.RegisterHandler(EventIDDef.UpdateTimeDataFromServer, HandleUpdateTimeDataFromServer);
+            App.Game.EventMgr.RegisterHandler(GameEventConst.UpdateTimeDataFromServer, HandleUpdateTimeDataFromServer);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr mgr)
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.UI
             mgr.UnRegisterHandler(SysUtil.StringToHash("HeroRecharge"), HandleHeroRecharge);
             mgr.UnRegisterHandler(SysUtil.StringToHash("PreviewRecruit"), HandlePreviewRecruit);
 
-            App.Game.EventMgr.UnRegisterHandler(EventIDDef.UpdateTimeDataFromServer, HandleUpdateTimeDataFromServer);
+            App.Game.EventMgr.UnRegisterHandler(GameEventConst.UpdateTimeDataFromServer, HandleUpdateTimeDataFromServer);
         }
         #endregion
 
