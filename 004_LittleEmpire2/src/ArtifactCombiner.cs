@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;

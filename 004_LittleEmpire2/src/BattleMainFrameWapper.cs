@@ -1112,7 +1112,7 @@ public class BattleMainFrameWapper : MonoBehaviour
             // All other heroes start at head 3 whether or not this type is present, so heads 0 to
             // 2 stay unset when it is absent. spellHeadsWrapper needs at least 3 plus the number
             // of other heroes entries.
-            int livonIndex = heros.FindIndex(hero => hero.Type == 20000000);
+            int livonIndex = System.Array.FindIndex(heros, hero => hero.Type == 20000000);
             if (livonIndex != -1)
             {
                 spellHeadsWrapper[heroIndex++].SetHero(heros[livonIndex]);

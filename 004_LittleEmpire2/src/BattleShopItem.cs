@@ -105,7 +105,7 @@ public class BattleShopItem : MonoBehaviour
     {
         if (ArenaShopFrame.Instance.ShopType == 1)
         {
-            DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys((int) DataSysType.User) as DataSysUser;
+            DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
             PBArenaShopConf battleShopItemConf = App.Game.ConfigureMgr.GetBattleShopItem(gid);
             // Arena score has to cover the price before the level check runs, so a user short on
             // both gets the score message.
@@ -134,7 +134,7 @@ public class BattleShopItem : MonoBehaviour
         }
         else if (ArenaShopFrame.Instance.ShopType == 2)
         {
-            DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys((int) DataSysType.User) as DataSysUser;
+            DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
             PBAllianceShopConf itemConf = App.Game.ConfigureMgr.GetAllianceShopItem(gid);
             // If the user is in no alliance, allianceMember is null. That case gets the same toast
             // as having too few coins.
@@ -150,7 +150,7 @@ public class BattleShopItem : MonoBehaviour
         }
         else if (ArenaShopFrame.Instance.ShopType == 3)
         {
-            DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys((int) DataSysType.User) as DataSysUser;
+            DataSysUser userDataSys = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
             PBCrusadeShopConf itemConf = App.Game.ConfigureMgr.GetCrusadeShopItem(gid);
             // The crusade shop is gated on crusade being non-null but is priced in crusadeCoin. It
             // reuses the alliance exchange request.
@@ -171,7 +171,7 @@ public class BattleShopItem : MonoBehaviour
     /// </summary>
     public void RefreshBuyItem()
     {
-        var userDataSys = App.Game.DataSysMgr.GetDataSys((int) DataSysType.User) as DataSysUser;
+        var userDataSys = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
         List<PBViewUserBuyRecord> buyRecord = userDataSys.ViewUser.buyRecord;
         for (int i = 0; i < buyRecord.Count; i++)
         {
@@ -247,7 +247,7 @@ public class BattleShopItem : MonoBehaviour
         this.gid = itemConf.gid;
         LabelNeedNum.text = itemConf.scoreCount.ToString();
 
-        var userDataSys = App.Game.DataSysMgr.GetDataSys((int) DataSysType.User) as DataSysUser;
+        var userDataSys = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
 
         // Both branches hide LabelHL, whatever the user level is.
         if (userDataSys.ViewUser.level > itemConf.userLevel)
@@ -298,7 +298,7 @@ public class BattleShopItem : MonoBehaviour
         this.gid = itemConf.gid;
         LabelNeedNum.text = itemConf.scoreCount.ToString();
 
-        var userDataSys = App.Game.DataSysMgr.GetDataSys((int) DataSysType.User) as DataSysUser;
+        var userDataSys = App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as DataSysUser;
 
         HeroLevel.SetActive(false);
 

@@ -38,7 +38,7 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         {
             MultilanguageMgr.StoreLanguageIDSetting(MultilanguageMgr.LanguageID.zh_TW);
         }
-        GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
         App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, loginParam);
@@ -50,7 +50,7 @@ public class BeforeLoginFrameWrapper : MonoBehaviour
         {
             MultilanguageMgr.StoreLanguageIDSetting(MultilanguageMgr.LanguageID.yue);
         }
-        GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.BeforeLoginFrame);
         LoginStateParam loginParam = new LoginStateParam();
         loginParam.Scene = null;
         App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, loginParam);

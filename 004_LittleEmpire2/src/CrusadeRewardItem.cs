@@ -23,7 +23,7 @@ public class CrusadeRewardItem : MonoBehaviour
     {
         // Children are deactivated before the destroy request so old icons do not stay visible for
         // the rest of the frame.
-        Radical.DeactivateChildren(rewardGrid);
+        Radical.DeactivateChildren(rewardGrid.transform);
         NGUITools.DestroyChildren(rewardGrid.transform);
 
         waveNum.text = string.Format(MultilanguageMgr.GetMutiText(TextId.SCORE_WAVE_ID), (wave+1).ToString());

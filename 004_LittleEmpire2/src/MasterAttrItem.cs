@@ -26,7 +26,7 @@ public class MasterAttrItem : MonoBehaviour {
 
     private void InitMasterAttrItem(int Mlv)
     {
-        PBWarriorItemConf item = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(Hero.gid);
+        PBWarriorItemConf item = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(LittleEmpire2.GameLogic.UI.HeroInformationFrame.Hero.gid);
         // masteryType counts from 1, so type 1 reads typeConf[0]. Vals and Types are parallel
         // lists indexed by Mlv.
         List<int> Vals = LittleEmpire2.App.Game.ConfigureMgr.Cfg.heroMasterConf.typeConf[item.masteryType - 1].value;
@@ -40,7 +40,7 @@ public class MasterAttrItem : MonoBehaviour {
 
         // A row is unlocked when Mlv < masteryLevel: masteryLevel 2 lights Mlv 0 and 1 and greys
         // Mlv 2 and up.
-        if (Hero.masteryLevel - 1 < Mlv)
+        if (LittleEmpire2.GameLogic.UI.HeroInformationFrame.Hero.masteryLevel - 1 < Mlv)
         {
             this.LvName.color = Color.gray;
             this.Lv.color = Color.gray;

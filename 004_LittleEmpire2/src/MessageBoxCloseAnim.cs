@@ -33,7 +33,7 @@ public class MessageBoxCloseAnim : MonoBehaviour
     /// </summary>
     void OnFinished()
     {
-        GUIFrameMgr.DeActive(FrmId,false);
+        App.Game.GUIFrameMgr.DeActive(FrmId,false);
     }
 
     // Update is called once per frame

@@ -93,12 +93,12 @@ public class QuickButton : MonoBehaviour
         if (receiver == XDataQuickButton.Receiver.FrameMgr)
         {
             App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg(functionName));
-            SoundMgr.Play(AudioResources.clickbutton);
+            App.SoundMgr.Play(AudioResources.clickbutton);
         }
         else if (receiver == XDataQuickButton.Receiver.UIRoot)
         {
             App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, functionName, null, SendMessageOptions.DontRequireReceiver));
-            SoundMgr.Play(AudioResources.clickbutton);
+            App.SoundMgr.Play(AudioResources.clickbutton);
             
         }
     }

@@ -1,6 +1,5 @@
 using LittleEmpire2;
 using UnityEngine;
-using LittleEmpire2;
 using System.Collections;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Network;
@@ -151,7 +150,7 @@ public class ShooterController : MonoBehaviour
 
     void OnDataChange(DataSysUser userData)
     {
-        if (!rolling && !App.Game.GUIFrameMgr.IsActive((GUIFrameType)GUIFrameID.ReceiveRewardFrame))
+        if (!rolling && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.ReceiveRewardFrame))
         {
             RefreshUI();
         }

@@ -1,7 +1,7 @@
 using LittleEmpire2;
 using UnityEngine;
-using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Network;
 using System;

@@ -209,8 +209,8 @@ public class TalkVoiceItem : MonoBehaviour
             if (c.key == 12)
             {
                 userDestiny = c.valueInt;
-                SpTexture.color = UIUtils.GetQualityColor(ConfigureMgr.GetDestinyQuality(userDestiny));
-                SpFrame.spriteName = UIUtils.GetSpriteNameByQuality(ConfigureMgr.GetDestinyQuality(userDestiny));
+                SpTexture.color = UIUtils.GetQualityColor(App.Game.ConfigureMgr.GetDestinyQuality(userDestiny));
+                SpFrame.spriteName = UIUtils.GetSpriteNameByQuality(App.Game.ConfigureMgr.GetDestinyQuality(userDestiny));
             }
             if (c.key == 8)
             {

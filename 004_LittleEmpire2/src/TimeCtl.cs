@@ -1,6 +1,5 @@
 using LittleEmpire2;
 using UnityEngine;
-using LittleEmpire2;
 
 using LittleEmpire2.GameLogic.DataSystem;
 

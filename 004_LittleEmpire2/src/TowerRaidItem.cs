@@ -1,6 +1,5 @@
 using LittleEmpire2;
 using System;
-using LittleEmpire2;
 using System.Collections;
 using System.Linq;
 using LittleEmpire2.GameLogic.Conf.Extension;

@@ -1,6 +1,5 @@
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.Conf.Extension;
-using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
 using config;

@@ -1,6 +1,5 @@
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.Conf.Extension;
-using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;

@@ -1,6 +1,5 @@
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.Conf.Extension;
-using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.UnityEx;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using LittleEmpire2;
 using System;
-using LittleEmpire2;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;

@@ -1,6 +1,5 @@
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using config;
