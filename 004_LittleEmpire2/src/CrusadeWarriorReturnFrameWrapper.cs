@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -1236,7 +1236,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		}
 		
 		UICommon.ShowCommonDlg( strBdContent.ToString(), CommonDialogFrameTextStyle.EMid,
-			satisfiedConditionForLevelUp ? CommonDialogFrameStyle.OkCancel : CommonDialogFrameStyle.Ok,
+			satisfiedConditionForLevelUp ? CommonDialogFrameStyle.EDialog : CommonDialogFrameStyle.ENormal,
 			delegate(bool confirm) {
 			if( confirm )
 			{

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using config;
 using LittleEmpire2.GameLogic.LogicObjs;
