@@ -5,7 +5,8 @@ namespace LittleEmpire2
 {
     /// <summary>
     /// The string helpers the screens call: texts from the configuration write line breaks and tabs
-    /// as "\n" and "\t"; message names are hashed as SysUtil does.
+    /// as "\n" and "\t"; the register screen checks what a player typed; message names are hashed
+    /// as SysUtil does.
     /// </summary>
     public static class StringExtension
     {
@@ -21,6 +22,31 @@ namespace LittleEmpire2
         public static bool IsPhoneNumber(this string text)
         {
             return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, @"^\+?\d{6,15}$");
+        }
+
+        public static bool IsChineseCharacter(this string text)
+        {
+            return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, @"^[\u4e00-\u9fa5]+$");
+        }
+
+        public static bool IsIntegerAndEnglishCharacter(this string text)
+        {
+            return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, @"^[0-9A-Za-z]+$");
+        }
+
+        public static bool IsInteger(this string text)
+        {
+            return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, @"^-?\d+$");
+        }
+
+        public static bool IsNumber(this string text)
+        {
+            return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, @"^\d+$");
+        }
+
+        public static bool IsEmail(this string text)
+        {
+            return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
         }
 
         public static int LE2_HASH(this string name)
