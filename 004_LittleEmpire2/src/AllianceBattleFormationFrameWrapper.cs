@@ -229,7 +229,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			Timer.text = seconds.ParseSecondsToTime();
+			Timer.text = SysUtil.ParseSecondsToTime(seconds);
 		}
 	}
 

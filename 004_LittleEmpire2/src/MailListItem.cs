@@ -83,7 +83,7 @@ public class MailListItem : MonoBehaviour
                 dotdotdotLabel.SetText(mailItem.DisplayTitle);
                 FromLabel.text = LittleEmpire2.MultilanguageMgr.GetMutiText("text_499");
             }
-            DateTimeLabel.text = mailItem.SendTime.ToStandardDateTimeString();
+            DateTimeLabel.text = SysUtil.ToStandardDateTimeString(mailItem.SendTime);
         }
         else
         {
@@ -100,7 +100,7 @@ public class MailListItem : MonoBehaviour
             RefreshReadState(reportItem.IsRead);
             AttachmentIcon.gameObject.SetActive(false);
 
-            DateTimeLabel.text = reportItem.BattleTime.ToStandardDateTimeString();
+            DateTimeLabel.text = SysUtil.ToStandardDateTimeString(reportItem.BattleTime);
             Victory.SetActive(reportItem.IsWin);
             Lose.SetActive(!reportItem.IsWin);
         }
