@@ -154,10 +154,10 @@ namespace Guide
 		override public GameObject GenerateGuideUI(GuideItem pass)
 		{
             bool closeMain = false;
-            if (LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((uint)UIFrameSet.MainUIFrame).IsActive)
+            if (LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MainUIFrame).IsActive)
             {
                 closeMain = true;
-                LittleEmpire2.App.Game.GUIFrameMgr.DeActive((uint)UIFrameSet.MainUIFrame, false);
+                LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.MainUIFrame, false);
             }
 
 			ScenarioGuideItem item = (ScenarioGuideItem)pass;
@@ -173,7 +173,7 @@ namespace Guide
                 if (closeMain)
                 {
                     MainUIFrame.Instance.DisableClick = true;
-                    LittleEmpire2.App.Game.GUIFrameMgr.Active((int)UIFrameSet.MainUIFrame);
+                    LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.MainUIFrame);
                 }
 				GuideManager.Instance().NextStep();
 			};
@@ -184,7 +184,7 @@ namespace Guide
         {
             // The scenario frame opens 0.3s later, once the main UI has been deactivated.
             yield return new WaitForSeconds(0.3f);
-            LittleEmpire2.App.Game.GUIFrameMgr.Active((int)UIFrameSet.ScenarioFrame);
+            LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.ScenarioFrame);
         }
 	}
 

@@ -274,7 +274,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 			LittleEmpire2.GameLogic.DataSystem.DataSysAdventure adData = App.Game.DataSysMgr.GetDataSys(301) as LittleEmpire2.GameLogic.DataSystem.DataSysAdventure;
 			var state = App.Game.GameStateMgr.ActiveState as GameState.AdventureChapterState;
 			// Falls back to general mode when the active state is not a chapter state.
-			if (state == null || state.Mode == GameState.AdventureChapterState.AdventureMode.General)
+			if (state == null || state.Mode == GameState.AdventureChapterState.AdventureMode.Normal)
 				firstLockedChapterIndex = adData.GetFirstLockedInstanceIndex();
 			else
 				firstLockedChapterIndex = adData.GetFirstLockedEliteInstanceIndex();

@@ -161,7 +161,7 @@ namespace LittleEmpire2.GameLogic.Conf
 			return ret;
 		}
 
-        public List<int> GetInstanceStarChestOpenCounts(int instanceID, bool elite)
+        public List<int> GetInstanceStarChestOpenCounts(int instanceID, bool elite = false)
 		{
 			List<int> ret = new List<int>();
 			// Throws if no chest config exists for the id, and divides by zero if it has no reward

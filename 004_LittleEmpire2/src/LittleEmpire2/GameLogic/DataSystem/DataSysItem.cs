@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 // known types also get a separate entry in a per-slot list.
                 equipList.Add(new UIGameItem(equipView));
 
-                config.PBEquipConf conf = Game.ConfigureMgr.GetEquipConf(equipView.gid);
+                config.PBEquipConf conf = App.Game.ConfigureMgr.GetEquipConf(equipView.gid);
 
                 if (conf != null)
                 {
@@ -599,7 +599,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public string GetEquipTips(view.PBViewEquip equipView)
         {
-            config.PBEquipConf conf = Game.ConfigureMgr.GetEquipConf(equipView.gid);
+            config.PBEquipConf conf = App.Game.ConfigureMgr.GetEquipConf(equipView.gid);
 
             string equipStarLv = "FFFFFF";
             switch ((int)conf.quality)
@@ -645,7 +645,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (equipView.slot0GidSpecified && equipView.slot0Gid != 0)
             {
-                config.PBGemConf gemConf = Game.ConfigureMgr.GetGemConf(equipView.slot0Gid);
+                config.PBGemConf gemConf = App.Game.ConfigureMgr.GetGemConf(equipView.slot0Gid);
                 if (gemConf != null)
                 {
                 }
@@ -653,7 +653,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (equipView.slot1GidSpecified && equipView.slot1Gid != 0)
             {
-                config.PBGemConf gemConf = Game.ConfigureMgr.GetGemConf(equipView.slot1Gid);
+                config.PBGemConf gemConf = App.Game.ConfigureMgr.GetGemConf(equipView.slot1Gid);
                 if (gemConf != null)
                 {
                 }
@@ -661,7 +661,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (equipView.slot2GidSpecified && equipView.slot2Gid != 0)
             {
-                config.PBGemConf gemConf = Game.ConfigureMgr.GetGemConf(equipView.slot2Gid);
+                config.PBGemConf gemConf = App.Game.ConfigureMgr.GetGemConf(equipView.slot2Gid);
                 if (gemConf != null)
                 {
                 }
@@ -669,7 +669,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             if (equipView.slot3GidSpecified && equipView.slot3Gid != 0)
             {
-                config.PBGemConf gemConf = Game.ConfigureMgr.GetGemConf(equipView.slot3Gid);
+                config.PBGemConf gemConf = App.Game.ConfigureMgr.GetGemConf(equipView.slot3Gid);
                 if (gemConf != null)
                 {
                 }
@@ -680,7 +680,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public string GetGemTips(view.PBViewGem gemView)
         {
-            config.PBGemConf conf = Game.ConfigureMgr.GetGemConf(gemView.gid);
+            config.PBGemConf conf = App.Game.ConfigureMgr.GetGemConf(gemView.gid);
 
             string EquipName = "[FFFFFF]" + conf.nameId + "[-]\n";
             EquipName += "[1C86EE]" + conf.description + "[-]";
@@ -693,7 +693,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public string GetItemTips(view.PBViewItem itemView)
         {
-            config.PBItemConf conf = Game.ConfigureMgr.GetItemConf(itemView.gid);
+            config.PBItemConf conf = App.Game.ConfigureMgr.GetItemConf(itemView.gid);
 
             string EquipName = "[FFFFFF]" + conf.nameId + "[-]\n";
             EquipName += "[FF7F00]" + "UseLevel  " + conf.useLevel + "[-]\n";

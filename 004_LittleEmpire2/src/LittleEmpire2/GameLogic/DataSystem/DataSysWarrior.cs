@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using view;
+using config;
 using System;
 using VALRORIO;
 using VALRORIO.Data;

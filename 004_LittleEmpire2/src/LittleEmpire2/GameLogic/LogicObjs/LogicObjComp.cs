@@ -20,8 +20,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             get { return Owner != null ? Owner.Go : null; }
         }
 
+        protected bool resLoaded;
+
         internal void ResLoaded(GameObject go)
         {
+            resLoaded = true;
             OnResLoaded(go);
         }
 

@@ -40,11 +40,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         }
 
         /// <summary>
-        /// Keeps the tint while the flag is on, should something else have changed the colour.
+        /// Keeps the tint while the flag is on, should something else have changed the colour;
+        /// true once the flag is off, when the effect is done.
         /// </summary>
-        public virtual void Update()
+        public virtual bool Update()
         {
             if (on) material.color = EffectColor;
+            return !on;
         }
 
         public void Clean()
