@@ -884,6 +884,22 @@ namespace VALRORIO
 
         #region abilities
 
+        /// <summary>
+        /// The abilities from the warrior's config, level and star, one for each type it has.
+        /// </summary>
+        public Ability[] Abilities
+        {
+            get
+            {
+                List<Ability> list = new List<Ability>();
+                foreach (KeyValuePair<AbilityType, float> pair in abilities)
+                {
+                    list.Add(new Ability(pair.Key, pair.Value));
+                }
+                return list.ToArray();
+            }
+        }
+
         internal virtual void UpdateAbilities()
         {
             abilities.Clear();

@@ -14,5 +14,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
         PBET_SUIT = Armor,
         PBET_BODY = Helmet,
         PBET_HELM = Decoration,
+        // The same kinds as the hero's equip slots name them.
+        Cloth = Armor,
+        Armet = Helmet,
+        Offhand = Decoration,
     }
 }

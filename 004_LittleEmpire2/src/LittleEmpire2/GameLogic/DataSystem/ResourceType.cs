@@ -17,6 +17,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
         allianceContribution = 98000009,
         power = 98000010,
         icon1 = 98000011,
-        icon2 = 98000012
+        icon2 = 98000012,
+        // The same ids under the names the building costs use.
+        GOLD = gold,
+        CONTRIBUTION = allianceContribution
     }
 }

@@ -11,5 +11,15 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             : base(id, mgr, new int[] { ComponentID.SampleBuildingGroundEffectComp })
         {
         }
+
+        /// <summary>
+        /// Whether the building may stand where it is being placed.
+        /// </summary>
+        public bool IsValid { get; set; }
+
+        /// <summary>
+        /// Whether the camera should move to the building.
+        /// </summary>
+        public bool NeedMoveCam { get; set; }
     }
 }
