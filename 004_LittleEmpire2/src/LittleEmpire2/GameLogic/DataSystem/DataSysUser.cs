@@ -59,6 +59,21 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public List<PBViewGlobalNotification> Notifications = new List<PBViewGlobalNotification>();
         public int AllianceChatMsgNum;
         public int EvaluationType;
+
+        /// <summary>
+        /// What asks the player to rate the app, as EvaluationType holds it: 1 (a level up, which
+        /// PlayerUpgradeFrame checks by value) and the end of a crusade; 0 when nothing does.
+        /// </summary>
+        public enum AppEvaluateType
+        {
+            NotActive = 0,
+            CrusadeFinish = 2,
+        }
+
+        /// <summary>
+        /// The lord, the hero that is the player (PBWarriorItemConf.IsMainCharacter).
+        /// </summary>
+        public const int DefaultLordID = 20000000;
         public int offsetInMinute;                      //用于渠道名单，记录玩家是否满足赠送条件的时间补偿(单位分钟)
         public int BossOpenCD;
         public float BossOpenSyncTime;
