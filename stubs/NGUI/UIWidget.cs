@@ -39,6 +39,18 @@ public class UIWidget : MonoBehaviour
 
 	protected bool mChanged = true;
 
+	/// <summary>
+	/// A widget's start hands on to OnStart, which derived widgets override.
+	/// </summary>
+	protected void Start()
+	{
+		OnStart();
+	}
+
+	protected virtual void OnStart()
+	{
+	}
+
 	public float alpha
 	{
 		get { return color.a; }
