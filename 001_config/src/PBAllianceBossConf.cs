@@ -16,9 +16,9 @@ namespace config
         [global::ProtoBuf.ProtoMember(5, Name=@"goldRewardGrow")]
         public int goldRewardGrow { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"killRewards")]
-        public global::System.Collections.Generic.List<int> killRewards { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBConfReward> killRewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
         [global::ProtoBuf.ProtoMember(7, Name=@"lastBeatRewards")]
-        public global::System.Collections.Generic.List<int> lastBeatRewards { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBConfReward> lastBeatRewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
         [global::ProtoBuf.ProtoMember(8, Name=@"scoreRewardBase")]
         public int scoreRewardBase { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"scoreRewardGrow")]

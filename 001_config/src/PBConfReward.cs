@@ -5,13 +5,11 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBConfReward")]
     public partial class PBConfReward : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoMember(1, Name=@"Count")]
-        public int Count { get; set; }
-        [global::ProtoBuf.ProtoMember(2, Name=@"count")]
+        [global::ProtoBuf.ProtoMember(1, Name=@"count")]
         public int count { get; set; }
-        [global::ProtoBuf.ProtoMember(3, Name=@"level")]
+        [global::ProtoBuf.ProtoMember(2, Name=@"level")]
         public int level { get; set; }
-        [global::ProtoBuf.ProtoMember(4, Name=@"type")]
+        [global::ProtoBuf.ProtoMember(3, Name=@"type")]
         public int type { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;

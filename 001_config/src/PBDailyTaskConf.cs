@@ -12,7 +12,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(3, Name=@"nameId")]
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(4, Name=@"rewards")]
-        public config.PBConfReward rewards { get; set; }
+        public global::System.Collections.Generic.List<config.PBConfReward> rewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
         [global::ProtoBuf.ProtoMember(5, Name=@"showId")]
         public int showId { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"targetDesc")]

@@ -14,7 +14,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(4, Name=@"heroId")]
         public int heroId { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"levelConfs")]
-        public global::System.Collections.Generic.List<int> levelConfs { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<config.PBRaidLevelConf> levelConfs { get; set; } = new global::System.Collections.Generic.List<config.PBRaidLevelConf>();
         [global::ProtoBuf.ProtoMember(6, Name=@"nameId")]
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(7, Name=@"openTimeTextId")]

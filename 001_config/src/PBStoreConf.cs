@@ -8,7 +8,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(1, Name=@"addPrice")]
         public int addPrice { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"buyCosts")]
-        public config.PBConfReward buyCosts { get; set; }
+        public global::System.Collections.Generic.List<config.PBConfReward> buyCosts { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
         [global::ProtoBuf.ProtoMember(3, Name=@"dailyQuantity")]
         public int dailyQuantity { get { return _dailyQuantity ?? default(int); } set { _dailyQuantity = value; } }
         private int? _dailyQuantity;

@@ -14,7 +14,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(4, Name=@"nameId")]
         public string nameId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(5, Name=@"rewards")]
-        public config.PBConfReward rewards { get; set; }
+        public global::System.Collections.Generic.List<config.PBConfReward> rewards { get; set; } = new global::System.Collections.Generic.List<config.PBConfReward>();
         [global::ProtoBuf.ProtoMember(6, Name=@"targetDescId")]
         public string targetDescId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(7, Name=@"taskLink")]
