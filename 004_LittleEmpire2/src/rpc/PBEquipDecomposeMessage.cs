@@ -29,7 +29,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"rewards")]
-            public int rewards { get; set; }
+            public global::System.Collections.Generic.List<view.PBViewReward> rewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
