@@ -1,5 +1,6 @@
 using UnityEngine;
 using view;
+using config;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 
