@@ -40,6 +40,8 @@ namespace LittleEmpire2.Base.Sound {
         beach,
         LIUYAN_1,
         LIUYAN_2,
-        LIUYAN_3
+        LIUYAN_3,
+        pvp_success,
+        pvp_fail
     }
 }
