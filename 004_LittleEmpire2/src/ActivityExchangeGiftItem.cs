@@ -210,8 +210,8 @@ public class ActivityExchangeGiftItem : MonoBehaviour
         frame.Rewards = rewards;
         // More than one reward uses the multi-reward view.
         frame.ViewType = rewards.Count > 1 ?
-                (int)ReceiveRewardType.TenSystemGift :
-                (int)ReceiveRewardType.SingleSystemGift;
+                ReceiveRewardFrame.ViewTypeForExchangeMultiGift :
+                ReceiveRewardFrame.ViewTypeForExchangeGift;
         App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
     }
 }

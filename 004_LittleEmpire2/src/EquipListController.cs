@@ -137,7 +137,7 @@ public class EquipListController : MonoBehaviour
             }
             proxyList.Add(rowItems);
         }
-        populator.InitTableView(proxyList, (int)DataPrepareType.INDEPT_MODE);
+        populator.InitTableView(proxyList, 0);
     }
 
     /// <summary>
@@ -175,7 +175,7 @@ public class EquipListController : MonoBehaviour
             }
             proxyList.Add(rowItems);
         }
-        populator.InitTableView(proxyList, (int)DataPrepareType.INDEPT_MODE);
+        populator.InitTableView(proxyList, 0);
     }
 
     /// <summary>
@@ -213,6 +213,6 @@ public class EquipListController : MonoBehaviour
             }
             proxyList.Add(rowItems);
         }
-        populator.InitTableView(proxyList, (int)DataPrepareType.INDEPT_MODE);
+        populator.InitTableView(proxyList, 0);
     }
 }

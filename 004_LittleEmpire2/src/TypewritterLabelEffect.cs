@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Reveals text one character at a time on RealTime, so the reveal continues while the game's time
-/// scale is 0.
+/// Reveals text one character at a time on real time (Time.realtimeSinceStartup), so the reveal
+/// continues while the game's time scale is 0.
 /// </summary>
 [RequireComponent( typeof(UILabel))]
 public class TypewritterLabelEffect : MonoBehaviour
@@ -75,7 +75,7 @@ public class TypewritterLabelEffect : MonoBehaviour
         float delay = CharDelay;
         if (textOffset < content.Length)
         {
-            if (nextChar <= RealTime.time)
+            if (nextChar <= Time.realtimeSinceStartup)
             {
                 // After a punctuation mark the next character waits 8 times as long: 0.05 s
                 // becomes 0.4 s.
@@ -85,7 +85,7 @@ public class TypewritterLabelEffect : MonoBehaviour
                 {
                     delay *= 8;
                 }
-                nextChar = RealTime.time + delay;
+                nextChar = Time.realtimeSinceStartup + delay;
                 effectLabel.text = content.Substring(0, ++textOffset);
             }
         }

@@ -162,13 +162,13 @@ namespace LittleEmpire2.GameLogic.UI
                     // A locked coin or mojo reward routes to the shop's shortfall handling and
                     // closes the menu. Other reward types only show a toast and keep the menu
                     // open.
-                    if (Info.Reward.type == (int)eResourcesType.Coin)
+                    if (Info.Reward.type == (int)GlobalType.Gold)
                     {
                         ShopFrame.Instance.DealInsufficientGold();
                         App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);
                         MainUIFrame.Instance.NormalState();
                     }
-                    else if (Info.Reward.type == (int)eResourcesType.Mojo)
+                    else if (Info.Reward.type == (int)GlobalType.Mojo)
                     {
                         ShopFrame.Instance.DealInsufficientMojo();
                         App.Game.GUIFrameMgr.DeActive(GUIFrameID.BuildingListFrame, false);

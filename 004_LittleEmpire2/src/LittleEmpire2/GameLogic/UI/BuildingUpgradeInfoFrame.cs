@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
             // against the item count.
             if (reward != null)
             {
-                if (reward.type == (int)UserInfo.EMoneyType.Mojo)
+                if (reward.type == (int)GlobalType.Mojo)
                 {
                     if (Ds.ViewUser.mojo < reward.count)
                     {
@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.UI
                         return;
                     }
                 }
-                else if (reward.type == (int)UserInfo.EMoneyType.Gold)
+                else if (reward.type == (int)GlobalType.Gold)
                 {
                     if (Ds.ViewUser.gold < reward.count)
                     {

@@ -233,17 +233,17 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleTabSuperSkillMsg(GUIMsg msg)
         {
-            CallWapperFunction("ChangeSkillType", (int)SkillType.SUPER);
+            CallWapperFunction("ChangeSkillType", HeroSkillManageFrameWrapper.kSkillTypeSuper);
         }
 
         void HandleTabNormalSkillMsg(GUIMsg msg)
         {
-            CallWapperFunction("ChangeSkillType", (int)SkillType.NORMAL);
+            CallWapperFunction("ChangeSkillType", HeroSkillManageFrameWrapper.kSkillTypeNormal);
         }
 
         void HandleTabPassiveSkillMsg(GUIMsg msg)
         {
-            CallWapperFunction("ChangeSkillType", (int)SkillType.PASSIVE);
+            CallWapperFunction("ChangeSkillType", HeroSkillManageFrameWrapper.kSkillTypePassive);
         }
         #endregion
 
