@@ -205,7 +205,8 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleBronzeChestOneRecruit(GUIMsg msg)
         {
-            var conf = App.Game.ConfigureMgr.GetTavernConf((int)GlobalTypeExtension.ETavern.DISTAGE);
+            // Tavern conf 0 is the bronze (small) chest, 1 the elite one, as BistroFrameWapper reads them.
+            var conf = App.Game.ConfigureMgr.GetTavernConf(0);
             // Example: cooldown at 0 and 2 of 3 daily draws used means a free draw (false).
             // Cooldown at 5 seconds, or 3 of 3 used, means a paid draw (true).
             IsRecruitByCost = (DataSysHeroRecruit.smallRecruitCDLeftSeconds <= 0
@@ -235,7 +236,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleBronzeChestTenRecruit(GUIMsg msg)
         {
-            var conf = App.Game.ConfigureMgr.GetTavernConf((int)GlobalTypeExtension.ETavern.DISTAGE);
+            var conf = App.Game.ConfigureMgr.GetTavernConf(0);
             IsRecruitByCost = (DataSysHeroRecruit.smallRecruitCDLeftSeconds <= 0
                           && DataSysHeroRecruit.DailyCustomRecuritNum < conf.maxDailyCount) ? false : true;
 
@@ -268,7 +269,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleGoldChestOneRecruit(GUIMsg msg)
         {          
-            var conf = App.Game.ConfigureMgr.GetTavernConf((int)GlobalTypeExtension.ETavern.ELITESTAGE);
+            var conf = App.Game.ConfigureMgr.GetTavernConf(1);
             IsRecruitByCost = (DataSysHeroRecruit.middleRecruitCDLeftSeconds <= 0
                           && DataSysHeroRecruit.DailyElitRecuritNum < conf.maxDailyCount) ? false : true;
             if (!ShopFrame.Instance.HasEnoughMojoEx(conf.cost.count) && IsRecruitByCost) {
@@ -295,7 +296,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Set before the gold check, so the ten-result frame keeps this type even if the
             // request is never sent.
             BistroLotteryTenFrame.Instance.LotteryType = 1;
-            var conf = App.Game.ConfigureMgr.GetTavernConf((int)GlobalTypeExtension.ETavern.ELITESTAGE);
+            var conf = App.Game.ConfigureMgr.GetTavernConf(1);
             IsRecruitByCost = (DataSysHeroRecruit.middleRecruitCDLeftSeconds <= 0
                           && DataSysHeroRecruit.DailyElitRecuritNum < conf.maxDailyCount) ? false : true;
             if (!ShopFrame.Instance.HasEnoughMojoEx(conf.tenCost.count)) 
@@ -327,7 +328,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         void SetCameraPosition()
         {
-            LogicObj building = App.Game.LogicSceneMgr.GetFirstBuildingByType((int)GlobalTypeExtension.EObjType.RECRUIT);
+            // 10000006 is the tavern, as BistroFrameWapper finds it.
+            LogicObj building = App.Game.LogicSceneMgr.GetFirstBuildingByType(10000006);
             // Without the building or its GameObject in the scene, the camera is left where it is.
             if (null == building || null == building.Go) return;
             NormalCamAI ai = App.Game.LogicSceneMgr.Camera.CameraAI as NormalCamAI;
