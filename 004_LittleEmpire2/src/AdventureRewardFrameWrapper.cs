@@ -79,7 +79,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
 		// A missing adventure data system counts as zero stars here, but the chest loop below
 		// still calls into it.
 		int totalRank = adventureDataSys == null ? 0 : adventureDataSys.GetTotalLevelRank(instanceID);
-		List<int> requiredCounts = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(instanceID);
+		List<int> requiredCounts = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(instanceID, false);
 		StarCountLabel.text = totalRank.ToString();
 		// Only labels that have both a slot and a configured count are written; extra labels keep
 		// their old text.
@@ -148,7 +148,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
 	{
 		DataSysAdventure adventureDataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
 		int totalRank = adventureDataSys == null ? 0 : adventureDataSys.GetTotalLevelRank(instanceID);
-		List<int> requiredCounts = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(instanceID);
+		List<int> requiredCounts = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(instanceID, false);
 		// Checked on the client before asking the server; too few stars only shows a toast.
 		if (totalRank >= requiredCounts[level]) {
 			HttpInstanceMsgSender.SendStarChestOpenRequest(instanceID, level, (PBStarChestOpenMessage message) => {

@@ -57,10 +57,10 @@ public class BigMapLevelButton : MonoBehaviour
         // A null adventure system counts as 0 stars here. The chest loop below still calls adsys
         // and expects it to be non-null.
         int finishedCnt = (adsys == null ? 0 : adsys.GetTotalLevelRank(conf.ID));
-        int maxCnt = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceTotalStarCount(conf.ID);
+        int maxCnt = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceTotalStarCount(conf.ID, false);
         StarLabel.text = finishedCnt + "/" + maxCnt;
 
-        List<int> chestOpenList = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(conf.ID);
+        List<int> chestOpenList = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceStarChestOpenCounts(conf.ID, false);
         bool showIndicator = false;
         // Three star chests are checked. chestOpenList needs at least three entries. The marker
         // shows if any chest has reached its star threshold and has not yet been withdrawn.

@@ -61,7 +61,7 @@ public class BistroFrameWapper : MonoBehaviour
             MonoBehaviour.Destroy(heroTavernAdvanceEffectGo);
         }
 
-        if (buildingIndicatorObj != null && LittleEmpire2.App.Game.IndicatorMgr.GetBuildingFlag(GlobalType.HeroTavern))
+        if (buildingIndicatorObj != null && LittleEmpire2.App.Game.IndicatorMgr.GetBuildingFlag((int)GlobalType.HeroTavern))
         {
             buildingIndicatorObj.SetActive(true);
         }
@@ -105,7 +105,7 @@ public class BistroFrameWapper : MonoBehaviour
         DataSysUser dsUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         WeeklyMystery.RefreshRewardItem(dsUser.MysteryConfs.weeklyReward, false);
         QuickItemInfo quickInfo = WeeklyMystery.GetComponent<QuickItemInfo>();
-        quickInfo.Init((config.PBItemType) dsUser.MysteryConfs.weeklyReward.type, dsUser.MysteryConfs.weeklyReward.level, false);
+        quickInfo.Init(dsUser.MysteryConfs.weeklyReward.type, dsUser.MysteryConfs.weeklyReward.level, false);
 
         // At most three daily rewards are shown, and never more than the server list holds. This
         // assumes DayMystery has at least that many slots.
@@ -115,7 +115,7 @@ public class BistroFrameWapper : MonoBehaviour
             // The QuickItemInfo is added if missing, because the next line reads it with
             // GetComponent.
             DayMystery[i].gameObject.EnsureComponent<QuickItemInfo>();
-            DayMystery[i].GetComponent<QuickItemInfo>().Init((config.PBItemType)dsUser.MysteryConfs.dailyReward[i].type, dsUser.MysteryConfs.dailyReward[i].level, false);
+            DayMystery[i].GetComponent<QuickItemInfo>().Init(dsUser.MysteryConfs.dailyReward[i].type, dsUser.MysteryConfs.dailyReward[i].level, false);
         }
 
         MysteryCost.text = LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.mysterySummonMojo.ToString();

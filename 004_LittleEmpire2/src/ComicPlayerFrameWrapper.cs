@@ -59,9 +59,11 @@ public class ComicPlayerFrameWrapper : MonoBehaviour
 
         playerComicPrefab(comicObj, comicFinish);
 
-        if (this.backgroundMusic != null)
+        // The comic names its music; a name with no MusicResources member plays nothing.
+        LittleEmpire2.Base.Sound.MusicResources music;
+        if (this.backgroundMusic != null && System.Enum.TryParse(this.backgroundMusic, out music))
         {
-            App.SoundMgr.PlayBkMusic(this.backgroundMusic);
+            App.SoundMgr.PlayBkMusic(music);
         }
     }
 
