@@ -139,7 +139,7 @@ public class AdventureUI : MonoBehaviour
         DataSysTaskList data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
         foreach (var info in data.TaskDic.Values)
         {
-            if (info.TaskType == Task.normal && info.Task.status == (int)taskStatus.canGet)
+            if (info.TaskType == TaskInfo.TASK && info.Task.status == (int)GlobalType.TASK_STATUS_COMPLETE)
             {
                 NewTaskIndicator.SetActive(true);
             }
@@ -147,7 +147,7 @@ public class AdventureUI : MonoBehaviour
 
         // Also drives weak newbie guide 5 from the status of one fixed task, turning it off when
         // the task is absent or its status is not 0.
-        if (data.TaskDic.ContainsKey(71003028L) && data.TaskDic[71003028L].Task.status == 0)
+        if (data.TaskDic.ContainsKey(71003028) && data.TaskDic[71003028].Task.status == 0)
         {
             App.Game.NewbieGuideMgr.SetWeakNewbieguide(5, true);
         }
@@ -165,7 +165,7 @@ public class AdventureUI : MonoBehaviour
             DataSysTaskList data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
             foreach (var info in data.DailyTaskDic.Values)
             {
-                if (info.TaskType == Task.dailyTask && info.DailyTask.status == (int)taskStatus.canGet)
+                if (info.TaskType == TaskInfo.DAILY_TASK && info.DailyTask.status == (int)GlobalType.TASK_STATUS_COMPLETE)
                 {
                     NewDailyTaskIndicator.SetActive(true);
                 }

@@ -118,7 +118,7 @@ public class CrossPvpOppItem : MonoBehaviour
         sysWarrior.SaveCarriedHerosToDisk();
 
         App.Game.GUIFrameMgr.PushStoreFrame();
-        Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrossArena);
+        Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrossArena, null);
     }
 
     /// <summary>
