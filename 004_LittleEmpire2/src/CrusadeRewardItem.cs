@@ -34,7 +34,7 @@ public class CrusadeRewardItem : MonoBehaviour
 
         foreach (PBViewReward reward in rewards)
         {
-            if (reward.type == (int)ResourceType.Gold)
+            if (reward.type == (int)GlobalType.Gold)
             {
                 gold.text = reward.count.ToString();
             }

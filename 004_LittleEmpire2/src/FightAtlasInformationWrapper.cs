@@ -289,7 +289,7 @@ public class FightAtlasInformationWrapper : MonoBehaviour
             extraConf.attrType = item.Key;
             // Reduces the sum by GetExtraFactor; for example 350 with factor 0.6 becomes 350 - 210
             // = 140.
-            extraConf.extra = (item.Value == 0) ? 0 : item.Value - (item.Value * GetExtraFactor());
+            extraConf.extra = (item.Value == 0) ? 0 : (float)(item.Value - (item.Value * GetExtraFactor()));
             comp.GetComponent<AttributeConfItem>().FormationAttrConf = extraConf;                        
             comp.gameObject.AddToParent(TabFormationAttrCtl.gameObject, true);
             Debug.Log("---> key   :" + item.Key);

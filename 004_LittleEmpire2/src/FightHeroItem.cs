@@ -109,7 +109,7 @@ public class FightHeroItem : MonoBehaviour
             {
                 PowerObj.SetActive(true);
 
-                int power = DataSysWarrior.GetHeroPower(viewHero);
+                float power = DataSysWarrior.GetHeroPower(viewHero);
                 PowerRank.text = power.ToString("F0");
             }
         }

@@ -526,7 +526,7 @@ namespace LittleEmpire2.GameLogic.UI
 						ShowBuildingFeature(3,4,false);
 						SetFeatureIcon("icon_info");
 						SetFeatureText(MultilanguageMgr.GetMutiText("text_755"));
-						bool showIndicator=App.Game.IndicatorMgr.GetBuildingButtonFlag(GlobalType.TrainingInstitute,3);
+						bool showIndicator=App.Game.IndicatorMgr.GetBuildingButtonFlag((int)GlobalType.TrainingInstitute,3);
 						ShowBuildingFeature2(4,4,showIndicator);
 						SetFeature2Icon("icon_soldierup");
 						SetFeature2Text(MultilanguageMgr.GetMutiText("text_568"));
@@ -552,7 +552,7 @@ namespace LittleEmpire2.GameLogic.UI
 						ShowBuildingFeature(3,4,false);
 						SetFeatureIcon("icon_info");
 						SetFeatureText(MultilanguageMgr.GetMutiText("text_755"));
-						bool showIndicator=App.Game.IndicatorMgr.GetBuildingButtonFlag(GlobalType.Knowledgetrees,3);
+						bool showIndicator=App.Game.IndicatorMgr.GetBuildingButtonFlag((int)GlobalType.Knowledgetrees,3);
 						ShowBuildingFeature2(4,4,showIndicator);
 						SetFeature2Icon("icon_soldierup");
 						SetFeature2Text(MultilanguageMgr.GetMutiText("text_568"));
@@ -579,7 +579,7 @@ namespace LittleEmpire2.GameLogic.UI
 					ShowBuildingFeature(1,2,false);
 					SetFeatureIcon("icon_gemreback");
 					SetFeatureText(MultilanguageMgr.GetMutiText("text_1029"));
-					bool showIndicator=App.Game.IndicatorMgr.GetBuildingButtonFlag(GlobalType.GemFactory,1);
+					bool showIndicator=App.Game.IndicatorMgr.GetBuildingButtonFlag((int)GlobalType.GemFactory,1);
 					ShowBuildingFeature2(2,2,showIndicator);
 					SetFeature2Icon("icon_gemshop");
 					SetFeature2Text(MultilanguageMgr.GetMutiText("text_1031"));

@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (Instance.InNetWaitGuide
                 && App.HttpManager.State != HttpManagerBase.SendingState.NetworkErrorPending)
             {
-                GuideManager.Instance().PostOnNextStep();
+                GuideManager.Instance().PostOnNextStep(null);
                 GuideManager.Instance().NextStep();
                 Instance.InNetWaitGuide = false;
             }
