@@ -15,6 +15,11 @@ namespace LittleEmpire2.GameLogic.UI
         protected bool isModal = false;
         protected bool needBlurScene = true;
         protected bool haveShowAnimation = true;
+        /// <summary>
+        /// Whether the city scene should stand still while this frame is open; a frame that lets
+        /// the player keep working the scene (ExpandTerrainFrame) turns it off.
+        /// </summary>
+        protected bool pauseLogicSceneManager = true;
         protected ENeedResBarType needResBarType = ENeedResBarType.eIgnore;
         public bool needNotice = false;
 
@@ -65,6 +70,11 @@ namespace LittleEmpire2.GameLogic.UI
         public bool HaveShowAni
         {
             get { return haveShowAnimation; }
+        }
+
+        public bool PauseLogicSceneManager
+        {
+            get { return pauseLogicSceneManager; }
         }
 
         /// <summary>
