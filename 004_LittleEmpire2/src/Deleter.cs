@@ -1,14 +1,18 @@
 using UnityEngine;
 
 /// <summary>
-/// Destroys its object DelayTime seconds after it starts, as a played effect's copy needs.
+/// Destroys its game object DelayTime seconds after it starts. Set DelayTime right after
+/// AddComponent; the countdown begins on the next frame.
 /// </summary>
 public class Deleter : MonoBehaviour
 {
-	public float DelayTime = 2f;
+    /// <summary>
+    /// Seconds to live; an effect that leaves it unset lives 3 seconds.
+    /// </summary>
+    public float DelayTime = 3f;
 
-	void Start()
-	{
-		Destroy(gameObject, DelayTime);
-	}
+    void Start()
+    {
+        Destroy(gameObject, DelayTime);
+    }
 }
