@@ -34,7 +34,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(14, Name=@"bossConf")]
         public global::System.Collections.Generic.List<config.PBBossConf> bossConf { get; set; } = new global::System.Collections.Generic.List<config.PBBossConf>();
         [global::ProtoBuf.ProtoMember(15, Name=@"bossDpsScoreConf")]
-        public int bossDpsScoreConf { get; set; }
+        public global::System.Collections.Generic.List<config.PBBossDpsScoreConf> bossDpsScoreConf { get; set; } = new global::System.Collections.Generic.List<config.PBBossDpsScoreConf>();
         [global::ProtoBuf.ProtoMember(16, Name=@"bossRankConf")]
         public global::System.Collections.Generic.List<config.PBBossRankRewardConf> bossRankConf { get; set; } = new global::System.Collections.Generic.List<config.PBBossRankRewardConf>();
         [global::ProtoBuf.ProtoMember(17, Name=@"bossScoreRewardConf")]

@@ -208,7 +208,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(65, Name=@"hasUserRune")]
         public bool hasUserRune { get; set; }
         [global::ProtoBuf.ProtoMember(66, Name=@"helpUserInfo")]
-        public string helpUserInfo { get; set; } = "";
+        public view.PBViewHelpUserInfo helpUserInfo { get; set; }
         [global::ProtoBuf.ProtoMember(67, Name=@"heroArtFragments")]
         public global::System.Collections.Generic.List<view.PBViewArtifactFragment> heroArtFragments { get; set; } = new global::System.Collections.Generic.List<view.PBViewArtifactFragment>();
         [global::ProtoBuf.ProtoMember(68, Name=@"heroSkill")]

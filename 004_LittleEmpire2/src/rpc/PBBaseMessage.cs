@@ -154,9 +154,9 @@ namespace rpc
         [global::ProtoBuf.ProtoMember(74, Name=@"enhanceHeroSkill")]
         public rpc.PBEnhanceHeroSkillMessage enhanceHeroSkill { get; set; }
         [global::ProtoBuf.ProtoMember(75, Name=@"enlargeCityFight")]
-        public int enlargeCityFight { get; set; }
+        public rpc.PBEnlargeCityFightMessage enlargeCityFight { get; set; }
         [global::ProtoBuf.ProtoMember(76, Name=@"enlargeCityPrepare")]
-        public int enlargeCityPrepare { get; set; }
+        public rpc.PBEnlargeCityPrepareMessage enlargeCityPrepare { get; set; }
         [global::ProtoBuf.ProtoMember(77, Name=@"enlargeFriend")]
         public rpc.PBEnlargeFriendMessage enlargeFriend { get; set; }
         [global::ProtoBuf.ProtoMember(78, Name=@"equipBreakOut")]
@@ -416,7 +416,7 @@ namespace rpc
         [global::ProtoBuf.ProtoMember(205, Name=@"worldBossFight")]
         public rpc.PBWorldBossFightMessage worldBossFight { get; set; }
         [global::ProtoBuf.ProtoMember(206, Name=@"worldBossPrepare")]
-        public int worldBossPrepare { get; set; }
+        public rpc.PBWorldBossPrepareMessage worldBossPrepare { get; set; }
         [global::ProtoBuf.ProtoMember(207, Name=@"worldBossRefresh")]
         public rpc.PBWorldBossRefreshMessage worldBossRefresh { get; set; }
         [global::ProtoBuf.ProtoMember(208, Name=@"worldBossReplay")]
