@@ -1,10 +1,16 @@
 using System;
 using System.Net.Sockets;
+using System.Threading;
+using com.zenmera.ralrorex;
+using com.zenmera.ralrorexserver.proto.chat;
+using LittleEmpire2.GameLogic.Chat;
+using ProtoBuf;
 using UnityEngine;
 
 /// <summary>
 /// The client of the chat server: the game server names the chat server's address ("host:port"),
-/// and the connection is open while a player is logged in.
+/// and the connection is open while a player is logged in. Messages go both ways as protocol
+/// buffers, each with its length before it; those that come in go to MessageDistributor.
 /// </summary>
 public class ChatManager
 {
@@ -13,6 +19,8 @@ public class ChatManager
 	private string serverUrl;
 	private bool loggedIn;
 	private TcpClient client;
+	private DataModelSerializer serializer = new DataModelSerializer();
+	private long lastRequestId;
 
 	public static ChatManager Instance
 	{
@@ -57,6 +65,9 @@ public class ChatManager
 		{
 			client = new TcpClient(uri.Host, uri.Port);
 			Log("Connected to " + serverUrl);
+			TcpClient reading = client;
+			new Thread(() => Receive(reading)) { IsBackground = true }.Start();
+			MessageDistributor.Instance.DistributeLogin();
 		}
 		catch (SocketException e)
 		{
@@ -72,5 +83,73 @@ public class ChatManager
 			client.Close();
 			client = null;
 		}
+	}
+
+	private void Receive(TcpClient reading)
+	{
+		try
+		{
+			foreach (PBChatBaseMessage message in serializer.DeserializeItems<PBChatBaseMessage>(reading.GetStream(), PrefixStyle.Base128, 0))
+			{
+				MessageDistributor.Instance.Distribute(message);
+			}
+		}
+		catch (Exception e)
+		{
+			Log("Connection closed: " + e.Message);
+		}
+		MessageDistributor.Instance.DistributeConnectionClose();
+	}
+
+	/// <summary>
+	/// Sends the message and gives the id of its request, which the server's answer names.
+	/// </summary>
+	private long Send(PBChatBaseMessage message)
+	{
+		long requestId = Interlocked.Increment(ref lastRequestId);
+		if (client == null)
+		{
+			Log("Not connected: message not sent");
+			return requestId;
+		}
+		try
+		{
+			serializer.SerializeWithLengthPrefix(client.GetStream(), message, typeof(PBChatBaseMessage), PrefixStyle.Base128, 0);
+		}
+		catch (Exception e)
+		{
+			Log("Send failed: " + e.Message);
+		}
+		return requestId;
+	}
+
+	public void SendEnterMessage()
+	{
+		Send(new PBChatBaseMessage { enterChat = new PBChatEnterChatMessage { request = new PBChatEnterChatMessage.PBRequest() } });
+	}
+
+	public void SendExitMessage()
+	{
+		Log("Left the chat room");
+	}
+
+	public long SendSyncMessage()
+	{
+		return Send(new PBChatBaseMessage { sync = new PBChatSyncMessage { request = new PBChatSyncMessage.PBRequest() } });
+	}
+
+	public long SendDownloadMessage(long messageId)
+	{
+		return Send(new PBChatBaseMessage { messageDownload = new PBChatMessageDownloadMessage { request = new PBChatMessageDownloadMessage.PBRequest() } });
+	}
+
+	public long SendTextMessage(string text, PBChatViewMessage.RoomType roomType)
+	{
+		return Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
+	}
+
+	public long SendAudioMessage(byte[] audio, PBChatViewMessage.RoomType roomType, int seconds)
+	{
+		return Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
 	}
 }

@@ -10,6 +10,7 @@ using LittleEmpire2.GameLogic.Storage;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic.Chat;
 using view;
 using rpc;
 
@@ -209,8 +210,8 @@ public class TalkVoiceItem : MonoBehaviour
             if (c.key == 12)
             {
                 userDestiny = c.valueInt;
-                SpTexture.color = UIUtils.GetQualityColor(ConfigureMgr.GetDestinyQuality(userDestiny));
-                SpFrame.spriteName = UIUtils.GetSpriteNameByQuality(ConfigureMgr.GetDestinyQuality(userDestiny));
+                SpTexture.color = UIUtils.GetQualityColor(App.Game.ConfigureMgr.GetDestinyQuality(userDestiny));
+                SpFrame.spriteName = UIUtils.GetSpriteNameByQuality(App.Game.ConfigureMgr.GetDestinyQuality(userDestiny));
             }
             if (c.key == 8)
             {
