@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.LogicObjs;
 using ProtoBuf;
 using VALRORIO;
 using VALRORIO.Configs;
@@ -114,5 +115,21 @@ public class BattleTests
 		var mask = new GameObject("mask");
 		mask.AddComponent<XDataBlackMaskBehaviour>();
 		Assert.NotNull(mask.GetComponent<BlackMaskBehaviour>());
+	}
+
+	[Fact]
+	public void StoneLookIsDoneOnceItsFlagIsOff_AndGivesTheColourBack()
+	{
+		var material = new Material(Shader.Find("Diffuse"));
+		material.color = Color.red;
+		var stone = new StoneSpecialEffect(material);
+
+		stone.FlagOn();
+		Assert.False(stone.Update());
+		Assert.NotEqual(Color.red, material.color);
+
+		stone.FlagOff();
+		Assert.True(stone.Update());
+		Assert.Equal(Color.red, material.color);
 	}
 }
