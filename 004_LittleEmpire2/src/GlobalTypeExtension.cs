@@ -7,6 +7,23 @@ using LittleEmpire2.GameLogic;
 /// </summary>
 public static class GlobalTypeExtension
 {
+    /// <summary>
+    /// The tavern's two recruitments, by their PBTavernConf id: bronze chests and gold (elite) ones.
+    /// </summary>
+    public enum ETavern
+    {
+        DISTAGE = 0,
+        ELITESTAGE = 1,
+    }
+
+    /// <summary>
+    /// Building types by use: the tavern, where heroes are recruited.
+    /// </summary>
+    public enum EObjType
+    {
+        RECRUIT = 10000006,
+    }
+
     public static string UserMaleModelName = "h_900_model_01";
     public static string UserFemaleMaleModelName = "h_901_model_01";
     public static string UserMaleTextureName = "h_900_texture_01";
