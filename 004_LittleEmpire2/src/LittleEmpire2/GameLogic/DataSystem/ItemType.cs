@@ -19,6 +19,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         expItem = 14,
         mainHeroSkillResetCard = 20,
-        redpacket
+        redpacket,
+        // The hero exp item under the name the bag checks use.
+        heroExp = expItem
     }
 }
