@@ -5,6 +5,10 @@ namespace config
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBBossDpsScoreConf")]
     public partial class PBBossDpsScoreConf : global::ProtoBuf.IExtensible
     {
+        [global::ProtoBuf.ProtoMember(1, Name=@"bossLevel")]
+        public int bossLevel { get; set; }
+        [global::ProtoBuf.ProtoMember(2, Name=@"score")]
+        public int score { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

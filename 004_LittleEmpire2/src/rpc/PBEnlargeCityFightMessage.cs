@@ -26,6 +26,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"heroLevelUp")]
+            public global::System.Collections.Generic.List<long> heroLevelUp { get; set; } = new global::System.Collections.Generic.List<long>();
+            [global::ProtoBuf.ProtoMember(2, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+            [global::ProtoBuf.ProtoMember(3, Name=@"summary")]
+            public view.PBBattleSummaryMessage summary { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -18,7 +18,7 @@ namespace rpc
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"currency")]
-            public int currency { get; set; }
+            public string currency { get; set; } = "";
             [global::ProtoBuf.ProtoMember(2, Name=@"receipt")]
             public string receipt { get; set; } = "";
             [global::ProtoBuf.ProtoMember(3, Name=@"source")]
