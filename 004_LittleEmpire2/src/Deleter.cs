@@ -1,18 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Destroys its game object DelayTime seconds after it starts. Set DelayTime right after
-/// AddComponent; the countdown begins on the next frame.
+/// Destroys its object DelayTime seconds after it starts, as a played effect's copy needs.
 /// </summary>
 public class Deleter : MonoBehaviour
 {
-    /// <summary>
-    /// Seconds to live; an effect that leaves it unset lives 3 seconds.
-    /// </summary>
-    public float DelayTime = 3f;
+	public float DelayTime = 2f;
 
-    void Start()
-    {
-        Destroy(gameObject, DelayTime);
-    }
+	void Start()
+	{
+		Destroy(gameObject, DelayTime);
+	}
 }

@@ -1,26 +1,24 @@
 using UnityEngine;
 
 /// <summary>
-/// Switches its game object off DisableAfterSeconds after each time it is switched on. The time
-/// is read when it runs out, so it may be set after the object is switched on. Real time is
-/// used, so a paused game still switches it off.
+/// Switches its object off DisableAfterSeconds after it is switched on.
 /// </summary>
 public class DisableInTime : MonoBehaviour
 {
-    public float DisableAfterSeconds = 1f;
+	public float DisableAfterSeconds;
 
-    private float enabledAt;
+	private float enabledTime;
 
-    void OnEnable()
-    {
-        enabledAt = Time.realtimeSinceStartup;
-    }
+	void OnEnable()
+	{
+		enabledTime = Time.time;
+	}
 
-    void Update()
-    {
-        if (Time.realtimeSinceStartup - enabledAt >= DisableAfterSeconds)
-        {
-            gameObject.SetActive(false);
-        }
-    }
+	void Update()
+	{
+		if (Time.time - enabledTime >= DisableAfterSeconds)
+		{
+			gameObject.SetActive(false);
+		}
+	}
 }

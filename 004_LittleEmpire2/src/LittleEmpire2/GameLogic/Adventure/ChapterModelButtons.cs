@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.UnityEx;
+using LittleEmpire2.Base.Util;
 using config;
 
 namespace LittleEmpire2.GameLogic.Adventure
@@ -274,7 +275,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 			LittleEmpire2.GameLogic.DataSystem.DataSysAdventure adData = App.Game.DataSysMgr.GetDataSys(301) as LittleEmpire2.GameLogic.DataSystem.DataSysAdventure;
 			var state = App.Game.GameStateMgr.ActiveState as GameState.AdventureChapterState;
 			// Falls back to general mode when the active state is not a chapter state.
-			if (state == null || state.Mode == GameState.AdventureChapterState.AdventureMode.General)
+			if (state == null || state.Mode == GameState.AdventureChapterState.AdventureMode.Normal)
 				firstLockedChapterIndex = adData.GetFirstLockedInstanceIndex();
 			else
 				firstLockedChapterIndex = adData.GetFirstLockedEliteInstanceIndex();
