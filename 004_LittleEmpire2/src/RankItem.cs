@@ -102,7 +102,7 @@ using UnityEngine;
             // clicked.
             ActivityRankName = Name.text;
 
-            Http_HeroManagemnet_Sender.VisitArmyLayout(UserId);
+            Http_HeroManagemnet_Sender.VisitArmyLayout(UserId, false);
         }
 
         private void Awake()
