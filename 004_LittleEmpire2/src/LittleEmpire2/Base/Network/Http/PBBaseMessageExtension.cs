@@ -9,8 +9,8 @@ namespace LittleEmpire2.Base.Network.Http
     {
         /// <summary>
         /// Looks for a PBBaseMessage property named after the action, first with the first letter
-        /// lowercased, then exactly. For example, Login tries "login" and then "Login". It then
-        /// reads that value's commonResponse property.
+        /// lowercased, then exactly (Login tries "login" and then "Login"), else takes the message the
+        /// reply sets. It then reads that value's commonResponse property.
         /// </summary>
         public static PBCommonResponse GetCommonResponseOfAction(this PBBaseMessage message, PBBaseMessage.Action action)
         {
@@ -23,7 +23,15 @@ namespace LittleEmpire2.Base.Network.Http
                 pi = typeof(PBBaseMessage).GetProperty(checkNames[i]);
             }
 
-            // Throws if neither name exists or the property value is null.
+            // Most actions hold their message under another name (CHARGE_GET_REWARD in chargeGetReward):
+            // then it is the one message property that the reply sets.
+            foreach (PropertyInfo candidate in typeof(PBBaseMessage).GetProperties())
+            {
+                if (pi == null && candidate.PropertyType.GetProperty("commonResponse") != null && candidate.GetValue(message, null) != null)
+                    pi = candidate;
+            }
+
+            // Throws if no such property exists or its value is null.
             Object msg = pi.GetGetMethod().Invoke(message, null);
             Type msgType = msg.GetType();
             PropertyInfo commonResponsePi = msgType.GetProperty("commonResponse");
