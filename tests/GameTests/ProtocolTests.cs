@@ -89,4 +89,14 @@ public class ProtocolTests
 		Assert.Throws<InvalidOperationException>(() => new DataModelSerializer().Serialize(ms, new PBConf()));
 		Assert.Throws<InvalidOperationException>(() => new ConfigSerializer().Serialize(ms, new PBBaseMessage()));
 	}
+
+	[Fact]
+	public void CommonResponseOfAction_FoundUnderTheActionsNameOrUnderAnother()
+	{
+		var byName = new PBBaseMessage { action = PBBaseMessage.Action.AgreeInvite, agreeInvite = new PBAgreeInviteMessage { commonResponse = new PBCommonResponse { success = true } } };
+		Assert.True(LittleEmpire2.Base.Network.Http.PBBaseMessageExtension.GetCommonResponseOfAction(byName, byName.action).success);
+
+		var otherName = new PBBaseMessage { action = PBBaseMessage.Action.CHARGE_GET_REWARD, chargeGetReward = new PBChargeGetRewardMessage { commonResponse = new PBCommonResponse { error = 7 } } };
+		Assert.Equal(7, LittleEmpire2.Base.Network.Http.PBBaseMessageExtension.GetCommonResponseOfAction(otherName, otherName.action).error);
+	}
 }
