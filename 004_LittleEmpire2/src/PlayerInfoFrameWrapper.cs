@@ -238,7 +238,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour
         netParams.Add("uname", Uri.EscapeUriString(userData.ViewUser.userInfo.name));
         netParams.Add("gid", "50000018");
         netParams.Add("count", "1");
-        var url = AddFormParams("http://203.0.113.10:9715/api2/testAddItem", netParams);
+        var url = AddFormParams(LittleEmpire2.Base.Define.BaseDefine.HTTP_SERVER_URL + "api2/testAddItem", netParams);
 
          
         WWW www = new WWW(url);
