@@ -120,7 +120,7 @@ public class HomeBuildingData: MonoBehaviour
                 // The frame's BelongType is set before Active so the frame opens in the basic
                 // mode.
                 EventAdventureFrame ef = (EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame(230);
-                ef.BelongType = (int)FrameShowType.Basic;
+                ef.BelongType = 1; // 1 the basic events, 2 the others, as BuildingMenuSelectFrame sets it
                 App.Game.GUIFrameMgr.Active(230);
                 break;
             }
