@@ -7,6 +7,9 @@ namespace VALRORIO
 	{
 		PVE,
 		PVP,
-		Edit
+		Edit,
+		// The crusade state's names: its normal battle is the player-run PVE fight, its 1v1 the auto-run PVP one.
+		Normal = PVE,
+		On1v1Battle = PVP
 	}
 }

@@ -27,7 +27,7 @@ namespace rpc
         public partial class PBResponse : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"users")]
-            public global::System.Collections.Generic.List<view.PBViewUser> users { get; set; } = new global::System.Collections.Generic.List<view.PBViewUser>();
+            public global::System.Collections.Generic.List<view.PBViewUserSimple> users { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserSimple>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

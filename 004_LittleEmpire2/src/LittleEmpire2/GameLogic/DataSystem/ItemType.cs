@@ -20,6 +20,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         expItem = 14,
         mainHeroSkillResetCard = 20,
         redpacket,
+        // Numbered after redpacket; nothing in the tree fixes its value.
+        masterScroll,
         // The hero exp item under the name the bag checks use.
         heroExp = expItem
     }

@@ -1,5 +1,6 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using rpc;
+using view;
 using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;

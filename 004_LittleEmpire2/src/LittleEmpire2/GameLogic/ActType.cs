@@ -1,0 +1,19 @@
+namespace LittleEmpire2.GameLogic
+{
+    // Activity types. The code fixes 1002, 1003, 1035, 1042 and 1043; nothing in the tree fixes the others, numbered in order.
+    public enum ActType
+    {
+        DailyBonusAct, JDAct, LevelContinue, NewerRechargeAct, RechargeInGiftAct, SCAct, ShooterAct, VipLoginAct, VipSignInAct,
+        NewerLoginAct = 1002, NewerLevelAct = 1003, TVAct = 1035, MobilePhoneBindingAct = 1042, WechatAct = 1043
+    }
+
+    // Server values of activity rules, bindings and sign-ins: nothing in the tree fixes their numbers, numbered in order.
+    public enum RuleType { level }
+    public enum REGULATION { NOT_REWARD }
+    public enum BindingStatus { ENTERED }
+    public enum SIGNTYPE { CAN_SIGN, CAN_REPAIR_SIGN }
+    public enum STATUS { NEED_SEL }
+
+    // Main hero skill positions, none meaning no skill; bronze to diamond run in order.
+    public enum SkillPos { none, bronze, diamond }
+}
