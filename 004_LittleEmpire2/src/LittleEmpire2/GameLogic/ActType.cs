@@ -16,4 +16,7 @@ namespace LittleEmpire2.GameLogic
 
     // Main hero skill positions, none meaning no skill; bronze to diamond run in order.
     public enum SkillPos { none, bronze, diamond }
+
+    // Raid types as Battle3DState.CurrRaidType holds them; the adventure raid is the wave raid, type 3 of its result screen.
+    public enum RaidInstanceType { RIT_Adventure = 3 }
 }

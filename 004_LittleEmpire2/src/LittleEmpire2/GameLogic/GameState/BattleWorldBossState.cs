@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using VALRORIO;
+using InstHero = VALRORIO.Hero;
 using rpc;
 using VALRORIO.Data;
 using LittleEmpire2.GameLogic.UI;

@@ -41,6 +41,9 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
         public bool IsFavorite { get; set; }
 
+        // Read mark that the mail lists show and test before sending a mark-as-read request.
+        public bool IsRead { get; set; }
+
         public bool IsRemovedFromSourceFolder { get; set; }
 
         public virtual object ToJsonObject()
@@ -56,6 +59,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             obj["ContentID"] = ContentID as object;
             obj["ContentSeperateIndex"] = ContentSeperateIndex as object;
             obj["IsFavorite"] = IsFavorite as object;
+            obj["IsRead"] = IsRead as object;
             obj["IsRemovedFromSourceFolder"] = IsRemovedFromSourceFolder as object;
             return obj;
         }
@@ -74,6 +78,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             ContentID = JSONUtils.TryGet<string>(_obj, "ContentID") ?? string.Empty;
             ContentSeperateIndex = JSONUtils.TryGet<int>(_obj, "ContentSeperateIndex");
             IsFavorite = JSONUtils.TryGet<bool>(_obj, "IsFavorite");
+            IsRead = JSONUtils.TryGet<bool>(_obj, "IsRead");
             IsRemovedFromSourceFolder = JSONUtils.TryGet<bool>(_obj, "IsRemovedFromSourceFolder");
         }
     }
