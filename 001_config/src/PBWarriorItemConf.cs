@@ -166,7 +166,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(77, Name=@"passiveSkillInfo")]
         public global::System.Collections.Generic.List<int> passiveSkillInfo { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(78, Name=@"petInfo")]
-        public global::System.Collections.Generic.List<string> petInfo { get; set; } = new global::System.Collections.Generic.List<string>();
+        public global::System.Collections.Generic.List<int> petInfo { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(79, Name=@"physicalArmorGrow_X10")]
         public global::System.Collections.Generic.List<int> physicalArmorGrow_X10 { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(80, Name=@"playEffect")]

@@ -70,7 +70,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(32, Name=@"tasks")]
         public global::System.Collections.Generic.List<view.PBViewUserTask> tasks { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserTask>();
         [global::ProtoBuf.ProtoMember(33, Name=@"userAppAlliance")]
-        public global::System.Collections.Generic.List<int> userAppAlliance { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewAllianceSimple> userAppAlliance { get; set; } = new global::System.Collections.Generic.List<view.PBViewAllianceSimple>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -6,7 +6,7 @@ namespace view
     public partial class PBViewLayout : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"heroLayoutData")]
-        public global::System.Collections.Generic.List<int> heroLayoutData { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<long> heroLayoutData { get; set; } = new global::System.Collections.Generic.List<long>();
         [global::ProtoBuf.ProtoMember(2, Name=@"name")]
         public string name { get; set; } = "";
         [global::ProtoBuf.ProtoMember(3, Name=@"warriorLayoutData")]

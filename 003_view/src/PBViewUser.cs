@@ -325,7 +325,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(107, Name=@"userAllianceBossWar")]
         public view.PBViewUserAllianceBossWar userAllianceBossWar { get; set; }
         [global::ProtoBuf.ProtoMember(108, Name=@"userAppAlliance")]
-        public global::System.Collections.Generic.List<int> userAppAlliance { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewAllianceSimple> userAppAlliance { get; set; } = new global::System.Collections.Generic.List<view.PBViewAllianceSimple>();
         [global::ProtoBuf.ProtoMember(109, Name=@"userBossWar")]
         public view.PBViewUserBossWar userBossWar { get; set; }
         [global::ProtoBuf.ProtoMember(110, Name=@"userGuide")]

@@ -20,7 +20,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"difficulty")]
             public int difficulty { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"heroLayoutData")]
-            public global::System.Collections.Generic.List<int> heroLayoutData { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<long> heroLayoutData { get; set; } = new global::System.Collections.Generic.List<long>();
             [global::ProtoBuf.ProtoMember(3, Name=@"playback")]
             public VALRORIO.Data.PlaybackData playback { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"resultType")]

@@ -14,6 +14,7 @@ using userconfigs;
 using UnityEngine;
 using view;
 using VALRORIO.Data;
+using PBAllianceTitle = view.PBViewAlliance.PBAllianceTitle;
 
 
 namespace LittleEmpire2.GameLogic.DataSystem
