@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             foreach (view.PBViewHeroArtifact equipArtifact in mainUser.ViewUser.artifacts)
             {
                 // Only equip-type artifacts are listed; other artifact types are skipped.
-                if (equipArtifact.GetConfType() == PBArtifactType.ArtifactTypeEquip)
+                if (equipArtifact.GetConfType() == (int)config.PBArtifactConf.PBArtifactType.ArtifactTypeEquip)
                 {
                     artifacrList.Add(new UIGameItem(equipArtifact));
                 }
