@@ -18,13 +18,15 @@ namespace config
         [global::ProtoBuf.ProtoMember(6, Name=@"serialNumber")]
         public int serialNumber { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"showHeros")]
-        public int showHeros { get; set; }
+        public global::System.Collections.Generic.List<int> showHeros { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(8, Name=@"talkerId")]
         public string talkerId { get; set; } = "";
         [global::ProtoBuf.ProtoMember(9, Name=@"talkerType")]
         public config.PBScenarioConf.PBInterlocutorType talkerType { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"timePointType")]
         public int timePointType { get; set; }
+        [global::ProtoBuf.ProtoMember(12, Name=@"timeLine")]
+        public float timeLine { get; set; }
         [global::ProtoBuf.ProtoMember(11, Name=@"voice")]
         public string voice { get; set; } = "";
 

@@ -575,13 +575,13 @@ namespace UnityEngine
 		public bool loop { get; set; }
 		public float duration { get; set; }
 
-		public void Play()
+		public void Play(bool withChildren = true)
 		{
 			isPlaying = true;
 			isPaused = false;
 		}
 
-		public void Stop()
+		public void Stop(bool withChildren = true)
 		{
 			isPlaying = false;
 			isPaused = false;
@@ -602,7 +602,7 @@ namespace UnityEngine
 			isPaused = true;
 		}
 
-		public void Clear()
+		public void Clear(bool withChildren = true)
 		{
 		}
 	}

@@ -20,6 +20,7 @@ namespace LittleEmpire2.GameLogic.Conf
 			this.DialogID = conf.dialogId;
 			this.Voice = conf.voice;
 			this.ShowHeros = new List<int>(conf.showHeros);
+			this.TimeLine = conf.timeLine;
 		}
 
 		public int SerialNumber	{ get; private set; }
@@ -30,6 +31,7 @@ namespace LittleEmpire2.GameLogic.Conf
 		public string DialogID	{ get; private set; }
 		public string Voice	{ get; private set; }
 		public List<int> ShowHeros	{ get; private set; }
+		public float TimeLine	{ get; private set; }
 
 		public bool HasShowHero
 		{
