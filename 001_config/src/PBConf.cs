@@ -118,7 +118,7 @@ namespace config
         [global::ProtoBuf.ProtoMember(56, Name=@"mistyLevelConf")]
         public global::System.Collections.Generic.List<config.PBMistyIntanceLevelConf> mistyLevelConf { get; set; } = new global::System.Collections.Generic.List<config.PBMistyIntanceLevelConf>();
         [global::ProtoBuf.ProtoMember(57, Name=@"mistyScoreConf")]
-        public int mistyScoreConf { get; set; }
+        public global::System.Collections.Generic.List<config.PBMistyScoreRewardConf> mistyScoreConf { get; set; } = new global::System.Collections.Generic.List<config.PBMistyScoreRewardConf>();
         [global::ProtoBuf.ProtoMember(58, Name=@"monsterSkillConf")]
         public global::System.Collections.Generic.List<config.PBHeroSkillConf> monsterSkillConf { get; set; } = new global::System.Collections.Generic.List<config.PBHeroSkillConf>();
         [global::ProtoBuf.ProtoMember(59, Name=@"mysteryShopConfs")]

@@ -9,6 +9,8 @@ namespace config
         public global::System.Collections.Generic.List<view.PBViewReward> rewards { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
         [global::ProtoBuf.ProtoMember(2, Name=@"score")]
         public int score { get; set; }
+        [global::ProtoBuf.ProtoMember(3, Name=@"level")]
+        public int level { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
