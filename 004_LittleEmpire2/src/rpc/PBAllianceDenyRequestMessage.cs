@@ -18,7 +18,7 @@ namespace rpc
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
             [global::ProtoBuf.ProtoMember(1, Name=@"targetId")]
-            public global::System.Collections.Generic.List<int> targetId { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<long> targetId { get; set; } = new global::System.Collections.Generic.List<long>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

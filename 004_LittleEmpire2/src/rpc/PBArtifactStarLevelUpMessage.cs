@@ -22,7 +22,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(2, Name=@"gid")]
             public global::System.Collections.Generic.List<int> gid { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(3, Name=@"materialId")]
-            public global::System.Collections.Generic.List<int> materialId { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<long> materialId { get; set; } = new global::System.Collections.Generic.List<long>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
