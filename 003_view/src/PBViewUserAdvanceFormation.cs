@@ -10,7 +10,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(2, Name=@"nextMojo")]
         public int nextMojo { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"synthesisFormation")]
-        public int synthesisFormation { get; set; }
+        public global::System.Collections.Generic.List<int> synthesisFormation { get; set; } = new global::System.Collections.Generic.List<int>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -39,7 +39,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"currentScore")]
             public int currentScore { get; set; }
             [global::ProtoBuf.ProtoMember(2, Name=@"monsterRewardRecord")]
-            public int monsterRewardRecord { get; set; }
+            public global::System.Collections.Generic.List<int> monsterRewardRecord { get; set; } = new global::System.Collections.Generic.List<int>();
             [global::ProtoBuf.ProtoMember(3, Name=@"nextPlayback")]
             public VALRORIO.Data.PlaybackData nextPlayback { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"reward")]
