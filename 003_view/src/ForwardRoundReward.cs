@@ -6,7 +6,7 @@ namespace view
     public partial class ForwardRoundReward : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"roundReward")]
-        public global::System.Collections.Generic.List<int> roundReward { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewReward> roundReward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

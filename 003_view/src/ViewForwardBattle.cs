@@ -6,7 +6,7 @@ namespace view
     public partial class ViewForwardBattle : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"championReward")]
-        public global::System.Collections.Generic.List<int> championReward { get; set; } = new global::System.Collections.Generic.List<int>();
+        public global::System.Collections.Generic.List<view.PBViewReward> championReward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
         [global::ProtoBuf.ProtoMember(2, Name=@"finalTime")]
         public long finalTime { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"qualifyingEndCountDown")]
