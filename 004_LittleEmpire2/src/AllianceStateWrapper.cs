@@ -27,7 +27,7 @@ public class AllianceStateWrapper : MonoBehaviour {
         // 打开建筑信息
         var operationMgr = App.Game.LogicSceneMgr.OperationMgr as BuildingOperationMgr;
         if (operationMgr != null) {
-            var logicObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.LOT_BUILDING);
+            var logicObjs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_BUILDING);
             foreach (LogicObj logicObj in logicObjs) {
                 // This icon is a child of the building's object, so its parent is matched against
                 // each building.

@@ -10,6 +10,7 @@ using view;
 using config;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
 using System.Collections.Generic;
 using LittleEmpire2.Base.Sound;

@@ -221,7 +221,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 		GoReward.gameObject.SetActive(value: false);
 		// The flag passed here is true when the free draw is on cooldown or today's limit is
 		// reached, so the draw is charged.
-		Http_HeroManagemnet_Sender.SendHeroRecuitRequest(BistroLotteryOneFrame.Instance.LotteryType, isRecruitByCost, isFromHeros: false, delegate(PBBaseMessage msgReq, PBBaseMessage msgRsp)
+		Http_HeroManagemnet_Sender.SendHeroRecuitRequest(BistroLotteryOneFrame.Instance.LotteryType, isRecruitByCost, false, delegate(PBBaseMessage msgReq, PBBaseMessage msgRsp)
 		{
 			// On failure nothing is reset: the hero was already cleared by the click handler and
 			// the reward icon hidden above, so the screen stays empty with only the buttons left.
@@ -246,7 +246,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 		List<PBArtifactLotteryConf> artifactLotteryConfs = App.Game.ConfigureMgr.GetArtifactLotteryConfs();
 		if (isEx)
 		{
-			HttpShopSender.SendPBArtifactLotteryMessageRequest(artifactLotteryConfs[1].type, isVip: false, delegate(PBBaseMessage msgReq, PBBaseMessage msgRsp)
+			HttpShopSender.SendPBArtifactLotteryMessageRequest(artifactLotteryConfs[1].type, false, delegate(PBBaseMessage msgReq, PBBaseMessage msgRsp)
 			{
 				if (msgRsp.artifactLottery.commonResponse.success)
 				{
@@ -266,7 +266,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			HttpShopSender.SendPBArtifactLotteryMessageRequest(artifactLotteryConfs[0].type, isVip: false, delegate(PBBaseMessage msgReq, PBBaseMessage msgRsp)
+			HttpShopSender.SendPBArtifactLotteryMessageRequest(artifactLotteryConfs[0].type, false, delegate(PBBaseMessage msgReq, PBBaseMessage msgRsp)
 			{
 				if (msgRsp.artifactLottery.commonResponse.success)
 				{

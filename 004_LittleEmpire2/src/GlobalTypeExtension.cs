@@ -55,6 +55,10 @@ public static class GlobalTypeExtension
     {
         return (int)GlobalType.HeroStart <= (int)type && (int)type <= (int)GlobalType.HeroEnd;
     }
+    public static bool IsHero(this int type)
+    {
+        return ((GlobalType)type).IsHero();
+    }
     public static bool IsSoldier(this GlobalType type)
     {
         return (int)GlobalType.SoldierStart <= (int)type && (int)type <= (int)GlobalType.SoldierEnd;
@@ -66,6 +70,10 @@ public static class GlobalTypeExtension
     public static bool IsRunes(this GlobalType type)
     {
         return (int)GlobalType.RunesStart <= (int)type && (int)type <= (int)GlobalType.RunesEnd;
+    }
+    public static bool IsHeroSoul(this int type)
+    {
+        return ((GlobalType)type).IsHeroSoul();
     }
     public static bool IsHeroSoul(this GlobalType type)
     {

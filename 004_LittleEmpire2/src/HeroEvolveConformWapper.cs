@@ -4,6 +4,7 @@ using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
 using config;
 using LittleEmpire2.GameLogic.LogicObjs;
 using view;

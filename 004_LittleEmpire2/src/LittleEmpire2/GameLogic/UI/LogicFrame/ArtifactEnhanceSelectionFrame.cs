@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
 using UnityEngine;
 using view;
 using LittleEmpire2.GameLogic.UI.LogicFrame;

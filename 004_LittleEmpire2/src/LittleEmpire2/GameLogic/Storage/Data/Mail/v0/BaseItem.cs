@@ -39,6 +39,8 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
         public int ContentSeperateIndex { get; set; }
 
+        public bool IsRead { get; set; }
+
         public bool IsFavorite { get; set; }
 
         public bool IsRemovedFromSourceFolder { get; set; }
@@ -55,6 +57,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             obj["TitleSeperateIndex"] = TitleSeperateIndex as object;
             obj["ContentID"] = ContentID as object;
             obj["ContentSeperateIndex"] = ContentSeperateIndex as object;
+            obj["IsRead"] = IsRead as object;
             obj["IsFavorite"] = IsFavorite as object;
             obj["IsRemovedFromSourceFolder"] = IsRemovedFromSourceFolder as object;
             return obj;
@@ -73,6 +76,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             TitleSeperateIndex = JSONUtils.TryGet<int>(_obj, "TitleSeperateIndex");
             ContentID = JSONUtils.TryGet<string>(_obj, "ContentID") ?? string.Empty;
             ContentSeperateIndex = JSONUtils.TryGet<int>(_obj, "ContentSeperateIndex");
+            IsRead = JSONUtils.TryGet<bool>(_obj, "IsRead");
             IsFavorite = JSONUtils.TryGet<bool>(_obj, "IsFavorite");
             IsRemovedFromSourceFolder = JSONUtils.TryGet<bool>(_obj, "IsRemovedFromSourceFolder");
         }
