@@ -64,7 +64,7 @@ public class AllianceApplyItem : MonoBehaviour {
     /// </summary>
     void OnClick() {
         DataSysUser dataUser = (DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(GameLogic.DataSystem.DataSysType.DataSysUser);
-        config.PBAllianceLvConf allianceLevelConfigure = LittleEmpire2.App.Game.ConfigureMgr.GetAllianceLvConf(dataUser.ViewUser.alliance.allianceSimple.level);
+        config.PBAllianceLevelConf allianceLevelConfigure = LittleEmpire2.App.Game.ConfigureMgr.GetAllianceLvConf(dataUser.ViewUser.alliance.allianceSimple.level);
         if(dataUser.ViewUser.alliance.members.Count >= allianceLevelConfigure.maxMemberCount) {
             UICommon.ShowToast(MultilanguageMgr.GetMutiText("error_407"), 0);
             return;

@@ -764,7 +764,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 		VALRORIO.Warrior war =  null;
 		
 		ArmyInfo mArmyInfo = new ArmyInfo();
-		mArmyInfo.Initiate(HeroToBattleFrame.Instance.OtherArmyEngineData.ToArray().ToIntsInts(), HeroToBattleFrame.Instance.OtherArmyEngineVersion);
+		mArmyInfo.Initiate(PlaybackElem.ToIntsInts(HeroToBattleFrame.Instance.OtherArmyEngineData.ToArray()), HeroToBattleFrame.Instance.OtherArmyEngineVersion);
 		
 		for (int i = 0; i < mArmyInfo.GetHeroCount(); i++)
 		{
@@ -821,7 +821,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 		var conf = App.Game.ConfigureMgr.GetWarriorConf(Hero.gid);
 		var war = getHeroWarrior(Hero);
 		ArmyInfo mArmyInfo = new ArmyInfo();
-		mArmyInfo.Initiate(HeroToBattleFrame.Instance.OtherArmyEngineData.ToArray().ToIntsInts(), HeroToBattleFrame.Instance.OtherArmyEngineVersion);
+		mArmyInfo.Initiate(PlaybackElem.ToIntsInts(HeroToBattleFrame.Instance.OtherArmyEngineData.ToArray()), HeroToBattleFrame.Instance.OtherArmyEngineVersion);
 		AllEquipUp.SetActive(false);
 		var BattleData = war.Abilities;
 

@@ -105,7 +105,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The state change comes before BuildToBox, so the object is already in its to-bag
             // state when the building data system records it.
             Obj.LogicObjStateMgr.ChangeToState(
-                    GameState.ELogicStateType.eTransformToBag);
+                    LogicObjStateID.BST_BUILDINGTOBAG);
             DataSysBuildings buildingSys = App.Game.DataSysMgr.GetDataSys(
                 (int)DataSysID.DS_BUILDINGS) as DataSysBuildings;
             buildingSys.BuildToBox(Obj);

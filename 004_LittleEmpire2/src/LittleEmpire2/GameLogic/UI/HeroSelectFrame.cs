@@ -50,6 +50,11 @@ namespace LittleEmpire2.GameLogic.UI
         public bool IsIndicator = false;                // 是否作为指示条显示当前的战斗英雄
         public int HeroPos = -1;                        // 当前的英雄位置
         public int FrameID = -1;                         // 当前模型显示对应的FrameID，如果FrameID是负数，表示还没有加载
+
+        /// <summary>
+        /// Equipment slots by the index the formation screen passes: weapon, cloth, armet, right and left decoration.
+        /// </summary>
+        public enum EquipType { Wep = 1, CL = 2, Ar = 3, DR = 4, DL = 5 }
     }
 
 
