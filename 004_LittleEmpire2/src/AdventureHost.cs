@@ -127,7 +127,7 @@ public partial class AdventureHost : MonoBehaviour
         // An explicit normal-mode level target wins and is used only once, as the param is reset
         // afterwards; next is the last island viewed, then the island of the last unlocked
         // instance.
-        if (AdventureChapterStateParam.CurrentParam != null && AdventureChapterStateParam.CurrentParam.LevelID > 0 && AdventureChapterStateParam.CurrentParam.Mode == AdventureMode.Normaol)
+        if (AdventureChapterStateParam.CurrentParam != null && AdventureChapterStateParam.CurrentParam.LevelID > 0 && AdventureChapterStateParam.CurrentParam.Mode == AdventureChapterState.AdventureMode.Normal)
         {
             var instConfMgr = App.Game.ConfigureMgr.InstanceConfMgr;
             islandIndex = App.Game.ConfigureMgr.InstanceConfMgr.GetIslandIndex(instConfMgr.GetInstanceIndex(instConfMgr.GetInstanceLevelConfig(AdventureChapterStateParam.CurrentParam.LevelID).InstanceID));

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.GameState;
 using view;
 using LittleEmpire2.Base.InputManager;

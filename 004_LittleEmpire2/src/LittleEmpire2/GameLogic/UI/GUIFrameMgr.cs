@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
+using Guide;
 
 namespace LittleEmpire2.GameLogic.UI
 {
