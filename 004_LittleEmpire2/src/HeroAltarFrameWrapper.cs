@@ -827,7 +827,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 						// 展示统一奖励面板
 						ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
 				        frame.Rewards = rewards;
-				        frame.ViewType = (int)DoubleViewGeneral.EquipDecompose;
+				        frame.ViewType = ReceiveRewardFrame.ViewTypeForEquipDecompose;
 				        // Delay lets the decompose effect start before the reward panel covers the
 				        // screen.
 				        Invoke("ShowRewardsUI", 0.5f);
@@ -1022,7 +1022,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 					    //[注] 装备重置回滚ui
 					    ReceiveRewardFrame receiveFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
 					    receiveFrame.Rewards = msgRsp.equipReset.response.rewards;
-					    receiveFrame.ViewType = (int)DoubleViewGeneral.ResetEquip;
+					    receiveFrame.ViewType = ReceiveRewardFrame.ViewTypeForEquipReset;
                         Invoke("ShowRewardsUI", 0.5f);
 				        PlayEffect();
 				    }
