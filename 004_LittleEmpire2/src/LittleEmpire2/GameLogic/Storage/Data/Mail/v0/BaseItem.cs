@@ -39,6 +39,8 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
         public int ContentSeperateIndex { get; set; }
 
+        public bool IsRead { get; set; }
+
         public bool IsFavorite { get; set; }
 
         // Read mark that the mail lists show and test before sending a mark-as-read request.
@@ -58,6 +60,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             obj["TitleSeperateIndex"] = TitleSeperateIndex as object;
             obj["ContentID"] = ContentID as object;
             obj["ContentSeperateIndex"] = ContentSeperateIndex as object;
+            obj["IsRead"] = IsRead as object;
             obj["IsFavorite"] = IsFavorite as object;
             obj["IsRead"] = IsRead as object;
             obj["IsRemovedFromSourceFolder"] = IsRemovedFromSourceFolder as object;
@@ -77,6 +80,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             TitleSeperateIndex = JSONUtils.TryGet<int>(_obj, "TitleSeperateIndex");
             ContentID = JSONUtils.TryGet<string>(_obj, "ContentID") ?? string.Empty;
             ContentSeperateIndex = JSONUtils.TryGet<int>(_obj, "ContentSeperateIndex");
+            IsRead = JSONUtils.TryGet<bool>(_obj, "IsRead");
             IsFavorite = JSONUtils.TryGet<bool>(_obj, "IsFavorite");
             IsRead = JSONUtils.TryGet<bool>(_obj, "IsRead");
             IsRemovedFromSourceFolder = JSONUtils.TryGet<bool>(_obj, "IsRemovedFromSourceFolder");
