@@ -421,6 +421,10 @@ namespace rpc
         public rpc.PBWorldBossRefreshMessage worldBossRefresh { get; set; }
         [global::ProtoBuf.ProtoMember(208, Name=@"worldBossReplay")]
         public rpc.PBWorldBossReplayMessage worldBossReplay { get; set; }
+        [global::ProtoBuf.ProtoMember(209, Name=@"worldBossRevive")]
+        public rpc.PBWorldBossReviveMessage worldBossRevive { get; set; }
+        [global::ProtoBuf.ProtoMember(210, Name=@"worldBossGetReward")]
+        public rpc.PBWorldBossGetRewardMessage worldBossGetReward { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"Action")]
         public enum Action
@@ -634,6 +638,9 @@ namespace rpc
             [global::ProtoBuf.ProtoEnum(Name=@"VisitUser", Value=206)] VisitUser = 206,
             [global::ProtoBuf.ProtoEnum(Name=@"WorldBossFight", Value=207)] WorldBossFight = 207,
             [global::ProtoBuf.ProtoEnum(Name=@"WorldBossReplay", Value=208)] WorldBossReplay = 208,
+            [global::ProtoBuf.ProtoEnum(Name=@"WorldBossRefresh", Value=209)] WorldBossRefresh = 209,
+            [global::ProtoBuf.ProtoEnum(Name=@"WorldBossRevive", Value=210)] WorldBossRevive = 210,
+            [global::ProtoBuf.ProtoEnum(Name=@"WorldBossGetReward", Value=211)] WorldBossGetReward = 211,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

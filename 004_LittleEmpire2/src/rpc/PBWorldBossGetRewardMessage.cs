@@ -17,6 +17,12 @@ namespace rpc
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"gid")]
+            public int gid { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"index")]
+            public int index { get; set; }
+            [global::ProtoBuf.ProtoMember(3, Name=@"type")]
+            public int type { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
