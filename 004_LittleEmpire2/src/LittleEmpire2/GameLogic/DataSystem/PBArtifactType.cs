@@ -5,9 +5,4 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
     // Alliance member titles: the screens give 2 to the chief and 3 to the officer; the plain member follows them in order.
     public enum PBAllianceTitle { PBAT_NORMAL = 4 }
-
-    // A hero's battleState: DataSysWarrior counts heroes with state 1 as in battle.
-    public enum EnumBattleState { PVP = 1 }
 }
-
-public enum AllianceChiefTitle { AllianceTitleChief = 2, AllianceTitleOfficer = 3 }

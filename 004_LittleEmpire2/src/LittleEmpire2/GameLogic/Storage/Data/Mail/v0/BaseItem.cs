@@ -43,9 +43,6 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
         public bool IsFavorite { get; set; }
 
-        // Read mark that the mail lists show and test before sending a mark-as-read request.
-        public bool IsRead { get; set; }
-
         public bool IsRemovedFromSourceFolder { get; set; }
 
         public virtual object ToJsonObject()
@@ -62,7 +59,6 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             obj["ContentSeperateIndex"] = ContentSeperateIndex as object;
             obj["IsRead"] = IsRead as object;
             obj["IsFavorite"] = IsFavorite as object;
-            obj["IsRead"] = IsRead as object;
             obj["IsRemovedFromSourceFolder"] = IsRemovedFromSourceFolder as object;
             return obj;
         }
@@ -82,7 +78,6 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             ContentSeperateIndex = JSONUtils.TryGet<int>(_obj, "ContentSeperateIndex");
             IsRead = JSONUtils.TryGet<bool>(_obj, "IsRead");
             IsFavorite = JSONUtils.TryGet<bool>(_obj, "IsFavorite");
-            IsRead = JSONUtils.TryGet<bool>(_obj, "IsRead");
             IsRemovedFromSourceFolder = JSONUtils.TryGet<bool>(_obj, "IsRemovedFromSourceFolder");
         }
     }
