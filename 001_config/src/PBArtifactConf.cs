@@ -52,6 +52,7 @@ namespace config
         public enum PBArtifactType
         {
             [global::ProtoBuf.ProtoEnum(Name=@"ArtifactTypeEquip", Value=0)] ArtifactTypeEquip = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"ArtifactReproduction", Value=3)] ArtifactReproduction = 3,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

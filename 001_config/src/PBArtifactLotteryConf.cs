@@ -15,6 +15,8 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"PBConfRecruitType")]
         public enum PBConfRecruitType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"EArtifactOne", Value=1)] EArtifactOne = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"EArtifactOneAndTen", Value=2)] EArtifactOneAndTen = 2,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

@@ -6,6 +6,7 @@ namespace config
     public enum PBItemType
     {
         [global::ProtoBuf.ProtoEnum(Name=@"WARAVOID", Value=0)] WARAVOID = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"TelephoneCardType", Value=1)] TelephoneCardType = 1,
     }
 
 }

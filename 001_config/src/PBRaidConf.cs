@@ -29,6 +29,7 @@ namespace config
         [global::ProtoBuf.ProtoContract(Name=@"PBRaidType")]
         public enum PBRaidType
         {
+            [global::ProtoBuf.ProtoEnum(Name=@"kRaidPalace", Value=3)] kRaidPalace = 3,
         }
 
         private global::ProtoBuf.IExtension extensionObject;

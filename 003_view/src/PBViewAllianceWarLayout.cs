@@ -22,7 +22,7 @@ namespace view
             [global::ProtoBuf.ProtoMember(5, Name=@"powerRank")]
             public int powerRank { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"userId")]
-            public int userId { get; set; }
+            public long userId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

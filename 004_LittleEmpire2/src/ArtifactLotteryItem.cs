@@ -6,6 +6,7 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Extension;
+using ArtifactLotteryType = config.PBArtifactLotteryConf.PBConfRecruitType;
 
 /// <summary>
 /// ArtifactLotteryItem

@@ -7,6 +7,7 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using UnityEngine;
+using ArtifactType = config.PBArtifactConf.PBArtifactType;
 
 
 /// <summary>

@@ -4,6 +4,7 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
+using PBOpponentUser = view.PBViewUserSimple;
 
 /// <summary>
 /// Alliance war fight; reuses the arena scene and flow, but takes the opponent from DataSysAlliance

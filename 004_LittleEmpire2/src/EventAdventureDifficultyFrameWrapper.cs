@@ -5,6 +5,7 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
+using PBEventInstanceMetaType = config.PBRaidConf.PBRaidType;
 
 /// <summary>
 /// Difficulty list for one event type; call SetType and SetBelongType before RefreshUI, since both

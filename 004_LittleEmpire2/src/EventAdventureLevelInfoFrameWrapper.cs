@@ -8,6 +8,7 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using UnityEngine;
+using PBEventInstanceMetaType = config.PBRaidConf.PBRaidType;
 
 /// <summary>
 /// Details for one event level: tries left, stamina cost, description, rewards and the fight

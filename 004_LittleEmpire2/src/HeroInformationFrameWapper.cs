@@ -24,6 +24,7 @@ using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.HttpMsgSender;
+using PBViewSoul = view.PBViewSoulFragment;
 
 
 public class HeroInformationFrameWapper : MonoBehaviour

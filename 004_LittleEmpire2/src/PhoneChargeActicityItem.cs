@@ -8,6 +8,7 @@ using LittleEmpire2;
 using userconfigs;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.Sound;
+using rpc;
 
 
     /// <summary>

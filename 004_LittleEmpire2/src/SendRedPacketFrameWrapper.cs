@@ -6,6 +6,7 @@ using rpc;
 using view;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.HttpMsgSender;
+using PdtRedEnvelopeForPlayerSendResponse = rpc.PBRedEnvelopeForPlayerSendMessage;
 
 
 /// <summary>

@@ -5,6 +5,7 @@ using config;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using MobileTypes = LittleEmpire2.GameLogic.DataSystem.ItemType;
 
 /// <summary>
 /// A reward icon. It picks the atlas, sprite, name and quality frame from the id's category, and in

@@ -9,6 +9,7 @@ using UnityEngine;
 using userconfigs;
 using view;
 using NGUI;
+using config;
 namespace NGUI {
 /// <summary>
 /// Shows one month card's reward: the purchase amount item, the daily amount and the total over the

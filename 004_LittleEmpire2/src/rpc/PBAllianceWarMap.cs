@@ -31,7 +31,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(1, Name=@"alliances")]
             public global::System.Collections.Generic.List<view.PBAllianceWarStatus> alliances { get; set; } = new global::System.Collections.Generic.List<view.PBAllianceWarStatus>();
             [global::ProtoBuf.ProtoMember(2, Name=@"attackedEnemy")]
-            public global::System.Collections.Generic.List<int> attackedEnemy { get; set; } = new global::System.Collections.Generic.List<int>();
+            public global::System.Collections.Generic.List<long> attackedEnemy { get; set; } = new global::System.Collections.Generic.List<long>();
             [global::ProtoBuf.ProtoMember(3, Name=@"endTime")]
             public long endTime { get; set; }
             [global::ProtoBuf.ProtoMember(4, Name=@"remainAttack")]

@@ -23,6 +23,12 @@ namespace LittleEmpire2.GameLogic.DataSystem
         // Numbered after redpacket; nothing in the tree fixes its value.
         masterScroll,
         // The hero exp item under the name the bag checks use.
-        heroExp = expItem
+        heroExp = expItem,
+        // The mastery item under the name VipRewardItem uses (as MobileTypes).
+        Item_Mastery = masterScroll,
+        // The PBMojoPriceConf types that ChannelMessageReceiver reads under this name: BuyDiamondItem
+        // shows type 1 as the month card and type 3 as the lite card.
+        Card = 1,
+        LiteCard = 3
     }
 }
