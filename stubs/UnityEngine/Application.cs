@@ -47,6 +47,12 @@ namespace UnityEngine
 			EngineLoop.s_LevelToLoad = name;
 		}
 
+		// Additive: the open scene's objects stay, and the scene adds nothing of its own, as above.
+		public static AsyncOperation LoadLevelAdditiveAsync(string name)
+		{
+			return new AsyncOperation();
+		}
+
 		public static void Quit()
 		{
 			EngineLoop.s_QuitRequested = true;
