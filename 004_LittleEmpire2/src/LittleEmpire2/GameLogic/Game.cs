@@ -244,5 +244,20 @@ namespace LittleEmpire2.GameLogic
 				string.Empty, string.Empty,
 				quitInfo, confirmHandler);
         }
+
+		/// <summary>
+		/// The numbers of the battle protocol that the screens compare against. A big spell's Status is
+		/// positive when it may be cast, else a Spell.Fail* code: Lock is the line between them.
+		/// </summary>
+		public static class Protocol
+		{
+			public static class BigSpell
+			{
+				public static class Status
+				{
+					public const int Lock = 0;
+				}
+			}
+		}
 	}//class
 }
