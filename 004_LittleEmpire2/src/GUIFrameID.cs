@@ -303,6 +303,19 @@ static public class GUIFrameID
     public const int CommonDialogPanelFrame = 1001;
 
     /// <summary>
+    /// The names the item purchase replies test: the screens that open a buy dialog for the sweep
+    /// and reset items (the adventure level info) and for the stamina item where hero fragments
+    /// drop (the elite level info). No registered screen is the raffle, guild, power or stamina
+    /// buy dialog, so those four ids stay apart and are never active.
+    /// </summary>
+    public const int COMMON_ITEM_BUY_FRAME = AdventureLevelInfoFrame;
+    public const int HERO_FRAGMENT_FRAME = EliteAdventureLevelInfoFrame;
+    public const int RAFFLE_BUY_DIALOG = 1002;
+    public const int TOGUILD_CONFIRM_DIALOG = 1003;
+    public const int POWER_BUY_DIALOG = 1004;
+    public const int STAMINA_BUY_FRAME = 1005;
+
+    /// <summary>
     /// Filled once by the static constructor and keyed by screen id. Every value's own id equals
     /// its key. The field is public and writable, so any entry added later skips the static
     /// constructor and is built whenever its GUIFrameConf is constructed.

@@ -636,9 +636,9 @@ public class MainUIFrameWapper : MonoBehaviour
             // The loop does not break, so any completed general task lights the icon.
             foreach (TaskInfo taskInfo in taskList.TaskDic.Values)
             {
-                if (taskInfo.TaskType == GlobalType.TASK_TYPE_GENERAL)
+                if (taskInfo.TaskType == (int)GlobalType.TASK_TYPE_GENERAL)
                 {
-                    if (taskInfo.Task.status == GlobalType.TASK_STATUS_COMPLETE)
+                    if (taskInfo.Task.status == (int)GlobalType.TASK_STATUS_COMPLETE)
                     {
                         TaskIcon.SetActive(true);
                     }
@@ -658,7 +658,7 @@ public class MainUIFrameWapper : MonoBehaviour
             // The activeSelf test is always true here because the badge was just cleared. The
             // second loop shows the "new" badge only when no completed task lit the main icon, so
             // the two badges are exclusive.
-            if (taskInfo.TaskType == GlobalType.TASK_TYPE_DAILY && taskInfo.DailyTask.status == GlobalType.TASK_STATUS_COMPLETE && DailyTaskNew.activeSelf == false)
+            if (taskInfo.TaskType == (int)GlobalType.TASK_TYPE_DAILY && taskInfo.DailyTask.status == (int)GlobalType.TASK_STATUS_COMPLETE && DailyTaskNew.activeSelf == false)
             {
                 DailyTaskIcon.SetActive(true);
                 break;
@@ -666,7 +666,7 @@ public class MainUIFrameWapper : MonoBehaviour
         }
         foreach (TaskInfo taskInfo in taskList.DailyTaskDic.Values)
         {
-            if (taskInfo.TaskType != GlobalType.TASK_TYPE_DAILY || taskInfo.DailyTask.status == GlobalType.TASK_STATUS_REWARDED)
+            if (taskInfo.TaskType != (int)GlobalType.TASK_TYPE_DAILY || taskInfo.DailyTask.status == (int)GlobalType.TASK_STATUS_REWARDED)
             {
                 continue;
             }
