@@ -526,7 +526,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
     /// getType 1 uses the stage list instead. Negative values would throw, and values of 8 or more
     /// look up an empty key.
     /// </summary>
-    private static string GetIndicatorTextByType(int indicatorType)
+    public static string GetIndicatorTextByType(int indicatorType)
     {
         string[] serverTextArray = new string[]
         {
