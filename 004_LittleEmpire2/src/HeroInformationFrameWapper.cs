@@ -1,3 +1,5 @@
+using WarriorComp = LittleEmpire2.SkillPlayer.WarriorComp;
+using StartEffectPlayer = LittleEmpire2.SkillPlayer.StartEffectPlayer;
 using LittleEmpire2;
 using System;
 using System.Collections.Generic;

@@ -20,6 +20,14 @@ namespace LittleEmpire2.SkillPlayer
 		protected float speedZ;
 		protected float progress;
 
+		/// <summary>
+		/// How far along the path the weapon is: 0 at the start, 1 or more once it has arrived.
+		/// </summary>
+		public float Progress
+		{
+			get { return progress; }
+		}
+
 		public virtual void StartInternal(GameObject _weapon, GameObject target, PBSkillConf _data)
 		{
 			this.weapon = _weapon;
