@@ -86,6 +86,42 @@ public partial class AdventureHost : MonoBehaviour
         return string.Format(LightmapNameTemplate, index).ToLower();
     }
 
+    /// <summary>
+    /// Loads the island groups in GenLoadSequence's order, one a frame, each under WorldTransform
+    /// with its island's lightmap slot and scale/offset on every renderer; then the art models,
+    /// then the lightmaps.
+    /// </summary>
+    IEnumerator LoadModels()
+    {
+        foreach (var index in GenLoadSequence())
+        {
+            var group = LoadModel(GetModelGroupPath(index));
+            if (group != null)
+            {
+                foreach (var renderer in group.GetComponentsInChildren<Renderer>(true))
+                {
+                    renderer.lightmapIndex = IslandLightmapSettings[index].Index;
+                    renderer.lightmapScaleOffset = IslandLightmapSettings[index].ScaleOffset;
+                }
+            }
+            yield return null;
+        }
+        LoadModel(PostLoadModelGroupPath);
+        yield return StartCoroutine(LoadLightmaps());
+    }
+
+    private GameObject LoadModel(string path)
+    {
+        var res = App.ResourceMgr.LoadRes(path);
+        if (res == null)
+        {
+            return null;
+        }
+        var go = Instantiate(res, WorldTransform) as GameObject;
+        items.Add(go);
+        return go;
+    }
+
     IEnumerator LoadLightmaps()
     {
         yield return null;

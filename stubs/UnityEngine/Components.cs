@@ -114,6 +114,7 @@ namespace UnityEngine
 
 		public bool enabled { get; set; } = true;
 		public int lightmapIndex { get; set; } = -1;
+		public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
 		public int sortingOrder { get; set; }
 
 		public Bounds bounds
