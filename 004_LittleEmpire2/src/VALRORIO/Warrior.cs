@@ -114,6 +114,11 @@ namespace VALRORIO
             get { return warriorInfo.level; }
         }
 
+        public int Star
+        {
+            get { return warriorInfo.star; }
+        }
+
         public WarriorInfo WarriorInfo
         {
             get { return warriorInfo; }

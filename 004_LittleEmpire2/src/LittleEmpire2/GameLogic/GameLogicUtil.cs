@@ -462,7 +462,7 @@ namespace LittleEmpire2.GameLogic
             return allCount > currentCount && dataSysUser.ViewUser.heroes.Count > currentCount;
         }
 
-        public static bool GetHeroIndicatorFlag(PBViewHero Hero)
+        public static bool GetHeroIndicatorFlag(this PBViewHero Hero)
         {
             DataSysUser user = App.Game.DataSysMgr.DataSysUser;
             bool flag = false;

@@ -25,6 +25,15 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             public const int HPComp = 206;
         }
 
+        /// <summary>
+        /// The states that a screen moves an object to by name. No state of these ids is added to
+        /// a building, so the change leaves it as it was.
+        /// </summary>
+        public static class LogicState
+        {
+            public const int Destroy = 0;
+        }
+
         private Dictionary<int, LogicObjComp> comps = new Dictionary<int, LogicObjComp>();
         private List<Action<GameObject>> onLoaded = new List<Action<GameObject>>();
         private GameObject go;
