@@ -201,7 +201,10 @@ namespace UnityEngine
 					if (type.IsInstanceOfType(c))
 						found.Add(c);
 			}
-			return found.ToArray();
+			// An array of the asked type, as the callers cast it to one.
+			Object[] typed = (Object[])Array.CreateInstance(type, found.Count);
+			found.CopyTo(typed);
+			return typed;
 		}
 
 		public static T[] FindObjectsOfType<T>() where T : Object
