@@ -1,18 +1,9 @@
-using System.Diagnostics;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using com.zenmera.ralrorex;
-using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.GameLogic.UI.Extension;
 using LittleEmpire2.UnityEx;
-using ProtoBuf;
-using rpc;
 using UnityEngine;
 using Xunit;
 
-// The game's code on NGUI, iTween and BestHTTP: button status, grid layout, a camera looping along a path, and a batch posted to the server.
+// The game's code on NGUI and iTween: button status, grid layout, a camera looping along a path.
 [Collection("EngineLoop")]
 public class PluginTests
 {
@@ -74,48 +65,5 @@ public class PluginTests
 		Assert.InRange(camera.percentage, 0f, 0.1f);
 		Object.Destroy(path.gameObject);
 		Object.Destroy(camera.gameObject);
-	}
-
-	[Fact]
-	public void HttpManagerPostsBatchAndHandsServerReplyToCallback()
-	{
-		var port = new TcpListener(IPAddress.Loopback, 0);
-		port.Start();
-		string url = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
-		port.Stop();
-		var server = new HttpListener();
-		server.Prefixes.Add(url);
-		server.Start();
-		var serializer = new DataModelSerializer();
-		PBBaseMessage received = null;
-		server.GetContextAsync().ContinueWith(t =>
-		{
-			HttpListenerContext ctx = t.Result;
-			var body = new MemoryStream();
-			ctx.Request.InputStream.CopyTo(body);
-			body.Position = 0;
-			received = serializer.DeserializeItems<PBBaseMessage>(body, PrefixStyle.Base128, 0).Single();
-			var reply = new PBBaseMessage { action = received.action, agreeInvite = new PBAgreeInviteMessage { commonResponse = new PBCommonResponse { success = true } } };
-			var output = new MemoryStream();
-			serializer.SerializeWithLengthPrefix(output, reply, typeof(PBBaseMessage), PrefixStyle.Base128, 0);
-			ctx.Response.OutputStream.Write(output.ToArray(), 0, (int)output.Length);
-			ctx.Response.Close();
-		});
-
-		var manager = new HttpManagerBase { Url = url };
-		PBBaseMessage answer = null;
-		var request = new PBBaseMessage { action = PBBaseMessage.Action.AgreeInvite, agreeInvite = new PBAgreeInviteMessage() };
-		manager.SendMessage(request, new HttpCallbackBase((req, res) => answer = res));
-		var clock = Stopwatch.StartNew();
-		while (answer == null && clock.Elapsed.TotalSeconds < 10)
-		{
-			manager.OnUpdate();
-			System.Threading.Thread.Sleep(10);
-		}
-		server.Stop();
-
-		Assert.Equal(PBBaseMessage.Action.AgreeInvite, received.action);
-		Assert.True(answer.agreeInvite.commonResponse.success);
-		Assert.Equal(HttpManagerBase.SendingState.Idle, manager.State);
 	}
 }

@@ -8,10 +8,10 @@ using Xunit;
 [Collection("EngineLoop")]
 public class StartTests
 {
-	[Fact]
-	public void MainStartsAppAndGame_PassesTheAssetDownloadState_AndGoesOnToLogin()
+	// What the channel's login leaves for the game (a server list that names no bundles and asks for no upgrade), then Main.
+	internal static void StartGame()
 	{
-		// What the channel's login leaves for the game: a server list that names no bundles and asks for no upgrade.
+		App.Destroy();
 		ChannelLoginController.CachedGetServerListMessageRespone = new rpc.PBGetServerListMessage2
 		{
 			commonResponse = new rpc.PBCommonResponse { success = true },
@@ -20,6 +20,12 @@ public class StartTests
 		var scene = new GameObject("Main");
 		scene.AddComponent<Main>();
 		EngineLoop.Run(3);
+	}
+
+	[Fact]
+	public void MainStartsAppAndGame_PassesTheAssetDownloadState_AndGoesOnToLogin()
+	{
+		StartGame();
 
 		Assert.NotNull(App.Game);
 		Assert.IsType<LoginState>(App.Game.GameStateMgr.ActiveState);

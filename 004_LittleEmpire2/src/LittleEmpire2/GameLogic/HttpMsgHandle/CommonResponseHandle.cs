@@ -48,12 +48,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         }
 
         /// <summary>
-        /// Does nothing unless execute is true, and the default is false, so callers must pass true
-        /// to apply the reply. The sections run in a fixed order: creates, city level, updates,
+        /// Applies the reply unless execute is false (a handler whose reply HttpCallback has already
+        /// applied passes false). The sections run in a fixed order: creates, city level, updates,
         /// deletes, mail, notices, shop settings, time offset, the rest of the city, then server
         /// addresses and global notices.
         /// </summary>
-        public static void Handle(PBCommonResponse response, bool execute = false)
+        public static void Handle(PBCommonResponse response, bool execute = true)
         {
             if (execute)
             {
