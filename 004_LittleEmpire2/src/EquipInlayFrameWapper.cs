@@ -172,7 +172,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
         EquipName.color = viewEquip.GetEquipNameColor();
         Level.text = "Lv." + (viewEquip.level + 1).ToString();
         Desc.text = MultilanguageMgr.GetMutiText(equipConf.information);
-        RefreshStar(quality);
+        UIUtils.CreateStarsByQuality(quality, StarParent.transform, Star, GameItem.starDisRate);
 
         // Slots past the equipment's gemSlot are hidden; a filled slot shows its gem and the
         // unload hint.
@@ -188,23 +188,6 @@ public class EquipInlayFrameWapper : MonoBehaviour
             {
                 GemIcons[i].GetComponent<UISprite>().spriteName = gemConf.icon;
             }
-        }
-    }
-
-    /// <summary>
-    /// Qualities 1 to 4 show one star more than the quality and 5 shows five, 20 units apart.
-    /// </summary>
-    private void RefreshStar(int quality)
-    {
-        NGUITools.DestroyChildren(StarParent.transform);
-        int count = quality >= 1 && quality <= 4 ? quality + 1 : (quality == 5 ? 5 : 0);
-        for (int i = 0; i < count; i++)
-        {
-            GameObject go = (GameObject)UnityEngine.Object.Instantiate(Star);
-            go.SetActive(true);
-            go.transform.parent = StarParent.transform;
-            go.transform.localScale = Vector3.one;
-            go.transform.localPosition = new Vector3((i * 20f - (count - 1) * 10f) * GameItem.starDisRate, 0f, 0f);
         }
     }
 
