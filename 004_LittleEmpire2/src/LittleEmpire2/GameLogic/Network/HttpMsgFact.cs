@@ -53,6 +53,7 @@ namespace LittleEmpire2.GameLogic.NetWork
 			mgr.Register(PBBaseMessage.Action.g_useGoldenFinger, HttpItemHandle.HandleGoldFingerResponse);
 			mgr.Register(PBBaseMessage.Action.g_itemBuy, HttpItemHandle.HandleBuyItemResponse);
 			mgr.Register(PBBaseMessage.Action.g_itemUse, HttpItemHandle.HandlePBItemUseMessage);
+			mgr.Register(PBBaseMessage.Action.PB_MAIL_OPERATION, HttpMailHandler.HandleMailOperationResponse);
 			mgr.Register(PBBaseMessage.Action.PB_FIND_ARENA_GRAB_OPPS, HttpLootlistHandler.HandleLootListResponse);
 			mgr.Register(PBBaseMessage.Action.PB_GET_PVP_TOP_REANK, HttpPvpHandle.HandleGetPVPTopRankResponse);
 			mgr.Register(PBBaseMessage.Action.PB_FIND_PVP_OPPONENT, HttpPvpHandle.HandleFindPVPOpponentResponse);

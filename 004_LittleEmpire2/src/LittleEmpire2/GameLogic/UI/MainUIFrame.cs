@@ -484,7 +484,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Uses the static surround check on NormalCamAI, not the per-instance CamSourounding
             // used by the other handlers.
             if (NormalCamAI.IsSourounding()) return;
-            App.Game.GUIFrameMgr.Active(102);
+            App.Game.GUIFrameMgr.Active(App.Game.DataSysMgr.DataSysUser.HaveAlliance() ? 126 : 132);
         }
 
         private void OnUserDataChange(DataSysUser obj)
