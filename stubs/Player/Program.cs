@@ -17,6 +17,7 @@ public static class Program
 			Console.Error.WriteLine("The Main component is not in the build.");
 			return 1;
 		}
+		ChannelLogin.Run();
 		GameObject scene = new GameObject("Main");
 		scene.AddComponent(main);
 		int ran = EngineLoop.Run(frames);
