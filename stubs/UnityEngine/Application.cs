@@ -41,10 +41,17 @@ namespace UnityEngine
 		}
 
 		// The scene's own content is not rebuilt (scenes are engine data): at the end of the frame every root
-		// object that was not kept with DontDestroyOnLoad is destroyed, leaving the kept ones in an empty scene.
+		// object that was not kept with DontDestroyOnLoad is destroyed, leaving the kept ones in a blank
+		// placeholder scene, where GameObject.Find gives a blank placeholder for what it does not find.
 		public static void LoadLevel(string name)
 		{
 			EngineLoop.s_LevelToLoad = name;
+		}
+
+		// True from LoadLevel until the level is in, at the end of that frame.
+		public static bool isLoadingLevel
+		{
+			get { return EngineLoop.s_LevelToLoad != null; }
 		}
 
 		// Additive: the open scene's objects stay, and the scene adds nothing of its own, as above.

@@ -197,7 +197,14 @@ namespace UnityEngine
 
 	public class MeshFilter : Component
 	{
-		public Mesh mesh { get; set; }
+		Mesh m_Mesh;
+
+		// One with no mesh makes a blank one when asked, as Unity does.
+		public Mesh mesh
+		{
+			get { return m_Mesh ?? (m_Mesh = new Mesh()); }
+			set { m_Mesh = value; }
+		}
 	}
 
 	public class Light : Behaviour

@@ -30,6 +30,8 @@ namespace UnityEngine
 		internal static int s_FrameCount;
 		internal static bool s_QuitRequested;
 		internal static string s_LevelToLoad;
+		// The level loaded last, a blank placeholder scene; null in the first scene.
+		internal static string s_LoadedLevel;
 
 		public static bool QuitRequested
 		{
@@ -137,6 +139,7 @@ namespace UnityEngine
 			s_Coroutines.RemoveAll(c => c.m_Done);
 			if (s_LevelToLoad != null)
 			{
+				s_LoadedLevel = s_LevelToLoad;
 				s_LevelToLoad = null;
 				foreach (GameObject go in GameObject.AllObjects())
 					if (go.transform.parent == null && !go.m_KeepOnLoad)

@@ -250,7 +250,9 @@ namespace UnityEngine
 			return (T)(object)GetComponentInParent(typeof(T));
 		}
 
-		// Find: an active object by name, or by a path "a/b" from a root ("/a/b" from a root only).
+		// Find: an active object by name, or by a path "a/b" from a root ("/a/b" from a root only). In a loaded
+		// level, a blank placeholder scene, what is not there (no root of the path's first name) is a blank
+		// placeholder root of that name, made then.
 		public static GameObject Find(string name)
 		{
 			if (string.IsNullOrEmpty(name))
@@ -273,7 +275,11 @@ namespace UnityEngine
 						return t.gameObject;
 				}
 			}
-			return null;
+			string first = slash < 0 ? path : path.Substring(0, slash);
+			if (EngineLoop.s_LoadedLevel == null || slash >= 0 && AllObjects().Exists(go => go.transform.parent == null && go.activeInHierarchy && go.name == first))
+				return null;
+			Transform made = Resources.MakePlaceholder(first, null);
+			return slash < 0 ? made.gameObject : made.Find(path.Substring(slash + 1)).gameObject;
 		}
 
 		public static GameObject FindWithTag(string tag)

@@ -4,7 +4,7 @@ using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using Xunit;
 
-// Screens as the game opens them: GUIFrameMgr applies Active and DeActive on its next Update, and GUIMsgMgr hands a message to the open frames that listen for it.
+// Screens as the game opens them: GUIFrameMgr applies Active and DeActive on its next Update, and GUIMsgMgr hands a message to the frames that registered for it (once, when GUIFrameID made them).
 [Collection("EngineLoop")]
 public class ScreenTests
 {
@@ -29,7 +29,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void MessageReachesTheOpenFrameThatListens_AndNoOther()
+	public void MessageReachesTheFrameThatRegisteredForIt_AndNoOther()
 	{
 		StartTests.StartGame();
 		GUIFrameMgr frames = App.Game.GUIFrameMgr;

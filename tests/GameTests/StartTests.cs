@@ -1,6 +1,8 @@
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.UI;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -20,6 +22,27 @@ public class StartTests
 		var scene = new GameObject("Main");
 		scene.AddComponent<Main>();
 		EngineLoop.Run(3);
+		RegisterFrames();
+	}
+
+	// GUIFrameID makes the frames once a process, and each registers its handlers with the game of that
+	// time; a test process starts games again, so the frames register once with this one.
+	internal static void RegisterFrames()
+	{
+		GUIMsgMgr mgr = App.Game.GUIFrameMgr.GUIMsgMgr;
+		foreach (GUIFrameID.GUIFrameConf conf in GUIFrameID.Dict.Values)
+		{
+			GUIFrame frame = conf.GetFrame();
+			if (frame == null)
+				continue;
+			Invoke(frame, "UnRegisterHandlers", mgr);
+			Invoke(frame, "RegisterHandlers", mgr);
+		}
+	}
+
+	static void Invoke(GUIFrame frame, string method, GUIMsgMgr mgr)
+	{
+		frame.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frame, new object[] { mgr });
 	}
 
 	[Fact]

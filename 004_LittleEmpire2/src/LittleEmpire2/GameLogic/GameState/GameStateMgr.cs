@@ -5,7 +5,8 @@ namespace LittleEmpire2.GameLogic.GameState
 {
     /// <summary>
     /// Holds one instance of every game state by its GameStateID and runs the active one: SwitchTo
-    /// exits the active state, loads the new state's scene when asked, and enters it.
+    /// exits the active state and enters the new one, through the switching state when its scene
+    /// is to be loaded first.
     /// </summary>
     public class GameStateMgr
     {
@@ -26,6 +27,7 @@ namespace LittleEmpire2.GameLogic.GameState
             Register(new AdventureChapterState(GameStateID.ST_ADVENTURE_CHAPTER_MAP));
             Register(new HomeState(GameStateID.ST_HOME));
             Register(new UISandboxState(GameStateID.ST_UI_TEST));
+            Register(new SwitchingState(GameStateID.ST_SWITCHING));
         }
 
         private void Register(GameState state)
@@ -61,12 +63,19 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 activeState.Exit();
             }
-            activeState = next;
             if (loadScene && next.NeedSwitchingScene && param != null && !string.IsNullOrEmpty(param.Scene))
             {
-                SwitchingState.OpenSwitching();
-                Application.LoadLevel(param.Scene);
+                SwitchingState switching = (SwitchingState)GetState(GameStateID.ST_SWITCHING);
+                activeState = switching;
+                switching.Load(next, param);
+                return;
             }
+            Enter(next, param);
+        }
+
+        internal void Enter(GameState next, GameStateParam param)
+        {
+            activeState = next;
             next.Enter(param);
             // A battle keeps the mask up until its assets are cached, and closes it itself.
             if (!(next is Battle3DState))

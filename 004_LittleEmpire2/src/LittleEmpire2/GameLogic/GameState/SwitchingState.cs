@@ -1,12 +1,22 @@
+using UnityEngine;
+
 namespace LittleEmpire2.GameLogic.GameState
 {
 	/// <summary>
-	/// The mask shown while GameStateMgr switches scenes: up from the scene load until the new
-	/// state has entered, or until a state that loads more closes it itself.
+	/// The state between two scenes (ST_SWITCHING): GameStateMgr enters it to load the next state's
+	/// scene under the switching mask, and it enters that state once the scene has loaded. The mask
+	/// stays up until the new state has entered, or until a state that loads more closes it itself.
 	/// </summary>
-	public static class SwitchingState
+	public class SwitchingState : GameState
 	{
 		private static bool maskActive;
+		private GameState next;
+		private GameStateParam nextParam;
+
+		public SwitchingState(int id)
+			: base(id)
+		{
+		}
 
 		public static bool IsMaskActive()
 		{
@@ -21,6 +31,22 @@ namespace LittleEmpire2.GameLogic.GameState
 		public static void CloseSwitchingManually()
 		{
 			maskActive = false;
+		}
+
+		internal void Load(GameState state, GameStateParam param)
+		{
+			next = state;
+			nextParam = param;
+			OpenSwitching();
+			Application.LoadLevel(param.Scene);
+		}
+
+		public override void Update()
+		{
+			if (!Application.isLoadingLevel)
+			{
+				Mgr.Enter(next, nextParam);
+			}
 		}
 	}
 }

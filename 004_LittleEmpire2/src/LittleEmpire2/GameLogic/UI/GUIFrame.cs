@@ -144,16 +144,9 @@ namespace LittleEmpire2.GameLogic.UI
             return null;
         }
 
-        /// <summary>
-        /// An open frame listens for its messages; a closed one doesn't.
-        /// </summary>
         public virtual void Active()
         {
             TestLoad();
-            if (!isActive)
-            {
-                RegisterHandlers(App.Game.GUIFrameMgr.GUIMsgMgr);
-            }
             isActive = true;
             IsCloseAniDone = false;
             if (root != null)
@@ -164,10 +157,6 @@ namespace LittleEmpire2.GameLogic.UI
 
         public virtual void DeActive()
         {
-            if (isActive)
-            {
-                UnRegisterHandlers(App.Game.GUIFrameMgr.GUIMsgMgr);
-            }
             isActive = false;
             if (root != null)
             {
