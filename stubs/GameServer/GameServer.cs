@@ -13,6 +13,7 @@ using System.Reflection;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
 using System.Threading;
 using System.Threading.Tasks;
 using com.zenmera.ralrorex;
@@ -27,6 +28,12 @@ public class GameServer
 	{
 		DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault,
 		Converters = { new JsonStringEnumConverter(), new ConfConverter() },
+		// The contracts' xSpecified flags are no fields of the protocol.
+		TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { type =>
+		{
+			foreach (JsonPropertyInfo flag in type.Properties.Where(p => p.Name.EndsWith("Specified")).ToList())
+				type.Properties.Remove(flag);
+		} } },
 	};
 
 	private readonly string url;
