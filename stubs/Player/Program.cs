@@ -1,5 +1,6 @@
 // The start program: does the engine's part for the game's first scene. It makes the scene's object, adds
-// the game's Main component to it and runs frames until Application.Quit, or for `--frames N` frames.
+// the game's Main component to it and runs frames until Application.Quit, or for `--frames N` frames; with
+// standard input given, it runs each input line (PlayerInput) until `quit` or the input's end instead.
 using System;
 using UnityEngine;
 
@@ -19,6 +20,17 @@ public static class Program
 		}
 		GameObject scene = new GameObject("Main");
 		scene.AddComponent(main);
+		if (Console.IsInputRedirected)
+		{
+			string line;
+			while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null)
+			{
+				string shown = PlayerInput.Run(line);
+				if (shown.Length > 0)
+					Console.WriteLine(shown);
+			}
+			return 0;
+		}
 		int ran = EngineLoop.Run(frames);
 		Console.WriteLine("Ran " + ran + " frames" + (EngineLoop.QuitRequested ? ", until Application.Quit." : "."));
 		return 0;

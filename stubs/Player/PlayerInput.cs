@@ -1,0 +1,140 @@
+// The device's input for the Player: one typed line at a time, run between frames. The screens' prefabs are
+// engine data and are not here, so a tap is raised the way NGUI's event camera raises it, on the object found
+// by path, or on a QuickButton that the Player makes for the prefab button that sends a GUI message.
+using System;
+using System.Text;
+using UnityEngine;
+
+public static class PlayerInput
+{
+	const string Commands = "click PATH, button NAME, type PATH TEXT, frames N, screen, quit";
+
+	// Runs the line and gives back what it prints ("" for nothing).
+	public static string Run(string line)
+	{
+		string command = line.Trim();
+		string rest = "";
+		int space = command.IndexOf(' ');
+		if (space > 0)
+		{
+			rest = command.Substring(space + 1).Trim();
+			command = command.Substring(0, space);
+		}
+		try
+		{
+			switch (command)
+			{
+				case "":
+					return "";
+				case "click":
+					return Click(rest);
+				case "button":
+					return Button(rest);
+				case "type":
+					return TypeText(rest);
+				case "frames":
+					return Frames(rest);
+				case "screen":
+					return ShowScreen();
+				case "quit":
+					Application.Quit();
+					EngineLoop.Run(1);
+					return "";
+			}
+		}
+		catch (Exception e)
+		{
+			// As the engine does with an exception in an event: logged, and the game goes on.
+			Debug.LogException(e);
+			return "";
+		}
+		return "Unknown command '" + command + "'. Commands: " + Commands;
+	}
+
+	// NGUI's click: the event camera's OnClick on the object, so UIButton, UIEventListener and OnClick methods get it.
+	static string Click(string path)
+	{
+		GameObject go = GameObject.Find(path);
+		if (go == null)
+			return "No active object at '" + path + "'.";
+		UICamera.Notify(go, "OnClick", null);
+		return "";
+	}
+
+	// The prefab button whose QuickButton sends the GUI message: made, tapped, then gone.
+	static string Button(string name)
+	{
+		if (name.Length == 0)
+			return "button NAME: the GUI message that the button sends.";
+		GameObject go = new GameObject(name);
+		QuickButton button = go.AddComponent<QuickButton>();
+		button.functionName = name;
+		UICamera.Notify(go, "OnClick", null);
+		UnityEngine.Object.DestroyImmediate(go);
+		return "";
+	}
+
+	// The text field's value: type PATH TEXT, the path being the shortest start of the line that names an
+	// active object (names may hold spaces, as "UI Root"), the text the rest.
+	static string TypeText(string rest)
+	{
+		int space = -1;
+		GameObject go = null;
+		while (go == null && space < rest.Length)
+		{
+			space = rest.IndexOf(' ', space + 1);
+			if (space < 0)
+				space = rest.Length;
+			go = GameObject.Find(rest.Substring(0, space));
+		}
+		if (go == null)
+			return "No active object at '" + rest + "'.";
+		UIInput input = go.GetComponent<UIInput>();
+		if (input == null)
+			return "No UIInput at '" + rest.Substring(0, space) + "'.";
+		input.value = space < rest.Length ? rest.Substring(space + 1) : "";
+		return "";
+	}
+
+	static string Frames(string count)
+	{
+		int frames;
+		if (!int.TryParse(count, out frames) || frames < 1)
+			return "frames N: a number of frames above 0.";
+		EngineLoop.Run(frames);
+		return EngineLoop.QuitRequested ? "Application.Quit." : "";
+	}
+
+	// The open UI: each active root (a screen, or an object of the scene), then each active object under it that
+	// shows something, by the path that click takes, with its label's text, sprite, input value and toggle value.
+	static string ShowScreen()
+	{
+		StringBuilder sb = new StringBuilder();
+		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
+			if (go.transform.parent == null)
+				Show(go.transform, go.name, sb);
+		return sb.ToString().TrimEnd('\n');
+	}
+
+	static void Show(Transform t, string path, StringBuilder sb)
+	{
+		GameObject go = t.gameObject;
+		if (!go.activeInHierarchy)
+			return;
+		StringBuilder shown = new StringBuilder();
+		foreach (UILabel label in go.GetComponents<UILabel>())
+			if (!string.IsNullOrEmpty(label.text))
+				shown.Append(" label \"" + label.text.Replace("\n", "\\n") + "\"");
+		foreach (UISprite sprite in go.GetComponents<UISprite>())
+			if (!string.IsNullOrEmpty(sprite.spriteName))
+				shown.Append(" sprite " + sprite.spriteName);
+		foreach (UIInput input in go.GetComponents<UIInput>())
+			shown.Append(" input \"" + input.value + "\"");
+		foreach (UIToggle toggle in go.GetComponents<UIToggle>())
+			shown.Append(" toggle " + (toggle.value ? "on" : "off"));
+		if (shown.Length > 0 || t.parent == null)
+			sb.Append(path).Append(shown.Length > 0 ? ":" : "").Append(shown).Append('\n');
+		for (int i = 0; i < t.childCount; i++)
+			Show(t.GetChild(i), path + "/" + t.GetChild(i).name, sb);
+	}
+}
