@@ -106,7 +106,11 @@ public class ChatManager
 	/// </summary>
 	private long Send(PBChatBaseMessage message)
 	{
-		long requestId = Interlocked.Increment(ref lastRequestId);
+		return Send(message, Interlocked.Increment(ref lastRequestId));
+	}
+
+	private long Send(PBChatBaseMessage message, long requestId)
+	{
 		if (client == null)
 		{
 			Log("Not connected: message not sent");
@@ -143,9 +147,18 @@ public class ChatManager
 		return Send(new PBChatBaseMessage { messageDownload = new PBChatMessageDownloadMessage { request = new PBChatMessageDownloadMessage.PBRequest() } });
 	}
 
+	/// <summary>
+	/// A text (type 1) in the room; the server hands it to the room with the request's id.
+	/// </summary>
 	public long SendTextMessage(string text, PBChatViewMessage.RoomType roomType)
 	{
-		return Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
+		return SendChat(new PBChatViewMessage.PBMessage { message = text, roomType = (int)roomType, type = 1 });
+	}
+
+	private long SendChat(PBChatViewMessage.PBMessage message)
+	{
+		long requestId = Interlocked.Increment(ref lastRequestId);
+		return Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest { message = message, requestId = requestId } } }, requestId);
 	}
 
 	public long SendAudioMessage(byte[] audio, PBChatViewMessage.RoomType roomType, int seconds)

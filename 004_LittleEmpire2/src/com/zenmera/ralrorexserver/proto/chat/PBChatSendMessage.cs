@@ -17,6 +17,10 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBRequest")]
         public partial class PBRequest : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"message")]
+            public com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage message { get; set; }
+            [global::ProtoBuf.ProtoMember(2, Name=@"requestId")]
+            public long requestId { get; set; }
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -79,8 +79,8 @@ namespace com.zenmera.ralrorexserver.proto.chat
         [global::ProtoBuf.ProtoContract(Name=@"RoomType")]
         public enum RoomType
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"ALLIANCE", Value=0)] ALLIANCE = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"WORLD", Value=1)] WORLD = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"WORLD", Value=0)] WORLD = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"ALLIANCE", Value=1)] ALLIANCE = 1,
         }
 
         private global::ProtoBuf.IExtension extensionObject;
