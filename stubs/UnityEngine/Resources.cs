@@ -27,7 +27,8 @@ namespace UnityEngine
 		// A component made on a placeholder stands for one that a prefab would have held: as Unity's
 		// serializer leaves it, its serialized strings, arrays, lists and [Serializable] objects are
 		// never null, and each reference to a GameObject, Transform or component is a blank child
-		// placeholder named after the field (a few levels deep).
+		// placeholder named after the field (a few levels deep), or the component of that type that the
+		// object already holds.
 		internal static void FillPlaceholderFields(Component c)
 		{
 			s_FillDepth++;
@@ -41,6 +42,8 @@ namespace UnityEngine
 					object value = null;
 					if (t == typeof(string))
 						value = "";
+					else if (typeof(Component).IsAssignableFrom(t) && t != typeof(Transform) && Array.Find(c.gameObject.GetComponents(t), o => o != c) != null)
+						value = Array.Find(c.gameObject.GetComponents(t), o => o != c);
 					else if (t.IsArray)
 						value = Array.CreateInstance(t.GetElementType(), 0);
 					else if (typeof(IList).IsAssignableFrom(t) && t.IsGenericType)

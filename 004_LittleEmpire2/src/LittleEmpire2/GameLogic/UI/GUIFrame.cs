@@ -119,6 +119,12 @@ namespace LittleEmpire2.GameLogic.UI
                 }
             }
             Type wrapperType = FindWrapperType();
+            // The prefab holds the wrapper's data twin, when it has one, which binds the wrapper.
+            Type dataType = wrapperType == null ? null : CodeUpdateManager.FindBehaviourType("XData" + wrapperType.Name);
+            if (dataType != null && root.GetComponent(dataType) == null)
+            {
+                root.AddComponent(dataType);
+            }
             if (wrapperType != null && root.GetComponent(wrapperType) == null)
             {
                 root.AddComponent(wrapperType);
