@@ -45,20 +45,30 @@ public class StartTests
 		frame.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frame, new object[] { mgr });
 	}
 
+	// The way in, as the Player runs it: the channel's sign-in takes the server list from the server stand-in,
+	// Main passes the download state, the quick login's tap logs in once, and the home city shows the user.
 	[Fact]
-	public void MainStartsAppAndGame_PassesTheAssetDownloadState_AndGoesOnToLogin()
+	public void QuickLoginFromTheStart_EntersTheHomeCity_ShowingTheLoginReplysUser()
 	{
-		StartGame();
+		using var session = new Session();
+		session.Login();
 
-		Assert.NotNull(App.Game);
-		Assert.IsType<LoginState>(App.Game.GameStateMgr.ActiveState);
-		Assert.False(EngineLoop.QuitRequested);
+		Assert.IsType<HomeState>(App.Game.GameStateMgr.ActiveState);
+		GUIFrame main = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MainUIFrame);
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame));
+		Assert.True(main.Root != null && main.Root.activeInHierarchy);
+		// The shipped login reply's user is level 5, which the main UI shows counting from 1.
+		Assert.Contains("UserLevel: label \"6\"", session.Do("screen"));
+		Assert.Single(session.Server.Received, m => m.action == rpc.PBBaseMessage.Action.ACTION_LOGIN);
 	}
 
 	[Fact]
 	public void AServerListThatAsksForAnUpgrade_StopsTheStartAtTheVersionScreen()
 	{
-		StartGame(mustUpgrade: true);
+		using var session = new Session();
+		session.Reply("ACTION_GET_SERVER_LIST", "{ \"response\": { \"mustUpgrade\": true } }");
+		session.Start();
+		Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.VersionUpdateFrame));
 
 		Assert.IsType<BundleDownLoadState>(App.Game.GameStateMgr.ActiveState);
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.VersionUpdateFrame));

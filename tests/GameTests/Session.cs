@@ -1,0 +1,104 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.UI;
+using UnityEngine;
+
+// The shared login of the job tests: the game server's stand-in run in-process on loopback with a fresh copy of
+// its shipped data, then the program's start as stubs/Player runs it (the channel's sign-in, Main) and the taps.
+internal sealed class Session : IDisposable
+{
+	// The server's address, the setting GAME_SERVER_URL of this test process: a free port on loopback.
+	public static readonly string Url;
+
+	public readonly GameServer Server;
+	public readonly string DataFolder;
+
+	static Session()
+	{
+		var port = new TcpListener(IPAddress.Loopback, 0);
+		port.Start();
+		Url = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+		port.Stop();
+	}
+
+	// Before the game reads its settings.
+	[ModuleInitializer]
+	internal static void SetServerUrl()
+	{
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", Url);
+	}
+
+	public Session()
+	{
+		DataFolder = Path.Combine(Path.GetTempPath(), "GameServerData-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(DataFolder);
+		foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "GameServerData")))
+			File.Copy(file, Path.Combine(DataFolder, Path.GetFileName(file)));
+		// A new device: its saved files in a folder of its own.
+		Environment.SetEnvironmentVariable("UNITY_DATA_PATH", Path.Combine(DataFolder, "Device", "Data"));
+		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(DataFolder, "Device", "PersistentData"));
+		Server = new GameServer(Url, DataFolder);
+		Server.Start();
+	}
+
+	// The reply data of one action, in JSON with the contracts' field names (read by the server at each request).
+	public void Reply(string action, string json)
+	{
+		File.WriteAllText(Path.Combine(DataFolder, action + ".json"), json);
+	}
+
+	// The start as the Player makes it: the channel's sign-in, then Main, until the game has started.
+	public void Start()
+	{
+		App.Destroy();
+		// The login state's first entry (once a process) takes the channel's server list.
+		typeof(LoginState).GetField("firstEnter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+		ChannelLogin.Run(Url);
+		new GameObject("Main").AddComponent<Main>();
+		Until(() => App.Instance != null && App.Game != null);
+		StartTests.RegisterFrames();
+	}
+
+	// The start, the login screen, then the quick login's tap, until the home city and its main UI.
+	public void Login()
+	{
+		Start();
+		Until(() => App.Game.GameStateMgr.ActiveState is LoginState);
+		Do("button QuickLogin");
+		Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MainUIFrame).IsActive);
+	}
+
+	// One line of the device's input, as the Player takes it.
+	public string Do(string line)
+	{
+		return PlayerInput.Run(line);
+	}
+
+	// Runs frames (with the network's replies coming in between) until the condition holds; false after 20 s.
+	public static bool Until(Func<bool> condition)
+	{
+		var clock = Stopwatch.StartNew();
+		while (!condition())
+		{
+			if (clock.Elapsed.TotalSeconds > 20)
+				return false;
+			EngineLoop.Step(0.05f);
+			System.Threading.Thread.Sleep(5);
+		}
+		return true;
+	}
+
+	public void Dispose()
+	{
+		Server.Stop();
+		App.Destroy();
+		Directory.Delete(DataFolder, true);
+	}
+}
