@@ -1,6 +1,6 @@
 // The start program: does the engine's part for the game's first scene. It makes the scene's object, adds
 // the game's Main component to it and runs frames until Application.Quit, or for `--frames N` frames; with
-// standard input given, it runs each input line (PlayerInput) until `quit` or the input's end instead.
+// lines on standard input, it runs each (PlayerInput) until `quit` or the input's end instead.
 using System;
 using UnityEngine;
 
@@ -21,15 +21,16 @@ public static class Program
 		ChannelLogin.Run();
 		GameObject scene = new GameObject("Main");
 		scene.AddComponent(main);
-		if (Console.IsInputRedirected)
+		string line = Console.IsInputRedirected ? Console.ReadLine() : null;
+		if (line != null)
 		{
-			string line;
-			while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null)
+			do
 			{
 				string shown = PlayerInput.Run(line);
 				if (shown.Length > 0)
 					Console.WriteLine(shown);
 			}
+			while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null);
 			return 0;
 		}
 		int ran = EngineLoop.Run(frames);
