@@ -1,0 +1,172 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using rpc;
+using UnityEngine;
+using Xunit;
+
+// The social jobs from the start: alliance, friends, chat and mail, logged in against the server stand-in and
+// tapped through as the Player takes the device's input.
+[Collection("EngineLoop")]
+public class SocialTests
+{
+	// The login reply's configuration with more tables laid over it (before Login).
+	static void Conf(Session s, string conf)
+	{
+		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
+		JsonObject login = JsonNode.Parse(File.ReadAllText(file)).AsObject();
+		foreach (var table in JsonNode.Parse(conf).AsObject().ToList())
+			login["commonResponse"]["conf"][table.Key] = table.Value.DeepClone();
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+	}
+
+	// A prefab button under the open frame whose QuickButton sends its name up to the frame's wrapper (the UIRoot
+	// receiver), tapped by the Player's click.
+	static string Tap(Session s, int frame, string function)
+	{
+		GameObject root = App.Game.GUIFrameMgr.GetFrame(frame).Root;
+		var go = new GameObject(function);
+		go.transform.parent = root.transform;
+		var button = go.AddComponent<QuickButton>();
+		button.functionName = function;
+		button.receiver = XDataQuickButton.Receiver.UIRoot;
+		return s.Do("click " + root.name + "/" + function) + s.Do("frames 2");
+	}
+
+	static bool Got(Session s, PBBaseMessage.Action action, Func<PBBaseMessage, bool> with = null)
+	{
+		return Session.Until(() => { lock (s.Server.Received) return s.Server.Received.Any(m => m.action == action && (with == null || with(m))); });
+	}
+
+	static T Wrapper<T>(int frame) where T : Component
+	{
+		return App.Game.GUIFrameMgr.GetFrame(frame).Root.GetComponent<T>();
+	}
+
+	// The alliance levels (counted from 0), the icons to choose from and the creation's price.
+	const string AllianceConf = "{ \"allianceLevelConf\": [ { \"level\": 0, \"maxMemberCount\": 10, \"xp\": 100 }, { \"level\": 1, \"maxMemberCount\": 20, \"xp\": 300, \"mojoExp\": 2, \"mojoScore\": 1 } ], "
+		+ "\"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" }, { \"gid\": 302, \"icon\": \"art2\" } ], \"globalConf\": { \"allianceCreateMojo\": 30 }, \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
+
+	[Fact]
+	public void Alliance_WithoutOne_ListSearchApplyAndCreate()
+	{
+		using var s = new Session();
+		Conf(s, AllianceConf);
+		s.Reply("ALLIANCE_REFRESH", "{ \"response\": { \"allianceData\": [ { \"key\": 5, \"allianceName\": \"Lions\", \"level\": 1 } ] } }");
+		s.Reply("ALLIANCE_SEARCH_NAME", "{ \"response\": { \"alliance\": { \"key\": 6, \"allianceName\": \"Tigers\", \"leaderName\": \"Tom\", \"level\": 1, \"count\": 3 } } }");
+		s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": {} }");
+		s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
+		s.Reply("ALLIANCE_CREATE", "{ \"commonResponse\": { \"city\": { \"userInfo\": { \"id\": 1 }, \"allianceMember\": {}, \"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"icon\": 301 }, \"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 } ] } } } }");
+		s.Login();
+
+		s.Do("button ButtonAllianceMsg");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceListFrame));
+		Tap(s, GUIFrameID.AllianceListFrame, "AllianceListCheck");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_REFRESH));
+		var alliances = (DataSysAlliance)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE);
+		Assert.True(Session.Until(() => alliances.TempRandomList.Any(a => a.allianceName == "Lions")));
+
+		s.Do("type AllianceList(Clone)/SreachAllianceName Tigers");
+		Tap(s, GUIFrameID.AllianceListFrame, "FindAllianceByName");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_SEARCH_NAME, m => m.allianceSearchName.request.name == "Tigers"));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceInformationFrame)));
+		s.Do("frames 2");
+		Assert.Contains("\"Tigers\"", s.Do("screen"));
+		s.Do("button ApplyJoinAlliance");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_REQUEST_JOIN, m => m.allianceRequestJoin.request.allianceId == 6));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceInformationFrame)));
+
+		s.Do("button AllianceListCreate");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceCreateFrame));
+		s.Do("type AllianceCreate(Clone)/Name Bears");
+		Tap(s, GUIFrameID.AllianceCreateFrame, "CreateAlliance");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CREATE, m => m.allianceCreate.request.name == "Bears" && m.allianceCreate.request.icon / 100 == 3));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame)));
+		s.Do("frames 5");
+		Assert.Contains("AllianceMain(Clone)/AllianceName: label \"Bears\"", s.Do("screen"));
+		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.ALLIANCE_CREATE);
+	}
+
+	// The user of the login reply in an alliance (key 7) that he leads, with a second member and one applicant.
+	const string InAlliance = "{ \"commonResponse\": { \"city\": { \"userInfo\": { \"id\": 1, \"name\": \"Player\" }, \"allianceMember\": {}, \"allianceAttribute\": { \"leftDailyMojo\": 20 }, "
+		+ "\"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"memberCount\": 2 }, "
+		+ "\"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 }, { \"id\": 2, \"name\": \"Ann\", \"title\": 0 } ], "
+		+ "\"hasApps\": true, \"applicant\": [ { \"id\": 3, \"name\": \"Cid\", \"level\": 2 } ] } } } }";
+
+	static void LoginInAlliance(Session s)
+	{
+		Conf(s, AllianceConf);
+		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
+		JsonObject login = JsonNode.Parse(File.ReadAllText(file)).AsObject();
+		foreach (var field in JsonNode.Parse(InAlliance)["commonResponse"]["city"].AsObject().ToList())
+			login["commonResponse"]["city"][field.Key] = field.Value.DeepClone();
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": {} }");
+		s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
+		s.Login();
+	}
+
+	// A list's row of the frame's prefab: the row's component on the template that the list copies.
+	static void Row<T>(int frame, string template) where T : Component
+	{
+		GUIFrame f = App.Game.GUIFrameMgr.GetFrame(frame);
+		f.TestLoad();
+		f.Root.transform.Find(template).gameObject.AddComponent<T>();
+	}
+
+	[Fact]
+	public void Alliance_InOne_MembersApproveDonateIconAndLeave()
+	{
+		using var s = new Session();
+		LoginInAlliance(s);
+		Row<AllianceApplyItem>(GUIFrameID.AllianceApplyListFrame, "ApplyItem");
+		Row<AllinceMemberItem>(GUIFrameID.AllianceMainFrame, "listPopulator/itemPrefab");
+
+		s.Do("button ButtonAllianceMsg");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceEntranceFrame));
+		s.Do("click AllianceEntrance(Clone)/BtnEntry1");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_GET_MEMBER_POWER));
+		s.Do("frames 5");
+		string screen = s.Do("screen");
+		Assert.Contains("AllianceMain(Clone)/AllianceName: label \"Bears\"", screen);
+		Assert.Contains("AllianceMain(Clone)/AlliancePeopleNum: label \"2/20\"", screen);
+		Assert.Contains("AllianceMain(Clone)/ApplyNum: label \"1\"", screen);
+
+		// The leader with members left can't leave: the game's own message, and nothing is sent.
+		s.Do("button AllianceQuit");
+		s.Do("frames 2");
+		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ALLIANCE_DISMISS);
+
+		s.Reply("ALLIANCE_ALLOW_REQUEST", "{ \"commonResponse\": { \"city\": { \"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"memberCount\": 3 }, \"hasApps\": true, \"applicant\": [], \"hasMembers\": true, "
+			+ "\"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 }, { \"id\": 2, \"name\": \"Ann\" }, { \"id\": 3, \"name\": \"Cid\" } ] } } } }");
+		s.Do("button AllianceOpenApplyList");
+		s.Do("frames 5");
+		Assert.Contains("label \"Cid\"", s.Do("screen"));
+		s.Do("click AllianceApplyList(Clone)/Grid/ApplyItem(Clone)");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_ALLOW_REQUEST, m => m.allianceAllowRequest.request.targetId == 3));
+		var user = App.Game.DataSysMgr.DataSysUser;
+		Assert.True(Session.Until(() => user.ViewUser.alliance.members.Count == 3 && user.ViewUser.alliance.applicant.Count == 0));
+		s.Do("frames 5");
+		screen = s.Do("screen");
+		// The members by title, the leader's with his title's mark.
+		Assert.Contains("AllianceMain(Clone)/listPopulator/table/itemPrefab1/Name: label \"Cid\"", screen);
+		Assert.Contains("AllianceMain(Clone)/listPopulator/table/itemPrefab2/StatusIcon: sprite ui_panel_icon_official2", screen);
+
+		// Donating: the user's own row opens the dashboard.
+		s.Do("click AllianceMain(Clone)/listPopulator/table/itemPrefab2");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceHostDashBoardFrame));
+		s.Do("type AllianceHostDashBoard(Clone)/InputDonate 5");
+		s.Do("click AllianceHostDashBoard(Clone)/BtnDonate");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CONTRIBUTE, m => m.allianceContribute.request.mojo == 5));
+		// The reply's callback empties the field.
+		Assert.True(Session.Until(() => s.Do("screen").Contains("AllianceHostDashBoard(Clone)/InputDonate: input \"text_248\"")));
+	}
+}
