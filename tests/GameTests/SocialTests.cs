@@ -14,14 +14,19 @@ using Xunit;
 [Collection("EngineLoop")]
 public class SocialTests
 {
-	// The login reply's configuration with more tables laid over it (before Login).
-	static void Conf(Session s, string conf)
+	// Logs in with the login reply's configuration and city laid over with these tables and fields, and a tip
+	// for the wait screen (its text is the configuration's; the wait screen picks one of the "tips_" texts).
+	static void Login(Session s, string conf, string city = "{}")
 	{
 		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
 		JsonObject login = JsonNode.Parse(File.ReadAllText(file)).AsObject();
 		foreach (var table in JsonNode.Parse(conf).AsObject().ToList())
 			login["commonResponse"]["conf"][table.Key] = table.Value.DeepClone();
+		login["commonResponse"]["conf"]["strExtraConf"] = JsonNode.Parse("{ \"msg\": [ { \"key\": \"tips_1\", \"l10n\": 2, \"value\": \"tips_1\" } ] }");
+		foreach (var field in JsonNode.Parse(city).AsObject().ToList())
+			login["commonResponse"]["city"][field.Key] = field.Value.DeepClone();
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
 	}
 
 	// A prefab button under the open frame whose QuickButton sends its name up to the frame's wrapper (the UIRoot
@@ -47,21 +52,27 @@ public class SocialTests
 		return App.Game.GUIFrameMgr.GetFrame(frame).Root.GetComponent<T>();
 	}
 
+	// The user's id and name (the shipped login reply's city names neither).
+	const string Me = "{ \"userInfo\": { \"id\": 1, \"name\": \"Player\" } }";
+
 	// The alliance levels (counted from 0), the icons to choose from and the creation's price.
 	const string AllianceConf = "{ \"allianceLevelConf\": [ { \"level\": 0, \"maxMemberCount\": 10, \"xp\": 100 }, { \"level\": 1, \"maxMemberCount\": 20, \"xp\": 300, \"mojoExp\": 2, \"mojoScore\": 1 } ], "
 		+ "\"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" }, { \"gid\": 302, \"icon\": \"art2\" } ], \"globalConf\": { \"allianceCreateMojo\": 30 }, \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
+
+	// A destiny level, which the players' portraits read (its attribute by number: ConfigsLoader parses the
+	// attribute's name into the battle's AbilityType, and the config's names are not those).
+	const string Destiny = "{ \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
 
 	[Fact]
 	public void Alliance_WithoutOne_ListSearchApplyAndCreate()
 	{
 		using var s = new Session();
-		Conf(s, AllianceConf);
 		s.Reply("ALLIANCE_REFRESH", "{ \"response\": { \"allianceData\": [ { \"key\": 5, \"allianceName\": \"Lions\", \"level\": 1 } ] } }");
 		s.Reply("ALLIANCE_SEARCH_NAME", "{ \"response\": { \"alliance\": { \"key\": 6, \"allianceName\": \"Tigers\", \"leaderName\": \"Tom\", \"level\": 1, \"count\": 3 } } }");
 		s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": {} }");
 		s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
-		s.Reply("ALLIANCE_CREATE", "{ \"commonResponse\": { \"city\": { \"userInfo\": { \"id\": 1 }, \"allianceMember\": {}, \"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"icon\": 301 }, \"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 } ] } } } }");
-		s.Login();
+		s.Reply("ALLIANCE_CREATE", "{ \"commonResponse\": { \"city\": { \"allianceMember\": {}, \"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"icon\": 301 }, \"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 } ] } } } }");
+		Login(s, AllianceConf, Me);
 
 		s.Do("button ButtonAllianceMsg");
 		s.Do("frames 5");
@@ -94,22 +105,16 @@ public class SocialTests
 	}
 
 	// The user of the login reply in an alliance (key 7) that he leads, with a second member and one applicant.
-	const string InAlliance = "{ \"commonResponse\": { \"city\": { \"userInfo\": { \"id\": 1, \"name\": \"Player\" }, \"allianceMember\": {}, \"allianceAttribute\": { \"leftDailyMojo\": 20 }, "
+	const string InAlliance = "{ \"userInfo\": { \"id\": 1, \"name\": \"Player\" }, \"allianceMember\": {}, \"allianceAttribute\": { \"leftDailyMojo\": 20 }, "
 		+ "\"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"memberCount\": 2 }, "
 		+ "\"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 }, { \"id\": 2, \"name\": \"Ann\", \"title\": 0 } ], "
-		+ "\"hasApps\": true, \"applicant\": [ { \"id\": 3, \"name\": \"Cid\", \"level\": 2 } ] } } } }";
+		+ "\"hasApps\": true, \"applicant\": [ { \"id\": 3, \"name\": \"Cid\", \"level\": 2 } ] } }";
 
 	static void LoginInAlliance(Session s)
 	{
-		Conf(s, AllianceConf);
-		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
-		JsonObject login = JsonNode.Parse(File.ReadAllText(file)).AsObject();
-		foreach (var field in JsonNode.Parse(InAlliance)["commonResponse"]["city"].AsObject().ToList())
-			login["commonResponse"]["city"][field.Key] = field.Value.DeepClone();
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": {} }");
 		s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
-		s.Login();
+		Login(s, AllianceConf, InAlliance);
 	}
 
 	// A list's row of the frame's prefab: the row's component on the template that the list copies.
@@ -168,5 +173,76 @@ public class SocialTests
 		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CONTRIBUTE, m => m.allianceContribute.request.mojo == 5));
 		// The reply's callback empties the field.
 		Assert.True(Session.Until(() => s.Do("screen").Contains("AllianceHostDashBoard(Clone)/InputDonate: input \"text_248\"")));
+	}
+
+	// A text field of the frame's prefab that shows its text on the label the frame reads.
+	static void Field(int frame, string input, string label)
+	{
+		GUIFrame f = App.Game.GUIFrameMgr.GetFrame(frame);
+		f.TestLoad();
+		Transform field = f.Root.transform.Find(input);
+		field.GetComponent<UIInput>().label = field.Find(label).GetComponent<UILabel>();
+	}
+
+	[Fact]
+	public void Friends_ListVisitRemoveGiftsFindAndAdd()
+	{
+		using var s = new Session();
+		string city = "{ \"userInfo\": { \"id\": 1, \"name\": \"Player\" }, \"friends\": [ { \"id\": 11, \"name\": \"Ann\", \"level\": 3, \"isActive\": true }, { \"id\": 12, \"name\": \"Bob\", \"level\": 4 } ], "
+			+ "\"gifts\": [ { \"friendId\": 12, \"giftId\": 99 } ] }";
+		s.Reply("VisitUser", "{ \"response\": { \"user\": { \"id\": 11, \"name\": \"Ann\", \"level\": 3 } } }");
+		s.Reply("DeleteFriend", "{ \"commonResponse\": { \"city\": { \"friends\": [ { \"id\": 12, \"name\": \"Bob\", \"level\": 4 } ] } } }");
+		s.Reply("GetRandomUser", "{ \"response\": { \"users\": [ { \"id\": 21, \"name\": \"Cid\" } ] } }");
+		s.Reply("FindUser", "{ \"response\": { \"user\": { \"id\": 31, \"name\": \"Dan\" } } }");
+		Login(s, Destiny, city);
+		var friends = (DataSysFriends)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS);
+		Assert.Equal(2, friends.Friends.Count);
+
+		s.Do("button ButtonFriendsMsg");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame));
+		// A friend's place in the list (the prefab's row of two holds two of them).
+		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FriendsFrame).Root.transform.Find("Friend").gameObject;
+		row.AddComponent<FriendItem>().InitFriendItem(friends.Friends[11]);
+		s.Do("frames 1");
+		Assert.Contains("label \"Ann\"", s.Do("screen"));
+
+		// Player info, then a visit to the friend: his heroes.
+		s.Do("click Friends(Clone)/Friend");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerInteractionFrame));
+		s.Do("button VisitFriendMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.VisitUser, m => m.visitUser.request.userId == 11));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroToBattleFrame)));
+		Assert.Equal("Ann", friends.VisitUser.name);
+
+		// Removing him.
+		s.Do("click Friends(Clone)/Friend");
+		s.Do("frames 5");
+		s.Do("button DeleteFriendMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.DeleteFriend, m => m.deleteFriend.request.friendId == 11));
+		Assert.True(Session.Until(() => friends.Friends.Count == 1 && friends.Friends.ContainsKey(12)));
+
+		// Gifts: giving to all who have none yet, taking all.
+		s.Do("button SendAllPowerMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.sendFriendId.SequenceEqual(new long[] { 12 })));
+		s.Do("button GetAllPowerMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.giftId.SequenceEqual(new long[] { 99 })));
+
+		// Finding a user by name and asking him to be a friend.
+		Field(GUIFrameID.FindFriendFrame, "Anchor/Panel/InputName", "i#text_1021");
+		Row<FriendItem>(GUIFrameID.FindFriendFrame, "FriendItemObj");
+		s.Do("button FindUserFrameMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.GetRandomUser));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.FindFriendFrame)));
+		s.Do("frames 2");
+		Assert.Contains("label \"Cid\"", s.Do("screen"));
+		s.Do("type FindFriend(Clone)/Anchor/Panel/InputName Dan");
+		s.Do("button FindFriendMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.FindUser, m => m.findUser.request.name == "Dan"));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerInteractionFrame)));
+		s.Do("button InviteFriendMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.InviteFriend, m => m.inviteFriend.request.friendId == 31));
+		Assert.True(Session.Until(() => !friends.Players.ContainsKey(31) && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerInteractionFrame)));
 	}
 }

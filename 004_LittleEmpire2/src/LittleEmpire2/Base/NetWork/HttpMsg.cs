@@ -3,8 +3,8 @@ using rpc;
 namespace LittleEmpire2.Base.NetWork
 {
 	/// <summary>
-	/// A request whose reply goes to the handler registered for its action, the reply's common
-	/// response applied first.
+	/// A request whose reply goes to the handler registered for its action, once the reply's
+	/// common response is applied.
 	/// </summary>
 	public class HttpMsg
 	{
@@ -13,7 +13,7 @@ namespace LittleEmpire2.Base.NetWork
 		/// </summary>
 		public bool isNetWait;
 
-		public HttpMsg(PBBaseMessage message, bool isNetWait = false)
+		public HttpMsg(PBBaseMessage message, bool isNetWait = true)
 		{
 			Message = message;
 			this.isNetWait = isNetWait;
