@@ -16,7 +16,7 @@ public class SocialTests
 {
 	// Logs in with the login reply's configuration and city laid over with these tables and fields, and a tip
 	// for the wait screen (its text is the configuration's; the wait screen picks one of the "tips_" texts).
-	static void Login(Session s, string conf, string city = "{}")
+	static void Login(Session s, string conf, string city = "{}", string common = "{}")
 	{
 		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
 		JsonObject login = JsonNode.Parse(File.ReadAllText(file)).AsObject();
@@ -25,6 +25,8 @@ public class SocialTests
 		login["commonResponse"]["conf"]["strExtraConf"] = JsonNode.Parse("{ \"msg\": [ { \"key\": \"tips_1\", \"l10n\": 2, \"value\": \"tips_1\" } ] }");
 		foreach (var field in JsonNode.Parse(city).AsObject().ToList())
 			login["commonResponse"]["city"][field.Key] = field.Value.DeepClone();
+		foreach (var field in JsonNode.Parse(common).AsObject().ToList())
+			login["commonResponse"][field.Key] = field.Value.DeepClone();
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
 	}
@@ -244,5 +246,77 @@ public class SocialTests
 		s.Do("button InviteFriendMsg");
 		Assert.True(Got(s, PBBaseMessage.Action.InviteFriend, m => m.inviteFriend.request.friendId == 31));
 		Assert.True(Session.Until(() => !friends.Players.ContainsKey(31) && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerInteractionFrame)));
+	}
+
+	[Fact]
+	public void Mail_ListReadTakeAttachmentsDeleteAndSend()
+	{
+		using var s = new Session();
+		// Ids of this run: the mails stay in the player's mail file, and only new ids are downloaded.
+		long gift = DateTime.UtcNow.Ticks / 10000 * 10, hello = gift + 1;
+		string mails = "{ \"response\": { \"mail\": [ { \"id\": " + gift + ", \"transferType\": 0, \"title\": \"Gift\", \"status\": 1, \"property\": [ { \"type\": 1, \"count\": 50 } ] }, "
+			+ "{ \"id\": " + hello + ", \"transferType\": 1, \"title\": \"Hello\", \"content\": \"Hi there\", \"sender\": { \"id\": 9, \"name\": \"Eve\" } } ] } }";
+		s.Reply("PB_MAIL_OPERATION", mails);
+		Login(s, "{}", Me, "{ \"hasMailId\": true, \"mailIds\": [ " + gift + ", " + hello + " ] }");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.DOWNLOAD
+			&& m.mailOperation.request.ids.SequenceEqual(new[] { gift, hello })));
+		var store = LittleEmpire2.GameLogic.Controller.MailController.Instance;
+		Assert.True(Session.Until(() => store.SystemMailItems.Any(m => m.ID == gift) && store.PlayerMailItems.Any(m => m.ID == hello)));
+
+		// The list: the unread counts of the system and players' mails.
+		s.Do("button MailFrmMsg");
+		s.Do("frames 5");
+		string screen = s.Do("screen");
+		Assert.Contains("MailUI(Clone)/SysMailCountLabel: label \"1\"", screen);
+		Assert.Contains("MailUI(Clone)/PlayerMailCountLabel: label \"1\"", screen);
+
+		// Reading the gift (its row of the system list, which the list's controller fills) and taking its attachment.
+		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("SysMail").gameObject;
+		var item = row.AddComponent<LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail.SystemMailListItem>();
+		item.SetData(store.SystemMailItems.First(m => m.ID == gift));
+		s.Do("click MailUI(Clone)/SysMail");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.MARK_READ));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.SysMailContentFrame)));
+		s.Do("frames 2");
+		Assert.Contains("SysMailContent(Clone)/TitleLabel: label \"Gift\"", s.Do("screen"));
+		// The reward screen's grid holds five a line in its prefab.
+		GUIFrame rewards = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
+		rewards.TestLoad();
+		rewards.Root.transform.Find("Grid").GetComponent<UIGrid>().maxPerLine = 5;
+		s.Reply("PB_MAIL_OPERATION", "{ \"response\": { \"mail\": [ { \"id\": " + gift + ", \"transferType\": 0, \"title\": \"Gift\", \"status\": 0 } ] } }");
+		s.Do("button OnSMUIGetAttachmentBtn");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.GET_PROPERTY
+			&& m.mailOperation.request.ids.SequenceEqual(new[] { gift })));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
+		Assert.False(store.SystemMailItems.First(m => m.ID == gift).HasAttachment);
+
+		// Deleting it, once confirmed.
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.ReceiveRewardFrame);
+		// (The server's mail list without it, written before the tap: the server reads the file at each request.)
+		s.Reply("PB_MAIL_OPERATION", "{ \"commonResponse\": { \"hasMailId\": true, \"mailIds\": [ " + hello + " ] } }");
+		s.Do("click MailUI(Clone)/SysMail");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.SysMailContentFrame)));
+		s.Do("button OnSMUIRemoveBtn");
+		s.Do("frames 2");
+		s.Do("button CommonDialogSure");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.DELETE
+			&& m.mailOperation.request.ids.SequenceEqual(new[] { gift })));
+		Assert.True(Session.Until(() => store.SystemMailItems.First(m => m.ID == gift).IsRemovedFromSourceFolder));
+
+		// Answering Eve's mail (her row of the players' list).
+		GameObject eve = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("PlayerMail").gameObject;
+		eve.AddComponent<LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail.SystemMailListItem>().SetData(store.PlayerMailItems.First(m => m.ID == hello));
+		s.Do("click MailUI(Clone)/PlayerMail");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerMailContentFrame)));
+		s.Do("frames 2");
+		Assert.Contains("label \"Hi there\"", s.Do("screen"));
+		s.Do("button OnUIReplyBtn");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.MailComposeFrame));
+		s.Do("type MailCompose(Clone)/ToInput Thanks");
+		s.Do("type MailCompose(Clone)/ContentInput See you");
+		s.Do("button OnUISendBtn");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_SEND_MAIL, m => m.sendMail.request.receiverId == 9 && m.sendMail.request.title == "Thanks" && m.sendMail.request.content == "See you"));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.MailComposeFrame)));
 	}
 }
