@@ -57,6 +57,10 @@ public class GameServer
 		var server = new GameServer(BaseDefine.HTTP_SERVER_URL, Environment.GetEnvironmentVariable("GAME_SERVER_DATA") ?? "stubs/GameServer/data");
 		server.Start();
 		Console.WriteLine("Game server stand-in at " + server.url + ", data from " + Path.GetFullPath(server.dataFolder));
+		// The chat server's, where a login reply's commonResponse.chatServer names it.
+		var chat = new ChatServer(int.Parse(Environment.GetEnvironmentVariable("CHAT_SERVER_PORT") ?? "8081"));
+		chat.Start();
+		Console.WriteLine("Chat server stand-in at 127.0.0.1:" + chat.Port);
 		Thread.Sleep(Timeout.Infinite);
 	}
 

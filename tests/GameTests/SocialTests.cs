@@ -59,7 +59,7 @@ public class SocialTests
 
 	// The alliance levels (counted from 0), the icons to choose from and the creation's price.
 	const string AllianceConf = "{ \"allianceLevelConf\": [ { \"level\": 0, \"maxMemberCount\": 10, \"xp\": 100 }, { \"level\": 1, \"maxMemberCount\": 20, \"xp\": 300, \"mojoExp\": 2, \"mojoScore\": 1 } ], "
-		+ "\"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" }, { \"gid\": 302, \"icon\": \"art2\" } ], \"globalConf\": { \"allianceCreateMojo\": 30 }, \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
+		+ "\"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" }, { \"gid\": 302, \"icon\": \"art2\" } ], \"globalConf\": { \"allianceCreateMojo\": 30, \"chatingLevel\": 2, \"worldChatCD\": 30 }, \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
 
 	// A destiny level, which the players' portraits read (its attribute by number: ConfigsLoader parses the
 	// attribute's name into the battle's AbilityType, and the config's names are not those).
@@ -318,5 +318,59 @@ public class SocialTests
 		s.Do("button OnUISendBtn");
 		Assert.True(Got(s, PBBaseMessage.Action.PB_SEND_MAIL, m => m.sendMail.request.receiverId == 9 && m.sendMail.request.title == "Thanks" && m.sendMail.request.content == "See you"));
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.MailComposeFrame)));
+	}
+
+	[Fact]
+	public void Chat_WorldAndAllianceChannels_SendAndReceive()
+	{
+		using var s = new Session();
+		var chat = new ChatServer(0);
+		chat.Start();
+		try
+		{
+			Login(s, AllianceConf, InAlliance, "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+			Row<TalkVoiceItem>(GUIFrameID.TalkFrame, "VoiceItem");
+			s.Do("button OpenChatMsg");
+			Assert.True(Session.Until(() => chat.Received.Any(m => m.enterChat != null)));
+			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
+			// The prefab's text field shows what is typed on the label the screen sends.
+			talk.Inp.label = talk.Text;
+
+			s.Do("type Talk(Clone)/Inp hello world");
+			Tap(s, GUIFrameID.TalkFrame, "OnSend");
+			Assert.True(Session.Until(() => chat.Received.Any(m => m.send != null && m.send.request.message.message == "hello world"
+				&& m.send.request.message.roomType == (int)com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.RoomType.WORLD)));
+			var talks = (DataSysTalk)App.Game.DataSysMgr.GetDataSys(17);
+			// The server's copy takes the place of the sent one.
+			Assert.True(Session.Until(() => talks.TalkInfos.Count == 1 && talks.TalkInfos[0].Msg.id > 0));
+
+			Tap(s, GUIFrameID.TalkFrame, "OnAllianceChannel");
+			s.Do("type Talk(Clone)/Inp hi bears");
+			Tap(s, GUIFrameID.TalkFrame, "OnSend");
+			Assert.True(Session.Until(() => chat.Received.Any(m => m.send != null && m.send.request.message.message == "hi bears"
+				&& m.send.request.message.roomType == (int)com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.RoomType.ALLIANCE)));
+			s.Do("frames 5");
+			Assert.Contains("Talk(Clone)/Panel/VoiceItem(Clone)/Text: label \"hi bears\"", s.Do("screen"));
+
+			// Another player's text in the world room reaches the screen.
+			using (var other = new System.Net.Sockets.TcpClient("127.0.0.1", chat.Port))
+			{
+				var message = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage { message = "welcome", type = 1 };
+				message.senderData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = { new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 7, valueString = "Eve" } } };
+				new com.zenmera.ralrorex.DataModelSerializer().SerializeWithLengthPrefix(other.GetStream(), new com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage
+					{ send = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage { request = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage.PBRequest { message = message, requestId = 1 } } },
+					typeof(com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage), ProtoBuf.PrefixStyle.Base128, 0);
+				Assert.True(Session.Until(() => talks.TalkInfos.Any(t => t.Msg.message == "welcome")));
+			}
+			Tap(s, GUIFrameID.TalkFrame, "OnWorldChannel");
+			string screen = s.Do("screen");
+			Assert.Contains("label \"welcome\"", screen);
+			Assert.Contains("label \"Eve\"", screen);
+			Assert.Contains("label \"hello world\"", screen);
+		}
+		finally
+		{
+			chat.Stop();
+		}
 	}
 }
