@@ -373,4 +373,92 @@ public class SocialTests
 			chat.Stop();
 		}
 	}
+
+	// The last message of the game's toast.
+	static string Toast()
+	{
+		var toast = (ToastView)typeof(App).Assembly.GetType("LittleEmpire2.GameLogic.UI.UICommon")
+			.GetField("toastWrapper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+		return toast ? toast.MessageLabel.text : null;
+	}
+
+	static int Sent(Session s)
+	{
+		lock (s.Server.Received)
+			return s.Server.Received.Count;
+	}
+
+	[Fact]
+	public void HarmlessMistakes_ShowTheGamesMessage_AndSendNothing()
+	{
+		using var s = new Session();
+		var chat = new ChatServer(0);
+		chat.Start();
+		try
+		{
+			// Level 5 with 50 mojo, in no alliance; creating one costs 100 and chatting needs level 9.
+			Login(s, "{ \"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" } ], \"globalConf\": { \"allianceCreateMojo\": 100, \"chatingLevel\": 9 } }", Me,
+				"{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+			int sent = Sent(s);
+
+			// Alliance: an empty search; a creation that costs more mojo than the user has asks him to buy some.
+			s.Do("button ButtonAllianceMsg");
+			s.Do("frames 5");
+			Tap(s, GUIFrameID.AllianceListFrame, "FindAllianceByName");
+			s.Do("button AllianceListCreate");
+			s.Do("frames 5");
+			s.Do("type AllianceCreate(Clone)/Name Bears");
+			Tap(s, GUIFrameID.AllianceCreateFrame, "CreateAlliance");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame)));
+			s.Do("frames 2");
+			Assert.Contains("\"text_431\"", s.Do("screen"));
+			s.Do("button CommonDialogCancel");
+			s.Do("frames 5");
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceListFrame);
+
+			// Friends: finding no name, or one's own.
+			s.Reply("GetRandomUser", "{ \"response\": {} }");
+			Field(GUIFrameID.FindFriendFrame, "Anchor/Panel/InputName", "i#text_1021");
+			App.Game.GUIFrameMgr.Active(GUIFrameID.FindFriendFrame);
+			s.Do("frames 5");
+			sent = Sent(s);
+			s.Do("button FindFriendMsg");
+			s.Do("frames 2");
+			Assert.Equal("text_2368", Toast());
+			s.Do("type FindFriend(Clone)/Anchor/Panel/InputName Player");
+			s.Do("button FindFriendMsg");
+			s.Do("frames 2");
+			Assert.Equal("text_1300", Toast());
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.FindFriendFrame);
+
+			// Chat: below the chatting level; the alliance room without an alliance.
+			s.Do("button OpenChatMsg");
+			Assert.True(Session.Until(() => chat.Received.Any(m => m.enterChat != null)));
+			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
+			talk.Inp.label = talk.Text;
+			s.Do("type Talk(Clone)/Inp hello");
+			Tap(s, GUIFrameID.TalkFrame, "OnSend");
+			Assert.Equal("error_2024", Toast());
+			Tap(s, GUIFrameID.TalkFrame, "OnAllianceChannel");
+			Assert.Equal("text_1118", Toast());
+			s.Do("button CloseTalkFrmMsg");
+			s.Do("frames 5");
+
+			// Mail: taking attachments when no mail has any.
+			s.Do("button MailFrmMsg");
+			s.Do("frames 5");
+			Tap(s, GUIFrameID.MailUIFrame, "OnObtainAll");
+			Assert.Equal("text_646", Toast());
+
+			s.Do("frames 10");
+			Assert.Equal(sent, Sent(s));
+			Assert.DoesNotContain(chat.Received, m => m.send != null);
+			Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ALLIANCE_CREATE || m.action == PBBaseMessage.Action.ALLIANCE_SEARCH_NAME);
+		}
+		finally
+		{
+			chat.Stop();
+		}
+	}
 }
