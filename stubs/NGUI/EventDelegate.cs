@@ -99,9 +99,14 @@ public class EventDelegate
 		return Add(list, callback, false);
 	}
 
+	/// <summary>
+	/// Adds the callback, unless the list holds it already (the same method of the same object).
+	/// </summary>
 	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
 	{
 		if (list == null) return null;
+		foreach (EventDelegate held in list)
+			if (held != null && held.mCallback == callback) return held;
 		EventDelegate del = new EventDelegate(callback);
 		del.oneShot = oneShot;
 		list.Add(del);

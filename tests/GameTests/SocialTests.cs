@@ -35,13 +35,17 @@ public class SocialTests
 	// receiver), tapped by the Player's click.
 	static string Tap(Session s, int frame, string function)
 	{
-		GameObject root = App.Game.GUIFrameMgr.GetFrame(frame).Root;
+		return Tap(s, App.Game.GUIFrameMgr.GetFrame(frame).Root, App.Game.GUIFrameMgr.GetFrame(frame).Root.name, function);
+	}
+
+	static string Tap(Session s, GameObject under, string path, string function)
+	{
 		var go = new GameObject(function);
-		go.transform.parent = root.transform;
+		go.transform.parent = under.transform;
 		var button = go.AddComponent<QuickButton>();
 		button.functionName = function;
 		button.receiver = XDataQuickButton.Receiver.UIRoot;
-		return s.Do("click " + root.name + "/" + function) + s.Do("frames 2");
+		return s.Do("click " + path + "/" + function) + s.Do("frames 2");
 	}
 
 	static bool Got(Session s, PBBaseMessage.Action action, Func<PBBaseMessage, bool> with = null)
@@ -331,7 +335,7 @@ public class SocialTests
 			Login(s, AllianceConf, InAlliance, "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
 			Row<TalkVoiceItem>(GUIFrameID.TalkFrame, "VoiceItem");
 			s.Do("button OpenChatMsg");
-			Assert.True(Session.Until(() => chat.Received.Any(m => m.enterChat != null)));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
 			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
 			// The prefab's text field shows what is typed on the label the screen sends.
 			talk.Inp.label = talk.Text;
@@ -434,7 +438,7 @@ public class SocialTests
 
 			// Chat: below the chatting level; the alliance room without an alliance.
 			s.Do("button OpenChatMsg");
-			Assert.True(Session.Until(() => chat.Received.Any(m => m.enterChat != null)));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
 			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
 			talk.Inp.label = talk.Text;
 			s.Do("type Talk(Clone)/Inp hello");
@@ -455,6 +459,78 @@ public class SocialTests
 			Assert.Equal(sent, Sent(s));
 			Assert.DoesNotContain(chat.Received, m => m.send != null);
 			Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ALLIANCE_CREATE || m.action == PBBaseMessage.Action.ALLIANCE_SEARCH_NAME);
+		}
+		finally
+		{
+			chat.Stop();
+		}
+	}
+
+	[Fact]
+	public void Alliance_InOne_ReportsRedPacketsWarAndLeave()
+	{
+		using var s = new Session();
+		var chat = new ChatServer(0);
+		chat.Start();
+		try
+		{
+			s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": { \"logs\": [ { \"logId\": 4, \"textId\": \"text_2100\", \"creatTime\": 100 } ] } }");
+			s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
+			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": {} }");
+			// The user is a plain member (title 0) here, with 50 mojo; the red packets cost 10, 20 or 30.
+			Login(s, AllianceConf.Replace("\"allianceCreateMojo\": 30", "\"allianceCreateMojo\": 30, \"guildBet\": [ 0, 10, 0, 0, 20, 0, 0, 30, 0 ]"),
+				InAlliance.Replace("\"name\": \"Player\", \"title\": 2", "\"name\": \"Player\", \"title\": 0"), "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+
+			// The alliance's reports.
+			s.Do("button ButtonAllianceMsg");
+			s.Do("frames 5");
+			s.Do("click AllianceEntrance(Clone)/BtnEntry1");
+			s.Do("frames 5");
+			Tap(s, GUIFrameID.AllianceMainFrame, "OnAllianceReportClick");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceReportFrame)));
+
+			// Red packets: none yet, so the alliance room's red packet opens the sending screen; sending the first.
+			s.Do("button OpenChatMsg");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+			Tap(s, GUIFrameID.TalkFrame, "OnAllianceChannel");
+			Tap(s, GUIFrameID.TalkFrame, "OnOpenAllianceRedPacket");
+			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceGetAllView, m => m.redEnvelopeForAllianceGetAllView.request.allianceId == 7));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbagsentFrame)));
+			Tap(s, GUIFrameID.AllianceredbagsentFrame, "OnClickLeft");
+			s.Do("button CommonDialogSure");
+			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceSend, m => m.redEnvelopeForAllianceSend.request.allianceId == 7 && m.redEnvelopeForAllianceSend.request.mojo == 10));
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagsentFrame);
+
+			// Grabbing one that is open to the user.
+			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": { \"envelops\": [ { \"id\": 55, \"userName\": \"Ann\", \"mojo\": 20, \"status\": \"HAVE_LOTTERY_END\", \"canJoin\": true } ] } }");
+			s.Reply("g_redEnvelopeForAllianceLotteryOpen", "{ \"response\": { \"mojo\": 4 } }");
+			Row<AllianceRedPacketItem>(GUIFrameID.AllianceredbaglistFrame, "Item");
+			Tap(s, GUIFrameID.TalkFrame, "OnOpenAllianceRedPacket");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbaglistFrame)));
+			s.Do("frames 2");
+			Assert.Contains("label \"Ann\"", s.Do("screen"));
+			GameObject packet = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AllianceredbaglistFrame).Root.transform.Find("Grid/Item(Clone)").gameObject;
+			Tap(s, packet, "Allianceredbaglist(Clone)/Grid/Item(Clone)", "OpenAllianceRedPacket");
+			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceLotteryOpen, m => m.redEnvelopeForAllianceLotteryOpen.request.id == 55));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.RedPacketGetFrame)));
+			s.Do("button CloseTalkFrmMsg");
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
+
+			// The alliance war: out of a war, its members, then the match screen.
+			s.Reply("ALLIANCE_WAR_MEMBER_LIST", "{ \"response\": { \"countDownTime\": 60 } }");
+			s.Do("click AllianceEntrance(Clone)/BtnEntry3");
+			Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_WAR_MEMBER_LIST));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceBattleMatchFrame)));
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleMatchFrame);
+
+			// Leaving, once confirmed.
+			s.Reply("ALLIANCE_DISMISS", "{ \"commonResponse\": { \"city\": { \"alliance\": { \"userHasAlliance\": false } } } }");
+			s.Do("button AllianceQuit");
+			s.Do("frames 2");
+			// The dialog's second button confirms.
+			s.Do("button CommonDialogFeature2");
+			Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_DISMISS, m => m.allianceDismiss.request.targetKey == 1));
+			Assert.True(Session.Until(() => !App.Game.DataSysMgr.DataSysUser.HaveAlliance() && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame)));
 		}
 		finally
 		{
