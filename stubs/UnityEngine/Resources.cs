@@ -35,9 +35,11 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in Component.SerializedFields(c.GetType()))
 				{
-					if (f.GetValue(c) != null)
-						continue;
 					Type t = f.FieldType;
+					// The prefab's data component of this very component (XDataX for X) stands on the same
+					// object, where the component's Awake looks it up: the reference is left unset.
+					if (f.GetValue(c) != null || t.Name == "XData" + c.GetType().Name)
+						continue;
 					object value = null;
 					if (t == typeof(string))
 						value = "";
