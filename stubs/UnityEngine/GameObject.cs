@@ -1,5 +1,6 @@
 // Stand-in for Unity's engine: GameObject, a named node of the scene that holds a Transform and components.
 using System;
+using System.Reflection;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -318,7 +319,31 @@ namespace UnityEngine
 				if (mb != null && !mb.m_Destroyed)
 					received |= mb.ReceiveMessage(methodName, value);
 			}
+			// A placeholder stands for a prefab's object, whose script would get the message: the one
+			// behaviour that has a method of that name and keeps a value of the argument's type.
+			if (!received && m_Placeholder && value != null)
+			{
+				Type script = PrefabScript(methodName, value.GetType());
+				if (script != null)
+					received = ((MonoBehaviour)AddComponent(script)).ReceiveMessage(methodName, value);
+			}
 			return received;
+		}
+
+		static Type PrefabScript(string methodName, Type argument)
+		{
+			Type found = null;
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+				foreach (Type t in assembly.IsDynamic ? Type.EmptyTypes : assembly.GetTypes())
+					if (typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract
+						&& t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null
+						&& Array.Exists(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f => f.FieldType == argument))
+					{
+						if (found != null)
+							return null;
+						found = t;
+					}
+			return found;
 		}
 
 		public void BroadcastMessage(string methodName)
