@@ -119,6 +119,12 @@ namespace LittleEmpire2.GameLogic.UI
                 }
             }
             Type wrapperType = FindWrapperType();
+            // The prefab holds the wrapper's data twin, when it has one, which binds the wrapper.
+            Type dataType = wrapperType == null ? null : CodeUpdateManager.FindBehaviourType("XData" + wrapperType.Name);
+            if (dataType != null && root.GetComponent(dataType) == null)
+            {
+                root.AddComponent(dataType);
+            }
             if (wrapperType != null && root.GetComponent(wrapperType) == null)
             {
                 root.AddComponent(wrapperType);
@@ -144,16 +150,9 @@ namespace LittleEmpire2.GameLogic.UI
             return null;
         }
 
-        /// <summary>
-        /// An open frame listens for its messages; a closed one doesn't.
-        /// </summary>
         public virtual void Active()
         {
             TestLoad();
-            if (!isActive)
-            {
-                RegisterHandlers(App.Game.GUIFrameMgr.GUIMsgMgr);
-            }
             isActive = true;
             IsCloseAniDone = false;
             if (root != null)
@@ -164,10 +163,6 @@ namespace LittleEmpire2.GameLogic.UI
 
         public virtual void DeActive()
         {
-            if (isActive)
-            {
-                UnRegisterHandlers(App.Game.GUIFrameMgr.GUIMsgMgr);
-            }
             isActive = false;
             if (root != null)
             {
