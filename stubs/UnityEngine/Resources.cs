@@ -36,11 +36,9 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in Component.SerializedFields(c.GetType()))
 				{
-					Type t = f.FieldType;
-					// The prefab's data component of this very component (XDataX for X) stands on the same
-					// object, where the component's Awake looks it up: the reference is left unset.
-					if (f.GetValue(c) != null || t.Name == "XData" + c.GetType().Name)
+					if (f.GetValue(c) != null)
 						continue;
+					Type t = f.FieldType;
 					object value = null;
 					if (t == typeof(string))
 						value = "";
