@@ -121,7 +121,8 @@ namespace UnityEngine
 					s_Timed.Remove(t);
 				if (t.action != null)
 					t.action();
-				else if (!t.owner.m_Destroyed && t.owner.gameObject.activeInHierarchy)
+				// As in Unity, an Invoke is not stopped by its object being inactive (the toast wakes itself so).
+				else if (!t.owner.m_Destroyed)
 					t.owner.SendEngineMessage(t.method);
 				else if (t.owner.m_Destroyed)
 					s_Timed.Remove(t);
