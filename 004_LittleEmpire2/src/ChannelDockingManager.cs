@@ -26,11 +26,19 @@ public class ChannelDockingManager
 		public userconfigs.PBMojoPriceConf CurrentItemConf;
 
 		/// <summary>
-		/// Unpaid: the platform that would take the payment is not here.
+		/// Unpaid: the platform that would take the payment is not here. As a platform ends a
+		/// payment that was not made, it tells the game's receiver (on Main) by name: the diamond
+		/// items are enabled again and the wait is hidden; nothing is given.
 		/// </summary>
 		public void Purchase()
 		{
 			Debug.Log("Purchase of order " + CurrentOrderId + " not paid: no payment platform");
+			GameObject receiver = GameObject.Find("Main");
+			if (receiver != null)
+			{
+				receiver.SendMessage("EnableAllDiamondItems", true, SendMessageOptions.DontRequireReceiver);
+				receiver.SendMessage("HideNetWait", SendMessageOptions.DontRequireReceiver);
+			}
 		}
 	}
 

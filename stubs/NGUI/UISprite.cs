@@ -3,8 +3,9 @@ using UnityEngine;
 
 public class UISprite : UIBasicSprite
 {
-	UIAtlas mAtlas;
-	string mSpriteName;
+	// Serialized, as in NGUI: a sprite of a prefab has its atlas (a blank one where the art is missing).
+	[SerializeField] UIAtlas mAtlas;
+	[SerializeField] string mSpriteName;
 
 	// Left, top, right and bottom trims of the sprite's rectangle, set by ChangeUVRectOffset.
 	int mOffsetLeft;
