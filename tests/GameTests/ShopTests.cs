@@ -1,0 +1,135 @@
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using rpc;
+using UnityEngine;
+using Xunit;
+
+// Shops and purchases, activities, tasks and rewards, from the start: logged in against the server stand-in, then
+// the player's taps. The login reply is the shipped one with the job's configuration and user laid over it.
+[Collection("EngineLoop")]
+public class ShopTests
+{
+	const string Store = @"{ ""conf"": { ""globalConf"": { ""shopMaxBuyCount"": 99 },
+		""storeItems"": [ { ""itemGid"": 10000001, ""display"": true, ""buyCosts"": [ { ""type"": 98000002, ""count"": 10 } ] } ],
+		""items"": [ { ""gid"": 10000001, ""nameId"": ""potion"", ""descId"": ""potion_desc"", ""quality"": 1 } ] } }";
+
+	const string Diamonds = @"{ ""hasMojoConf"": true, ""mojoConfs"": [ { ""prices"": [ { ""gid"": 7, ""itemId"": ""diamond60"", ""mojo"": 60, ""nameId"": ""pack60"" } ] } ],
+		""conf"": { ""vipConf"": [ { ""vipLevel"": 1, ""diamondCount"": 100 }, { ""vipLevel"": 2, ""diamondCount"": 500 } ] } }";
+
+	// The shipped login reply with `common` laid over its common response, then the quick login.
+	static void LoginWith(Session s, string common)
+	{
+		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
+		JsonNode login = JsonNode.Parse(File.ReadAllText(file));
+		Lay(login["commonResponse"].AsObject(), JsonNode.Parse(common).AsObject());
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+	}
+
+	static void Lay(JsonObject on, JsonObject over)
+	{
+		foreach (var field in over.ToList())
+		{
+			over.Remove(field.Key);
+			if (on[field.Key] is JsonObject inner && field.Value is JsonObject more)
+				Lay(inner, more);
+			else
+				on[field.Key] = field.Value;
+		}
+	}
+
+	static bool Shown(int frame)
+	{
+		return Session.Until(() => App.Game.GUIFrameMgr.GetFrame(frame).IsActive);
+	}
+
+	// A tap on an object of a screen, once the screen is open (and has run a frame).
+	static void Tap(Session s, int frame, string path)
+	{
+		Shown(frame);
+		s.Do("frames 2");
+		s.Do("click " + path);
+	}
+
+	static PBBaseMessage Got(Session s, PBBaseMessage.Action action)
+	{
+		Session.Until(() => s.Server.Received.Any(m => m.action == action));
+		return s.Server.Received.LastOrDefault(m => m.action == action);
+	}
+
+	static DataSysUser User
+	{
+		get { return (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER); }
+	}
+
+	[Fact]
+	public void Shop_BuyingAnItemSendsTheChosenCount_AndTheReplyIsShown()
+	{
+		using var s = new Session();
+		LoginWith(s, Store);
+		s.Reply("g_itemBuy", @"{ ""commonResponse"": { ""city"": { ""mojo"": 40 } } }");
+
+		s.Do("button OpenShopMsg");
+		Tap(s, GUIFrameID.ShopFrame, "Shop(Clone)/table/itemPrefab0/GoBtnBuy");
+		Assert.Contains("Shop(Clone)/table/itemPrefab0/nameLabel: label \"potion\"", s.Do("screen"));
+		Shown(GUIFrameID.ShopCountFrame);
+		Assert.Contains("ShopCount(Clone)/LabelTotalCost: label \"10\"", s.Do("screen"));
+		Tap(s, GUIFrameID.ShopCountFrame, "ShopCount(Clone)/GOConfirmButton");
+
+		PBBaseMessage buy = Got(s, PBBaseMessage.Action.g_itemBuy);
+		Assert.Equal(10000001, buy.itemBuy.request.gid);
+		Assert.Equal(1, buy.itemBuy.request.buyCount);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_576\"")));
+		Assert.Equal(40, User.ViewUser.mojo);
+	}
+
+	[Fact]
+	public void Purchase_CreatesItsOrder_AndEndsUnpaid_UntilTheTestPaysIt()
+	{
+		using var s = new Session();
+		LoginWith(s, Diamonds);
+		s.Reply("CreatePaymentOrder", @"{ ""response"": { ""orderId"": ""order-1"" } }");
+
+		s.Do("button AddYuanBaoMsg");
+		Tap(s, GUIFrameID.BuyDiamondFrame, "BuyDiamond(Clone)/Grid/ItemObj(Clone)");
+		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", s.Do("screen"));
+
+		Assert.Equal(7, Got(s, PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+		s.Do("frames 5");
+		Assert.Equal(50, User.ViewUser.mojo);
+		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.PB_SYNC_MESSAGE);
+
+		// Only the test's own call pays: the platform's word that the purchase went through.
+		s.Reply("PB_SYNC_MESSAGE", @"{ ""commonResponse"": { ""city"": { ""mojo"": 110 } } }");
+		GameObject.Find("Main").SendMessage("TriggerPurchaseSuccess", User.MojoConfs[0].prices[0]);
+		Got(s, PBBaseMessage.Action.PB_SYNC_MESSAGE);
+		Assert.True(Session.Until(() => User.ViewUser.mojo == 110));
+		Assert.Contains("label \"text_895\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void Tasks_ListFromTheReply_AndAFinishedTasksRewardIsTaken()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001, ""status"": 1 } ],
+				""dailytasks"": [ { ""taskGid"": 72000001, ""status"": 1 } ] },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1, ""dailyTaskOpenLevel"": 1 },
+				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""first_task"" } ], ""dailyTasks"": [ { ""gid"": 72000001, ""nameId"": ""daily_task"" } ] } }");
+
+		s.Do("button OpenTaskListMsg");
+		Tap(s, GUIFrameID.TaskListFrame, "TaskList(Clone)/table/itemPrefab0/Complete");
+		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"first_task\"", s.Do("screen"));
+		Assert.Equal(77, Got(s, PBBaseMessage.Action.GetTaskReward).getTaskReward.request.taskId);
+
+		s.Do("button TaskListCloseMsg");
+		Session.Until(() => !App.Game.GUIFrameMgr.GetFrame(GUIFrameID.TaskListFrame).IsActive);
+		s.Do("button OpenDailyTaskListMsg");
+		Tap(s, GUIFrameID.TaskListFrame, "TaskList(Clone)/table/itemPrefab0/Complete");
+		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"daily_task\"", s.Do("screen"));
+		Assert.Equal(72000001, Got(s, PBBaseMessage.Action.GetDailyTaskReward).getDailyTaskReward.request.taskGId);
+		Assert.True(Shown(GUIFrameID.TaskCompleteFrame));
+	}
+}
