@@ -19,11 +19,15 @@ public class ShopTests
 	const string Diamonds = @"{ ""hasMojoConf"": true, ""mojoConfs"": [ { ""prices"": [ { ""gid"": 7, ""itemId"": ""diamond60"", ""mojo"": 60, ""nameId"": ""pack60"" } ] } ],
 		""conf"": { ""vipConf"": [ { ""vipLevel"": 1, ""diamondCount"": 100 }, { ""vipLevel"": 2, ""diamondCount"": 500 } ] } }";
 
-	// The shipped login reply with `common` laid over its common response, then the quick login.
+	// The wait indicator's tips, from the configuration's string table (English).
+	const string Tips = @"{ ""conf"": { ""strExtraConf"": { ""msg"": [ { ""key"": ""tips_1"", ""l10n"": 2, ""value"": ""a tip"" } ] } } }";
+
+	// The shipped login reply with the tips and `common` laid over its common response, then the quick login.
 	static void LoginWith(Session s, string common)
 	{
 		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
 		JsonNode login = JsonNode.Parse(File.ReadAllText(file));
+		Lay(login["commonResponse"].AsObject(), JsonNode.Parse(Tips).AsObject());
 		Lay(login["commonResponse"].AsObject(), JsonNode.Parse(common).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
@@ -46,12 +50,12 @@ public class ShopTests
 		return Session.Until(() => App.Game.GUIFrameMgr.GetFrame(frame).IsActive);
 	}
 
-	// A tap on an object of a screen, once the screen is open (and has run a frame).
-	static void Tap(Session s, int frame, string path)
+	// The screen once the frame is open and has run its first frames.
+	static string Open(Session s, int frame)
 	{
-		Shown(frame);
+		Assert.True(Shown(frame));
 		s.Do("frames 2");
-		s.Do("click " + path);
+		return s.Do("screen");
 	}
 
 	static PBBaseMessage Got(Session s, PBBaseMessage.Action action)
@@ -73,11 +77,10 @@ public class ShopTests
 		s.Reply("g_itemBuy", @"{ ""commonResponse"": { ""city"": { ""mojo"": 40 } } }");
 
 		s.Do("button OpenShopMsg");
-		Tap(s, GUIFrameID.ShopFrame, "Shop(Clone)/table/itemPrefab0/GoBtnBuy");
-		Assert.Contains("Shop(Clone)/table/itemPrefab0/nameLabel: label \"potion\"", s.Do("screen"));
-		Shown(GUIFrameID.ShopCountFrame);
-		Assert.Contains("ShopCount(Clone)/LabelTotalCost: label \"10\"", s.Do("screen"));
-		Tap(s, GUIFrameID.ShopCountFrame, "ShopCount(Clone)/GOConfirmButton");
+		Assert.Contains("Shop(Clone)/table/itemPrefab0/nameLabel: label \"potion\"", Open(s, GUIFrameID.ShopFrame));
+		s.Do("click Shop(Clone)/table/itemPrefab0/GoBtnBuy");
+		Assert.Contains("ShopCount(Clone)/LabelTotalCost: label \"10\"", Open(s, GUIFrameID.ShopCountFrame));
+		s.Do("click ShopCount(Clone)/GOConfirmButton");
 
 		PBBaseMessage buy = Got(s, PBBaseMessage.Action.g_itemBuy);
 		Assert.Equal(10000001, buy.itemBuy.request.gid);
@@ -94,8 +97,8 @@ public class ShopTests
 		s.Reply("CreatePaymentOrder", @"{ ""response"": { ""orderId"": ""order-1"" } }");
 
 		s.Do("button AddYuanBaoMsg");
-		Tap(s, GUIFrameID.BuyDiamondFrame, "BuyDiamond(Clone)/Grid/ItemObj(Clone)");
-		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", s.Do("screen"));
+		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", Open(s, GUIFrameID.BuyDiamondFrame));
+		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
 
 		Assert.Equal(7, Got(s, PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
 		s.Do("frames 5");
@@ -117,18 +120,18 @@ public class ShopTests
 		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001, ""status"": 1 } ],
 				""dailytasks"": [ { ""taskGid"": 72000001, ""status"": 1 } ] },
 			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1, ""dailyTaskOpenLevel"": 1 },
-				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""first_task"" } ], ""dailyTasks"": [ { ""gid"": 72000001, ""nameId"": ""daily_task"" } ] } }");
+		""tasks"": [ { ""gid"": 71000001, ""nameId"": ""first_task"" } ], ""dailyTasks"": [ { ""gid"": 72000001, ""nameId"": ""daily_task"" } ] } }");
 
 		s.Do("button OpenTaskListMsg");
-		Tap(s, GUIFrameID.TaskListFrame, "TaskList(Clone)/table/itemPrefab0/Complete");
-		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"first_task\"", s.Do("screen"));
+		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"first_task\"", Open(s, GUIFrameID.TaskListFrame));
+		s.Do("click TaskList(Clone)/table/itemPrefab0/Complete");
 		Assert.Equal(77, Got(s, PBBaseMessage.Action.GetTaskReward).getTaskReward.request.taskId);
 
 		s.Do("button TaskListCloseMsg");
 		Session.Until(() => !App.Game.GUIFrameMgr.GetFrame(GUIFrameID.TaskListFrame).IsActive);
 		s.Do("button OpenDailyTaskListMsg");
-		Tap(s, GUIFrameID.TaskListFrame, "TaskList(Clone)/table/itemPrefab0/Complete");
-		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"daily_task\"", s.Do("screen"));
+		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"daily_task\"", Open(s, GUIFrameID.TaskListFrame));
+		s.Do("click TaskList(Clone)/table/itemPrefab0/Complete");
 		Assert.Equal(72000001, Got(s, PBBaseMessage.Action.GetDailyTaskReward).getDailyTaskReward.request.taskGId);
 		Assert.True(Shown(GUIFrameID.TaskCompleteFrame));
 	}
