@@ -325,8 +325,9 @@ namespace UnityEngine
 				if (mb != null && !mb.m_Destroyed)
 					received |= mb.ReceiveMessage(methodName, value);
 			}
-			// A placeholder stands for a prefab's object, whose script would get the message: the one
-			// behaviour that has a method of that name and keeps a value of the argument's type.
+			// A placeholder stands for a prefab's object, whose script would get the message: the behaviour
+			// that has a method of that name and keeps a value of the argument's type (where several do, the
+			// one that the object or a parent is named after, as GoActivityVipGift for ActivityVipGiftItem).
 			if (!received && m_Placeholder && value != null)
 			{
 				Type script = PrefabScript(methodName, value.GetType());
@@ -336,20 +337,22 @@ namespace UnityEngine
 			return received;
 		}
 
-		static Type PrefabScript(string methodName, Type argument)
+		Type PrefabScript(string methodName, Type argument)
 		{
-			Type found = null;
+			List<Type> found = new List<Type>();
 			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
 				foreach (Type t in assembly.IsDynamic ? Type.EmptyTypes : assembly.GetTypes())
 					if (typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract
 						&& t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null
 						&& Array.Exists(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f => f.FieldType == argument))
-					{
-						if (found != null)
-							return null;
-						found = t;
-					}
-			return found;
+						found.Add(t);
+			for (Transform t = m_Transform; t != null && found.Count > 1; t = t.parent)
+			{
+				List<Type> named = found.FindAll(type => t.name.Contains(type.Name.EndsWith("Item") ? type.Name.Substring(0, type.Name.Length - 4) : type.Name));
+				if (named.Count > 0)
+					found = named;
+			}
+			return found.Count == 1 ? found[0] : null;
 		}
 
 		public void BroadcastMessage(string methodName)
