@@ -22,13 +22,14 @@ public class ShopTests
 	// The wait indicator's tips, from the configuration's string table (English).
 	const string Tips = @"{ ""conf"": { ""strExtraConf"": { ""msg"": [ { ""key"": ""tips_1"", ""l10n"": 2, ""value"": ""a tip"" } ] } } }";
 
-	// The shipped login reply with the tips and `common` laid over its common response, then the quick login.
-	static void LoginWith(Session s, string common)
+	// The shipped login reply with the tips and each of `common` laid over its common response, then the quick login.
+	static void LoginWith(Session s, params string[] common)
 	{
 		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
 		JsonNode login = JsonNode.Parse(File.ReadAllText(file));
 		Lay(login["commonResponse"].AsObject(), JsonNode.Parse(Tips).AsObject());
-		Lay(login["commonResponse"].AsObject(), JsonNode.Parse(common).AsObject());
+		foreach (string over in common)
+			Lay(login["commonResponse"].AsObject(), JsonNode.Parse(over).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
 	}
@@ -134,5 +135,51 @@ public class ShopTests
 		s.Do("click TaskList(Clone)/table/itemPrefab0/Complete");
 		Assert.Equal(72000001, Got(s, PBBaseMessage.Action.GetDailyTaskReward).getDailyTaskReward.request.taskGId);
 		Assert.True(Shown(GUIFrameID.TaskCompleteFrame));
+	}
+
+	// A recharge bonus of activity 5: its one rule (51) is reached (value2 1 of 1) and costs 10 diamonds; and the
+	// sign-in (1023) of activity 23, whose first day can be taken (value2 2).
+	const string Activities = @"{ ""hasActConf"": true, ""activityConfs"": [
+			{ ""id"": 5, ""type"": 19, ""endTime"": 4102444800000, ""rules"": [ { ""activityId"": 5, ""id"": 51, ""value1"": ""1"", ""value3"": ""5"", ""value4"": ""10"", ""packageMessage"": {} } ] },
+			{ ""id"": 23, ""type"": 1023, ""rules"": [ { ""activityId"": 23, ""id"": 231, ""value1"": ""1"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 5 } ] } },
+				{ ""activityId"": 23, ""id"": 232, ""value1"": ""2"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 6 } ] } } ] } ],
+		""city"": { ""hasActivity"": true, ""activity"": [ { ""actitityType"": 1101, ""activityId"": 5, ""value2"": 1 },
+			{ ""actitityType"": 1023, ""activityId"": 23, ""value1"": 0, ""value2"": 2 } ] } }";
+
+	const string Rewarded = @"{ ""commonResponse"": { ""city"": { ""mojo"": 45 } }, ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 5 } ] } }";
+
+	[Fact]
+	public void Activities_ListFromTheReply_AndTakingARewardShowsIt()
+	{
+		using var s = new Session();
+		LoginWith(s, Activities);
+		s.Reply("GetActivityReward", Rewarded);
+
+		s.Do("button ActivityMsg");
+		Assert.Contains("Activity(Clone)/GoActivityRechargingBonus/table/itemPrefab0/LabBtnTitle: label \"text_452\"", Open(s, GUIFrameID.ActivityFrame));
+		s.Do("click Activity(Clone)/GoActivityRechargingBonus/table/itemPrefab0/GoBtn");
+
+		PBBaseMessage take = Got(s, PBBaseMessage.Action.GetActivityReward);
+		Assert.Equal(5, take.getActivityReward.request.activityId);
+		Assert.Equal(51, take.getActivityReward.request.valueInt);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"5\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+		Assert.Equal(45, User.ViewUser.mojo);
+	}
+
+	[Fact]
+	public void SignIn_TakesTodaysReward_AndVipInfoShowsTheProgress()
+	{
+		using var s = new Session();
+		LoginWith(s, Activities, Diamonds);
+		s.Reply("GetActivityReward", Rewarded);
+
+		s.Do("button SignInMsg");
+		Assert.Contains("ActivityReward(Clone)/SignGrid/SignItem(Clone)/LabIndex: label \"2\"", Open(s, GUIFrameID.ActivityRewardFrame));
+		s.Do("click ActivityReward(Clone)/SignGrid/SignItem(Clone)");
+		Assert.Equal(23, Got(s, PBBaseMessage.Action.GetActivityReward).getActivityReward.request.activityId);
+		Assert.True(Shown(GUIFrameID.ReceiveRewardFrame));
+
+		s.Do("button VipInfoMsg");
+		Assert.Contains("VipInfo(Clone)/Progress: label \"0/500\"", Open(s, GUIFrameID.VipInfoFrame));
 	}
 }
