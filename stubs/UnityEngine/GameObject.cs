@@ -326,9 +326,10 @@ namespace UnityEngine
 					received |= mb.ReceiveMessage(methodName, value);
 			}
 			// A placeholder stands for a prefab's object, whose script would get the message: the behaviour
-			// that has a method of that name and keeps a value of the argument's type (where several do, the
-			// one that the object or a parent is named after, as GoActivityVipGift for ActivityVipGiftItem).
-			if (!received && m_Placeholder && value != null)
+			// that has a method of that name and keeps a value of the argument's (own, not a system) type;
+			// where several do, the one that the object or a parent is named after, as GoActivityVipGift for
+			// ActivityVipGiftItem.
+			if (!received && m_Placeholder && value != null && value.GetType().Assembly != typeof(object).Assembly)
 			{
 				Type script = PrefabScript(methodName, value.GetType());
 				if (script != null)
