@@ -182,4 +182,66 @@ public class ShopTests
 		s.Do("button VipInfoMsg");
 		Assert.Contains("VipInfo(Clone)/Progress: label \"0/500\"", Open(s, GUIFrameID.VipInfoFrame));
 	}
+
+	[Fact]
+	public void Ranks_TheTopListFromTheReply_AndTheArenaShopsExchange()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""arena"": { ""bestRank"": 4, ""score"": 150 } }, ""conf"": { ""arenaShopConfs"": [
+			{ ""gid"": 301, ""itemGid"": 10000001, ""itemCount"": 2, ""scoreCount"": 100, ""dailyQuantity"": 3, ""userLevel"": 1 } ] } }");
+		s.Reply("PB_GET_PVP_TOP_REANK", @"{ ""response"": { ""topRankItems"": [ { ""id"": 9, ""name"": ""Champion"", ""level"": 30 } ] } }");
+
+		s.Do("button OpenBattleMsg");
+		Assert.True(Shown(GUIFrameID.BattleListFrame));
+		s.Do("button TopListMsg");
+		Got(s, PBBaseMessage.Action.PB_GET_PVP_TOP_REANK);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleList(Clone)/TopGrid/TopItem(Clone)/LabName: label \"Champion\"")));
+
+		s.Do("button OnMysteriousShopOpen");
+		Assert.Contains("ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/LabelNeedNum: label \"100\"", Open(s, GUIFrameID.ArenaShopFrame));
+		s.Do("click ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/ButtonExchange");
+		Assert.Equal(301, Got(s, PBBaseMessage.Action.ArenaShopExchange).arenaShopExchange.request.gid);
+		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.ArenaShopExchange);
+	}
+
+	// The checks that these jobs rest on: each harmless mistake shows the game's own message and sends nothing.
+	[Fact]
+	public void Mistakes_TooFewDiamonds_ALevelTooLow_NoDiamondSale_ShowTheGamesMessage_AndSendNothing()
+	{
+		using var s = new Session();
+		LoginWith(s, Store, Activities, @"{ ""city"": { ""mojo"": 5 }, ""conf"": { ""globalConf"": { ""taskOpenLevel"": 30 } } }");
+
+		// Too few diamonds for the shop's item: the offer to buy diamonds.
+		s.Do("button OpenShopMsg");
+		Open(s, GUIFrameID.ShopFrame);
+		s.Do("click Shop(Clone)/table/itemPrefab0/GoBtnBuy");
+		Open(s, GUIFrameID.ShopCountFrame);
+		s.Do("click ShopCount(Clone)/GOConfirmButton");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("label \"text_431\"")));
+		s.Do("button CloseShopMsg");
+
+		// Too few diamonds for the activity's bonus: the same offer.
+		s.Do("button ActivityMsg");
+		Open(s, GUIFrameID.ActivityFrame);
+		s.Do("click Activity(Clone)/GoActivityRechargingBonus/table/itemPrefab0/GoBtn");
+		s.Do("frames 20");
+
+		// The task list below its level: the level it opens at.
+		s.Do("button OpenTaskListMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_724\"")));
+		Assert.False(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.TaskListFrame).IsActive);
+
+		Assert.DoesNotContain(s.Server.Received, m => m.action != PBBaseMessage.Action.ACTION_LOGIN);
+	}
+
+	[Fact]
+	public void TheDiamondShopStaysShut_WhileTheServerSellsNoDiamonds()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasMojoConf"": false }");
+
+		s.Do("button AddYuanBaoMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_1113\"")));
+		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BuyDiamondFrame));
+	}
 }
