@@ -91,6 +91,32 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void MysteryShop_FromItsTaskLink_BuysAnItem_AndRefreshesForDiamonds()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""altar"": {},
+				""mysteryItem"": { ""mysteryShopItem"": [ 401 ] } },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1, ""mysteryMojoCount"": [ 10, 20 ] },
+				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_mystery_shop"", ""taskLink"": 26 } ],
+				""mysteryShopConfs"": [ { ""gid"": 401, ""itemGid"": 10000001, ""itemCount"": 1, ""mojoCount"": 20 } ] } }");
+		s.Reply("MysteryShopExchange", @"{ ""commonResponse"": { ""city"": { ""mojo"": 30, ""mysteryItem"": { ""mysteryShopItem"": [ 401 ], ""mysteryBuyItem"": [ 401 ] } } } }");
+
+		s.Do("button OpenTaskListMsg");
+		Open(s, GUIFrameID.TaskListFrame);
+		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		Assert.True(Shown(GUIFrameID.MysteryShopFrame));
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/LabelNeedNum: label \"20\"")));
+		s.Do("click MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/ButtonExchange");
+		Assert.Equal(401, Got(s, PBBaseMessage.Action.MysteryShopExchange).mysteryExchange.request.gid);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShopItem(Clone)/LabelAlreadyNum: label \"0\"")));
+
+		s.Do("button MysterShopRefresh");
+		Assert.Contains("label \"text_659\"", Open(s, GUIFrameID.CommonDialogFrame));
+		s.Do("button CommonDialogSure");
+		Assert.True(Got(s, PBBaseMessage.Action.MysteryRefresh).mysteryRefresh.request.useMojo);
+	}
+
+	[Fact]
 	public void Purchase_CreatesItsOrder_AndEndsUnpaid_UntilTheTestPaysIt()
 	{
 		using var s = new Session();
