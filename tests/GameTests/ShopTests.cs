@@ -117,6 +117,28 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void Tavern_FromItsTaskLink_TheGoldChestsLotteryShowsTheDraw()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""tavern"": {} },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1 }, ""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_tavern"", ""taskLink"": 12 } ],
+				""tavernConf"": [ { ""level"": 0, ""maxDailyCount"": 5, ""cost"": { ""type"": 98000001, ""count"": 100 }, ""tenCost"": { ""type"": 98000001, ""count"": 900 } },
+					{ ""level"": 1, ""maxDailyCount"": 1, ""cost"": { ""type"": 98000002, ""count"": 30 }, ""tenCost"": { ""type"": 98000002, ""count"": 270 } } ] } }");
+		s.Reply("PB_RECRUIT_HERO", @"{ ""response"": { ""rewards"": [ { ""type"": 10000001, ""count"": 1 } ] } }");
+
+		s.Do("button OpenTaskListMsg");
+		Open(s, GUIFrameID.TaskListFrame);
+		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		Assert.Contains("Bistro(Clone)/LabGoldTenCost: label \"270\"", Open(s, GUIFrameID.BistroFrame));
+		s.Do("button GoldChestOne");
+
+		PBBaseMessage draw = Got(s, PBBaseMessage.Action.PB_RECRUIT_HERO);
+		Assert.Equal(1, draw.recruitHero.request.type);
+		Assert.False(draw.recruitHero.request.isTenRecruite);
+		Assert.True(Shown(GUIFrameID.BistroLotteryOneFrame));
+	}
+
+	[Fact]
 	public void Purchase_CreatesItsOrder_AndEndsUnpaid_UntilTheTestPaysIt()
 	{
 		using var s = new Session();
