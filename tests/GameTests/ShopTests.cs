@@ -139,6 +139,26 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void VipRewards_BuyingTheUsersLevelsGiftShowsItsRewards()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""conf"": { ""vipConf"": [ { ""vipLevel"": 0, ""giftBagPrice"": 10, ""giftBagNameId"": ""vip0_gift"", ""giftRewards"": [ { ""type"": 98000001, ""count"": 100 } ] },
+			{ ""vipLevel"": 1, ""giftBagPrice"": 20, ""giftBagNameId"": ""vip1_gift"", ""giftRewards"": [ { ""type"": 98000001, ""count"": 200 } ] } ] } }");
+		s.Reply("BuyVipReward", @"{ ""commonResponse"": { ""city"": { ""mojo"": 30 } }, ""response"": { ""reward"": [ { ""type"": 98000001, ""count"": 200 } ] } }");
+
+		s.Do("button OpenShopMsg");
+		Open(s, GUIFrameID.ShopFrame);
+		s.Do("button ShopGiftMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("Shop(Clone)/table/itemPrefab1/nameLabel: label \"vip1_gift\"")));
+		s.Do("frames 2");
+		s.Do("click Shop(Clone)/table/itemPrefab1/GoBtnBuy");
+
+		Assert.Equal(1, Got(s, PBBaseMessage.Action.BuyVipReward).buyVipReward.request.vipLevel);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"200\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+		Assert.Equal(30, User.ViewUser.mojo);
+	}
+
+	[Fact]
 	public void Purchase_CreatesItsOrder_AndEndsUnpaid_UntilTheTestPaysIt()
 	{
 		using var s = new Session();
