@@ -159,6 +159,26 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void ActivationCode_TypedInThePlayersInfo_IsSent_AndItsRewardShown()
+	{
+		using var s = new Session();
+		LoginWith(s);
+		s.Reply("GetActivationCodeReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 7 } ] } }");
+
+		s.Do("button OpenCastleFrameMsg");
+		Assert.True(Shown(GUIFrameID.PlayerInfoFrame));
+		s.Do("button ChargeRewardFrmMsg");
+		Open(s, GUIFrameID.ChargeRewardFrame);
+		s.Do("button ChargeRewardMsg");
+		s.Do("type ChargeReward(Clone)/Input GIFT2026");
+		s.Do("button ChargeRewardMsg");
+
+		Assert.Equal("GIFT2026", Got(s, PBBaseMessage.Action.GetActivationCodeReward).getActivationCodeReward.request.actCode);
+		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.GetActivationCodeReward);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"7\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+	}
+
+	[Fact]
 	public void Purchase_CreatesItsOrder_AndEndsUnpaid_UntilTheTestPaysIt()
 	{
 		using var s = new Session();
