@@ -228,7 +228,7 @@ public class ShopTests
 	// A recharge bonus of activity 5: its one rule (51) is reached (value2 1 of 1) and costs 10 diamonds; and the
 	// sign-in (1023) of activity 23, whose first day can be taken (value2 2).
 	const string Activities = @"{ ""hasActConf"": true, ""activityConfs"": [
-			{ ""id"": 5, ""type"": 19, ""endTime"": 4102444800000, ""rules"": [ { ""activityId"": 5, ""id"": 51, ""value1"": ""1"", ""value3"": ""5"", ""value4"": ""10"", ""packageMessage"": {} } ] },
+			{ ""id"": 5, ""type"": 1101, ""endTime"": 4102444800000, ""rules"": [ { ""activityId"": 5, ""id"": 51, ""value1"": ""1"", ""value3"": ""5"", ""value4"": ""10"", ""packageMessage"": {} } ] },
 			{ ""id"": 23, ""type"": 1023, ""rules"": [ { ""activityId"": 23, ""id"": 231, ""value1"": ""1"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 5 } ] } },
 				{ ""activityId"": 23, ""id"": 232, ""value1"": ""2"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 6 } ] } } ] } ],
 		""city"": { ""hasActivity"": true, ""activity"": [ { ""actitityType"": 1101, ""activityId"": 5, ""value2"": 1 },
@@ -252,6 +252,22 @@ public class ShopTests
 		Assert.Equal(51, take.getActivityReward.request.valueInt);
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"5\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 		Assert.Equal(45, User.ViewUser.mojo);
+	}
+
+	[Fact]
+	public void Fund_ItsPageFromTheActivityReply_AndJoiningBuysTheFundsItem()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 10, ""type"": 1010, ""rules"": [
+			{ ""activityId"": 10, ""id"": 101, ""value1"": ""1"", ""value2"": ""1"", ""value3"": ""20"", ""packageMessage"": {} },
+			{ ""activityId"": 10, ""id"": 102, ""value1"": ""2"", ""value2"": ""10"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 100 } ] } } ] } ] }");
+
+		s.Do("button ActivityMsg");
+		string shown = Open(s, GUIFrameID.ActivityFrame);
+		Assert.Contains("Activity(Clone)/FundActiviy/JoinFundCost: label \"20\"", shown);
+		Assert.Contains("Activity(Clone)/FundActiviy/FundGrid/FundItem(Clone)/RewardMojo: label \"100\"", shown);
+		s.Do("button JoinInFund");
+		Assert.Equal(50000046, Got(s, PBBaseMessage.Action.g_itemBuy).itemBuy.request.gid);
 	}
 
 	[Fact]

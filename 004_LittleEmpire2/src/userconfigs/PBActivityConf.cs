@@ -21,6 +21,7 @@ namespace userconfigs
         public int type { get; set; }
 
         [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
+        // FUND and RECHARGING_BONUS carry the numbers that their pages read the activity under (1010, 1101).
         public enum PBActivityType
         {
             [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_RANK_POWER_REWARD", Value=0)] ACTIVITY_RANK_POWER_REWARD = 0,
@@ -29,7 +30,7 @@ namespace userconfigs
             [global::ProtoBuf.ProtoEnum(Name=@"CONSUMPTION", Value=3)] CONSUMPTION = 3,
             [global::ProtoBuf.ProtoEnum(Name=@"CONTINUTY_CONSUMPTIONS", Value=4)] CONTINUTY_CONSUMPTIONS = 4,
             [global::ProtoBuf.ProtoEnum(Name=@"EXCHANGE_GIFT", Value=5)] EXCHANGE_GIFT = 5,
-            [global::ProtoBuf.ProtoEnum(Name=@"FUND", Value=6)] FUND = 6,
+            [global::ProtoBuf.ProtoEnum(Name=@"FUND", Value=1010)] FUND = 1010,
             [global::ProtoBuf.ProtoEnum(Name=@"GetMobileFee", Value=7)] GetMobileFee = 7,
             [global::ProtoBuf.ProtoEnum(Name=@"INVITE_FRIENDS", Value=8)] INVITE_FRIENDS = 8,
             [global::ProtoBuf.ProtoEnum(Name=@"MOJO_CAL_GAME", Value=9)] MOJO_CAL_GAME = 9,
@@ -42,7 +43,7 @@ namespace userconfigs
             [global::ProtoBuf.ProtoEnum(Name=@"PHONE_CHARGE", Value=16)] PHONE_CHARGE = 16,
             [global::ProtoBuf.ProtoEnum(Name=@"RANDOM_DROP", Value=17)] RANDOM_DROP = 17,
             [global::ProtoBuf.ProtoEnum(Name=@"RANK", Value=18)] RANK = 18,
-            [global::ProtoBuf.ProtoEnum(Name=@"RECHARGING_BONUS", Value=19)] RECHARGING_BONUS = 19,
+            [global::ProtoBuf.ProtoEnum(Name=@"RECHARGING_BONUS", Value=1101)] RECHARGING_BONUS = 1101,
             [global::ProtoBuf.ProtoEnum(Name=@"SHOOTER", Value=20)] SHOOTER = 20,
             [global::ProtoBuf.ProtoEnum(Name=@"VIP_LOGIN", Value=21)] VIP_LOGIN = 21,
             [global::ProtoBuf.ProtoEnum(Name=@"WECHAT_SHARE", Value=22)] WECHAT_SHARE = 22,
