@@ -203,6 +203,24 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void MonthCard_CreatesItsOrder_AndOncePaidIsNotSoldAgain()
+	{
+		using var s = new Session();
+		LoginWith(s, Diamonds, @"{ ""mojoConfs"": [ { ""prices"": [ { ""gid"": 9, ""itemId"": ""card"", ""mojo"": 300, ""type"": 1, ""monthCardDayCount"": 30, ""mojoPerDay"": 10, ""nameId"": ""month_card"" } ] } ] }");
+		s.Reply("CreatePaymentOrder", @"{ ""response"": { ""orderId"": ""order-9"" } }");
+
+		s.Do("button AddYuanBaoMsg");
+		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"month_card\"", Open(s, GUIFrameID.BuyDiamondFrame));
+		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
+		Assert.Equal(9, Got(s, PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+
+		GameObject.Find("Main").SendMessage("TriggerPurchaseSuccess", User.MojoConfs[0].prices[0]);
+		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_1876\"")));
+		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.CreatePaymentOrder);
+	}
+
+	[Fact]
 	public void Tasks_ListFromTheReply_AndAFinishedTasksRewardIsTaken()
 	{
 		using var s = new Session();
