@@ -225,9 +225,11 @@ public class ShopTests
 	{
 		using var s = new Session();
 		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001, ""status"": 1 } ],
-				""dailytasks"": [ { ""taskGid"": 72000001, ""status"": 1 } ] },
+				""dailytasks"": [ { ""taskGid"": 72000001, ""status"": 1 } ],
+				""hasGuideTask"": true, ""guideTask"": { ""taskGid"": 73000001, ""isComplete"": true, ""finishCount"": 1 } },
 			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1, ""dailyTaskOpenLevel"": 1 },
-		""tasks"": [ { ""gid"": 71000001, ""nameId"": ""first_task"" } ], ""dailyTasks"": [ { ""gid"": 72000001, ""nameId"": ""daily_task"" } ] } }");
+		""tasks"": [ { ""gid"": 71000001, ""nameId"": ""first_task"" } ], ""dailyTasks"": [ { ""gid"": 72000001, ""nameId"": ""daily_task"" } ],
+				""guideTasks"": [ { ""gid"": 73000001, ""nameId"": ""guide_task"", ""condition"": { ""targetCount"": 1 }, ""rewards"": [ { ""type"": 98000002, ""count"": 15 } ] } ] } }");
 
 		s.Do("button OpenTaskListMsg");
 		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"first_task\"", Open(s, GUIFrameID.TaskListFrame));
@@ -241,6 +243,13 @@ public class ShopTests
 		s.Do("click TaskList(Clone)/table/itemPrefab0/Complete");
 		Assert.Equal(72000001, Got(s, PBBaseMessage.Action.GetDailyTaskReward).getDailyTaskReward.request.taskGId);
 		Assert.True(Shown(GUIFrameID.TaskCompleteFrame));
+
+		// The guide's task: finished, so its button takes the reward.
+		s.Do("button GuideTaskMsg");
+		Assert.Contains("GuideTaskReward(Clone)/LabTaskStatus: label \"1/1\"", Open(s, GUIFrameID.GuideTaskRewardFrame));
+		s.Do("click GuideTaskReward(Clone)/BtnGo");
+		Assert.Equal(73000001, Got(s, PBBaseMessage.Action.RPC_GET_GUIDE_TASK_REWARD).getGuideTaskReward.request.taskGid);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"15\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 	}
 
 	// A recharge bonus of activity 5: its one rule (51) is reached (value2 1 of 1) and costs 10 diamonds; and the
