@@ -338,15 +338,22 @@ namespace UnityEngine
 			return received;
 		}
 
+		static readonly Dictionary<string, List<Type>> s_PrefabScripts = new Dictionary<string, List<Type>>();
+
 		Type PrefabScript(string methodName, Type argument)
 		{
-			List<Type> found = new List<Type>();
-			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-				foreach (Type t in assembly.IsDynamic ? Type.EmptyTypes : assembly.GetTypes())
-					if (typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract
-						&& t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null
-						&& Array.Exists(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f => f.FieldType == argument))
-						found.Add(t);
+			List<Type> found;
+			if (!s_PrefabScripts.TryGetValue(methodName + " " + argument.FullName, out found))
+			{
+				found = new List<Type>();
+				foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+					foreach (Type t in assembly.IsDynamic ? Type.EmptyTypes : assembly.GetTypes())
+						if (typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract
+							&& t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null
+							&& Array.Exists(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f => f.FieldType == argument))
+							found.Add(t);
+				s_PrefabScripts[methodName + " " + argument.FullName] = found;
+			}
 			for (Transform t = m_Transform; t != null && found.Count > 1; t = t.parent)
 			{
 				List<Type> named = found.FindAll(type => t.name.Contains(type.Name.EndsWith("Item") ? type.Name.Substring(0, type.Name.Length - 4) : type.Name));
