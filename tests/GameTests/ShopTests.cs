@@ -282,6 +282,21 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void MobileFee_ItsPageFromTheActivityReply_AsksForTheParticipantCounts()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 7, ""type"": 7, ""rules"": [
+			{ ""activityId"": 7, ""id"": 71, ""value1"": ""0"", ""value2"": ""100"", ""value3"": ""fee_10"", ""value6"": ""ten"" },
+			{ ""activityId"": 7, ""id"": 72, ""value1"": ""0"", ""value2"": ""50"", ""value3"": ""fee_30"", ""value6"": ""thirty"" } ] } ] }");
+		s.Reply("RPC_REFRESH_ACTIVITY", @"{ ""response"": { ""ruleParticipantCount"": [ 0, 12, 0, 34 ] } }");
+
+		s.Do("button ActMobileFeeMsg");
+		Assert.Contains("ActivityMobileFeeCharge(Clone)/LabTitle2: label \"fee_30\"", Open(s, GUIFrameID.ActivityMobileFeeChargeFrame));
+		Assert.Equal(7, Got(s, PBBaseMessage.Action.RPC_REFRESH_ACTIVITY).refreshActivity.request.activityId);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ActivityMobileFeeCharge(Clone)/LabStatus2: label \"text_2310\"")));
+	}
+
+	[Fact]
 	public void Fund_ItsPageFromTheActivityReply_AndJoiningBuysTheFundsItem()
 	{
 		using var s = new Session();
