@@ -95,9 +95,23 @@ internal sealed class Session : IDisposable
 		return true;
 	}
 
+	// The game ends with its scene: every object goes (Main's going ends App) but the singletons, which live as
+	// long as the process (one that goes says the application is quitting).
+	static bool IsSingleton(MonoBehaviour b)
+	{
+		for (Type t = b.GetType(); t != null; t = t.BaseType)
+			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Singleton<>))
+				return true;
+		return false;
+	}
+
 	public void Dispose()
 	{
 		Server.Stop();
+		foreach (GameObject go in Resources.FindObjectsOfTypeAll(typeof(GameObject)))
+			if (go.transform.parent == null && !Array.Exists(go.GetComponents<MonoBehaviour>(), IsSingleton))
+				UnityEngine.Object.Destroy(go);
+		EngineLoop.Step(0.05f);
 		App.Destroy();
 		Directory.Delete(DataFolder, true);
 	}
