@@ -11,6 +11,9 @@ namespace config
         [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_ENERGY", Value=3)] PBTRIGGER_TYPE_ENERGY = 3,
         [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_ONLY_CD", Value=4)] PBTRIGGER_TYPE_ONLY_CD = 4,
         [global::ProtoBuf.ProtoEnum(Name=@"PBTRIGGER_TYPE_PASSIVE", Value=5)] PBTRIGGER_TYPE_PASSIVE = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"tapToLaunch", Value=6)] tapToLaunch = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"attackToLaunch", Value=7)] attackToLaunch = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"Buff", Value=8)] Buff = 8,
     }
 
 }

@@ -122,9 +122,15 @@ namespace UnityEngine
 			get { return new Bounds(transform.position, Vector3.zero); }
 		}
 
+		// On a placeholder (no art), a blank material is made when asked for.
 		public Material material
 		{
-			get { return m_Materials.Length > 0 ? m_Materials[0] : null; }
+			get
+			{
+				if (m_Materials.Length == 0 && gameObject != null && gameObject.m_Placeholder)
+					m_Materials = new[] { new Material() };
+				return m_Materials.Length > 0 ? m_Materials[0] : null;
+			}
 			set { m_Materials = new[] { value }; }
 		}
 
