@@ -58,6 +58,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             Guid = guid;
             Type = type;
             stateMgr = new LogicObjStateMgr(this);
+            // The scene lists it at once when asked, else at its next Update.
+            if (addImm)
+                App.Game.LogicSceneMgr.AddLogicObjImm(this);
+            else
+                App.Game.LogicSceneMgr.AddLogicObj(this);
         }
 
         public GameObject Go
