@@ -12,6 +12,8 @@ namespace UnityEngine
 		internal bool m_KeepOnLoad;
 		// A placeholder stands where the project has no prefab: Find and GetComponent make what they ask for.
 		internal bool m_Placeholder;
+		// A blank placeholder that stands for an object of the loaded scene.
+		internal bool m_SceneObject;
 		bool m_ActiveSelf = true;
 		Transform m_Transform;
 
@@ -142,7 +144,17 @@ namespace UnityEngine
 				if (type.IsInstanceOfType(c) && !c.m_Destroyed)
 					return c;
 			if (m_Placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
-				return AddComponent(type);
+			{
+				Component made = AddComponent(type);
+				// A scene's behaviours have started before anything finds them.
+				MonoBehaviour b = made as MonoBehaviour;
+				if (m_SceneObject && b != null && !b.m_Started && activeInHierarchy)
+				{
+					b.m_Started = true;
+					b.SendEngineMessage("Start");
+				}
+				return made;
+			}
 			return null;
 		}
 
@@ -279,6 +291,7 @@ namespace UnityEngine
 			if (EngineLoop.s_LoadedLevel == null || slash >= 0 && AllObjects().Exists(go => go.transform.parent == null && go.activeInHierarchy && go.name == first))
 				return null;
 			Transform made = Resources.MakePlaceholder(first, null);
+			made.gameObject.m_SceneObject = true;
 			return slash < 0 ? made.gameObject : made.Find(path.Substring(slash + 1)).gameObject;
 		}
 

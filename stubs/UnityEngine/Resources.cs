@@ -26,7 +26,7 @@ namespace UnityEngine
 
 		// A component made on a placeholder stands for one that a prefab would have held: as Unity's
 		// serializer leaves it, its serialized strings, arrays, lists and [Serializable] objects are
-		// never null, and each reference to a GameObject, Transform or component is a blank child
+		// never null, and each reference to a GameObject, Transform or component (of a concrete type) is a blank child
 		// placeholder named after the field (a few levels deep), or the component of that type that the
 		// object already holds.
 		internal static void FillPlaceholderFields(Component c)
@@ -48,7 +48,7 @@ namespace UnityEngine
 						value = Array.CreateInstance(t.GetElementType(), 0);
 					else if (typeof(IList).IsAssignableFrom(t) && t.IsGenericType)
 						value = Activator.CreateInstance(t);
-					else if ((t == typeof(GameObject) || t == typeof(Transform) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract) && s_FillDepth <= 3)
+					else if ((t == typeof(GameObject) || t == typeof(Transform) || typeof(Component).IsAssignableFrom(t) && Concrete(t) != null) && s_FillDepth <= 3)
 					{
 						Transform child = c.transform.Find(f.Name);
 						if (t == typeof(GameObject))
@@ -56,7 +56,7 @@ namespace UnityEngine
 						else if (t == typeof(Transform))
 							value = child;
 						else
-							value = child.gameObject.GetComponent(t);
+							value = child.gameObject.GetComponent(Concrete(t));
 					}
 					else if (t.IsClass && t.Assembly != typeof(object).Assembly && !typeof(Object).IsAssignableFrom(t)
 						&& t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null)
@@ -69,6 +69,12 @@ namespace UnityEngine
 			{
 				s_FillDepth--;
 			}
+		}
+
+		// A reference of an abstract component type holds one of the first concrete type that derives from it.
+		static Type Concrete(Type t)
+		{
+			return t.IsAbstract ? Array.Find(t.Assembly.GetTypes(), x => t.IsAssignableFrom(x) && !x.IsAbstract) : t;
 		}
 
 		public static Object Load(string path)
