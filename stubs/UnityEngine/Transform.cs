@@ -42,8 +42,11 @@ namespace UnityEngine
 			get { return m_Children.Count; }
 		}
 
+		// A placeholder (no prefab) makes the blank children up to the one asked for.
 		public Transform GetChild(int index)
 		{
+			while (gameObject.m_Placeholder && index >= m_Children.Count)
+				Resources.MakePlaceholder(name + m_Children.Count, this);
 			return m_Children[index];
 		}
 

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using config;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.UI;
+using rpc;
+using VALRORIO.Data;
+using Xunit;
+
+// The battle jobs from the start: logged in against the game server's stand-in, the configuration of the login
+// reply gives the warriors, their skill and the adventure's level, and the battle is computed by the game.
+[Collection("EngineLoop")]
+public class BattleJobTests
+{
+	const int Monster = 23000001;
+	const int Bite = 700001;
+	const int Chapter = 81000001;
+	const int Level = 84000001;
+	const int EliteLevel = 85000001;
+	const int Gold = 98000001;
+
+	// The reply files' JSON, as the server stand-in reads it.
+	static readonly JsonSerializerOptions Json = new JsonSerializerOptions
+	{
+		DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault,
+		Converters = { new JsonStringEnumConverter() },
+		TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { type =>
+		{
+			foreach (JsonPropertyInfo flag in type.Properties.Where(p => p.Name.EndsWith("Specified")).ToList())
+				type.Properties.Remove(flag);
+			foreach (JsonPropertyInfo text in type.Properties.Where(p => p.PropertyType == typeof(string)))
+				text.ShouldSerialize = (o, v) => !string.IsNullOrEmpty((string)v);
+		} } },
+	};
+
+	static string ToJson(object message)
+	{
+		return JsonSerializer.Serialize(message, message.GetType(), Json);
+	}
+
+	// The configuration: every sub-message set, the user's level and the one below, a monster that bites the one
+	// in front of it, and one chapter of one level whose map has its button.
+	static PBConf Conf()
+	{
+		var conf = new PBConf { version = 1 };
+		foreach (PropertyInfo p in typeof(PBConf).GetProperties())
+			if (p.CanWrite && p.PropertyType.IsClass && p.PropertyType.Namespace == "config" && p.GetValue(conf) == null)
+				p.SetValue(conf, Activator.CreateInstance(p.PropertyType));
+		conf.levelConf.Add(new PBUserLevelConf { userLevel = 0, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 100 });
+		conf.levelConf.Add(new PBUserLevelConf { userLevel = 1, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 200 });
+		conf.globalConf.battleFightTime = 90;
+		// The attributes' mapping: nothing below 1000, all of it from there.
+		foreach (int row in new[] { 0, 1000 })
+		{
+			PBAttrMappingConf map = conf.attrMapping;
+			foreach (var column in new[] { map.critical, map.shoot, map.dodge, map.tenacity, map.elementMastery, map.elementResistance })
+				column.Add(row);
+			map.value.Add(row * 10);
+		}
+		conf.strExtraConf.msg.Add(new PBConfStringExtraConf.PBConfExtraMsg { key = "tips_1", l10n = (int)MultilanguageMgr.LanguageID.en_US, value = "A tip" });
+		conf.vipConf.Add(new PBVipConf { vipLevel = 0 });
+		conf.vipConf.Add(new PBVipConf { vipLevel = 1 });
+		var bite = new PBSkillConf { gid = Bite, triggerTypeEnum = PBTriggerType.attackToLaunch, triggerPossibility = 1, cooldown = 1, affectWidth = 1, affectHeight = 1,
+			newLevelConf = new PBSkillNewLevelConf { attackRate_X10000 = 10000 } };
+		bite.attackDoTimes.Add(0.3f);
+		bite.attackTotalTimes.Add(0.6f);
+		bite.animationWeights.Add(1);
+		bite.newLevelConf.effects.Add(new PBSkillEffectConf { modifierEnum = (PBSkillEffectConf.PBModifier)5 });
+		conf.skillConf.Add(bite);
+		var monster = new PBWarriorItemConf { gid = Monster, category = PBWarriorCategory.Monster, widthFloat = 1, heightFloat = 1,
+			model = "monster_01", texture = "monster_01_texture_01" };
+		monster.moveSpeed.Add(2);
+		var level = new PBMonsterLevelConf { level = 0, hurtRate = 1 };
+		level.abilityTypes.AddRange(new[] { 0, 5 });
+		level.abilityValues.AddRange(new[] { 300f, 30f });
+		monster.monsterLevelConf.Add(level);
+		conf.newWarriorConf.warriors.Add(monster);
+		conf.monsterSkillConf.Add(new PBHeroSkillConf { gid = Monster, skill0 = Bite, skill0Lv = 1 });
+		conf.instanceNewConf.instanceArts.Add(new PBInstanceArtConf { id = 1, scene = "zc01" });
+		conf.instanceNewConf.normalInstances.Add(new PBInstanceItemConf { instanceId = Chapter, levelId = Level, levelIndex = 1, artId = 1, nameId = "level_1", staminaCost = 6, maxPlayCount = 5, type = PBInstanceItemConf.PBInstanceType.Normal });
+		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
+		var chest = new PBStarChestConf { instanceId = Chapter, hasLevel0 = true };
+		chest.level0Reward.Add(new PBConfReward { type = Gold, count = 100 });
+		conf.starChestConfs.Add(chest);
+		conf.instanceChapterMapConfs.Add(new PBInstanceChapterMapConf { instanceId = Chapter,
+			content = "{\"x\":0.5,\"y\":0.5,\"children\":[{\"t\":3,\"idx\":\"1\",\"x\":0.5,\"y\":0.5,\"d\":1}]}" });
+		return conf;
+	}
+
+	static Session LoggedIn(int stamina = 30)
+	{
+		var s = new Session();
+		var login = new PBLoginMessage
+		{
+			commonResponse = new PBCommonResponse { city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 } } },
+			response = new PBLoginMessage.PBResponse { token = "local" },
+		};
+		JsonObject reply = JsonNode.Parse(ToJson(login)).AsObject();
+		reply["commonResponse"]["conf"] = JsonNode.Parse(ToJson(Conf()));
+		s.Reply("ACTION_LOGIN", reply.ToJsonString());
+		s.Login();
+		return s;
+	}
+
+	// An army of monsters in a line, as the battle's playback holds it.
+	static List<int> Army(int count)
+	{
+		var army = new ArmyInfo();
+		for (int i = 0; i < count; i++)
+		{
+			WarriorInfo w = WarriorInfo.Create(Monster, 0, 0);
+			w.leftGrid = 2 * i;
+			army.AddWarrior(w);
+		}
+		return new List<int>(PlaybackElem.ToInts(army.GetData()));
+	}
+
+	// The level's prepare reply: the server's playback of three of the user's monsters against two.
+	static void ReplyPrepare(Session s)
+	{
+		var playback = new PlaybackData { versionId = Playback.VersionFormation };
+		playback.leftArmyData.AddRange(Army(3));
+		playback.rightArmyData.AddRange(Army(2));
+		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + ToJson(playback) + "}}");
+	}
+
+	static List<PBBaseMessage> Received(Session s, PBBaseMessage.Action action)
+	{
+		lock (s.Server.Received)
+			return s.Server.Received.Where(m => m.action == action).ToList();
+	}
+
+	[Fact]
+	public void AdventureLevelFight_RunsToItsEnd_ShowsTheResultAndRewards_AndItsReplayIsTheSameBattle()
+	{
+		using var s = LoggedIn();
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		Assert.Contains("InstanceMap(Clone)/group0/LevelButton1/LevelLabel: label \"1\"", s.Do("screen"));
+		s.Do("click InstanceMap(Clone)/group0/LevelButton1");
+		s.Do("frames 2");
+		Assert.Contains("AdventureLevelInfo(Clone)/LevelLabel: label \"level_1\"", s.Do("screen"));
+
+		ReplyPrepare(s);
+		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.Equal(Level, Received(s, PBBaseMessage.Action.InstancePrepare).Single().instancePrepare.request.levelId);
+
+		s.Reply("InstanceFight", "{\"response\":{\"score\":3,\"star\":2,\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":120}]}}");
+		s.Do("button BattleConfirmButton");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		s.Do("frames 2");
+
+		// The game computed the battle: the user's three monsters beat the two.
+		var battle = (Battle3DState)App.Game.GameStateMgr.ActiveState;
+		BattleResult result = battle.GetBattleManager().Result;
+		Assert.True(result.IsLeftWin);
+		Assert.Equal(2, result.RightDeadWarriors.Count);
+		PBInstanceFightMessage.PBRequest fight = Received(s, PBBaseMessage.Action.InstanceFight).Single().instanceFight.request;
+		Assert.Equal(Level, fight.levelId);
+		Assert.Equal(PBResultType.eLeftWin, fight.type);
+		Assert.Equal(3 - result.LeftDeadWarriors.Count, fight.star);
+		Assert.Contains("BattleResult(Clone)/RewardItemGrid/RewardItem(Clone)/NumText: label \"120\"", s.Do("screen"));
+
+		// The result's replay plays the same battle again.
+		int frames = battle.GetBattleManager().FrameCount;
+		s.Do("button BattleResultPlayPlayBack");
+		Assert.True(Session.Until(() => battle.GetBattleManager().IsFinished));
+		Assert.Equal(frames, battle.GetBattleManager().FrameCount);
+		Assert.True(battle.GetBattleManager().Result.IsLeftWin);
+		Assert.Single(Received(s, PBBaseMessage.Action.InstanceFight));
+	}
+
+	[Fact]
+	public void ALevelThatCostsMoreStaminaThanTheUserHas_OffersStaminaAndSendsNothing()
+	{
+		using var s = LoggedIn(stamina: 5);
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		s.Do("click InstanceMap(Clone)/group0/LevelButton1");
+		s.Do("frames 2");
+		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
+		s.Do("frames 5");
+
+		Assert.Contains("text_517", s.Do("screen"));
+		Assert.Empty(Received(s, PBBaseMessage.Action.InstancePrepare));
+		Assert.IsType<HomeState>(App.Game.GameStateMgr.ActiveState);
+	}
+}
