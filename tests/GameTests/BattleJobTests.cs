@@ -25,6 +25,7 @@ public class BattleJobTests
 	const int Level = 84000001;
 	const int EliteLevel = 85000001;
 	const int Gold = 98000001;
+	const int SweepItem = 30000001;
 
 	// The reply files' JSON, as the server stand-in reads it.
 	static readonly JsonSerializerOptions Json = new JsonSerializerOptions
@@ -56,6 +57,7 @@ public class BattleJobTests
 		conf.levelConf.Add(new PBUserLevelConf { userLevel = 0, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 100 });
 		conf.levelConf.Add(new PBUserLevelConf { userLevel = 1, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 200 });
 		conf.globalConf.battleFightTime = 90;
+		conf.globalConf.sweepItemId = SweepItem;
 		// The attributes' mapping: nothing below 1000, all of it from there.
 		foreach (int row in new[] { 0, 1000 })
 		{
@@ -94,12 +96,20 @@ public class BattleJobTests
 		return conf;
 	}
 
-	static Session LoggedIn(int stamina = 30)
+	// The user, with the stamina given and the level's three stars when it has been won.
+	static Session LoggedIn(int stamina = 30, bool won = false)
 	{
 		var s = new Session();
+		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 } };
+		if (won)
+		{
+			city.instance = new view.PBViewInstance { lastLevelId = Level, lastFinished = true, hasStarData = true };
+			city.instance.starData.AddRange(new[] { Level, 3 });
+			city.items.Add(new view.PBViewItem { id = 9, gid = SweepItem, count = 2 });
+		}
 		var login = new PBLoginMessage
 		{
-			commonResponse = new PBCommonResponse { city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 } } },
+			commonResponse = new PBCommonResponse { city = city },
 			response = new PBLoginMessage.PBResponse { token = "local" },
 		};
 		JsonObject reply = JsonNode.Parse(ToJson(login)).AsObject();
@@ -178,8 +188,10 @@ public class BattleJobTests
 		Assert.Single(Received(s, PBBaseMessage.Action.InstanceFight));
 	}
 
+	// What the level's info refuses sends nothing: a fight that costs more stamina than the user has offers
+	// stamina, and a level without its three stars is not swept.
 	[Fact]
-	public void ALevelThatCostsMoreStaminaThanTheUserHas_OffersStaminaAndSendsNothing()
+	public void ALevelThatCostsMoreStaminaThanTheUserHas_OrIsNotWon_RefusesTheFightAndTheSweep()
 	{
 		using var s = LoggedIn(stamina: 5);
 		s.Do("button OpenInstanceMsg");
@@ -188,9 +200,12 @@ public class BattleJobTests
 		s.Do("frames 2");
 		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
 		s.Do("frames 5");
-
 		Assert.Contains("text_517", s.Do("screen"));
+
+		s.Do("button AdventureLevelInfo(Clone)/OnSweepOnceBtn");
+		s.Do("frames 2");
 		Assert.Empty(Received(s, PBBaseMessage.Action.InstancePrepare));
+		Assert.Empty(Received(s, PBBaseMessage.Action.g_instanceSweep));
 		Assert.IsType<HomeState>(App.Game.GameStateMgr.ActiveState);
 	}
 }
