@@ -186,6 +186,13 @@ public class BattleJobTests
 		Assert.Equal(frames, battle.GetBattleManager().FrameCount);
 		Assert.True(battle.GetBattleManager().Result.IsLeftWin);
 		Assert.Single(Received(s, PBBaseMessage.Action.InstanceFight));
+
+		// Quitting the battle goes back to the chapter map, and closing that back to the city.
+		s.Do("button BattleQuit");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame)));
+		s.Do("frames 30");
+		s.Do("button ChapterClose");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)));
 	}
 
 	// What the level's info refuses sends nothing: a fight that costs more stamina than the user has offers
