@@ -26,6 +26,7 @@ public class BattleJobTests
 	const int EliteLevel = 85000001;
 	const int Gold = 98000001;
 	const int SweepItem = 30000001;
+	const int TowerLevel = 83000001;
 
 	// The reply files' JSON, as the server stand-in reads it.
 	static readonly JsonSerializerOptions Json = new JsonSerializerOptions
@@ -88,6 +89,7 @@ public class BattleJobTests
 		conf.instanceNewConf.instanceArts.Add(new PBInstanceArtConf { id = 1, scene = "zc01" });
 		conf.instanceNewConf.normalInstances.Add(new PBInstanceItemConf { instanceId = Chapter, levelId = Level, levelIndex = 1, artId = 1, nameId = "level_1", staminaCost = 6, maxPlayCount = 5, type = PBInstanceItemConf.PBInstanceType.Normal });
 		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
+		conf.raidTowerConf.Add(new PBRaidTowerConf { gid = TowerLevel, floor = 1, artId = 1, monsterID = Monster, monsterName = "tower_1" });
 		var chest = new PBStarChestConf { instanceId = Chapter, hasLevel0 = true };
 		chest.level0Reward.Add(new PBConfReward { type = Gold, count = 100 });
 		conf.starChestConfs.Add(chest);
@@ -100,7 +102,8 @@ public class BattleJobTests
 	static Session LoggedIn(int stamina = 30, bool won = false)
 	{
 		var s = new Session();
-		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 } };
+		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 },
+			userRaidTower = new view.PBViewUserRaidTower { fightGid = TowerLevel } };
 		if (won)
 		{
 			city.instance = new view.PBViewInstance { lastLevelId = Level, lastFinished = true, hasStarData = true };
@@ -132,13 +135,13 @@ public class BattleJobTests
 		return new List<int>(PlaybackElem.ToInts(army.GetData()));
 	}
 
-	// The level's prepare reply: the server's playback of three of the user's monsters against two.
-	static void ReplyPrepare(Session s)
+	// A prepare reply's playback: three of the user's monsters against two.
+	static string PlaybackJson()
 	{
 		var playback = new PlaybackData { versionId = Playback.VersionFormation };
 		playback.leftArmyData.AddRange(Army(3));
 		playback.rightArmyData.AddRange(Army(2));
-		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + ToJson(playback) + "}}");
+		return ToJson(playback);
 	}
 
 	static List<PBBaseMessage> Received(Session s, PBBaseMessage.Action action)
@@ -158,7 +161,7 @@ public class BattleJobTests
 		s.Do("frames 2");
 		Assert.Contains("AdventureLevelInfo(Clone)/LevelLabel: label \"level_1\"", s.Do("screen"));
 
-		ReplyPrepare(s);
+		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
 		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
 		Assert.Equal(Level, Received(s, PBBaseMessage.Action.InstancePrepare).Single().instancePrepare.request.levelId);
@@ -193,6 +196,32 @@ public class BattleJobTests
 		s.Do("frames 30");
 		s.Do("button ChapterClose");
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)));
+	}
+
+	[Fact]
+	public void TowerRaidFight_RunsToItsEnd_AndShowsTheResultAndRewards()
+	{
+		using var s = LoggedIn();
+		// The tower's screen, as its building opens it.
+		App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
+		s.Do("frames 2");
+		s.Do("click TowerRaidUI(Clone)/ScrollRaids/GoPrefabItemParent/RaidItem0");
+		s.Do("frames 2");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.TowerRaidLevelInfoFrame));
+
+		s.Reply("RaidTowerPrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
+		s.Do("click TowerRaidLevelInfo(Clone)/BtnFight");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.Equal(TowerLevel, Received(s, PBBaseMessage.Action.RaidTowerPrepare).Single().raidTowerPrepare.request.raidGid);
+
+		s.Reply("RaidTowerFight", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":70}]}}");
+		s.Do("button BattleConfirmButton");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		s.Do("frames 2");
+
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.Equal(TowerLevel, Received(s, PBBaseMessage.Action.RaidTowerFight).Single().raidTowerFight.request.raidGid);
+		Assert.Contains("BattleResult(Clone)/RewardItemGrid/RewardItem(Clone)/NumText: label \"70\"", s.Do("screen"));
 	}
 
 	// What the level's info refuses sends nothing: a fight that costs more stamina than the user has offers
