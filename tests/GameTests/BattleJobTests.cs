@@ -27,6 +27,7 @@ public class BattleJobTests
 	const int Gold = 98000001;
 	const int SweepItem = 30000001;
 	const int TowerLevel = 83000001;
+	const int MistyStage = 1;
 
 	// The reply files' JSON, as the server stand-in reads it.
 	static readonly JsonSerializerOptions Json = new JsonSerializerOptions
@@ -90,6 +91,8 @@ public class BattleJobTests
 		conf.instanceNewConf.normalInstances.Add(new PBInstanceItemConf { instanceId = Chapter, levelId = Level, levelIndex = 1, artId = 1, nameId = "level_1", staminaCost = 6, maxPlayCount = 5, type = PBInstanceItemConf.PBInstanceType.Normal });
 		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
 		conf.raidTowerConf.Add(new PBRaidTowerConf { gid = TowerLevel, floor = 1, artId = 1, monsterID = Monster, monsterName = "tower_1" });
+		conf.mistyBaseConf.Add(new PBMistyIntanceBaseConf { gid = MistyStage, score = 10 });
+		conf.mistyScoreConf.Add(new PBMistyScoreRewardConf { level = 1, score = 100 });
 		var chest = new PBStarChestConf { instanceId = Chapter, hasLevel0 = true };
 		chest.level0Reward.Add(new PBConfReward { type = Gold, count = 100 });
 		conf.starChestConfs.Add(chest);
@@ -103,7 +106,7 @@ public class BattleJobTests
 	{
 		var s = new Session();
 		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 },
-			userRaidTower = new view.PBViewUserRaidTower { fightGid = TowerLevel } };
+			userRaidTower = new view.PBViewUserRaidTower { fightGid = TowerLevel }, mistyInstance = new view.PBViewMistyInstance { type = 1, mistyBaseConfGid = MistyStage, currentStage = 2 } };
 		if (won)
 		{
 			city.instance = new view.PBViewInstance { lastLevelId = Level, lastFinished = true, hasStarData = true };
@@ -222,6 +225,34 @@ public class BattleJobTests
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.Equal(TowerLevel, Received(s, PBBaseMessage.Action.RaidTowerFight).Single().raidTowerFight.request.raidGid);
 		Assert.Contains("BattleResult(Clone)/RewardItemGrid/RewardItem(Clone)/NumText: label \"70\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void MistyInstanceStageFight_RunsToItsEnd_AndShowsTheResultAndRewards()
+	{
+		using var s = LoggedIn();
+		// The misty instance's screen, as the event entrance opens it; its fight opens the stage's info.
+		App.Game.GUIFrameMgr.Active(GUIFrameID.MistyInstanceMainFrame);
+		s.Do("frames 2");
+		s.Do("button MistyInstanceMain(Clone)/OnFight");
+		s.Do("frames 2");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.MistyInstLevelInfoFrame));
+
+		s.Reply("PB_MISTY_PREPARE", "{\"response\":{\"playbacks\":" + PlaybackJson() + "}}");
+		s.Do("button MistyInstLevelInfo(Clone)/OnFight");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.Equal(2, Received(s, PBBaseMessage.Action.PB_MISTY_PREPARE).Single().mistyPrepare.request.stage);
+
+		s.Reply("PB_MISTY_FIGHT", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":30}]}}");
+		s.Do("button BattleConfirmButton");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		s.Do("frames 2");
+
+		PBMistyFightMessage.PBRequest fight = Received(s, PBBaseMessage.Action.PB_MISTY_FIGHT).Single().mistyFight.request;
+		Assert.Equal(2, fight.stage);
+		Assert.Equal(0, fight.type);
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.Contains("BattleResult(Clone)/RewardItemGrid/RewardItem(Clone)/NumText: label \"30\"", s.Do("screen"));
 	}
 
 	// What the level's info refuses sends nothing: a fight that costs more stamina than the user has offers

@@ -388,14 +388,14 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
 
 	
 	/// <summary>
-	/// RewardType instances open the elite stage frame; all others open the normal one.
+	/// RewardType instances open the reward stage's question; all others open the stage's info.
 	/// </summary>
 	public void OnFight()
 	{
 		if(instData.type == RewardType)
-			App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.MistyInstQuestionFrame);
 		else
-			App.Game.GUIFrameMgr.Active((int)GUIFrameID.InstanceMapFrame);
+			App.Game.GUIFrameMgr.Active((int)GUIFrameID.MistyInstLevelInfoFrame);
 	}
 		
 	public void OnRewardObtain()
