@@ -106,7 +106,8 @@ public class BattleJobTests
 	{
 		var s = new Session();
 		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 },
-			userRaidTower = new view.PBViewUserRaidTower { fightGid = TowerLevel }, mistyInstance = new view.PBViewMistyInstance { type = 1, mistyBaseConfGid = MistyStage, currentStage = 2 } };
+			userRaidTower = new view.PBViewUserRaidTower { fightGid = TowerLevel }, mistyInstance = new view.PBViewMistyInstance { type = 1, mistyBaseConfGid = MistyStage, currentStage = 2 },
+			starChest = new view.PBViewStarChest() };
 		if (won)
 		{
 			city.instance = new view.PBViewInstance { lastLevelId = Level, lastFinished = true, hasStarData = true };
