@@ -25,7 +25,6 @@ public class BattleJobTests
 	const int Level = 84000001;
 	const int EliteLevel = 85000001;
 	const int Gold = 98000001;
-	const int SweepItem = 30000001;
 	const int TowerLevel = 83000001;
 	const int MistyStage = 1;
 
@@ -59,7 +58,6 @@ public class BattleJobTests
 		conf.levelConf.Add(new PBUserLevelConf { userLevel = 0, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 100 });
 		conf.levelConf.Add(new PBUserLevelConf { userLevel = 1, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 200 });
 		conf.globalConf.battleFightTime = 90;
-		conf.globalConf.sweepItemId = SweepItem;
 		// The attributes' mapping: nothing below 1000, all of it from there.
 		foreach (int row in new[] { 0, 1000 })
 		{
@@ -101,19 +99,13 @@ public class BattleJobTests
 		return conf;
 	}
 
-	// The user, with the stamina given and the level's three stars when it has been won.
-	static Session LoggedIn(int stamina = 30, bool won = false)
+	// The user, with the stamina given, logged in from the start.
+	static Session LoggedIn(int stamina = 30)
 	{
 		var s = new Session();
 		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 },
 			userRaidTower = new view.PBViewUserRaidTower { fightGid = TowerLevel }, mistyInstance = new view.PBViewMistyInstance { type = 1, mistyBaseConfGid = MistyStage, currentStage = 2 },
 			starChest = new view.PBViewStarChest() };
-		if (won)
-		{
-			city.instance = new view.PBViewInstance { lastLevelId = Level, lastFinished = true, hasStarData = true };
-			city.instance.starData.AddRange(new[] { Level, 3 });
-			city.items.Add(new view.PBViewItem { id = 9, gid = SweepItem, count = 2 });
-		}
 		var login = new PBLoginMessage
 		{
 			commonResponse = new PBCommonResponse { city = city },
