@@ -19,15 +19,11 @@ public class ShopTests
 	const string Diamonds = @"{ ""hasMojoConf"": true, ""mojoConfs"": [ { ""prices"": [ { ""gid"": 7, ""itemId"": ""diamond60"", ""mojo"": 60, ""nameId"": ""pack60"" } ] } ],
 		""conf"": { ""vipConf"": [ { ""vipLevel"": 1, ""diamondCount"": 100 }, { ""vipLevel"": 2, ""diamondCount"": 500 } ] } }";
 
-	// The wait indicator's tips, from the configuration's string table (English).
-	const string Tips = @"{ ""conf"": { ""strExtraConf"": { ""msg"": [ { ""key"": ""tips_1"", ""l10n"": 2, ""value"": ""a tip"" } ] } } }";
-
-	// The shipped login reply with the tips and each of `common` laid over its common response, then the quick login.
+	// The shipped login reply with each of `common` laid over its common response, then the quick login.
 	static void LoginWith(Session s, params string[] common)
 	{
 		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
 		JsonNode login = JsonNode.Parse(File.ReadAllText(file));
-		Lay(login["commonResponse"].AsObject(), JsonNode.Parse(Tips).AsObject());
 		foreach (string over in common)
 			Lay(login["commonResponse"].AsObject(), JsonNode.Parse(over).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
