@@ -14,15 +14,13 @@ using Xunit;
 [Collection("EngineLoop")]
 public class SocialTests
 {
-	// Logs in with the login reply's configuration and city laid over with these tables and fields, and a tip
-	// for the wait screen (its text is the configuration's; the wait screen picks one of the "tips_" texts).
+	// Logs in with the login reply's configuration, city and common response laid over with these tables and fields.
 	static void Login(Session s, string conf, string city = "{}", string common = "{}")
 	{
 		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
 		JsonObject login = JsonNode.Parse(File.ReadAllText(file)).AsObject();
 		foreach (var table in JsonNode.Parse(conf).AsObject().ToList())
 			login["commonResponse"]["conf"][table.Key] = table.Value.DeepClone();
-		login["commonResponse"]["conf"]["strExtraConf"] = JsonNode.Parse("{ \"msg\": [ { \"key\": \"tips_1\", \"l10n\": 2, \"value\": \"tips_1\" } ] }");
 		foreach (var field in JsonNode.Parse(city).AsObject().ToList())
 			login["commonResponse"]["city"][field.Key] = field.Value.DeepClone();
 		foreach (var field in JsonNode.Parse(common).AsObject().ToList())
@@ -31,21 +29,10 @@ public class SocialTests
 		s.Login();
 	}
 
-	// A prefab button under the open frame whose QuickButton sends its name up to the frame's wrapper (the UIRoot
-	// receiver), tapped by the Player's click.
+	// A button of the frame's prefab that sends its name up to the frame's wrapper, tapped as the Player taps it.
 	static string Tap(Session s, int frame, string function)
 	{
-		return Tap(s, App.Game.GUIFrameMgr.GetFrame(frame).Root, App.Game.GUIFrameMgr.GetFrame(frame).Root.name, function);
-	}
-
-	static string Tap(Session s, GameObject under, string path, string function)
-	{
-		var go = new GameObject(function);
-		go.transform.parent = under.transform;
-		var button = go.AddComponent<QuickButton>();
-		button.functionName = function;
-		button.receiver = XDataQuickButton.Receiver.UIRoot;
-		return s.Do("click " + path + "/" + function) + s.Do("frames 2");
+		return s.Do("button " + App.Game.GUIFrameMgr.GetFrame(frame).Root.name + "/" + function) + s.Do("frames 2");
 	}
 
 	static bool Got(Session s, PBBaseMessage.Action action, Func<PBBaseMessage, bool> with = null)
@@ -509,8 +496,7 @@ public class SocialTests
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbaglistFrame)));
 			s.Do("frames 2");
 			Assert.Contains("label \"Ann\"", s.Do("screen"));
-			GameObject packet = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AllianceredbaglistFrame).Root.transform.Find("Grid/Item(Clone)").gameObject;
-			Tap(s, packet, "Allianceredbaglist(Clone)/Grid/Item(Clone)", "OpenAllianceRedPacket");
+			s.Do("button Allianceredbaglist(Clone)/Grid/Item(Clone)/OpenAllianceRedPacket");
 			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceLotteryOpen, m => m.redEnvelopeForAllianceLotteryOpen.request.id == 55));
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.RedPacketGetFrame)));
 			s.Do("button CloseTalkFrmMsg");
