@@ -123,7 +123,6 @@ public class SocialTests
 	{
 		using var s = new Session();
 		LoginInAlliance(s);
-		Row<AllianceApplyItem>(GUIFrameID.AllianceApplyListFrame, "ApplyItem");
 		Row<AllinceMemberItem>(GUIFrameID.AllianceMainFrame, "listPopulator/itemPrefab");
 
 		s.Do("button ButtonAllianceMsg");
@@ -224,7 +223,6 @@ public class SocialTests
 
 		// Finding a user by name and asking him to be a friend.
 		Field(GUIFrameID.FindFriendFrame, "Anchor/Panel/InputName", "i#text_1021");
-		Row<FriendItem>(GUIFrameID.FindFriendFrame, "FriendItemObj");
 		s.Do("button FindUserFrameMsg");
 		Assert.True(Got(s, PBBaseMessage.Action.GetRandomUser));
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.FindFriendFrame)));
@@ -320,7 +318,6 @@ public class SocialTests
 		try
 		{
 			Login(s, AllianceConf, InAlliance, "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
-			Row<TalkVoiceItem>(GUIFrameID.TalkFrame, "VoiceItem");
 			s.Do("button OpenChatMsg");
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
 			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
@@ -491,7 +488,6 @@ public class SocialTests
 			// Grabbing one that is open to the user.
 			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": { \"envelops\": [ { \"id\": 55, \"userName\": \"Ann\", \"mojo\": 20, \"status\": \"HAVE_LOTTERY_END\", \"canJoin\": true } ] } }");
 			s.Reply("g_redEnvelopeForAllianceLotteryOpen", "{ \"response\": { \"mojo\": 4 } }");
-			Row<AllianceRedPacketItem>(GUIFrameID.AllianceredbaglistFrame, "Item");
 			Tap(s, GUIFrameID.TalkFrame, "OnOpenAllianceRedPacket");
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbaglistFrame)));
 			s.Do("frames 2");
