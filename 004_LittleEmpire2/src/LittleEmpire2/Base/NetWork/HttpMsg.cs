@@ -3,8 +3,8 @@ using rpc;
 namespace LittleEmpire2.Base.NetWork
 {
 	/// <summary>
-	/// A request whose reply goes to the handler registered for its action; whether the reply's
-	/// common response is applied first is the flag's.
+	/// A request whose reply goes to the handler registered for its action, once the reply's
+	/// common response is applied.
 	/// </summary>
 	public class HttpMsg
 	{
@@ -13,13 +13,12 @@ namespace LittleEmpire2.Base.NetWork
 		/// </summary>
 		public bool isNetWait;
 
-		public HttpMsg(PBBaseMessage message, bool handleCommonResponse = true)
+		public HttpMsg(PBBaseMessage message, bool isNetWait = true)
 		{
 			Message = message;
-			HandleCommonResponse = handleCommonResponse;
+			this.isNetWait = isNetWait;
 		}
 
 		public PBBaseMessage Message { get; private set; }
-		public bool HandleCommonResponse { get; private set; }
 	}
 }

@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.Network.Http
                 }
                 MsgMgr.Dispatch(request, response);
             };
-            base.SendMessage(msg.Message, new HttpCallback(dispatch, dispatch, msg.HandleCommonResponse));
+            base.SendMessage(msg.Message, new HttpCallback(dispatch, dispatch));
         }
 
         private void OnNetworkError(List<PBBaseMessage> requestMessages)
