@@ -467,8 +467,8 @@ public class HeroListItem : MonoBehaviour
 
     private void OnClick()
     {
-        // Clicks are ignored while HeroListFrame is active.
-        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroListFrame))
+        // Clicks are ignored while the hero screen that a click opens is already open.
+        if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.HeroInformationFrame))
         {
             return;
         }

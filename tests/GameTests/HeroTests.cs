@@ -1,0 +1,98 @@
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using rpc;
+using UnityEngine;
+using Xunit;
+
+// Heroes, soldiers, the bag, equipment, artifacts, gems and runes, from the start against the server stand-in.
+[Collection("EngineLoop")]
+public class HeroTests
+{
+	// What these jobs need in the login reply, laid over the shipped one: the configs of an exp potion, a gold
+	// bag and a hero, and a user who holds them.
+	const string Conf = @"{
+		""items"": [
+			{ ""gid"": 18000001, ""type"": 2, ""nameId"": ""item_exp"", ""sp"": 10, ""canUse"": true },
+			{ ""gid"": 18000002, ""type"": 3, ""nameId"": ""item_gold"", ""gold"": 500, ""canUse"": true } ],
+		""heroLevelConf"": [ { ""level"": 0, ""xp"": 100 }, { ""level"": 1, ""xp"": 200 } ],
+		""heroSkillConf"": [ { ""gid"": 20000001 }, { ""gid"": 22000004 } ],
+		""newWarriorConf"": {
+			""warriors"": [ HERO(20000001), HERO(22000004) ],
+			""evolveConfs"": [ { ""id"": 0, ""costGold"": [ 100, 200 ], ""evolveLevel"": [ 0, 5 ], ""costHonor"": [ 0, 0 ] } ],
+			""powerGoldList"": [ { ""powerGold"": [ 100, 200, 300 ] } ] } }";
+	const string Hero = @"{ ""gid"": GID, ""nameId"": ""hero_GID"", ""category"": ""Hero"", ""quality"": 2, ""upgradeCount"": 2,
+		""baseHp"": [ 100, 120 ], ""baseAttack"": [ 10, 12 ], ""baseAp"": [ 1, 1 ], ""basePhysicalArmor"": [ 1, 1 ], ""baseMagicArmor"": [ 1, 1 ],
+		""moveSpeed"": [ 1, 1 ], ""hpGrow_X10"": [ 10, 12, 14 ], ""attackGrow_X10"": [ 10, 12, 14 ], ""apGrow_X10"": [ 10, 12, 14 ],
+		""physicalArmorGrow_X10"": [ 10, 12, 14 ], ""magicArmorGrow_X10"": [ 10, 12, 14 ], ""texture"": ""hero_texture_GID"", ""model"": ""hero_model_GID"" }";
+	const string City = @"{ ""mojo"": 100, ""destiny"": { ""level"": 0 },
+		""hasItems"": true, ""items"": [ { ""id"": 11, ""gid"": 18000001, ""count"": 3 }, { ""id"": 12, ""gid"": 18000002, ""count"": 1 } ],
+		""hasHeroes"": true, ""heroes"": [ { ""id"": 501, ""gid"": 20000001, ""level"": 1, ""star"": 1 } ] }";
+
+	internal static void LoginWithHeroes(Session s)
+	{
+		var login = JsonNode.Parse(File.ReadAllText(Path.Combine(s.DataFolder, "ACTION_LOGIN.json"))).AsObject();
+		string conf = Conf.Replace("HERO(20000001)", Hero.Replace("GID", "20000001")).Replace("HERO(22000004)", Hero.Replace("GID", "22000004"));
+		LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(conf).AsObject());
+		LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(City).AsObject());
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+	}
+
+	static void LayOver(JsonObject under, JsonObject over)
+	{
+		foreach (var field in over.ToList())
+		{
+			if (field.Value is JsonObject inner && under[field.Key] is JsonObject below)
+				LayOver(below, inner);
+			else
+				under[field.Key] = field.Value?.DeepClone();
+		}
+	}
+
+	// A prefab button that sends its GUI message with a number (QuickParamButton), tapped.
+	static void TapParamButton(string message, int value)
+	{
+		var go = new GameObject(message);
+		QuickParamButton button = go.AddComponent<QuickParamButton>();
+		button.functionName = message;
+		button._int = value;
+		button._long = value;
+		UICamera.Notify(go, "OnClick", null);
+		Object.DestroyImmediate(go);
+	}
+
+	static PBBaseMessage Sent(Session s, PBBaseMessage.Action action)
+	{
+		Session.Until(() => s.Server.Received.Any(m => m.action == action));
+		return s.Server.Received.LastOrDefault(m => m.action == action);
+	}
+
+	[Fact]
+	public void Bag_OpensFromTheMainUI_ResortsAndUsesAnItem_TheReplysGoldReachesTheUser()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s);
+		s.Do("button ButtonInventroyMsg");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame)));
+
+		TapParamButton("SortBag", 0);
+		Assert.Equal(PBResortBagMessage.Category.ITEM, Sent(s, PBBaseMessage.Action.g_resortBag).resortBag.request.category);
+
+		// A row of the bag is prefab data: its slot's BagItem, shown the gold bag, and its use button tapped.
+		s.Reply("g_itemUse", "{ \"commonResponse\": { \"city\": { \"gold\": 1500 } }, \"response\": {} }");
+		GameObject bag = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root;
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(bag.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		view.PBViewItem gold = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single(i => i.id == 12);
+		row.RefreshItem(gold.gid, gold.count, gold);
+		row.ClickButton();
+
+		Assert.Equal(12, Sent(s, PBBaseMessage.Action.g_itemUse).itemUse.request.userItemId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 1500));
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame));
+	}
+}
