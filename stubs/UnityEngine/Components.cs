@@ -199,10 +199,11 @@ namespace UnityEngine
 	{
 		Mesh m_Mesh;
 
-		// One with no mesh makes a blank one when asked, as Unity does.
+		// One with no mesh makes a blank one when asked, as Unity does. On a placeholder (missing art) the
+		// blank mesh is a plain plane of Unity's size, 10 by 10, so that what walks on it has room.
 		public Mesh mesh
 		{
-			get { return m_Mesh ?? (m_Mesh = new Mesh()); }
+			get { return m_Mesh ?? (m_Mesh = new Mesh { bounds = new Bounds(Vector3.zero, gameObject != null && gameObject.m_Placeholder ? new Vector3(10f, 0f, 10f) : Vector3.zero) }); }
 			set { m_Mesh = value; }
 		}
 	}
