@@ -95,4 +95,34 @@ public class HeroTests
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 1500));
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame));
 	}
+
+	[Fact]
+	public void Heroes_TheListOpensAHerosInfo_WhereEvolvingSendsItAndShowsTheReplysHero()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s);
+		s.Do("button ButtonHeroMsg");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame)));
+		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroItem(Clone)/Name: label \"hero_20000001\"")));
+
+		// The tap on the hero's row (a row of the list's pool, made from prefab data).
+		var row = (HeroListItem)Object.FindObjectsOfType(typeof(HeroListItem)).Single();
+		UICamera.Notify(row.gameObject, "OnClick", null);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame)));
+
+		s.Reply("PB_EVOLVE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ] } } }");
+		s.Do("button HeroAdvMsg");
+		// Evolving costs gold: the game asks first.
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame)));
+		s.Do("button CommonDialogSure");
+
+		PBEvolveHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EVOLVE_HERO).evolveHero.request;
+		Assert.Equal(20000001, request.heroGid);
+		Assert.Equal(1, request.nextStar);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().upgrade == 1));
+		s.Do("frames 5");
+		string screen = s.Do("screen");
+		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", screen);
+		Assert.DoesNotContain("CommonDialog(Clone)", screen);
+	}
 }
