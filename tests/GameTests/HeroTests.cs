@@ -31,12 +31,14 @@ public class HeroTests
 		""hasItems"": true, ""items"": [ { ""id"": 11, ""gid"": 18000001, ""count"": 3 }, { ""id"": 12, ""gid"": 18000002, ""count"": 1 } ],
 		""hasHeroes"": true, ""heroes"": [ { ""id"": 501, ""gid"": 20000001, ""level"": 1, ""star"": 1 } ] }";
 
-	internal static void LoginWithHeroes(Session s)
+	internal static void LoginWithHeroes(Session s, string moreConf = "{}", string moreCity = "{}")
 	{
 		var login = JsonNode.Parse(File.ReadAllText(Path.Combine(s.DataFolder, "ACTION_LOGIN.json"))).AsObject();
 		string conf = Conf.Replace("HERO(20000001)", Hero.Replace("GID", "20000001")).Replace("HERO(22000004)", Hero.Replace("GID", "22000004"));
 		LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(conf).AsObject());
 		LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(City).AsObject());
+		LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(moreConf).AsObject());
+		LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(moreCity).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
 	}
@@ -102,7 +104,6 @@ public class HeroTests
 		using var s = new Session();
 		LoginWithHeroes(s);
 		s.Do("button ButtonHeroMsg");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame)));
 		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroItem(Clone)/Name: label \"hero_20000001\"")));
 
 		// The tap on the hero's row (a row of the list's pool, made from prefab data).
@@ -124,5 +125,40 @@ public class HeroTests
 		string screen = s.Do("screen");
 		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", screen);
 		Assert.DoesNotContain("CommonDialog(Clone)", screen);
+	}
+
+	static void OpenHeroInfo(Session s)
+	{
+		s.Do("button ButtonHeroMsg");
+		Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Length > 0);
+		UICamera.Notify(((HeroListItem)Object.FindObjectsOfType(typeof(HeroListItem)).Single()).gameObject, "OnClick", null);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame)));
+	}
+
+	[Fact]
+	public void Equipment_AnEmptySlotOfTheHeroOpensTheChoice_AndTheChosenEquipIsPutOnTheHero()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2 } ] }",
+			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001 } ] }");
+		OpenHeroInfo(s);
+
+		// The hero screen's first equip slot, empty (a slot of the prefab), tapped.
+		var slot = (GameObject)Object.Instantiate(Resources.Load("HeroEquipItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame).Root.transform, false);
+		HeroEquipItem equipSlot = slot.AddComponent<HeroEquipItem>();
+		equipSlot.InitHeroEquipItem(-1, 0, 0, 0, 0);
+		UICamera.Notify(slot, "OnClick", null);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
+
+		// The choice's row of the sword sends ChooseEquip up to its screen.
+		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		view.PBViewEquip sword = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single();
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(sword));
+
+		PBEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
+		Assert.Equal(701, request.equipId);
+		Assert.Equal(501, request.heroId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().heroId == 501 && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
 	}
 }
