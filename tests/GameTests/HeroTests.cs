@@ -161,4 +161,28 @@ public class HeroTests
 		Assert.Equal(501, request.heroId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().heroId == 501 && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
 	}
+
+	[Fact]
+	public void Runes_TheListsRuneButtonOpensTheChoice_AndTheChosenRuneIsEquipped()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"heroRuneConf\": [ { \"gid\": 27000001, \"heroId\": [ 20000001 ], \"qualityConf\": [ {} ] } ] }",
+			"{ \"userAllRunes\": [ 27000001 ] }");
+		s.Do("button ButtonHeroMsg");
+		Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame));
+		s.Do("frames 2");
+		s.Do("click HeroList(Clone)/BtnRune");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
+
+		// The rune's item sends ChooseRune up to its screen, whose confirm button sends the choice.
+		s.Reply("PB_EQUIP_RUNE", "{ \"commonResponse\": { \"city\": { \"hasUserRune\": true, \"runes\": [ 27000001 ] } } }");
+		GUIFrame choice = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneChooseFrame);
+		choice.CallWapperFunction("ChooseRune", 27000001);
+		choice.CallWapperFunction("ConfirmRunChoose");
+
+		Assert.Equal(new[] { 27000001 }, Sent(s, PBBaseMessage.Action.PB_EQUIP_RUNE).equipRune.request.runeGid);
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
+		Assert.Equal(new[] { 27000001 }, App.Game.DataSysMgr.DataSysUser.ViewUser.runes);
+		Assert.Equal(new[] { 27000001 }, ((DataSysRune)App.Game.DataSysMgr.GetDataSys(304)).EquipedRune);
+	}
 }
