@@ -185,4 +185,29 @@ public class HeroTests
 		Assert.Equal(new[] { 27000001 }, App.Game.DataSysMgr.DataSysUser.ViewUser.runes);
 		Assert.Equal(new[] { 27000001 }, ((DataSysRune)App.Game.DataSysMgr.GetDataSys(304)).EquipedRune);
 	}
+
+	[Fact]
+	public void Artifacts_TheHerosArtifactSlotOpensTheWearList_AndWearingSendsTheArtifactForThatSlot()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 1, \"maxLevel\": 10 } ] }",
+			"{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001 } ] }");
+		OpenHeroInfo(s);
+		s.Do("button OnArtifactClickMsg");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactWearFrame)));
+
+		// A cell of the list's row (prefab data) shows the artifact for this hero; its wear button is tapped.
+		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 } ] } } }");
+		var cell = (GameObject)Object.Instantiate(Resources.Load("ArtifactListItem"));
+		cell.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWearFrame).Root.transform, false);
+		ArtifactListItem item = cell.AddComponent<ArtifactListItem>();
+		item.SetDataImpl(App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(), false, 501);
+		item.OnWearBtn();
+
+		PBEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
+		Assert.Equal(801, request.equipId);
+		Assert.Equal(6, request.equipPos);
+		Assert.Equal(501, request.heroId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single().heroId == 501));
+	}
 }
