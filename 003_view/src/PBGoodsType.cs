@@ -2,24 +2,24 @@
 namespace view
 {
 
-    /// <summary>The values that the game compares its int fields with.</summary>
+    /// <summary>The goods types, as a gid's millions give them (GlobalType's ranges: the main hero is HERO * 1000000).</summary>
     public static class PBGoodsType
     {
-        public const int ARTIFACT = 0;
-        public const int ARTIFACTfRAGMENT = 1;
-        public const int BUILDING = 2;
-        public const int DECORATION = 3;
-        public const int EQUIP = 4;
-        public const int EQUIPfRAGMENT = 5;
-        public const int GEM = 6;
-        public const int GEMfRAGMENT = 7;
-        public const int GUIDETASK = 8;
-        public const int HERO = 9;
-        public const int ITEM = 10;
-        public const int SCROLL = 11;
-        public const int SKILL = 12;
-        public const int SOUL = 13;
-        public const int WARRIOR = 14;
+        public const int ARTIFACT = 31;
+        public const int ARTIFACTfRAGMENT = 32;
+        public const int BUILDING = 10;
+        public const int DECORATION = 10;
+        public const int EQUIP = 13;
+        public const int EQUIPfRAGMENT = 13;
+        public const int GEM = 14;
+        public const int GEMfRAGMENT = 14;
+        public const int GUIDETASK = 19;
+        public const int HERO = 20;
+        public const int ITEM = 18;
+        public const int SCROLL = 33;
+        public const int SKILL = 40;
+        public const int SOUL = 28;
+        public const int WARRIOR = 22;
     }
 
 }

@@ -66,6 +66,13 @@ public class HeroTests
 		Object.DestroyImmediate(go);
 	}
 
+	// The frame is listed as open from the tap on, and shown (its Active run) on the next frames.
+	static void Shown(Session s, int frame)
+	{
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(frame)));
+		s.Do("frames 3");
+	}
+
 	static PBBaseMessage Sent(Session s, PBBaseMessage.Action action)
 	{
 		Session.Until(() => s.Server.Received.Any(m => m.action == action));
@@ -78,7 +85,7 @@ public class HeroTests
 		using var s = new Session();
 		LoginWithHeroes(s);
 		s.Do("button ButtonInventroyMsg");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame)));
+		Shown(s, GUIFrameID.BagFrame);
 
 		TapParamButton("SortBag", 0);
 		Assert.Equal(PBResortBagMessage.Category.ITEM, Sent(s, PBBaseMessage.Action.g_resortBag).resortBag.request.category);
@@ -109,12 +116,12 @@ public class HeroTests
 		// The tap on the hero's row (a row of the list's pool, made from prefab data).
 		var row = (HeroListItem)Object.FindObjectsOfType(typeof(HeroListItem)).Single();
 		UICamera.Notify(row.gameObject, "OnClick", null);
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame)));
+		Shown(s, GUIFrameID.HeroInformationFrame);
 
 		s.Reply("PB_EVOLVE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ] } } }");
 		s.Do("button HeroAdvMsg");
 		// Evolving costs gold: the game asks first.
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame)));
+		Shown(s, GUIFrameID.CommonDialogFrame);
 		s.Do("button CommonDialogSure");
 
 		PBEvolveHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EVOLVE_HERO).evolveHero.request;
@@ -132,7 +139,7 @@ public class HeroTests
 		s.Do("button ButtonHeroMsg");
 		Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Length > 0);
 		UICamera.Notify(((HeroListItem)Object.FindObjectsOfType(typeof(HeroListItem)).Single()).gameObject, "OnClick", null);
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame)));
+		Shown(s, GUIFrameID.HeroInformationFrame);
 	}
 
 	[Fact]
@@ -149,7 +156,7 @@ public class HeroTests
 		HeroEquipItem equipSlot = slot.AddComponent<HeroEquipItem>();
 		equipSlot.InitHeroEquipItem(-1, 0, 0, 0, 0);
 		UICamera.Notify(slot, "OnClick", null);
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
+		Shown(s, GUIFrameID.EquipChooseFrame);
 
 		// The choice's row of the sword sends ChooseEquip up to its screen.
 		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
@@ -172,7 +179,7 @@ public class HeroTests
 		Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame));
 		s.Do("frames 2");
 		s.Do("click HeroList(Clone)/BtnRune");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
+		Shown(s, GUIFrameID.RuneChooseFrame);
 
 		// The rune's item sends ChooseRune up to its screen, whose confirm button sends the choice.
 		s.Reply("PB_EQUIP_RUNE", "{ \"commonResponse\": { \"city\": { \"hasUserRune\": true, \"runes\": [ 27000001 ] } } }");
@@ -194,7 +201,7 @@ public class HeroTests
 			"{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001 } ] }");
 		OpenHeroInfo(s);
 		s.Do("button OnArtifactClickMsg");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactWearFrame)));
+		Shown(s, GUIFrameID.ArtifactWearFrame);
 
 		// A cell of the list's row (prefab data) shows the artifact for this hero; its wear button is tapped.
 		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 } ] } } }");
@@ -209,5 +216,42 @@ public class HeroTests
 		Assert.Equal(6, request.equipPos);
 		Assert.Equal(501, request.heroId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single().heroId == 501));
+	}
+
+	static T Slot<T>(GUIFrame frame, string prefab) where T : Component
+	{
+		var go = (GameObject)Object.Instantiate(Resources.Load(prefab));
+		go.transform.SetParent(frame.Root.transform, false);
+		return go.AddComponent<T>();
+	}
+
+	[Fact]
+	public void Gems_AGemSlotOfTheWornEquipAsksToInlay_AndTheInlayButtonSendsTheGemForThatSlot()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] }, \"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ] }",
+			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ], \"hasGems\": true, \"gem\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 2 } ] }");
+		OpenHeroInfo(s);
+
+		// The hero's weapon slot (prefab data) holds the sword: its tap opens the sword's screen.
+		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
+		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
+		UICamera.Notify(weapon.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.EquipInformationFrame);
+
+		// Its first gem slot, where the red gem fits, asks to inlay it.
+		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
+		gemSlot.Init(14000001, 0, XDataGemInlayItem.EGemSoltCurState.eCanInlay);
+		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.GemInlayConfirmFrame);
+		Assert.Contains("label \"2\"", s.Do("screen"));
+
+		s.Reply("g_gemInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		s.Do("click GemInlayConfirm(Clone)/InlayButton");
+		PBGemInlayMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_gemInlay).gemInlay.request;
+		Assert.Equal(701, request.equipId);
+		Assert.Equal(new long[] { 901 }, request.gemId);
+		Assert.Equal(new[] { 0 }, request.slot);
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayConfirmFrame)));
 	}
 }
