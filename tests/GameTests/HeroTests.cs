@@ -254,4 +254,48 @@ public class HeroTests
 		Assert.Equal(new[] { 0 }, request.slot);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayConfirmFrame)));
 	}
+
+	// The checks that these jobs make before they send: the game's own message, and nothing sent.
+	[Fact]
+	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"globalConf\": { \"heroStarLevel\": 10 }, \"items\": [ { \"gid\": 18000003, \"type\": 1, \"nameId\": \"item_box\", \"boxGid\": 18000004, \"canUse\": true }, { \"gid\": 18000004, \"nameId\": \"item_key\" } ] }",
+			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ], \"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ] }");
+		OpenHeroInfo(s);
+
+		// Its next evolution needs level 5 (evolveLevel[1]); the hero is level 1.
+		s.Do("button HeroAdvMsg");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1599\"", s.Do("screen"));
+		// Stars open at user level 10; the user is level 5.
+		s.Do("button HeroImproveMsg");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1796\"", s.Do("screen"));
+
+		s.Do("button ButtonInventroyMsg");
+		Shown(s, GUIFrameID.BagFrame);
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		view.PBViewItem box = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
+		row.RefreshItem(box.gid, box.count, box);
+		row.ClickButton();
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_531\"", s.Do("screen"));
+
+		Assert.All(s.Server.Received, m => Assert.Equal(PBBaseMessage.Action.ACTION_LOGIN, m.action));
+		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame));
+	}
+
+	// A gid's millions give its kind of goods, as GlobalType's ranges do.
+	[Fact]
+	public void GoodsKindOfAGid_IsItsMillions()
+	{
+		Assert.True(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsEquip(13000001));
+		Assert.True(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsHero(20000000));
+		Assert.True(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsItem(18000001));
+		Assert.False(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsEquip(18000001));
+		Assert.Equal(20000000, (int)LittleEmpire2.GameLogic.Structure.GoodsType.Hero);
+	}
 }
