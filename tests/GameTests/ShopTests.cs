@@ -13,8 +13,8 @@ using Xunit;
 public class ShopTests
 {
 	const string Store = @"{ ""conf"": { ""globalConf"": { ""shopMaxBuyCount"": 99 },
-		""storeItems"": [ { ""itemGid"": 10000001, ""display"": true, ""buyCosts"": [ { ""type"": 98000002, ""count"": 10 } ] } ],
-		""items"": [ { ""gid"": 10000001, ""nameId"": ""potion"", ""descId"": ""potion_desc"", ""quality"": 1 } ] } }";
+		""storeItems"": [ { ""itemGid"": 18000001, ""display"": true, ""buyCosts"": [ { ""type"": 98000002, ""count"": 10 } ] } ],
+		""items"": [ { ""gid"": 18000001, ""nameId"": ""potion"", ""descId"": ""potion_desc"", ""quality"": 1 } ] } }";
 
 	const string Diamonds = @"{ ""hasMojoConf"": true, ""mojoConfs"": [ { ""prices"": [ { ""gid"": 7, ""itemId"": ""diamond60"", ""mojo"": 60, ""nameId"": ""pack60"" } ] } ],
 		""conf"": { ""vipConf"": [ { ""vipLevel"": 1, ""diamondCount"": 100 }, { ""vipLevel"": 2, ""diamondCount"": 500 } ] } }";
@@ -80,7 +80,7 @@ public class ShopTests
 		s.Do("click ShopCount(Clone)/GOConfirmButton");
 
 		PBBaseMessage buy = Got(s, PBBaseMessage.Action.g_itemBuy);
-		Assert.Equal(10000001, buy.itemBuy.request.gid);
+		Assert.Equal(18000001, buy.itemBuy.request.gid);
 		Assert.Equal(1, buy.itemBuy.request.buyCount);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_576\"")));
 		Assert.Equal(40, User.ViewUser.mojo);
@@ -94,7 +94,7 @@ public class ShopTests
 				""mysteryItem"": { ""mysteryShopItem"": [ 401 ] } },
 			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1, ""mysteryMojoCount"": [ 10, 20 ] },
 				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_mystery_shop"", ""taskLink"": 26 } ],
-				""mysteryShopConfs"": [ { ""gid"": 401, ""itemGid"": 10000001, ""itemCount"": 1, ""mojoCount"": 20 } ] } }");
+				""mysteryShopConfs"": [ { ""gid"": 401, ""itemGid"": 18000001, ""itemCount"": 1, ""mojoCount"": 20 } ] } }");
 		s.Reply("MysteryShopExchange", @"{ ""commonResponse"": { ""city"": { ""mojo"": 30, ""mysteryItem"": { ""mysteryShopItem"": [ 401 ], ""mysteryBuyItem"": [ 401 ] } } } }");
 
 		s.Do("button OpenTaskListMsg");
@@ -120,7 +120,7 @@ public class ShopTests
 			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1 }, ""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_tavern"", ""taskLink"": 12 } ],
 				""tavernConf"": [ { ""level"": 0, ""maxDailyCount"": 5, ""cost"": { ""type"": 98000001, ""count"": 100 }, ""tenCost"": { ""type"": 98000001, ""count"": 900 } },
 					{ ""level"": 1, ""maxDailyCount"": 1, ""cost"": { ""type"": 98000002, ""count"": 30 }, ""tenCost"": { ""type"": 98000002, ""count"": 270 } } ] } }");
-		s.Reply("PB_RECRUIT_HERO", @"{ ""response"": { ""rewards"": [ { ""type"": 10000001, ""count"": 1 } ] } }");
+		s.Reply("PB_RECRUIT_HERO", @"{ ""response"": { ""rewards"": [ { ""type"": 18000001, ""count"": 1 } ] } }");
 
 		s.Do("button OpenTaskListMsg");
 		Open(s, GUIFrameID.TaskListFrame);
@@ -330,7 +330,7 @@ public class ShopTests
 	{
 		using var s = new Session();
 		LoginWith(s, @"{ ""city"": { ""arena"": { ""bestRank"": 4, ""score"": 150 } }, ""conf"": { ""arenaShopConfs"": [
-			{ ""gid"": 301, ""itemGid"": 10000001, ""itemCount"": 2, ""scoreCount"": 100, ""dailyQuantity"": 3, ""userLevel"": 1 } ] } }");
+			{ ""gid"": 301, ""itemGid"": 18000001, ""itemCount"": 2, ""scoreCount"": 100, ""dailyQuantity"": 3, ""userLevel"": 1 } ] } }");
 		s.Reply("PB_GET_PVP_TOP_REANK", @"{ ""response"": { ""topRankItems"": [ { ""id"": 9, ""name"": ""Champion"", ""level"": 30 } ] } }");
 
 		s.Do("button OpenBattleMsg");
