@@ -298,4 +298,23 @@ public class HeroTests
 		Assert.False(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsEquip(18000001));
 		Assert.Equal(20000000, (int)LittleEmpire2.GameLogic.Structure.GoodsType.Hero);
 	}
+
+	[Fact]
+	public void Souls_ASoulWithEnoughFragmentsInTheListRecruitsItsHero()
+	{
+		using var s = new Session();
+		string warriors = "[ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid))) + " ]";
+		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"warriors\": " + warriors + " }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], "
+			+ "\"soulFragmentConf\": [ { \"gid\": 28000002, \"recruitCost\": 10, \"recruitHeroId\": 20000002, \"quality\": 2 } ] }",
+			"{ \"hasSoulFragments\": true, \"soulFragments\": [ { \"gid\": 28000002, \"count\": 10 } ] }");
+		s.Do("button ButtonHeroMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("SoulItem0/Name: label \"hero_20000002\"")));
+
+		s.Reply("PB_CONVERT_SOUL_TO_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ] } } }");
+		var soul = (HeroImprintItem)Object.FindObjectsOfType(typeof(HeroImprintItem)).First(c => ((Component)c).gameObject.activeInHierarchy);
+		UICamera.Notify(soul.gameObject, "OnClick", null);
+
+		Assert.Equal(28000002, Sent(s, PBBaseMessage.Action.PB_CONVERT_SOUL_TO_HERO).convertSoulToHero.request.soulGid);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Any(h => h.id == 502)));
+	}
 }
