@@ -114,7 +114,7 @@ public class HeroTests
 		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroItem(Clone)/Name: label \"hero_20000001\"")));
 
 		// The tap on the hero's row (a row of the list's pool, made from prefab data).
-		var row = (HeroListItem)Object.FindObjectsOfType(typeof(HeroListItem)).Single();
+		var row = Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy);
 		UICamera.Notify(row.gameObject, "OnClick", null);
 		Shown(s, GUIFrameID.HeroInformationFrame);
 
@@ -137,8 +137,8 @@ public class HeroTests
 	static void OpenHeroInfo(Session s)
 	{
 		s.Do("button ButtonHeroMsg");
-		Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Length > 0);
-		UICamera.Notify(((HeroListItem)Object.FindObjectsOfType(typeof(HeroListItem)).Single()).gameObject, "OnClick", null);
+		Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().Any(c => c.gameObject.activeInHierarchy));
+		UICamera.Notify((Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy)).gameObject, "OnClick", null);
 		Shown(s, GUIFrameID.HeroInformationFrame);
 	}
 
