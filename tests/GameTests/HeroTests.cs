@@ -317,4 +317,21 @@ public class HeroTests
 		Assert.Equal(28000002, Sent(s, PBBaseMessage.Action.PB_CONVERT_SOUL_TO_HERO).convertSoulToHero.request.soulGid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Any(h => h.id == 502)));
 	}
+
+	[Fact]
+	public void StarUp_TheHerosInfoAsksForTheGold_ThenBreaksOutAndShowsTheNewStar()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s);
+		OpenHeroInfo(s);
+
+		s.Reply("PB_HERO_BREAK_OUT", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 2 } ] } } }");
+		s.Do("button HeroImproveMsg");
+		Shown(s, GUIFrameID.CommonDialogFrame);
+		s.Do("button CommonDialogSure");
+
+		Assert.Equal(501, Sent(s, PBBaseMessage.Action.PB_HERO_BREAK_OUT).heroBreakOut.request.heroId);
+		Shown(s, GUIFrameID.HeroBreakOutFrame);
+		Assert.Equal(2, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().star);
+	}
 }
