@@ -131,7 +131,7 @@ public class GameServer
 	}
 
 	/// <summary>
-	/// The plain success reply with the action's file laid over it. A server list's server without a url
+	/// The plain success reply (with an empty response) and the action's file laid over it. A server list's server without a url
 	/// gets this stand-in's own.
 	/// </summary>
 	private object Reply(Type type, PBBaseMessage.Action action)
@@ -144,6 +144,9 @@ public class GameServer
 				["offsetInMinute"] = (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes,
 			},
 		};
+		// A successful action's reply holds its response, empty unless the file gives it.
+		if (type.GetProperty("response") != null)
+			reply["response"] = new JsonObject();
 		string file = Path.Combine(dataFolder, action + ".json");
 		if (File.Exists(file))
 			LayOver(reply, JsonNode.Parse(File.ReadAllText(file)).AsObject());

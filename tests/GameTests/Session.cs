@@ -51,7 +51,10 @@ internal sealed class Session : IDisposable
 	// The reply data of one action, in JSON with the contracts' field names (read by the server at each request).
 	public void Reply(string action, string json)
 	{
-		File.WriteAllText(Path.Combine(DataFolder, action + ".json"), json);
+		// Whole or not at all, as the server may be reading it.
+		string file = Path.Combine(DataFolder, action + ".json");
+		File.WriteAllText(file + ".tmp", json);
+		File.Move(file + ".tmp", file, true);
 	}
 
 	// The start as the Player makes it: the channel's sign-in, then Main, until the game has started.
