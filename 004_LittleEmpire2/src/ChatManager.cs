@@ -137,14 +137,19 @@ public class ChatManager
 		Log("Left the chat room");
 	}
 
+	/// <summary>
+	/// The sync and the download carry their request's id, which the server's answer names (commonResponse.id).
+	/// </summary>
 	public long SendSyncMessage()
 	{
-		return Send(new PBChatBaseMessage { sync = new PBChatSyncMessage { request = new PBChatSyncMessage.PBRequest() } });
+		long requestId = Interlocked.Increment(ref lastRequestId);
+		return Send(new PBChatBaseMessage { sync = new PBChatSyncMessage { commonRequest = new PBChatCommonRequest { id = requestId }, request = new PBChatSyncMessage.PBRequest() } }, requestId);
 	}
 
 	public long SendDownloadMessage(long messageId)
 	{
-		return Send(new PBChatBaseMessage { messageDownload = new PBChatMessageDownloadMessage { request = new PBChatMessageDownloadMessage.PBRequest() } });
+		long requestId = Interlocked.Increment(ref lastRequestId);
+		return Send(new PBChatBaseMessage { messageDownload = new PBChatMessageDownloadMessage { commonRequest = new PBChatCommonRequest { id = requestId }, request = new PBChatMessageDownloadMessage.PBRequest { messageId = messageId } } }, requestId);
 	}
 
 	/// <summary>
@@ -161,8 +166,15 @@ public class ChatManager
 		return Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest { message = message, requestId = requestId } } }, requestId);
 	}
 
+	/// <summary>
+	/// A voice clip (type 2) in the room: the encoded clip in its content, and its length in seconds under the
+	/// sender's key 10, where the chat screen reads it.
+	/// </summary>
 	public long SendAudioMessage(byte[] audio, PBChatViewMessage.RoomType roomType, int seconds)
 	{
-		return Send(new PBChatBaseMessage { send = new PBChatSendMessage { request = new PBChatSendMessage.PBRequest() } });
+		PBChatViewMessage.PBMessage message = new PBChatViewMessage.PBMessage { roomType = (int)roomType, type = 2 };
+		message.otherData = new PBChatViewMessage.PBMessageContent { data = { new PBChatViewMessage.MessagePair { byteValue = audio } } };
+		message.senderData = new PBChatViewMessage.PBMessageContent { data = { new PBChatViewMessage.MessagePair { key = 10, valueInt = seconds } } };
+		return SendChat(message);
 	}
 }

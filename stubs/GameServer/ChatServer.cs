@@ -1,7 +1,8 @@
 // The chat server's plain stand-in (not the game's chat server rebuilt): it takes the game's chat connections on
 // loopback, where the game server's login reply names it ("host:port" in commonResponse.chatServer), reads the
 // length-prefixed PBChatBaseMessages that ChatManager sends, and hands each sent message, with its id and time, to
-// every connection (the sender's copy with its request id). Entering the chat gives the messages it holds, by room.
+// every connection (the sender's copy with its request id). Entering the chat gives the messages it holds, by room;
+// a voice clip's download gives the clip that a held message carries.
 // It has no game rules and prints what it gets. `dotnet run --project stubs/GameServer` starts it beside the game
 // server's stand-in, at the port of the setting CHAT_SERVER_PORT (default 8081).
 using System;
@@ -85,6 +86,19 @@ public class ChatServer
 							(m.roomType == (int)PBChatViewMessage.RoomType.ALLIANCE ? response.allianceMsg : response.message).Add(m);
 					Write(client, new PBChatBaseMessage { enterChat = new PBChatEnterChatMessage { response = response } });
 				}
+				// A sync and a voice clip's download are answered under their request's id; the download with the
+				// clip's content that the held message carries.
+				if (message.sync != null)
+					Write(client, new PBChatBaseMessage { sync = new PBChatSyncMessage { commonResponse = Answer(message.sync.commonRequest, true), response = new PBChatSyncMessage.PBResponse() } });
+				if (message.messageDownload != null && message.messageDownload.request != null)
+				{
+					PBChatViewMessage.PBMessage clip;
+					lock (held)
+						clip = held.Find(h => h.id == message.messageDownload.request.messageId && h.otherData != null);
+					Console.WriteLine("chat: download " + message.messageDownload.request.messageId + (clip == null ? " (none)" : ""));
+					Write(client, new PBChatBaseMessage { messageDownload = new PBChatMessageDownloadMessage { commonResponse = Answer(message.messageDownload.commonRequest, clip != null),
+						response = clip == null ? null : new PBChatMessageDownloadMessage.PBResponse { content = clip.otherData, messageId = clip.id } } });
+				}
 				if (message.send != null && message.send.request != null && message.send.request.message != null)
 				{
 					PBChatViewMessage.PBMessage m = message.send.request.message;
@@ -114,6 +128,11 @@ public class ChatServer
 		}
 		lock (clients)
 			clients.Remove(client);
+	}
+
+	static PBChatCommonResponse Answer(PBChatCommonRequest request, bool success)
+	{
+		return new PBChatCommonResponse { id = request == null ? 0 : request.id, success = success };
 	}
 
 	void Write(TcpClient client, PBChatBaseMessage message)

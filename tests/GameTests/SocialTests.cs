@@ -362,6 +362,64 @@ public class SocialTests
 		}
 	}
 
+	[Fact]
+	public void Chat_Voice_RecordSendReceiveAndPlay()
+	{
+		using var s = new Session();
+		var chat = new ChatServer(0);
+		chat.Start();
+		try
+		{
+			Login(s, AllianceConf, InAlliance, "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+			s.Do("button OpenChatMsg");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+
+			// Over a second held on the record button: the silent microphone's clip, encoded frame by frame and sent.
+			s.Do("button Talk(Clone)/OnRecord");
+			s.Do("frames 400");
+			Tap(s, GUIFrameID.TalkFrame, "OnStopRecord");
+			Assert.True(Session.Until(() => chat.Received.Any(m => m.send != null && m.send.request.message.type == 2)));
+			var sent = chat.Received.First(m => m.send != null && m.send.request.message.type == 2).send.request.message;
+			byte[] clip = sent.otherData.data[0].byteValue;
+			int frames = BitConverter.ToInt32(clip, 0) / 320;
+			int seconds = sent.senderData.data.Single(p => p.key == 10).valueInt;
+			Assert.True(seconds >= 1 && frames > 50 && clip.Length == 4 + frames * 324);
+
+			// Another player's clip (one frame at half volume) reaches the list; its tap downloads and plays it.
+			byte[] voice = new byte[4 + 320 + 4];
+			BitConverter.GetBytes(320).CopyTo(voice, 0);
+			for (int i = 0; i < 160; ++i)
+				BitConverter.GetBytes((short)16384).CopyTo(voice, 4 + i * 2);
+			BitConverter.GetBytes(320).CopyTo(voice, 324);
+			using (var other = new System.Net.Sockets.TcpClient("127.0.0.1", chat.Port))
+			{
+				var message = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage { type = 2 };
+				message.otherData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = { new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { byteValue = voice } } };
+				message.senderData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = {
+					new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 7, valueString = "Eve" },
+					new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 10, valueInt = 1 } } };
+				new com.zenmera.ralrorex.DataModelSerializer().SerializeWithLengthPrefix(other.GetStream(), new com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage
+					{ send = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage { request = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage.PBRequest { message = message, requestId = 1 } } },
+					typeof(com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage), ProtoBuf.PrefixStyle.Base128, 0);
+				var talks = (DataSysTalk)App.Game.DataSysMgr.GetDataSys(17);
+				Assert.True(Session.Until(() => talks.TalkInfos.Count == 2));
+			}
+			string screen = s.Do("screen");
+			Assert.Contains("Talk(Clone)/Panel/VoiceItem(Clone)/Name: label \"Eve\"", screen);
+			Assert.Contains("label \"1s\"", screen);
+			Assert.Contains("label \"" + seconds + "s\"", screen);
+			s.Do("button Talk(Clone)/Panel/VoiceItem(Clone)/OnClickVoice");
+			AudioSource speaker = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame).RecordAudio;
+			float[] played = new float[1];
+			Assert.True(Session.Until(() => speaker.isPlaying && speaker.clip.GetData(played, 0) && played[0] > 0.49f));
+			Assert.Contains(chat.Received, m => m.messageDownload != null && m.messageDownload.request.messageId == 2);
+		}
+		finally
+		{
+			chat.Stop();
+		}
+	}
+
 	// The last message of the game's toast.
 	static string Toast()
 	{
