@@ -177,6 +177,38 @@ public class SocialTests
 	}
 
 	[Fact]
+	public void Alliance_AtWar_WarMapShowsBothSides()
+	{
+		using var s = new Session();
+		s.Reply("ALLIANCE_WAR_MEMBER_LIST", "{ \"response\": { \"countDownTime\": 60 } }");
+		s.Reply("ALLIANCE_WAR_MAP", "{ \"response\": { \"warId\": 4, \"remainAttack\": 2, \"alliances\": [ "
+			+ "{ \"allianceId\": 7, \"name\": \"Bears\", \"score\": 120, \"wayLayout\": { \"columns\": [ { \"bonus\": 5, \"cells\": [ { \"userId\": 1 } ] } ] } }, "
+			+ "{ \"allianceId\": 9, \"name\": \"Wolves\", \"score\": 80, \"wayLayout\": { \"columns\": [ { \"bonus\": 3, \"cells\": [ { \"userId\": 12, \"hp\": 90, \"powerRank\": 4 } ] } ] } } ] } }");
+		// The alliance is in its war's fight (warStatus 3), the user placed in its layout.
+		Login(s, AllianceConf, InAlliance.Replace("\"allianceMember\": {}", "\"allianceMember\": { \"id\": 1 }").Replace("\"memberCount\": 2", "\"memberCount\": 2, \"warStatus\": 3"));
+		// The map's prefab data: its 24 slots and its columns' bonus labels, each on its column's sprite.
+		GUIFrame map = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AllianceBattleMatchFrame);
+		map.TestLoad();
+		var wrapper = map.Root.GetComponent<XDataAllianceBattleMatchFrameWrapper>();
+		wrapper.Slots = Enumerable.Range(0, 24).Select(i => map.Root.transform.Find("Slots/Slot" + i).gameObject).ToArray();
+		wrapper.ColumnBonusLabels = Enumerable.Range(0, 6).Select(i => map.Root.transform.Find("Columns/Column" + i + "/Bonus").GetComponent<UILabel>()).ToArray();
+		s.Do("button ButtonAllianceMsg");
+		s.Do("frames 5");
+		s.Do("click AllianceEntrance(Clone)/BtnEntry3");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_WAR_MEMBER_LIST));
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_WAR_MAP));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceBattleMatchFrame)));
+		s.Do("frames 2");
+		string screen = s.Do("screen");
+		// The opponent's side first: its column's bonus unrevealed, its member (power rank 4) in the bottom row's first slot.
+		Assert.Contains("Columns/Column0/Bonus: label \"?\"", screen);
+		Assert.Contains("Slots/Slot18/BattleItem(Clone)/Level: label \"4\"", screen);
+		Assert.Contains("label \"Wolves\"", screen);
+		Assert.Contains("label \"Bears\"", screen);
+		Assert.Contains("AttackTimes: label \"2\"", screen);
+	}
+
+	[Fact]
 	public void Friends_ListVisitRemoveGiftsFindAndAdd()
 	{
 		using var s = new Session();
