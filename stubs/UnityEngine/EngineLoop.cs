@@ -119,9 +119,10 @@ namespace UnityEngine
 					s_Timed.Remove(t);
 				if (t.action != null)
 					t.action();
-				else if (!t.owner.m_Destroyed && t.owner.gameObject.activeInHierarchy)
+				// As in Unity, an Invoke runs on an inactive object too (a coroutine doesn't).
+				else if (!t.owner.m_Destroyed)
 					t.owner.SendEngineMessage(t.method);
-				else if (t.owner.m_Destroyed)
+				else
 					s_Timed.Remove(t);
 			}
 			foreach (Coroutine c in s_Coroutines.ToArray())

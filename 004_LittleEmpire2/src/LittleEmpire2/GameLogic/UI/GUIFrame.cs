@@ -126,12 +126,26 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
+        /// Wrappers that the prefab holds under a name other than the frame's.
+        /// </summary>
+        private static readonly System.Collections.Generic.Dictionary<string, string> PrefabWrapperNames = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "AccountRegisterFrame", "RegisterAccountFrameWapper" },
+            { "AccountChangePasswordFrame", "ChangePasswordFrameWapper" },
+        };
+
+        /// <summary>
         /// The wrapper is the MonoBehaviour named after the frame's type, as in RuneActiveFrameWrapper
         /// or HeroInformationFrameWapper.
         /// </summary>
         private Type FindWrapperType()
         {
             string name = FrameConf.TypeName;
+            string prefabWrapper;
+            if (PrefabWrapperNames.TryGetValue(name, out prefabWrapper))
+            {
+                return CodeUpdateManager.FindBehaviourType(prefabWrapper);
+            }
             string shortName = name.EndsWith("Frame") ? name.Substring(0, name.Length - 5) : name;
             foreach (string candidate in new string[] { name + "Wrapper", name + "Wapper", shortName + "Wrapper", shortName + "Wapper" })
             {
