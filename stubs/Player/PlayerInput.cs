@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class PlayerInput
 {
-	const string Commands = "click PATH, button NAME, type PATH TEXT, frames N, screen, quit";
+	const string Commands = "click PATH, button NAME, button PATH/NAME, type PATH TEXT, frames N, screen, quit";
 
 	// Runs the line and gives back what it prints ("" for nothing).
 	public static string Run(string line)
@@ -61,11 +61,29 @@ public static class PlayerInput
 		return "";
 	}
 
-	// The prefab button whose QuickButton sends the GUI message: made, tapped, then gone.
+	// The prefab button whose QuickButton sends the GUI message: made, tapped, then gone. A button in a screen,
+	// button PATH/NAME, is its QuickButton that sends NAME up to the screen's wrapper (receiver UIRoot): made under
+	// the object at PATH, where it stays, and tapped.
 	static string Button(string name)
 	{
 		if (name.Length == 0)
 			return "button NAME: the GUI message that the button sends.";
+		int slash = name.LastIndexOf('/');
+		if (slash > 0)
+		{
+			GameObject parent = GameObject.Find(name.Substring(0, slash));
+			if (parent == null)
+				return "No active object at '" + name.Substring(0, slash) + "'.";
+			name = name.Substring(slash + 1);
+			Transform child = parent.transform.Find(name);
+			GameObject inScreen = child != null ? child.gameObject : new GameObject(name);
+			inScreen.transform.SetParent(parent.transform, false);
+			QuickButton sender = inScreen.GetComponent<QuickButton>() ?? inScreen.AddComponent<QuickButton>();
+			sender.functionName = name;
+			sender.receiver = XDataQuickButton.Receiver.UIRoot;
+			UICamera.Notify(inScreen, "OnClick", null);
+			return "";
+		}
 		GameObject go = new GameObject(name);
 		QuickButton button = go.AddComponent<QuickButton>();
 		button.functionName = name;
