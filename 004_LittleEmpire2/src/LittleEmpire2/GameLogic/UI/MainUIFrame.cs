@@ -318,11 +318,10 @@ namespace LittleEmpire2.GameLogic.UI
         {
             NormalCamAI sourounding = App.Game.LogicSceneMgr.Camera.CameraAI as NormalCamAI;
 
-            // True only when the camera AI is a NormalCamAI that is either in a surround state
-            // other than Sourounding or Pause, or is starting a view change. Any other camera AI,
-            // or none, gives false, so callers go ahead. Handlers that start with this check drop
-            // the button press while it is true.
-            return sourounding != null && ((sourounding.CameraSurroundState != NormalCamAI.SurroundState.Sourounding && sourounding.CameraSurroundState != NormalCamAI.SurroundState.Pause) || sourounding.ChangeViewBegin);
+            // True only when the camera AI is a NormalCamAI that is surrounding (or paused in it),
+            // or is starting a view change. Any other camera AI, or none, gives false, so callers
+            // go ahead. Handlers that start with this check drop the button press while it is true.
+            return sourounding != null && ((sourounding.CameraSurroundState == NormalCamAI.SurroundState.Sourounding || sourounding.CameraSurroundState == NormalCamAI.SurroundState.Pause) || sourounding.ChangeViewBegin);
         }
 
         public void TestAllianceView()
