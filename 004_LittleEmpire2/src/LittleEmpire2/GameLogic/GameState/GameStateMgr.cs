@@ -44,8 +44,10 @@ namespace LittleEmpire2.GameLogic.GameState
         }
 
         /// <summary>
-        /// Switching to the active state again does nothing unless reEnter is set. The scene named
-        /// by the parameter is loaded only when loadScene is set and the state needs it.
+        /// Switching to the active state again does nothing unless its scene is loaded again
+        /// (loadScene, as the settings' quality and the language choice reload the home) or reEnter
+        /// is set. The scene named by the parameter is loaded only when loadScene is set and the
+        /// state needs it.
         /// </summary>
         public void SwitchTo(int id, GameStateParam param, bool loadScene = true, bool reEnter = false)
         {
@@ -55,7 +57,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 Debug.LogError("No game state " + id);
                 return;
             }
-            if (next == activeState && !reEnter)
+            if (next == activeState && !reEnter && !loadScene)
             {
                 return;
             }
