@@ -138,6 +138,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             { "AccountRegisterFrame", "RegisterAccountFrameWapper" },
             { "AccountChangePasswordFrame", "ChangePasswordFrameWapper" },
+            { "NetErrorDialogFrame", "CommonDialogFrameWrapper" },
         };
 
         /// <summary>

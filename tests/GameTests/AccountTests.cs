@@ -1,0 +1,314 @@
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.GameState;
+using rpc;
+using Xunit;
+
+// Accounts, the home city, the player, settings and notices, run from the start as the Player runs them: the
+// game server's stand-in with the test's reply data, then typed taps.
+[Collection("EngineLoop")]
+public class AccountTests
+{
+	static PBBaseMessage Sent(Session s, PBBaseMessage.Action action)
+	{
+		lock (s.Server.Received)
+			return s.Server.Received.LastOrDefault(m => m.action == action);
+	}
+
+	static int Count(Session s, PBBaseMessage.Action action)
+	{
+		lock (s.Server.Received)
+			return s.Server.Received.Count(m => m.action == action);
+	}
+
+	static bool Shows(Session s, string text)
+	{
+		return s.Do("screen").Contains(text);
+	}
+
+	// The shipped login reply, to add to.
+	static JsonNode ShippedLogin(Session s)
+	{
+		return JsonNode.Parse(File.ReadAllText(Path.Combine(s.DataFolder, "ACTION_LOGIN.json")));
+	}
+
+	static bool Open(int frame)
+	{
+		return App.Game.GUIFrameMgr.IsActive(frame);
+	}
+
+	// The start to the login screen, then the account login's typed account and password.
+	static void AccountLogin(Session s, string email, string password)
+	{
+		s.Start();
+		Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState && Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button OpenAccountLogin");
+		s.Do("frames 5");
+		s.Do("type AccountLogin(Clone)/Account " + email);
+		s.Do("type AccountLogin(Clone)/input " + password);
+		s.Do("button AccountLogin(Clone)/AccountLogin");
+		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_GET_SERVER_LIST) != null && Open(GUIFrameID.QuickLoginFrame)));
+	}
+
+	[Fact]
+	public void AccountLogin_AsksForTheTypedAccountsServers_AndQuickLoginLogsItInToTheCity()
+	{
+		using var s = new Session();
+		s.Reply("ACTION_GET_SERVER_LIST", "{ \"response\": { \"account\": { \"id\": 7, \"email\": \"ann@example.com\", \"lastServerId\": 1 },"
+			+ " \"servers\": [ { \"serverId\": 1, \"name\": \"North\" } ], \"userServers\": [ { \"serverIdInt\": 1, \"userName\": \"Ann\" } ] } }");
+		AccountLogin(s, "ann@example.com", "secret1");
+
+		PBGetServerListMessage.PBRequest asked = Sent(s, PBBaseMessage.Action.ACTION_GET_SERVER_LIST).getServerList.request;
+		Assert.Equal("ann@example.com", asked.email);
+		Assert.Equal("secret1", asked.password);
+		Assert.True(Shows(s, "QuickLogin(Clone)/AccountLabel: label \"ann@example.com\""));
+		Assert.True(Shows(s, "QuickLogin(Clone)/NameLabel: label \"Ann\""));
+		Assert.True(Shows(s, "QuickLogin(Clone)/ServerLabel: label \"North\""));
+
+		s.Do("button QuickLogin");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState));
+		PBLoginMessage.PBRequest login = Sent(s, PBBaseMessage.Action.ACTION_LOGIN).login.request;
+		Assert.Equal(7, login.id);
+		Assert.Equal("ann@example.com", login.email);
+		Assert.Equal("secret1", login.password);
+	}
+
+	[Fact]
+	public void Register_CompletesTheDevicesAccountWithTheTypedEmailAndPassword_AndQuickLoginShowsIt()
+	{
+		using var s = new Session();
+		s.Start();
+		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button OpenAccountLogin");
+		s.Do("button UserRegMsg");
+		s.Do("frames 5");
+		// A tap with the fields empty: the game's message, and nothing is sent.
+		s.Do("button AccountRegister(Clone)/RegisterAccount");
+		s.Do("frames 5");
+		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"text_302\"")));
+		s.Do("type AccountRegister(Clone)/Account ann@example.com");
+		s.Do("type AccountRegister(Clone)/Password secret1");
+		s.Do("type AccountRegister(Clone)/PasswordRepeat secret1");
+		s.Do("button AccountRegister(Clone)/RegisterAccount");
+
+		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_REGISTER) != null && !Open(GUIFrameID.AccountRegisterFrame)));
+		Assert.Equal(1, Count(s, PBBaseMessage.Action.ACTION_REGISTER));
+		PBRegisterMessage.PBRequest asked = Sent(s, PBBaseMessage.Action.ACTION_REGISTER).register.request;
+		Assert.Equal("ann@example.com", asked.email);
+		Assert.Equal("secret1", asked.newPassword);
+		Assert.Equal(1, asked.accountId);
+		Assert.True(Open(GUIFrameID.QuickLoginFrame));
+		Assert.True(Shows(s, "QuickLogin(Clone)/AccountLabel: label \"ann@example.com\""));
+	}
+
+	[Fact]
+	public void ChangePassword_SendsTheOldAndNewPassword_AndGoesBackToTheAccountLogin()
+	{
+		using var s = new Session();
+		AccountLogin(s, "ann@example.com", "secret1");
+		s.Do("button OpenAccountLogin");
+		s.Do("button OpenChangePassword");
+		s.Do("frames 5");
+		s.Do("type AccountChangePassword(Clone)/OldPassword secret1");
+		s.Do("type AccountChangePassword(Clone)/Password secret2");
+		s.Do("type AccountChangePassword(Clone)/PasswordRepeat secret2");
+		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+
+		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_EDIT_PASSWORD) != null && Open(GUIFrameID.AccountLoginFrame)));
+		PBChangePasswordMessage.PBRequest asked = Sent(s, PBBaseMessage.Action.ACTION_EDIT_PASSWORD).changePassword.request;
+		Assert.Equal("secret1", asked.oldPassword);
+		Assert.Equal("secret2", asked.password);
+		Assert.True(Session.Until(() => !Open(GUIFrameID.AccountChangePasswordFrame)));
+		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"text_1463\"")));
+	}
+
+	[Fact]
+	public void SwitchAccount_FromThePlayersInfo_GoesBackToTheQuickLogin_WhichLogsInAgain()
+	{
+		using var s = new Session();
+		s.Login();
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		s.Do("button ChangeAccountMsg");
+
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState && Open(GUIFrameID.QuickLoginFrame)));
+		Assert.False(Open(GUIFrameID.MainUIFrame));
+		s.Do("button QuickLogin");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && Open(GUIFrameID.MainUIFrame)));
+		Assert.Equal(2, Count(s, PBBaseMessage.Action.ACTION_LOGIN));
+	}
+
+	[Fact]
+	public void HomeCity_ShowsTheUser_AndALaterRepliesUserChanges_AfterThePlayersSignIsSent()
+	{
+		using var s = new Session();
+		s.Login();
+		string home = s.Do("screen");
+		foreach (string shown in new[] { "UserLevel: label \"6\"", "Xp: label \"40/100\"", "Power: label \"0/20\"", "Stamina: label \"0/60\"",
+			"Gold: label \"1000\"", "Mojo: label \"50\"", "Vip: label \"2\"" })
+			Assert.Contains("MainUI(Clone)/" + shown, home);
+
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		Assert.True(Shows(s, "PlayerInfo(Clone)/Lv: label \"6\""));
+		s.Do("type PlayerInfo(Clone)/SignInput Hello all");
+		s.Reply("ChangeSign", "{ \"commonResponse\": { \"city\": { \"gold\": 1500, \"mojo\": 70 } } }");
+		s.Do("button ClosePlayerInfoMsg");
+
+		Assert.True(Session.Until(() => Shows(s, "MainUI(Clone)/Gold: label \"1500\"")));
+		Assert.Equal("Hello all", Sent(s, PBBaseMessage.Action.ChangeSign).changeSign.request.sign);
+		Assert.True(Shows(s, "MainUI(Clone)/Mojo: label \"70\""));
+		Assert.True(Session.Until(() => !Open(GUIFrameID.PlayerInfoFrame)));
+	}
+
+	[Fact]
+	public void HomeCity_ExpandFoldsTheMenu_ChangeViewTurnsTheCamera_AndTheTimeZoneIsTold()
+	{
+		using var s = new Session();
+		s.Login();
+		var camera = (NormalCamAI)App.Game.LogicSceneMgr.Camera.CameraAI;
+
+		s.Do("button ExpandFrmMsg");
+		s.Do("frames 5");
+		Assert.Contains("No active object", s.Do("click MainUI(Clone)/Camera/Panel/BottomRight/ButtonHero"));
+		s.Do("button ExpandFrmMsg");
+		s.Do("button ChangeView");
+		s.Do("button ShowTimeZoneInfoMsg");
+		s.Do("frames 5");
+
+		Assert.Equal("", s.Do("click MainUI(Clone)/Camera/Panel/BottomRight/ButtonHero"));
+		Assert.Equal(-1, camera.rotateFlag);
+		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"text_1818\"")));
+	}
+
+	[Fact]
+	public void LevelUp_AReplysHigherLevel_IsShownWhenTheSettingsQualityReloadsTheCity()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["conf"]["levelConf"].AsArray().Add(JsonNode.Parse("{ \"userLevel\": 6, \"xp\": 300, \"stamina\": 70, \"energy\": 25 }"));
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+		s.Reply("ChangeSign", "{ \"commonResponse\": { \"city\": { \"level\": 6 } } }");
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		s.Do("type PlayerInfo(Clone)/SignInput Up");
+		s.Do("button ClosePlayerInfoMsg");
+		Assert.True(Session.Until(() => Shows(s, "MainUI(Clone)/UserLevel: label \"7\"")));
+		Assert.False(Open(GUIFrameID.PlayerUpgradeFrame));
+
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("button SettingMsg");
+		s.Do("frames 5");
+		s.Do("button LowQuaMsg");
+
+		Assert.True(Session.Until(() => Open(GUIFrameID.PlayerUpgradeFrame)));
+		Assert.IsType<HomeState>(App.Game.GameStateMgr.ActiveState);
+		Assert.True(Session.Until(() => Shows(s, "RaiseItemObject(Clone)/LabelNewValue: label \"7\"")));
+		Assert.True(Shows(s, "RaiseItemObject(Clone)/LabelOldValue: label \"6\""));
+	}
+
+	[Fact]
+	public void Notices_ALoginRepliesNoticeIsShownInTheCity_AndCloses()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["notifications"] = JsonNode.Parse("[ { \"type\": 2, \"title\": \"Maintenance\", \"content\": \"Back at noon\" } ]");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+
+		Assert.True(Session.Until(() => Open(GUIFrameID.ServerNoticeFrame)));
+		Session.Until(() => Shows(s, "LabContent"));
+		Assert.True(Shows(s, "ServerNotice(Clone)/LabTitle: label \"Maintenance\""));
+		Assert.True(Shows(s, "ServerNotice(Clone)/LabContent: label \"Back at noon\""));
+		s.Do("button ServerNotice(Clone)/CloseUI");
+		Assert.True(Session.Until(() => !Open(GUIFrameID.ServerNoticeFrame)));
+	}
+
+	// The rules and error paths that the account jobs rest on.
+
+	[Fact]
+	public void ChangePassword_AWrongOldPasswordOrAMismatchedRepeat_ShowsTheGamesMessage_AndSendsNothing()
+	{
+		using var s = new Session();
+		AccountLogin(s, "ann@example.com", "secret1");
+		s.Do("button OpenAccountLogin");
+		s.Do("button OpenChangePassword");
+		s.Do("frames 5");
+		s.Do("type AccountChangePassword(Clone)/OldPassword secret9");
+		s.Do("type AccountChangePassword(Clone)/Password secret2");
+		s.Do("type AccountChangePassword(Clone)/PasswordRepeat secret2");
+		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+		s.Do("frames 5");
+		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"error_109\"")));
+
+		s.Do("type AccountChangePassword(Clone)/OldPassword secret1");
+		s.Do("type AccountChangePassword(Clone)/PasswordRepeat secret3");
+		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+		s.Do("frames 5");
+		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"text_303\"")));
+		Assert.Null(Sent(s, PBBaseMessage.Action.ACTION_EDIT_PASSWORD));
+		Assert.True(Open(GUIFrameID.AccountChangePasswordFrame));
+	}
+
+	[Fact]
+	public void ChangePassword_ARefusedReply_ShowsTheServersError_AndKeepsTheOldPassword()
+	{
+		using var s = new Session();
+		AccountLogin(s, "ann@example.com", "secret1");
+		s.Reply("ACTION_EDIT_PASSWORD", "{ \"commonResponse\": { \"success\": false, \"error\": 109 } }");
+		s.Do("button OpenAccountLogin");
+		s.Do("button OpenChangePassword");
+		s.Do("frames 5");
+		s.Do("type AccountChangePassword(Clone)/OldPassword secret1");
+		s.Do("type AccountChangePassword(Clone)/Password secret2");
+		s.Do("type AccountChangePassword(Clone)/PasswordRepeat secret2");
+		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+
+		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_EDIT_PASSWORD) != null && Shows(s, "CommonDialog(Clone)/Desc: label \"error_109\"")));
+		Assert.True(Open(GUIFrameID.AccountChangePasswordFrame));
+		var accounts = (LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys(13);
+		Assert.Equal("secret1", accounts.GetLastLoginUserAccount().password);
+		Assert.Equal("", accounts.LoginCachedPassword);
+	}
+
+	[Fact]
+	public void Register_MismatchedPasswords_ShowTheGamesMessage_AndSendNothing()
+	{
+		using var s = new Session();
+		s.Start();
+		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button OpenAccountLogin");
+		s.Do("button UserRegMsg");
+		s.Do("frames 5");
+		s.Do("button AccountRegister(Clone)/RegisterAccount");
+		s.Do("frames 5");
+		s.Do("type AccountRegister(Clone)/Account ann@example.com");
+		s.Do("type AccountRegister(Clone)/Password secret1");
+		s.Do("type AccountRegister(Clone)/PasswordRepeat secret2");
+		s.Do("button AccountRegister(Clone)/RegisterAccount");
+		s.Do("frames 5");
+
+		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"text_303\"")));
+		Assert.Null(Sent(s, PBBaseMessage.Action.ACTION_REGISTER));
+		Assert.True(Open(GUIFrameID.AccountRegisterFrame));
+	}
+
+	[Fact]
+	public void Login_ARefusedReply_StaysAtTheLoginScreen()
+	{
+		using var s = new Session();
+		s.Reply("ACTION_LOGIN", "{ \"commonResponse\": { \"success\": false, \"error\": 3 } }");
+		s.Start();
+		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button QuickLogin");
+
+		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_LOGIN) != null));
+		s.Do("frames 10");
+		Assert.IsType<LoginState>(App.Game.GameStateMgr.ActiveState);
+		Assert.True(Open(GUIFrameID.QuickLoginFrame));
+	}
+}
