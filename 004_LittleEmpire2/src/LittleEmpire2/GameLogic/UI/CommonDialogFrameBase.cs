@@ -57,16 +57,15 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (OnDialogConfirm != null)
                 OnDialogConfirm(true);
-            // Always closes the panel frame id, even when the subclass instance is
-            // CommonDialogFrame.
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogPanelFrame);
+            // Closes the dialog that was answered: the message frame or the panel frame.
+            App.Game.GUIFrameMgr.DeActive(ID);
         }
 
         void HandleCommonDialogCancel(GUIMsg msg)
         {
             if (OnDialogConfirm != null)
                 OnDialogConfirm(false);
-            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogPanelFrame);
+            App.Game.GUIFrameMgr.DeActive(ID);
         }
 
         public override bool OnAndroidBackButton()
