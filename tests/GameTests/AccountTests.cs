@@ -228,6 +228,71 @@ public class AccountTests
 		Assert.True(Session.Until(() => !Open(GUIFrameID.ServerNoticeFrame)));
 	}
 
+	[Fact]
+	public void Rename_PaidWithDiamonds_SendsTheTypedName_AndThePlayersInfoShowsTheReplysName()
+	{
+		using var s = new Session();
+		s.Login();
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		s.Do("button ChangeNameMsg");
+		Assert.True(Session.Until(() => Shows(s, "CommonDialog(Clone)/TableContents/1: label \"text_1268\"")));
+		s.Do("button CommonDialogSure");
+		Assert.True(Session.Until(() => Open(GUIFrameID.CreateNameFrame) && !Open(GUIFrameID.CommonDialogFrame)));
+		s.Do("frames 5");
+		s.Do("type CreateName(Clone)/InputName Bob");
+		s.Reply("mojo_modify_name", "{ \"commonResponse\": { \"city\": { \"mojo\": 30, \"userInfo\": { \"name\": \"Bob\" } } } }");
+		s.Do("button ConfirmCreateMsg");
+
+		Assert.True(Session.Until(() => Shows(s, "PlayerInfo(Clone)/NickName: label \"Bob\"") && !Open(GUIFrameID.CreateNameFrame)));
+		Assert.Equal("Bob", Sent(s, PBBaseMessage.Action.mojo_modify_name).setNameUseMojo.request.name);
+		Assert.True(Shows(s, "MainUI(Clone)/Mojo: label \"30\""));
+	}
+
+	[Fact]
+	public void Settings_ShowTheRegisteredUsersChoices_TurnTheMusicOff_AndListTheLanguages()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"name\": \"Ann\", \"reg_finished\": true, \"email\": \"ann@example.com\" }");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("button SettingMsg");
+		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/MusicOpen: sprite ui_panel_icon_check1")));
+		Assert.True(Shows(s, "Setting(Clone)/Mail: label \"ann@example.com\""));
+		s.Do("button MusicCloseMsg");
+		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/MusicClose: sprite ui_panel_icon_check1")));
+		Assert.False(App.SoundMgr.MusicEnable);
+
+		s.Do("button Setting(Clone)/OnChangeLanguageButton");
+		Assert.True(Session.Until(() => Shows(s, "LanguageSelection(Clone)/Grid/Item(Clone)/NameLabel: label \"Deutsch\"")));
+		s.Do("button LanguageSelection(Clone)/OnOK");
+		Assert.True(Session.Until(() => !Open(GUIFrameID.LanguageSelectionFrame)));
+	}
+
+	[Fact]
+	public void NewbieGuide_TheLoginRepliesGuidePointsAtEachStep_AndMovesOnAsTheUserTapsIt()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		const string buttons = "MainUI(Clone)/Camera/Panel/BottomRight/";
+		login["commonResponse"]["conf"]["guideConfs"] = new JsonArray(new JsonObject { ["gid"] = 3, ["detailContent"] =
+			"[ { \"type\": 0, \"path\": \"" + buttons + "ButtonTask\", \"tipStr\": \"Tasks\" }, { \"type\": 0, \"path\": \"" + buttons + "ButtonShop\", \"tipStr\": \"Shop\" } ]" });
+		login["commonResponse"]["city"]["userGuide"] = JsonNode.Parse("{ \"guideGid\": 3 }");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+
+		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Tasks\"")));
+		s.Do("click " + buttons + "ButtonShop");
+		s.Do("frames 5");
+		Assert.True(Shows(s, "label \"Tasks\""));
+		s.Do("click " + buttons + "ButtonTask");
+		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Shop\"")));
+		s.Do("click " + buttons + "ButtonShop");
+		Assert.True(Session.Until(() => !Guide.GuideManager.Instance().InGuide && !Shows(s, "GuideUI_Arrow")));
+	}
+
 	// The rules and error paths that the account jobs rest on.
 
 	[Fact]
@@ -273,6 +338,23 @@ public class AccountTests
 		var accounts = (LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys(13);
 		Assert.Equal("secret1", accounts.GetLastLoginUserAccount().password);
 		Assert.Equal("", accounts.LoginCachedPassword);
+	}
+
+	[Fact]
+	public void Rename_WithTooFewDiamonds_OffersToBuyThem_AndOpensNoNameScreen()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["conf"]["globalConf"] = JsonNode.Parse("{ \"renameMojo\": 100 }");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		s.Do("button ChangeNameMsg");
+
+		Assert.True(Session.Until(() => Shows(s, "label \"text_431\"")));
+		Assert.False(Open(GUIFrameID.CreateNameFrame));
+		Assert.Null(Sent(s, PBBaseMessage.Action.mojo_modify_name));
 	}
 
 	[Fact]

@@ -65,8 +65,9 @@ internal sealed class Session : IDisposable
 		App.Destroy();
 		// The login state's first entry (once a process) takes the channel's server list.
 		typeof(LoginState).GetField("firstEnter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
-		// No session token yet.
+		// No session token yet, and no level loaded.
 		LittleEmpire2.GameLogic.DataSystem.DataSysUser.Token = null;
+		typeof(EngineLoop).GetField("s_LoadedLevel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		ChannelLogin.Run(Url);
 		new GameObject("Main").AddComponent<Main>();
 		Until(() => App.Instance != null && App.Game != null);
