@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -291,6 +292,51 @@ public class AccountTests
 		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Shop\"")));
 		s.Do("click " + buttons + "ButtonShop");
 		Assert.True(Session.Until(() => !Guide.GuideManager.Instance().InGuide && !Shows(s, "GuideUI_Arrow")));
+	}
+
+	[Fact]
+	public void Feedback_OpensTheCustomerServicePageWithTheUsersForm()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["conf"]["globalConf"] = JsonNode.Parse("{ \"showFeedback\": true, \"customerServiceUrl\": \"http://help.example/ask\" }");
+		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"name\": \"Ann\" }");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		s.Do("button AdviseMsg");
+		Assert.True(Session.Until(() => Open(GUIFrameID.FeedbackFrame)));
+		s.Do("frames 5");
+
+		TextWriter console = Console.Out;
+		var log = new StringWriter();
+		Console.SetOut(log);
+		try
+		{
+			s.Do("click Feedback(Clone)/BtnFeedback");
+			s.Do("frames 3");
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		Assert.Contains("OpenURL: http://help.example/ask?id=1&v=1.1.3&na=Ann&", log.ToString());
+	}
+
+	[Fact]
+	public void LogOut_ByTheChannel_GoesBackToTheQuickLogin_WhichLogsInAgain()
+	{
+		using var s = new Session();
+		s.Login();
+		// The channel's user centre (its SDK, not rebuilt) tells the game as it does: a message to Main's receiver.
+		UnityEngine.Object.FindObjectOfType<ChannelMessageReceiver>().SendMessage("Channel_LoginOut");
+
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState && Open(GUIFrameID.QuickLoginFrame)));
+		Assert.False(Open(GUIFrameID.MainUIFrame));
+		s.Do("button QuickLogin");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState));
+		Assert.Equal(2, Count(s, PBBaseMessage.Action.ACTION_LOGIN));
 	}
 
 	// The rules and error paths that the account jobs rest on.
