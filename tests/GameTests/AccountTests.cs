@@ -106,6 +106,22 @@ public class AccountTests
 	}
 
 	[Fact]
+	public void ServerList_ShowsTheServerListRepliesTimeZones_AndClosesToTheAccountLogin()
+	{
+		using var s = new Session();
+		s.Reply("ACTION_GET_SERVER_LIST", "{ \"response\": { \"account\": { \"id\": 1 }, \"servers\": [ { \"serverId\": 1, \"name\": \"Local\" } ],"
+			+ " \"suggestServerIdInt\": 1, \"timezones\": [ { \"id\": 1, \"offsetHour\": 8, \"l10nName\": { \"msg\": [ { \"l10nKey\": 2, \"value\": \"Asia\" } ] } } ] } }");
+		s.Start();
+		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button OpenServerList");
+
+		Assert.True(Session.Until(() => Shows(s, "ServerSelect(Clone)/TableServerZone/GoPrefabServerZoneItem(Clone)/LabUTCName: label \"Asia\\nUTC+8\"")));
+		Assert.False(Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button CloseSelectServer");
+		Assert.True(Session.Until(() => Open(GUIFrameID.AccountLoginFrame) && !Open(GUIFrameID.ServerSelectFrame)));
+	}
+
+	[Fact]
 	public void ChangePassword_SendsTheOldAndNewPassword_AndGoesBackToTheAccountLogin()
 	{
 		using var s = new Session();
@@ -206,8 +222,7 @@ public class AccountTests
 		s.Do("frames 5");
 		s.Do("button LowQuaMsg");
 
-		Assert.True(Session.Until(() => Open(GUIFrameID.PlayerUpgradeFrame)));
-		Assert.IsType<HomeState>(App.Game.GameStateMgr.ActiveState);
+		Assert.True(Session.Until(() => Open(GUIFrameID.PlayerUpgradeFrame) && App.Game.GameStateMgr.ActiveState is HomeState));
 		Assert.True(Session.Until(() => Shows(s, "RaiseItemObject(Clone)/LabelNewValue: label \"7\"")));
 		Assert.True(Shows(s, "RaiseItemObject(Clone)/LabelOldValue: label \"6\""));
 	}
