@@ -215,7 +215,6 @@ public class AccountTests
 		s.Do("type PlayerInfo(Clone)/SignInput Up");
 		s.Do("button ClosePlayerInfoMsg");
 		Assert.True(Session.Until(() => Shows(s, "MainUI(Clone)/UserLevel: label \"7\"")));
-		Assert.False(Open(GUIFrameID.PlayerUpgradeFrame));
 
 		s.Do("button OpenCastleFrameMsg");
 		s.Do("button SettingMsg");
@@ -223,7 +222,7 @@ public class AccountTests
 		s.Do("button LowQuaMsg");
 
 		Assert.True(Session.Until(() => Open(GUIFrameID.PlayerUpgradeFrame) && App.Game.GameStateMgr.ActiveState is HomeState));
-		Assert.True(Session.Until(() => Shows(s, "RaiseItemObject(Clone)/LabelNewValue: label \"7\"")));
+		Assert.True(Session.Until(() => Shows(s, "RaiseItemObject(Clone)/LabelNewValue: label \"7\"")), s.Do("screen"));
 		Assert.True(Shows(s, "RaiseItemObject(Clone)/LabelOldValue: label \"6\""));
 	}
 

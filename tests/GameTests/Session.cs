@@ -57,11 +57,6 @@ internal sealed class Session : IDisposable
 	// The start as the Player makes it: the channel's sign-in, then Main, until the game has started.
 	public void Start()
 	{
-		// As in a new process, no screen of the last game is left (its root, with the wrapper that has started).
-		if (App.Instance != null && App.Game != null)
-			foreach (GUIFrameID.GUIFrameConf conf in GUIFrameID.Dict.Values)
-				if (conf.GetFrame() != null && conf.GetFrame().Root != null)
-					UnityEngine.Object.DestroyImmediate(conf.GetFrame().Root);
 		App.Destroy();
 		// The login state's first entry (once a process) takes the channel's server list.
 		typeof(LoginState).GetField("firstEnter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
