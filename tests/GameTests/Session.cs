@@ -111,6 +111,11 @@ internal sealed class Session : IDisposable
 	public void Dispose()
 	{
 		Server.Stop();
+		// No screen stays open for the next game: the frames live as long as the process, as GUIFrameID makes them.
+		if (App.Instance != null && App.Game != null)
+			foreach (GUIFrameID.GUIFrameConf conf in GUIFrameID.Dict.Values)
+				if (conf.GetFrame() != null)
+					typeof(GUIFrame).GetField("isActive", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(conf.GetFrame(), false);
 		foreach (GameObject go in Resources.FindObjectsOfTypeAll(typeof(GameObject)))
 			if (go.transform.parent == null && !Array.Exists(go.GetComponents<MonoBehaviour>(), IsSingleton))
 				UnityEngine.Object.Destroy(go);
