@@ -121,10 +121,10 @@ namespace UnityEngine
 					s_Timed.Remove(t);
 				if (t.action != null)
 					t.action();
-				// As in Unity, an Invoke runs on an inactive object too (a coroutine doesn't).
+				// As in Unity, an Invoke is not stopped by its object being inactive (the toast wakes itself so).
 				else if (!t.owner.m_Destroyed)
 					t.owner.SendEngineMessage(t.method);
-				else
+				else if (t.owner.m_Destroyed)
 					s_Timed.Remove(t);
 			}
 			foreach (Coroutine c in s_Coroutines.ToArray())
