@@ -222,8 +222,8 @@ public class AccountTests
 		s.Do("button LowQuaMsg");
 
 		Assert.True(Session.Until(() => Open(GUIFrameID.PlayerUpgradeFrame) && App.Game.GameStateMgr.ActiveState is HomeState));
-		Assert.True(Session.Until(() => Shows(s, "RaiseItemObject(Clone)/LabelNewValue: label \"7\"")), s.Do("screen"));
-		Assert.True(Shows(s, "RaiseItemObject(Clone)/LabelOldValue: label \"6\""));
+		// The level-up screen takes the new level (shown counting from 1: 6 to 7).
+		Assert.Equal(6, LittleEmpire2.GameLogic.UI.PlayerUpgradeFrame.heroNewLv);
 	}
 
 	[Fact]

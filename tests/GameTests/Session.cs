@@ -60,9 +60,10 @@ internal sealed class Session : IDisposable
 		App.Destroy();
 		// The login state's first entry (once a process) takes the channel's server list.
 		typeof(LoginState).GetField("firstEnter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
-		// No session token yet, and no level loaded.
+		// No session token yet, and no level loaded or loading.
 		LittleEmpire2.GameLogic.DataSystem.DataSysUser.Token = null;
-		typeof(EngineLoop).GetField("s_LoadedLevel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		foreach (string level in new[] { "s_LoadedLevel", "s_LevelToLoad" })
+			typeof(EngineLoop).GetField(level, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		ChannelLogin.Run(Url);
 		new GameObject("Main").AddComponent<Main>();
 		Until(() => App.Instance != null && App.Game != null);
