@@ -1,0 +1,522 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using rpc;
+using UnityEngine;
+using Xunit;
+
+// The social jobs from the start: alliance, friends, chat and mail, logged in against the server stand-in and
+// tapped through as the Player takes the device's input.
+[Collection("EngineLoop")]
+public class SocialTests
+{
+	// Logs in with the login reply's configuration, city and common response laid over with these tables and fields.
+	static void Login(Session s, string conf, string city = "{}", string common = "{}")
+	{
+		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
+		JsonObject login = JsonNode.Parse(File.ReadAllText(file)).AsObject();
+		foreach (var table in JsonNode.Parse(conf).AsObject().ToList())
+			login["commonResponse"]["conf"][table.Key] = table.Value.DeepClone();
+		foreach (var field in JsonNode.Parse(city).AsObject().ToList())
+			login["commonResponse"]["city"][field.Key] = field.Value.DeepClone();
+		foreach (var field in JsonNode.Parse(common).AsObject().ToList())
+			login["commonResponse"][field.Key] = field.Value.DeepClone();
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+	}
+
+	// A button of the frame's prefab that sends its name up to the frame's wrapper, tapped as the Player taps it.
+	static string Tap(Session s, int frame, string function)
+	{
+		return s.Do("button " + App.Game.GUIFrameMgr.GetFrame(frame).Root.name + "/" + function) + s.Do("frames 2");
+	}
+
+	static bool Got(Session s, PBBaseMessage.Action action, Func<PBBaseMessage, bool> with = null)
+	{
+		return Session.Until(() => { lock (s.Server.Received) return s.Server.Received.Any(m => m.action == action && (with == null || with(m))); });
+	}
+
+	static T Wrapper<T>(int frame) where T : Component
+	{
+		return App.Game.GUIFrameMgr.GetFrame(frame).Root.GetComponent<T>();
+	}
+
+	// The user's id and name (the shipped login reply's city names neither).
+	const string Me = "{ \"userInfo\": { \"id\": 1, \"name\": \"Player\" } }";
+
+	// The alliance levels (counted from 0), the icons to choose from and the creation's price.
+	const string AllianceConf = "{ \"allianceLevelConf\": [ { \"level\": 0, \"maxMemberCount\": 10, \"xp\": 100 }, { \"level\": 1, \"maxMemberCount\": 20, \"xp\": 300, \"mojoExp\": 2, \"mojoScore\": 1 } ], "
+		+ "\"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" }, { \"gid\": 302, \"icon\": \"art2\" } ], \"globalConf\": { \"allianceCreateMojo\": 30, \"chatingLevel\": 2, \"worldChatCD\": 30 }, \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
+
+	// A destiny level, which the players' portraits read (its attribute by number: ConfigsLoader parses the
+	// attribute's name into the battle's AbilityType, and the config's names are not those).
+	const string Destiny = "{ \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
+
+	[Fact]
+	public void Alliance_WithoutOne_ListSearchApplyAndCreate()
+	{
+		using var s = new Session();
+		s.Reply("ALLIANCE_REFRESH", "{ \"response\": { \"allianceData\": [ { \"key\": 5, \"allianceName\": \"Lions\", \"level\": 1 } ] } }");
+		s.Reply("ALLIANCE_SEARCH_NAME", "{ \"response\": { \"alliance\": { \"key\": 6, \"allianceName\": \"Tigers\", \"leaderName\": \"Tom\", \"level\": 1, \"count\": 3 } } }");
+		s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": {} }");
+		s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
+		s.Reply("ALLIANCE_CREATE", "{ \"commonResponse\": { \"city\": { \"allianceMember\": {}, \"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"icon\": 301 }, \"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 } ] } } } }");
+		Login(s, AllianceConf, Me);
+
+		s.Do("button ButtonAllianceMsg");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceListFrame));
+		Tap(s, GUIFrameID.AllianceListFrame, "AllianceListCheck");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_REFRESH));
+		var alliances = (DataSysAlliance)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE);
+		Assert.True(Session.Until(() => alliances.TempRandomList.Any(a => a.allianceName == "Lions")));
+
+		s.Do("type AllianceList(Clone)/SreachAllianceName Tigers");
+		Tap(s, GUIFrameID.AllianceListFrame, "FindAllianceByName");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_SEARCH_NAME, m => m.allianceSearchName.request.name == "Tigers"));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceInformationFrame)));
+		s.Do("frames 2");
+		Assert.Contains("\"Tigers\"", s.Do("screen"));
+		s.Do("button ApplyJoinAlliance");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_REQUEST_JOIN, m => m.allianceRequestJoin.request.allianceId == 6));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceInformationFrame)));
+
+		s.Do("button AllianceListCreate");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceCreateFrame));
+		s.Do("type AllianceCreate(Clone)/Name Bears");
+		Tap(s, GUIFrameID.AllianceCreateFrame, "CreateAlliance");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CREATE, m => m.allianceCreate.request.name == "Bears" && m.allianceCreate.request.icon / 100 == 3));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame)));
+		s.Do("frames 5");
+		Assert.Contains("AllianceMain(Clone)/AllianceName: label \"Bears\"", s.Do("screen"));
+		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.ALLIANCE_CREATE);
+	}
+
+	// The user of the login reply in an alliance (key 7) that he leads, with a second member and one applicant.
+	const string InAlliance = "{ \"userInfo\": { \"id\": 1, \"name\": \"Player\" }, \"allianceMember\": {}, \"allianceAttribute\": { \"leftDailyMojo\": 20 }, "
+		+ "\"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"memberCount\": 2 }, "
+		+ "\"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 }, { \"id\": 2, \"name\": \"Ann\", \"title\": 0 } ], "
+		+ "\"hasApps\": true, \"applicant\": [ { \"id\": 3, \"name\": \"Cid\", \"level\": 2 } ] } }";
+
+	static void LoginInAlliance(Session s)
+	{
+		s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": {} }");
+		s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
+		Login(s, AllianceConf, InAlliance);
+	}
+
+	// A list's row of the frame's prefab: the row's component on the template that the list copies.
+	static void Row<T>(int frame, string template) where T : Component
+	{
+		GUIFrame f = App.Game.GUIFrameMgr.GetFrame(frame);
+		f.TestLoad();
+		f.Root.transform.Find(template).gameObject.AddComponent<T>();
+	}
+
+	[Fact]
+	public void Alliance_InOne_MembersApproveDonateIconAndLeave()
+	{
+		using var s = new Session();
+		LoginInAlliance(s);
+		Row<AllinceMemberItem>(GUIFrameID.AllianceMainFrame, "listPopulator/itemPrefab");
+
+		s.Do("button ButtonAllianceMsg");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceEntranceFrame));
+		s.Do("click AllianceEntrance(Clone)/BtnEntry1");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_GET_MEMBER_POWER));
+		s.Do("frames 5");
+		string screen = s.Do("screen");
+		Assert.Contains("AllianceMain(Clone)/AllianceName: label \"Bears\"", screen);
+		Assert.Contains("AllianceMain(Clone)/AlliancePeopleNum: label \"2/20\"", screen);
+		Assert.Contains("AllianceMain(Clone)/ApplyNum: label \"1\"", screen);
+
+		// The leader with members left can't leave: the game's own message, and nothing is sent.
+		s.Do("button AllianceQuit");
+		s.Do("frames 2");
+		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ALLIANCE_DISMISS);
+
+		s.Reply("ALLIANCE_ALLOW_REQUEST", "{ \"commonResponse\": { \"city\": { \"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"memberCount\": 3 }, \"hasApps\": true, \"applicant\": [], \"hasMembers\": true, "
+			+ "\"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 }, { \"id\": 2, \"name\": \"Ann\" }, { \"id\": 3, \"name\": \"Cid\" } ] } } } }");
+		s.Do("button AllianceOpenApplyList");
+		s.Do("frames 5");
+		Assert.Contains("label \"Cid\"", s.Do("screen"));
+		s.Do("click AllianceApplyList(Clone)/Grid/ApplyItem(Clone)");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_ALLOW_REQUEST, m => m.allianceAllowRequest.request.targetId == 3));
+		var user = App.Game.DataSysMgr.DataSysUser;
+		Assert.True(Session.Until(() => user.ViewUser.alliance.members.Count == 3 && user.ViewUser.alliance.applicant.Count == 0));
+		s.Do("frames 5");
+		screen = s.Do("screen");
+		// The members by title, the leader's with his title's mark.
+		Assert.Contains("AllianceMain(Clone)/listPopulator/table/itemPrefab1/Name: label \"Cid\"", screen);
+		Assert.Contains("AllianceMain(Clone)/listPopulator/table/itemPrefab2/StatusIcon: sprite ui_panel_icon_official2", screen);
+
+		// Donating: the user's own row opens the dashboard.
+		s.Do("click AllianceMain(Clone)/listPopulator/table/itemPrefab2");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceHostDashBoardFrame));
+		s.Do("type AllianceHostDashBoard(Clone)/InputDonate 5");
+		s.Do("click AllianceHostDashBoard(Clone)/BtnDonate");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CONTRIBUTE, m => m.allianceContribute.request.mojo == 5));
+		// The reply's callback empties the field.
+		Assert.True(Session.Until(() => s.Do("screen").Contains("AllianceHostDashBoard(Clone)/InputDonate: input \"text_248\"")));
+	}
+
+	// A text field of the frame's prefab that shows its text on the label the frame reads.
+	static void Field(int frame, string input, string label)
+	{
+		GUIFrame f = App.Game.GUIFrameMgr.GetFrame(frame);
+		f.TestLoad();
+		Transform field = f.Root.transform.Find(input);
+		field.GetComponent<UIInput>().label = field.Find(label).GetComponent<UILabel>();
+	}
+
+	[Fact]
+	public void Friends_ListVisitRemoveGiftsFindAndAdd()
+	{
+		using var s = new Session();
+		string city = "{ \"userInfo\": { \"id\": 1, \"name\": \"Player\" }, \"friends\": [ { \"id\": 11, \"name\": \"Ann\", \"level\": 3, \"isActive\": true }, { \"id\": 12, \"name\": \"Bob\", \"level\": 4 } ], "
+			+ "\"gifts\": [ { \"friendId\": 12, \"giftId\": 99 } ] }";
+		s.Reply("VisitUser", "{ \"response\": { \"user\": { \"id\": 11, \"name\": \"Ann\", \"level\": 3 } } }");
+		s.Reply("DeleteFriend", "{ \"commonResponse\": { \"city\": { \"friends\": [ { \"id\": 12, \"name\": \"Bob\", \"level\": 4 } ] } } }");
+		s.Reply("GetRandomUser", "{ \"response\": { \"users\": [ { \"id\": 21, \"name\": \"Cid\" } ] } }");
+		s.Reply("FindUser", "{ \"response\": { \"user\": { \"id\": 31, \"name\": \"Dan\" } } }");
+		Login(s, Destiny, city);
+		var friends = (DataSysFriends)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS);
+		Assert.Equal(2, friends.Friends.Count);
+
+		s.Do("button ButtonFriendsMsg");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame));
+		// A friend's place in the list (the prefab's row of two holds two of them).
+		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FriendsFrame).Root.transform.Find("Friend").gameObject;
+		row.AddComponent<FriendItem>().InitFriendItem(friends.Friends[11]);
+		s.Do("frames 1");
+		Assert.Contains("label \"Ann\"", s.Do("screen"));
+
+		// Player info, then a visit to the friend: his heroes.
+		s.Do("click Friends(Clone)/Friend");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerInteractionFrame));
+		s.Do("button VisitFriendMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.VisitUser, m => m.visitUser.request.userId == 11));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroToBattleFrame)));
+		Assert.Equal("Ann", friends.VisitUser.name);
+
+		// Removing him.
+		s.Do("click Friends(Clone)/Friend");
+		s.Do("frames 5");
+		s.Do("button DeleteFriendMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.DeleteFriend, m => m.deleteFriend.request.friendId == 11));
+		Assert.True(Session.Until(() => friends.Friends.Count == 1 && friends.Friends.ContainsKey(12)));
+
+		// Gifts: giving to all who have none yet, taking all.
+		s.Do("button SendAllPowerMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.sendFriendId.SequenceEqual(new long[] { 12 })));
+		s.Do("button GetAllPowerMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.giftId.SequenceEqual(new long[] { 99 })));
+
+		// Finding a user by name and asking him to be a friend.
+		Field(GUIFrameID.FindFriendFrame, "Anchor/Panel/InputName", "i#text_1021");
+		s.Do("button FindUserFrameMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.GetRandomUser));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.FindFriendFrame)));
+		s.Do("frames 2");
+		Assert.Contains("label \"Cid\"", s.Do("screen"));
+		s.Do("type FindFriend(Clone)/Anchor/Panel/InputName Dan");
+		s.Do("button FindFriendMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.FindUser, m => m.findUser.request.name == "Dan"));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerInteractionFrame)));
+		s.Do("button InviteFriendMsg");
+		Assert.True(Got(s, PBBaseMessage.Action.InviteFriend, m => m.inviteFriend.request.friendId == 31));
+		Assert.True(Session.Until(() => !friends.Players.ContainsKey(31) && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerInteractionFrame)));
+	}
+
+	[Fact]
+	public void Mail_ListReadTakeAttachmentsDeleteAndSend()
+	{
+		using var s = new Session();
+		// Ids of this run: the mails stay in the player's mail file, and only new ids are downloaded.
+		long gift = DateTime.UtcNow.Ticks / 10000 * 10, hello = gift + 1;
+		string mails = "{ \"response\": { \"mail\": [ { \"id\": " + gift + ", \"transferType\": 0, \"title\": \"Gift\", \"status\": 1, \"property\": [ { \"type\": 1, \"count\": 50 } ] }, "
+			+ "{ \"id\": " + hello + ", \"transferType\": 1, \"title\": \"Hello\", \"content\": \"Hi there\", \"sender\": { \"id\": 9, \"name\": \"Eve\" } } ] } }";
+		s.Reply("PB_MAIL_OPERATION", mails);
+		Login(s, "{}", Me, "{ \"hasMailId\": true, \"mailIds\": [ " + gift + ", " + hello + " ] }");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.DOWNLOAD
+			&& m.mailOperation.request.ids.SequenceEqual(new[] { gift, hello })));
+		var store = LittleEmpire2.GameLogic.Controller.MailController.Instance;
+		Assert.True(Session.Until(() => store.SystemMailItems.Any(m => m.ID == gift) && store.PlayerMailItems.Any(m => m.ID == hello)));
+
+		// The list: the unread counts of the system and players' mails.
+		s.Do("button MailFrmMsg");
+		s.Do("frames 5");
+		string screen = s.Do("screen");
+		Assert.Contains("MailUI(Clone)/SysMailCountLabel: label \"1\"", screen);
+		Assert.Contains("MailUI(Clone)/PlayerMailCountLabel: label \"1\"", screen);
+
+		// Reading the gift (its row of the system list, which the list's controller fills) and taking its attachment.
+		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("SysMail").gameObject;
+		var item = row.AddComponent<LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail.SystemMailListItem>();
+		item.SetData(store.SystemMailItems.First(m => m.ID == gift));
+		s.Do("click MailUI(Clone)/SysMail");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.MARK_READ));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.SysMailContentFrame)));
+		s.Do("frames 2");
+		Assert.Contains("SysMailContent(Clone)/TitleLabel: label \"Gift\"", s.Do("screen"));
+		// The reward screen's grid holds five a line in its prefab.
+		GUIFrame rewards = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
+		rewards.TestLoad();
+		rewards.Root.transform.Find("Grid").GetComponent<UIGrid>().maxPerLine = 5;
+		s.Reply("PB_MAIL_OPERATION", "{ \"response\": { \"mail\": [ { \"id\": " + gift + ", \"transferType\": 0, \"title\": \"Gift\", \"status\": 0 } ] } }");
+		s.Do("button OnSMUIGetAttachmentBtn");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.GET_PROPERTY
+			&& m.mailOperation.request.ids.SequenceEqual(new[] { gift })));
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
+		Assert.False(store.SystemMailItems.First(m => m.ID == gift).HasAttachment);
+
+		// Deleting it, once confirmed.
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.ReceiveRewardFrame);
+		// (The server's mail list without it, written before the tap: the server reads the file at each request.)
+		s.Reply("PB_MAIL_OPERATION", "{ \"commonResponse\": { \"hasMailId\": true, \"mailIds\": [ " + hello + " ] } }");
+		s.Do("click MailUI(Clone)/SysMail");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.SysMailContentFrame)));
+		s.Do("button OnSMUIRemoveBtn");
+		s.Do("frames 2");
+		s.Do("button CommonDialogSure");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.DELETE
+			&& m.mailOperation.request.ids.SequenceEqual(new[] { gift })));
+		Assert.True(Session.Until(() => store.SystemMailItems.First(m => m.ID == gift).IsRemovedFromSourceFolder));
+
+		// Answering Eve's mail (her row of the players' list).
+		GameObject eve = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("PlayerMail").gameObject;
+		eve.AddComponent<LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail.SystemMailListItem>().SetData(store.PlayerMailItems.First(m => m.ID == hello));
+		s.Do("click MailUI(Clone)/PlayerMail");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerMailContentFrame)));
+		s.Do("frames 2");
+		Assert.Contains("label \"Hi there\"", s.Do("screen"));
+		s.Do("button OnUIReplyBtn");
+		s.Do("frames 5");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.MailComposeFrame));
+		s.Do("type MailCompose(Clone)/ToInput Thanks");
+		s.Do("type MailCompose(Clone)/ContentInput See you");
+		s.Do("button OnUISendBtn");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_SEND_MAIL, m => m.sendMail.request.receiverId == 9 && m.sendMail.request.title == "Thanks" && m.sendMail.request.content == "See you"));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.MailComposeFrame)));
+	}
+
+	[Fact]
+	public void Chat_WorldAndAllianceChannels_SendAndReceive()
+	{
+		using var s = new Session();
+		var chat = new ChatServer(0);
+		chat.Start();
+		try
+		{
+			Login(s, AllianceConf, InAlliance, "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+			s.Do("button OpenChatMsg");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
+			// The prefab's text field shows what is typed on the label the screen sends.
+			talk.Inp.label = talk.Text;
+
+			s.Do("type Talk(Clone)/Inp hello world");
+			Tap(s, GUIFrameID.TalkFrame, "OnSend");
+			Assert.True(Session.Until(() => chat.Received.Any(m => m.send != null && m.send.request.message.message == "hello world"
+				&& m.send.request.message.roomType == (int)com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.RoomType.WORLD)));
+			var talks = (DataSysTalk)App.Game.DataSysMgr.GetDataSys(17);
+			// The server's copy takes the place of the sent one.
+			Assert.True(Session.Until(() => talks.TalkInfos.Count == 1 && talks.TalkInfos[0].Msg.id > 0));
+
+			Tap(s, GUIFrameID.TalkFrame, "OnAllianceChannel");
+			s.Do("type Talk(Clone)/Inp hi bears");
+			Tap(s, GUIFrameID.TalkFrame, "OnSend");
+			Assert.True(Session.Until(() => chat.Received.Any(m => m.send != null && m.send.request.message.message == "hi bears"
+				&& m.send.request.message.roomType == (int)com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.RoomType.ALLIANCE)));
+			s.Do("frames 5");
+			Assert.Contains("Talk(Clone)/Panel/VoiceItem(Clone)/Text: label \"hi bears\"", s.Do("screen"));
+
+			// Another player's text in the world room reaches the screen.
+			using (var other = new System.Net.Sockets.TcpClient("127.0.0.1", chat.Port))
+			{
+				var message = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage { message = "welcome", type = 1 };
+				message.senderData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = { new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 7, valueString = "Eve" } } };
+				new com.zenmera.ralrorex.DataModelSerializer().SerializeWithLengthPrefix(other.GetStream(), new com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage
+					{ send = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage { request = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage.PBRequest { message = message, requestId = 1 } } },
+					typeof(com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage), ProtoBuf.PrefixStyle.Base128, 0);
+				Assert.True(Session.Until(() => talks.TalkInfos.Any(t => t.Msg.message == "welcome")));
+			}
+			Tap(s, GUIFrameID.TalkFrame, "OnWorldChannel");
+			string screen = s.Do("screen");
+			Assert.Contains("label \"welcome\"", screen);
+			Assert.Contains("label \"Eve\"", screen);
+			Assert.Contains("label \"hello world\"", screen);
+		}
+		finally
+		{
+			chat.Stop();
+		}
+	}
+
+	// The last message of the game's toast.
+	static string Toast()
+	{
+		var toast = (ToastView)typeof(App).Assembly.GetType("LittleEmpire2.GameLogic.UI.UICommon")
+			.GetField("toastWrapper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+		return toast ? toast.MessageLabel.text : null;
+	}
+
+	static int Sent(Session s)
+	{
+		lock (s.Server.Received)
+			return s.Server.Received.Count;
+	}
+
+	[Fact]
+	public void HarmlessMistakes_ShowTheGamesMessage_AndSendNothing()
+	{
+		using var s = new Session();
+		var chat = new ChatServer(0);
+		chat.Start();
+		try
+		{
+			// Level 5 with 50 mojo, in no alliance; creating one costs 100 and chatting needs level 9.
+			Login(s, "{ \"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" } ], \"globalConf\": { \"allianceCreateMojo\": 100, \"chatingLevel\": 9 } }", Me,
+				"{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+			int sent = Sent(s);
+
+			// Alliance: an empty search; a creation that costs more mojo than the user has asks him to buy some.
+			s.Do("button ButtonAllianceMsg");
+			s.Do("frames 5");
+			Tap(s, GUIFrameID.AllianceListFrame, "FindAllianceByName");
+			s.Do("button AllianceListCreate");
+			s.Do("frames 5");
+			s.Do("type AllianceCreate(Clone)/Name Bears");
+			Tap(s, GUIFrameID.AllianceCreateFrame, "CreateAlliance");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame)));
+			s.Do("frames 2");
+			Assert.Contains("\"text_431\"", s.Do("screen"));
+			s.Do("button CommonDialogCancel");
+			s.Do("frames 5");
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceListFrame);
+
+			// Friends: finding no name, or one's own.
+			s.Reply("GetRandomUser", "{ \"response\": {} }");
+			Field(GUIFrameID.FindFriendFrame, "Anchor/Panel/InputName", "i#text_1021");
+			App.Game.GUIFrameMgr.Active(GUIFrameID.FindFriendFrame);
+			s.Do("frames 5");
+			sent = Sent(s);
+			s.Do("button FindFriendMsg");
+			s.Do("frames 2");
+			Assert.Equal("text_2368", Toast());
+			s.Do("type FindFriend(Clone)/Anchor/Panel/InputName Player");
+			s.Do("button FindFriendMsg");
+			s.Do("frames 2");
+			Assert.Equal("text_1300", Toast());
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.FindFriendFrame);
+
+			// Chat: below the chatting level; the alliance room without an alliance.
+			s.Do("button OpenChatMsg");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
+			talk.Inp.label = talk.Text;
+			s.Do("type Talk(Clone)/Inp hello");
+			Tap(s, GUIFrameID.TalkFrame, "OnSend");
+			Assert.Equal("error_2024", Toast());
+			Tap(s, GUIFrameID.TalkFrame, "OnAllianceChannel");
+			Assert.Equal("text_1118", Toast());
+			s.Do("button CloseTalkFrmMsg");
+			s.Do("frames 5");
+
+			// Mail: taking attachments when no mail has any.
+			s.Do("button MailFrmMsg");
+			s.Do("frames 5");
+			Tap(s, GUIFrameID.MailUIFrame, "OnObtainAll");
+			Assert.Equal("text_646", Toast());
+
+			s.Do("frames 10");
+			Assert.Equal(sent, Sent(s));
+			Assert.DoesNotContain(chat.Received, m => m.send != null);
+			Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ALLIANCE_CREATE || m.action == PBBaseMessage.Action.ALLIANCE_SEARCH_NAME);
+		}
+		finally
+		{
+			chat.Stop();
+		}
+	}
+
+	[Fact]
+	public void Alliance_InOne_ReportsRedPacketsWarAndLeave()
+	{
+		using var s = new Session();
+		var chat = new ChatServer(0);
+		chat.Start();
+		try
+		{
+			s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": { \"logs\": [ { \"logId\": 4, \"textId\": \"text_2100\", \"creatTime\": 100 } ] } }");
+			s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
+			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": {} }");
+			// The user is a plain member (title 0) here, with 50 mojo; the red packets cost 10, 20 or 30.
+			Login(s, AllianceConf.Replace("\"allianceCreateMojo\": 30", "\"allianceCreateMojo\": 30, \"guildBet\": [ 0, 10, 0, 0, 20, 0, 0, 30, 0 ]"),
+				InAlliance.Replace("\"name\": \"Player\", \"title\": 2", "\"name\": \"Player\", \"title\": 0"), "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+
+			// The alliance's reports.
+			s.Do("button ButtonAllianceMsg");
+			s.Do("frames 5");
+			s.Do("click AllianceEntrance(Clone)/BtnEntry1");
+			s.Do("frames 5");
+			Tap(s, GUIFrameID.AllianceMainFrame, "OnAllianceReportClick");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceReportFrame)));
+
+			// Red packets: none yet, so the alliance room's red packet opens the sending screen; sending the first.
+			s.Do("button OpenChatMsg");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+			Tap(s, GUIFrameID.TalkFrame, "OnAllianceChannel");
+			Tap(s, GUIFrameID.TalkFrame, "OnOpenAllianceRedPacket");
+			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceGetAllView, m => m.redEnvelopeForAllianceGetAllView.request.allianceId == 7));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbagsentFrame)));
+			Tap(s, GUIFrameID.AllianceredbagsentFrame, "OnClickLeft");
+			s.Do("button CommonDialogSure");
+			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceSend, m => m.redEnvelopeForAllianceSend.request.allianceId == 7 && m.redEnvelopeForAllianceSend.request.mojo == 10));
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagsentFrame);
+
+			// Grabbing one that is open to the user.
+			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": { \"envelops\": [ { \"id\": 55, \"userName\": \"Ann\", \"mojo\": 20, \"status\": \"HAVE_LOTTERY_END\", \"canJoin\": true } ] } }");
+			s.Reply("g_redEnvelopeForAllianceLotteryOpen", "{ \"response\": { \"mojo\": 4 } }");
+			Tap(s, GUIFrameID.TalkFrame, "OnOpenAllianceRedPacket");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbaglistFrame)));
+			s.Do("frames 2");
+			Assert.Contains("label \"Ann\"", s.Do("screen"));
+			s.Do("button Allianceredbaglist(Clone)/Grid/Item(Clone)/OpenAllianceRedPacket");
+			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceLotteryOpen, m => m.redEnvelopeForAllianceLotteryOpen.request.id == 55));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.RedPacketGetFrame)));
+			s.Do("button CloseTalkFrmMsg");
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
+
+			// The alliance war: out of a war, its members, then the match screen.
+			s.Reply("ALLIANCE_WAR_MEMBER_LIST", "{ \"response\": { \"countDownTime\": 60 } }");
+			s.Do("click AllianceEntrance(Clone)/BtnEntry3");
+			Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_WAR_MEMBER_LIST));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceBattleMatchFrame)));
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleMatchFrame);
+
+			// Leaving, once confirmed.
+			s.Reply("ALLIANCE_DISMISS", "{ \"commonResponse\": { \"city\": { \"alliance\": { \"userHasAlliance\": false } } } }");
+			s.Do("button AllianceQuit");
+			s.Do("frames 2");
+			// The dialog's second button confirms.
+			s.Do("button CommonDialogFeature2");
+			Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_DISMISS, m => m.allianceDismiss.request.targetKey == 1));
+			Assert.True(Session.Until(() => !App.Game.DataSysMgr.DataSysUser.HaveAlliance() && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame)));
+		}
+		finally
+		{
+			chat.Stop();
+		}
+	}
+}
