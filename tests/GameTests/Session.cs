@@ -63,6 +63,10 @@ internal sealed class Session : IDisposable
 		App.Destroy();
 		// The login state's first entry (once a process) takes the channel's server list.
 		typeof(LoginState).GetField("firstEnter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+		// No session token yet, and no level loaded or loading.
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser.Token = null;
+		foreach (string level in new[] { "s_LoadedLevel", "s_LevelToLoad" })
+			typeof(EngineLoop).GetField(level, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		ChannelLogin.Run(Url);
 		new GameObject("Main").AddComponent<Main>();
 		Until(() => App.Instance != null && App.Game != null);
@@ -111,6 +115,11 @@ internal sealed class Session : IDisposable
 	public void Dispose()
 	{
 		Server.Stop();
+		// No screen stays open for the next game: the frames live as long as the process, as GUIFrameID makes them.
+		if (App.Instance != null && App.Game != null)
+			foreach (GUIFrameID.GUIFrameConf conf in GUIFrameID.Dict.Values)
+				if (conf.GetFrame() != null)
+					typeof(GUIFrame).GetField("isActive", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(conf.GetFrame(), false);
 		foreach (GameObject go in Resources.FindObjectsOfTypeAll(typeof(GameObject)))
 			if (go.transform.parent == null && !Array.Exists(go.GetComponents<MonoBehaviour>(), IsSingleton))
 				UnityEngine.Object.Destroy(go);
