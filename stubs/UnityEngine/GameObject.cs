@@ -1,6 +1,5 @@
 // Stand-in for Unity's engine: GameObject, a named node of the scene that holds a Transform and components.
 using System;
-using System.Linq;
 using System.Reflection;
 using System.Collections.Generic;
 
@@ -145,9 +144,9 @@ namespace UnityEngine
 			foreach (Component c in m_Components)
 				if (type.IsInstanceOfType(c) && !c.m_Destroyed)
 					return c;
-			// For an abstract type (a prefab's tween), the first of its kinds by name in its own assembly.
-			if (m_Placeholder && type.IsAbstract && typeof(Component).IsAssignableFrom(type))
-				type = Array.Find(type.Assembly.GetTypes().OrderBy(t => t.Name).ToArray(), t => type.IsAssignableFrom(t) && !t.IsAbstract) ?? type;
+			// For an abstract type (a prefab's tween), one of the first concrete type that derives from it.
+			if (m_Placeholder && typeof(Component).IsAssignableFrom(type))
+				type = Resources.Concrete(type) ?? type;
 			if (m_Placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
 			{
 				Component made = AddComponent(type);

@@ -72,7 +72,7 @@ namespace UnityEngine
 		}
 
 		// A reference of an abstract component type holds one of the first concrete type that derives from it.
-		static Type Concrete(Type t)
+		internal static Type Concrete(Type t)
 		{
 			return t.IsAbstract ? Array.Find(t.Assembly.GetTypes(), x => t.IsAssignableFrom(x) && !x.IsAbstract) : t;
 		}
