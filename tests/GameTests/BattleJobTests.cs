@@ -11,6 +11,7 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
+using UnityEngine;
 using VALRORIO.Data;
 using Xunit;
 
@@ -100,12 +101,13 @@ public class BattleJobTests
 	}
 
 	// The user, with the stamina given, logged in from the start.
-	static Session LoggedIn(int stamina = 30)
+	static Session LoggedIn(int stamina = 30, Action<view.PBViewUser> more = null)
 	{
 		var s = new Session();
 		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 },
 			userRaidTower = new view.PBViewUserRaidTower { fightGid = TowerLevel }, mistyInstance = new view.PBViewMistyInstance { type = 1, mistyBaseConfGid = MistyStage, currentStage = 2 },
 			starChest = new view.PBViewStarChest() };
+		more?.Invoke(city);
 		var login = new PBLoginMessage
 		{
 			commonResponse = new PBCommonResponse { city = city },
@@ -246,6 +248,34 @@ public class BattleJobTests
 		Assert.Equal(0, fight.type);
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.Contains("BattleResult(Clone)/RewardItemGrid/RewardItem(Clone)/NumText: label \"30\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void ArenaChallenge_OfTheChosenOpponent_EntersTheArenaBattleAgainstThem()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.power = 10;
+			city.arena = new view.PBViewArenaPVP { bestRank = -1 };
+			city.arenaOpps.Add(new view.PBViewPVPOpponent { userSimple = new view.PBViewUserSimple { id = 2, name = "Rival" },
+				pvpRank = new view.PBViewPVPRankItem { rank = 3, score = 50 }, heros = new view.PBViewUserHerosSimple() });
+		});
+		// The opponent row of the arena's prefab: its component, and its challenge button's.
+		GameObject row = ((GameObject)Resources.Load("Frame/BattleList")).GetComponent<BattleListFrameWrapper>().BattleItemObj;
+		GameObject challenge = row.AddComponent<BattleItem>().BattleBtn;
+		challenge.AddComponent<XDataBattleItemClk>().BattleItem = row;
+		challenge.AddComponent<BattleItemClk>();
+		// The battle screen's prefab: its line of five warrior slots.
+		XDataBattleMainFrameWapper battleScreen = ((GameObject)Resources.Load("Frame/BattleMain")).GetComponent<XDataBattleMainFrameWapper>();
+		battleScreen.WarriorObjects = Enumerable.Range(0, 5).Select(i => battleScreen.transform.Find("Warrior" + i).gameObject).ToArray();
+		s.Do("button OpenBattleMsg");
+		s.Do("frames 2");
+		Assert.Contains("BattleList(Clone)/Grid/BattleItemObj(Clone)/NameLabel: label \"Rival\"", s.Do("screen"));
+		s.Do("click BattleList(Clone)/Grid/BattleItemObj(Clone)/BattleBtn");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+
+		Assert.IsType<BattleArenaState>(((Battle3DState)App.Game.GameStateMgr.ActiveState).BattleState);
+		Assert.Equal(2, LittleEmpire2.GameLogic.DataSystem.DataSysBattleList.CurrentOpponentInfo.userSimple.id);
 	}
 
 	// What the level's info refuses sends nothing: a fight that costs more stamina than the user has offers
