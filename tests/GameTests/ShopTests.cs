@@ -1,0 +1,389 @@
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using rpc;
+using UnityEngine;
+using Xunit;
+
+// Shops and purchases, activities, tasks and rewards, from the start: logged in against the server stand-in, then
+// the player's taps. The login reply is the shipped one with the job's configuration and user laid over it.
+[Collection("EngineLoop")]
+public class ShopTests
+{
+	const string Store = @"{ ""conf"": { ""globalConf"": { ""shopMaxBuyCount"": 99 },
+		""storeItems"": [ { ""itemGid"": 10000001, ""display"": true, ""buyCosts"": [ { ""type"": 98000002, ""count"": 10 } ] } ],
+		""items"": [ { ""gid"": 10000001, ""nameId"": ""potion"", ""descId"": ""potion_desc"", ""quality"": 1 } ] } }";
+
+	const string Diamonds = @"{ ""hasMojoConf"": true, ""mojoConfs"": [ { ""prices"": [ { ""gid"": 7, ""itemId"": ""diamond60"", ""mojo"": 60, ""nameId"": ""pack60"" } ] } ],
+		""conf"": { ""vipConf"": [ { ""vipLevel"": 1, ""diamondCount"": 100 }, { ""vipLevel"": 2, ""diamondCount"": 500 } ] } }";
+
+	// The shipped login reply with each of `common` laid over its common response, then the quick login.
+	static void LoginWith(Session s, params string[] common)
+	{
+		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
+		JsonNode login = JsonNode.Parse(File.ReadAllText(file));
+		foreach (string over in common)
+			Lay(login["commonResponse"].AsObject(), JsonNode.Parse(over).AsObject());
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+	}
+
+	static void Lay(JsonObject on, JsonObject over)
+	{
+		foreach (var field in over.ToList())
+		{
+			over.Remove(field.Key);
+			if (on[field.Key] is JsonObject inner && field.Value is JsonObject more)
+				Lay(inner, more);
+			else
+				on[field.Key] = field.Value;
+		}
+	}
+
+	static bool Shown(int frame)
+	{
+		return Session.Until(() => App.Game.GUIFrameMgr.GetFrame(frame).IsActive);
+	}
+
+	// The screen once the frame is open and has run its first frames.
+	static string Open(Session s, int frame)
+	{
+		Assert.True(Shown(frame));
+		s.Do("frames 2");
+		return s.Do("screen");
+	}
+
+	static PBBaseMessage Got(Session s, PBBaseMessage.Action action)
+	{
+		Session.Until(() => s.Server.Received.Any(m => m.action == action));
+		return s.Server.Received.LastOrDefault(m => m.action == action);
+	}
+
+	static DataSysUser User
+	{
+		get { return (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER); }
+	}
+
+	[Fact]
+	public void Shop_BuyingAnItemSendsTheChosenCount_AndTheReplyIsShown()
+	{
+		using var s = new Session();
+		LoginWith(s, Store);
+		s.Reply("g_itemBuy", @"{ ""commonResponse"": { ""city"": { ""mojo"": 40 } } }");
+
+		s.Do("button OpenShopMsg");
+		Assert.Contains("Shop(Clone)/table/itemPrefab0/nameLabel: label \"potion\"", Open(s, GUIFrameID.ShopFrame));
+		s.Do("click Shop(Clone)/table/itemPrefab0/GoBtnBuy");
+		Assert.Contains("ShopCount(Clone)/LabelTotalCost: label \"10\"", Open(s, GUIFrameID.ShopCountFrame));
+		s.Do("click ShopCount(Clone)/GOConfirmButton");
+
+		PBBaseMessage buy = Got(s, PBBaseMessage.Action.g_itemBuy);
+		Assert.Equal(10000001, buy.itemBuy.request.gid);
+		Assert.Equal(1, buy.itemBuy.request.buyCount);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_576\"")));
+		Assert.Equal(40, User.ViewUser.mojo);
+	}
+
+	[Fact]
+	public void MysteryShop_FromItsTaskLink_BuysAnItem_AndRefreshesForDiamonds()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""altar"": {},
+				""mysteryItem"": { ""mysteryShopItem"": [ 401 ] } },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1, ""mysteryMojoCount"": [ 10, 20 ] },
+				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_mystery_shop"", ""taskLink"": 26 } ],
+				""mysteryShopConfs"": [ { ""gid"": 401, ""itemGid"": 10000001, ""itemCount"": 1, ""mojoCount"": 20 } ] } }");
+		s.Reply("MysteryShopExchange", @"{ ""commonResponse"": { ""city"": { ""mojo"": 30, ""mysteryItem"": { ""mysteryShopItem"": [ 401 ], ""mysteryBuyItem"": [ 401 ] } } } }");
+
+		s.Do("button OpenTaskListMsg");
+		Open(s, GUIFrameID.TaskListFrame);
+		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		Assert.True(Shown(GUIFrameID.MysteryShopFrame));
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/LabelNeedNum: label \"20\"")));
+		s.Do("click MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/ButtonExchange");
+		Assert.Equal(401, Got(s, PBBaseMessage.Action.MysteryShopExchange).mysteryExchange.request.gid);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShopItem(Clone)/LabelAlreadyNum: label \"0\"")));
+
+		s.Do("button MysterShopRefresh");
+		Assert.Contains("label \"text_659\"", Open(s, GUIFrameID.CommonDialogFrame));
+		s.Do("button CommonDialogSure");
+		Assert.True(Got(s, PBBaseMessage.Action.MysteryRefresh).mysteryRefresh.request.useMojo);
+	}
+
+	[Fact]
+	public void Tavern_FromItsTaskLink_TheGoldChestsLotteryShowsTheDraw()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""tavern"": {} },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1 }, ""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_tavern"", ""taskLink"": 12 } ],
+				""tavernConf"": [ { ""level"": 0, ""maxDailyCount"": 5, ""cost"": { ""type"": 98000001, ""count"": 100 }, ""tenCost"": { ""type"": 98000001, ""count"": 900 } },
+					{ ""level"": 1, ""maxDailyCount"": 1, ""cost"": { ""type"": 98000002, ""count"": 30 }, ""tenCost"": { ""type"": 98000002, ""count"": 270 } } ] } }");
+		s.Reply("PB_RECRUIT_HERO", @"{ ""response"": { ""rewards"": [ { ""type"": 10000001, ""count"": 1 } ] } }");
+
+		s.Do("button OpenTaskListMsg");
+		Open(s, GUIFrameID.TaskListFrame);
+		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		Assert.Contains("Bistro(Clone)/LabGoldTenCost: label \"270\"", Open(s, GUIFrameID.BistroFrame));
+		s.Do("button GoldChestOne");
+
+		PBBaseMessage draw = Got(s, PBBaseMessage.Action.PB_RECRUIT_HERO);
+		Assert.Equal(1, draw.recruitHero.request.type);
+		Assert.False(draw.recruitHero.request.isTenRecruite);
+		Assert.True(Shown(GUIFrameID.BistroLotteryOneFrame));
+	}
+
+	[Fact]
+	public void VipRewards_BuyingTheUsersLevelsGiftShowsItsRewards()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""conf"": { ""vipConf"": [ { ""vipLevel"": 0, ""giftBagPrice"": 10, ""giftBagNameId"": ""vip0_gift"", ""giftRewards"": [ { ""type"": 98000001, ""count"": 100 } ] },
+			{ ""vipLevel"": 1, ""giftBagPrice"": 20, ""giftBagNameId"": ""vip1_gift"", ""giftRewards"": [ { ""type"": 98000001, ""count"": 200 } ] } ] } }");
+		s.Reply("BuyVipReward", @"{ ""commonResponse"": { ""city"": { ""mojo"": 30 } }, ""response"": { ""reward"": [ { ""type"": 98000001, ""count"": 200 } ] } }");
+
+		s.Do("button OpenShopMsg");
+		Open(s, GUIFrameID.ShopFrame);
+		s.Do("button ShopGiftMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("Shop(Clone)/table/itemPrefab1/nameLabel: label \"vip1_gift\"")));
+		s.Do("frames 2");
+		s.Do("click Shop(Clone)/table/itemPrefab1/GoBtnBuy");
+
+		Assert.Equal(1, Got(s, PBBaseMessage.Action.BuyVipReward).buyVipReward.request.vipLevel);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"200\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+		Assert.Equal(30, User.ViewUser.mojo);
+	}
+
+	[Fact]
+	public void ActivationCode_TypedInThePlayersInfo_IsSent_AndItsRewardShown()
+	{
+		using var s = new Session();
+		LoginWith(s);
+		s.Reply("GetActivationCodeReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 7 } ] } }");
+
+		s.Do("button OpenCastleFrameMsg");
+		Assert.True(Shown(GUIFrameID.PlayerInfoFrame));
+		s.Do("button ChargeRewardFrmMsg");
+		Open(s, GUIFrameID.ChargeRewardFrame);
+		s.Do("button ChargeRewardMsg");
+		s.Do("type ChargeReward(Clone)/Input GIFT2026");
+		s.Do("button ChargeRewardMsg");
+
+		Assert.Equal("GIFT2026", Got(s, PBBaseMessage.Action.GetActivationCodeReward).getActivationCodeReward.request.actCode);
+		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.GetActivationCodeReward);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"7\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+	}
+
+	[Fact]
+	public void Purchase_CreatesItsOrder_AndEndsUnpaid_UntilTheTestPaysIt()
+	{
+		using var s = new Session();
+		LoginWith(s, Diamonds);
+		s.Reply("CreatePaymentOrder", @"{ ""response"": { ""orderId"": ""order-1"" } }");
+
+		s.Do("button AddYuanBaoMsg");
+		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", Open(s, GUIFrameID.BuyDiamondFrame));
+		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
+
+		Assert.Equal(7, Got(s, PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+		s.Do("frames 5");
+		Assert.Equal(50, User.ViewUser.mojo);
+		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.PB_SYNC_MESSAGE);
+
+		// Only the test's own call pays: the platform's word that the purchase went through.
+		s.Reply("PB_SYNC_MESSAGE", @"{ ""commonResponse"": { ""city"": { ""mojo"": 110 } } }");
+		GameObject.Find("Main").SendMessage("TriggerPurchaseSuccess", User.MojoConfs[0].prices[0]);
+		Got(s, PBBaseMessage.Action.PB_SYNC_MESSAGE);
+		Assert.True(Session.Until(() => User.ViewUser.mojo == 110));
+		Assert.Contains("label \"text_895\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void MonthCard_CreatesItsOrder_AndOncePaidIsNotSoldAgain()
+	{
+		using var s = new Session();
+		LoginWith(s, Diamonds, @"{ ""mojoConfs"": [ { ""prices"": [ { ""gid"": 9, ""itemId"": ""card"", ""mojo"": 300, ""type"": 1, ""monthCardDayCount"": 30, ""mojoPerDay"": 10, ""nameId"": ""month_card"" } ] } ] }");
+		s.Reply("CreatePaymentOrder", @"{ ""response"": { ""orderId"": ""order-9"" } }");
+
+		s.Do("button AddYuanBaoMsg");
+		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"month_card\"", Open(s, GUIFrameID.BuyDiamondFrame));
+		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
+		Assert.Equal(9, Got(s, PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+
+		GameObject.Find("Main").SendMessage("TriggerPurchaseSuccess", User.MojoConfs[0].prices[0]);
+		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_1876\"")));
+		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.CreatePaymentOrder);
+	}
+
+	[Fact]
+	public void Tasks_ListFromTheReply_AndAFinishedTasksRewardIsTaken()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001, ""status"": 1 } ],
+				""dailytasks"": [ { ""taskGid"": 72000001, ""status"": 1 } ],
+				""hasGuideTask"": true, ""guideTask"": { ""taskGid"": 73000001, ""isComplete"": true, ""finishCount"": 1 } },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1, ""dailyTaskOpenLevel"": 1 },
+		""tasks"": [ { ""gid"": 71000001, ""nameId"": ""first_task"" } ], ""dailyTasks"": [ { ""gid"": 72000001, ""nameId"": ""daily_task"" } ],
+				""guideTasks"": [ { ""gid"": 73000001, ""nameId"": ""guide_task"", ""condition"": { ""targetCount"": 1 }, ""rewards"": [ { ""type"": 98000002, ""count"": 15 } ] } ] } }");
+
+		s.Do("button OpenTaskListMsg");
+		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"first_task\"", Open(s, GUIFrameID.TaskListFrame));
+		s.Do("click TaskList(Clone)/table/itemPrefab0/Complete");
+		Assert.Equal(77, Got(s, PBBaseMessage.Action.GetTaskReward).getTaskReward.request.taskId);
+
+		s.Do("button TaskListCloseMsg");
+		Session.Until(() => !App.Game.GUIFrameMgr.GetFrame(GUIFrameID.TaskListFrame).IsActive);
+		s.Do("button OpenDailyTaskListMsg");
+		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"daily_task\"", Open(s, GUIFrameID.TaskListFrame));
+		s.Do("click TaskList(Clone)/table/itemPrefab0/Complete");
+		Assert.Equal(72000001, Got(s, PBBaseMessage.Action.GetDailyTaskReward).getDailyTaskReward.request.taskGId);
+		Assert.True(Shown(GUIFrameID.TaskCompleteFrame));
+
+		// The guide's task: finished, so its button takes the reward.
+		s.Do("button GuideTaskMsg");
+		Assert.Contains("GuideTaskReward(Clone)/LabTaskStatus: label \"1/1\"", Open(s, GUIFrameID.GuideTaskRewardFrame));
+		s.Do("click GuideTaskReward(Clone)/BtnGo");
+		Assert.Equal(73000001, Got(s, PBBaseMessage.Action.RPC_GET_GUIDE_TASK_REWARD).getGuideTaskReward.request.taskGid);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"15\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+	}
+
+	// A recharge bonus of activity 5: its one rule (51) is reached (value2 1 of 1) and costs 10 diamonds; and the
+	// sign-in (1023) of activity 23, whose first day can be taken (value2 2).
+	const string Activities = @"{ ""hasActConf"": true, ""activityConfs"": [
+			{ ""id"": 5, ""type"": 1101, ""endTime"": 4102444800000, ""rules"": [ { ""activityId"": 5, ""id"": 51, ""value1"": ""1"", ""value3"": ""5"", ""value4"": ""10"", ""packageMessage"": {} } ] },
+			{ ""id"": 23, ""type"": 1023, ""rules"": [ { ""activityId"": 23, ""id"": 231, ""value1"": ""1"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 5 } ] } },
+				{ ""activityId"": 23, ""id"": 232, ""value1"": ""2"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 6 } ] } } ] } ],
+		""city"": { ""hasActivity"": true, ""activity"": [ { ""actitityType"": 1101, ""activityId"": 5, ""value2"": 1 },
+			{ ""actitityType"": 1023, ""activityId"": 23, ""value1"": 0, ""value2"": 2 } ] } }";
+
+	const string Rewarded = @"{ ""commonResponse"": { ""city"": { ""mojo"": 45 } }, ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 5 } ] } }";
+
+	[Fact]
+	public void Activities_ListFromTheReply_AndTakingARewardShowsIt()
+	{
+		using var s = new Session();
+		LoginWith(s, Activities);
+		s.Reply("GetActivityReward", Rewarded);
+
+		s.Do("button ActivityMsg");
+		Assert.Contains("Activity(Clone)/GoActivityRechargingBonus/table/itemPrefab0/LabBtnTitle: label \"text_452\"", Open(s, GUIFrameID.ActivityFrame));
+		s.Do("click Activity(Clone)/GoActivityRechargingBonus/table/itemPrefab0/GoBtn");
+
+		PBBaseMessage take = Got(s, PBBaseMessage.Action.GetActivityReward);
+		Assert.Equal(5, take.getActivityReward.request.activityId);
+		Assert.Equal(51, take.getActivityReward.request.valueInt);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"5\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+		Assert.Equal(45, User.ViewUser.mojo);
+	}
+
+	[Fact]
+	public void MobileFee_ItsPageFromTheActivityReply_AsksForTheParticipantCounts()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 7, ""type"": 7, ""rules"": [
+			{ ""activityId"": 7, ""id"": 71, ""value1"": ""0"", ""value2"": ""100"", ""value3"": ""fee_10"", ""value6"": ""ten"" },
+			{ ""activityId"": 7, ""id"": 72, ""value1"": ""0"", ""value2"": ""50"", ""value3"": ""fee_30"", ""value6"": ""thirty"" } ] } ] }");
+		s.Reply("RPC_REFRESH_ACTIVITY", @"{ ""response"": { ""ruleParticipantCount"": [ 0, 12, 0, 34 ] } }");
+
+		s.Do("button ActMobileFeeMsg");
+		Assert.Contains("ActivityMobileFeeCharge(Clone)/LabTitle2: label \"fee_30\"", Open(s, GUIFrameID.ActivityMobileFeeChargeFrame));
+		Assert.Equal(7, Got(s, PBBaseMessage.Action.RPC_REFRESH_ACTIVITY).refreshActivity.request.activityId);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ActivityMobileFeeCharge(Clone)/LabStatus2: label \"text_2310\"")));
+	}
+
+	[Fact]
+	public void Fund_ItsPageFromTheActivityReply_AndJoiningBuysTheFundsItem()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 10, ""type"": 1010, ""rules"": [
+			{ ""activityId"": 10, ""id"": 101, ""value1"": ""1"", ""value2"": ""1"", ""value3"": ""20"", ""packageMessage"": {} },
+			{ ""activityId"": 10, ""id"": 102, ""value1"": ""2"", ""value2"": ""10"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 100 } ] } } ] } ] }");
+
+		s.Do("button ActivityMsg");
+		string shown = Open(s, GUIFrameID.ActivityFrame);
+		Assert.Contains("Activity(Clone)/FundActiviy/JoinFundCost: label \"20\"", shown);
+		Assert.Contains("Activity(Clone)/FundActiviy/FundGrid/FundItem(Clone)/RewardMojo: label \"100\"", shown);
+		s.Do("button JoinInFund");
+		Assert.Equal(50000046, Got(s, PBBaseMessage.Action.g_itemBuy).itemBuy.request.gid);
+	}
+
+	[Fact]
+	public void SignIn_TakesTodaysReward_AndVipInfoShowsTheProgress()
+	{
+		using var s = new Session();
+		LoginWith(s, Activities, Diamonds);
+		s.Reply("GetActivityReward", Rewarded);
+
+		s.Do("button SignInMsg");
+		Assert.Contains("ActivityReward(Clone)/SignGrid/SignItem(Clone)/LabIndex: label \"2\"", Open(s, GUIFrameID.ActivityRewardFrame));
+		s.Do("click ActivityReward(Clone)/SignGrid/SignItem(Clone)");
+		Assert.Equal(23, Got(s, PBBaseMessage.Action.GetActivityReward).getActivityReward.request.activityId);
+		Assert.True(Shown(GUIFrameID.ReceiveRewardFrame));
+
+		s.Do("button VipInfoMsg");
+		Assert.Contains("VipInfo(Clone)/Progress: label \"0/500\"", Open(s, GUIFrameID.VipInfoFrame));
+	}
+
+	[Fact]
+	public void Ranks_TheTopListFromTheReply_AndTheArenaShopsExchange()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""arena"": { ""bestRank"": 4, ""score"": 150 } }, ""conf"": { ""arenaShopConfs"": [
+			{ ""gid"": 301, ""itemGid"": 10000001, ""itemCount"": 2, ""scoreCount"": 100, ""dailyQuantity"": 3, ""userLevel"": 1 } ] } }");
+		s.Reply("PB_GET_PVP_TOP_REANK", @"{ ""response"": { ""topRankItems"": [ { ""id"": 9, ""name"": ""Champion"", ""level"": 30 } ] } }");
+
+		s.Do("button OpenBattleMsg");
+		Assert.True(Shown(GUIFrameID.BattleListFrame));
+		s.Do("button TopListMsg");
+		Got(s, PBBaseMessage.Action.PB_GET_PVP_TOP_REANK);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleList(Clone)/TopGrid/TopItem(Clone)/LabName: label \"Champion\"")));
+
+		s.Do("button OnMysteriousShopOpen");
+		Assert.Contains("ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/LabelNeedNum: label \"100\"", Open(s, GUIFrameID.ArenaShopFrame));
+		s.Do("click ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/ButtonExchange");
+		Assert.Equal(301, Got(s, PBBaseMessage.Action.ArenaShopExchange).arenaShopExchange.request.gid);
+		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.ArenaShopExchange);
+	}
+
+	// The checks that these jobs rest on: each harmless mistake shows the game's own message and sends nothing.
+	[Fact]
+	public void Mistakes_TooFewDiamonds_ALevelTooLow_NoDiamondSale_ShowTheGamesMessage_AndSendNothing()
+	{
+		using var s = new Session();
+		LoginWith(s, Store, Activities, @"{ ""city"": { ""mojo"": 5 }, ""conf"": { ""globalConf"": { ""taskOpenLevel"": 30 } } }");
+
+		// Too few diamonds for the shop's item: the offer to buy diamonds.
+		s.Do("button OpenShopMsg");
+		Open(s, GUIFrameID.ShopFrame);
+		s.Do("click Shop(Clone)/table/itemPrefab0/GoBtnBuy");
+		Open(s, GUIFrameID.ShopCountFrame);
+		s.Do("click ShopCount(Clone)/GOConfirmButton");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("label \"text_431\"")));
+		s.Do("button CloseShopMsg");
+
+		// Too few diamonds for the activity's bonus: the same offer.
+		s.Do("button ActivityMsg");
+		Open(s, GUIFrameID.ActivityFrame);
+		s.Do("click Activity(Clone)/GoActivityRechargingBonus/table/itemPrefab0/GoBtn");
+		s.Do("frames 20");
+
+		// The task list below its level: the level it opens at.
+		s.Do("button OpenTaskListMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_724\"")));
+		Assert.False(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.TaskListFrame).IsActive);
+
+		Assert.DoesNotContain(s.Server.Received, m => m.action != PBBaseMessage.Action.ACTION_LOGIN);
+	}
+
+	[Fact]
+	public void TheDiamondShopStaysShut_WhileTheServerSellsNoDiamonds()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasMojoConf"": false }");
+
+		s.Do("button AddYuanBaoMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_1113\"")));
+		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BuyDiamondFrame));
+	}
+}
