@@ -21,6 +21,8 @@ using Xunit;
 public class BattleJobTests
 {
 	const int Monster = 23000001;
+	const int MainHero = 20000000;
+	const int Hero = 20000001;
 	const int Bite = 700001;
 	const int Chapter = 81000001;
 	const int Level = 84000001;
@@ -56,8 +58,8 @@ public class BattleJobTests
 		foreach (PropertyInfo p in typeof(PBConf).GetProperties())
 			if (p.CanWrite && p.PropertyType.IsClass && p.PropertyType.Namespace == "config" && p.GetValue(conf) == null)
 				p.SetValue(conf, Activator.CreateInstance(p.PropertyType));
-		conf.levelConf.Add(new PBUserLevelConf { userLevel = 0, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 100 });
-		conf.levelConf.Add(new PBUserLevelConf { userLevel = 1, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 200 });
+		conf.levelConf.Add(new PBUserLevelConf { userLevel = 0, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 100, battleCount = 5 });
+		conf.levelConf.Add(new PBUserLevelConf { userLevel = 1, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 200, battleCount = 5 });
 		conf.globalConf.battleFightTime = 90;
 		// The attributes' mapping: nothing below 1000, all of it from there.
 		foreach (int row in new[] { 0, 1000 })
@@ -77,7 +79,7 @@ public class BattleJobTests
 		bite.animationWeights.Add(1);
 		bite.newLevelConf.effects.Add(new PBSkillEffectConf { modifierEnum = (PBSkillEffectConf.PBModifier)5 });
 		conf.skillConf.Add(bite);
-		var monster = new PBWarriorItemConf { gid = Monster, category = PBWarriorCategory.Monster, widthFloat = 1, heightFloat = 1,
+		var monster = new PBWarriorItemConf { gid = Monster, category = PBWarriorCategory.Monster, quality = 1, widthFloat = 1, heightFloat = 1,
 			model = "monster_01", texture = "monster_01_texture_01" };
 		monster.moveSpeed.Add(2);
 		var level = new PBMonsterLevelConf { level = 0, hurtRate = 1 };
@@ -86,6 +88,15 @@ public class BattleJobTests
 		monster.monsterLevelConf.Add(level);
 		conf.newWarriorConf.warriors.Add(monster);
 		conf.monsterSkillConf.Add(new PBHeroSkillConf { gid = Monster, skill0 = Bite, skill0Lv = 1 });
+		conf.heroLevelConf.Add(new PBHeroLevelConf { level = 0, xp = 100 });
+		foreach (int gid in new[] { MainHero, Hero })
+		{
+			var hero = new PBWarriorItemConf { gid = gid, category = PBWarriorCategory.Monster, quality = 1, widthFloat = 1, heightFloat = 1, model = "hero_01", texture = "hero_01_texture_01" };
+			hero.moveSpeed.Add(2);
+			hero.monsterLevelConf.Add(level);
+			conf.newWarriorConf.warriors.Add(hero);
+			conf.monsterSkillConf.Add(new PBHeroSkillConf { gid = gid, skill0 = Bite, skill0Lv = 1 });
+		}
 		conf.instanceNewConf.instanceArts.Add(new PBInstanceArtConf { id = 1, scene = "zc01" });
 		conf.instanceNewConf.normalInstances.Add(new PBInstanceItemConf { instanceId = Chapter, levelId = Level, levelIndex = 1, artId = 1, nameId = "level_1", staminaCost = 6, maxPlayCount = 5, type = PBInstanceItemConf.PBInstanceType.Normal });
 		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
@@ -98,6 +109,30 @@ public class BattleJobTests
 		conf.instanceChapterMapConfs.Add(new PBInstanceChapterMapConf { instanceId = Chapter,
 			content = "{\"x\":0.5,\"y\":0.5,\"children\":[{\"t\":3,\"idx\":\"1\",\"x\":0.5,\"y\":0.5,\"d\":1}]}" });
 		return conf;
+	}
+
+	// The battle screens' prefabs (engine data, not here) as far as their code indexes them: eight blank slots in
+	// each fixed array of the screen's wrapper, and the result's lists each in its scroll view in its panel.
+	static void BattlePrefabs()
+	{
+		var main = ((GameObject)Resources.Load("Frame/BattleMain")).GetComponent<XDataBattleMainFrameWapper>();
+		var result = ((GameObject)Resources.Load("Frame/BattleResult")).GetComponent<XDataBattleResultFrameWrapper>();
+		if (main.WarriorObjects.Length > 0)
+			return;
+		foreach (Component wrapper in new Component[] { main, result })
+			foreach (FieldInfo f in wrapper.GetType().GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType())))
+			{
+				Type slot = f.FieldType.GetElementType();
+				var slots = Array.CreateInstance(slot, 8);
+				for (int i = 0; i < 8; i++)
+				{
+					Transform t = wrapper.transform.Find(f.Name + i);
+					slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
+				}
+				f.SetValue(wrapper, slots);
+			}
+		foreach (GameObject grid in new[] { result.MyDeadWarriorsGrid, result.EnemyDeadWarriorsGrid, result.RewardItemGrid })
+			grid.transform.SetParent(result.transform.Find(grid.name + "Panel/Scroll"), false);
 	}
 
 	// The user, with the stamina given, logged in from the start.
@@ -116,6 +151,9 @@ public class BattleJobTests
 		JsonObject reply = JsonNode.Parse(ToJson(login)).AsObject();
 		reply["commonResponse"]["conf"] = JsonNode.Parse(ToJson(Conf()));
 		s.Reply("ACTION_LOGIN", reply.ToJsonString());
+		BattlePrefabs();
+		// The battle screen keeps the battle state of the game that a process runs; this game is a new one.
+		typeof(App).Assembly.GetType("LittleEmpire2.GameLogic.UI.BattleMainFrame").GetField("battleState_p", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		s.Login();
 		return s;
 	}
@@ -178,7 +216,7 @@ public class BattleJobTests
 		Assert.Equal(Level, fight.levelId);
 		Assert.Equal(PBResultType.eLeftWin, fight.type);
 		Assert.Equal(3 - result.LeftDeadWarriors.Count, fight.star);
-		Assert.Contains("BattleResult(Clone)/RewardItemGrid/RewardItem(Clone)/NumText: label \"120\"", s.Do("screen"));
+		Assert.Contains("BattleResult(Clone)/RewardItemGridPanel/Scroll/RewardItemGrid/RewardItem(Clone)/NumText: label \"120\"", s.Do("screen"));
 
 		// The result's replay plays the same battle again.
 		int frames = battle.GetBattleManager().FrameCount;
@@ -219,7 +257,7 @@ public class BattleJobTests
 
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.Equal(TowerLevel, Received(s, PBBaseMessage.Action.RaidTowerFight).Single().raidTowerFight.request.raidGid);
-		Assert.Contains("BattleResult(Clone)/RewardItemGrid/RewardItem(Clone)/NumText: label \"70\"", s.Do("screen"));
+		Assert.Contains("BattleResult(Clone)/RewardItemGridPanel/Scroll/RewardItemGrid/RewardItem(Clone)/NumText: label \"70\"", s.Do("screen"));
 	}
 
 	[Fact]
@@ -247,15 +285,19 @@ public class BattleJobTests
 		Assert.Equal(2, fight.stage);
 		Assert.Equal(0, fight.type);
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
-		Assert.Contains("BattleResult(Clone)/RewardItemGrid/RewardItem(Clone)/NumText: label \"30\"", s.Do("screen"));
+		Assert.Contains("BattleResult(Clone)/RewardItemGridPanel/Scroll/RewardItemGrid/RewardItem(Clone)/NumText: label \"30\"", s.Do("screen"));
 	}
 
 	[Fact]
-	public void ArenaChallenge_OfTheChosenOpponent_EntersTheArenaBattleAgainstThem()
+	public void ArenaFight_AgainstTheChosenOpponent_WithTheUsersHero_RunsToItsEnd_AndShowsTheResult()
 	{
 		using var s = LoggedIn(more: city =>
 		{
 			city.power = 10;
+			city.heroes.Add(new view.PBViewHero { id = 10, gid = MainHero });
+			city.heroes.Add(new view.PBViewHero { id = 11, gid = Hero, battleState = 1 });
+			city.destiny = new view.PBViewDestiny { level = 1 };
+			city.hasHeroes = true;
 			city.arena = new view.PBViewArenaPVP { bestRank = -1 };
 			city.arenaOpps.Add(new view.PBViewPVPOpponent { userSimple = new view.PBViewUserSimple { id = 2, name = "Rival" },
 				pvpRank = new view.PBViewPVPRankItem { rank = 3, score = 50 }, heros = new view.PBViewUserHerosSimple() });
@@ -265,9 +307,6 @@ public class BattleJobTests
 		GameObject challenge = row.AddComponent<BattleItem>().BattleBtn;
 		challenge.AddComponent<XDataBattleItemClk>().BattleItem = row;
 		challenge.AddComponent<BattleItemClk>();
-		// The battle screen's prefab: its line of five warrior slots.
-		XDataBattleMainFrameWapper battleScreen = ((GameObject)Resources.Load("Frame/BattleMain")).GetComponent<XDataBattleMainFrameWapper>();
-		battleScreen.WarriorObjects = Enumerable.Range(0, 5).Select(i => battleScreen.transform.Find("Warrior" + i).gameObject).ToArray();
 		s.Do("button OpenBattleMsg");
 		s.Do("frames 2");
 		Assert.Contains("BattleList(Clone)/Grid/BattleItemObj(Clone)/NameLabel: label \"Rival\"", s.Do("screen"));
@@ -276,6 +315,18 @@ public class BattleJobTests
 
 		Assert.IsType<BattleArenaState>(((Battle3DState)App.Game.GameStateMgr.ActiveState).BattleState);
 		Assert.Equal(2, LittleEmpire2.GameLogic.DataSystem.DataSysBattleList.CurrentOpponentInfo.userSimple.id);
+
+		// The user's carried hero placed on the field, then the fight: the server's reply holds its playback.
+		s.Do("button AutoFormation");
+		s.Reply("ArenaPVPFight", "{\"response\":{\"oppName\":\"Rival\",\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":40}],\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button BattleConfirmButton");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		s.Do("frames 2");
+		PBArenaPVPFightMessage.PBRequest fight = Received(s, PBBaseMessage.Action.ArenaPVPFight).Single().arenaPVPFight.request;
+		Assert.Equal(2, fight.oppId);
+		Assert.Equal(11, fight.layout.heroLayoutData[0]);
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"40\"", s.Do("screen"));
 	}
 
 	// What the level's info refuses sends nothing: a fight that costs more stamina than the user has offers
