@@ -29,6 +29,7 @@ public class BattleJobTests
 	const int EliteLevel = 85000001;
 	const int Gold = 98000001;
 	const int TowerLevel = 83000001;
+	const int SweepItem = 99000001;
 	const int MistyStage = 1;
 
 	// The reply files' JSON, as the server stand-in reads it.
@@ -61,6 +62,9 @@ public class BattleJobTests
 		conf.levelConf.Add(new PBUserLevelConf { userLevel = 0, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 100, battleCount = 5 });
 		conf.levelConf.Add(new PBUserLevelConf { userLevel = 1, battleLeftDownX = 6, battleLeftDownY = 6, stamina = 60, xp = 200, battleCount = 5 });
 		conf.globalConf.battleFightTime = 90;
+		conf.globalConf.sweepItemId = SweepItem;
+		conf.globalConf.sweepDefaultCount = 10;
+		conf.items.Add(new PBItemConf { gid = SweepItem });
 		// The attributes' mapping: nothing below 1000, all of it from there.
 		foreach (int row in new[] { 0, 1000 })
 		{
@@ -327,6 +331,32 @@ public class BattleJobTests
 		Assert.Equal(11, fight.layout.heroLayoutData[0]);
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"40\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void SweepOfAWonLevel_WithTheSweepItemInTheBag_SendsTheSweep_AndShowsTheReplysRewards()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.hasItems = true;
+			city.items.Add(new view.PBViewItem { id = 5, gid = SweepItem, count = 2 });
+			city.instance = new view.PBViewInstance { lastLevelId = Level, hasStarData = true };
+			city.instance.starData.AddRange(new[] { Level, 3 });
+		});
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		s.Do("click InstanceMap(Clone)/group0/LevelButton1");
+		s.Do("frames 2");
+		// The sweep result's prefab: its round's reward grid, five a line.
+		((GameObject)Resources.Load("Frame/AdventureSweepResult")).GetComponent<XDataAdventureSweepResultWrapper>().SweepRoundItem.Grid.maxPerLine = 5;
+		s.Reply("g_instanceSweep", "{\"response\":{\"result\":[{\"reward\":[{\"type\":" + Gold + ",\"count\":55}]}]}}");
+		s.Do("button AdventureLevelInfo(Clone)/OnSweepOnceBtn");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AdventureSweepResultFrame)));
+		s.Do("frames 60");
+		PBInstanceSweepMessage.PBRequest sweep = Received(s, PBBaseMessage.Action.g_instanceSweep).Single().instanceSweep.request;
+		Assert.Equal(Level, sweep.levelId);
+		Assert.Equal(1, sweep.count);
+		Assert.Contains("AdventureSweepResult(Clone)/ScrollView/SweepRoundItem(Clone)/GoldLabel: label \"55\"", s.Do("screen"));
 	}
 
 	// What the level's info refuses sends nothing: a fight that costs more stamina than the user has offers
