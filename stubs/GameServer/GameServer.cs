@@ -57,6 +57,10 @@ public class GameServer
 		var server = new GameServer(BaseDefine.HTTP_SERVER_URL, Environment.GetEnvironmentVariable("GAME_SERVER_DATA") ?? "stubs/GameServer/data");
 		server.Start();
 		Console.WriteLine("Game server stand-in at " + server.url + ", data from " + Path.GetFullPath(server.dataFolder));
+		// The chat server's, where a login reply's commonResponse.chatServer names it.
+		var chat = new ChatServer(int.Parse(Environment.GetEnvironmentVariable("CHAT_SERVER_PORT") ?? "8081"));
+		chat.Start();
+		Console.WriteLine("Chat server stand-in at 127.0.0.1:" + chat.Port);
 		Thread.Sleep(Timeout.Infinite);
 	}
 
@@ -127,7 +131,7 @@ public class GameServer
 	}
 
 	/// <summary>
-	/// The plain success reply with the action's file laid over it. A server list's server without a url
+	/// The plain success reply (with an empty response) and the action's file laid over it. A server list's server without a url
 	/// gets this stand-in's own.
 	/// </summary>
 	private object Reply(Type type, PBBaseMessage.Action action)
@@ -140,6 +144,9 @@ public class GameServer
 				["offsetInMinute"] = (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes,
 			},
 		};
+		// A successful action's reply holds its response, empty unless the file gives it.
+		if (type.GetProperty("response") != null)
+			reply["response"] = new JsonObject();
 		string file = Path.Combine(dataFolder, action + ".json");
 		if (File.Exists(file))
 			LayOver(reply, JsonNode.Parse(File.ReadAllText(file)).AsObject());

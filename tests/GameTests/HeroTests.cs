@@ -1,0 +1,337 @@
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using rpc;
+using UnityEngine;
+using Xunit;
+
+// Heroes, soldiers, the bag, equipment, artifacts, gems and runes, from the start against the server stand-in.
+[Collection("EngineLoop")]
+public class HeroTests
+{
+	// What these jobs need in the login reply, laid over the shipped one: the configs of an exp potion, a gold
+	// bag and a hero, and a user who holds them.
+	const string Conf = @"{
+		""items"": [
+			{ ""gid"": 18000001, ""type"": 2, ""nameId"": ""item_exp"", ""sp"": 10, ""canUse"": true },
+			{ ""gid"": 18000002, ""type"": 3, ""nameId"": ""item_gold"", ""gold"": 500, ""canUse"": true } ],
+		""heroLevelConf"": [ { ""level"": 0, ""xp"": 100 }, { ""level"": 1, ""xp"": 200 } ],
+		""heroSkillConf"": [ { ""gid"": 20000001 }, { ""gid"": 22000004 } ],
+		""newWarriorConf"": {
+			""warriors"": [ HERO(20000001), HERO(22000004) ],
+			""evolveConfs"": [ { ""id"": 0, ""costGold"": [ 100, 200 ], ""evolveLevel"": [ 0, 5 ], ""costHonor"": [ 0, 0 ] } ],
+			""powerGoldList"": [ { ""powerGold"": [ 100, 200, 300 ] } ] } }";
+	const string Hero = @"{ ""gid"": GID, ""nameId"": ""hero_GID"", ""category"": ""Hero"", ""quality"": 2, ""upgradeCount"": 2,
+		""baseHp"": [ 100, 120 ], ""baseAttack"": [ 10, 12 ], ""baseAp"": [ 1, 1 ], ""basePhysicalArmor"": [ 1, 1 ], ""baseMagicArmor"": [ 1, 1 ],
+		""moveSpeed"": [ 1, 1 ], ""hpGrow_X10"": [ 10, 12, 14 ], ""attackGrow_X10"": [ 10, 12, 14 ], ""apGrow_X10"": [ 10, 12, 14 ],
+		""physicalArmorGrow_X10"": [ 10, 12, 14 ], ""magicArmorGrow_X10"": [ 10, 12, 14 ], ""texture"": ""hero_texture_GID"", ""model"": ""hero_model_GID"" }";
+	const string City = @"{ ""mojo"": 100, ""destiny"": { ""level"": 0 },
+		""hasItems"": true, ""items"": [ { ""id"": 11, ""gid"": 18000001, ""count"": 3 }, { ""id"": 12, ""gid"": 18000002, ""count"": 1 } ],
+		""hasHeroes"": true, ""heroes"": [ { ""id"": 501, ""gid"": 20000001, ""level"": 1, ""star"": 1 } ] }";
+
+	internal static void LoginWithHeroes(Session s, string moreConf = "{}", string moreCity = "{}")
+	{
+		var login = JsonNode.Parse(File.ReadAllText(Path.Combine(s.DataFolder, "ACTION_LOGIN.json"))).AsObject();
+		string conf = Conf.Replace("HERO(20000001)", Hero.Replace("GID", "20000001")).Replace("HERO(22000004)", Hero.Replace("GID", "22000004"));
+		LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(conf).AsObject());
+		LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(City).AsObject());
+		LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(moreConf).AsObject());
+		LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(moreCity).AsObject());
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+	}
+
+	static void LayOver(JsonObject under, JsonObject over)
+	{
+		foreach (var field in over.ToList())
+		{
+			if (field.Value is JsonObject inner && under[field.Key] is JsonObject below)
+				LayOver(below, inner);
+			else
+				under[field.Key] = field.Value?.DeepClone();
+		}
+	}
+
+	// A prefab button that sends its GUI message with a number (QuickParamButton), tapped.
+	static void TapParamButton(string message, int value)
+	{
+		var go = new GameObject(message);
+		QuickParamButton button = go.AddComponent<QuickParamButton>();
+		button.functionName = message;
+		button._int = value;
+		button._long = value;
+		UICamera.Notify(go, "OnClick", null);
+		Object.DestroyImmediate(go);
+	}
+
+	// The frame is listed as open from the tap on, and shown (its Active run) on the next frames.
+	static void Shown(Session s, int frame)
+	{
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(frame)));
+		s.Do("frames 3");
+	}
+
+	static PBBaseMessage Sent(Session s, PBBaseMessage.Action action)
+	{
+		Session.Until(() => s.Server.Received.Any(m => m.action == action));
+		return s.Server.Received.LastOrDefault(m => m.action == action);
+	}
+
+	[Fact]
+	public void Bag_OpensFromTheMainUI_ResortsAndUsesAnItem_TheReplysGoldReachesTheUser()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s);
+		s.Do("button ButtonInventroyMsg");
+		Shown(s, GUIFrameID.BagFrame);
+
+		TapParamButton("SortBag", 0);
+		Assert.Equal(PBResortBagMessage.Category.ITEM, Sent(s, PBBaseMessage.Action.g_resortBag).resortBag.request.category);
+
+		// A row of the bag is prefab data: its slot's BagItem, shown the gold bag, and its use button tapped.
+		s.Reply("g_itemUse", "{ \"commonResponse\": { \"city\": { \"gold\": 1500 } }, \"response\": {} }");
+		GameObject bag = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root;
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(bag.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		view.PBViewItem gold = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single(i => i.id == 12);
+		row.RefreshItem(gold.gid, gold.count, gold);
+		row.ClickButton();
+
+		Assert.Equal(12, Sent(s, PBBaseMessage.Action.g_itemUse).itemUse.request.userItemId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 1500));
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame));
+	}
+
+	[Fact]
+	public void Heroes_TheListOpensAHerosInfo_WhereEvolvingSendsItAndShowsTheReplysHero()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s);
+		s.Do("button ButtonHeroMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroItem(Clone)/Name: label \"hero_20000001\"")));
+
+		// The tap on the hero's row (a row of the list's pool, made from prefab data).
+		var row = Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy);
+		UICamera.Notify(row.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.HeroInformationFrame);
+
+		s.Reply("PB_EVOLVE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ] } } }");
+		s.Do("button HeroAdvMsg");
+		// Evolving costs gold: the game asks first.
+		Shown(s, GUIFrameID.CommonDialogFrame);
+		s.Do("button CommonDialogSure");
+
+		PBEvolveHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EVOLVE_HERO).evolveHero.request;
+		Assert.Equal(20000001, request.heroGid);
+		Assert.Equal(1, request.nextStar);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().upgrade == 1));
+		s.Do("frames 5");
+		string screen = s.Do("screen");
+		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", screen);
+		Assert.DoesNotContain("CommonDialog(Clone)", screen);
+	}
+
+	static void OpenHeroInfo(Session s)
+	{
+		s.Do("button ButtonHeroMsg");
+		Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().Any(c => c.gameObject.activeInHierarchy));
+		UICamera.Notify((Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy)).gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.HeroInformationFrame);
+	}
+
+	[Fact]
+	public void Equipment_AnEmptySlotOfTheHeroOpensTheChoice_AndTheChosenEquipIsPutOnTheHero()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2 } ] }",
+			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001 } ] }");
+		OpenHeroInfo(s);
+
+		// The hero screen's first equip slot, empty (a slot of the prefab), tapped.
+		var slot = (GameObject)Object.Instantiate(Resources.Load("HeroEquipItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame).Root.transform, false);
+		HeroEquipItem equipSlot = slot.AddComponent<HeroEquipItem>();
+		equipSlot.InitHeroEquipItem(-1, 0, 0, 0, 0);
+		UICamera.Notify(slot, "OnClick", null);
+		Shown(s, GUIFrameID.EquipChooseFrame);
+
+		// The choice's row of the sword sends ChooseEquip up to its screen.
+		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		view.PBViewEquip sword = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single();
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(sword));
+
+		PBEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
+		Assert.Equal(701, request.equipId);
+		Assert.Equal(501, request.heroId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().heroId == 501 && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
+	}
+
+	[Fact]
+	public void Runes_TheListsRuneButtonOpensTheChoice_AndTheChosenRuneIsEquipped()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"heroRuneConf\": [ { \"gid\": 27000001, \"heroId\": [ 20000001 ], \"qualityConf\": [ {} ] } ] }",
+			"{ \"userAllRunes\": [ 27000001 ] }");
+		s.Do("button ButtonHeroMsg");
+		Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame));
+		s.Do("frames 2");
+		s.Do("click HeroList(Clone)/BtnRune");
+		Shown(s, GUIFrameID.RuneChooseFrame);
+
+		// The rune's item sends ChooseRune up to its screen, whose confirm button sends the choice.
+		s.Reply("PB_EQUIP_RUNE", "{ \"commonResponse\": { \"city\": { \"hasUserRune\": true, \"runes\": [ 27000001 ] } } }");
+		GUIFrame choice = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneChooseFrame);
+		choice.CallWapperFunction("ChooseRune", 27000001);
+		choice.CallWapperFunction("ConfirmRunChoose");
+
+		Assert.Equal(new[] { 27000001 }, Sent(s, PBBaseMessage.Action.PB_EQUIP_RUNE).equipRune.request.runeGid);
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
+		Assert.Equal(new[] { 27000001 }, App.Game.DataSysMgr.DataSysUser.ViewUser.runes);
+		Assert.Equal(new[] { 27000001 }, ((DataSysRune)App.Game.DataSysMgr.GetDataSys(304)).EquipedRune);
+	}
+
+	[Fact]
+	public void Artifacts_TheHerosArtifactSlotOpensTheWearList_AndWearingSendsTheArtifactForThatSlot()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 1, \"maxLevel\": 10 } ] }",
+			"{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001 } ] }");
+		OpenHeroInfo(s);
+		s.Do("button OnArtifactClickMsg");
+		Shown(s, GUIFrameID.ArtifactWearFrame);
+
+		// A cell of the list's row (prefab data) shows the artifact for this hero; its wear button is tapped.
+		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 } ] } } }");
+		var cell = (GameObject)Object.Instantiate(Resources.Load("ArtifactListItem"));
+		cell.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWearFrame).Root.transform, false);
+		ArtifactListItem item = cell.AddComponent<ArtifactListItem>();
+		item.SetDataImpl(App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(), false, 501);
+		item.OnWearBtn();
+
+		PBEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
+		Assert.Equal(801, request.equipId);
+		Assert.Equal(6, request.equipPos);
+		Assert.Equal(501, request.heroId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single().heroId == 501));
+	}
+
+	static T Slot<T>(GUIFrame frame, string prefab) where T : Component
+	{
+		var go = (GameObject)Object.Instantiate(Resources.Load(prefab));
+		go.transform.SetParent(frame.Root.transform, false);
+		return go.AddComponent<T>();
+	}
+
+	[Fact]
+	public void Gems_AGemSlotOfTheWornEquipAsksToInlay_AndTheInlayButtonSendsTheGemForThatSlot()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] }, \"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ] }",
+			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ], \"hasGems\": true, \"gem\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 2 } ] }");
+		OpenHeroInfo(s);
+
+		// The hero's weapon slot (prefab data) holds the sword: its tap opens the sword's screen.
+		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
+		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
+		UICamera.Notify(weapon.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.EquipInformationFrame);
+
+		// Its first gem slot, where the red gem fits, asks to inlay it.
+		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
+		gemSlot.Init(14000001, 0, XDataGemInlayItem.EGemSoltCurState.eCanInlay);
+		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.GemInlayConfirmFrame);
+		Assert.Contains("label \"2\"", s.Do("screen"));
+
+		s.Reply("g_gemInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		s.Do("click GemInlayConfirm(Clone)/InlayButton");
+		PBGemInlayMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_gemInlay).gemInlay.request;
+		Assert.Equal(701, request.equipId);
+		Assert.Equal(new long[] { 901 }, request.gemId);
+		Assert.Equal(new[] { 0 }, request.slot);
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayConfirmFrame)));
+	}
+
+	// The checks that these jobs make before they send: the game's own message, and nothing sent.
+	[Fact]
+	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"globalConf\": { \"heroStarLevel\": 10 }, \"items\": [ { \"gid\": 18000003, \"type\": 1, \"nameId\": \"item_box\", \"boxGid\": 18000004, \"canUse\": true }, { \"gid\": 18000004, \"nameId\": \"item_key\" } ] }",
+			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ], \"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ] }");
+		OpenHeroInfo(s);
+
+		// Its next evolution needs level 5 (evolveLevel[1]); the hero is level 1.
+		s.Do("button HeroAdvMsg");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1599\"", s.Do("screen"));
+		// Stars open at user level 10; the user is level 5.
+		s.Do("button HeroImproveMsg");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1796\"", s.Do("screen"));
+
+		s.Do("button ButtonInventroyMsg");
+		Shown(s, GUIFrameID.BagFrame);
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		view.PBViewItem box = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
+		row.RefreshItem(box.gid, box.count, box);
+		row.ClickButton();
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_531\"", s.Do("screen"));
+
+		Assert.All(s.Server.Received, m => Assert.Equal(PBBaseMessage.Action.ACTION_LOGIN, m.action));
+		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame));
+	}
+
+	// A gid's millions give its kind of goods, as GlobalType's ranges do.
+	[Fact]
+	public void GoodsKindOfAGid_IsItsMillions()
+	{
+		Assert.True(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsEquip(13000001));
+		Assert.True(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsHero(20000000));
+		Assert.True(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsItem(18000001));
+		Assert.False(LittleEmpire2.GameLogic.DataSystem.DataSysUser.IsEquip(18000001));
+		Assert.Equal(20000000, (int)LittleEmpire2.GameLogic.Structure.GoodsType.Hero);
+	}
+
+	[Fact]
+	public void Souls_ASoulWithEnoughFragmentsInTheListRecruitsItsHero()
+	{
+		using var s = new Session();
+		string warriors = "[ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid))) + " ]";
+		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"warriors\": " + warriors + " }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], "
+			+ "\"soulFragmentConf\": [ { \"gid\": 28000002, \"recruitCost\": 10, \"recruitHeroId\": 20000002, \"quality\": 2 } ] }",
+			"{ \"hasSoulFragments\": true, \"soulFragments\": [ { \"gid\": 28000002, \"count\": 10 } ] }");
+		s.Do("button ButtonHeroMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("SoulItem0/Name: label \"hero_20000002\"")));
+
+		s.Reply("PB_CONVERT_SOUL_TO_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ] } } }");
+		var soul = (HeroImprintItem)Object.FindObjectsOfType(typeof(HeroImprintItem)).First(c => ((Component)c).gameObject.activeInHierarchy);
+		UICamera.Notify(soul.gameObject, "OnClick", null);
+
+		Assert.Equal(28000002, Sent(s, PBBaseMessage.Action.PB_CONVERT_SOUL_TO_HERO).convertSoulToHero.request.soulGid);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Any(h => h.id == 502)));
+	}
+
+	[Fact]
+	public void StarUp_TheHerosInfoAsksForTheGold_ThenBreaksOutAndShowsTheNewStar()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s);
+		OpenHeroInfo(s);
+
+		s.Reply("PB_HERO_BREAK_OUT", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 2 } ] } } }");
+		s.Do("button HeroImproveMsg");
+		Shown(s, GUIFrameID.CommonDialogFrame);
+		s.Do("button CommonDialogSure");
+
+		Assert.Equal(501, Sent(s, PBBaseMessage.Action.PB_HERO_BREAK_OUT).heroBreakOut.request.heroId);
+		Shown(s, GUIFrameID.HeroBreakOutFrame);
+		Assert.Equal(2, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().star);
+	}
+}
