@@ -359,6 +359,28 @@ public class BattleJobTests
 		Assert.Contains("AdventureSweepResult(Clone)/ScrollView/SweepRoundItem(Clone)/GoldLabel: label \"55\"", s.Do("screen"));
 	}
 
+	[Fact]
+	public void RankedPlayersHeroes_FromTheRanking_ShowInTheHeroesForBattleScreen()
+	{
+		using var s = LoggedIn(more: city => city.arena = new view.PBViewArenaPVP { bestRank = -1 });
+		s.Reply("PB_GET_PVP_TOP_REANK", "{\"response\":{\"topRankItems\":[{\"id\":9,\"name\":\"Champion\",\"level\":30}]}}");
+		s.Reply("PB_VISIT_ARMY_LAYOUT", "{\"response\":{\"name\":\"Champion\",\"version\":" + Playback.VersionFormation + ",\"armyData\":" + JsonSerializer.Serialize(Army(2)) + "}}");
+		s.Do("button OpenBattleMsg");
+		s.Do("frames 2");
+		s.Do("button TopListMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleList(Clone)/TopGrid/TopItem(Clone)/LabName: label \"Champion\"")));
+		s.Do("click BattleList(Clone)/TopGrid/TopItem(Clone)/BtnViewLayout");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroToBattleFrame)));
+		s.Do("frames 2");
+		PBVisitArmyLayoutMessage.PBRequest visit = Received(s, PBBaseMessage.Action.PB_VISIT_ARMY_LAYOUT).Single().visitArmyLayout.request;
+		Assert.Equal(9, visit.userId);
+		Assert.True(visit.ispvp);
+		// The player's two warriors, the first chosen with its attributes from the configuration.
+		string shown = s.Do("screen");
+		Assert.Equal(2, shown.Split('\n').Count(l => l.StartsWith("HeroToBattle(Clone)/Grid/HeroItem(Clone)/Star:")));
+		Assert.Contains("HeroToBattle(Clone)/Hp: label \"300\"", shown);
+	}
+
 	// What the level's info refuses sends nothing: a fight that costs more stamina than the user has offers
 	// stamina, and a level without its three stars is not swept.
 	[Fact]
