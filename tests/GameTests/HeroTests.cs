@@ -255,6 +255,36 @@ public class HeroTests
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayConfirmFrame)));
 	}
 
+	const string WornSword = "{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
+	const string SwordConf = "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] } }";
+
+	// The hero's weapon slot (prefab data) holds the sword: its tap opens the sword's screen.
+	static void OpenWornSword(Session s)
+	{
+		OpenHeroInfo(s);
+		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
+		weapon.Pos = 1;
+		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
+		UICamera.Notify(weapon.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.EquipInformationFrame);
+	}
+
+	[Fact]
+	public void Equipment_TheWornSwordsScreenTakesItOff_ForItsSlot()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf, WornSword);
+		OpenWornSword(s);
+
+		s.Reply("PB_UN_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001 } ] } } }");
+		s.Do("button EquipInfo_TakeOff");
+		PBUnEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_UN_EQUIP_HERO).unEquipHero.request;
+		Assert.Equal(1, request.equipPos);
+		Assert.Equal(501, request.heroId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().heroId == 0));
+		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
