@@ -285,6 +285,26 @@ public class HeroTests
 		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
 	}
 
+	[Fact]
+	public void Equipment_StrengtheningTheSwordPaysItsGold_AndClosingTheScreenSendsTheLevels()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"enhanceFactor\": 1,"), WornSword);
+		OpenWornSword(s);
+
+		s.Do("click EquipInformation(Clone)/ButtonStrength");
+		Assert.Equal(990, App.Game.DataSysMgr.DataSysUser.ViewUser.gold);
+		Assert.Contains("label \"Lv.2\"", s.Do("screen"));
+
+		s.Reply("g_equipEnhance", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"level\": 1 } ] } } }");
+		s.Do("button CloseEquipInforMsg");
+		PBEquipEnhanceMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipEnhance).equipEnhance.request;
+		Assert.Equal(701, request.key);
+		Assert.Equal(1, request.level);
+		Assert.Equal(1, request.count);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().level == 1));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
