@@ -261,7 +261,6 @@ public class HeroTests
 	// The hero's weapon slot (prefab data) holds the sword: its tap opens the sword's screen.
 	static void OpenWornSword(Session s)
 	{
-		OpenHeroInfo(s);
 		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
 		weapon.Pos = 1;
 		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
@@ -274,6 +273,7 @@ public class HeroTests
 	{
 		using var s = new Session();
 		LoginWithHeroes(s, SwordConf, WornSword);
+		OpenHeroInfo(s);
 		OpenWornSword(s);
 
 		s.Reply("PB_UN_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001 } ] } } }");
@@ -282,7 +282,7 @@ public class HeroTests
 		Assert.Equal(1, request.equipPos);
 		Assert.Equal(501, request.heroId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().heroId == 0));
-		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame)));
 	}
 
 	[Fact]
@@ -290,6 +290,7 @@ public class HeroTests
 	{
 		using var s = new Session();
 		LoginWithHeroes(s, SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"enhanceFactor\": 1,"), WornSword);
+		OpenHeroInfo(s);
 		OpenWornSword(s);
 
 		s.Do("click EquipInformation(Clone)/ButtonStrength");
@@ -305,13 +306,30 @@ public class HeroTests
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().level == 1));
 	}
 
+	[Fact]
+	public void Equipment_UpgradingTheSwordWithItsGemSlotFilled_SendsItAndShowsTheReplysNewEquip()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"gemSlot\": 1,").Replace("} ], \"equipEnhanceConfs", "}, { \"gid\": 13000002, \"nameId\": \"equip_sword_2\", \"quality\": 3, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs"),
+			WornSword.Replace("\"heroId\": 501", "\"heroId\": 501, \"slot0Gid\": 14000001"));
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+
+		s.Reply("g_equipUpgrade", "{ \"response\": { \"newEquip\": { \"id\": 702, \"gid\": 13000002, \"heroId\": 501 } } }");
+		s.Do("button EquipInfo_Upgrade");
+		Assert.Equal(701, Sent(s, PBBaseMessage.Action.g_equipUpgrade).equipUpgrade.request.key);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("label \"equip_sword_2\"")));
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"globalConf\": { \"heroStarLevel\": 10 }, \"items\": [ { \"gid\": 18000003, \"type\": 1, \"nameId\": \"item_box\", \"boxGid\": 18000004, \"canUse\": true }, { \"gid\": 18000004, \"nameId\": \"item_key\" } ] }",
-			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ], \"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ] }");
+		LoginWithHeroes(s, "{ \"globalConf\": { \"heroStarLevel\": 10 }, \"items\": [ { \"gid\": 18000003, \"type\": 1, \"nameId\": \"item_box\", \"boxGid\": 18000004, \"canUse\": true }, { \"gid\": 18000004, \"nameId\": \"item_key\" } ], "
+			+ SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"gemSlot\": 1,").TrimStart('{'),
+			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ], \"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ], " + WornSword.TrimStart('{'));
 		OpenHeroInfo(s);
 
 		// Its next evolution needs level 5 (evolveLevel[1]); the hero is level 1.
@@ -322,6 +340,12 @@ public class HeroTests
 		s.Do("button HeroImproveMsg");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_1796\"", s.Do("screen"));
+		// A sword whose gem slot is empty can't be upgraded.
+		OpenWornSword(s);
+		s.Do("button EquipInfo_Upgrade");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1045\"", s.Do("screen"));
+		s.Do("button CloseEquipInforMsg");
 
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
