@@ -322,6 +322,35 @@ public class HeroTests
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
 	}
 
+	[Fact]
+	public void Equipment_RefiningTheSwordWithASpareOneChosen_SendsBothAndClosesAtTheLastLegend()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("{ \"legendLv\": 0 }", "{ \"gid\": 13000001, \"legendLv\": 0 }, { \"gid\": 13000001, \"legendLv\": 1 }"),
+			WornSword.Replace("} ] }", "}, { \"id\": 702, \"gid\": 13000001 } ] }"));
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+		s.Do("click EquipInformation(Clone)/ButtonRefine");
+		Shown(s, GUIFrameID.EquipRefineFrame);
+
+		// The refine screen's choice lists the spare swords; the row of the spare one sends ChooseEquip up.
+		s.Do("click EquipRefine(Clone)/ButtonChoose");
+		Shown(s, GUIFrameID.EquipChooseFrame);
+		view.PBViewEquip spare = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single(e => e.id == 702);
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(spare));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
+
+		s.Reply("g_equipLegendUpgrade", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"legend\": 1 } ] } } }");
+		s.Do("click EquipRefine(Clone)/ButtonRefine");
+		PBEquipLegendUpgradeMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipLegendUpgrade).equipLegendUpgrade.request;
+		Assert.Equal(702, request.expendKey);
+		Assert.Equal(701, request.key);
+		Assert.Equal(1, request.nextLevel);
+		// Refined to the last legend, the refine screen closes and tells so.
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipRefineFrame)));
+		Assert.Contains("label \"text_1663\"", s.Do("screen"));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
