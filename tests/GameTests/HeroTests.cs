@@ -351,6 +351,25 @@ public class HeroTests
 		Assert.Contains("label \"text_1663\"", s.Do("screen"));
 	}
 
+	[Fact]
+	public void Equipment_EvolvingTheSwordAStarAsksFirst_ThenBreaksItOutAndHoldsTheReplysStar()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"equipConf\"", "\"equipStar\": [ { \"gid\": 13000001 }, { \"gid\": 13000001 } ], \"equipConf\""), WornSword);
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+
+		s.Reply("g_equipBreakOut", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"star\": 1 } ] } } }");
+		s.Do("click EquipInformation(Clone)/ButtonLevelUp");
+		Shown(s, GUIFrameID.CommonDialogFrame);
+		s.Do("button CommonDialogSure");
+		PBEquipBreakOutMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipBreakOut).equipBreakOut.request;
+		Assert.Equal(701, request.key);
+		Assert.Equal(1, request.nextStar);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().star == 1));
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
