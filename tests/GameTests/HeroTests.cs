@@ -370,6 +370,30 @@ public class HeroTests
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
 	}
 
+	// The altar is a home building (scene data): its building's tap opens the altar's screen.
+	static void OpenAltar(Session s)
+	{
+		var building = new GameObject("HeroAltar");
+		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.HeroAltar;
+		UICamera.Notify(building, "OnClick", null);
+		Shown(s, GUIFrameID.HeroAltarFrame);
+	}
+
+	[Fact]
+	public void HeroAltar_ChoosesTheUntrainedHero_AndSacrificesItForTheReplysRewards()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{}", "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1 }, { \"id\": 502, \"gid\": 22000004 } ] }");
+		OpenAltar(s);
+
+		s.Do("button AutoSelectMsg");
+		s.Reply("PB_SACRIFICE_HERO", "{ \"commonResponse\": { \"delete\": { \"heroes\": [ { \"id\": 502, \"gid\": 22000004 } ] } }, \"response\": { \"rewards\": [ { \"type\": 2, \"count\": 5 } ] } }");
+		s.Do("button HeroSacrificeMsg");
+		Assert.Equal(new long[] { 502 }, Sent(s, PBBaseMessage.Action.PB_SACRIFICE_HERO).sacrificeHero.request.heros);
+		Shown(s, GUIFrameID.ReceiveRewardFrame);
+		Assert.Equal(new long[] { 501 }, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Select(h => h.id));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
@@ -405,6 +429,11 @@ public class HeroTests
 		row.ClickButton();
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_531\"", s.Do("screen"));
+		// An altar with nothing chosen sacrifices nothing.
+		OpenAltar(s);
+		s.Do("button HeroSacrificeMsg");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_429\"", s.Do("screen"));
 
 		Assert.All(s.Server.Received, m => Assert.Equal(PBBaseMessage.Action.ACTION_LOGIN, m.action));
 		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame));
