@@ -394,6 +394,25 @@ public class HeroTests
 		Assert.Equal(new long[] { 501 }, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Select(h => h.id));
 	}
 
+	[Fact]
+	public void Equipment_TheAltarChoosesTheSpareSword_AndDecomposesItForTheReplysRewards()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf, WornSword.Replace("} ] }", "}, { \"id\": 702, \"gid\": 13000001 } ] }"));
+		OpenAltar(s);
+
+		// The altar's equip tab: its auto choice and decompose buttons (prefab data) call the screen's own functions.
+		GUIFrame altar = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroAltarFrame);
+		altar.CallWapperFunction("OnAutoSelect");
+		s.Reply("g_equipDecompose", "{ \"commonResponse\": { \"delete\": { \"equips\": [ { \"id\": 702, \"gid\": 13000001 } ] } }, \"response\": { \"rewards\": [ { \"type\": 2, \"count\": 5 } ] } }");
+		altar.CallWapperFunction("OnDecompose");
+
+		// The worn sword stays; the spare one goes, its count sent as 0.
+		Assert.Equal(new long[] { 702, 13000001, 0 }, Sent(s, PBBaseMessage.Action.g_equipDecompose).equipDecompose.request.idList);
+		Shown(s, GUIFrameID.ReceiveRewardFrame);
+		Assert.Equal(new long[] { 701 }, App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Select(e => e.id));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
@@ -434,6 +453,10 @@ public class HeroTests
 		s.Do("button HeroSacrificeMsg");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_429\"", s.Do("screen"));
+		// Nor does it decompose nothing.
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroAltarFrame).CallWapperFunction("OnDecompose");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1040\"", s.Do("screen"));
 
 		Assert.All(s.Server.Received, m => Assert.Equal(PBBaseMessage.Action.ACTION_LOGIN, m.action));
 		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame));
