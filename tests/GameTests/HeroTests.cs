@@ -413,6 +413,29 @@ public class HeroTests
 		Assert.Equal(new long[] { 701 }, App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Select(e => e.id));
 	}
 
+	[Fact]
+	public void Equipment_ABagRowOfSwordFragmentsCombinesThem_AndTellsWhatWasMade()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"equipConf\"", "\"equipFragmentConfs\": [ { \"gid\": 13500001, \"equipGid\": 13000001, \"synthesisCount\": 10, \"nameId\": \"frag_sword\" } ], \"equipConf\""),
+			"{ \"hasEquipFragment\": true, \"equipFragments\": [ { \"id\": 601, \"gid\": 13500001, \"count\": 10 } ] }");
+		s.Do("button ButtonInventroyMsg");
+		Shown(s, GUIFrameID.BagFrame);
+
+		s.Reply("g_synthesisEquip", "{ \"commonResponse\": { \"create\": { \"equips\": [ { \"id\": 703, \"gid\": 13000001 } ] } }, \"response\": { \"id\": 703 } }");
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		view.PBViewEquipFragment fragments = App.Game.DataSysMgr.DataSysUser.ViewUser.equipFragments.Single();
+		row.RefreshItem(fragments.gid, fragments.count, fragments);
+		row.ClickButton();
+
+		Assert.Equal(13500001, Sent(s, PBBaseMessage.Action.g_synthesisEquip).synthesisEquip.request.gid);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Any(e => e.id == 703)));
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_693\"", s.Do("screen"));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
