@@ -436,6 +436,45 @@ public class HeroTests
 		Assert.Contains("MessageLabel: label \"text_693\"", s.Do("screen"));
 	}
 
+	const string ArtifactConf = "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 1, \"maxLevel\": 10 } ], \"artExpConf\": { \"quality2NeedExp\": [ 10, 20, 30, 40, 50, 60, 70, 80, 90, 100 ] } }";
+	const string WornArtifact = "{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 }, { \"id\": 802, \"gid\": 31000001 } ], "
+		+ "\"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"artifactId\": 801 } ] }";
+
+	// The hero's artifact slot shows its worn artifact's screen.
+	static GUIFrame OpenWornArtifact(Session s)
+	{
+		OpenHeroInfo(s);
+		s.Do("button OnArtifactClickMsg");
+		Shown(s, GUIFrameID.ArtifactInfoFrame);
+		return App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactInfoFrame);
+	}
+
+	[Fact]
+	public void Artifacts_EnhancingTheWornArtifactWithTheSpareOne_SendsBothAndTellsTheNewLevel()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ArtifactConf, WornArtifact);
+		// Its enhance, auto choice and enhance buttons (prefab data) call the screens' own functions.
+		OpenWornArtifact(s).CallWapperFunction("OnEnhanceButton");
+		Shown(s, GUIFrameID.ArtifactEnhanceFrame);
+		GUIFrame enhance = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEnhanceFrame);
+		// Nothing chosen to feed it: the game's message, and nothing sent.
+		enhance.CallWapperFunction("OnEnhance");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_327\"", s.Do("screen"));
+		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ARTIFACT_ENHANCE);
+		enhance.CallWapperFunction("OnAutoSelect");
+		s.Reply("ARTIFACT_ENHANCE", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"level\": 1 } ] } } }");
+		enhance.CallWapperFunction("OnEnhance");
+
+		PBArtifactEnhanceMessage.PBRequest request = Sent(s, PBBaseMessage.Action.ARTIFACT_ENHANCE).artifactEnhance.request;
+		Assert.Equal(new long[] { 802 }, request.artifacts);
+		Assert.Equal(801, request.enhanceId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(a => a.id == 801).level == 1));
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_329\"", s.Do("screen"));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
