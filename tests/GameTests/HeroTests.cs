@@ -475,6 +475,23 @@ public class HeroTests
 		Assert.Contains("MessageLabel: label \"text_329\"", s.Do("screen"));
 	}
 
+	[Fact]
+	public void Artifacts_EvolvingTheWornArtifactTakesItsMaterial_AndShowsTheEvolvedOne()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ArtifactConf.Replace("\"quality\": 2,", "\"quality\": 4, \"starConf\": [ { \"gold\": 10, \"materials\": [ 31000001, 1 ] }, { \"gold\": 20 }, {} ],"), WornArtifact);
+		OpenWornArtifact(s).CallWapperFunction("OnEvolveClick");
+		Shown(s, GUIFrameID.ArtifactEvolveFrame);
+
+		s.Reply("ARTIFACT_STAR_LEVEL_UP", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1 } ] } } }");
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEvolveFrame).CallWapperFunction("OnEvolveClick");
+		PBArtifactStarLevelUpMessage.PBRequest request = Sent(s, PBBaseMessage.Action.ARTIFACT_STAR_LEVEL_UP).artifactStarLevelUp.request;
+		Assert.Equal(801, request.artId);
+		Assert.Equal(new long[] { 802 }, request.materialId);
+		Shown(s, GUIFrameID.ArtifactEvolveConformFrame);
+		Assert.Equal(1, App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(a => a.id == 801).starLevel);
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
