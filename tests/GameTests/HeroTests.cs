@@ -492,6 +492,27 @@ public class HeroTests
 		Assert.Equal(1, App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(a => a.id == 801).starLevel);
 	}
 
+	[Fact]
+	public void Artifacts_TheArtifactAltarCombinesTheFragmentsIntoTheArtifact()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ArtifactConf.Replace("\"type\": 1,", "\"type\": 2, \"synConf\": [ { \"gid\": 31500001, \"count\": 1 } ],")
+			.Replace("\"artExpConf\"", "\"artiFragments\": [ { \"gid\": 31500001, \"nameId\": \"art_frag\", \"synthesisArtifactGid\": 31000001 } ], \"artExpConf\""),
+			"{ \"hasArtifactFragment\": true, \"heroArtFragments\": [ { \"gid\": 31500001, \"count\": 1 } ] }");
+		// The artifact altar is a home building (scene data): its tap opens the synthesis screen.
+		var building = new GameObject("ArtFact");
+		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.ArtFact;
+		UICamera.Notify(building, "OnClick", null);
+		Shown(s, GUIFrameID.ArtifactSynthesisFrame);
+
+		// Its combine button (prefab data) calls the screen's own function.
+		s.Reply("PB_SYNTHESIS_ARTIFACT", "{ \"commonResponse\": { \"create\": { \"artfacts\": [ { \"id\": 803, \"gid\": 31000001 } ] } } }");
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactSynthesisFrame).CallWapperFunction("SynthesisArtifact");
+		Assert.Equal(31000001, Sent(s, PBBaseMessage.Action.PB_SYNTHESIS_ARTIFACT).synthesisArtifact.request.gid);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Any(a => a.id == 803)));
+		s.Do("frames 20");
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
