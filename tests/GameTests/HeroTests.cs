@@ -513,6 +513,27 @@ public class HeroTests
 		s.Do("frames 20");
 	}
 
+	[Fact]
+	public void Heroes_TheSkillTabRaisesTheFirstSkillAsFarAsTheGoldGoes()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"skillConf\": [ { \"gid\": 40000001, \"nameId\": \"skill_1\", \"triggerTypeEnum\": \"tapToLaunch\", \"newLevelConf\": { \"levelUpType\": 1 } } ], \"skillNewLevelCosts\": [ { \"levelUpType\": 1, \"costGold\": [ 10, 20, 40 ] } ] }",
+			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001 } ] }");
+		OpenHeroInfo(s);
+		s.Do("button TabSkillMsg");
+
+		s.Reply("PB_ENHANCE_HERO_SKILL", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001, \"skill1Level\": 1 } ] } } }");
+		s.Do("button SkillOneClickMsg");
+		PBEnhanceHeroSkillMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_ENHANCE_HERO_SKILL).enhanceHeroSkill.request;
+		Assert.Equal(501, request.heroId);
+		Assert.Equal(1, request.pos);
+		// Two levels' gold is there, but a skill goes no higher than its hero's level.
+		Assert.Equal(1, request.addLevel);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().skill1Level == 1));
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1716\"", s.Do("screen"));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
