@@ -534,6 +534,36 @@ public class HeroTests
 		Assert.Contains("MessageLabel: label \"text_1716\"", s.Do("screen"));
 	}
 
+	[Fact]
+	public void Heroes_AnExpVoucherOfTheBagIsFedToTheTappedHero_AndSentWhenTheListCloses()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"items\": [ { \"gid\": 18000005, \"type\": 9, \"nameId\": \"item_voucher\", \"exp\": 60, \"canUse\": true } ] }",
+			"{ \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 2 } ] }");
+		s.Do("button ButtonInventroyMsg");
+		Shown(s, GUIFrameID.BagFrame);
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		view.PBViewItem voucher = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
+		row.RefreshItem(voucher.gid, voucher.count, voucher);
+		row.ClickButton();
+
+		// Its use opens the hero list for the exp; a tap on the hero's card feeds it one.
+		Shown(s, GUIFrameID.HeroListFrame);
+		Assert.True(Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().Any(c => c.gameObject.activeInHierarchy)));
+		UICamera.Notify(Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy).gameObject, "OnClick", null);
+		Assert.Equal(60, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().xp);
+
+		s.Reply("g_itemUse", "{ \"commonResponse\": { \"update\": { \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 1 } ] } } }");
+		s.Do("button CloseHeroList");
+		PBItemUseMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_itemUse).itemUse.request;
+		Assert.Equal(14, request.userItemId);
+		Assert.Equal(1, request.count);
+		Assert.Equal(501, request.targetId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single().count == 1));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
