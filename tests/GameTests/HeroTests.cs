@@ -521,6 +521,11 @@ public class HeroTests
 			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001 } ] }");
 		OpenHeroInfo(s);
 		s.Do("button TabSkillMsg");
+		// The tab's skill buttons (prefab data): the first one, whose effect plays on the raise.
+		GUIFrame info = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame);
+		SkillItem skillButton = Slot<SkillItem>(info, "SkillItem");
+		skillButton.GoEffect = new GameObject("Effect");
+		info.Root.GetComponent<HeroInformationFrameWapper>().SkillObjs = new[] { skillButton.gameObject };
 
 		s.Reply("PB_ENHANCE_HERO_SKILL", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001, \"skill1Level\": 1 } ] } } }");
 		s.Do("button SkillOneClickMsg");
