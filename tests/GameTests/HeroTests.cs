@@ -255,13 +255,328 @@ public class HeroTests
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayConfirmFrame)));
 	}
 
+	const string WornSword = "{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
+	const string SwordConf = "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] } }";
+
+	// The hero's weapon slot (prefab data) holds the sword: its tap opens the sword's screen.
+	static void OpenWornSword(Session s)
+	{
+		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
+		weapon.Pos = 1;
+		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
+		UICamera.Notify(weapon.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.EquipInformationFrame);
+	}
+
+	[Fact]
+	public void Equipment_TheWornSwordsScreenTakesItOff_ForItsSlot()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf, WornSword);
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+
+		s.Reply("PB_UN_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001 } ] } } }");
+		s.Do("button EquipInfo_TakeOff");
+		PBUnEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_UN_EQUIP_HERO).unEquipHero.request;
+		Assert.Equal(1, request.equipPos);
+		Assert.Equal(501, request.heroId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().heroId == 0));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame)));
+	}
+
+	[Fact]
+	public void Equipment_StrengtheningTheSwordPaysItsGold_AndClosingTheScreenSendsTheLevels()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"enhanceFactor\": 1,"), WornSword);
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+
+		s.Do("click EquipInformation(Clone)/ButtonStrength");
+		Assert.Equal(990, App.Game.DataSysMgr.DataSysUser.ViewUser.gold);
+		Assert.Contains("label \"Lv.2\"", s.Do("screen"));
+
+		s.Reply("g_equipEnhance", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"level\": 1 } ] } } }");
+		s.Do("button CloseEquipInforMsg");
+		PBEquipEnhanceMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipEnhance).equipEnhance.request;
+		Assert.Equal(701, request.key);
+		Assert.Equal(1, request.level);
+		Assert.Equal(1, request.count);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().level == 1));
+	}
+
+	[Fact]
+	public void Equipment_UpgradingTheSwordWithItsGemSlotFilled_SendsItAndShowsTheReplysNewEquip()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"gemSlot\": 1,").Replace("} ], \"equipEnhanceConfs", "}, { \"gid\": 13000002, \"nameId\": \"equip_sword_2\", \"quality\": 3, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs"),
+			WornSword.Replace("\"heroId\": 501", "\"heroId\": 501, \"slot0Gid\": 14000001"));
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+
+		s.Reply("g_equipUpgrade", "{ \"response\": { \"newEquip\": { \"id\": 702, \"gid\": 13000002, \"heroId\": 501 } } }");
+		s.Do("button EquipInfo_Upgrade");
+		Assert.Equal(701, Sent(s, PBBaseMessage.Action.g_equipUpgrade).equipUpgrade.request.key);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("label \"equip_sword_2\"")));
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
+	}
+
+	[Fact]
+	public void Equipment_RefiningTheSwordWithASpareOneChosen_SendsBothAndClosesAtTheLastLegend()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("{ \"legendLv\": 0 }", "{ \"gid\": 13000001, \"legendLv\": 0 }, { \"gid\": 13000001, \"legendLv\": 1 }"),
+			WornSword.Replace("} ] }", "}, { \"id\": 702, \"gid\": 13000001 } ] }"));
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+		s.Do("click EquipInformation(Clone)/ButtonRefine");
+		Shown(s, GUIFrameID.EquipRefineFrame);
+
+		// The refine screen's choice lists the spare swords; the row of the spare one sends ChooseEquip up.
+		s.Do("click EquipRefine(Clone)/ButtonChoose");
+		Shown(s, GUIFrameID.EquipChooseFrame);
+		view.PBViewEquip spare = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single(e => e.id == 702);
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(spare));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
+
+		s.Reply("g_equipLegendUpgrade", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"legend\": 1 } ] } } }");
+		s.Do("click EquipRefine(Clone)/ButtonRefine");
+		PBEquipLegendUpgradeMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipLegendUpgrade).equipLegendUpgrade.request;
+		Assert.Equal(702, request.expendKey);
+		Assert.Equal(701, request.key);
+		Assert.Equal(1, request.nextLevel);
+		// Refined to the last legend, the refine screen closes and tells so.
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipRefineFrame)));
+		Assert.Contains("label \"text_1663\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void Equipment_EvolvingTheSwordAStarAsksFirst_ThenBreaksItOutAndHoldsTheReplysStar()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"equipConf\"", "\"equipStar\": [ { \"gid\": 13000001 }, { \"gid\": 13000001 } ], \"equipConf\""), WornSword);
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+
+		s.Reply("g_equipBreakOut", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"star\": 1 } ] } } }");
+		s.Do("click EquipInformation(Clone)/ButtonLevelUp");
+		Shown(s, GUIFrameID.CommonDialogFrame);
+		s.Do("button CommonDialogSure");
+		PBEquipBreakOutMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipBreakOut).equipBreakOut.request;
+		Assert.Equal(701, request.key);
+		Assert.Equal(1, request.nextStar);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().star == 1));
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
+	}
+
+	// The altar is a home building (scene data): its building's tap opens the altar's screen.
+	static void OpenAltar(Session s)
+	{
+		var building = new GameObject("HeroAltar");
+		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.HeroAltar;
+		UICamera.Notify(building, "OnClick", null);
+		Shown(s, GUIFrameID.HeroAltarFrame);
+	}
+
+	[Fact]
+	public void HeroAltar_ChoosesTheUntrainedHero_AndSacrificesItForTheReplysRewards()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{}", "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1 }, { \"id\": 502, \"gid\": 22000004 } ] }");
+		OpenAltar(s);
+
+		s.Do("button AutoSelectMsg");
+		s.Reply("PB_SACRIFICE_HERO", "{ \"commonResponse\": { \"delete\": { \"heroes\": [ { \"id\": 502, \"gid\": 22000004 } ] } }, \"response\": { \"rewards\": [ { \"type\": 2, \"count\": 5 } ] } }");
+		s.Do("button HeroSacrificeMsg");
+		Assert.Equal(new long[] { 502 }, Sent(s, PBBaseMessage.Action.PB_SACRIFICE_HERO).sacrificeHero.request.heros);
+		Shown(s, GUIFrameID.ReceiveRewardFrame);
+		Assert.Equal(new long[] { 501 }, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Select(h => h.id));
+	}
+
+	[Fact]
+	public void Equipment_TheAltarChoosesTheSpareSword_AndDecomposesItForTheReplysRewards()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf, WornSword.Replace("} ] }", "}, { \"id\": 702, \"gid\": 13000001 } ] }"));
+		OpenAltar(s);
+
+		// The altar's equip tab: its auto choice and decompose buttons (prefab data) call the screen's own functions.
+		GUIFrame altar = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroAltarFrame);
+		altar.CallWapperFunction("OnAutoSelect");
+		s.Reply("g_equipDecompose", "{ \"commonResponse\": { \"delete\": { \"equips\": [ { \"id\": 702, \"gid\": 13000001 } ] } }, \"response\": { \"rewards\": [ { \"type\": 2, \"count\": 5 } ] } }");
+		altar.CallWapperFunction("OnDecompose");
+
+		// The worn sword stays; the spare one goes, its count sent as 0.
+		Assert.Equal(new long[] { 702, 13000001, 0 }, Sent(s, PBBaseMessage.Action.g_equipDecompose).equipDecompose.request.idList);
+		Shown(s, GUIFrameID.ReceiveRewardFrame);
+		Assert.Equal(new long[] { 701 }, App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Select(e => e.id));
+	}
+
+	[Fact]
+	public void Equipment_ABagRowOfSwordFragmentsCombinesThem_AndTellsWhatWasMade()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"equipConf\"", "\"equipFragmentConfs\": [ { \"gid\": 13500001, \"equipGid\": 13000001, \"synthesisCount\": 10, \"nameId\": \"frag_sword\" } ], \"equipConf\""),
+			"{ \"hasEquipFragment\": true, \"equipFragments\": [ { \"id\": 601, \"gid\": 13500001, \"count\": 10 } ] }");
+		s.Do("button ButtonInventroyMsg");
+		Shown(s, GUIFrameID.BagFrame);
+
+		s.Reply("g_synthesisEquip", "{ \"commonResponse\": { \"create\": { \"equips\": [ { \"id\": 703, \"gid\": 13000001 } ] } }, \"response\": { \"id\": 703 } }");
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		view.PBViewEquipFragment fragments = App.Game.DataSysMgr.DataSysUser.ViewUser.equipFragments.Single();
+		row.RefreshItem(fragments.gid, fragments.count, fragments);
+		row.ClickButton();
+
+		Assert.Equal(13500001, Sent(s, PBBaseMessage.Action.g_synthesisEquip).synthesisEquip.request.gid);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Any(e => e.id == 703)));
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_693\"", s.Do("screen"));
+	}
+
+	const string ArtifactConf = "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 1, \"maxLevel\": 10 } ], \"artExpConf\": { \"quality2NeedExp\": [ 10, 20, 30, 40, 50, 60, 70, 80, 90, 100 ] } }";
+	const string WornArtifact = "{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 }, { \"id\": 802, \"gid\": 31000001 } ], "
+		+ "\"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"artifactId\": 801 } ] }";
+
+	// The hero's artifact slot shows its worn artifact's screen.
+	static GUIFrame OpenWornArtifact(Session s)
+	{
+		OpenHeroInfo(s);
+		s.Do("button OnArtifactClickMsg");
+		Shown(s, GUIFrameID.ArtifactInfoFrame);
+		return App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactInfoFrame);
+	}
+
+	[Fact]
+	public void Artifacts_EnhancingTheWornArtifactWithTheSpareOne_SendsBothAndTellsTheNewLevel()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ArtifactConf, WornArtifact);
+		// Its enhance, auto choice and enhance buttons (prefab data) call the screens' own functions.
+		OpenWornArtifact(s).CallWapperFunction("OnEnhanceButton");
+		Shown(s, GUIFrameID.ArtifactEnhanceFrame);
+		GUIFrame enhance = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEnhanceFrame);
+		// Nothing chosen to feed it: the game's message, and nothing sent.
+		enhance.CallWapperFunction("OnEnhance");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_327\"", s.Do("screen"));
+		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ARTIFACT_ENHANCE);
+		enhance.CallWapperFunction("OnAutoSelect");
+		s.Reply("ARTIFACT_ENHANCE", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"level\": 1 } ] } } }");
+		enhance.CallWapperFunction("OnEnhance");
+
+		PBArtifactEnhanceMessage.PBRequest request = Sent(s, PBBaseMessage.Action.ARTIFACT_ENHANCE).artifactEnhance.request;
+		Assert.Equal(new long[] { 802 }, request.artifacts);
+		Assert.Equal(801, request.enhanceId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(a => a.id == 801).level == 1));
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_329\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void Artifacts_EvolvingTheWornArtifactTakesItsMaterial_AndShowsTheEvolvedOne()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ArtifactConf.Replace("\"quality\": 2,", "\"quality\": 4, \"starConf\": [ { \"gold\": 10, \"materials\": [ 31000001, 1 ] }, { \"gold\": 20 }, {} ],"), WornArtifact);
+		OpenWornArtifact(s).CallWapperFunction("OnEvolveClick");
+		Shown(s, GUIFrameID.ArtifactEvolveFrame);
+
+		s.Reply("ARTIFACT_STAR_LEVEL_UP", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1 } ] } } }");
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEvolveFrame).CallWapperFunction("OnEvolveClick");
+		PBArtifactStarLevelUpMessage.PBRequest request = Sent(s, PBBaseMessage.Action.ARTIFACT_STAR_LEVEL_UP).artifactStarLevelUp.request;
+		Assert.Equal(801, request.artId);
+		Assert.Equal(new long[] { 802 }, request.materialId);
+		Shown(s, GUIFrameID.ArtifactEvolveConformFrame);
+		Assert.Equal(1, App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(a => a.id == 801).starLevel);
+	}
+
+	[Fact]
+	public void Artifacts_TheArtifactAltarCombinesTheFragmentsIntoTheArtifact()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ArtifactConf.Replace("\"type\": 1,", "\"type\": 2, \"synConf\": [ { \"gid\": 31500001, \"count\": 1 } ],")
+			.Replace("\"artExpConf\"", "\"artiFragments\": [ { \"gid\": 31500001, \"nameId\": \"art_frag\", \"synthesisArtifactGid\": 31000001 } ], \"artExpConf\""),
+			"{ \"hasArtifactFragment\": true, \"heroArtFragments\": [ { \"gid\": 31500001, \"count\": 1 } ] }");
+		// The artifact altar is a home building (scene data): its tap opens the synthesis screen.
+		var building = new GameObject("ArtFact");
+		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.ArtFact;
+		UICamera.Notify(building, "OnClick", null);
+		Shown(s, GUIFrameID.ArtifactSynthesisFrame);
+
+		// Its combine button (prefab data) calls the screen's own function.
+		s.Reply("PB_SYNTHESIS_ARTIFACT", "{ \"commonResponse\": { \"create\": { \"artfacts\": [ { \"id\": 803, \"gid\": 31000001 } ] } } }");
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactSynthesisFrame).CallWapperFunction("SynthesisArtifact");
+		Assert.Equal(31000001, Sent(s, PBBaseMessage.Action.PB_SYNTHESIS_ARTIFACT).synthesisArtifact.request.gid);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Any(a => a.id == 803)));
+		s.Do("frames 20");
+	}
+
+	[Fact]
+	public void Heroes_TheSkillTabRaisesTheFirstSkillAsFarAsTheGoldGoes()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"skillConf\": [ { \"gid\": 40000001, \"nameId\": \"skill_1\", \"triggerTypeEnum\": \"tapToLaunch\", \"newLevelConf\": { \"levelUpType\": 1 } } ], \"skillNewLevelCosts\": [ { \"levelUpType\": 1, \"costGold\": [ 10, 20, 40 ] } ] }",
+			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001 } ] }");
+		OpenHeroInfo(s);
+		s.Do("button TabSkillMsg");
+		// The tab's skill buttons (prefab data): the first one, whose effect plays on the raise.
+		GUIFrame info = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame);
+		SkillItem skillButton = Slot<SkillItem>(info, "SkillItem");
+		skillButton.GoEffect = new GameObject("Effect");
+		info.Root.GetComponent<HeroInformationFrameWapper>().SkillObjs = new[] { skillButton.gameObject };
+
+		s.Reply("PB_ENHANCE_HERO_SKILL", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001, \"skill1Level\": 1 } ] } } }");
+		s.Do("button SkillOneClickMsg");
+		PBEnhanceHeroSkillMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_ENHANCE_HERO_SKILL).enhanceHeroSkill.request;
+		Assert.Equal(501, request.heroId);
+		Assert.Equal(1, request.pos);
+		// Two levels' gold is there, but a skill goes no higher than its hero's level.
+		Assert.Equal(1, request.addLevel);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().skill1Level == 1));
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1716\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void Heroes_AnExpVoucherOfTheBagIsFedToTheTappedHero_AndSentWhenTheListCloses()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"items\": [ { \"gid\": 18000005, \"type\": 9, \"nameId\": \"item_voucher\", \"exp\": 60, \"canUse\": true } ] }",
+			"{ \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 2 } ] }");
+		s.Do("button ButtonInventroyMsg");
+		Shown(s, GUIFrameID.BagFrame);
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		view.PBViewItem voucher = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
+		row.RefreshItem(voucher.gid, voucher.count, voucher);
+		row.ClickButton();
+
+		// Its use opens the hero list for the exp; a tap on the hero's card feeds it one.
+		Shown(s, GUIFrameID.HeroListFrame);
+		Assert.True(Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().Any(c => c.gameObject.activeInHierarchy)));
+		UICamera.Notify(Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy).gameObject, "OnClick", null);
+		Assert.Equal(60, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().xp);
+
+		s.Reply("g_itemUse", "{ \"commonResponse\": { \"update\": { \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 1 } ] } } }");
+		s.Do("button CloseHeroList");
+		PBItemUseMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_itemUse).itemUse.request;
+		Assert.Equal(14, request.userItemId);
+		Assert.Equal(1, request.count);
+		Assert.Equal(501, request.targetId);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single().count == 1));
+	}
+
 	// The checks that these jobs make before they send: the game's own message, and nothing sent.
 	[Fact]
 	public void Checks_AHeroBelowTheLevelsToEvolveOrStarUp_AndABoxWithoutItsKey_ShowTheGamesMessage_AndSendNothing()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"globalConf\": { \"heroStarLevel\": 10 }, \"items\": [ { \"gid\": 18000003, \"type\": 1, \"nameId\": \"item_box\", \"boxGid\": 18000004, \"canUse\": true }, { \"gid\": 18000004, \"nameId\": \"item_key\" } ] }",
-			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ], \"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ] }");
+		LoginWithHeroes(s, "{ \"globalConf\": { \"heroStarLevel\": 10 }, \"items\": [ { \"gid\": 18000003, \"type\": 1, \"nameId\": \"item_box\", \"boxGid\": 18000004, \"canUse\": true }, { \"gid\": 18000004, \"nameId\": \"item_key\" } ], "
+			+ SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"gemSlot\": 1,").TrimStart('{'),
+			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ], \"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ], " + WornSword.TrimStart('{'));
 		OpenHeroInfo(s);
 
 		// Its next evolution needs level 5 (evolveLevel[1]); the hero is level 1.
@@ -272,6 +587,12 @@ public class HeroTests
 		s.Do("button HeroImproveMsg");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_1796\"", s.Do("screen"));
+		// A sword whose gem slot is empty can't be upgraded.
+		OpenWornSword(s);
+		s.Do("button EquipInfo_Upgrade");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1045\"", s.Do("screen"));
+		s.Do("button CloseEquipInforMsg");
 
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
@@ -283,6 +604,15 @@ public class HeroTests
 		row.ClickButton();
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_531\"", s.Do("screen"));
+		// An altar with nothing chosen sacrifices nothing.
+		OpenAltar(s);
+		s.Do("button HeroSacrificeMsg");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_429\"", s.Do("screen"));
+		// Nor does it decompose nothing.
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroAltarFrame).CallWapperFunction("OnDecompose");
+		s.Do("frames 3");
+		Assert.Contains("MessageLabel: label \"text_1040\"", s.Do("screen"));
 
 		Assert.All(s.Server.Received, m => Assert.Equal(PBBaseMessage.Action.ACTION_LOGIN, m.action));
 		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.CommonDialogFrame));
