@@ -453,4 +453,29 @@ public class AccountTests
 		Assert.IsType<LoginState>(App.Game.GameStateMgr.ActiveState);
 		Assert.True(Open(GUIFrameID.QuickLoginFrame));
 	}
+
+	[Fact]
+	public void SpeakerTest_RecordsFromTheMicrophone_AndPlaysBackWhatWasRecorded()
+	{
+		using var s = new Session();
+		s.Login();
+		s.Do("button OpenChatMsg");
+		Assert.True(Session.Until(() => Open(GUIFrameID.TalkFrame)));
+		s.Do("button SpeakMsg");
+		Assert.True(Session.Until(() => Open(GUIFrameID.SpeakerTestFrame)));
+		s.Do("frames 2");
+		var test = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.SpeakerTestFrame).Root.GetComponent<SpeakerTestFrameWrapper>();
+
+		// Held on the record button, then let go: the silent microphone's clip is played back.
+		s.Do("button SpeakerTest(Clone)/OnRecord");
+		s.Do("frames 2");
+		Assert.True(test.RecordBtnPressedLabel.gameObject.activeSelf && !test.RecordBtnUnpressedLabel.gameObject.activeSelf);
+		float pressed = UnityEngine.Time.time;
+		Session.Until(() => UnityEngine.Time.time > pressed + 1.6f);
+		s.Do("button SpeakerTest(Clone)/OnStopRecord");
+		s.Do("frames 2");
+		Assert.True(test.RecordAudio.isPlaying && test.RecordBtnUnpressedLabel.gameObject.activeSelf && !test.RecordBtnPressedLabel.gameObject.activeSelf);
+		Assert.Equal("Microphone", test.RecordAudio.clip.name);
+		Assert.True(Shows(s, "SpeakerTest(Clone)/InfoLabel: label \"2s\""));
+	}
 }
