@@ -346,6 +346,27 @@ public class ShopTests
 		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.ArenaShopExchange);
 	}
 
+	[Fact]
+	public void AllianceShop_FromTheAlliancesEntrance_ExchangesAnItemForItsCoins()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""allianceMember"": { ""allianceCoin"": 50 },
+				""alliance"": { ""userHasAlliance"": true, ""allianceSimple"": { ""key"": 7, ""allianceName"": ""Bears"", ""level"": 1 } } },
+			""conf"": { ""allianceLevelConf"": [ {}, { ""level"": 1 } ], ""allianceShopConf"": [ { ""gid"": 501, ""itemGid"": 18000001, ""itemCount"": 1, ""scoreCount"": 30, ""dailyQuantity"": 2, ""allianceLevel"": 1 } ] } }");
+		s.Reply("AllianceShopExchange", @"{ ""commonResponse"": { ""city"": { ""allianceMember"": { ""allianceCoin"": 20 }, ""buyRecord"": [ { ""gid"": 501, ""dailyCount"": 1 } ] } } }");
+
+		s.Do("button ButtonAllianceMsg");
+		Open(s, GUIFrameID.AllianceEntranceFrame);
+		s.Do("click AllianceEntrance(Clone)/BtnEntry2");
+		string shop = Open(s, GUIFrameID.ArenaShopFrame);
+		Assert.Contains("ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/LabelNeedNum: label \"30\"", Open(s, GUIFrameID.ArenaShopFrame));
+		s.Do("click ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/ButtonExchange");
+
+		Assert.Equal(501, Got(s, PBBaseMessage.Action.AllianceShopExchange).allianceShopExchange.request.gid);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleShopItemGO(Clone)/LabelAlreadyNum: label \"1\"")));
+		Assert.Contains("ArenaShop(Clone)/Score: label \"20\"", s.Do("screen"));
+	}
+
 	// The checks that these jobs rest on: each harmless mistake shows the game's own message and sends nothing.
 	[Fact]
 	public void Mistakes_TooFewDiamonds_ALevelTooLow_NoDiamondSale_ShowTheGamesMessage_AndSendNothing()
