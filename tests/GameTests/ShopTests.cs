@@ -359,7 +359,8 @@ public class ShopTests
 		Open(s, GUIFrameID.AllianceEntranceFrame);
 		s.Do("click AllianceEntrance(Clone)/BtnEntry2");
 		string shop = Open(s, GUIFrameID.ArenaShopFrame);
-		Assert.Contains("ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/LabelNeedNum: label \"30\"", Open(s, GUIFrameID.ArenaShopFrame));
+		Assert.Contains("ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/LabelNeedNum: label \"30\"", shop);
+		Assert.Contains("BattleShopItemGO(Clone)/LabelAlreadyNum: label \"2\"", shop);
 		s.Do("click ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/ButtonExchange");
 
 		Assert.Equal(501, Got(s, PBBaseMessage.Action.AllianceShopExchange).allianceShopExchange.request.gid);
