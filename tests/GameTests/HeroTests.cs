@@ -664,4 +664,54 @@ public class HeroTests
 		Shown(s, GUIFrameID.HeroBreakOutFrame);
 		Assert.Equal(2, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().star);
 	}
+
+	[Fact]
+	public void Fate_TheCurrentStarOfTheHerosFateScreen_SendsItsLevelForItsStarsAndGold()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"globalConf\": { \"destinyLevel\": 1 }, \"attributeConfs\": [ { \"gid\": 1, \"attr\": \"attack\", \"nameId\": \"attr_attack\" } ], \"heroDestinyConf\": [ "
+			+ "{ \"destinyLevel\": 1, \"nameId\": \"fate_1\", \"quality\": 1, \"needStar\": 2, \"needGold\": 50, \"attr1Type\": \"attack\", \"att1Value\": 7 }, "
+			+ "{ \"destinyLevel\": 2, \"nameId\": \"fate_2\", \"quality\": 2 }, { \"destinyLevel\": 3, \"nameId\": \"fate_3\", \"quality\": 3 } ] }",
+			"{ \"destiny\": { \"level\": 0, \"battleStar\": 3 } }");
+		OpenHeroInfo(s);
+		s.Do("button OnFateClick");
+		Shown(s, GUIFrameID.FateFrame);
+
+		// The three stars are the screen's prefab data: placeholders of them are put in, and the screen redrawn.
+		GUIFrame fate = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FateFrame);
+		FateFrameWrapper wrapper = fate.Root.GetComponent<FateFrameWrapper>();
+		wrapper.FateItems = Enumerable.Range(0, 3).Select(i => Slot<FateStarItem>(fate, "FateStarItem").gameObject).ToArray();
+		wrapper.OrgTransform = wrapper.FateItems.Select(item => item.transform).ToArray();
+		FateFrame.Instance.RefreshUI();
+		string shown = s.Do("screen");
+		Assert.Contains("FateAttrLabel: label \"attr_attack\"", shown);
+		Assert.Contains("FateAttrValueLabel: label \"+7\"", shown);
+		Assert.Contains("FateStarItem(Clone)/Name: label \"fate_1\"", shown);
+
+		// The current star (the middle one) is tapped: the user holds its stars and gold.
+		UICamera.Notify(wrapper.FateItems[1], "OnClick", null);
+		Assert.Equal(1, Sent(s, PBBaseMessage.Action.PB_DESTINY_UPGRADE).destinyUpgrade.request.nextLevel);
+	}
+
+	[Fact]
+	public void Artifacts_WashingTheWornArtifactsStarAttributeForGold_SendsItsStarAndShowsTheNewAttribute()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ArtifactConf.Replace("\"quality\": 2,", "\"quality\": 4, \"starConf\": [ { \"gold\": 10 }, { \"gold\": 20, \"refreshGold\": 30, \"refreshMojo\": 3 }, {} ],")
+			.Replace("\"artExpConf\"", "\"attributeConfs\": [ { \"gid\": 1, \"attr\": \"attack\", \"nameId\": \"attr_attack\" }, { \"gid\": 2, \"attr\": \"hp\", \"nameId\": \"attr_hp\" } ], "
+				+ "\"artStarAttributes\": [ { \"gid\": 1, \"nameId\": \"star_attack\", \"ability\": \"attack\", \"abilityValue\": 5 }, "
+				+ "{ \"gid\": 2, \"nameId\": \"star_hp\", \"ability\": \"hp\", \"abilityValue\": 9 } ], \"artExpConf\""),
+			WornArtifact.Replace("\"heroId\": 501 }", "\"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 1 ] }"));
+		OpenWornArtifact(s).CallWapperFunction("OnWashClick");
+		Shown(s, GUIFrameID.ArtifactWashFrame);
+		Assert.Contains("AttrGrid/BasicAttri/AttrName: label \"attr_attack\"", s.Do("screen"));
+		Assert.Contains("GoldWashNum: label \"30\"", s.Do("screen"));
+
+		s.Reply("ARTIFACT_STAR_ATTR_RANDOM", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 2 ] } ] } } }");
+		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWashFrame).CallWapperFunction("OnGoldWash");
+		PBArtifactStarAttrRandomMessage.PBRequest request = Sent(s, PBBaseMessage.Action.ARTIFACT_STAR_ATTR_RANDOM).artifactStarAttrRandom.request;
+		Assert.Equal(801, request.artId);
+		Assert.Equal(1, request.starLevel);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("AttrGrid/BasicAttri/AttrValue: label \"+9\"")));
+	}
 }
