@@ -156,7 +156,7 @@ public class GameServer
 		return reply.Deserialize(type, json);
 	}
 
-	private static void LayOver(JsonObject under, JsonObject over)
+	public static void LayOver(JsonObject under, JsonObject over)
 	{
 		foreach (KeyValuePair<string, JsonNode> field in over)
 		{

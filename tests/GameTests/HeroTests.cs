@@ -35,23 +35,12 @@ public class HeroTests
 	{
 		var login = JsonNode.Parse(File.ReadAllText(Path.Combine(s.DataFolder, "ACTION_LOGIN.json"))).AsObject();
 		string conf = Conf.Replace("HERO(20000001)", Hero.Replace("GID", "20000001")).Replace("HERO(22000004)", Hero.Replace("GID", "22000004"));
-		LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(conf).AsObject());
-		LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(City).AsObject());
-		LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(moreConf).AsObject());
-		LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(moreCity).AsObject());
+		GameServer.LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(conf).AsObject());
+		GameServer.LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(City).AsObject());
+		GameServer.LayOver(login["commonResponse"]["conf"].AsObject(), JsonNode.Parse(moreConf).AsObject());
+		GameServer.LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(moreCity).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
-	}
-
-	static void LayOver(JsonObject under, JsonObject over)
-	{
-		foreach (var field in over.ToList())
-		{
-			if (field.Value is JsonObject inner && under[field.Key] is JsonObject below)
-				LayOver(below, inner);
-			else
-				under[field.Key] = field.Value?.DeepClone();
-		}
 	}
 
 	// A prefab button that sends its GUI message with a number (QuickParamButton), tapped.
@@ -73,12 +62,6 @@ public class HeroTests
 		s.Do("frames 3");
 	}
 
-	static PBBaseMessage Sent(Session s, PBBaseMessage.Action action)
-	{
-		Session.Until(() => s.Server.Received.Any(m => m.action == action));
-		return s.Server.Received.LastOrDefault(m => m.action == action);
-	}
-
 	[Fact]
 	public void Bag_OpensFromTheMainUI_ResortsAndUsesAnItem_TheReplysGoldReachesTheUser()
 	{
@@ -88,7 +71,7 @@ public class HeroTests
 		Shown(s, GUIFrameID.BagFrame);
 
 		TapParamButton("SortBag", 0);
-		Assert.Equal(PBResortBagMessage.Category.ITEM, Sent(s, PBBaseMessage.Action.g_resortBag).resortBag.request.category);
+		Assert.Equal(PBResortBagMessage.Category.ITEM, s.Sent(PBBaseMessage.Action.g_resortBag).resortBag.request.category);
 
 		// A row of the bag is prefab data: its slot's BagItem, shown the gold bag, and its use button tapped.
 		s.Reply("g_itemUse", "{ \"commonResponse\": { \"city\": { \"gold\": 1500 } }, \"response\": {} }");
@@ -100,7 +83,7 @@ public class HeroTests
 		row.RefreshItem(gold.gid, gold.count, gold);
 		row.ClickButton();
 
-		Assert.Equal(12, Sent(s, PBBaseMessage.Action.g_itemUse).itemUse.request.userItemId);
+		Assert.Equal(12, s.Sent(PBBaseMessage.Action.g_itemUse).itemUse.request.userItemId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 1500));
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame));
 	}
@@ -124,7 +107,7 @@ public class HeroTests
 		Shown(s, GUIFrameID.CommonDialogFrame);
 		s.Do("button CommonDialogSure");
 
-		PBEvolveHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EVOLVE_HERO).evolveHero.request;
+		PBEvolveHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EVOLVE_HERO).evolveHero.request;
 		Assert.Equal(20000001, request.heroGid);
 		Assert.Equal(1, request.nextStar);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().upgrade == 1));
@@ -163,7 +146,7 @@ public class HeroTests
 		view.PBViewEquip sword = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single();
 		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(sword));
 
-		PBEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
+		PBEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
 		Assert.Equal(701, request.equipId);
 		Assert.Equal(501, request.heroId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().heroId == 501 && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
@@ -187,7 +170,7 @@ public class HeroTests
 		choice.CallWapperFunction("ChooseRune", 27000001);
 		choice.CallWapperFunction("ConfirmRunChoose");
 
-		Assert.Equal(new[] { 27000001 }, Sent(s, PBBaseMessage.Action.PB_EQUIP_RUNE).equipRune.request.runeGid);
+		Assert.Equal(new[] { 27000001 }, s.Sent(PBBaseMessage.Action.PB_EQUIP_RUNE).equipRune.request.runeGid);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
 		Assert.Equal(new[] { 27000001 }, App.Game.DataSysMgr.DataSysUser.ViewUser.runes);
 		Assert.Equal(new[] { 27000001 }, ((DataSysRune)App.Game.DataSysMgr.GetDataSys(304)).EquipedRune);
@@ -211,7 +194,7 @@ public class HeroTests
 		item.SetDataImpl(App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(), false, 501);
 		item.OnWearBtn();
 
-		PBEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
+		PBEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
 		Assert.Equal(801, request.equipId);
 		Assert.Equal(6, request.equipPos);
 		Assert.Equal(501, request.heroId);
@@ -248,7 +231,7 @@ public class HeroTests
 
 		s.Reply("g_gemInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
 		s.Do("click GemInlayConfirm(Clone)/InlayButton");
-		PBGemInlayMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_gemInlay).gemInlay.request;
+		PBGemInlayMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_gemInlay).gemInlay.request;
 		Assert.Equal(701, request.equipId);
 		Assert.Equal(new long[] { 901 }, request.gemId);
 		Assert.Equal(new[] { 0 }, request.slot);
@@ -278,7 +261,7 @@ public class HeroTests
 
 		s.Reply("PB_UN_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001 } ] } } }");
 		s.Do("button EquipInfo_TakeOff");
-		PBUnEquipHeroMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_UN_EQUIP_HERO).unEquipHero.request;
+		PBUnEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_UN_EQUIP_HERO).unEquipHero.request;
 		Assert.Equal(1, request.equipPos);
 		Assert.Equal(501, request.heroId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().heroId == 0));
@@ -299,7 +282,7 @@ public class HeroTests
 
 		s.Reply("g_equipEnhance", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"level\": 1 } ] } } }");
 		s.Do("button CloseEquipInforMsg");
-		PBEquipEnhanceMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipEnhance).equipEnhance.request;
+		PBEquipEnhanceMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_equipEnhance).equipEnhance.request;
 		Assert.Equal(701, request.key);
 		Assert.Equal(1, request.level);
 		Assert.Equal(1, request.count);
@@ -317,7 +300,7 @@ public class HeroTests
 
 		s.Reply("g_equipUpgrade", "{ \"response\": { \"newEquip\": { \"id\": 702, \"gid\": 13000002, \"heroId\": 501 } } }");
 		s.Do("button EquipInfo_Upgrade");
-		Assert.Equal(701, Sent(s, PBBaseMessage.Action.g_equipUpgrade).equipUpgrade.request.key);
+		Assert.Equal(701, s.Sent(PBBaseMessage.Action.g_equipUpgrade).equipUpgrade.request.key);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("label \"equip_sword_2\"")));
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame));
 	}
@@ -342,7 +325,7 @@ public class HeroTests
 
 		s.Reply("g_equipLegendUpgrade", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"legend\": 1 } ] } } }");
 		s.Do("click EquipRefine(Clone)/ButtonRefine");
-		PBEquipLegendUpgradeMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipLegendUpgrade).equipLegendUpgrade.request;
+		PBEquipLegendUpgradeMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_equipLegendUpgrade).equipLegendUpgrade.request;
 		Assert.Equal(702, request.expendKey);
 		Assert.Equal(701, request.key);
 		Assert.Equal(1, request.nextLevel);
@@ -363,7 +346,7 @@ public class HeroTests
 		s.Do("click EquipInformation(Clone)/ButtonLevelUp");
 		Shown(s, GUIFrameID.CommonDialogFrame);
 		s.Do("button CommonDialogSure");
-		PBEquipBreakOutMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_equipBreakOut).equipBreakOut.request;
+		PBEquipBreakOutMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_equipBreakOut).equipBreakOut.request;
 		Assert.Equal(701, request.key);
 		Assert.Equal(1, request.nextStar);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().star == 1));
@@ -389,7 +372,7 @@ public class HeroTests
 		s.Do("button AutoSelectMsg");
 		s.Reply("PB_SACRIFICE_HERO", "{ \"commonResponse\": { \"delete\": { \"heroes\": [ { \"id\": 502, \"gid\": 22000004 } ] } }, \"response\": { \"rewards\": [ { \"type\": 2, \"count\": 5 } ] } }");
 		s.Do("button HeroSacrificeMsg");
-		Assert.Equal(new long[] { 502 }, Sent(s, PBBaseMessage.Action.PB_SACRIFICE_HERO).sacrificeHero.request.heros);
+		Assert.Equal(new long[] { 502 }, s.Sent(PBBaseMessage.Action.PB_SACRIFICE_HERO).sacrificeHero.request.heros);
 		Shown(s, GUIFrameID.ReceiveRewardFrame);
 		Assert.Equal(new long[] { 501 }, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Select(h => h.id));
 	}
@@ -408,7 +391,7 @@ public class HeroTests
 		altar.CallWapperFunction("OnDecompose");
 
 		// The worn sword stays; the spare one goes, its count sent as 0.
-		Assert.Equal(new long[] { 702, 13000001, 0 }, Sent(s, PBBaseMessage.Action.g_equipDecompose).equipDecompose.request.idList);
+		Assert.Equal(new long[] { 702, 13000001, 0 }, s.Sent(PBBaseMessage.Action.g_equipDecompose).equipDecompose.request.idList);
 		Shown(s, GUIFrameID.ReceiveRewardFrame);
 		Assert.Equal(new long[] { 701 }, App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Select(e => e.id));
 	}
@@ -430,7 +413,7 @@ public class HeroTests
 		row.RefreshItem(fragments.gid, fragments.count, fragments);
 		row.ClickButton();
 
-		Assert.Equal(13500001, Sent(s, PBBaseMessage.Action.g_synthesisEquip).synthesisEquip.request.gid);
+		Assert.Equal(13500001, s.Sent(PBBaseMessage.Action.g_synthesisEquip).synthesisEquip.request.gid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Any(e => e.id == 703)));
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_693\"", s.Do("screen"));
@@ -467,7 +450,7 @@ public class HeroTests
 		s.Reply("ARTIFACT_ENHANCE", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"level\": 1 } ] } } }");
 		enhance.CallWapperFunction("OnEnhance");
 
-		PBArtifactEnhanceMessage.PBRequest request = Sent(s, PBBaseMessage.Action.ARTIFACT_ENHANCE).artifactEnhance.request;
+		PBArtifactEnhanceMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_ENHANCE).artifactEnhance.request;
 		Assert.Equal(new long[] { 802 }, request.artifacts);
 		Assert.Equal(801, request.enhanceId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(a => a.id == 801).level == 1));
@@ -485,7 +468,7 @@ public class HeroTests
 
 		s.Reply("ARTIFACT_STAR_LEVEL_UP", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1 } ] } } }");
 		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEvolveFrame).CallWapperFunction("OnEvolveClick");
-		PBArtifactStarLevelUpMessage.PBRequest request = Sent(s, PBBaseMessage.Action.ARTIFACT_STAR_LEVEL_UP).artifactStarLevelUp.request;
+		PBArtifactStarLevelUpMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_STAR_LEVEL_UP).artifactStarLevelUp.request;
 		Assert.Equal(801, request.artId);
 		Assert.Equal(new long[] { 802 }, request.materialId);
 		Shown(s, GUIFrameID.ArtifactEvolveConformFrame);
@@ -508,7 +491,7 @@ public class HeroTests
 		// Its combine button (prefab data) calls the screen's own function.
 		s.Reply("PB_SYNTHESIS_ARTIFACT", "{ \"commonResponse\": { \"create\": { \"artfacts\": [ { \"id\": 803, \"gid\": 31000001 } ] } } }");
 		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactSynthesisFrame).CallWapperFunction("SynthesisArtifact");
-		Assert.Equal(31000001, Sent(s, PBBaseMessage.Action.PB_SYNTHESIS_ARTIFACT).synthesisArtifact.request.gid);
+		Assert.Equal(31000001, s.Sent(PBBaseMessage.Action.PB_SYNTHESIS_ARTIFACT).synthesisArtifact.request.gid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Any(a => a.id == 803)));
 		s.Do("frames 20");
 	}
@@ -529,7 +512,7 @@ public class HeroTests
 
 		s.Reply("PB_ENHANCE_HERO_SKILL", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001, \"skill1Level\": 1 } ] } } }");
 		s.Do("button SkillOneClickMsg");
-		PBEnhanceHeroSkillMessage.PBRequest request = Sent(s, PBBaseMessage.Action.PB_ENHANCE_HERO_SKILL).enhanceHeroSkill.request;
+		PBEnhanceHeroSkillMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_ENHANCE_HERO_SKILL).enhanceHeroSkill.request;
 		Assert.Equal(501, request.heroId);
 		Assert.Equal(1, request.pos);
 		// Two levels' gold is there, but a skill goes no higher than its hero's level.
@@ -562,7 +545,7 @@ public class HeroTests
 
 		s.Reply("g_itemUse", "{ \"commonResponse\": { \"update\": { \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 1 } ] } } }");
 		s.Do("button CloseHeroList");
-		PBItemUseMessage.PBRequest request = Sent(s, PBBaseMessage.Action.g_itemUse).itemUse.request;
+		PBItemUseMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_itemUse).itemUse.request;
 		Assert.Equal(14, request.userItemId);
 		Assert.Equal(1, request.count);
 		Assert.Equal(501, request.targetId);
@@ -644,7 +627,7 @@ public class HeroTests
 		var soul = (HeroImprintItem)Object.FindObjectsOfType(typeof(HeroImprintItem)).First(c => ((Component)c).gameObject.activeInHierarchy);
 		UICamera.Notify(soul.gameObject, "OnClick", null);
 
-		Assert.Equal(28000002, Sent(s, PBBaseMessage.Action.PB_CONVERT_SOUL_TO_HERO).convertSoulToHero.request.soulGid);
+		Assert.Equal(28000002, s.Sent(PBBaseMessage.Action.PB_CONVERT_SOUL_TO_HERO).convertSoulToHero.request.soulGid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Any(h => h.id == 502)));
 	}
 
@@ -660,7 +643,7 @@ public class HeroTests
 		Shown(s, GUIFrameID.CommonDialogFrame);
 		s.Do("button CommonDialogSure");
 
-		Assert.Equal(501, Sent(s, PBBaseMessage.Action.PB_HERO_BREAK_OUT).heroBreakOut.request.heroId);
+		Assert.Equal(501, s.Sent(PBBaseMessage.Action.PB_HERO_BREAK_OUT).heroBreakOut.request.heroId);
 		Shown(s, GUIFrameID.HeroBreakOutFrame);
 		Assert.Equal(2, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().star);
 	}
@@ -690,7 +673,7 @@ public class HeroTests
 
 		// The current star (the middle one) is tapped: the user holds its stars and gold.
 		UICamera.Notify(wrapper.FateItems[1], "OnClick", null);
-		Assert.Equal(1, Sent(s, PBBaseMessage.Action.PB_DESTINY_UPGRADE).destinyUpgrade.request.nextLevel);
+		Assert.Equal(1, s.Sent(PBBaseMessage.Action.PB_DESTINY_UPGRADE).destinyUpgrade.request.nextLevel);
 	}
 
 	[Fact]
@@ -709,7 +692,7 @@ public class HeroTests
 
 		s.Reply("ARTIFACT_STAR_ATTR_RANDOM", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 2 ] } ] } } }");
 		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWashFrame).CallWapperFunction("OnGoldWash");
-		PBArtifactStarAttrRandomMessage.PBRequest request = Sent(s, PBBaseMessage.Action.ARTIFACT_STAR_ATTR_RANDOM).artifactStarAttrRandom.request;
+		PBArtifactStarAttrRandomMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_STAR_ATTR_RANDOM).artifactStarAttrRandom.request;
 		Assert.Equal(801, request.artId);
 		Assert.Equal(1, request.starLevel);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("AttrGrid/BasicAttri/AttrValue: label \"+9\"")));

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -55,6 +56,14 @@ internal sealed class Session : IDisposable
 		string file = Path.Combine(DataFolder, action + ".json");
 		File.WriteAllText(file + ".tmp", json);
 		File.Move(file + ".tmp", file, true);
+	}
+
+	// The last message of that action that the server got, once it has got one (null after 20 s).
+	public rpc.PBBaseMessage Sent(rpc.PBBaseMessage.Action action)
+	{
+		Until(() => { lock (Server.Received) return Server.Received.Any(m => m.action == action); });
+		lock (Server.Received)
+			return Server.Received.LastOrDefault(m => m.action == action);
 	}
 
 	// The start as the Player makes it: the channel's sign-in, then Main, until the game has started.

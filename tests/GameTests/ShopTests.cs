@@ -25,21 +25,9 @@ public class ShopTests
 		string file = Path.Combine(s.DataFolder, "ACTION_LOGIN.json");
 		JsonNode login = JsonNode.Parse(File.ReadAllText(file));
 		foreach (string over in common)
-			Lay(login["commonResponse"].AsObject(), JsonNode.Parse(over).AsObject());
+			GameServer.LayOver(login["commonResponse"].AsObject(), JsonNode.Parse(over).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
-	}
-
-	static void Lay(JsonObject on, JsonObject over)
-	{
-		foreach (var field in over.ToList())
-		{
-			over.Remove(field.Key);
-			if (on[field.Key] is JsonObject inner && field.Value is JsonObject more)
-				Lay(inner, more);
-			else
-				on[field.Key] = field.Value;
-		}
 	}
 
 	static bool Shown(int frame)
@@ -53,12 +41,6 @@ public class ShopTests
 		Assert.True(Shown(frame));
 		s.Do("frames 2");
 		return s.Do("screen");
-	}
-
-	static PBBaseMessage Got(Session s, PBBaseMessage.Action action)
-	{
-		Session.Until(() => s.Server.Received.Any(m => m.action == action));
-		return s.Server.Received.LastOrDefault(m => m.action == action);
 	}
 
 	static DataSysUser User
@@ -79,7 +61,7 @@ public class ShopTests
 		Assert.Contains("ShopCount(Clone)/LabelTotalCost: label \"10\"", Open(s, GUIFrameID.ShopCountFrame));
 		s.Do("click ShopCount(Clone)/GOConfirmButton");
 
-		PBBaseMessage buy = Got(s, PBBaseMessage.Action.g_itemBuy);
+		PBBaseMessage buy = s.Sent(PBBaseMessage.Action.g_itemBuy);
 		Assert.Equal(18000001, buy.itemBuy.request.gid);
 		Assert.Equal(1, buy.itemBuy.request.buyCount);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_576\"")));
@@ -103,13 +85,13 @@ public class ShopTests
 		Assert.True(Shown(GUIFrameID.MysteryShopFrame));
 		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/LabelNeedNum: label \"20\"")));
 		s.Do("click MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/ButtonExchange");
-		Assert.Equal(401, Got(s, PBBaseMessage.Action.MysteryShopExchange).mysteryExchange.request.gid);
+		Assert.Equal(401, s.Sent(PBBaseMessage.Action.MysteryShopExchange).mysteryExchange.request.gid);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShopItem(Clone)/LabelAlreadyNum: label \"0\"")));
 
 		s.Do("button MysterShopRefresh");
 		Assert.Contains("label \"text_659\"", Open(s, GUIFrameID.CommonDialogFrame));
 		s.Do("button CommonDialogSure");
-		Assert.True(Got(s, PBBaseMessage.Action.MysteryRefresh).mysteryRefresh.request.useMojo);
+		Assert.True(s.Sent(PBBaseMessage.Action.MysteryRefresh).mysteryRefresh.request.useMojo);
 	}
 
 	[Fact]
@@ -128,7 +110,7 @@ public class ShopTests
 		Assert.Contains("Bistro(Clone)/LabGoldTenCost: label \"270\"", Open(s, GUIFrameID.BistroFrame));
 		s.Do("button GoldChestOne");
 
-		PBBaseMessage draw = Got(s, PBBaseMessage.Action.PB_RECRUIT_HERO);
+		PBBaseMessage draw = s.Sent(PBBaseMessage.Action.PB_RECRUIT_HERO);
 		Assert.Equal(1, draw.recruitHero.request.type);
 		Assert.False(draw.recruitHero.request.isTenRecruite);
 		Assert.True(Shown(GUIFrameID.BistroLotteryOneFrame));
@@ -149,7 +131,7 @@ public class ShopTests
 		s.Do("frames 2");
 		s.Do("click Shop(Clone)/table/itemPrefab1/GoBtnBuy");
 
-		Assert.Equal(1, Got(s, PBBaseMessage.Action.BuyVipReward).buyVipReward.request.vipLevel);
+		Assert.Equal(1, s.Sent(PBBaseMessage.Action.BuyVipReward).buyVipReward.request.vipLevel);
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"200\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 		Assert.Equal(30, User.ViewUser.mojo);
 	}
@@ -169,7 +151,7 @@ public class ShopTests
 		s.Do("type ChargeReward(Clone)/Input GIFT2026");
 		s.Do("button ChargeRewardMsg");
 
-		Assert.Equal("GIFT2026", Got(s, PBBaseMessage.Action.GetActivationCodeReward).getActivationCodeReward.request.actCode);
+		Assert.Equal("GIFT2026", s.Sent(PBBaseMessage.Action.GetActivationCodeReward).getActivationCodeReward.request.actCode);
 		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.GetActivationCodeReward);
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"7\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 	}
@@ -185,7 +167,7 @@ public class ShopTests
 		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", Open(s, GUIFrameID.BuyDiamondFrame));
 		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
 
-		Assert.Equal(7, Got(s, PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+		Assert.Equal(7, s.Sent(PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
 		s.Do("frames 5");
 		Assert.Equal(50, User.ViewUser.mojo);
 		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.PB_SYNC_MESSAGE);
@@ -193,7 +175,7 @@ public class ShopTests
 		// Only the test's own call pays: the platform's word that the purchase went through.
 		s.Reply("PB_SYNC_MESSAGE", @"{ ""commonResponse"": { ""city"": { ""mojo"": 110 } } }");
 		GameObject.Find("Main").SendMessage("TriggerPurchaseSuccess", User.MojoConfs[0].prices[0]);
-		Got(s, PBBaseMessage.Action.PB_SYNC_MESSAGE);
+		s.Sent(PBBaseMessage.Action.PB_SYNC_MESSAGE);
 		Assert.True(Session.Until(() => User.ViewUser.mojo == 110));
 		Assert.Contains("label \"text_895\"", s.Do("screen"));
 	}
@@ -208,7 +190,7 @@ public class ShopTests
 		s.Do("button AddYuanBaoMsg");
 		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"month_card\"", Open(s, GUIFrameID.BuyDiamondFrame));
 		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
-		Assert.Equal(9, Got(s, PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+		Assert.Equal(9, s.Sent(PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
 
 		GameObject.Find("Main").SendMessage("TriggerPurchaseSuccess", User.MojoConfs[0].prices[0]);
 		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
@@ -230,21 +212,21 @@ public class ShopTests
 		s.Do("button OpenTaskListMsg");
 		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"first_task\"", Open(s, GUIFrameID.TaskListFrame));
 		s.Do("click TaskList(Clone)/table/itemPrefab0/Complete");
-		Assert.Equal(77, Got(s, PBBaseMessage.Action.GetTaskReward).getTaskReward.request.taskId);
+		Assert.Equal(77, s.Sent(PBBaseMessage.Action.GetTaskReward).getTaskReward.request.taskId);
 
 		s.Do("button TaskListCloseMsg");
 		Session.Until(() => !App.Game.GUIFrameMgr.GetFrame(GUIFrameID.TaskListFrame).IsActive);
 		s.Do("button OpenDailyTaskListMsg");
 		Assert.Contains("TaskList(Clone)/table/itemPrefab0/nameLabel: label \"daily_task\"", Open(s, GUIFrameID.TaskListFrame));
 		s.Do("click TaskList(Clone)/table/itemPrefab0/Complete");
-		Assert.Equal(72000001, Got(s, PBBaseMessage.Action.GetDailyTaskReward).getDailyTaskReward.request.taskGId);
+		Assert.Equal(72000001, s.Sent(PBBaseMessage.Action.GetDailyTaskReward).getDailyTaskReward.request.taskGId);
 		Assert.True(Shown(GUIFrameID.TaskCompleteFrame));
 
 		// The guide's task: finished, so its button takes the reward.
 		s.Do("button GuideTaskMsg");
 		Assert.Contains("GuideTaskReward(Clone)/LabTaskStatus: label \"1/1\"", Open(s, GUIFrameID.GuideTaskRewardFrame));
 		s.Do("click GuideTaskReward(Clone)/BtnGo");
-		Assert.Equal(73000001, Got(s, PBBaseMessage.Action.RPC_GET_GUIDE_TASK_REWARD).getGuideTaskReward.request.taskGid);
+		Assert.Equal(73000001, s.Sent(PBBaseMessage.Action.RPC_GET_GUIDE_TASK_REWARD).getGuideTaskReward.request.taskGid);
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"15\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 	}
 
@@ -270,7 +252,7 @@ public class ShopTests
 		Assert.Contains("Activity(Clone)/GoActivityRechargingBonus/table/itemPrefab0/LabBtnTitle: label \"text_452\"", Open(s, GUIFrameID.ActivityFrame));
 		s.Do("click Activity(Clone)/GoActivityRechargingBonus/table/itemPrefab0/GoBtn");
 
-		PBBaseMessage take = Got(s, PBBaseMessage.Action.GetActivityReward);
+		PBBaseMessage take = s.Sent(PBBaseMessage.Action.GetActivityReward);
 		Assert.Equal(5, take.getActivityReward.request.activityId);
 		Assert.Equal(51, take.getActivityReward.request.valueInt);
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"5\"", Open(s, GUIFrameID.ReceiveRewardFrame));
@@ -288,7 +270,7 @@ public class ShopTests
 
 		s.Do("button ActMobileFeeMsg");
 		Assert.Contains("ActivityMobileFeeCharge(Clone)/LabTitle2: label \"fee_30\"", Open(s, GUIFrameID.ActivityMobileFeeChargeFrame));
-		Assert.Equal(7, Got(s, PBBaseMessage.Action.RPC_REFRESH_ACTIVITY).refreshActivity.request.activityId);
+		Assert.Equal(7, s.Sent(PBBaseMessage.Action.RPC_REFRESH_ACTIVITY).refreshActivity.request.activityId);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("ActivityMobileFeeCharge(Clone)/LabStatus2: label \"text_2310\"")));
 	}
 
@@ -305,7 +287,7 @@ public class ShopTests
 		Assert.Contains("Activity(Clone)/FundActiviy/JoinFundCost: label \"20\"", shown);
 		Assert.Contains("Activity(Clone)/FundActiviy/FundGrid/FundItem(Clone)/RewardMojo: label \"100\"", shown);
 		s.Do("button JoinInFund");
-		Assert.Equal(50000046, Got(s, PBBaseMessage.Action.g_itemBuy).itemBuy.request.gid);
+		Assert.Equal(50000046, s.Sent(PBBaseMessage.Action.g_itemBuy).itemBuy.request.gid);
 	}
 
 	[Fact]
@@ -318,7 +300,7 @@ public class ShopTests
 		s.Do("button SignInMsg");
 		Assert.Contains("ActivityReward(Clone)/SignGrid/SignItem(Clone)/LabIndex: label \"2\"", Open(s, GUIFrameID.ActivityRewardFrame));
 		s.Do("click ActivityReward(Clone)/SignGrid/SignItem(Clone)");
-		Assert.Equal(23, Got(s, PBBaseMessage.Action.GetActivityReward).getActivityReward.request.activityId);
+		Assert.Equal(23, s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request.activityId);
 		Assert.True(Shown(GUIFrameID.ReceiveRewardFrame));
 
 		s.Do("button VipInfoMsg");
@@ -336,13 +318,13 @@ public class ShopTests
 		s.Do("button OpenBattleMsg");
 		Assert.True(Shown(GUIFrameID.BattleListFrame));
 		s.Do("button TopListMsg");
-		Got(s, PBBaseMessage.Action.PB_GET_PVP_TOP_REANK);
+		s.Sent(PBBaseMessage.Action.PB_GET_PVP_TOP_REANK);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleList(Clone)/TopGrid/TopItem(Clone)/LabName: label \"Champion\"")));
 
 		s.Do("button OnMysteriousShopOpen");
 		Assert.Contains("ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/LabelNeedNum: label \"100\"", Open(s, GUIFrameID.ArenaShopFrame));
 		s.Do("click ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/ButtonExchange");
-		Assert.Equal(301, Got(s, PBBaseMessage.Action.ArenaShopExchange).arenaShopExchange.request.gid);
+		Assert.Equal(301, s.Sent(PBBaseMessage.Action.ArenaShopExchange).arenaShopExchange.request.gid);
 		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.ArenaShopExchange);
 	}
 
@@ -363,7 +345,7 @@ public class ShopTests
 		Assert.Contains("BattleShopItemGO(Clone)/LabelAlreadyNum: label \"2\"", shop);
 		s.Do("click ArenaShop(Clone)/GridBattleShop/BattleShopItemGO(Clone)/ButtonExchange");
 
-		Assert.Equal(501, Got(s, PBBaseMessage.Action.AllianceShopExchange).allianceShopExchange.request.gid);
+		Assert.Equal(501, s.Sent(PBBaseMessage.Action.AllianceShopExchange).allianceShopExchange.request.gid);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleShopItemGO(Clone)/LabelAlreadyNum: label \"1\"")));
 		Assert.Contains("ArenaShop(Clone)/Score: label \"20\"", s.Do("screen"));
 	}

@@ -20,8 +20,8 @@ namespace userconfigs
         [global::ProtoBuf.ProtoMember(7, Name=@"type")]
         public int type { get; set; }
 
-        [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
         // FUND and RECHARGING_BONUS carry the numbers that their pages read the activity under (1010, 1101).
+        [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
         public enum PBActivityType
         {
             [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_RANK_POWER_REWARD", Value=0)] ACTIVITY_RANK_POWER_REWARD = 0,
