@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class PlayerInput
 {
-	const string Commands = "click PATH, button NAME, button PATH/NAME, type PATH TEXT, frames N, screen, quit";
+	const string Commands = "click PATH, button NAME, button PATH/NAME, button NAME VALUE, type PATH TEXT, frames N, screen, quit";
 
 	// Runs the line and gives back what it prints ("" for nothing).
 	public static string Run(string line)
@@ -63,11 +63,15 @@ public static class PlayerInput
 
 	// The prefab button whose QuickButton sends the GUI message: made, tapped, then gone. A button in a screen,
 	// button PATH/NAME, is its QuickButton that sends NAME up to the screen's wrapper (receiver UIRoot): made under
-	// the object at PATH, where it stays, and tapped.
+	// the object at PATH, where it stays, and tapped. button NAME VALUE is a QuickParamButton that carries VALUE:
+	// a number in _int and _long, else text in _string.
 	static string Button(string name)
 	{
 		if (name.Length == 0)
 			return "button NAME: the GUI message that the button sends.";
+		int space = name.IndexOf(' ');
+		if (space > 0)
+			return ParamButton(name.Substring(0, space), name.Substring(space + 1).Trim());
 		int slash = name.LastIndexOf('/');
 		if (slash > 0)
 		{
@@ -87,6 +91,24 @@ public static class PlayerInput
 		GameObject go = new GameObject(name);
 		QuickButton button = go.AddComponent<QuickButton>();
 		button.functionName = name;
+		UICamera.Notify(go, "OnClick", null);
+		UnityEngine.Object.DestroyImmediate(go);
+		return "";
+	}
+
+	static string ParamButton(string name, string value)
+	{
+		GameObject go = new GameObject(name);
+		QuickParamButton button = go.AddComponent<QuickParamButton>();
+		button.functionName = name;
+		long number;
+		if (long.TryParse(value, out number))
+		{
+			button._int = (int)number;
+			button._long = number;
+		}
+		else
+			button._string = value;
 		UICamera.Notify(go, "OnClick", null);
 		UnityEngine.Object.DestroyImmediate(go);
 		return "";
