@@ -50,7 +50,7 @@ public class SocialTests
 
 	// The alliance levels (counted from 0), the icons to choose from and the creation's price.
 	const string AllianceConf = "{ \"allianceLevelConf\": [ { \"level\": 0, \"maxMemberCount\": 10, \"xp\": 100 }, { \"level\": 1, \"maxMemberCount\": 20, \"xp\": 300, \"mojoExp\": 2, \"mojoScore\": 1 } ], "
-		+ "\"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" }, { \"gid\": 302, \"icon\": \"art2\" } ], \"globalConf\": { \"allianceCreateMojo\": 30, \"chatingLevel\": 2, \"worldChatCD\": 30 }, \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
+		+ "\"artifacts\": [ { \"gid\": 31000301, \"icon\": \"art1\" }, { \"gid\": 31000302, \"icon\": \"art2\" } ], \"globalConf\": { \"allianceCreateMojo\": 30, \"chatingLevel\": 2, \"worldChatCD\": 30 }, \"heroDestinyConf\": [ { \"attr1Type\": 100 } ] }";
 
 	// A destiny level, which the players' portraits read (its attribute by number: ConfigsLoader parses the
 	// attribute's name into the battle's AbilityType, and the config's names are not those).
@@ -64,7 +64,7 @@ public class SocialTests
 		s.Reply("ALLIANCE_SEARCH_NAME", "{ \"response\": { \"alliance\": { \"key\": 6, \"allianceName\": \"Tigers\", \"leaderName\": \"Tom\", \"level\": 1, \"count\": 3 } } }");
 		s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": {} }");
 		s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
-		s.Reply("ALLIANCE_CREATE", "{ \"commonResponse\": { \"city\": { \"allianceMember\": {}, \"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"icon\": 301 }, \"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 } ] } } } }");
+		s.Reply("ALLIANCE_CREATE", "{ \"commonResponse\": { \"city\": { \"allianceMember\": {}, \"alliance\": { \"userHasAlliance\": true, \"allianceSimple\": { \"key\": 7, \"allianceName\": \"Bears\", \"level\": 1, \"icon\": 31000301 }, \"hasMembers\": true, \"members\": [ { \"id\": 1, \"name\": \"Player\", \"title\": 2 } ] } } } }");
 		Login(s, AllianceConf, Me);
 
 		s.Do("button ButtonAllianceMsg");
@@ -90,7 +90,7 @@ public class SocialTests
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceCreateFrame));
 		s.Do("type AllianceCreate(Clone)/Name Bears");
 		Tap(s, GUIFrameID.AllianceCreateFrame, "CreateAlliance");
-		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CREATE, m => m.allianceCreate.request.name == "Bears" && m.allianceCreate.request.icon / 100 == 3));
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CREATE, m => m.allianceCreate.request.name == "Bears" && m.allianceCreate.request.icon / 100 == 310003));
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceMainFrame)));
 		s.Do("frames 5");
 		Assert.Contains("AllianceMain(Clone)/AllianceName: label \"Bears\"", s.Do("screen"));
@@ -165,6 +165,25 @@ public class SocialTests
 		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CONTRIBUTE, m => m.allianceContribute.request.mojo == 5));
 		// The reply's callback empties the field.
 		Assert.True(Session.Until(() => s.Do("screen").Contains("AllianceHostDashBoard(Clone)/InputDonate: input \"text_248\"")));
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceHostDashBoardFrame);
+
+		// A new icon: the icons in the prefab's rows of five; the second one chosen.
+		GUIFrame icons = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AllianceIconChooseFrame);
+		icons.TestLoad();
+		Transform iconRow = icons.Root.transform.Find("listPopulator/itemPrefab");
+		iconRow.gameObject.AddComponent<XDataAllianceIconContainer>().Items = Enumerable.Range(0, 5).Select(i => iconRow.Find("Icon" + i).gameObject).ToArray();
+		iconRow.gameObject.AddComponent<AllianceIconContainer>();
+		s.Reply("ALLIANCE_CHANGE_ICON", "{ \"commonResponse\": { \"city\": " + InAlliance.Replace("\"level\": 1, \"memberCount\"", "\"level\": 1, \"icon\": 31000302, \"memberCount\"") + " } }");
+		Tap(s, GUIFrameID.AllianceMainFrame, "OpenChooseIcon");
+		s.Do("frames 2");
+		Assert.Contains("AllianceIconChoose(Clone)/listPopulator/table/itemPrefab0/Icon1/Icon: sprite art2", s.Do("screen"));
+		s.Do("click AllianceIconChoose(Clone)/listPopulator/table/itemPrefab0/Icon1");
+		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CHANGE_ICON, m => m.allianceChangeIcon.request.icon == 31000302));
+		Assert.True(Session.Until(() => user.ViewUser.alliance.allianceSimple.icon == 31000302));
+		s.Do("frames 2");
+		screen = s.Do("screen");
+		Assert.DoesNotContain("AllianceIconChoose(Clone)", screen);
+		Assert.Contains("AllianceMain(Clone)/Icon/Icon: sprite art2", screen);
 	}
 
 	// A text field of the frame's prefab that shows its text on the label the frame reads.
@@ -222,17 +241,37 @@ public class SocialTests
 		var friends = (DataSysFriends)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS);
 		Assert.Equal(2, friends.Friends.Count);
 
+		// The prefab's rows: a row of two friends, each with its gift button; a received gift's row with its take button.
+		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FriendsFrame);
+		frame.TestLoad();
+		Transform row = frame.Root.GetComponentInChildren<LittleEmpire2.Base.InfiniteList.InfiniteListPopulator>().itemPrefab;
+		row.gameObject.AddComponent<XDataFriendItemGroup>().Items = new[] { row.Find("Item0").gameObject.AddComponent<XDataFriendItem>(), row.Find("Item1").gameObject.AddComponent<XDataFriendItem>() };
+		row.gameObject.AddComponent<FriendItemGroup>();
+		foreach (XDataFriendItem item in row.GetComponent<XDataFriendItemGroup>().Items)
+		{
+			item.BtnSend.AddComponent<XDataFriendItemSend>().Item = item.gameObject;
+			item.BtnSend.AddComponent<FriendItemSend>();
+		}
+		GameObject giftRow = frame.Root.GetComponent<FriendsFrameWrapper>().PowerItemObj;
+		giftRow.transform.Find("BtnGet").gameObject.AddComponent<XDataFriendItemGet>().Item = giftRow;
+		giftRow.transform.Find("BtnGet").gameObject.AddComponent<FriendItemGet>();
+
 		s.Do("button ButtonFriendsMsg");
 		s.Do("frames 5");
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FriendsFrame));
-		// A friend's place in the list (the prefab's row of two holds two of them).
-		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FriendsFrame).Root.transform.Find("Friend").gameObject;
-		row.AddComponent<FriendItem>().InitFriendItem(friends.Friends[11]);
-		s.Do("frames 1");
-		Assert.Contains("label \"Ann\"", s.Do("screen"));
+		string screen = s.Do("screen");
+		Assert.Contains("Friends(Clone)/table/itemPrefab0/Item0/Name: label \"Ann\"", screen);
+		Assert.Contains("Friends(Clone)/table/itemPrefab0/Item1/Name: label \"Bob\"", screen);
+
+		// A gift to the friend from his row: the reply marks it sent, and his row shows so.
+		s.Reply("FriendOptGift", "{ \"commonResponse\": { \"city\": { \"friendRelation\": [ { \"friendId\": 11, \"alreadySend\": true } ] } } }");
+		s.Do("click Friends(Clone)/table/itemPrefab0/Item0/BtnSend");
+		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.sendFriendId.SequenceEqual(new long[] { 11 })));
+		Assert.True(Session.Until(() => GameObject.Find("Friends(Clone)/table/itemPrefab0/Item0/BtnHasSent") != null));
+		Assert.Null(GameObject.Find("Friends(Clone)/table/itemPrefab0/Item0/BtnSend"));
 
 		// Player info, then a visit to the friend: his heroes.
-		s.Do("click Friends(Clone)/Friend");
+		s.Do("click Friends(Clone)/table/itemPrefab0/Item0");
 		s.Do("frames 5");
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerInteractionFrame));
 		s.Do("button VisitFriendMsg");
@@ -241,7 +280,7 @@ public class SocialTests
 		Assert.Equal("Ann", friends.VisitUser.name);
 
 		// Removing him.
-		s.Do("click Friends(Clone)/Friend");
+		s.Do("click Friends(Clone)/table/itemPrefab0/Item0");
 		s.Do("frames 5");
 		s.Do("button DeleteFriendMsg");
 		Assert.True(Got(s, PBBaseMessage.Action.DeleteFriend, m => m.deleteFriend.request.friendId == 11));
@@ -251,7 +290,13 @@ public class SocialTests
 		s.Do("button SendAllPowerMsg");
 		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.sendFriendId.SequenceEqual(new long[] { 12 })));
 		s.Do("button GetAllPowerMsg");
-		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.giftId.SequenceEqual(new long[] { 99 })));
+		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.friendId == 0 && m.friendOptGift.request.giftId.SequenceEqual(new long[] { 99 })));
+		// Or one, from its row in the gifts' tab.
+		s.Do("button FriendGiftMsg");
+		s.Do("frames 2");
+		Assert.Contains("Friends(Clone)/PowerGrid/PowerItemObj(Clone)/Name: label \"Bob\"", s.Do("screen"));
+		s.Do("click Friends(Clone)/PowerGrid/PowerItemObj(Clone)/BtnGet");
+		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.friendId == 12 && m.friendOptGift.request.giftId.SequenceEqual(new long[] { 99 })));
 
 		// Finding a user by name and asking him to be a friend.
 		Field(GUIFrameID.FindFriendFrame, "Anchor/Panel/InputName", "i#text_1021");
