@@ -165,7 +165,7 @@ public class SocialTests
 		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CONTRIBUTE, m => m.allianceContribute.request.mojo == 5));
 		// The reply's callback empties the field.
 		Assert.True(Session.Until(() => s.Do("screen").Contains("AllianceHostDashBoard(Clone)/InputDonate: input \"text_248\"")));
-		App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceHostDashBoardFrame);
+		Tap(s, GUIFrameID.AllianceHostDashBoardFrame, "CloseUI");
 
 		// A new icon: the icons in the prefab's rows of five; the second one chosen.
 		GUIFrame icons = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AllianceIconChooseFrame);
