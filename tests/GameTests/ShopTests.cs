@@ -350,6 +350,33 @@ public class ShopTests
 		Assert.Contains("ArenaShop(Clone)/Score: label \"20\"", s.Do("screen"));
 	}
 
+	[Fact]
+	public void CrusadeShop_FromTheExpeditionsScreen_ExchangesAnItemForCrusadeCoins()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""crusadeCoin"": 80, ""crusade"": {},
+				""crusadeShop"": { ""shopItem"": [ 601 ], ""leftRefreshTime"": 100 } },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1 }, ""vipConf"": [ { ""vipLevel"": 0 }, { ""vipLevel"": 1 }, { ""vipLevel"": 2 } ],
+				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_crusade"", ""taskLink"": 23 } ],
+				""crusadeShopConf"": [ { ""gid"": 601, ""itemGid"": 18000001, ""itemCount"": 1, ""scoreCount"": 30 } ] } }");
+		s.Reply("CrusadeShopExchange", @"{ ""commonResponse"": { ""city"": { ""crusadeCoin"": 50,
+			""crusadeShop"": { ""shopItem"": [ 601 ], ""buyItem"": [ 601 ], ""leftRefreshTime"": 100 } } } }");
+
+		s.Do("button OpenTaskListMsg");
+		Open(s, GUIFrameID.TaskListFrame);
+		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		Assert.Contains("ExpeditionMain(Clone)/CoinCount: label \"80\"", Open(s, GUIFrameID.ExpeditionMainFrame));
+		s.Do("button ExpeditionMain(Clone)/OnWarShop");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/LabelNeedNum: label \"30\"")));
+		s.Do("click MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/ButtonExchange");
+
+		Assert.Equal(601, s.Sent(PBBaseMessage.Action.CrusadeShopExchange).crusadeShopExchange.request.gid);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShopItem(Clone)/LabelAlreadyNum: label \"0\"")));
+		string shown = s.Do("screen");
+		Assert.Contains("MysteryShop(Clone)/LabelNumValue: label \"50\"", shown);
+		Assert.Contains("ToastUI(Clone)/MessageLabel: label \"text_669\"", shown);
+	}
+
 	// The checks that these jobs rest on: each harmless mistake shows the game's own message and sends nothing.
 	[Fact]
 	public void Mistakes_TooFewDiamonds_ALevelTooLow_NoDiamondSale_ShowTheGamesMessage_AndSendNothing()
