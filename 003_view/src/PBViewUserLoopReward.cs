@@ -16,9 +16,9 @@ namespace view
         [global::ProtoBuf.ProtoMember(5, Name=@"leftTime")]
         public long leftTime { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"mojo")]
-        public global::System.Collections.Generic.List<userconfigs.PBMojoConf> mojo { get; set; } = new global::System.Collections.Generic.List<userconfigs.PBMojoConf>();
+        public global::System.Collections.Generic.List<int> mojo { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(7, Name=@"rewardArr")]
-        public global::System.Collections.Generic.List<view.PBViewReward> rewardArr { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
+        public global::System.Collections.Generic.List<view.PBViewUserLoopReward.RewardArray> rewardArr { get; set; } = new global::System.Collections.Generic.List<view.PBViewUserLoopReward.RewardArray>();
         [global::ProtoBuf.ProtoMember(8, Name=@"serverOpenDay")]
         public int serverOpenDay { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"startTime")]
@@ -27,6 +27,8 @@ namespace view
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RewardArray")]
         public partial class RewardArray : global::ProtoBuf.IExtensible
         {
+            [global::ProtoBuf.ProtoMember(1, Name=@"reward")]
+            public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
 
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

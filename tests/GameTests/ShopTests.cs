@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -27,7 +28,26 @@ public class ShopTests
 		foreach (string over in common)
 			GameServer.LayOver(login["commonResponse"].AsObject(), JsonNode.Parse(over).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		// The reward screen's prefab lays its grid out five a line.
+		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
 		s.Login();
+	}
+
+	// A screen's prefab as far as its code indexes it: `count` blank slots in each fixed array of its wrapper.
+	static void Slots(string frame, Type twin, int count)
+	{
+		Component wrapper = ((GameObject)Resources.Load("Frame/" + frame)).GetComponent(twin);
+		foreach (var f in twin.GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType())))
+		{
+			Type slot = f.FieldType.GetElementType();
+			Array slots = Array.CreateInstance(slot, count);
+			for (int i = 0; i < count; i++)
+			{
+				Transform t = wrapper.transform.Find(f.Name + i);
+				slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
+			}
+			f.SetValue(wrapper, slots);
+		}
 	}
 
 	static bool Shown(int frame)
@@ -375,6 +395,46 @@ public class ShopTests
 		string shown = s.Do("screen");
 		Assert.Contains("MysteryShop(Clone)/LabelNumValue: label \"50\"", shown);
 		Assert.Contains("ToastUI(Clone)/MessageLabel: label \"text_669\"", shown);
+	}
+
+	[Fact]
+	public void CircleActivity_ShowsTheTiersOfTheRepliesLoopReward_AndReportsItsIndicatorSeen()
+	{
+		using var s = new Session();
+		Slots("CircleActivity", typeof(XDataCircleActivityFrameWrapper), 9);
+		LoginWith(s, @"{ ""city"": { ""loopReward"": { ""isHighLight"": true, ""serverOpenDay"": 6, ""leftTime"": 3600, ""mojo"": [ 100, 300, 600 ],
+				""rewardArr"": [ { ""reward"": [ { ""type"": 18000001, ""count"": 2 } ] }, { ""reward"": [ { ""type"": 18000001, ""count"": 4 } ] }, {} ] } },
+			""conf"": { ""globalConf"": { ""loopActivity"": true }, ""loopRewards"": [ { ""nameId"": ""loop0"" }, { ""nameId"": ""loop1"" } ] } }");
+
+		s.Do("button CircleActivityMsg");
+		string shown = Open(s, GUIFrameID.CircleActivityFrame);
+		Assert.Contains("CircleActivity(Clone)/Title: label \"loop1\"", shown);
+		Assert.Contains("CircleActivity(Clone)/Mojos1: label \"300\"", shown);
+		Assert.Contains("CircleActivity(Clone)/ItemCounts3: label \"4\"", shown);
+		Assert.Equal(1, s.Sent(PBBaseMessage.Action.ClickRefreshIcon).clickRefreshIcon.request.iconType);
+	}
+
+	[Fact]
+	public void ServerParty_TheDaysTasksFromTheReply_AndAFinishedTasksRewardIsTaken()
+	{
+		using var s = new Session();
+		Slots("ServerParty", typeof(XDataServerPartyFrameWrapper), 4);
+		LoginWith(s, @"{ ""city"": { ""userServerAttr"": { ""newerTaskActiveLeftTime"": 86400, ""newerTaskGotRewardLeftTime"": 172800 },
+				""hasNewerTask"": true, ""newerTasks"": [ { ""gid"": 801, ""status"": 1, ""count"": 1 } ] },
+			""conf"": { ""newerTaskConf"": [ { ""gid"": 801, ""day"": 1, ""type"": 1, ""typeName"": ""party_type"", ""target"": ""party_task"",
+				""conditionList"": { ""targetCount"": 1 }, ""rewards"": [ { ""type"": 98000002, ""count"": 25 } ] } ] } }");
+		s.Reply("RPC_GET_NEWER_TASK_REWARD", @"{ ""commonResponse"": { ""city"": { ""hasNewerTask"": true, ""newerTasks"": [ { ""gid"": 801, ""status"": 2, ""count"": 1 } ] } } }");
+
+		s.Do("button ServerPartyMsg");
+		string shown = Open(s, GUIFrameID.ServerPartyFrame);
+		Assert.Contains("ServerParty(Clone)/TaskItemGrid/TaskItem(Clone)/Desc: label \"party_task\"", shown);
+		Assert.Contains("TaskItem(Clone)/ButtonText: label \"text_494\"", shown);
+		s.Do("button ServerParty(Clone)/TaskItemGrid/TaskItem(Clone)/ClickOnButton");
+
+		Assert.Equal(801, s.Sent(PBBaseMessage.Action.RPC_GET_NEWER_TASK_REWARD).getNewerTaskReward.request.taskGid);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"25\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+		Assert.Equal(2, ((DataSysTaskList)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST)).ServerPartyTaskViewDic[801].status);
+		Assert.DoesNotContain("TaskItem(Clone)/ButtonText", s.Do("screen"));
 	}
 
 	// The checks that these jobs rest on: each harmless mistake shows the game's own message and sends nothing.
