@@ -15,8 +15,6 @@ namespace view
         private int? _level;
         [global::System.Xml.Serialization.XmlIgnore]
         public bool levelSpecified { get { return _level != null; } set { if (value == (_level == null)) _level = value ? this.level : (int?)null; } }
-        [global::ProtoBuf.ProtoMember(3, Name=@"reward")]
-        public global::System.Collections.Generic.List<view.PBViewReward> reward { get; set; } = new global::System.Collections.Generic.List<view.PBViewReward>();
         [global::ProtoBuf.ProtoMember(4, Name=@"type")]
         public int type { get; set; }
 
