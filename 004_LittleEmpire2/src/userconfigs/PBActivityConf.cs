@@ -20,7 +20,8 @@ namespace userconfigs
         [global::ProtoBuf.ProtoMember(7, Name=@"type")]
         public int type { get; set; }
 
-        // FUND and RECHARGING_BONUS carry the numbers that their pages read the activity under (1010, 1101).
+        // FUND and RECHARGING_BONUS carry the numbers that their pages read the activity under (1010, 1101); NEW_LOGIN,
+        // NEW_LEVEL and NEWBIE_CHEST_PREVIEW those that the main screen reads them under (1002, 1003, 1040).
         [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
         public enum PBActivityType
         {
@@ -36,10 +37,10 @@ namespace userconfigs
             [global::ProtoBuf.ProtoEnum(Name=@"MOJO_CAL_GAME", Value=9)] MOJO_CAL_GAME = 9,
             [global::ProtoBuf.ProtoEnum(Name=@"MOJO_LEFTOVER", Value=10)] MOJO_LEFTOVER = 10,
             [global::ProtoBuf.ProtoEnum(Name=@"MOJO_LEFTOVER_EX", Value=11)] MOJO_LEFTOVER_EX = 11,
-            [global::ProtoBuf.ProtoEnum(Name=@"NEW_LEVEL", Value=12)] NEW_LEVEL = 12,
-            [global::ProtoBuf.ProtoEnum(Name=@"NEW_LOGIN", Value=13)] NEW_LOGIN = 13,
+            [global::ProtoBuf.ProtoEnum(Name=@"NEW_LEVEL", Value=1003)] NEW_LEVEL = 1003,
+            [global::ProtoBuf.ProtoEnum(Name=@"NEW_LOGIN", Value=1002)] NEW_LOGIN = 1002,
             [global::ProtoBuf.ProtoEnum(Name=@"NEW_SALES", Value=14)] NEW_SALES = 14,
-            [global::ProtoBuf.ProtoEnum(Name=@"NEWBIE_CHEST_PREVIEW", Value=15)] NEWBIE_CHEST_PREVIEW = 15,
+            [global::ProtoBuf.ProtoEnum(Name=@"NEWBIE_CHEST_PREVIEW", Value=1040)] NEWBIE_CHEST_PREVIEW = 1040,
             [global::ProtoBuf.ProtoEnum(Name=@"PHONE_CHARGE", Value=16)] PHONE_CHARGE = 16,
             [global::ProtoBuf.ProtoEnum(Name=@"RANDOM_DROP", Value=17)] RANDOM_DROP = 17,
             [global::ProtoBuf.ProtoEnum(Name=@"RANK", Value=18)] RANK = 18,

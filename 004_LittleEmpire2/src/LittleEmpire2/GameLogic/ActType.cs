@@ -1,9 +1,9 @@
 namespace LittleEmpire2.GameLogic
 {
-    // Activity types. The code fixes 1002, 1003, 1035, 1042 and 1043; nothing in the tree fixes the others, numbered in order.
+    // Activity types. The code fixes 1002, 1003, 1035, 1042, 1043 and the newbie chest's 1040 (LevelContinue); nothing in the tree fixes the others, numbered in order.
     public enum ActType
     {
-        DailyBonusAct, JDAct, LevelContinue, NewerRechargeAct, RechargeInGiftAct, SCAct, ShooterAct, VipLoginAct, VipSignInAct,
+        DailyBonusAct, JDAct, LevelContinue = 1040, NewerRechargeAct = 3, RechargeInGiftAct, SCAct, ShooterAct, VipLoginAct, VipSignInAct,
         NewerLoginAct = 1002, NewerLevelAct = 1003, TVAct = 1035, MobilePhoneBindingAct = 1042, WechatAct = 1043
     }
 
