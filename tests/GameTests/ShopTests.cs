@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
 using rpc;
 using UnityEngine;
 using Xunit;
@@ -279,13 +280,15 @@ public class ShopTests
 		Assert.Equal(45, User.ViewUser.mojo);
 	}
 
+	const string MobileFee = @"{ ""id"": 7, ""type"": 7, ""rules"": [
+			{ ""activityId"": 7, ""id"": 71, ""value1"": ""0"", ""value2"": ""100"", ""value3"": ""fee_10"", ""value6"": ""ten"" },
+			{ ""activityId"": 7, ""id"": 72, ""value1"": ""0"", ""value2"": ""50"", ""value3"": ""fee_30"", ""value6"": ""thirty"" } ] }";
+
 	[Fact]
 	public void MobileFee_ItsPageFromTheActivityReply_AsksForTheParticipantCounts()
 	{
 		using var s = new Session();
-		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 7, ""type"": 7, ""rules"": [
-			{ ""activityId"": 7, ""id"": 71, ""value1"": ""0"", ""value2"": ""100"", ""value3"": ""fee_10"", ""value6"": ""ten"" },
-			{ ""activityId"": 7, ""id"": 72, ""value1"": ""0"", ""value2"": ""50"", ""value3"": ""fee_30"", ""value6"": ""thirty"" } ] } ] }");
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ " + MobileFee + " ] }");
 		s.Reply("RPC_REFRESH_ACTIVITY", @"{ ""response"": { ""ruleParticipantCount"": [ 0, 12, 0, 34 ] } }");
 
 		s.Do("button ActMobileFeeMsg");
@@ -435,6 +438,97 @@ public class ShopTests
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"25\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 		Assert.Equal(2, ((DataSysTaskList)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST)).ServerPartyTaskViewDic[801].status);
 		Assert.DoesNotContain("TaskItem(Clone)/ButtonText", s.Do("screen"));
+	}
+
+	[Fact]
+	public void MobileFee_ItsConfirmOpensTheRegistration_WhoseNameIsSent_AndItsRewardTaken()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ " + MobileFee + @",
+			{ ""id"": 9, ""type"": 1, ""rules"": [ { ""activityId"": 9, ""id"": 91, ""value1"": ""1"", ""value2"": ""0"" } ] } ] }");
+		s.Reply("GetActivityReward", @"{ ""commonResponse"": { ""city"": { ""userMobileBundle"": { ""nameStatus"": 1, ""trueName"": ""Alice"" } } } }");
+		s.Reply("RPC_REFRESH_ACTIVITY", @"{ ""response"": { ""ruleParticipantCount"": [ 0, 12, 0, 34 ] } }");
+
+		s.Do("button ActMobileFeeMsg");
+		Open(s, GUIFrameID.ActivityMobileFeeChargeFrame);
+		s.Do("button GoAcitivityPlayerRegisterMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("PlayerRegisterActivity(Clone)/TableCtl/GoSectionPrefab(Clone)/LabTitle: label \"text_2284\"")));
+		s.Do("type PlayerRegisterActivity(Clone)/TableCtl/GoSectionPrefab(Clone)/InputCtl Alice");
+		s.Do("click PlayerRegisterActivity(Clone)/TableCtl/GoSectionPrefab(Clone)/BtnConfirm");
+
+		PBGetActivityRewardMessage.PBRequest bind = s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request;
+		Assert.Equal(9, bind.activityId);
+		Assert.Equal("Alice", bind.otherParams.valueString);
+		// Bound: the row's reward button takes the reward.
+		Assert.True(Session.Until(() => User.ViewUserMobileBundle.nameStatus == 1));
+		s.Reply("GetActivityReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 12 } ] } }");
+		s.Do("click PlayerRegisterActivity(Clone)/TableCtl/GoSectionPrefab(Clone)/BtnReward");
+		Assert.True(Session.Until(() => s.Server.Received.Count(m => m.action == PBBaseMessage.Action.GetActivityReward) == 2));
+		Assert.Equal(1, s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request.otherParams.valueInt);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"12\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+	}
+
+	[Fact]
+	public void NewbieGift_TheChestOfTheUsersLevel_IsClaimed()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 40, ""type"": 1040, ""rules"": [
+			{ ""activityId"": 40, ""id"": 401, ""value1"": ""5"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 30 } ] } } ] } ] }");
+		s.Reply("GetActivityReward", @"{ ""commonResponse"": { ""city"": { ""mojo"": 80 } }, ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 30 } ] } }");
+
+		s.Do("button NewbieGiftMsg");
+		Assert.True(Shown(GUIFrameID.NewbieGiftPreviewFrame));
+		Assert.True(Session.Until(() => s.Do("screen").Contains("NewbieGiftPreview(Clone)/TableRewards/GoReward(Clone)/NumText: label \"30\"")));
+		s.Do("click NewbieGiftPreview(Clone)/BtnGot");
+
+		PBGetActivityRewardMessage.PBRequest claim = s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request;
+		Assert.Equal(40, claim.activityId);
+		Assert.Equal(5, claim.valueInt);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"30\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+		Assert.Equal(80, User.ViewUser.mojo);
+	}
+
+	[Fact]
+	public void NewLoginGift_ItsDaysFromTheActivityReply_AndTodaysRowTakesItsReward()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 2, ""type"": 1002, ""rules"": [
+				{ ""activityId"": 2, ""id"": 21, ""value1"": ""1"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 10 } ] } },
+				{ ""activityId"": 2, ""id"": 22, ""value1"": ""2"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 20 } ] } } ] } ],
+			""city"": { ""hasActivity"": true, ""activity"": [ { ""actitityType"": 1002, ""activityId"": 2, ""value1"": 1, ""otherView"": {}, ""data"": {} } ] } }");
+		s.Reply("GetActivityReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 10 } ] } }");
+		// The page's list row of the prefab: its script.
+		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ActivityFrame);
+		frame.TestLoad();
+		frame.Root.transform.Find("NewLevelOrNewLoginActiviy/itemPrefab").gameObject.AddComponent<ActivityRewardItem>();
+
+		s.Do("button ActivityMsg");
+		Assert.Contains("NewLevelOrNewLoginActiviy/table/itemPrefab1/RewardGrid/RewardIcon(Clone)/NumText: label \"20\"", Open(s, GUIFrameID.ActivityFrame));
+		s.Do("button Activity(Clone)/NewLevelOrNewLoginActiviy/table/itemPrefab0/GetReward");
+
+		PBGetActivityRewardMessage.PBRequest take = s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request;
+		Assert.Equal(2, take.activityId);
+		Assert.Equal(1, take.valueInt);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"10\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+	}
+
+	[Fact]
+	public void FirstBuy_ShowsItsRewards_AndItsBuyButtonCreatesADiamondOrder()
+	{
+		using var s = new Session();
+		LoginWith(s, Diamonds, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 19, ""type"": 1009, ""rules"": [
+			{ ""activityId"": 19, ""id"": 191, ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 88 } ] } } ] } ] }");
+		s.Reply("CreatePaymentOrder", @"{ ""response"": { ""orderId"": ""order-2"" } }");
+
+		s.Do("button FirstBuyMsg");
+		Assert.Contains("FirstBuyDiamond(Clone)/RewardGrid/RewardItem(Clone)/NumText: label \"88\"", Open(s, GUIFrameID.FirstBuyDiamondFrame));
+		s.Do("button FirstBuyDiamond(Clone)/ToBuyMojo");
+		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", Open(s, GUIFrameID.BuyDiamondFrame));
+		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
+
+		Assert.Equal(7, s.Sent(PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+		s.Do("frames 5");
+		Assert.Equal(50, User.ViewUser.mojo);
 	}
 
 	// The checks that these jobs rest on: each harmless mistake shows the game's own message and sends nothing.
