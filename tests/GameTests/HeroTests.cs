@@ -649,7 +649,7 @@ public class HeroTests
 	}
 
 	[Fact]
-	public void Fate_TheCurrentStarOfTheHerosFateScreen_SendsItsLevelForItsStarsAndGold()
+	public void Fate_TheCurrentStarOfTheHerosFateScreen_SendsItsLevelForItsStarsAndGold_AndShowsTheReplysLevel()
 	{
 		using var s = new Session();
 		LoginWithHeroes(s, "{ \"globalConf\": { \"destinyLevel\": 1 }, \"attributeConfs\": [ { \"gid\": 1, \"attr\": \"attack\", \"nameId\": \"attr_attack\" } ], \"heroDestinyConf\": [ "
@@ -672,8 +672,12 @@ public class HeroTests
 		Assert.Contains("FateStarItem(Clone)/Name: label \"fate_1\"", shown);
 
 		// The current star (the middle one) is tapped: the user holds its stars and gold.
+		s.Reply("PB_DESTINY_UPGRADE", "{ \"commonResponse\": { \"city\": { \"gold\": 950, \"destiny\": { \"level\": 1, \"battleStar\": 1 } } } }");
 		UICamera.Notify(wrapper.FateItems[1], "OnClick", null);
 		Assert.Equal(1, s.Sent(PBBaseMessage.Action.PB_DESTINY_UPGRADE).destinyUpgrade.request.nextLevel);
+		// The reply's city is applied; the star's light flies, and the screen is drawn again from the new level.
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ActivedFateCount: label \"1\"")));
+		Assert.Equal(1, App.Game.DataSysMgr.DataSysUser.ViewUser.destiny.level);
 	}
 
 	[Fact]
