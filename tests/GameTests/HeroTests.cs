@@ -681,6 +681,39 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void Inherit_TheHerosInheritListsTheOtherHero_AndPassingItsProgressSendsBothAndShowsTheNewLevel()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{}", "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1 }, { \"id\": 502, \"gid\": 22000004, \"level\": 4, \"star\": 1 } ] }");
+		s.Do("button ButtonHeroMsg");
+		Shown(s, GUIFrameID.HeroListFrame);
+		s.Do("button HeroListInherit 501");
+		Shown(s, GUIFrameID.HeroInheritFrame);
+		// The list's row is prefab data: its template holds the row's script; the screen is drawn again.
+		GUIFrame inherit = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInheritFrame);
+		inherit.Root.GetComponent<HeroInheritWapper>().HeroItem.AddComponent<XDataHeroInheritItem>();
+		inherit.CallWapperFunction("InitHero", 501L);
+		string shown = s.Do("screen");
+		Assert.Contains("HeroInherit(Clone)/Name: label \"hero_20000001\"", shown);
+		Assert.Contains("HeroInherit(Clone)/OldLevel: label \"Lv.2\"", shown);
+		Assert.Contains("HeroInherit(Clone)/Grid/HeroItem(Clone)/Name: label \"hero_22000004\"", shown);
+
+		// The other hero's row is chosen, and the confirm button passes its progress on.
+		s.Do("button SelectHeroInInherit 502");
+		s.Do("frames 3");
+		Assert.Contains("HeroInherit(Clone)/NewLevel: label \"Lv.5\"", s.Do("screen"));
+		s.Reply("PB_PROMOTE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 4, \"star\": 1 } ] }, \"delete\": { \"heroes\": [ { \"id\": 502 } ] } } }");
+		s.Do("button StartHeroInherit");
+		PBPromoteHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_PROMOTE_HERO).promoteHero.request;
+		Assert.Equal(501, request.target);
+		Assert.Equal(502, request.source);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroInherit(Clone)/OldLevel: label \"Lv.5\"")));
+		// The passed hero is gone from the user and from the list.
+		Assert.Equal(501, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().id);
+		Assert.DoesNotContain("Grid/HeroItem(Clone)", s.Do("screen"));
+	}
+
+	[Fact]
 	public void Artifacts_WashingTheWornArtifactsStarAttributeForGold_SendsItsStarAndShowsTheNewAttribute()
 	{
 		using var s = new Session();
