@@ -131,7 +131,9 @@ public class GemAcquireStatckWrapper : MonoBehaviour
                 item.SetActive(true);
                 GemSynItem synItem = item.GetComponent<GemSynItem>();
                 synItem.RefreshItem(fragConf.gid, fragConf.needCount);
-                canSyn = synItem.CanSynThisGemByGemFragment();
+                // The row holds the fragment (its tap shows where it drops); the gem is made once enough are held.
+                PBViewGemFragment held = user.ViewUser.gemFragment.Find(p => p.gid == fragConf.gid);
+                canSyn = held != null && held.count >= fragConf.needCount;
             }
         }
         else

@@ -238,6 +238,35 @@ public class HeroTests
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayConfirmFrame)));
 	}
 
+	[Fact]
+	public void Gems_AGemSlotThatTheFragmentsCanMake_OpensItsSources_WhereSynthesisSendsTheGemAndShowsItHeld()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] }, "
+			+ "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], "
+			+ "\"gemFragmentConf\": [ { \"gid\": 14500001, \"nameId\": \"gem_red_piece\", \"gemGid\": 14000001, \"needCount\": 2, \"getType\": 1 } ] }",
+			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ], \"hasGemFragment\": true, \"gemFragment\": [ { \"gid\": 14500001, \"count\": 2 } ] }");
+		OpenHeroInfo(s);
+		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
+		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
+		UICamera.Notify(weapon.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.EquipInformationFrame);
+
+		// Its first gem slot, for a gem the user has none of but can make from the fragments, opens its sources.
+		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
+		gemSlot.Init(14000001, 0, XDataGemInlayItem.EGemSoltCurState.eCanSynThesis);
+		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
+		Shown(s, GUIFrameID.GemAcquireStatckFrame);
+		Assert.Contains("GemAcquireStatck(Clone)/GemsCenter/GemSynItem(Clone)/Num: label \"2/2\"", s.Do("screen"));
+
+		s.Reply("g_gemFragmentSynthesis", "{ \"commonResponse\": { \"update\": { \"gemFragment\": [ { \"gid\": 14500001, \"count\": 0 } ] }, \"create\": { \"gems\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 1 } ] } } }");
+		s.Do("click GemAcquireStatck(Clone)/SynthesisButton");
+		Assert.Equal(14000001, s.Sent(PBBaseMessage.Action.g_gemFragmentSynthesis).gemFragmentSynthesis.request.gid);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gem.Any(g => g.gid == 14000001)));
+		s.Do("frames 3");
+		Assert.Contains("GemAcquireStatck(Clone)/gemItemFrame/countLabel: label \"1\"", s.Do("screen"));
+	}
+
 	const string WornSword = "{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
 	const string SwordConf = "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] } }";
 
