@@ -743,6 +743,37 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void Runes_AHeroRecruitedInTheTavern_ActivatesItsRune_ShownWhenTheTavernCloses()
+	{
+		using var s = new Session();
+		string warriors = "[ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid))) + " ]";
+		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"warriors\": " + warriors + " }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], "
+			+ "\"heroRuneConf\": [ { \"gid\": 27000001, \"heroId\": [ 20000002 ], \"qualityConf\": [ {} ] } ], "
+			+ "\"tavernConf\": [ { \"level\": 0, \"maxDailyCount\": 5, \"cost\": { \"type\": 98000001, \"count\": 100 }, \"tenCost\": { \"type\": 98000001, \"count\": 900 } }, "
+			+ "{ \"level\": 1, \"maxDailyCount\": 1, \"cost\": { \"type\": 98000002, \"count\": 30 }, \"tenCost\": { \"type\": 98000002, \"count\": 270 } } ] }",
+			"{ \"tavern\": {} }");
+		// The tavern is a home building (scene data): its tap opens the recruit screen.
+		var building = new GameObject("HeroTavern");
+		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.HeroTavern;
+		UICamera.Notify(building, "OnClick", null);
+		Shown(s, GUIFrameID.BistroFrame);
+
+		s.Reply("PB_RECRUIT_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ], \"chartHeroGid\": [ 20000002 ] } }, \"response\": { \"rewards\": [ { \"type\": 20000002, \"count\": 1 } ] } }");
+		s.Do("button GoldChestOne");
+		Assert.Equal(1, s.Sent(PBBaseMessage.Action.PB_RECRUIT_HERO).recruitHero.request.type);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Any(h => h.id == 502)));
+		Shown(s, GUIFrameID.BistroLotteryOneFrame);
+		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneActiveFrame));
+
+		// Leaving the tavern shows the runes that the new hero opened: one row of the list (its rows are prefab data).
+		s.Do("button CloseHeroRecruit");
+		Shown(s, GUIFrameID.RuneActiveFrame);
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame)));
+		RuneActiveFrameWrapper runes = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneActiveFrame).Root.GetComponent<RuneActiveFrameWrapper>();
+		Assert.Equal(1, runes.listPopulator.table.transform.childCount);
+	}
+
+	[Fact]
 	public void Artifacts_WashingTheWornArtifactsStarAttributeForGold_SendsItsStarAndShowsTheNewAttribute()
 	{
 		using var s = new Session();
