@@ -1211,16 +1211,16 @@ public class HeroInformationFrameWapper : MonoBehaviour
 	/// <summary>
 	/// Soldier levels are raised locally. On tab switch, on leaving the attribute view and on
 	/// destroy, the whole increase is sent in one request as the difference from the level recorded
-	/// at entry. On success the baseline moves up, so the same levels are not sent again.
+	/// at entry. The baseline moves up as the request goes: the reply's data change redraws this
+	/// screen, which comes back here before any callback, so the same levels are not sent again.
 	/// </summary>
 	private void SendSoldierUpgradeMessageIfNeeded()
 	{
 		if (soldierUpgradeHero != null && soldierHeroPreupgradeLevel < soldierUpgradeHero.soldierLevel)
 		{
-			Http_HeroManagemnet_Sender.SendPBHeroSoldierUpgradeMessage(soldierUpgradeHero.id, soldierUpgradeHero.soldierLevel - soldierHeroPreupgradeLevel, delegate(PBBaseMessage req, PBBaseMessage resp)
-			{
-				soldierHeroPreupgradeLevel = soldierUpgradeHero.soldierLevel;
-			});
+			int addLevel = soldierUpgradeHero.soldierLevel - soldierHeroPreupgradeLevel;
+			soldierHeroPreupgradeLevel = soldierUpgradeHero.soldierLevel;
+			Http_HeroManagemnet_Sender.SendPBHeroSoldierUpgradeMessage(soldierUpgradeHero.id, addLevel, null);
 		}
 	}
 
@@ -2470,6 +2470,19 @@ public class HeroInformationFrameWapper : MonoBehaviour
     {
 		GoHeroAtlasPanel.GetComponent<HeroInfoPanelFightAtlasController>().Refresh();
     }
+
+	/// <summary>
+	/// Raises the soldier level of the hero on the soldier tab by one, locally, while it stays below the hero's
+	/// level; presses closer together than MinSoldierUpgradeButtonPressDuration count once.
+	/// </summary>
+	private void OnSoldierUpgrade()
+	{
+		if (Time.time - lastSoldierUpgradeButtonPressTime < MinSoldierUpgradeButtonPressDuration)
+			return;
+		lastSoldierUpgradeButtonPressTime = Time.time;
+		if (GameLogicUtil.IsHeroSoldierUpgradable(soldierUpgradeHero))
+			soldierUpgradeHero.soldierLevel++;
+	}
 
 	private void SetHeroFollow(PBViewHero hero)
 	{

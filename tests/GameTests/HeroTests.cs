@@ -774,6 +774,36 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void Soldiers_TheHerosSoldierTabRaisesItsSoldiersUpToItsLevel_AndLeavingTheTabSendsTheRise()
+	{
+		using var s = new Session();
+		// The hero leads one soldier at its first upgrade (petInfo: two values, one soldier of kind 1).
+		string leader = Hero.Replace("GID", "20000001").Replace("\"upgradeCount\": 2,", "\"upgradeCount\": 2, \"petInfo\": [ 2, 1, 1 ],");
+		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"warriors\": [ " + leader + ", " + Hero.Replace("GID", "22000004") + " ] } }");
+		OpenHeroInfo(s);
+		s.Do("button TabGroupMsg");
+		s.Do("frames 3");
+		s.Do("button OnSoldierUpgrade");
+		s.Do("frames 3");
+		// The hero is level 1: its soldiers go no higher.
+		s.Do("button OnSoldierUpgrade");
+		s.Do("frames 3");
+		Assert.Equal(1, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().soldierLevel);
+
+		s.Reply("PB_HERO_SOLDIER_UPGRADE", "{ \"commonResponse\": { \"city\": { \"gold\": 990 }, \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"soldierLevel\": 1 } ] } } }");
+		s.Do("button TabAttrMsg");
+		PBHeroSoldierUpgradeMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_HERO_SOLDIER_UPGRADE).heroSoldierUpgrade.request;
+		Assert.Equal(501, request.hero);
+		Assert.Equal(1, request.addLevel);
+		// The reply redraws the screen; the rise is not sent again.
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 990));
+		s.Do("frames 10");
+		lock (s.Server.Received)
+			Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.PB_HERO_SOLDIER_UPGRADE);
+		Assert.Contains("HeroInformation(Clone)/ToggleHeroAttr: toggle on", s.Do("screen"));
+	}
+
+	[Fact]
 	public void Artifacts_WashingTheWornArtifactsStarAttributeForGold_SendsItsStarAndShowsTheNewAttribute()
 	{
 		using var s = new Session();

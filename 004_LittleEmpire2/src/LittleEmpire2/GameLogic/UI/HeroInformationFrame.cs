@@ -62,6 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
             mgr.RegisterHandler(SysUtil.StringToHash("TabAttrMsg"), HandleTabAttrMsg);
             mgr.RegisterHandler(SysUtil.StringToHash("TabSkillMsg"), HandleTabSkillMsg);
             mgr.RegisterHandler(SysUtil.StringToHash("TabFightAtlasMsg"), HandleTabFightAtlasMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("TabGroupMsg"), HandleTabGroupMsg);
             mgr.RegisterHandler(SysUtil.StringToHash("TabPVEDummy"), HandleTabDummyMsg);
             mgr.RegisterHandler(SysUtil.StringToHash("TabPVPDummy"), HandleTabDummyMsg);
 
@@ -98,6 +99,7 @@ namespace LittleEmpire2.GameLogic.UI
             mgr.UnRegisterHandler(SysUtil.StringToHash("TabAttrMsg"), HandleTabAttrMsg);
             mgr.UnRegisterHandler(SysUtil.StringToHash("TabSkillMsg"), HandleTabSkillMsg);
             mgr.UnRegisterHandler(SysUtil.StringToHash("TabFightAtlasMsg"), HandleTabFightAtlasMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("TabGroupMsg"), HandleTabGroupMsg);
             mgr.UnRegisterHandler(SysUtil.StringToHash("TabPVEDummy"), HandleTabDummyMsg);
             mgr.UnRegisterHandler(SysUtil.StringToHash("TabPVPDummy"), HandleTabDummyMsg);
 
