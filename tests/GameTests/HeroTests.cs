@@ -242,15 +242,11 @@ public class HeroTests
 	public void Gems_AGemSlotThatTheFragmentsCanMake_OpensItsSources_WhereSynthesisSendsTheGemAndShowsItHeld()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] }, "
-			+ "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], "
-			+ "\"gemFragmentConf\": [ { \"gid\": 14500001, \"nameId\": \"gem_red_piece\", \"gemGid\": 14000001, \"needCount\": 2, \"getType\": 1 } ] }",
-			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ], \"hasGemFragment\": true, \"gemFragment\": [ { \"gid\": 14500001, \"count\": 2 } ] }");
+		LoginWithHeroes(s, SwordConf.Replace("\"equipEnhanceConfs\"", "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], "
+			+ "\"gemFragmentConf\": [ { \"gid\": 14500001, \"nameId\": \"gem_red_piece\", \"gemGid\": 14000001, \"needCount\": 2, \"getType\": 1 } ], \"equipEnhanceConfs\""),
+			WornSword.Replace("] }", "], \"hasGemFragment\": true, \"gemFragment\": [ { \"gid\": 14500001, \"count\": 2 } ] }"));
 		OpenHeroInfo(s);
-		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
-		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
-		UICamera.Notify(weapon.gameObject, "OnClick", null);
-		Shown(s, GUIFrameID.EquipInformationFrame);
+		OpenWornSword(s);
 
 		// Its first gem slot, for a gem the user has none of but can make from the fragments, opens its sources.
 		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
