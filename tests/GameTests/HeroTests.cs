@@ -208,6 +208,15 @@ public class HeroTests
 		return go.AddComponent<T>();
 	}
 
+	// The equip screen's first gem slot (prefab data), for the red gem in that state, tapped.
+	static void TapGemSlot(Session s, XDataGemInlayItem.EGemSoltCurState state, int opens)
+	{
+		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
+		gemSlot.Init(14000001, 0, state);
+		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
+		Shown(s, opens);
+	}
+
 	[Fact]
 	public void Gems_AGemSlotOfTheWornEquipAsksToInlay_AndTheInlayButtonSendsTheGemForThatSlot()
 	{
@@ -223,10 +232,7 @@ public class HeroTests
 		Shown(s, GUIFrameID.EquipInformationFrame);
 
 		// Its first gem slot, where the red gem fits, asks to inlay it.
-		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
-		gemSlot.Init(14000001, 0, XDataGemInlayItem.EGemSoltCurState.eCanInlay);
-		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
-		Shown(s, GUIFrameID.GemInlayConfirmFrame);
+		TapGemSlot(s, XDataGemInlayItem.EGemSoltCurState.eCanInlay, GUIFrameID.GemInlayConfirmFrame);
 		Assert.Contains("label \"2\"", s.Do("screen"));
 
 		s.Reply("g_gemInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
@@ -249,10 +255,7 @@ public class HeroTests
 		OpenWornSword(s);
 
 		// Its first gem slot, for a gem the user has none of but can make from the fragments, opens its sources.
-		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
-		gemSlot.Init(14000001, 0, XDataGemInlayItem.EGemSoltCurState.eCanSynThesis);
-		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
-		Shown(s, GUIFrameID.GemAcquireStatckFrame);
+		TapGemSlot(s, XDataGemInlayItem.EGemSoltCurState.eCanSynThesis, GUIFrameID.GemAcquireStatckFrame);
 		Assert.Contains("GemAcquireStatck(Clone)/GemsCenter/GemSynItem(Clone)/Num: label \"2/2\"", s.Do("screen"));
 
 		s.Reply("g_gemFragmentSynthesis", "{ \"commonResponse\": { \"update\": { \"gemFragment\": [ { \"gid\": 14500001, \"count\": 0 } ] }, \"create\": { \"gems\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 1 } ] } } }");
