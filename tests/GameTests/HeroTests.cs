@@ -510,11 +510,8 @@ public class HeroTests
 		LoginWithHeroes(s, ArtifactConf.Replace("\"type\": 1,", "\"type\": 2, \"synConf\": [ { \"gid\": 31500001, \"count\": 1 } ],")
 			.Replace("\"artExpConf\"", "\"artiFragments\": [ { \"gid\": 31500001, \"nameId\": \"art_frag\", \"synthesisArtifactGid\": 31000001 } ], \"artExpConf\""),
 			"{ \"hasArtifactFragment\": true, \"heroArtFragments\": [ { \"gid\": 31500001, \"count\": 1 } ] }");
-		// The artifact altar is a home building (scene data): its tap opens the synthesis screen.
-		var building = new GameObject("ArtFact");
-		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.ArtFact;
-		UICamera.Notify(building, "OnClick", null);
-		Shown(s, GUIFrameID.ArtifactSynthesisFrame);
+		// The artifact altar is a home building: its tap opens the synthesis screen.
+		TapBuilding(s, HomeBuildingType.ArtFact, GUIFrameID.ArtifactSynthesisFrame);
 
 		// Its combine button (prefab data) calls the screen's own function.
 		s.Reply("PB_SYNTHESIS_ARTIFACT", "{ \"commonResponse\": { \"create\": { \"artfacts\": [ { \"id\": 803, \"gid\": 31000001 } ] } } }");
@@ -640,12 +637,24 @@ public class HeroTests
 		Assert.Equal(20000000, (int)LittleEmpire2.GameLogic.Structure.GoodsType.Hero);
 	}
 
+	// The configs of a third hero, 20000002, that the user doesn't hold (the start of a conf to lay over).
+	static readonly string ThirdHero = "{ \"newWarriorConf\": { \"warriors\": [ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid)))
+		+ " ] }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], ";
+
+	// A home building (scene data) of that type, tapped: it opens its screen.
+	static void TapBuilding(Session s, HomeBuildingType type, int opens)
+	{
+		var building = new GameObject(type.ToString());
+		building.AddComponent<HomeBuildingData>().Type = type;
+		UICamera.Notify(building, "OnClick", null);
+		Shown(s, opens);
+	}
+
 	[Fact]
 	public void Souls_ASoulWithEnoughFragmentsInTheListRecruitsItsHero()
 	{
 		using var s = new Session();
-		string warriors = "[ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid))) + " ]";
-		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"warriors\": " + warriors + " }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], "
+		LoginWithHeroes(s, ThirdHero
 			+ "\"soulFragmentConf\": [ { \"gid\": 28000002, \"recruitCost\": 10, \"recruitHeroId\": 20000002, \"quality\": 2 } ] }",
 			"{ \"hasSoulFragments\": true, \"soulFragments\": [ { \"gid\": 28000002, \"count\": 10 } ] }");
 		s.Do("button ButtonHeroMsg");
@@ -745,17 +754,13 @@ public class HeroTests
 	public void Runes_AHeroRecruitedInTheTavern_ActivatesItsRune_ShownWhenTheTavernCloses()
 	{
 		using var s = new Session();
-		string warriors = "[ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid))) + " ]";
-		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"warriors\": " + warriors + " }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], "
+		LoginWithHeroes(s, ThirdHero
 			+ "\"heroRuneConf\": [ { \"gid\": 27000001, \"heroId\": [ 20000002 ], \"qualityConf\": [ {} ] } ], "
 			+ "\"tavernConf\": [ { \"level\": 0, \"maxDailyCount\": 5, \"cost\": { \"type\": 98000001, \"count\": 100 }, \"tenCost\": { \"type\": 98000001, \"count\": 900 } }, "
 			+ "{ \"level\": 1, \"maxDailyCount\": 1, \"cost\": { \"type\": 98000002, \"count\": 30 }, \"tenCost\": { \"type\": 98000002, \"count\": 270 } } ] }",
 			"{ \"tavern\": {} }");
-		// The tavern is a home building (scene data): its tap opens the recruit screen.
-		var building = new GameObject("HeroTavern");
-		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.HeroTavern;
-		UICamera.Notify(building, "OnClick", null);
-		Shown(s, GUIFrameID.BistroFrame);
+		// The tavern is a home building: its tap opens the recruit screen.
+		TapBuilding(s, HomeBuildingType.HeroTavern, GUIFrameID.BistroFrame);
 
 		s.Reply("PB_RECRUIT_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ], \"chartHeroGid\": [ 20000002 ] } }, \"response\": { \"rewards\": [ { \"type\": 20000002, \"count\": 1 } ] } }");
 		s.Do("button GoldChestOne");
