@@ -208,6 +208,15 @@ public class HeroTests
 		return go.AddComponent<T>();
 	}
 
+	// The equip screen's first gem slot (prefab data), for the red gem in that state, tapped.
+	static void TapGemSlot(Session s, XDataGemInlayItem.EGemSoltCurState state, int opens)
+	{
+		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
+		gemSlot.Init(14000001, 0, state);
+		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
+		Shown(s, opens);
+	}
+
 	[Fact]
 	public void Gems_AGemSlotOfTheWornEquipAsksToInlay_AndTheInlayButtonSendsTheGemForThatSlot()
 	{
@@ -223,10 +232,7 @@ public class HeroTests
 		Shown(s, GUIFrameID.EquipInformationFrame);
 
 		// Its first gem slot, where the red gem fits, asks to inlay it.
-		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
-		gemSlot.Init(14000001, 0, XDataGemInlayItem.EGemSoltCurState.eCanInlay);
-		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
-		Shown(s, GUIFrameID.GemInlayConfirmFrame);
+		TapGemSlot(s, XDataGemInlayItem.EGemSoltCurState.eCanInlay, GUIFrameID.GemInlayConfirmFrame);
 		Assert.Contains("label \"2\"", s.Do("screen"));
 
 		s.Reply("g_gemInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
@@ -236,6 +242,28 @@ public class HeroTests
 		Assert.Equal(new long[] { 901 }, request.gemId);
 		Assert.Equal(new[] { 0 }, request.slot);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayConfirmFrame)));
+	}
+
+	[Fact]
+	public void Gems_AGemSlotThatTheFragmentsCanMake_OpensItsSources_WhereSynthesisSendsTheGemAndShowsItHeld()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, SwordConf.Replace("\"equipEnhanceConfs\"", "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], "
+			+ "\"gemFragmentConf\": [ { \"gid\": 14500001, \"nameId\": \"gem_red_piece\", \"gemGid\": 14000001, \"needCount\": 2, \"getType\": 1 } ], \"equipEnhanceConfs\""),
+			WornSword.Replace("] }", "], \"hasGemFragment\": true, \"gemFragment\": [ { \"gid\": 14500001, \"count\": 2 } ] }"));
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+
+		// Its first gem slot, for a gem the user has none of but can make from the fragments, opens its sources.
+		TapGemSlot(s, XDataGemInlayItem.EGemSoltCurState.eCanSynThesis, GUIFrameID.GemAcquireStatckFrame);
+		Assert.Contains("GemAcquireStatck(Clone)/GemsCenter/GemSynItem(Clone)/Num: label \"2/2\"", s.Do("screen"));
+
+		s.Reply("g_gemFragmentSynthesis", "{ \"commonResponse\": { \"update\": { \"gemFragment\": [ { \"gid\": 14500001, \"count\": 0 } ] }, \"create\": { \"gems\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 1 } ] } } }");
+		s.Do("click GemAcquireStatck(Clone)/SynthesisButton");
+		Assert.Equal(14000001, s.Sent(PBBaseMessage.Action.g_gemFragmentSynthesis).gemFragmentSynthesis.request.gid);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gem.Any(g => g.gid == 14000001)));
+		s.Do("frames 3");
+		Assert.Contains("GemAcquireStatck(Clone)/gemItemFrame/countLabel: label \"1\"", s.Do("screen"));
 	}
 
 	const string WornSword = "{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
@@ -482,11 +510,8 @@ public class HeroTests
 		LoginWithHeroes(s, ArtifactConf.Replace("\"type\": 1,", "\"type\": 2, \"synConf\": [ { \"gid\": 31500001, \"count\": 1 } ],")
 			.Replace("\"artExpConf\"", "\"artiFragments\": [ { \"gid\": 31500001, \"nameId\": \"art_frag\", \"synthesisArtifactGid\": 31000001 } ], \"artExpConf\""),
 			"{ \"hasArtifactFragment\": true, \"heroArtFragments\": [ { \"gid\": 31500001, \"count\": 1 } ] }");
-		// The artifact altar is a home building (scene data): its tap opens the synthesis screen.
-		var building = new GameObject("ArtFact");
-		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.ArtFact;
-		UICamera.Notify(building, "OnClick", null);
-		Shown(s, GUIFrameID.ArtifactSynthesisFrame);
+		// The artifact altar is a home building: its tap opens the synthesis screen.
+		TapBuilding(s, HomeBuildingType.ArtFact, GUIFrameID.ArtifactSynthesisFrame);
 
 		// Its combine button (prefab data) calls the screen's own function.
 		s.Reply("PB_SYNTHESIS_ARTIFACT", "{ \"commonResponse\": { \"create\": { \"artfacts\": [ { \"id\": 803, \"gid\": 31000001 } ] } } }");
@@ -612,12 +637,24 @@ public class HeroTests
 		Assert.Equal(20000000, (int)LittleEmpire2.GameLogic.Structure.GoodsType.Hero);
 	}
 
+	// The configs of a third hero, 20000002, that the user doesn't hold (the start of a conf to lay over).
+	static readonly string ThirdHero = "{ \"newWarriorConf\": { \"warriors\": [ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid)))
+		+ " ] }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], ";
+
+	// A home building (scene data) of that type, tapped: it opens its screen.
+	static void TapBuilding(Session s, HomeBuildingType type, int opens)
+	{
+		var building = new GameObject(type.ToString());
+		building.AddComponent<HomeBuildingData>().Type = type;
+		UICamera.Notify(building, "OnClick", null);
+		Shown(s, opens);
+	}
+
 	[Fact]
 	public void Souls_ASoulWithEnoughFragmentsInTheListRecruitsItsHero()
 	{
 		using var s = new Session();
-		string warriors = "[ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid))) + " ]";
-		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"warriors\": " + warriors + " }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], "
+		LoginWithHeroes(s, ThirdHero
 			+ "\"soulFragmentConf\": [ { \"gid\": 28000002, \"recruitCost\": 10, \"recruitHeroId\": 20000002, \"quality\": 2 } ] }",
 			"{ \"hasSoulFragments\": true, \"soulFragments\": [ { \"gid\": 28000002, \"count\": 10 } ] }");
 		s.Do("button ButtonHeroMsg");
@@ -649,7 +686,7 @@ public class HeroTests
 	}
 
 	[Fact]
-	public void Fate_TheCurrentStarOfTheHerosFateScreen_SendsItsLevelForItsStarsAndGold()
+	public void Fate_TheCurrentStarOfTheHerosFateScreen_SendsItsLevelForItsStarsAndGold_AndShowsTheReplysLevel()
 	{
 		using var s = new Session();
 		LoginWithHeroes(s, "{ \"globalConf\": { \"destinyLevel\": 1 }, \"attributeConfs\": [ { \"gid\": 1, \"attr\": \"attack\", \"nameId\": \"attr_attack\" } ], \"heroDestinyConf\": [ "
@@ -672,8 +709,102 @@ public class HeroTests
 		Assert.Contains("FateStarItem(Clone)/Name: label \"fate_1\"", shown);
 
 		// The current star (the middle one) is tapped: the user holds its stars and gold.
+		s.Reply("PB_DESTINY_UPGRADE", "{ \"commonResponse\": { \"city\": { \"gold\": 950, \"destiny\": { \"level\": 1, \"battleStar\": 1 } } } }");
 		UICamera.Notify(wrapper.FateItems[1], "OnClick", null);
 		Assert.Equal(1, s.Sent(PBBaseMessage.Action.PB_DESTINY_UPGRADE).destinyUpgrade.request.nextLevel);
+		// The reply's city is applied; the star's light flies, and the screen is drawn again from the new level.
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ActivedFateCount: label \"1\"")));
+		Assert.Equal(1, App.Game.DataSysMgr.DataSysUser.ViewUser.destiny.level);
+	}
+
+	[Fact]
+	public void Inherit_TheHerosInheritListsTheOtherHero_AndPassingItsProgressSendsBothAndShowsTheNewLevel()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{}", "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1 }, { \"id\": 502, \"gid\": 22000004, \"level\": 4, \"star\": 1 } ] }");
+		s.Do("button ButtonHeroMsg");
+		Shown(s, GUIFrameID.HeroListFrame);
+		s.Do("button HeroListInherit 501");
+		Shown(s, GUIFrameID.HeroInheritFrame);
+		// The list's row is prefab data: its template holds the row's script; the screen is drawn again.
+		GUIFrame inherit = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInheritFrame);
+		inherit.Root.GetComponent<HeroInheritWapper>().HeroItem.AddComponent<XDataHeroInheritItem>();
+		inherit.CallWapperFunction("InitHero", 501L);
+		string shown = s.Do("screen");
+		Assert.Contains("HeroInherit(Clone)/Name: label \"hero_20000001\"", shown);
+		Assert.Contains("HeroInherit(Clone)/OldLevel: label \"Lv.2\"", shown);
+		Assert.Contains("HeroInherit(Clone)/Grid/HeroItem(Clone)/Name: label \"hero_22000004\"", shown);
+
+		// The other hero's row is chosen, and the confirm button passes its progress on.
+		s.Do("button SelectHeroInInherit 502");
+		s.Do("frames 3");
+		Assert.Contains("HeroInherit(Clone)/NewLevel: label \"Lv.5\"", s.Do("screen"));
+		s.Reply("PB_PROMOTE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 4, \"star\": 1 } ] }, \"delete\": { \"heroes\": [ { \"id\": 502 } ] } } }");
+		s.Do("button StartHeroInherit");
+		PBPromoteHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_PROMOTE_HERO).promoteHero.request;
+		Assert.Equal(501, request.target);
+		Assert.Equal(502, request.source);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroInherit(Clone)/OldLevel: label \"Lv.5\"")));
+		// The passed hero is gone from the user and from the list.
+		Assert.Equal(501, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().id);
+		Assert.DoesNotContain("Grid/HeroItem(Clone)", s.Do("screen"));
+	}
+
+	[Fact]
+	public void Runes_AHeroRecruitedInTheTavern_ActivatesItsRune_ShownWhenTheTavernCloses()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ThirdHero
+			+ "\"heroRuneConf\": [ { \"gid\": 27000001, \"heroId\": [ 20000002 ], \"qualityConf\": [ {} ] } ], "
+			+ "\"tavernConf\": [ { \"level\": 0, \"maxDailyCount\": 5, \"cost\": { \"type\": 98000001, \"count\": 100 }, \"tenCost\": { \"type\": 98000001, \"count\": 900 } }, "
+			+ "{ \"level\": 1, \"maxDailyCount\": 1, \"cost\": { \"type\": 98000002, \"count\": 30 }, \"tenCost\": { \"type\": 98000002, \"count\": 270 } } ] }",
+			"{ \"tavern\": {} }");
+		// The tavern is a home building: its tap opens the recruit screen.
+		TapBuilding(s, HomeBuildingType.HeroTavern, GUIFrameID.BistroFrame);
+
+		s.Reply("PB_RECRUIT_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ], \"chartHeroGid\": [ 20000002 ] } }, \"response\": { \"rewards\": [ { \"type\": 20000002, \"count\": 1 } ] } }");
+		s.Do("button GoldChestOne");
+		Assert.Equal(1, s.Sent(PBBaseMessage.Action.PB_RECRUIT_HERO).recruitHero.request.type);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Any(h => h.id == 502)));
+		Shown(s, GUIFrameID.BistroLotteryOneFrame);
+		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneActiveFrame));
+
+		// Leaving the tavern shows the runes that the new hero opened: one row of the list (its rows are prefab data).
+		s.Do("button CloseHeroRecruit");
+		Shown(s, GUIFrameID.RuneActiveFrame);
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame)));
+		RuneActiveFrameWrapper runes = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneActiveFrame).Root.GetComponent<RuneActiveFrameWrapper>();
+		Assert.Equal(1, runes.listPopulator.table.transform.childCount);
+	}
+
+	[Fact]
+	public void Soldiers_TheHerosSoldierTabRaisesItsSoldiersUpToItsLevel_AndLeavingTheTabSendsTheRise()
+	{
+		using var s = new Session();
+		// The hero leads one soldier at its first upgrade (petInfo: two values, one soldier of kind 1).
+		string leader = Hero.Replace("GID", "20000001").Replace("\"upgradeCount\": 2,", "\"upgradeCount\": 2, \"petInfo\": [ 2, 1, 1 ],");
+		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"warriors\": [ " + leader + ", " + Hero.Replace("GID", "22000004") + " ] } }");
+		OpenHeroInfo(s);
+		s.Do("button TabGroupMsg");
+		s.Do("frames 3");
+		s.Do("button OnSoldierUpgrade");
+		s.Do("frames 3");
+		// The hero is level 1: its soldiers go no higher.
+		s.Do("button OnSoldierUpgrade");
+		s.Do("frames 3");
+		Assert.Equal(1, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().soldierLevel);
+
+		s.Reply("PB_HERO_SOLDIER_UPGRADE", "{ \"commonResponse\": { \"city\": { \"gold\": 990 }, \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"soldierLevel\": 1 } ] } } }");
+		s.Do("button TabAttrMsg");
+		PBHeroSoldierUpgradeMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_HERO_SOLDIER_UPGRADE).heroSoldierUpgrade.request;
+		Assert.Equal(501, request.hero);
+		Assert.Equal(1, request.addLevel);
+		// The reply redraws the screen; the rise is not sent again.
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 990));
+		s.Do("frames 10");
+		lock (s.Server.Received)
+			Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.PB_HERO_SOLDIER_UPGRADE);
+		Assert.Contains("HeroInformation(Clone)/ToggleHeroAttr: toggle on", s.Do("screen"));
 	}
 
 	[Fact]
