@@ -111,10 +111,9 @@ public class HeroTests
 		Assert.Equal(20000001, request.heroGid);
 		Assert.Equal(1, request.nextStar);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().upgrade == 1));
-		s.Do("frames 5");
-		string screen = s.Do("screen");
-		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", screen);
-		Assert.DoesNotContain("CommonDialog(Clone)", screen);
+		// The dialog closes with its close animation, timed by the frame loop's clock.
+		Assert.True(Session.Until(() => !s.Do("screen").Contains("CommonDialog(Clone)")));
+		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", s.Do("screen"));
 	}
 
 	static void OpenHeroInfo(Session s)
