@@ -14,7 +14,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(4, Name=@"lastBeatBoss")]
         public global::System.Collections.Generic.List<int> lastBeatBoss { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(5, Name=@"lastDeadCDTime")]
-        public int lastDeadCDTime { get; set; }
+        public long lastDeadCDTime { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"rank")]
         public int rank { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"score")]

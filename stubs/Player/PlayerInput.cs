@@ -64,7 +64,7 @@ public static class PlayerInput
 	// The prefab button whose QuickButton sends the GUI message: made, tapped, then gone. A button in a screen,
 	// button PATH/NAME, is its QuickButton that sends NAME up to the screen's wrapper (receiver UIRoot): made under
 	// the object at PATH, where it stays, and tapped. button NAME VALUE is a QuickParamButton that carries VALUE:
-	// a number in _int and _long, else text in _string.
+	// a number in _int and _long, else text in _string; button PATH/NAME VALUE, in a screen, a QuickIntMessage.
 	static string Button(string name)
 	{
 		if (name.Length == 0)
@@ -98,6 +98,18 @@ public static class PlayerInput
 
 	static string ParamButton(string name, string value)
 	{
+		// In a screen, button PATH/NAME VALUE: its QuickIntMessage that sends NAME(VALUE) up to the screen's wrapper.
+		int slash = name.LastIndexOf('/');
+		GameObject parent = slash > 0 ? GameObject.Find(name.Substring(0, slash)) : null;
+		if (parent != null)
+		{
+			QuickIntMessage message = new GameObject(name.Substring(slash + 1)).AddComponent<QuickIntMessage>();
+			message.transform.SetParent(parent.transform, false);
+			message.functionName = message.name;
+			message.param = int.Parse(value);
+			UICamera.Notify(message.gameObject, "OnClick", null);
+			return "";
+		}
 		GameObject go = new GameObject(name);
 		QuickParamButton button = go.AddComponent<QuickParamButton>();
 		button.functionName = name;

@@ -20,14 +20,14 @@ using Xunit;
 [Collection("EngineLoop")]
 public class BattleJobTests
 {
-	const int Monster = 23000001;
-	const int MainHero = 20000000;
-	const int Hero = 20000001;
+	internal const int Monster = 23000001;
+	internal const int MainHero = 20000000;
+	internal const int Hero = 20000001;
 	const int Bite = 700001;
 	const int Chapter = 81000001;
 	const int Level = 84000001;
 	const int EliteLevel = 85000001;
-	const int Gold = 98000001;
+	internal const int Gold = 98000001;
 	const int TowerLevel = 83000001;
 	const int SweepItem = 99000001;
 	const int MistyStage = 1;
@@ -140,7 +140,7 @@ public class BattleJobTests
 	}
 
 	// The user, with the stamina given, logged in from the start.
-	static Session LoggedIn(int stamina = 30, Action<view.PBViewUser> more = null)
+	internal static Session LoggedIn(int stamina = 30, Action<view.PBViewUser> more = null)
 	{
 		var s = new Session();
 		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 },
@@ -176,7 +176,7 @@ public class BattleJobTests
 	}
 
 	// A prepare reply's playback: three of the user's monsters against two.
-	static string PlaybackJson()
+	internal static string PlaybackJson()
 	{
 		var playback = new PlaybackData { versionId = Playback.VersionFormation };
 		playback.leftArmyData.AddRange(Army(3));
@@ -184,7 +184,7 @@ public class BattleJobTests
 		return ToJson(playback);
 	}
 
-	static List<PBBaseMessage> Received(Session s, PBBaseMessage.Action action)
+	internal static List<PBBaseMessage> Received(Session s, PBBaseMessage.Action action)
 	{
 		lock (s.Server.Received)
 			return s.Server.Received.Where(m => m.action == action).ToList();

@@ -110,14 +110,14 @@ namespace LittleEmpire2.GameLogic.GameState
         }
 
         /// <summary>
-        /// Overrides the base wait: after one second it returns to the world boss main frame
-        /// instead of showing a result screen.
+        /// Overrides the base wait: after one second it shows the replay's result, whose confirm
+        /// leaves the battle.
         /// </summary>
         public override IEnumerator BattleFinishLaterCoroutine()
         {
             yield return new WaitForSeconds(1);
             battle3DState.SetBattleStateToIdle();
-            App.Game.GUIFrameMgr.Active(GUIFrameID.WorldBossMainFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.WorldBossResultFrame);
         }
     }
 }

@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using config;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.UI;
+using rpc;
+using UnityEngine;
+using Xunit;
+using static BattleJobTests;
+
+// The boss battles from the start, logged in as the battle jobs are: the boss screen from the screen that opens it,
+// the fight with the user's carried hero, the battle computed by the game from the server's playback, its result.
+[Collection("EngineLoop")]
+public class BossBattleTests
+{
+	// The user's carried hero, as the arena's fight takes it.
+	static void Heroes(view.PBViewUser city)
+	{
+		city.mojo = 50;
+		city.heroes.Add(new view.PBViewHero { id = 10, gid = MainHero });
+		city.heroes.Add(new view.PBViewHero { id = 11, gid = Hero, battleState = 1 });
+		city.destiny = new view.PBViewDestiny { level = 1 };
+		city.hasHeroes = true;
+	}
+
+	// A screen's prefab as far as its code indexes it: blank slots in each fixed array of its data twin.
+	static void Slots(string prefab, Type twin, int count)
+	{
+		Component wrapper = ((GameObject)Resources.Load("Frame/" + prefab)).GetComponent(twin);
+		foreach (FieldInfo f in twin.GetFields().Where(f => f.FieldType.IsArray && ((Array)f.GetValue(wrapper) ?? Array.Empty<int>()).Length == 0))
+		{
+			Type slot = f.FieldType.GetElementType();
+			var slots = Array.CreateInstance(slot, count);
+			for (int i = 0; i < count; i++)
+			{
+				Transform t = wrapper.transform.Find(f.Name + i);
+				slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
+			}
+			f.SetValue(wrapper, slots);
+		}
+	}
+
+	[Fact]
+	public void WorldBoss_FromTheEventScreen_RefreshFightReviveAndRewards()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			Heroes(city);
+			city.userBossWar = new view.PBViewUserBossWar { score = 70, lastDeadCDTime = (DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 60) * 1000 };
+		});
+		PBConf conf = App.Game.ConfigureMgr.Cfg;
+		foreach (int gid in new[] { Monster, MainHero, Hero })
+			conf.bossConf.Add(new PBBossConf { gid = gid });
+		conf.globalConf.bossDeathCost = 20;
+		Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
+		Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
+		Transform main = ((GameObject)Resources.Load("Frame/WorldBossMain")).transform;
+		main.Find("RebirthTime").SetParent(main.Find("RebirthObj"), false);
+
+		// The event screen, as its building opens it; its world boss entry asks for the bosses.
+		App.Game.GUIFrameMgr.Active(GUIFrameID.EventAdventureFrame);
+		s.Do("frames 2");
+		s.Reply("WorldBossRefresh", "{\"response\":{\"bossWarStatus\":1,\"level\":2,\"leftTime\":600000,\"bossHp\":["
+			+ Monster + ",1000,1000," + MainHero + ",500,1000," + Hero + ",1000,1000]}}");
+		s.Do("button EventAdventure(Clone)/OnWorldBossClick");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.WorldBossMainFrame)));
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("WorldBossMain(Clone)/BossLevels1: label \"Lv.3\"", shown);
+		Assert.Contains("WorldBossMain(Clone)/RebirthObj/RebirthTime", shown);
+
+		// Revive: the cost is within the user's diamonds.
+		s.Do("button WorldBossMain(Clone)/RebirthClick");
+		Assert.NotNull(s.Sent(PBBaseMessage.Action.WorldBossRevive));
+		Assert.True(Session.Until(() => !s.Do("screen").Contains("RebirthObj/RebirthTime")));
+
+		// The rewards of the user's score.
+		s.Do("button WorldBossMain(Clone)/RewardsClick");
+		s.Do("frames 2");
+		Assert.Contains("WorldBossReward(Clone)/Score: label \"70\"", s.Do("screen"));
+		s.Do("button WorldBossReward(Clone)/ObtainAllClick");
+		Assert.Equal(5, s.Sent(PBBaseMessage.Action.WorldBossGetReward).worldBossGetReward.request.type);
+		s.Do("button WorldBossReward(Clone)/CloseUI");
+
+		// The small boss of slot 1: the user's formation, then the fight; the server's replay is computed by the game.
+		s.Do("button WorldBossMain(Clone)/OnBossClick 1");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState));
+		s.Do("frames 5");
+		s.Do("button AutoFormation");
+		s.Reply("WorldBossReplay", "{\"response\":{\"bossGid\":" + MainHero + ",\"dps\":321,\"totalDps\":900,\"score\":15,\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button BattleConfirmButton");
+		PBWorldBossFightMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.WorldBossFight).worldBossFight.request;
+		Assert.Equal(MainHero, fight.gid);
+		Assert.Equal(11, fight.layout.heroLayoutData[0]);
+		Assert.Equal(MainHero, s.Sent(PBBaseMessage.Action.WorldBossReplay).worldBossReplay.request.gid);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.WorldBossResultFrame)));
+		s.Do("frames 2");
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.Equal(321, WorldBossResultFrame.Instance.ReplayData.dps);
+		Assert.Contains("WorldBossResult(Clone)/CurrentDps: label", s.Do("screen"));
+
+		// Its confirm leaves the battle for the boss screen, which asks for the bosses again.
+		s.Do("button WorldBossResult(Clone)/OnResultConfirm");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.WorldBossMainFrame)));
+		Assert.True(Session.Until(() => Received(s, PBBaseMessage.Action.WorldBossRefresh).Count == 2));
+	}
+}
