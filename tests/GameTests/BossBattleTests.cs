@@ -106,4 +106,55 @@ public class BossBattleTests
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.WorldBossMainFrame)));
 		Assert.True(Session.Until(() => Received(s, PBBaseMessage.Action.WorldBossRefresh).Count == 2));
 	}
+
+	[Fact]
+	public void AllianceBoss_FromTheAlliancesEntrance_RefreshAndFight_ShowsItsResult()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			Heroes(city);
+			city.alliance = new view.PBViewAlliance { userHasAlliance = true, allianceSimple = new view.PBViewAllianceSimple { key = 7, allianceName = "Bears", level = 1 } };
+			city.userAllianceBossWar = new view.PBViewUserAllianceBossWar { fightCount = 1 };
+			city.userAllianceBossWar.allBossView.Add(new view.PBViewAllianceBoss { gid = Monster, active = true, level = 1 });
+		});
+		PBConf conf = App.Game.ConfigureMgr.Cfg;
+		conf.allianceLevelConf.AddRange(new[] { new PBAllianceLevelConf(), new PBAllianceLevelConf { level = 1 } });
+		conf.allianceBossConf.Add(new PBAllianceBossConf { gid = Monster, allianceLevel = 1, bossSize = 1 });
+		conf.globalConf.guildBossFightTimes = 3;
+
+		// The alliance's entrance; its boss button asks for the boss.
+		s.Reply("ALLIANCE_BOSS_REFRESH", "{\"response\":{\"leftTime\":600000,\"bossHp\":[" + Monster + ",600,1000]}}");
+		s.Do("button ButtonAllianceMsg");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceEntranceFrame)));
+		s.Do("frames 2");
+		s.Do("click AllianceEntrance(Clone)/BtnEntry4");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.UnionBossMainFrame)));
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("UnionBossMain(Clone)/AttackTimes: label \"2/3\"", shown);
+		Assert.Contains("UnionBossMain(Clone)/BossParent/base/Level: label \"Lv.2\"", shown);
+
+		// The current boss: the user's formation, then the fight, whose reply holds the playback.
+		s.Do("button UnionBossMain(Clone)/OnBossClick 0");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState));
+		s.Do("frames 5");
+		s.Do("button AutoFormation");
+		s.Reply("ALLIANCE_BOSS_FIGHT", "{\"response\":{\"dps\":456,\"damageRatio\":125,\"bossHp\":40,\"reward\":[{\"type\":" + Gold + ",\"count\":60}],\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button BattleConfirmButton");
+		PBAllianceBossFightMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.ALLIANCE_BOSS_FIGHT).allianceBossFight.request;
+		Assert.Equal(Monster, fight.gid);
+		Assert.Equal(11, fight.layout.heroLayoutData[0]);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.UnionBossResultFrame)));
+		s.Do("frames 2");
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		shown = s.Do("screen");
+		Assert.Contains("UnionBossResult(Clone)/Damage: label \"456\"", shown);
+		Assert.Contains("UnionBossResult(Clone)/DmgPercent: label \"12.5%\"", shown);
+		Assert.Contains("UnionBossResult(Clone)/GridObj/RewardItem(Clone)/NumText: label \"60\"", shown);
+
+		// Closing it leaves the battle for the boss screen, which asks for the boss again.
+		s.Do("button UnionBossResult(Clone)/CloseUI");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.UnionBossMainFrame)));
+		Assert.True(Session.Until(() => Received(s, PBBaseMessage.Action.ALLIANCE_BOSS_REFRESH).Count == 2));
+	}
 }
