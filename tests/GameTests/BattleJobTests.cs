@@ -140,7 +140,7 @@ public class BattleJobTests
 	}
 
 	// The user, with the stamina given, logged in from the start.
-	internal static Session LoggedIn(int stamina = 30, Action<view.PBViewUser> more = null)
+	internal static Session LoggedIn(int stamina = 30, Action<view.PBViewUser> more = null, Action<PBConf> moreConf = null)
 	{
 		var s = new Session();
 		var city = new view.PBViewUser { id = 1, name = "Player", level = 1, stamina = stamina, vip = new view.PBViewUserVip { vipLevel = 1 },
@@ -153,7 +153,9 @@ public class BattleJobTests
 			response = new PBLoginMessage.PBResponse { token = "local" },
 		};
 		JsonObject reply = JsonNode.Parse(ToJson(login)).AsObject();
-		reply["commonResponse"]["conf"] = JsonNode.Parse(ToJson(Conf()));
+		PBConf conf = Conf();
+		moreConf?.Invoke(conf);
+		reply["commonResponse"]["conf"] = JsonNode.Parse(ToJson(conf));
 		s.Reply("ACTION_LOGIN", reply.ToJsonString());
 		BattlePrefabs();
 		// The battle screen keeps the battle state of the game that a process runs; this game is a new one.

@@ -10,7 +10,7 @@ using UnityEngine;
 using Xunit;
 using static BattleJobTests;
 
-// The boss battles from the start, logged in as the battle jobs are: the boss screen from the screen that opens it,
+// The boss battles and the loot from the start, logged in as the battle jobs are: the screen from the one that opens it,
 // the fight with the user's carried hero, the battle computed by the game from the server's playback, its result.
 [Collection("EngineLoop")]
 public class BossBattleTests
@@ -49,11 +49,12 @@ public class BossBattleTests
 		{
 			Heroes(city);
 			city.userBossWar = new view.PBViewUserBossWar { score = 70, lastDeadCDTime = (DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 60) * 1000 };
+		}, moreConf: conf =>
+		{
+			foreach (int gid in new[] { Monster, MainHero, Hero })
+				conf.bossConf.Add(new PBBossConf { gid = gid });
+			conf.globalConf.bossDeathCost = 20;
 		});
-		PBConf conf = App.Game.ConfigureMgr.Cfg;
-		foreach (int gid in new[] { Monster, MainHero, Hero })
-			conf.bossConf.Add(new PBBossConf { gid = gid });
-		conf.globalConf.bossDeathCost = 20;
 		Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
 		Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
 		Transform main = ((GameObject)Resources.Load("Frame/WorldBossMain")).transform;
@@ -116,11 +117,12 @@ public class BossBattleTests
 			city.alliance = new view.PBViewAlliance { userHasAlliance = true, allianceSimple = new view.PBViewAllianceSimple { key = 7, allianceName = "Bears", level = 1 } };
 			city.userAllianceBossWar = new view.PBViewUserAllianceBossWar { fightCount = 1 };
 			city.userAllianceBossWar.allBossView.Add(new view.PBViewAllianceBoss { gid = Monster, active = true, level = 1 });
+		}, moreConf: conf =>
+		{
+			conf.allianceLevelConf.AddRange(new[] { new PBAllianceLevelConf(), new PBAllianceLevelConf { level = 1 } });
+			conf.allianceBossConf.Add(new PBAllianceBossConf { gid = Monster, allianceLevel = 1, bossSize = 1 });
+			conf.globalConf.guildBossFightTimes = 3;
 		});
-		PBConf conf = App.Game.ConfigureMgr.Cfg;
-		conf.allianceLevelConf.AddRange(new[] { new PBAllianceLevelConf(), new PBAllianceLevelConf { level = 1 } });
-		conf.allianceBossConf.Add(new PBAllianceBossConf { gid = Monster, allianceLevel = 1, bossSize = 1 });
-		conf.globalConf.guildBossFightTimes = 3;
 
 		// The alliance's entrance; its boss button asks for the boss.
 		s.Reply("ALLIANCE_BOSS_REFRESH", "{\"response\":{\"leftTime\":600000,\"bossHp\":[" + Monster + ",600,1000]}}");
@@ -156,5 +158,63 @@ public class BossBattleTests
 		s.Do("button UnionBossResult(Clone)/CloseUI");
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.UnionBossMainFrame)));
 		Assert.True(Session.Until(() => Received(s, PBBaseMessage.Action.ALLIANCE_BOSS_REFRESH).Count == 2));
+	}
+
+	[Fact]
+	public void Loot_FromTheMainUI_AFragmentsTargetsFromTheReply_FightOne_ShowsTheResult()
+	{
+		const int Artifact = 31000001, Fragment = 32000001;
+		using var s = LoggedIn(more: city =>
+		{
+			Heroes(city);
+			city.power = 10;
+		}, moreConf: conf =>
+		{
+			conf.globalConf.grabCostPower = 2;
+			var artifact = new PBArtifactConf { gid = Artifact, nameId = "art_1", icon = "art_icon" };
+			artifact.synConf.Add(new PBArtifactSynthesisConf { gid = Fragment, count = 1 });
+			conf.artifacts.Add(artifact);
+			conf.artiFragments.Add(new PBArtifactFragmentConf { gid = Fragment, synthesisArtifactGid = Artifact, type = 1, nameId = "frag_1", desc = "frag_desc" });
+		});
+
+		// The loot screen (its artifact row's script as the prefab holds it): the artifact, and in the combiner
+		// its fragment, which the user lacks.
+		((GameObject)Resources.Load("Frame/Loot")).GetComponent<XDataLootFrameWrapper>().ArtifactItem.AddComponent<LootArtifactItem>();
+		s.Do("button OpenLootUI");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.LootFrame)));
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("Loot(Clone)/LabelCost: label \"2\"", shown);
+		Assert.Contains("Loot(Clone)/ArtifactGrid/ArtifactItem(Clone)/NameText: label \"art_1\"", shown);
+		Assert.Contains("Loot(Clone)/combiner/NewguideFragmentPiece0/NumText: label \"0/1\"", shown);
+
+		// The fragment's info, whose confirm asks for the players to loot it from.
+		s.Do("click Loot(Clone)/combiner/NewguideFragmentPiece0");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactFragmentInfoFrame)));
+		s.Do("frames 2");
+		s.Reply("PB_FIND_ARENA_GRAB_OPPS", "{\"response\":{\"opps\":[{\"grabProb\":\"EASY_TARGET\",\"powerRank\":7,\"userSimple\":{\"id\":5,\"name\":\"Raider\",\"level\":3,\"isRobot\":true},\"heros\":{\"heros\":[{\"gid\":" + Monster + "}]}}]}}");
+		Assert.Equal("", s.Do("button ArtifactFragmentInfo(Clone)/CommonDialogSure"));
+		Assert.Equal(Fragment, s.Sent(PBBaseMessage.Action.PB_FIND_ARENA_GRAB_OPPS).arenaGrabFindOpps.request.fragment);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.LootListFrame)));
+		s.Do("frames 2");
+		shown = s.Do("screen");
+		Assert.Contains("LootList(Clone)/Grid/SubItem(Clone)/LabelName: label \"Raider\"", shown);
+		Assert.Contains("LootList(Clone)/Grid/SubItem(Clone)/LabelLv: label \"Lv.4\"", shown);
+
+		// The player's loot: the user's formation, then the fight, whose reply holds the playback.
+		s.Do("click LootList(Clone)/Grid/SubItem(Clone)/BtnLoot");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState));
+		s.Do("frames 5");
+		s.Do("button AutoFormation");
+		s.Reply("PB_ARENA_GRAB_FIGHT", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":25}],\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button BattleConfirmButton");
+		PBArenaGrabFightMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.PB_ARENA_GRAB_FIGHT).arenaGrabFight.request;
+		Assert.Equal(5, fight.oppId);
+		Assert.Equal(Fragment, fight.fragment);
+		Assert.Equal(11, fight.layout.heroLayoutData[0]);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		s.Do("frames 2");
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"25\"", s.Do("screen"));
 	}
 }
