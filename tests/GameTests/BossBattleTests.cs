@@ -10,7 +10,7 @@ using UnityEngine;
 using Xunit;
 using static BattleJobTests;
 
-// The boss battles and the loot from the start, logged in as the battle jobs are: the screen from the one that opens it,
+// The boss battles, the loot and the crusade from the start, logged in as the battle jobs are: the screen from the one that opens it,
 // the fight with the user's carried hero, the battle computed by the game from the server's playback, its result.
 [Collection("EngineLoop")]
 public class BossBattleTests
@@ -216,5 +216,41 @@ public class BossBattleTests
 		s.Do("frames 2");
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"25\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void Crusade_FromTheExpeditionScreen_PrepareAndFight_RunsToItsEnd_AndShowsItsSummary()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			Heroes(city);
+			city.userInfo = new view.PBViewUserSimple { id = 1, name = "Player" };
+			city.crusade = new view.PBViewCrusade { currentStage = 1 };
+		}, moreConf: conf => conf.crusadeLevelConfs.Add(new PBCrusadeLevelConf { type = 1 }));
+		Slots("ExpeditionMain", typeof(XDataExpeditionMainFrameWrapper), 1);
+
+		// The expedition's screen, as the event entrance opens it; its battle asks for the stage's playbacks.
+		App.Game.GUIFrameMgr.Active(GUIFrameID.ExpeditionMainFrame);
+		s.Do("frames 2");
+		Assert.Contains("ExpeditionMain(Clone)/ChallengeTimes: label \"1\"", s.Do("screen"));
+		s.Reply("CrusadePrepare", "{\"response\":{\"playbacks\":[" + PlaybackJson() + "]}}");
+		s.Do("button ExpeditionMain(Clone)/GoExpeditionBattle");
+		Assert.NotNull(s.Sent(PBBaseMessage.Action.CrusadePrepare));
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		s.Do("frames 5");
+		// The game computes the fight; the last stage's result goes to the server, whose reply ends the crusade.
+		s.Reply("CrusadeFightNew", "{\"commonResponse\":{\"city\":{\"crusade\":{\"currentStage\":1,\"finalFinished\":true,\"historyRewards\":[{\"rewards\":[{\"type\":"
+			+ Gold + ",\"count\":100}]}]}}},\"response\":{\"summary\":{\"leftWin\":true}}}");
+		s.Do("button BattleConfirmButton");
+		PBCrusadeFightNewMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.CrusadeFightNew).crusadeFightNew.request;
+		Assert.Equal(1, fight.stage);
+		Assert.True(fight.battleResults.Single().leftWin);
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		// Its end leaves the battle for the expedition's screen, which shows the crusade's summary.
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.CrusadeSummaryFrame)));
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("CrusadeSummary(Clone)/Title: label \"text_1815\"", shown);
+		Assert.Contains("CrusadeSummary(Clone)/GridObj/ItemObj(Clone)/CoinLabel: label \"100\"", shown);
 	}
 }
