@@ -229,8 +229,12 @@ public class BossBattleTests
 		}, moreConf: conf => conf.crusadeLevelConfs.Add(new PBCrusadeLevelConf { type = 1 }));
 		Slots("ExpeditionMain", typeof(XDataExpeditionMainFrameWrapper), 1);
 
-		// The expedition's screen, as the event entrance opens it; its battle asks for the stage's playbacks.
-		App.Game.GUIFrameMgr.Active(GUIFrameID.ExpeditionMainFrame);
+		// The event entrance, as its camp building opens it, opens the expedition's screen; its battle asks for the
+		// stage's playbacks.
+		App.Game.GUIFrameMgr.Active(GUIFrameID.EventEntranceFrame);
+		s.Do("frames 2");
+		s.Do("button EnterExpedition");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ExpeditionMainFrame)));
 		s.Do("frames 2");
 		Assert.Contains("ExpeditionMain(Clone)/ChallengeTimes: label \"1\"", s.Do("screen"));
 		s.Reply("CrusadePrepare", "{\"response\":{\"playbacks\":[" + PlaybackJson() + "]}}");
