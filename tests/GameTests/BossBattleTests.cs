@@ -54,6 +54,10 @@ public class BossBattleTests
 			foreach (int gid in new[] { Monster, MainHero, Hero })
 				conf.bossConf.Add(new PBBossConf { gid = gid });
 			conf.globalConf.bossDeathCost = 20;
+			var tier = new PBBossScoreRewardConf { highScore = 50 };
+			tier.reward.Add(new PBConfReward { type = Gold, count = 30 });
+			conf.bossScoreRewardConf.Add(tier);
+			conf.bossDpsScoreConf.Add(new PBBossDpsScoreConf { bossLevel = 0, score = 100 });
 		});
 		Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
 		Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
@@ -77,12 +81,18 @@ public class BossBattleTests
 		Assert.NotNull(s.Sent(PBBaseMessage.Action.WorldBossRevive));
 		Assert.True(Session.Until(() => !s.Do("screen").Contains("RebirthObj/RebirthTime")));
 
-		// The rewards of the user's score.
+		// The rewards of the user's score: the tier reached is claimed, and the reply's user data says so.
 		s.Do("button WorldBossMain(Clone)/RewardsClick");
 		s.Do("frames 2");
-		Assert.Contains("WorldBossReward(Clone)/Score: label \"70\"", s.Do("screen"));
-		s.Do("button WorldBossReward(Clone)/ObtainAllClick");
-		Assert.Equal(5, s.Sent(PBBaseMessage.Action.WorldBossGetReward).worldBossGetReward.request.type);
+		shown = s.Do("screen");
+		Assert.Contains("WorldBossReward(Clone)/Score: label \"70\"", shown);
+		Assert.Contains("WorldBossReward(Clone)/ListObj/RewardItem(Clone)/GridObj/Item(Clone)/NumText: label \"30\"", shown);
+		s.Reply("WorldBossGetReward", "{\"commonResponse\":{\"city\":{\"userBossWar\":{\"score\":70,\"getRewardStatus\":1}}}}");
+		s.Do("button WorldBossReward(Clone)/ListObj/RewardItem(Clone)/OnObtain");
+		PBWorldBossGetRewardMessage.PBRequest claim = s.Sent(PBBaseMessage.Action.WorldBossGetReward).worldBossGetReward.request;
+		Assert.Equal(2, claim.type);
+		Assert.Equal(0, claim.index);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.userBossWar.getRewardStatus == 1));
 		s.Do("button WorldBossReward(Clone)/CloseUI");
 
 		// The small boss of slot 1: the user's formation, then the fight; the server's replay is computed by the game.
