@@ -42,6 +42,32 @@ public class BossBattleTests
 		}
 	}
 
+	// The screen once the frame is open.
+	static string Open(Session s, int frame)
+	{
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(frame)));
+		s.Do("frames 2");
+		return s.Do("screen");
+	}
+
+	// The battle once its state is in: the user's carried hero placed, then the fight, with the server's reply.
+	static void Fight(Session s, string action, string reply)
+	{
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState));
+		s.Do("frames 5");
+		s.Do("button AutoFormation");
+		s.Reply(action, reply);
+		s.Do("button BattleConfirmButton");
+	}
+
+	// The result's screen of the battle that the game computed and the user won.
+	static void Won(Session s, int frame)
+	{
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(frame)));
+		s.Do("frames 2");
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+	}
+
 	[Fact]
 	public void WorldBoss_FromTheEventScreen_RefreshFightReviveAndRewards()
 	{
@@ -70,9 +96,7 @@ public class BossBattleTests
 		s.Reply("WorldBossRefresh", "{\"response\":{\"bossWarStatus\":1,\"level\":2,\"leftTime\":600000,\"bossHp\":["
 			+ Monster + ",1000,1000," + MainHero + ",500,1000," + Hero + ",1000,1000]}}");
 		s.Do("button EventAdventure(Clone)/OnWorldBossClick");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.WorldBossMainFrame)));
-		s.Do("frames 2");
-		string shown = s.Do("screen");
+		string shown = Open(s, GUIFrameID.WorldBossMainFrame);
 		Assert.Contains("WorldBossMain(Clone)/BossLevels1: label \"Lv.3\"", shown);
 		Assert.Contains("WorldBossMain(Clone)/RebirthObj/RebirthTime", shown);
 
@@ -97,18 +121,12 @@ public class BossBattleTests
 
 		// The small boss of slot 1: the user's formation, then the fight; the server's replay is computed by the game.
 		s.Do("button WorldBossMain(Clone)/OnBossClick 1");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState));
-		s.Do("frames 5");
-		s.Do("button AutoFormation");
-		s.Reply("WorldBossReplay", "{\"response\":{\"bossGid\":" + MainHero + ",\"dps\":321,\"totalDps\":900,\"score\":15,\"playback\":" + PlaybackJson() + "}}");
-		s.Do("button BattleConfirmButton");
+		Fight(s, "WorldBossReplay", "{\"response\":{\"bossGid\":" + MainHero + ",\"dps\":321,\"totalDps\":900,\"score\":15,\"playback\":" + PlaybackJson() + "}}");
 		PBWorldBossFightMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.WorldBossFight).worldBossFight.request;
 		Assert.Equal(MainHero, fight.gid);
 		Assert.Equal(11, fight.layout.heroLayoutData[0]);
 		Assert.Equal(MainHero, s.Sent(PBBaseMessage.Action.WorldBossReplay).worldBossReplay.request.gid);
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.WorldBossResultFrame)));
-		s.Do("frames 2");
-		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Won(s, GUIFrameID.WorldBossResultFrame);
 		Assert.Equal(321, WorldBossResultFrame.Instance.ReplayData.dps);
 		Assert.Contains("WorldBossResult(Clone)/CurrentDps: label", s.Do("screen"));
 
@@ -140,25 +158,17 @@ public class BossBattleTests
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceEntranceFrame)));
 		s.Do("frames 2");
 		s.Do("click AllianceEntrance(Clone)/BtnEntry4");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.UnionBossMainFrame)));
-		s.Do("frames 2");
-		string shown = s.Do("screen");
+		string shown = Open(s, GUIFrameID.UnionBossMainFrame);
 		Assert.Contains("UnionBossMain(Clone)/AttackTimes: label \"2/3\"", shown);
 		Assert.Contains("UnionBossMain(Clone)/BossParent/base/Level: label \"Lv.2\"", shown);
 
 		// The current boss: the user's formation, then the fight, whose reply holds the playback.
 		s.Do("button UnionBossMain(Clone)/OnBossClick 0");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState));
-		s.Do("frames 5");
-		s.Do("button AutoFormation");
-		s.Reply("ALLIANCE_BOSS_FIGHT", "{\"response\":{\"dps\":456,\"damageRatio\":125,\"bossHp\":40,\"reward\":[{\"type\":" + Gold + ",\"count\":60}],\"playback\":" + PlaybackJson() + "}}");
-		s.Do("button BattleConfirmButton");
+		Fight(s, "ALLIANCE_BOSS_FIGHT", "{\"response\":{\"dps\":456,\"damageRatio\":125,\"bossHp\":40,\"reward\":[{\"type\":" + Gold + ",\"count\":60}],\"playback\":" + PlaybackJson() + "}}");
 		PBAllianceBossFightMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.ALLIANCE_BOSS_FIGHT).allianceBossFight.request;
 		Assert.Equal(Monster, fight.gid);
 		Assert.Equal(11, fight.layout.heroLayoutData[0]);
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.UnionBossResultFrame)));
-		s.Do("frames 2");
-		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Won(s, GUIFrameID.UnionBossResultFrame);
 		shown = s.Do("screen");
 		Assert.Contains("UnionBossResult(Clone)/Damage: label \"456\"", shown);
 		Assert.Contains("UnionBossResult(Clone)/DmgPercent: label \"12.5%\"", shown);
@@ -191,9 +201,7 @@ public class BossBattleTests
 		// its fragment, which the user lacks.
 		((GameObject)Resources.Load("Frame/Loot")).GetComponent<XDataLootFrameWrapper>().ArtifactItem.AddComponent<LootArtifactItem>();
 		s.Do("button OpenLootUI");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.LootFrame)));
-		s.Do("frames 2");
-		string shown = s.Do("screen");
+		string shown = Open(s, GUIFrameID.LootFrame);
 		Assert.Contains("Loot(Clone)/LabelCost: label \"2\"", shown);
 		Assert.Contains("Loot(Clone)/ArtifactGrid/ArtifactItem(Clone)/NameText: label \"art_1\"", shown);
 		Assert.Contains("Loot(Clone)/combiner/NewguideFragmentPiece0/NumText: label \"0/1\"", shown);
@@ -205,26 +213,18 @@ public class BossBattleTests
 		s.Reply("PB_FIND_ARENA_GRAB_OPPS", "{\"response\":{\"opps\":[{\"grabProb\":\"EASY_TARGET\",\"powerRank\":7,\"userSimple\":{\"id\":5,\"name\":\"Raider\",\"level\":3,\"isRobot\":true},\"heros\":{\"heros\":[{\"gid\":" + Monster + "}]}}]}}");
 		Assert.Equal("", s.Do("button ArtifactFragmentInfo(Clone)/CommonDialogSure"));
 		Assert.Equal(Fragment, s.Sent(PBBaseMessage.Action.PB_FIND_ARENA_GRAB_OPPS).arenaGrabFindOpps.request.fragment);
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.LootListFrame)));
-		s.Do("frames 2");
-		shown = s.Do("screen");
+		shown = Open(s, GUIFrameID.LootListFrame);
 		Assert.Contains("LootList(Clone)/Grid/SubItem(Clone)/LabelName: label \"Raider\"", shown);
 		Assert.Contains("LootList(Clone)/Grid/SubItem(Clone)/LabelLv: label \"Lv.4\"", shown);
 
 		// The player's loot: the user's formation, then the fight, whose reply holds the playback.
 		s.Do("click LootList(Clone)/Grid/SubItem(Clone)/BtnLoot");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState));
-		s.Do("frames 5");
-		s.Do("button AutoFormation");
-		s.Reply("PB_ARENA_GRAB_FIGHT", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":25}],\"playback\":" + PlaybackJson() + "}}");
-		s.Do("button BattleConfirmButton");
+		Fight(s, "PB_ARENA_GRAB_FIGHT", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":25}],\"playback\":" + PlaybackJson() + "}}");
 		PBArenaGrabFightMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.PB_ARENA_GRAB_FIGHT).arenaGrabFight.request;
 		Assert.Equal(5, fight.oppId);
 		Assert.Equal(Fragment, fight.fragment);
 		Assert.Equal(11, fight.layout.heroLayoutData[0]);
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
-		s.Do("frames 2");
-		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Won(s, GUIFrameID.BattleResultFrame);
 		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"25\"", s.Do("screen"));
 	}
 
