@@ -267,4 +267,53 @@ public class BossBattleTests
 		Assert.Contains("CrusadeSummary(Clone)/Title: label \"text_1815\"", shown);
 		Assert.Contains("CrusadeSummary(Clone)/GridObj/ItemObj(Clone)/CoinLabel: label \"100\"", shown);
 	}
+
+	// What the boss screens refuse sends nothing and shows the game's own message: the big boss before its phase,
+	// a revive that costs more diamonds than the user has, and the alliance boss once the day's attacks are used.
+	[Fact]
+	public void BossMistakes_ABossOutOfItsPhase_TooFewDiamonds_NoAttacksLeft_ShowTheGamesMessage_AndSendNothing()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.mojo = 5;
+			city.userBossWar = new view.PBViewUserBossWar();
+			city.alliance = new view.PBViewAlliance { userHasAlliance = true, allianceSimple = new view.PBViewAllianceSimple { key = 7, level = 1 } };
+			city.userAllianceBossWar = new view.PBViewUserAllianceBossWar { fightCount = 3 };
+			city.userAllianceBossWar.allBossView.Add(new view.PBViewAllianceBoss { gid = Monster, active = true });
+		}, moreConf: conf =>
+		{
+			foreach (int gid in new[] { Monster, MainHero, Hero })
+				conf.bossConf.Add(new PBBossConf { gid = gid });
+			conf.globalConf.bossDeathCost = 20;
+			conf.allianceLevelConf.AddRange(new[] { new PBAllianceLevelConf(), new PBAllianceLevelConf { level = 1 } });
+			conf.allianceBossConf.Add(new PBAllianceBossConf { gid = Monster, allianceLevel = 1, bossSize = 1 });
+			conf.globalConf.guildBossFightTimes = 3;
+		});
+		Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
+		Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.EventAdventureFrame);
+		s.Do("frames 2");
+		s.Reply("WorldBossRefresh", "{\"response\":{\"bossWarStatus\":1,\"leftTime\":600000}}");
+		s.Do("button EventAdventure(Clone)/OnWorldBossClick");
+		Open(s, GUIFrameID.WorldBossMainFrame);
+		s.Do("button WorldBossMain(Clone)/OnBossClick 0");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("label \"text_2257\"")));
+		s.Do("button WorldBossMain(Clone)/RebirthClick");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("label \"text_431\"")));
+		s.Do("button WorldBossMain(Clone)/CloseUI");
+
+		s.Reply("ALLIANCE_BOSS_REFRESH", "{\"response\":{\"bossHp\":[" + Monster + ",600,1000]}}");
+		s.Do("button ButtonAllianceMsg");
+		Open(s, GUIFrameID.AllianceEntranceFrame);
+		s.Do("click AllianceEntrance(Clone)/BtnEntry4");
+		Open(s, GUIFrameID.UnionBossMainFrame);
+		s.Do("button UnionBossMain(Clone)/OnBossClick 0");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("label \"text_5057\"")));
+
+		s.Do("frames 5");
+		Assert.IsType<HomeState>(App.Game.GameStateMgr.ActiveState);
+		Assert.Empty(Received(s, PBBaseMessage.Action.WorldBossRevive));
+		Assert.Empty(Received(s, PBBaseMessage.Action.WorldBossFight));
+		Assert.Empty(Received(s, PBBaseMessage.Action.ALLIANCE_BOSS_FIGHT));
+	}
 }
