@@ -100,9 +100,11 @@ public static class PlayerInput
 	{
 		// In a screen, button PATH/NAME VALUE: its QuickIntMessage that sends NAME(VALUE) up to the screen's wrapper.
 		int slash = name.LastIndexOf('/');
-		GameObject parent = slash > 0 ? GameObject.Find(name.Substring(0, slash)) : null;
-		if (parent != null)
+		if (slash > 0)
 		{
+			GameObject parent = GameObject.Find(name.Substring(0, slash));
+			if (parent == null)
+				return "No active object at '" + name.Substring(0, slash) + "'.";
 			QuickIntMessage message = new GameObject(name.Substring(slash + 1)).AddComponent<QuickIntMessage>();
 			message.transform.SetParent(parent.transform, false);
 			message.functionName = message.name;
