@@ -69,8 +69,8 @@ public static class PlayerInput
 	{
 		if (name.Length == 0)
 			return "button NAME: the GUI message that the button sends.";
-		int space = name.IndexOf(' ');
-		if (space > 0)
+		int space = name.LastIndexOf(' ');
+		if (space > 0 && name.IndexOf('/', space) < 0)
 			return ParamButton(name.Substring(0, space), name.Substring(space + 1).Trim());
 		int slash = name.LastIndexOf('/');
 		if (slash > 0)
