@@ -106,7 +106,7 @@ public class AccountTests
 	}
 
 	[Fact]
-	public void ServerList_ShowsTheServerListRepliesTimeZones_AndClosesToTheAccountLogin()
+	public void ServerList_ShowsTheServerListRepliesTimeZones_AndClosesToTheQuickLogin()
 	{
 		using var s = new Session();
 		s.Reply("ACTION_GET_SERVER_LIST", "{ \"response\": { \"account\": { \"id\": 1 }, \"servers\": [ { \"serverId\": 1, \"name\": \"Local\" } ],"
@@ -118,7 +118,27 @@ public class AccountTests
 		Assert.True(Session.Until(() => Shows(s, "ServerSelect(Clone)/TableServerZone/GoPrefabServerZoneItem(Clone)/LabUTCName: label \"Asia\\nUTC+8\"")));
 		Assert.False(Open(GUIFrameID.QuickLoginFrame));
 		s.Do("button CloseSelectServer");
-		Assert.True(Session.Until(() => Open(GUIFrameID.AccountLoginFrame) && !Open(GUIFrameID.ServerSelectFrame)));
+		Assert.True(Session.Until(() => Open(GUIFrameID.QuickLoginFrame) && !Open(GUIFrameID.ServerSelectFrame)));
+	}
+
+	[Fact]
+	public void ServerList_AChosenServer_IsShownAtTheQuickLogin_WhichLogsInToIt()
+	{
+		using var s = new Session();
+		s.Reply("ACTION_GET_SERVER_LIST", "{ \"response\": { \"account\": { \"id\": 1 }, \"suggestServerIdInt\": 1, \"servers\": [ { \"serverId\": 1, \"name\": \"Local\", \"url\": \"" + Session.Url + "\" },"
+			+ " { \"serverId\": 2, \"name\": \"East\", \"url\": \"" + Session.Url + "\" } ], \"userServers\": [ { \"serverIdInt\": 2, \"userName\": \"Eve\" } ] } }");
+		s.Start();
+		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button OpenServerList");
+		Session.Until(() => Open(GUIFrameID.ServerSelectFrame));
+		s.Do("button SelectServer 2");
+
+		Assert.True(Session.Until(() => Open(GUIFrameID.QuickLoginFrame) && !Open(GUIFrameID.ServerSelectFrame)));
+		Assert.True(Shows(s, "QuickLogin(Clone)/ServerLabel: label \"East\""));
+		Assert.True(Shows(s, "QuickLogin(Clone)/NameLabel: label \"Eve\""));
+		s.Do("button QuickLogin");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState));
+		Assert.Equal(2, Sent(s, PBBaseMessage.Action.ACTION_LOGIN).login.request.serverId);
 	}
 
 	[Fact]

@@ -92,13 +92,13 @@ namespace LittleEmpire2.GameLogic.UI
             QuickParamMsg quickMsg = msg as QuickParamMsg;
             data.CurrentSelectServerID = quickMsg._int;
             DataSysLocalAccount.eLoginState = UserLoginState.eLocalAccountSwitchServer;
-            App.Game.GUIFrameMgr.Active(GUIFrameID.AccountLoginFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.QuickLoginFrame);
             App.Game.GUIFrameMgr.DeActive(GUIFrameID.ServerSelectFrame);
         }
 
         private void HandleCloseSelectServer(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active(GUIFrameID.AccountLoginFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.QuickLoginFrame);
             App.Game.GUIFrameMgr.DeActive(GUIFrameID.ServerSelectFrame);
         }
 
