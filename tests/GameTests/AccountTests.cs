@@ -142,6 +142,43 @@ public class AccountTests
 	}
 
 	[Fact]
+	public void NewUser_AfterTheIntroMovie_ChoosesSexAndARandomNameFromTheLoginReply_ThenGoesToTheFirstBattle()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"isSetName\": false }");
+		login["commonResponse"]["conf"]["newWarriorConf"] = JsonNode.Parse("{ \"warriors\": [ { \"gid\": 20000000, \"category\": \"Monster\", \"moveSpeed\": [ 2 ], \"monsterLevelConf\": [ { \"level\": 0 } ] } ] }");
+		login["commonResponse"]["conf"]["monsterSkillConf"] = JsonNode.Parse("[ { \"gid\": 20000000 } ]");
+		login["commonResponse"]["conf"]["instanceNewConf"] = JsonNode.Parse("{ \"instanceArts\": [ { \"id\": 1, \"scene\": \"zc01\" } ],"
+			+ " \"normalInstances\": [ { \"instanceId\": 81000001, \"levelId\": 84000001, \"levelIndex\": 1, \"artId\": 1 } ] }");
+		login["response"]["name"] = JsonNode.Parse("[ \"Abe\" ]");
+		login["response"]["femaleName"] = JsonNode.Parse("[ \"Eve\" ]");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		BattleJobTests.BattlePrefabs();
+		s.Start();
+		Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState);
+		s.Do("button QuickLogin");
+		Assert.True(Session.Until(() => Open(GUIFrameID.MoviePlayerFrame)));
+		Assert.False(Open(GUIFrameID.MainUIFrame));
+		s.Do("button MoviePlayerClose");
+
+		Assert.True(Session.Until(() => Shows(s, "UserCreate(Clone)/IpName/label: label \"Eve\"") && !Open(GUIFrameID.MoviePlayerFrame)));
+		s.Do("frames 2");
+		s.Do("click UserCreate(Clone)/BtnUserMale");
+		Assert.True(Shows(s, "UserCreate(Clone)/IpName/label: label \"Abe\""));
+		s.Do("click UserCreate(Clone)/BtnUserFemale");
+		s.Do("click UserCreate(Clone)/BtnConfirm");
+
+		PBSetNameMessage.PBRequest asked = s.Sent(PBBaseMessage.Action.ACTION_SET_NAME).setName.request;
+		Assert.Equal("Eve", asked.name);
+		Assert.Equal(1, asked.sex);
+		Assert.Equal(84000001, s.Sent(PBBaseMessage.Action.InstancePrepare).instancePrepare.request.levelId);
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Shows(s, "BattleMain(Clone)")));
+		var accounts = (LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys(13);
+		Assert.Equal("Eve", accounts.GetLastLoginUserAccount().lastUserName);
+	}
+
+	[Fact]
 	public void ChangePassword_SendsTheOldAndNewPassword_AndGoesBackToTheAccountLogin()
 	{
 		using var s = new Session();

@@ -117,7 +117,7 @@ public class BattleJobTests
 
 	// The battle screens' prefabs (engine data, not here) as far as their code indexes them: eight blank slots in
 	// each fixed array of the screen's wrapper, and the result's lists each in its scroll view in its panel.
-	static void BattlePrefabs()
+	internal static void BattlePrefabs()
 	{
 		var main = ((GameObject)Resources.Load("Frame/BattleMain")).GetComponent<XDataBattleMainFrameWapper>();
 		var result = ((GameObject)Resources.Load("Frame/BattleResult")).GetComponent<XDataBattleResultFrameWrapper>();

@@ -10,8 +10,6 @@ namespace LittleEmpire2.GameLogic
 
     public static class GUIFrameType { public const int SpellNameFrame = 5; }
 
-    public static class FrameInfo { public const int MessageBoxWhite = 6; }
-
     public static class FrameId { public const int AllianceSendResPanel = 7; }
 
     public static class FrameID { public const int RECURIT_FRAME_MORE = 8, RECURIT_FRAME_SPECIAL = 9; }

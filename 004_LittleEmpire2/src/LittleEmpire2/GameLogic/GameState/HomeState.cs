@@ -137,7 +137,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 MoviePlayerFrame.Instance.FinishCall = () =>
                 {
                     App.Game.GUIFrameMgr.DeActive(GUIFrameID.MoviePlayerFrame);
-                    App.Game.GUIFrameMgr.Active(FrameInfo.MessageBoxWhite);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.UserCreateFrame);
                     App.SoundMgr.PlayBkMusic(Base.Sound.MusicResources.city);
                 };
 
