@@ -30,6 +30,8 @@ public static class PlayerInput
 					return Click(rest);
 				case "button":
 					return Button(rest);
+				case "trigger":
+					return Trigger(rest);
 				case "type":
 					return TypeText(rest);
 				case "frames":
@@ -111,6 +113,32 @@ public static class PlayerInput
 			button._string = value;
 		UICamera.Notify(go, "OnClick", null);
 		UnityEngine.Object.DestroyImmediate(go);
+		return "";
+	}
+
+	// A prefab's UIEventTrigger that calls NAME on its screen's wrapper: trigger PATH NAME, made on the object at
+	// PATH and tapped. PATH's last part may end in :N, the Nth (from 0) of the rows of that name.
+	static string Trigger(string rest)
+	{
+		int space = rest.LastIndexOf(' ');
+		if (space < 0)
+			return "trigger PATH NAME: the object, and the wrapper's method that its trigger calls.";
+		string path = rest.Substring(0, space), method = rest.Substring(space + 1);
+		int colon = path.LastIndexOf(':'), row = 0;
+		if (colon > path.LastIndexOf('/') && int.TryParse(path.Substring(colon + 1), out row))
+			path = path.Substring(0, colon);
+		GameObject go = GameObject.Find(path);
+		if (go == null)
+			return "No active object at '" + path + "'.";
+		Transform parent = go.transform.parent;
+		for (int i = 0, n = 0; parent != null && i < parent.childCount; i++)
+			if (parent.GetChild(i).name == go.name && n++ == row)
+				go = parent.GetChild(i).gameObject;
+		UIEventTrigger trigger = go.GetComponent<UIEventTrigger>() ?? go.AddComponent<UIEventTrigger>();
+		GameObject screen = go.transform.root.gameObject;
+		trigger.onClick.Clear();
+		trigger.onClick.Add(new EventDelegate(() => screen.SendMessage(method)));
+		UICamera.Notify(go, "OnClick", null);
 		return "";
 	}
 

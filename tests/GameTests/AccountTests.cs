@@ -344,6 +344,39 @@ public class AccountTests
 	}
 
 	[Fact]
+	public void Language_AChosenLanguageItem_IsSavedOnOK_AndTheReloadedCitysSettingsShowIt()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"reg_finished\": true }");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		s.Do("button SettingMsg");
+		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/CurrentLanguageLabel: label \"English\"")));
+		s.Do("button Setting(Clone)/OnChangeLanguageButton");
+		Assert.True(Session.Until(() => Shows(s, "LanguageSelection(Clone)/Grid/Item(Clone)/NameLabel: label \"Français\"")));
+		try
+		{
+			// The fourth row, French (the prefab's trigger on each row calls the screen's OnLanguageItemClick).
+			s.Do("trigger LanguageSelection(Clone)/Grid/Item(Clone):3 OnLanguageItemClick");
+			s.Do("button LanguageSelection(Clone)/OnOK");
+
+			Assert.True(Session.Until(() => !Open(GUIFrameID.LanguageSelectionFrame) && App.Game.GameStateMgr.ActiveState is HomeState && Open(GUIFrameID.MainUIFrame)));
+			Assert.Equal(MultilanguageMgr.LanguageID.fr, MultilanguageMgr.LoadLanguageIDSetting());
+			s.Do("button OpenCastleFrameMsg");
+			s.Do("frames 5");
+			s.Do("button SettingMsg");
+			Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/CurrentLanguageLabel: label \"Français\"")));
+		}
+		finally
+		{
+			MultilanguageMgr.TrySwitchingToLanguage(MultilanguageMgr.LanguageID.en_US);
+		}
+	}
+
+	[Fact]
 	public void NewbieGuide_TheLoginRepliesGuidePointsAtEachStep_AndMovesOnAsTheUserTapsIt()
 	{
 		using var s = new Session();
