@@ -292,7 +292,7 @@ namespace UnityEngine
 				}
 			}
 			string first = slash < 0 ? path : path.Substring(0, slash);
-			if (EngineLoop.s_LoadedLevel == null || slash >= 0 && AllObjects().Exists(go => go.transform.parent == null && go.activeInHierarchy && go.name == first))
+			if (EngineLoop.s_LoadedLevel == null || slash >= 0 && AllObjects().Exists(go => go.transform.parent == null && go.name == first))
 				return null;
 			Transform made = Resources.MakePlaceholder(first, null);
 			made.gameObject.m_SceneObject = true;

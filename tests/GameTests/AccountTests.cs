@@ -399,6 +399,43 @@ public class AccountTests
 	}
 
 	[Fact]
+	public void Scenario_TheGuidesStoryStepShowsEachLineAsTheUserTaps_ThenClosesAndTheGuideMovesOn()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["conf"]["guideConfs"] = new JsonArray(new JsonObject { ["gid"] = 3, ["detailContent"] = "[ { \"type\": 0,"
+			+ " \"path\": \"MainUI(Clone)/Camera/Panel/BottomRight/ButtonTask\", \"tipStr\": \"Tasks\" }, { \"type\": 2, \"storyId\": 74000009 } ]" });
+		login["commonResponse"]["conf"]["scenarioConfs"] = JsonNode.Parse("[ { \"scenarioId\": 74000009, \"serialNumber\": 1, \"talkerId\": \"npc_1\", \"dialogId\": \"dialog_1\", \"icon\": \"icon_npc\" },"
+			+ " { \"scenarioId\": 74000009, \"serialNumber\": 2, \"talkerId\": \"npc_2\", \"dialogId\": \"dialog_2\", \"icon\": \"icon_npc2\" } ]");
+		login["commonResponse"]["city"]["userGuide"] = JsonNode.Parse("{ \"guideGid\": 3 }");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		// The prefab's data: its fade tween (group 1), whose end calls the screen's OnFadeInOutFinish.
+		var fade = ((UnityEngine.GameObject)UnityEngine.Resources.Load("Frame/Scenario")).transform.Find("Fade").GetComponent<TweenAlpha>();
+		if (fade.tweenGroup != 1)
+		{
+			fade.tweenGroup = 1;
+			fade.duration = 0.2f;
+			fade.AddOnFinished(() => App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ScenarioFrame).Root.SendMessage("OnFadeInOutFinish"));
+		}
+		s.Login();
+		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Tasks\"")));
+		s.Do("click MainUI(Clone)/Camera/Panel/BottomRight/ButtonTask");
+
+		Assert.True(Session.Until(() => Shows(s, "Scenario(Clone)/NPCLabelEffect: label \"dialog_1\"")));
+		Assert.True(Shows(s, "Scenario(Clone)/NPCTitleLabel: label \"npc_1\"") && !Open(GUIFrameID.MainUIFrame));
+		var scenario = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ScenarioFrame).Root.GetComponent<ScenarioFrameWrapper>();
+		// A tap once the line's indicator shows: the next line.
+		Assert.True(Session.Until(() => scenario.IndicatorObj.activeSelf));
+		s.Do("trigger Scenario(Clone)/NextBoxCollider OnTouchOnScreen");
+		Assert.True(Session.Until(() => Shows(s, "Scenario(Clone)/NPCLabelEffect: label \"dialog_2\"") && scenario.IndicatorObj.activeSelf));
+		Assert.True(Shows(s, "Scenario(Clone)/HeadIcon: sprite icon_npc2"));
+		s.Do("trigger Scenario(Clone)/NextBoxCollider OnTouchOnScreen");
+
+		Assert.True(Session.Until(() => !Open(GUIFrameID.ScenarioFrame) && !Guide.GuideManager.Instance().InGuide));
+		Assert.True(Session.Until(() => Open(GUIFrameID.MainUIFrame)));
+	}
+
+	[Fact]
 	public void Feedback_OpensTheCustomerServicePageWithTheUsersForm()
 	{
 		using var s = new Session();
