@@ -106,7 +106,7 @@ public class AccountTests
 	}
 
 	[Fact]
-	public void ServerList_ShowsTheServerListRepliesTimeZones_AndClosesToTheAccountLogin()
+	public void ServerList_ShowsTheServerListRepliesTimeZones_AndClosesToTheQuickLogin()
 	{
 		using var s = new Session();
 		s.Reply("ACTION_GET_SERVER_LIST", "{ \"response\": { \"account\": { \"id\": 1 }, \"servers\": [ { \"serverId\": 1, \"name\": \"Local\" } ],"
@@ -118,7 +118,64 @@ public class AccountTests
 		Assert.True(Session.Until(() => Shows(s, "ServerSelect(Clone)/TableServerZone/GoPrefabServerZoneItem(Clone)/LabUTCName: label \"Asia\\nUTC+8\"")));
 		Assert.False(Open(GUIFrameID.QuickLoginFrame));
 		s.Do("button CloseSelectServer");
-		Assert.True(Session.Until(() => Open(GUIFrameID.AccountLoginFrame) && !Open(GUIFrameID.ServerSelectFrame)));
+		Assert.True(Session.Until(() => Open(GUIFrameID.QuickLoginFrame) && !Open(GUIFrameID.ServerSelectFrame)));
+	}
+
+	[Fact]
+	public void ServerList_AChosenServer_IsShownAtTheQuickLogin_WhichLogsInToIt()
+	{
+		using var s = new Session();
+		s.Reply("ACTION_GET_SERVER_LIST", "{ \"response\": { \"account\": { \"id\": 1 }, \"suggestServerIdInt\": 1, \"servers\": [ { \"serverId\": 1, \"name\": \"Local\", \"url\": \"" + Session.Url + "\" },"
+			+ " { \"serverId\": 2, \"name\": \"East\", \"url\": \"" + Session.Url + "\" } ], \"userServers\": [ { \"serverIdInt\": 2, \"userName\": \"Eve\" } ] } }");
+		s.Start();
+		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button OpenServerList");
+		Session.Until(() => Open(GUIFrameID.ServerSelectFrame));
+		s.Do("button SelectServer 2");
+
+		Assert.True(Session.Until(() => Open(GUIFrameID.QuickLoginFrame) && !Open(GUIFrameID.ServerSelectFrame)));
+		Assert.True(Shows(s, "QuickLogin(Clone)/ServerLabel: label \"East\""));
+		Assert.True(Shows(s, "QuickLogin(Clone)/NameLabel: label \"Eve\""));
+		s.Do("button QuickLogin");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState));
+		Assert.Equal(2, Sent(s, PBBaseMessage.Action.ACTION_LOGIN).login.request.serverId);
+	}
+
+	[Fact]
+	public void NewUser_AfterTheIntroMovie_ChoosesSexAndARandomNameFromTheLoginReply_ThenGoesToTheFirstBattle()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"isSetName\": false }");
+		login["commonResponse"]["conf"]["newWarriorConf"] = JsonNode.Parse("{ \"warriors\": [ { \"gid\": 20000000, \"category\": \"Monster\", \"moveSpeed\": [ 2 ], \"monsterLevelConf\": [ { \"level\": 0 } ] } ] }");
+		login["commonResponse"]["conf"]["monsterSkillConf"] = JsonNode.Parse("[ { \"gid\": 20000000 } ]");
+		login["commonResponse"]["conf"]["instanceNewConf"] = JsonNode.Parse("{ \"instanceArts\": [ { \"id\": 1, \"scene\": \"zc01\" } ],"
+			+ " \"normalInstances\": [ { \"instanceId\": 81000001, \"levelId\": 84000001, \"levelIndex\": 1, \"artId\": 1 } ] }");
+		login["response"]["name"] = JsonNode.Parse("[ \"Abe\" ]");
+		login["response"]["femaleName"] = JsonNode.Parse("[ \"Eve\" ]");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		BattleJobTests.BattlePrefabs();
+		s.Start();
+		Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState);
+		s.Do("button QuickLogin");
+		Assert.True(Session.Until(() => Open(GUIFrameID.MoviePlayerFrame)));
+		Assert.False(Open(GUIFrameID.MainUIFrame));
+		s.Do("button MoviePlayerClose");
+
+		Assert.True(Session.Until(() => Shows(s, "UserCreate(Clone)/IpName/label: label \"Eve\"") && !Open(GUIFrameID.MoviePlayerFrame)));
+		s.Do("frames 2");
+		s.Do("click UserCreate(Clone)/BtnUserMale");
+		Assert.True(Shows(s, "UserCreate(Clone)/IpName/label: label \"Abe\""));
+		s.Do("click UserCreate(Clone)/BtnUserFemale");
+		s.Do("click UserCreate(Clone)/BtnConfirm");
+
+		PBSetNameMessage.PBRequest asked = s.Sent(PBBaseMessage.Action.ACTION_SET_NAME).setName.request;
+		Assert.Equal("Eve", asked.name);
+		Assert.Equal(1, asked.sex);
+		Assert.Equal(84000001, s.Sent(PBBaseMessage.Action.InstancePrepare).instancePrepare.request.levelId);
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Shows(s, "BattleMain(Clone)")));
+		var accounts = (LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount)App.Game.DataSysMgr.GetDataSys(13);
+		Assert.Equal("Eve", accounts.GetLastLoginUserAccount().lastUserName);
 	}
 
 	[Fact]
@@ -287,6 +344,39 @@ public class AccountTests
 	}
 
 	[Fact]
+	public void Language_AChosenLanguageItem_IsSavedOnOK_AndTheReloadedCitysSettingsShowIt()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"reg_finished\": true }");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		s.Do("button SettingMsg");
+		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/CurrentLanguageLabel: label \"English\"")));
+		s.Do("button Setting(Clone)/OnChangeLanguageButton");
+		Assert.True(Session.Until(() => Shows(s, "LanguageSelection(Clone)/Grid/Item(Clone)/NameLabel: label \"Français\"")));
+		try
+		{
+			// The fourth row, French (the prefab's trigger on each row calls the screen's OnLanguageItemClick).
+			s.Do("trigger LanguageSelection(Clone)/Grid/Item(Clone):3 OnLanguageItemClick");
+			s.Do("button LanguageSelection(Clone)/OnOK");
+
+			Assert.True(Session.Until(() => !Open(GUIFrameID.LanguageSelectionFrame) && App.Game.GameStateMgr.ActiveState is HomeState && Open(GUIFrameID.MainUIFrame)));
+			Assert.Equal(MultilanguageMgr.LanguageID.fr, MultilanguageMgr.LoadLanguageIDSetting());
+			s.Do("button OpenCastleFrameMsg");
+			s.Do("frames 5");
+			s.Do("button SettingMsg");
+			Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/CurrentLanguageLabel: label \"Français\"")));
+		}
+		finally
+		{
+			MultilanguageMgr.TrySwitchingToLanguage(MultilanguageMgr.LanguageID.en_US);
+		}
+	}
+
+	[Fact]
 	public void NewbieGuide_TheLoginRepliesGuidePointsAtEachStep_AndMovesOnAsTheUserTapsIt()
 	{
 		using var s = new Session();
@@ -306,6 +396,43 @@ public class AccountTests
 		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Shop\"")));
 		s.Do("click " + buttons + "ButtonShop");
 		Assert.True(Session.Until(() => !Guide.GuideManager.Instance().InGuide && !Shows(s, "GuideUI_Arrow")));
+	}
+
+	[Fact]
+	public void Scenario_TheGuidesStoryStepShowsEachLineAsTheUserTaps_ThenClosesAndTheGuideMovesOn()
+	{
+		using var s = new Session();
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["conf"]["guideConfs"] = new JsonArray(new JsonObject { ["gid"] = 3, ["detailContent"] = "[ { \"type\": 0,"
+			+ " \"path\": \"MainUI(Clone)/Camera/Panel/BottomRight/ButtonTask\", \"tipStr\": \"Tasks\" }, { \"type\": 2, \"storyId\": 74000009 } ]" });
+		login["commonResponse"]["conf"]["scenarioConfs"] = JsonNode.Parse("[ { \"scenarioId\": 74000009, \"serialNumber\": 1, \"talkerId\": \"npc_1\", \"dialogId\": \"dialog_1\", \"icon\": \"icon_npc\" },"
+			+ " { \"scenarioId\": 74000009, \"serialNumber\": 2, \"talkerId\": \"npc_2\", \"dialogId\": \"dialog_2\", \"icon\": \"icon_npc2\" } ]");
+		login["commonResponse"]["city"]["userGuide"] = JsonNode.Parse("{ \"guideGid\": 3 }");
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		// The prefab's data: its fade tween (group 1), whose end calls the screen's OnFadeInOutFinish.
+		var fade = ((UnityEngine.GameObject)UnityEngine.Resources.Load("Frame/Scenario")).transform.Find("Fade").GetComponent<TweenAlpha>();
+		if (fade.tweenGroup != 1)
+		{
+			fade.tweenGroup = 1;
+			fade.duration = 0.2f;
+			fade.AddOnFinished(() => App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ScenarioFrame).Root.SendMessage("OnFadeInOutFinish"));
+		}
+		s.Login();
+		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Tasks\"")));
+		s.Do("click MainUI(Clone)/Camera/Panel/BottomRight/ButtonTask");
+
+		Assert.True(Session.Until(() => Shows(s, "Scenario(Clone)/NPCLabelEffect: label \"dialog_1\"")));
+		Assert.True(Shows(s, "Scenario(Clone)/NPCTitleLabel: label \"npc_1\"") && !Open(GUIFrameID.MainUIFrame));
+		var scenario = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ScenarioFrame).Root.GetComponent<ScenarioFrameWrapper>();
+		// A tap once the line's indicator shows: the next line.
+		Assert.True(Session.Until(() => scenario.IndicatorObj.activeSelf));
+		s.Do("trigger Scenario(Clone)/NextBoxCollider OnTouchOnScreen");
+		Assert.True(Session.Until(() => Shows(s, "Scenario(Clone)/NPCLabelEffect: label \"dialog_2\"") && scenario.IndicatorObj.activeSelf));
+		Assert.True(Shows(s, "Scenario(Clone)/HeadIcon: sprite icon_npc2"));
+		s.Do("trigger Scenario(Clone)/NextBoxCollider OnTouchOnScreen");
+
+		Assert.True(Session.Until(() => !Open(GUIFrameID.ScenarioFrame) && !Guide.GuideManager.Instance().InGuide));
+		Assert.True(Session.Until(() => Open(GUIFrameID.MainUIFrame)));
 	}
 
 	[Fact]
