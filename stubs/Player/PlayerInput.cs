@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class PlayerInput
 {
-	const string Commands = "click PATH, button NAME, button PATH/NAME, button NAME VALUE, type PATH TEXT, frames N, screen, quit";
+	const string Commands = "click PATH, button NAME, button PATH/NAME, button NAME VALUE, button PATH/NAME VALUE, trigger PATH NAME, type PATH TEXT, frames N, screen, quit";
 
 	// Runs the line and gives back what it prints ("" for nothing).
 	public static string Run(string line)
