@@ -401,4 +401,63 @@ public class BattleJobTests
 		Assert.Empty(Received(s, PBBaseMessage.Action.g_instanceSweep));
 		Assert.IsType<HomeState>(App.Game.GameStateMgr.ActiveState);
 	}
+
+	// The user's two heroes, the second carried into battle.
+	static void WithHeroes(view.PBViewUser city)
+	{
+		city.userInfo = new view.PBViewUserSimple { id = 1, name = "Player" };
+		city.power = 10;
+		city.heroes.Add(new view.PBViewHero { id = 10, gid = MainHero });
+		city.heroes.Add(new view.PBViewHero { id = 11, gid = Hero, battleState = 1 });
+		city.destiny = new view.PBViewDestiny { level = 1 };
+		city.hasHeroes = true;
+	}
+
+	// The level's battle field, before the fight.
+	static void IntoTheLevelsBattle(Session s)
+	{
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		s.Do("click InstanceMap(Clone)/group0/LevelButton1");
+		s.Do("frames 2");
+		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+	}
+
+	[Fact]
+	public void SavedAndNamedFormation_IsListedByItsName_AndLoadsBackOntoTheField()
+	{
+		using var s = LoggedIn(more: WithHeroes);
+		// The name field's prefab: its input shows on its label.
+		var naming = ((GameObject)Resources.Load("Frame/FormationSetName")).GetComponent<XDataFormationSetNameFrameWrapper>();
+		naming.InputName.label = naming.InputName.GetComponent<UILabel>();
+		IntoTheLevelsBattle(s);
+		s.Do("button AutoFormation");
+
+		// Save: the list in save mode holds the new slot; its name, typed, saves the heroes on the field.
+		s.Do("button SaveFormation");
+		s.Do("frames 2");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationFrame));
+		s.Do("click Formation(Clone)/Grid/FormationItem(Clone)");
+		s.Do("frames 2");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationSetNameFrame));
+		s.Do("type FormationSetName(Clone)/InputName Vanguard");
+		s.Do("button FormationSetName(Clone)/OnConfirmCreate");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationFrame)), s.Do("screen"));
+		var formations = (LittleEmpire2.GameLogic.DataSystem.DataSysFormantion)App.Game.DataSysMgr.GetDataSys(12);
+		Assert.Equal("Vanguard", formations.LoadFormation(1).name);
+		Assert.Equal(11, formations.LoadFormation(1).heroLayoutData[0]);
+
+		// Load: the list shows it by name, and its tap puts the hero back on the cleared field.
+		s.Do("button ClearFormation");
+		s.Do("frames 2");
+		Assert.Empty(formations.GenerateFormantionByActorList().heroLayoutData);
+		s.Do("button LoadFormation");
+		s.Do("frames 2");
+		Assert.Contains("Formation(Clone)/Grid/FormationItem(Clone)/FormationName: label \"Vanguard\"", s.Do("screen"));
+		s.Do("click Formation(Clone)/Grid/FormationItem(Clone)");
+		s.Do("frames 2");
+		Assert.Equal(11, formations.GenerateFormantionByActorList().heroLayoutData[0]);
+	}
 }

@@ -439,12 +439,18 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleSaveFormation(GUIMsg msg)
         {
-            // Saving does nothing unless a caller has set the callback. DeActive clears it again.
+            // With a caller's callback (DeActive clears it again) the layout goes to it; else the
+            // formation list opens in save mode.
             if (OnSaveFormationConfirm != null)
             {
                 DataSysFormantion sysFm = App.Game.DataSysMgr.GetDataSys(12) as DataSysFormantion;
                 PBViewLayout formation = sysFm.GenerateFormantionByActorList();
                 OnSaveFormationConfirm(formation);
+            }
+            else
+            {
+                FormationFrame.OpenType = 0;
+                App.Game.GUIFrameMgr.Active((int) GUIFrameID.FormationFrame);
             }
         }
 
