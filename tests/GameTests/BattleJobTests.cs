@@ -93,6 +93,7 @@ public class BattleJobTests
 		conf.newWarriorConf.warriors.Add(monster);
 		conf.monsterSkillConf.Add(new PBHeroSkillConf { gid = Monster, skill0 = Bite, skill0Lv = 1 });
 		conf.heroLevelConf.Add(new PBHeroLevelConf { level = 0, xp = 100 });
+		conf.heroDestinyConf.Add(new PBHeroDestinyConf());
 		foreach (int gid in new[] { MainHero, Hero })
 		{
 			var hero = new PBWarriorItemConf { gid = gid, category = PBWarriorCategory.Monster, quality = 1, widthFloat = 1, heightFloat = 1, model = "hero_01", texture = "hero_01_texture_01" };
@@ -444,7 +445,7 @@ public class BattleJobTests
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationSetNameFrame));
 		s.Do("type FormationSetName(Clone)/InputName Vanguard");
 		s.Do("button FormationSetName(Clone)/OnConfirmCreate");
-		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationFrame)), s.Do("screen"));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationFrame)));
 		var formations = (LittleEmpire2.GameLogic.DataSystem.DataSysFormantion)App.Game.DataSysMgr.GetDataSys(12);
 		Assert.Equal("Vanguard", formations.LoadFormation(1).name);
 		Assert.Equal(11, formations.LoadFormation(1).heroLayoutData[0]);
@@ -459,5 +460,54 @@ public class BattleJobTests
 		s.Do("click Formation(Clone)/Grid/FormationItem(Clone)");
 		s.Do("frames 2");
 		Assert.Equal(11, formations.GenerateFormantionByActorList().heroLayoutData[0]);
+	}
+
+	[Fact]
+	public void BattleReportFromTheMailList_ReplaysItsPlayback_AsTheSameBattle()
+	{
+		using var s = LoggedIn();
+		// The fight's reply tells of a new attack report (of this run: the mails stay in the player's mail file),
+		// which holds the fight's playback, as the game sent it, its result and rewards.
+		long id = DateTime.UtcNow.Ticks / 10000 * 10;
+		IntoTheLevelsBattle(s);
+		s.Reply("InstanceFight", "{\"commonResponse\":{\"hasMailId\":true,\"mailIds\":[" + id + "]},\"response\":{\"star\":2,\"summary\":{\"leftWin\":true}}}");
+		s.Do("button BattleConfirmButton");
+		string fought = ToJson(s.Sent(PBBaseMessage.Action.InstanceFight).instanceFight.request.playback);
+		s.Reply("PB_MAIL_OPERATION", "{\"response\":{\"mail\":[{\"id\":" + id + ",\"transferType\":" + (3 | 1 << 4) + ",\"titleId\":\"report_1\","
+			+ "\"attackUser\":{\"id\":1,\"name\":\"Player\",\"level\":1},\"defenceUser\":{\"id\":2,\"name\":\"Rival\",\"level\":4},\"data\":["
+			+ "{\"key\":11,\"summary\":{\"leftWin\":true},\"playback\":" + fought + "},{\"key\":15,\"reward\":[{\"type\":" + Gold + ",\"count\":80}]}]}]}}");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		int frames = ((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().FrameCount;
+		var store = LittleEmpire2.GameLogic.Controller.MailController.Instance;
+		Assert.True(Session.Until(() => store.AttackReportItems.Any(r => r.ID == id)));
+		Assert.Equal(id, s.Sent(PBBaseMessage.Action.PB_MAIL_OPERATION).mailOperation.request.ids.Single());
+		s.Do("button BattleQuit");
+		s.Do("frames 30");
+		s.Do("button ChapterClose");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)));
+
+		// The mail list's report row (which the list's controller fills): its tap opens the report.
+		s.Do("button MailFrmMsg");
+		s.Do("frames 5");
+		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("BattleReport").gameObject;
+		row.AddComponent<MailListItem>().PushData(store.AttackReportItems.Single(r => r.ID == id));
+		s.Do("click MailUI(Clone)/BattleReport");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleReportFrame)));
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("BattleReport(Clone)/NameRight: label \"Rival\"", shown);
+		Assert.Contains("BattleReport(Clone)/GoldLabel: label \"80\"", shown);
+
+		// Its replay: the battle field with the report's armies, then its play computes the same battle again, to
+		// the same end, and sends no fight.
+		s.Do("button BattleReport(Clone)/OnPlaybackBtn");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState battle && battle.BattleState is BattleBattleReportState && Battle3DState.AllResReady));
+		s.Do("frames 2");
+		s.Do("button BattleResultPlayPlayBack");
+		Assert.True(Session.Until(() => ((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().IsFinished));
+		VALRORIO.BattleManager replay = ((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager();
+		Assert.True(replay.Result.IsLeftWin);
+		Assert.Equal(frames, replay.FrameCount);
+		Assert.Single(Received(s, PBBaseMessage.Action.InstanceFight));
 	}
 }
