@@ -124,20 +124,26 @@ public class BattleJobTests
 		var result = ((GameObject)Resources.Load("Frame/BattleResult")).GetComponent<XDataBattleResultFrameWrapper>();
 		if (main.WarriorObjects.Length > 0)
 			return;
-		foreach (Component wrapper in new Component[] { main, result })
-			foreach (FieldInfo f in wrapper.GetType().GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType())))
-			{
-				Type slot = f.FieldType.GetElementType();
-				var slots = Array.CreateInstance(slot, 8);
-				for (int i = 0; i < 8; i++)
-				{
-					Transform t = wrapper.transform.Find(f.Name + i);
-					slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
-				}
-				f.SetValue(wrapper, slots);
-			}
+		FixedArrays(main, 8);
+		FixedArrays(result, 8);
 		foreach (GameObject grid in new[] { result.MyDeadWarriorsGrid, result.EnemyDeadWarriorsGrid, result.RewardItemGrid })
 			grid.transform.SetParent(result.transform.Find(grid.name + "Panel/Scroll"), false);
+	}
+
+	// Blank slots in each fixed array of a screen's wrapper, as its prefab holds them.
+	static void FixedArrays(Component wrapper, int count)
+	{
+		foreach (FieldInfo f in wrapper.GetType().GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType())))
+		{
+			Type slot = f.FieldType.GetElementType();
+			var slots = Array.CreateInstance(slot, count);
+			for (int i = 0; i < count; i++)
+			{
+				Transform t = wrapper.transform.Find(f.Name + i);
+				slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
+			}
+			f.SetValue(wrapper, slots);
+		}
 	}
 
 	// The user, with the stamina given, logged in from the start.
@@ -509,5 +515,34 @@ public class BattleJobTests
 		Assert.True(replay.Result.IsLeftWin);
 		Assert.Equal(frames, replay.FrameCount);
 		Assert.Single(Received(s, PBBaseMessage.Action.InstanceFight));
+	}
+
+	[Fact]
+	public void StarChestOfAChapter_WithItsStarsWon_IsOpened_AndShowsItsRewardsAndOpenedChest()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.instance = new view.PBViewInstance { lastLevelId = Level, hasStarData = true };
+			city.instance.starData.AddRange(new[] { Level, 3 });
+		});
+		// The chests' prefab: a slot for each of the three chests; the rewards' grid, five a line.
+		FixedArrays(((GameObject)Resources.Load("Frame/AdventureReward")).GetComponent<XDataAdventureRewardFrameWrapper>(), 3);
+		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		s.Do("click InstanceMap(Clone)/Chests");
+		s.Do("frames 2");
+		Assert.Contains("AdventureReward(Clone)/StarCountLabel: label \"3\"", s.Do("screen"));
+
+		s.Reply("g_starChestOpen", "{\"commonResponse\":{\"city\":{\"starChest\":{\"history\":[" + Chapter + ",1]}}},\"response\":{\"reward\":[{\"type\":" + Gold + ",\"count\":100}]}}");
+		s.Do("button AdventureReward(Clone)/OnWithdrawBtn0");
+		PBStarChestOpenMessage.PBRequest open = s.Sent(PBBaseMessage.Action.g_starChestOpen).starChestOpen.request;
+		Assert.Equal(Chapter, open.instanceId);
+		Assert.Equal(0, open.level);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"100\"", shown);
+		Assert.Contains("AdventureReward(Clone)/ChestIcons0: sprite icon_box_glod2", shown);
 	}
 }
