@@ -64,6 +64,7 @@ public class BattleJobTests
 		conf.globalConf.battleFightTime = 90;
 		conf.globalConf.sweepItemId = SweepItem;
 		conf.globalConf.sweepDefaultCount = 10;
+		conf.globalConf.eliteInstanceDayCount = 3;
 		conf.items.Add(new PBItemConf { gid = SweepItem });
 		// The attributes' mapping: nothing below 1000, all of it from there.
 		foreach (int row in new[] { 0, 1000 })
@@ -104,15 +105,17 @@ public class BattleJobTests
 		}
 		conf.instanceNewConf.instanceArts.Add(new PBInstanceArtConf { id = 1, scene = "zc01" });
 		conf.instanceNewConf.normalInstances.Add(new PBInstanceItemConf { instanceId = Chapter, levelId = Level, levelIndex = 1, artId = 1, nameId = "level_1", staminaCost = 6, maxPlayCount = 5, type = PBInstanceItemConf.PBInstanceType.Normal });
-		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
+		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", maxPlayCount = 3, type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
 		conf.raidTowerConf.Add(new PBRaidTowerConf { gid = TowerLevel, floor = 1, artId = 1, monsterID = Monster, monsterName = "tower_1" });
 		conf.mistyBaseConf.Add(new PBMistyIntanceBaseConf { gid = MistyStage, score = 10 });
 		conf.mistyScoreConf.Add(new PBMistyScoreRewardConf { level = 1, score = 100 });
 		var chest = new PBStarChestConf { instanceId = Chapter, hasLevel0 = true };
 		chest.level0Reward.Add(new PBConfReward { type = Gold, count = 100 });
 		conf.starChestConfs.Add(chest);
+		conf.starChestConfs.Add(new PBStarChestConf { instanceId = Chapter + 1000000, isElite = true, hasLevel0 = true, level0Reward = chest.level0Reward });
 		conf.instanceChapterMapConfs.Add(new PBInstanceChapterMapConf { instanceId = Chapter,
 			content = "{\"x\":0.5,\"y\":0.5,\"children\":[{\"t\":3,\"idx\":\"1\",\"x\":0.5,\"y\":0.5,\"d\":1}]}" });
+		conf.instanceChapterMapConfs.Add(new PBInstanceChapterMapConf { instanceId = Chapter + 1000000, content = conf.instanceChapterMapConfs[0].content });
 		return conf;
 	}
 
@@ -544,5 +547,33 @@ public class BattleJobTests
 		string shown = s.Do("screen");
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"100\"", shown);
 		Assert.Contains("AdventureReward(Clone)/ChestIcons0: sprite icon_box_glod2", shown);
+	}
+
+	[Fact]
+	public void EliteLevelFight_FromTheChapterMapsEliteMode_RunsToItsEnd_AndShowsTheResult()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.instance = new view.PBViewInstance { lastLevelId = Level, lastEliteLevelId = EliteLevel, hasStarData = true };
+			city.instance.starData.AddRange(new[] { Level, 3 });
+		});
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		s.Do("button ExchangeMode");
+		s.Do("frames 2");
+		s.Do("click InstanceMap(Clone)/group0/LevelButton1");
+		s.Do("frames 2");
+		Assert.Contains("AdventureLevelInfo(Clone)/LevelLabel: label \"elite_1\"", s.Do("screen"));
+
+		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.Equal(EliteLevel, s.Sent(PBBaseMessage.Action.InstancePrepare).instancePrepare.request.levelId);
+		s.Reply("InstanceFight", "{\"response\":{\"star\":3,\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":90}]}}");
+		s.Do("button BattleConfirmButton");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		s.Do("frames 2");
+		Assert.Equal(EliteLevel, Received(s, PBBaseMessage.Action.InstanceFight).Single().instanceFight.request.levelId);
+		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"90\"", s.Do("screen"));
 	}
 }
