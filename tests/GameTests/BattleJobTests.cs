@@ -65,6 +65,7 @@ public class BattleJobTests
 		conf.globalConf.sweepItemId = SweepItem;
 		conf.globalConf.sweepDefaultCount = 10;
 		conf.globalConf.eliteInstanceDayCount = 3;
+		conf.danGradingConf.Add(new PBDanGradingConf { nameId = "dan_1", score = 100 });
 		conf.items.Add(new PBItemConf { gid = SweepItem });
 		// The attributes' mapping: nothing below 1000, all of it from there.
 		foreach (int row in new[] { 0, 1000 })
@@ -75,6 +76,7 @@ public class BattleJobTests
 			map.value.Add(row * 10);
 		}
 		conf.strExtraConf.msg.Add(new PBConfStringExtraConf.PBConfExtraMsg { key = "tips_1", l10n = (int)MultilanguageMgr.LanguageID.en_US, value = "A tip" });
+		conf.strExtraConf.msg.Add(new PBConfStringExtraConf.PBConfExtraMsg { key = "text_2424", l10n = (int)MultilanguageMgr.LanguageID.en_US, value = "Won {0} points" });
 		conf.vipConf.Add(new PBVipConf { vipLevel = 0 });
 		conf.vipConf.Add(new PBVipConf { vipLevel = 1 });
 		var bite = new PBSkillConf { gid = Bite, triggerTypeEnum = PBTriggerType.attackToLaunch, triggerPossibility = 1, cooldown = 1, affectWidth = 1, affectHeight = 1,
@@ -307,11 +309,7 @@ public class BattleJobTests
 	{
 		using var s = LoggedIn(more: city =>
 		{
-			city.power = 10;
-			city.heroes.Add(new view.PBViewHero { id = 10, gid = MainHero });
-			city.heroes.Add(new view.PBViewHero { id = 11, gid = Hero, battleState = 1 });
-			city.destiny = new view.PBViewDestiny { level = 1 };
-			city.hasHeroes = true;
+			WithHeroes(city);
 			city.arena = new view.PBViewArenaPVP { bestRank = -1 };
 			city.arenaOpps.Add(new view.PBViewPVPOpponent { userSimple = new view.PBViewUserSimple { id = 2, name = "Rival" },
 				pvpRank = new view.PBViewPVPRankItem { rank = 3, score = 50 }, heros = new view.PBViewUserHerosSimple() });
@@ -575,5 +573,37 @@ public class BattleJobTests
 		s.Do("frames 2");
 		Assert.Equal(EliteLevel, Received(s, PBBaseMessage.Action.InstanceFight).Single().instanceFight.request.levelId);
 		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"90\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void CrossServerPvPFight_AgainstTheChosenOpponent_RunsToItsEnd_AndShowsTheResult()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			WithHeroes(city);
+			city.forwardBattle = new view.ViewForwardBattle { qualifyingEndCountDown = 3600 };
+			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true, danGrading = 1, smallGrading = 1, score = 40, leftGradingCount = 2 };
+			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival", serverName = "S2", level = 4 });
+		});
+		// The entry's prefab: its three opponent slots.
+		FixedArrays(((GameObject)Resources.Load("Frame/CrossPvpEntry")).GetComponent<XDataCrossPvpEntryFrameWrapper>(), 3);
+		s.Do("button CrossPvpMsg");
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("CrossPvpEntry(Clone)/Opps0/Name: label \"Rival\"", shown);
+		Assert.Contains("CrossPvpEntry(Clone)/JoinScore: label \"40\"", shown);
+
+		s.Do("button CrossPvpEntry(Clone)/Opps0/OnChallenge");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.IsType<BattleCrossArenaState>(((Battle3DState)App.Game.GameStateMgr.ActiveState).BattleState);
+		s.Do("button AutoFormation");
+		s.Reply("ForwardBattleFight", "{\"response\":{\"scoreDelta\":12,\"winCount\":1,\"summary\":{\"leftWin\":true},\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button BattleConfirmButton");
+		PBForwardBattleFightMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.ForwardBattleFight).forwardBattleFight.request;
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		Assert.Equal(7, fight.oppId);
+		Assert.Equal(11, fight.layout.heroLayoutData[0]);
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleResult(Clone)/CrossPvpText: label \"Won 12 points\"")));
 	}
 }
