@@ -109,6 +109,9 @@ public class BattleJobTests
 		conf.instanceNewConf.normalInstances.Add(new PBInstanceItemConf { instanceId = Chapter, levelId = Level, levelIndex = 1, artId = 1, nameId = "level_1", staminaCost = 6, maxPlayCount = 5, type = PBInstanceItemConf.PBInstanceType.Normal });
 		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", maxPlayCount = 3, type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
 		conf.raidTowerConf.Add(new PBRaidTowerConf { gid = TowerLevel, floor = 1, artId = 1, monsterID = Monster, monsterName = "tower_1" });
+		var raid = new PBRaidConf { gid = 1, type = 1, belong = 1, nameId = "event_1", staminaCost = 5 };
+		raid.levelConfs.Add(new PBRaidLevelConf { gid = 1, difficulty = 0, artId = 1, levelText = "event_level_1" });
+		conf.raidConfs.Add(raid);
 		conf.mistyBaseConf.Add(new PBMistyIntanceBaseConf { gid = MistyStage, score = 10 });
 		conf.mistyScoreConf.Add(new PBMistyScoreRewardConf { level = 1, score = 100 });
 		var chest = new PBStarChestConf { instanceId = Chapter, hasLevel0 = true };
@@ -605,5 +608,42 @@ public class BattleJobTests
 		Assert.Equal(11, fight.layout.heroLayoutData[0]);
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleResult(Clone)/CrossPvpText: label \"Won 12 points\"")));
+	}
+
+	[Fact]
+	public void EventLevelFight_FromTheEventsScreen_RunsToItsEnd_AndShowsTheResult()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.raidInstance = new view.PBViewRaidInstance();
+			city.raidInstance.instances.Add(new view.PBViewInstance { type = 1, playCount = 1, maxCount = 3 });
+		});
+		// The events' prefab: its slots for the three events and the boss; the difficulty's one level.
+		FixedArrays(((GameObject)Resources.Load("Frame/EventAdventure")).GetComponent<XDataEventAdventureFrameWrapper>(), 4);
+		((GameObject)Resources.Load("Frame/EventAdventureDifficulty")).GetComponent<XDataEventAdventureDifficultyFrameWrapper>().MaxLevelCount = 1;
+		// The events' screen, as its building opens it.
+		var events = (LittleEmpire2.GameLogic.UI.LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EventAdventureFrame);
+		events.BelongType = 1;
+		App.Game.GUIFrameMgr.Active(GUIFrameID.EventAdventureFrame);
+		s.Do("frames 2");
+		Assert.Contains("EventAdventure(Clone)/ChallengeLabels0: label \"2/3\"", s.Do("screen"));
+		s.Do("button EventAdventure(Clone)/OnEntryButton0");
+		s.Do("frames 2");
+		s.Do("click EventAdventureDifficulty(Clone)/Grid/LevelBtn(Clone)");
+		s.Do("frames 2");
+		Assert.Contains("EventAdventureLevelInfo(Clone)/StaminaLabel: label \"5\"", s.Do("screen"));
+
+		s.Reply("RaidInstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button EventAdventureLevelInfo(Clone)/OnFightBtn0");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		PBRaidInstancePrepareMessage.PBRequest prepare = s.Sent(PBBaseMessage.Action.RaidInstancePrepare).raidInstancePrepare.request;
+		Assert.Equal(1, prepare.type);
+		s.Reply("RaidInstanceFight", "{\"response\":{\"reward\":[{\"type\":" + Gold + ",\"count\":60}]}}");
+		s.Do("button BattleConfirmButton");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.EventAdventrueResultFrame)));
+		s.Do("frames 2");
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.Equal(1, Received(s, PBBaseMessage.Action.RaidInstanceFight).Single().raidInstanceFight.request.type);
+		Assert.Contains("EventAdventrueResult(Clone)/RewardGrid/TemplateObj(Clone)/NumText: label \"60\"", s.Do("screen"));
 	}
 }
