@@ -64,6 +64,8 @@ public class BattleJobTests
 		conf.globalConf.battleFightTime = 90;
 		conf.globalConf.sweepItemId = SweepItem;
 		conf.globalConf.sweepDefaultCount = 10;
+		conf.globalConf.eliteInstanceDayCount = 3;
+		conf.danGradingConf.Add(new PBDanGradingConf { nameId = "dan_1", score = 100 });
 		conf.items.Add(new PBItemConf { gid = SweepItem });
 		// The attributes' mapping: nothing below 1000, all of it from there.
 		foreach (int row in new[] { 0, 1000 })
@@ -74,6 +76,7 @@ public class BattleJobTests
 			map.value.Add(row * 10);
 		}
 		conf.strExtraConf.msg.Add(new PBConfStringExtraConf.PBConfExtraMsg { key = "tips_1", l10n = (int)MultilanguageMgr.LanguageID.en_US, value = "A tip" });
+		conf.strExtraConf.msg.Add(new PBConfStringExtraConf.PBConfExtraMsg { key = "text_2424", l10n = (int)MultilanguageMgr.LanguageID.en_US, value = "Won {0} points" });
 		conf.vipConf.Add(new PBVipConf { vipLevel = 0 });
 		conf.vipConf.Add(new PBVipConf { vipLevel = 1 });
 		var bite = new PBSkillConf { gid = Bite, triggerTypeEnum = PBTriggerType.attackToLaunch, triggerPossibility = 1, cooldown = 1, affectWidth = 1, affectHeight = 1,
@@ -93,6 +96,7 @@ public class BattleJobTests
 		conf.newWarriorConf.warriors.Add(monster);
 		conf.monsterSkillConf.Add(new PBHeroSkillConf { gid = Monster, skill0 = Bite, skill0Lv = 1 });
 		conf.heroLevelConf.Add(new PBHeroLevelConf { level = 0, xp = 100 });
+		conf.heroDestinyConf.Add(new PBHeroDestinyConf());
 		foreach (int gid in new[] { MainHero, Hero })
 		{
 			var hero = new PBWarriorItemConf { gid = gid, category = PBWarriorCategory.Monster, quality = 1, widthFloat = 1, heightFloat = 1, model = "hero_01", texture = "hero_01_texture_01" };
@@ -103,15 +107,20 @@ public class BattleJobTests
 		}
 		conf.instanceNewConf.instanceArts.Add(new PBInstanceArtConf { id = 1, scene = "zc01" });
 		conf.instanceNewConf.normalInstances.Add(new PBInstanceItemConf { instanceId = Chapter, levelId = Level, levelIndex = 1, artId = 1, nameId = "level_1", staminaCost = 6, maxPlayCount = 5, type = PBInstanceItemConf.PBInstanceType.Normal });
-		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
+		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", maxPlayCount = 3, type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
 		conf.raidTowerConf.Add(new PBRaidTowerConf { gid = TowerLevel, floor = 1, artId = 1, monsterID = Monster, monsterName = "tower_1" });
+		var raid = new PBRaidConf { gid = 1, type = 1, belong = 1, nameId = "event_1", staminaCost = 5 };
+		raid.levelConfs.Add(new PBRaidLevelConf { gid = 1, difficulty = 0, artId = 1, levelText = "event_level_1" });
+		conf.raidConfs.Add(raid);
 		conf.mistyBaseConf.Add(new PBMistyIntanceBaseConf { gid = MistyStage, score = 10 });
 		conf.mistyScoreConf.Add(new PBMistyScoreRewardConf { level = 1, score = 100 });
 		var chest = new PBStarChestConf { instanceId = Chapter, hasLevel0 = true };
 		chest.level0Reward.Add(new PBConfReward { type = Gold, count = 100 });
 		conf.starChestConfs.Add(chest);
+		conf.starChestConfs.Add(new PBStarChestConf { instanceId = Chapter + 1000000, isElite = true, hasLevel0 = true, level0Reward = chest.level0Reward });
 		conf.instanceChapterMapConfs.Add(new PBInstanceChapterMapConf { instanceId = Chapter,
 			content = "{\"x\":0.5,\"y\":0.5,\"children\":[{\"t\":3,\"idx\":\"1\",\"x\":0.5,\"y\":0.5,\"d\":1}]}" });
+		conf.instanceChapterMapConfs.Add(new PBInstanceChapterMapConf { instanceId = Chapter + 1000000, content = conf.instanceChapterMapConfs[0].content });
 		return conf;
 	}
 
@@ -123,20 +132,26 @@ public class BattleJobTests
 		var result = ((GameObject)Resources.Load("Frame/BattleResult")).GetComponent<XDataBattleResultFrameWrapper>();
 		if (main.WarriorObjects.Length > 0)
 			return;
-		foreach (Component wrapper in new Component[] { main, result })
-			foreach (FieldInfo f in wrapper.GetType().GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType())))
-			{
-				Type slot = f.FieldType.GetElementType();
-				var slots = Array.CreateInstance(slot, 8);
-				for (int i = 0; i < 8; i++)
-				{
-					Transform t = wrapper.transform.Find(f.Name + i);
-					slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
-				}
-				f.SetValue(wrapper, slots);
-			}
+		FixedArrays(main, 8);
+		FixedArrays(result, 8);
 		foreach (GameObject grid in new[] { result.MyDeadWarriorsGrid, result.EnemyDeadWarriorsGrid, result.RewardItemGrid })
 			grid.transform.SetParent(result.transform.Find(grid.name + "Panel/Scroll"), false);
+	}
+
+	// Blank slots in each fixed array of a screen's wrapper, as its prefab holds them.
+	static void FixedArrays(Component wrapper, int count)
+	{
+		foreach (FieldInfo f in wrapper.GetType().GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType())))
+		{
+			Type slot = f.FieldType.GetElementType();
+			var slots = Array.CreateInstance(slot, count);
+			for (int i = 0; i < count; i++)
+			{
+				Transform t = wrapper.transform.Find(f.Name + i);
+				slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
+			}
+			f.SetValue(wrapper, slots);
+		}
 	}
 
 	// The user, with the stamina given, logged in from the start.
@@ -299,11 +314,7 @@ public class BattleJobTests
 	{
 		using var s = LoggedIn(more: city =>
 		{
-			city.power = 10;
-			city.heroes.Add(new view.PBViewHero { id = 10, gid = MainHero });
-			city.heroes.Add(new view.PBViewHero { id = 11, gid = Hero, battleState = 1 });
-			city.destiny = new view.PBViewDestiny { level = 1 };
-			city.hasHeroes = true;
+			WithHeroes(city);
 			city.arena = new view.PBViewArenaPVP { bestRank = -1 };
 			city.arenaOpps.Add(new view.PBViewPVPOpponent { userSimple = new view.PBViewUserSimple { id = 2, name = "Rival" },
 				pvpRank = new view.PBViewPVPRankItem { rank = 3, score = 50 }, heros = new view.PBViewUserHerosSimple() });
@@ -402,5 +413,239 @@ public class BattleJobTests
 		Assert.Empty(Received(s, PBBaseMessage.Action.InstancePrepare));
 		Assert.Empty(Received(s, PBBaseMessage.Action.g_instanceSweep));
 		Assert.IsType<HomeState>(App.Game.GameStateMgr.ActiveState);
+	}
+
+	// The user's two heroes, the second carried into battle.
+	static void WithHeroes(view.PBViewUser city)
+	{
+		city.userInfo = new view.PBViewUserSimple { id = 1, name = "Player" };
+		city.power = 10;
+		city.heroes.Add(new view.PBViewHero { id = 10, gid = MainHero });
+		city.heroes.Add(new view.PBViewHero { id = 11, gid = Hero, battleState = 1 });
+		city.destiny = new view.PBViewDestiny { level = 1 };
+		city.hasHeroes = true;
+	}
+
+	// The level's battle field, before the fight.
+	static void IntoTheLevelsBattle(Session s)
+	{
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		s.Do("click InstanceMap(Clone)/group0/LevelButton1");
+		s.Do("frames 2");
+		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+	}
+
+	[Fact]
+	public void SavedAndNamedFormation_IsListedByItsName_AndLoadsBackOntoTheField()
+	{
+		using var s = LoggedIn(more: WithHeroes);
+		// The name field's prefab: its input shows on its label.
+		var naming = ((GameObject)Resources.Load("Frame/FormationSetName")).GetComponent<XDataFormationSetNameFrameWrapper>();
+		naming.InputName.label = naming.InputName.GetComponent<UILabel>();
+		IntoTheLevelsBattle(s);
+		s.Do("button AutoFormation");
+
+		// Save: the list in save mode holds the new slot; its name, typed, saves the heroes on the field.
+		s.Do("button SaveFormation");
+		s.Do("frames 2");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationFrame));
+		s.Do("click Formation(Clone)/Grid/FormationItem(Clone)");
+		s.Do("frames 2");
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationSetNameFrame));
+		s.Do("type FormationSetName(Clone)/InputName Vanguard");
+		s.Do("button FormationSetName(Clone)/OnConfirmCreate");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.FormationFrame)));
+		var formations = (LittleEmpire2.GameLogic.DataSystem.DataSysFormantion)App.Game.DataSysMgr.GetDataSys(12);
+		Assert.Equal("Vanguard", formations.LoadFormation(1).name);
+		Assert.Equal(11, formations.LoadFormation(1).heroLayoutData[0]);
+
+		// Load: the list shows it by name, and its tap puts the hero back on the cleared field.
+		s.Do("button ClearFormation");
+		s.Do("frames 2");
+		Assert.Empty(formations.GenerateFormantionByActorList().heroLayoutData);
+		s.Do("button LoadFormation");
+		s.Do("frames 2");
+		Assert.Contains("Formation(Clone)/Grid/FormationItem(Clone)/FormationName: label \"Vanguard\"", s.Do("screen"));
+		s.Do("click Formation(Clone)/Grid/FormationItem(Clone)");
+		s.Do("frames 2");
+		Assert.Equal(11, formations.GenerateFormantionByActorList().heroLayoutData[0]);
+	}
+
+	[Fact]
+	public void BattleReportFromTheMailList_ReplaysItsPlayback_AsTheSameBattle()
+	{
+		using var s = LoggedIn();
+		// The fight's reply tells of a new attack report (of this run: the mails stay in the player's mail file),
+		// which holds the fight's playback, as the game sent it, its result and rewards.
+		long id = DateTime.UtcNow.Ticks / 10000 * 10;
+		IntoTheLevelsBattle(s);
+		s.Reply("InstanceFight", "{\"commonResponse\":{\"hasMailId\":true,\"mailIds\":[" + id + "]},\"response\":{\"star\":2,\"summary\":{\"leftWin\":true}}}");
+		s.Do("button BattleConfirmButton");
+		string fought = ToJson(s.Sent(PBBaseMessage.Action.InstanceFight).instanceFight.request.playback);
+		s.Reply("PB_MAIL_OPERATION", "{\"response\":{\"mail\":[{\"id\":" + id + ",\"transferType\":" + (3 | 1 << 4) + ",\"titleId\":\"report_1\","
+			+ "\"attackUser\":{\"id\":1,\"name\":\"Player\",\"level\":1},\"defenceUser\":{\"id\":2,\"name\":\"Rival\",\"level\":4},\"data\":["
+			+ "{\"key\":11,\"summary\":{\"leftWin\":true},\"playback\":" + fought + "},{\"key\":15,\"reward\":[{\"type\":" + Gold + ",\"count\":80}]}]}]}}");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		int frames = ((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().FrameCount;
+		var store = LittleEmpire2.GameLogic.Controller.MailController.Instance;
+		Assert.True(Session.Until(() => store.AttackReportItems.Any(r => r.ID == id)));
+		Assert.Equal(id, s.Sent(PBBaseMessage.Action.PB_MAIL_OPERATION).mailOperation.request.ids.Single());
+		s.Do("button BattleQuit");
+		s.Do("frames 30");
+		s.Do("button ChapterClose");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)));
+
+		// The mail list's report row (which the list's controller fills): its tap opens the report.
+		s.Do("button MailFrmMsg");
+		s.Do("frames 5");
+		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("BattleReport").gameObject;
+		row.AddComponent<MailListItem>().PushData(store.AttackReportItems.Single(r => r.ID == id));
+		s.Do("click MailUI(Clone)/BattleReport");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleReportFrame)));
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("BattleReport(Clone)/NameRight: label \"Rival\"", shown);
+		Assert.Contains("BattleReport(Clone)/GoldLabel: label \"80\"", shown);
+
+		// Its replay: the battle field with the report's armies, then its play computes the same battle again, to
+		// the same end, and sends no fight.
+		s.Do("button BattleReport(Clone)/OnPlaybackBtn");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState battle && battle.BattleState is BattleBattleReportState && Battle3DState.AllResReady));
+		s.Do("frames 2");
+		s.Do("button BattleResultPlayPlayBack");
+		Assert.True(Session.Until(() => ((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().IsFinished));
+		VALRORIO.BattleManager replay = ((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager();
+		Assert.True(replay.Result.IsLeftWin);
+		Assert.Equal(frames, replay.FrameCount);
+		Assert.Single(Received(s, PBBaseMessage.Action.InstanceFight));
+	}
+
+	[Fact]
+	public void StarChestOfAChapter_WithItsStarsWon_IsOpened_AndShowsItsRewardsAndOpenedChest()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.instance = new view.PBViewInstance { lastLevelId = Level, hasStarData = true };
+			city.instance.starData.AddRange(new[] { Level, 3 });
+		});
+		// The chests' prefab: a slot for each of the three chests; the rewards' grid, five a line.
+		FixedArrays(((GameObject)Resources.Load("Frame/AdventureReward")).GetComponent<XDataAdventureRewardFrameWrapper>(), 3);
+		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		s.Do("click InstanceMap(Clone)/Chests");
+		s.Do("frames 2");
+		Assert.Contains("AdventureReward(Clone)/StarCountLabel: label \"3\"", s.Do("screen"));
+
+		s.Reply("g_starChestOpen", "{\"commonResponse\":{\"city\":{\"starChest\":{\"history\":[" + Chapter + ",1]}}},\"response\":{\"reward\":[{\"type\":" + Gold + ",\"count\":100}]}}");
+		s.Do("button AdventureReward(Clone)/OnWithdrawBtn0");
+		PBStarChestOpenMessage.PBRequest open = s.Sent(PBBaseMessage.Action.g_starChestOpen).starChestOpen.request;
+		Assert.Equal(Chapter, open.instanceId);
+		Assert.Equal(0, open.level);
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"100\"", shown);
+		Assert.Contains("AdventureReward(Clone)/ChestIcons0: sprite icon_box_glod2", shown);
+	}
+
+	[Fact]
+	public void EliteLevelFight_FromTheChapterMapsEliteMode_RunsToItsEnd_AndShowsTheResult()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.instance = new view.PBViewInstance { lastLevelId = Level, lastEliteLevelId = EliteLevel, hasStarData = true };
+			city.instance.starData.AddRange(new[] { Level, 3 });
+		});
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		s.Do("button ExchangeMode");
+		s.Do("frames 2");
+		s.Do("click InstanceMap(Clone)/group0/LevelButton1");
+		s.Do("frames 2");
+		Assert.Contains("AdventureLevelInfo(Clone)/LevelLabel: label \"elite_1\"", s.Do("screen"));
+
+		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.Equal(EliteLevel, s.Sent(PBBaseMessage.Action.InstancePrepare).instancePrepare.request.levelId);
+		s.Reply("InstanceFight", "{\"response\":{\"star\":3,\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":90}]}}");
+		s.Do("button BattleConfirmButton");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		s.Do("frames 2");
+		Assert.Equal(EliteLevel, Received(s, PBBaseMessage.Action.InstanceFight).Single().instanceFight.request.levelId);
+		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"90\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void CrossServerPvPFight_AgainstTheChosenOpponent_RunsToItsEnd_AndShowsTheResult()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			WithHeroes(city);
+			city.forwardBattle = new view.ViewForwardBattle { qualifyingEndCountDown = 3600 };
+			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true, danGrading = 1, smallGrading = 1, score = 40, leftGradingCount = 2 };
+			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival", serverName = "S2", level = 4 });
+		});
+		// The entry's prefab: its three opponent slots.
+		FixedArrays(((GameObject)Resources.Load("Frame/CrossPvpEntry")).GetComponent<XDataCrossPvpEntryFrameWrapper>(), 3);
+		s.Do("button CrossPvpMsg");
+		s.Do("frames 2");
+		string shown = s.Do("screen");
+		Assert.Contains("CrossPvpEntry(Clone)/Opps0/Name: label \"Rival\"", shown);
+		Assert.Contains("CrossPvpEntry(Clone)/JoinScore: label \"40\"", shown);
+
+		s.Do("button CrossPvpEntry(Clone)/Opps0/OnChallenge");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.IsType<BattleCrossArenaState>(((Battle3DState)App.Game.GameStateMgr.ActiveState).BattleState);
+		s.Do("button AutoFormation");
+		s.Reply("ForwardBattleFight", "{\"response\":{\"scoreDelta\":12,\"winCount\":1,\"summary\":{\"leftWin\":true},\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button BattleConfirmButton");
+		PBForwardBattleFightMessage.PBRequest fight = s.Sent(PBBaseMessage.Action.ForwardBattleFight).forwardBattleFight.request;
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
+		Assert.Equal(7, fight.oppId);
+		Assert.Equal(11, fight.layout.heroLayoutData[0]);
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("BattleResult(Clone)/CrossPvpText: label \"Won 12 points\"")));
+	}
+
+	[Fact]
+	public void EventLevelFight_FromTheEventsScreen_RunsToItsEnd_AndShowsTheResult()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			city.raidInstance = new view.PBViewRaidInstance();
+			city.raidInstance.instances.Add(new view.PBViewInstance { type = 1, playCount = 1, maxCount = 3 });
+		});
+		// The events' prefab: its slots for the three events and the boss; the difficulty's one level.
+		FixedArrays(((GameObject)Resources.Load("Frame/EventAdventure")).GetComponent<XDataEventAdventureFrameWrapper>(), 4);
+		((GameObject)Resources.Load("Frame/EventAdventureDifficulty")).GetComponent<XDataEventAdventureDifficultyFrameWrapper>().MaxLevelCount = 1;
+		// The events' screen, as its building opens it.
+		var events = (LittleEmpire2.GameLogic.UI.LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EventAdventureFrame);
+		events.BelongType = 1;
+		App.Game.GUIFrameMgr.Active(GUIFrameID.EventAdventureFrame);
+		s.Do("frames 2");
+		Assert.Contains("EventAdventure(Clone)/ChallengeLabels0: label \"2/3\"", s.Do("screen"));
+		s.Do("button EventAdventure(Clone)/OnEntryButton0");
+		s.Do("frames 2");
+		s.Do("click EventAdventureDifficulty(Clone)/Grid/LevelBtn(Clone)");
+		s.Do("frames 2");
+		Assert.Contains("EventAdventureLevelInfo(Clone)/StaminaLabel: label \"5\"", s.Do("screen"));
+
+		s.Reply("RaidInstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
+		s.Do("button EventAdventureLevelInfo(Clone)/OnFightBtn0");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		PBRaidInstancePrepareMessage.PBRequest prepare = s.Sent(PBBaseMessage.Action.RaidInstancePrepare).raidInstancePrepare.request;
+		Assert.Equal(1, prepare.type);
+		s.Reply("RaidInstanceFight", "{\"response\":{\"reward\":[{\"type\":" + Gold + ",\"count\":60}]}}");
+		s.Do("button BattleConfirmButton");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.EventAdventrueResultFrame)));
+		s.Do("frames 2");
+		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
+		Assert.Equal(1, Received(s, PBBaseMessage.Action.RaidInstanceFight).Single().raidInstanceFight.request.type);
+		Assert.Contains("EventAdventrueResult(Clone)/RewardGrid/TemplateObj(Clone)/NumText: label \"60\"", s.Do("screen"));
 	}
 }
