@@ -129,29 +129,12 @@ public class BattleJobTests
 	internal static void BattlePrefabs()
 	{
 		var main = ((GameObject)Resources.Load("Frame/BattleMain")).GetComponent<XDataBattleMainFrameWapper>();
-		var result = ((GameObject)Resources.Load("Frame/BattleResult")).GetComponent<XDataBattleResultFrameWrapper>();
 		if (main.WarriorObjects.Length > 0)
 			return;
-		FixedArrays(main, 8);
-		FixedArrays(result, 8);
+		Session.Slots("BattleMain", typeof(XDataBattleMainFrameWapper), 8);
+		var result = (XDataBattleResultFrameWrapper)Session.Slots("BattleResult", typeof(XDataBattleResultFrameWrapper), 8);
 		foreach (GameObject grid in new[] { result.MyDeadWarriorsGrid, result.EnemyDeadWarriorsGrid, result.RewardItemGrid })
 			grid.transform.SetParent(result.transform.Find(grid.name + "Panel/Scroll"), false);
-	}
-
-	// Blank slots in each fixed array of a screen's wrapper, as its prefab holds them.
-	static void FixedArrays(Component wrapper, int count)
-	{
-		foreach (FieldInfo f in wrapper.GetType().GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType())))
-		{
-			Type slot = f.FieldType.GetElementType();
-			var slots = Array.CreateInstance(slot, count);
-			for (int i = 0; i < count; i++)
-			{
-				Transform t = wrapper.transform.Find(f.Name + i);
-				slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
-			}
-			f.SetValue(wrapper, slots);
-		}
 	}
 
 	// The user, with the stamina given, logged in from the start.
@@ -532,7 +515,7 @@ public class BattleJobTests
 			city.instance.starData.AddRange(new[] { Level, 3 });
 		});
 		// The chests' prefab: a slot for each of the three chests; the rewards' grid, five a line.
-		FixedArrays(((GameObject)Resources.Load("Frame/AdventureReward")).GetComponent<XDataAdventureRewardFrameWrapper>(), 3);
+		Session.Slots("AdventureReward", typeof(XDataAdventureRewardFrameWrapper), 3);
 		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
 		s.Do("button OpenInstanceMsg");
 		s.Do("frames 2");
@@ -591,7 +574,7 @@ public class BattleJobTests
 			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival", serverName = "S2", level = 4 });
 		});
 		// The entry's prefab: its three opponent slots.
-		FixedArrays(((GameObject)Resources.Load("Frame/CrossPvpEntry")).GetComponent<XDataCrossPvpEntryFrameWrapper>(), 3);
+		Session.Slots("CrossPvpEntry", typeof(XDataCrossPvpEntryFrameWrapper), 3);
 		s.Do("button CrossPvpMsg");
 		s.Do("frames 2");
 		string shown = s.Do("screen");
@@ -621,7 +604,7 @@ public class BattleJobTests
 			city.raidInstance.instances.Add(new view.PBViewInstance { type = 1, playCount = 1, maxCount = 3 });
 		});
 		// The events' prefab: its slots for the three events and the boss; the difficulty's one level.
-		FixedArrays(((GameObject)Resources.Load("Frame/EventAdventure")).GetComponent<XDataEventAdventureFrameWrapper>(), 4);
+		Session.Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
 		((GameObject)Resources.Load("Frame/EventAdventureDifficulty")).GetComponent<XDataEventAdventureDifficultyFrameWrapper>().MaxLevelCount = 1;
 		// The events' screen, as its building opens it.
 		var events = (LittleEmpire2.GameLogic.UI.LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EventAdventureFrame);

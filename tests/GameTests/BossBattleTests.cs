@@ -25,23 +25,6 @@ public class BossBattleTests
 		city.hasHeroes = true;
 	}
 
-	// A screen's prefab as far as its code indexes it: blank slots in each fixed array of its data twin.
-	static void Slots(string prefab, Type twin, int count)
-	{
-		Component wrapper = ((GameObject)Resources.Load("Frame/" + prefab)).GetComponent(twin);
-		foreach (FieldInfo f in twin.GetFields().Where(f => f.FieldType.IsArray && ((Array)f.GetValue(wrapper) ?? Array.Empty<int>()).Length == 0))
-		{
-			Type slot = f.FieldType.GetElementType();
-			var slots = Array.CreateInstance(slot, count);
-			for (int i = 0; i < count; i++)
-			{
-				Transform t = wrapper.transform.Find(f.Name + i);
-				slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
-			}
-			f.SetValue(wrapper, slots);
-		}
-	}
-
 	// The screen once the frame is open.
 	static string Open(Session s, int frame)
 	{
@@ -85,8 +68,8 @@ public class BossBattleTests
 			conf.bossScoreRewardConf.Add(tier);
 			conf.bossDpsScoreConf.Add(new PBBossDpsScoreConf { bossLevel = 0, score = 100 });
 		});
-		Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
-		Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
+		Session.Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
+		Session.Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
 		Transform main = ((GameObject)Resources.Load("Frame/WorldBossMain")).transform;
 		main.Find("RebirthTime").SetParent(main.Find("RebirthObj"), false);
 
@@ -237,7 +220,7 @@ public class BossBattleTests
 			city.userInfo = new view.PBViewUserSimple { id = 1, name = "Player" };
 			city.crusade = new view.PBViewCrusade { currentStage = 1 };
 		}, moreConf: conf => conf.crusadeLevelConfs.Add(new PBCrusadeLevelConf { type = 1 }));
-		Slots("ExpeditionMain", typeof(XDataExpeditionMainFrameWrapper), 1);
+		Session.Slots("ExpeditionMain", typeof(XDataExpeditionMainFrameWrapper), 1);
 
 		// The event entrance, as its camp building opens it, opens the expedition's screen; its battle asks for the
 		// stage's playbacks.
@@ -289,8 +272,8 @@ public class BossBattleTests
 			conf.allianceBossConf.Add(new PBAllianceBossConf { gid = Monster, allianceLevel = 1, bossSize = 1 });
 			conf.globalConf.guildBossFightTimes = 3;
 		});
-		Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
-		Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
+		Session.Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
+		Session.Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
 		App.Game.GUIFrameMgr.Active(GUIFrameID.EventAdventureFrame);
 		s.Do("frames 2");
 		s.Reply("WorldBossRefresh", "{\"response\":{\"bossWarStatus\":1,\"leftTime\":600000}}");

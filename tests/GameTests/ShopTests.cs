@@ -34,23 +34,6 @@ public class ShopTests
 		s.Login();
 	}
 
-	// A screen's prefab as far as its code indexes it: `count` blank slots in each fixed array of its wrapper.
-	static void Slots(string frame, Type twin, int count)
-	{
-		Component wrapper = ((GameObject)Resources.Load("Frame/" + frame)).GetComponent(twin);
-		foreach (var f in twin.GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType())))
-		{
-			Type slot = f.FieldType.GetElementType();
-			Array slots = Array.CreateInstance(slot, count);
-			for (int i = 0; i < count; i++)
-			{
-				Transform t = wrapper.transform.Find(f.Name + i);
-				slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
-			}
-			f.SetValue(wrapper, slots);
-		}
-	}
-
 	static bool Shown(int frame)
 	{
 		return Session.Until(() => App.Game.GUIFrameMgr.GetFrame(frame).IsActive);
@@ -404,7 +387,7 @@ public class ShopTests
 	public void CircleActivity_ShowsTheTiersOfTheRepliesLoopReward_AndReportsItsIndicatorSeen()
 	{
 		using var s = new Session();
-		Slots("CircleActivity", typeof(XDataCircleActivityFrameWrapper), 9);
+		Session.Slots("CircleActivity", typeof(XDataCircleActivityFrameWrapper), 9);
 		LoginWith(s, @"{ ""city"": { ""loopReward"": { ""isHighLight"": true, ""serverOpenDay"": 6, ""leftTime"": 3600, ""mojo"": [ 100, 300, 600 ],
 				""rewardArr"": [ { ""reward"": [ { ""type"": 18000001, ""count"": 2 } ] }, { ""reward"": [ { ""type"": 18000001, ""count"": 4 } ] }, {} ] } },
 			""conf"": { ""globalConf"": { ""loopActivity"": true }, ""loopRewards"": [ { ""nameId"": ""loop0"" }, { ""nameId"": ""loop1"" } ] } }");
@@ -421,7 +404,7 @@ public class ShopTests
 	public void ServerParty_TheDaysTasksFromTheReply_AndAFinishedTasksRewardIsTaken()
 	{
 		using var s = new Session();
-		Slots("ServerParty", typeof(XDataServerPartyFrameWrapper), 4);
+		Session.Slots("ServerParty", typeof(XDataServerPartyFrameWrapper), 4);
 		LoginWith(s, @"{ ""city"": { ""userServerAttr"": { ""newerTaskActiveLeftTime"": 86400, ""newerTaskGotRewardLeftTime"": 172800 },
 				""hasNewerTask"": true, ""newerTasks"": [ { ""gid"": 801, ""status"": 1, ""count"": 1 } ] },
 			""conf"": { ""newerTaskConf"": [ { ""gid"": 801, ""day"": 1, ""type"": 1, ""typeName"": ""party_type"", ""target"": ""party_task"",
