@@ -280,9 +280,10 @@ public class ShopTests
 		Assert.Equal(45, User.ViewUser.mojo);
 	}
 
-	const string MobileFee = @"{ ""id"": 7, ""type"": 7, ""rules"": [
-			{ ""activityId"": 7, ""id"": 71, ""value1"": ""0"", ""value2"": ""100"", ""value3"": ""fee_10"", ""value6"": ""ten"" },
-			{ ""activityId"": 7, ""id"": 72, ""value1"": ""0"", ""value2"": ""50"", ""value3"": ""fee_30"", ""value6"": ""thirty"" } ] }";
+	// The phone activity (1042): its fee tiers (value1 0), and the name's registration row (value1 1, value2 0).
+	const string FeeTiers = @"{ ""activityId"": 7, ""id"": 71, ""value1"": ""0"", ""value2"": ""100"", ""value3"": ""fee_10"", ""value6"": ""ten"" },
+			{ ""activityId"": 7, ""id"": 72, ""value1"": ""0"", ""value2"": ""50"", ""value3"": ""fee_30"", ""value6"": ""thirty"" }";
+	const string MobileFee = @"{ ""id"": 7, ""type"": 1042, ""rules"": [ " + FeeTiers + " ] }";
 
 	[Fact]
 	public void MobileFee_ItsPageFromTheActivityReply_AsksForTheParticipantCounts()
@@ -444,8 +445,8 @@ public class ShopTests
 	public void MobileFee_ItsConfirmOpensTheRegistration_WhoseNameIsSent_AndItsRewardTaken()
 	{
 		using var s = new Session();
-		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ " + MobileFee + @",
-			{ ""id"": 9, ""type"": 1, ""rules"": [ { ""activityId"": 9, ""id"": 91, ""value1"": ""1"", ""value2"": ""0"" } ] } ] }");
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 7, ""type"": 1042, ""rules"": [ " + FeeTiers + @",
+			{ ""activityId"": 7, ""id"": 73, ""value1"": ""1"", ""value2"": ""0"" } ] } ] }");
 		s.Reply("GetActivityReward", @"{ ""commonResponse"": { ""city"": { ""userMobileBundle"": { ""nameStatus"": 1, ""trueName"": ""Alice"" } } } }");
 		s.Reply("RPC_REFRESH_ACTIVITY", @"{ ""response"": { ""ruleParticipantCount"": [ 0, 12, 0, 34 ] } }");
 
@@ -457,7 +458,7 @@ public class ShopTests
 		s.Do("click PlayerRegisterActivity(Clone)/TableCtl/GoSectionPrefab(Clone)/BtnConfirm");
 
 		PBGetActivityRewardMessage.PBRequest bind = s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request;
-		Assert.Equal(9, bind.activityId);
+		Assert.Equal(7, bind.activityId);
 		Assert.Equal("Alice", bind.otherParams.valueString);
 		// Bound: the row's reward button takes the reward.
 		Assert.True(Session.Until(() => User.ViewUserMobileBundle.nameStatus == 1));

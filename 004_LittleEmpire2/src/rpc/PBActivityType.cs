@@ -6,7 +6,7 @@ namespace rpc
     public enum PBActivityType
     {
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TYPE_CHARGE_INVITE", Value=0)] ACTIVITY_TYPE_CHARGE_INVITE = 0,
-        [global::ProtoBuf.ProtoEnum(Name=@"MOBILE_BUND", Value=1)] MOBILE_BUND = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"MOBILE_BUND", Value=1042)] MOBILE_BUND = 1042,
         [global::ProtoBuf.ProtoEnum(Name=@"PHONE_CHARGE_RECRUIT_FRIEND", Value=0)] PHONE_CHARGE_RECRUIT_FRIEND = 0,
     }
 

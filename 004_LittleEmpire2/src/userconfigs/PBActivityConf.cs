@@ -21,18 +21,19 @@ namespace userconfigs
         public int type { get; set; }
 
         // FUND and RECHARGING_BONUS carry the numbers that their pages read the activity under (1010, 1101); NEW_LOGIN,
-        // NEW_LEVEL and NEWBIE_CHEST_PREVIEW those that the main screen reads them under (1002, 1003, 1040).
+        // NEW_LEVEL and NEWBIE_CHEST_PREVIEW those that the main screen reads them under (1002, 1003, 1040); GetMobileFee and
+        // ACTIVITY_REGISTER the phone activity's 1042 (ActType.MobilePhoneBindingAct), whose fee tiers and registration rules they show.
         [global::ProtoBuf.ProtoContract(Name=@"PBActivityType")]
         public enum PBActivityType
         {
             [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_RANK_POWER_REWARD", Value=0)] ACTIVITY_RANK_POWER_REWARD = 0,
-            [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_REGISTER", Value=1)] ACTIVITY_REGISTER = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_REGISTER", Value=1042)] ACTIVITY_REGISTER = 1042,
             [global::ProtoBuf.ProtoEnum(Name=@"CHARGE", Value=2)] CHARGE = 2,
             [global::ProtoBuf.ProtoEnum(Name=@"CONSUMPTION", Value=3)] CONSUMPTION = 3,
             [global::ProtoBuf.ProtoEnum(Name=@"CONTINUTY_CONSUMPTIONS", Value=4)] CONTINUTY_CONSUMPTIONS = 4,
             [global::ProtoBuf.ProtoEnum(Name=@"EXCHANGE_GIFT", Value=5)] EXCHANGE_GIFT = 5,
             [global::ProtoBuf.ProtoEnum(Name=@"FUND", Value=1010)] FUND = 1010,
-            [global::ProtoBuf.ProtoEnum(Name=@"GetMobileFee", Value=7)] GetMobileFee = 7,
+            [global::ProtoBuf.ProtoEnum(Name=@"GetMobileFee", Value=1042)] GetMobileFee = 1042,
             [global::ProtoBuf.ProtoEnum(Name=@"INVITE_FRIENDS", Value=8)] INVITE_FRIENDS = 8,
             [global::ProtoBuf.ProtoEnum(Name=@"MOJO_CAL_GAME", Value=9)] MOJO_CAL_GAME = 9,
             [global::ProtoBuf.ProtoEnum(Name=@"MOJO_LEFTOVER", Value=10)] MOJO_LEFTOVER = 10,
