@@ -347,7 +347,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     
     public void OnWarShop()
     {
-        LittleEmpire2.GameLogic.UI.MysteryShopFrame.Instance.IsGemShop = false;
+        LittleEmpire2.GameLogic.UI.MysteryShopFrame.Instance.IsGemShop = true;
         LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.MysteryShopFrame);
     }
 

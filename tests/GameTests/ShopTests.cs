@@ -374,15 +374,18 @@ public class ShopTests
 		Assert.Contains("ArenaShop(Clone)/Score: label \"20\"", s.Do("screen"));
 	}
 
+	// A crusade with 80 coins, its shop selling item 601 for 30, and a task whose link opens the expedition's screen.
+	const string Crusade = @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""crusadeCoin"": 80, ""crusade"": {},
+				""crusadeShop"": { ""shopItem"": [ 601 ], ""leftRefreshTime"": 100 } },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1 }, ""vipConf"": [ { ""vipLevel"": 0 }, { ""vipLevel"": 1 }, { ""vipLevel"": 2 } ],
+				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_crusade"", ""taskLink"": 23 } ],
+				""crusadeShopConf"": [ { ""gid"": 601, ""itemGid"": 18000001, ""itemCount"": 1, ""scoreCount"": 30 } ] } }";
+
 	[Fact]
 	public void CrusadeShop_FromTheExpeditionsScreen_ExchangesAnItemForCrusadeCoins()
 	{
 		using var s = new Session();
-		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""crusadeCoin"": 80, ""crusade"": {},
-				""crusadeShop"": { ""shopItem"": [ 601 ], ""leftRefreshTime"": 100 } },
-			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1 }, ""vipConf"": [ { ""vipLevel"": 0 }, { ""vipLevel"": 1 }, { ""vipLevel"": 2 } ],
-				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_crusade"", ""taskLink"": 23 } ],
-				""crusadeShopConf"": [ { ""gid"": 601, ""itemGid"": 18000001, ""itemCount"": 1, ""scoreCount"": 30 } ] } }");
+		LoginWith(s, Crusade);
 		s.Reply("CrusadeShopExchange", @"{ ""commonResponse"": { ""city"": { ""crusadeCoin"": 50,
 			""crusadeShop"": { ""shopItem"": [ 601 ], ""buyItem"": [ 601 ], ""leftRefreshTime"": 100 } } } }");
 
@@ -399,6 +402,22 @@ public class ShopTests
 		string shown = s.Do("screen");
 		Assert.Contains("MysteryShop(Clone)/LabelNumValue: label \"50\"", shown);
 		Assert.Contains("ToastUI(Clone)/MessageLabel: label \"text_669\"", shown);
+	}
+
+	[Fact]
+	public void CrusadeShop_TheCrusadeScreensWarShop_ShowsTheCrusadeShop()
+	{
+		using var s = new Session();
+		LoginWith(s, Crusade);
+
+		s.Do("button OpenTaskListMsg");
+		Open(s, GUIFrameID.TaskListFrame);
+		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		Open(s, GUIFrameID.ExpeditionMainFrame);
+		s.Do("button ExpeditionMain(Clone)/OnCrusadeSummary");
+		Open(s, GUIFrameID.CrusadeFrame);
+		s.Do("button Crusade(Clone)/OnWarShop");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/LabelNeedNum: label \"30\"")));
 	}
 
 	[Fact]
