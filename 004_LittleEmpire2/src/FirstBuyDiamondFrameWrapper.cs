@@ -75,8 +75,8 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
 
     private void AddItem(userconfigs.PBMojoPriceConf Conf)
     {
-        // Items are not stored in Objs, so ClearItemList does not destroy them.
         GameObject gameOb = Instantiate(ItemObj) as GameObject;
+        Objs.Add(Objs.Count, gameOb);
         gameOb.SetActive(true);
         gameOb.transform.parent = Grid.transform;
         gameOb.transform.localPosition = Vector3.zero;
@@ -91,6 +91,7 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
 
     private void InitRewardsList()
     {
+        ClearRewardItemList();
         var userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
         userconfigs.PBActivityConf conf = userData.GetActivityConf(1009);
         // No activity config leaves the reward list and buttons unchanged.
@@ -104,9 +105,7 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
             item.transform.parent = RewardGrid.transform;
             item.transform.localPosition = Vector3.zero;
             item.transform.localScale = Vector3.one;
-            // Rewards go into Objs, not RewardObjs, keyed from zero each call, so a second call
-            // throws on a duplicate key.
-            Objs.Add(counter, item);
+            RewardObjs.Add(counter, item);
             counter += 1;
             LotteryItem scriptItem = item.GetComponent<LotteryItem>();
             if (scriptItem == null)

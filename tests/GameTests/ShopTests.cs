@@ -532,21 +532,37 @@ public class ShopTests
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"10\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 	}
 
+	// The first buy's screen: its rewards and the packs with a first-time bonus, once a reopening too; a pack's row and
+	// the buy button both create a diamond order.
 	[Fact]
-	public void FirstBuy_ShowsItsRewards_AndItsBuyButtonCreatesADiamondOrder()
+	public void FirstBuy_ShowsItsRewardsAndBonusPacks_WhoseRowAndBuyButtonCreateADiamondOrder()
 	{
 		using var s = new Session();
-		LoginWith(s, Diamonds, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 19, ""type"": 1009, ""rules"": [
+		LoginWith(s, Diamonds, @"{ ""mojoConfs"": [ { ""prices"": [ { ""gid"": 7, ""itemId"": ""diamond60"", ""mojo"": 60, ""nameId"": ""pack60"", ""firstTimeMojo"": 60 },
+			{ ""gid"": 8, ""itemId"": ""diamond300"", ""mojo"": 300, ""nameId"": ""pack300"" } ] } ],
+			""hasActConf"": true, ""activityConfs"": [ { ""id"": 19, ""type"": 1009, ""rules"": [
 			{ ""activityId"": 19, ""id"": 191, ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 88 } ] } } ] } ] }");
 		s.Reply("CreatePaymentOrder", @"{ ""response"": { ""orderId"": ""order-2"" } }");
 
 		s.Do("button FirstBuyMsg");
-		Assert.Contains("FirstBuyDiamond(Clone)/RewardGrid/RewardItem(Clone)/NumText: label \"88\"", Open(s, GUIFrameID.FirstBuyDiamondFrame));
+		Open(s, GUIFrameID.FirstBuyDiamondFrame);
+		s.Do("button CloseFirstBuyDiamondMsg");
+		Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.FirstBuyDiamondFrame));
+		s.Do("button FirstBuyMsg");
+		string shown = Open(s, GUIFrameID.FirstBuyDiamondFrame);
+		Assert.Contains("FirstBuyDiamond(Clone)/RewardGrid/RewardItem(Clone)/NumText: label \"88\"", shown);
+		Assert.Contains("FirstBuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", shown);
+		GameObject screen = GameObject.Find("FirstBuyDiamond(Clone)");
+		Assert.Equal(1, screen.transform.Find("Grid").childCount);
+		Assert.Equal(1, screen.transform.Find("RewardGrid").childCount);
+		s.Do("click FirstBuyDiamond(Clone)/Grid/ItemObj(Clone)");
+		Assert.Equal(7, s.Sent(PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+
 		s.Do("button FirstBuyDiamond(Clone)/ToBuyMojo");
 		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", Open(s, GUIFrameID.BuyDiamondFrame));
 		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
 
-		Assert.Equal(7, s.Sent(PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+		Assert.True(Session.Until(() => s.Server.Received.Count(m => m.action == PBBaseMessage.Action.CreatePaymentOrder) == 2));
 		s.Do("frames 5");
 		Assert.Equal(50, User.ViewUser.mojo);
 	}

@@ -62,6 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void Refresh()
         {
+            CallWapperFunction("InitFirstBuyDiamondItemList");
             CallWapperFunction("InitRewardsList");
         }
     }
