@@ -534,6 +534,29 @@ public class ShopTests
 
 	// The first buy's screen: its rewards and the packs with a first-time bonus, once a reopening too; a pack's row and
 	// the buy button both create a diamond order.
+	// The first level up's gift (1003): the rule of level 6 is open to a user of level 5 (shown 6), that of level 7 not yet.
+	[Fact]
+	public void NewLevelGift_ItsLevelsFromTheActivityReply_AndTheReachedLevelsRowTakesItsReward()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 3, ""type"": 1003, ""rules"": [
+				{ ""activityId"": 3, ""id"": 31, ""value1"": ""6"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 16 } ] } },
+				{ ""activityId"": 3, ""id"": 32, ""value1"": ""7"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 17 } ] } } ] } ] }");
+		s.Reply("GetActivityReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 16 } ] } }");
+		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ActivityFrame);
+		frame.TestLoad();
+		frame.Root.transform.Find("NewLevelOrNewLoginActiviy/itemPrefab").gameObject.AddComponent<ActivityRewardItem>();
+
+		s.Do("button ActivityMsg");
+		Assert.Contains("NewLevelOrNewLoginActiviy/table/itemPrefab1/RewardGrid/RewardIcon(Clone)/NumText: label \"17\"", Open(s, GUIFrameID.ActivityFrame));
+		s.Do("button Activity(Clone)/NewLevelOrNewLoginActiviy/table/itemPrefab0/GetReward");
+
+		PBGetActivityRewardMessage.PBRequest take = s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request;
+		Assert.Equal(3, take.activityId);
+		Assert.Equal(6, take.valueInt);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"16\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+	}
+
 	[Fact]
 	public void FirstBuy_ShowsItsRewardsAndBonusPacks_WhoseRowAndBuyButtonCreateADiamondOrder()
 	{
