@@ -263,9 +263,10 @@ public class ShopTests
 		Assert.Equal(45, User.ViewUser.mojo);
 	}
 
-	const string MobileFee = @"{ ""id"": 7, ""type"": 7, ""rules"": [
-			{ ""activityId"": 7, ""id"": 71, ""value1"": ""0"", ""value2"": ""100"", ""value3"": ""fee_10"", ""value6"": ""ten"" },
-			{ ""activityId"": 7, ""id"": 72, ""value1"": ""0"", ""value2"": ""50"", ""value3"": ""fee_30"", ""value6"": ""thirty"" } ] }";
+	// The phone activity (1042): its fee tiers (value1 0), and the name's registration row (value1 1, value2 0).
+	const string FeeTiers = @"{ ""activityId"": 7, ""id"": 71, ""value1"": ""0"", ""value2"": ""100"", ""value3"": ""fee_10"", ""value6"": ""ten"" },
+			{ ""activityId"": 7, ""id"": 72, ""value1"": ""0"", ""value2"": ""50"", ""value3"": ""fee_30"", ""value6"": ""thirty"" }";
+	const string MobileFee = @"{ ""id"": 7, ""type"": 1042, ""rules"": [ " + FeeTiers + " ] }";
 
 	[Fact]
 	public void MobileFee_ItsPageFromTheActivityReply_AsksForTheParticipantCounts()
@@ -356,15 +357,18 @@ public class ShopTests
 		Assert.Contains("ArenaShop(Clone)/Score: label \"20\"", s.Do("screen"));
 	}
 
+	// A crusade with 80 coins, its shop selling item 601 for 30, and a task whose link opens the expedition's screen.
+	const string Crusade = @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""crusadeCoin"": 80, ""crusade"": {},
+				""crusadeShop"": { ""shopItem"": [ 601 ], ""leftRefreshTime"": 100 } },
+			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1 }, ""vipConf"": [ { ""vipLevel"": 0 }, { ""vipLevel"": 1 }, { ""vipLevel"": 2 } ],
+				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_crusade"", ""taskLink"": 23 } ],
+				""crusadeShopConf"": [ { ""gid"": 601, ""itemGid"": 18000001, ""itemCount"": 1, ""scoreCount"": 30 } ] } }";
+
 	[Fact]
 	public void CrusadeShop_FromTheExpeditionsScreen_ExchangesAnItemForCrusadeCoins()
 	{
 		using var s = new Session();
-		LoginWith(s, @"{ ""city"": { ""tasks"": [ { ""taskId"": 77, ""taskGid"": 71000001 } ], ""crusadeCoin"": 80, ""crusade"": {},
-				""crusadeShop"": { ""shopItem"": [ 601 ], ""leftRefreshTime"": 100 } },
-			""conf"": { ""globalConf"": { ""taskOpenLevel"": 1 }, ""vipConf"": [ { ""vipLevel"": 0 }, { ""vipLevel"": 1 }, { ""vipLevel"": 2 } ],
-				""tasks"": [ { ""gid"": 71000001, ""nameId"": ""to_the_crusade"", ""taskLink"": 23 } ],
-				""crusadeShopConf"": [ { ""gid"": 601, ""itemGid"": 18000001, ""itemCount"": 1, ""scoreCount"": 30 } ] } }");
+		LoginWith(s, Crusade);
 		s.Reply("CrusadeShopExchange", @"{ ""commonResponse"": { ""city"": { ""crusadeCoin"": 50,
 			""crusadeShop"": { ""shopItem"": [ 601 ], ""buyItem"": [ 601 ], ""leftRefreshTime"": 100 } } } }");
 
@@ -381,6 +385,22 @@ public class ShopTests
 		string shown = s.Do("screen");
 		Assert.Contains("MysteryShop(Clone)/LabelNumValue: label \"50\"", shown);
 		Assert.Contains("ToastUI(Clone)/MessageLabel: label \"text_669\"", shown);
+	}
+
+	[Fact]
+	public void CrusadeShop_TheCrusadeScreensWarShop_ShowsTheCrusadeShop()
+	{
+		using var s = new Session();
+		LoginWith(s, Crusade);
+
+		s.Do("button OpenTaskListMsg");
+		Open(s, GUIFrameID.TaskListFrame);
+		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		Open(s, GUIFrameID.ExpeditionMainFrame);
+		s.Do("button ExpeditionMain(Clone)/OnCrusadeSummary");
+		Open(s, GUIFrameID.CrusadeFrame);
+		s.Do("button Crusade(Clone)/OnWarShop");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/LabelNeedNum: label \"30\"")));
 	}
 
 	[Fact]
@@ -427,8 +447,8 @@ public class ShopTests
 	public void MobileFee_ItsConfirmOpensTheRegistration_WhoseNameIsSent_AndItsRewardTaken()
 	{
 		using var s = new Session();
-		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ " + MobileFee + @",
-			{ ""id"": 9, ""type"": 1, ""rules"": [ { ""activityId"": 9, ""id"": 91, ""value1"": ""1"", ""value2"": ""0"" } ] } ] }");
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 7, ""type"": 1042, ""rules"": [ " + FeeTiers + @",
+			{ ""activityId"": 7, ""id"": 73, ""value1"": ""1"", ""value2"": ""0"" } ] } ] }");
 		s.Reply("GetActivityReward", @"{ ""commonResponse"": { ""city"": { ""userMobileBundle"": { ""nameStatus"": 1, ""trueName"": ""Alice"" } } } }");
 		s.Reply("RPC_REFRESH_ACTIVITY", @"{ ""response"": { ""ruleParticipantCount"": [ 0, 12, 0, 34 ] } }");
 
@@ -440,7 +460,7 @@ public class ShopTests
 		s.Do("click PlayerRegisterActivity(Clone)/TableCtl/GoSectionPrefab(Clone)/BtnConfirm");
 
 		PBGetActivityRewardMessage.PBRequest bind = s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request;
-		Assert.Equal(9, bind.activityId);
+		Assert.Equal(7, bind.activityId);
 		Assert.Equal("Alice", bind.otherParams.valueString);
 		// Bound: the row's reward button takes the reward.
 		Assert.True(Session.Until(() => User.ViewUserMobileBundle.nameStatus == 1));
@@ -495,21 +515,60 @@ public class ShopTests
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"10\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 	}
 
+	// The first buy's screen: its rewards and the packs with a first-time bonus, once a reopening too; a pack's row and
+	// the buy button both create a diamond order.
+	// The first level up's gift (1003): the rule of level 6 is open to a user of level 5 (shown 6), that of level 7 not yet.
 	[Fact]
-	public void FirstBuy_ShowsItsRewards_AndItsBuyButtonCreatesADiamondOrder()
+	public void NewLevelGift_ItsLevelsFromTheActivityReply_AndTheReachedLevelsRowTakesItsReward()
 	{
 		using var s = new Session();
-		LoginWith(s, Diamonds, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 19, ""type"": 1009, ""rules"": [
+		LoginWith(s, @"{ ""hasActConf"": true, ""activityConfs"": [ { ""id"": 3, ""type"": 1003, ""rules"": [
+				{ ""activityId"": 3, ""id"": 31, ""value1"": ""6"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 16 } ] } },
+				{ ""activityId"": 3, ""id"": 32, ""value1"": ""7"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 17 } ] } } ] } ] }");
+		s.Reply("GetActivityReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 16 } ] } }");
+		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ActivityFrame);
+		frame.TestLoad();
+		frame.Root.transform.Find("NewLevelOrNewLoginActiviy/itemPrefab").gameObject.AddComponent<ActivityRewardItem>();
+
+		s.Do("button ActivityMsg");
+		Assert.Contains("NewLevelOrNewLoginActiviy/table/itemPrefab1/RewardGrid/RewardIcon(Clone)/NumText: label \"17\"", Open(s, GUIFrameID.ActivityFrame));
+		s.Do("button Activity(Clone)/NewLevelOrNewLoginActiviy/table/itemPrefab0/GetReward");
+
+		PBGetActivityRewardMessage.PBRequest take = s.Sent(PBBaseMessage.Action.GetActivityReward).getActivityReward.request;
+		Assert.Equal(3, take.activityId);
+		Assert.Equal(6, take.valueInt);
+		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"16\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+	}
+
+	[Fact]
+	public void FirstBuy_ShowsItsRewardsAndBonusPacks_WhoseRowAndBuyButtonCreateADiamondOrder()
+	{
+		using var s = new Session();
+		LoginWith(s, Diamonds, @"{ ""mojoConfs"": [ { ""prices"": [ { ""gid"": 7, ""itemId"": ""diamond60"", ""mojo"": 60, ""nameId"": ""pack60"", ""firstTimeMojo"": 60 },
+			{ ""gid"": 8, ""itemId"": ""diamond300"", ""mojo"": 300, ""nameId"": ""pack300"" } ] } ],
+			""hasActConf"": true, ""activityConfs"": [ { ""id"": 19, ""type"": 1009, ""rules"": [
 			{ ""activityId"": 19, ""id"": 191, ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 88 } ] } } ] } ] }");
 		s.Reply("CreatePaymentOrder", @"{ ""response"": { ""orderId"": ""order-2"" } }");
 
 		s.Do("button FirstBuyMsg");
-		Assert.Contains("FirstBuyDiamond(Clone)/RewardGrid/RewardItem(Clone)/NumText: label \"88\"", Open(s, GUIFrameID.FirstBuyDiamondFrame));
+		Open(s, GUIFrameID.FirstBuyDiamondFrame);
+		s.Do("button CloseFirstBuyDiamondMsg");
+		Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.FirstBuyDiamondFrame));
+		s.Do("button FirstBuyMsg");
+		string shown = Open(s, GUIFrameID.FirstBuyDiamondFrame);
+		Assert.Contains("FirstBuyDiamond(Clone)/RewardGrid/RewardItem(Clone)/NumText: label \"88\"", shown);
+		Assert.Contains("FirstBuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", shown);
+		GameObject screen = GameObject.Find("FirstBuyDiamond(Clone)");
+		Assert.Equal(1, screen.transform.Find("Grid").childCount);
+		Assert.Equal(1, screen.transform.Find("RewardGrid").childCount);
+		s.Do("click FirstBuyDiamond(Clone)/Grid/ItemObj(Clone)");
+		Assert.Equal(7, s.Sent(PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+
 		s.Do("button FirstBuyDiamond(Clone)/ToBuyMojo");
 		Assert.Contains("BuyDiamond(Clone)/Grid/ItemObj(Clone)/Name: label \"pack60\"", Open(s, GUIFrameID.BuyDiamondFrame));
 		s.Do("click BuyDiamond(Clone)/Grid/ItemObj(Clone)");
 
-		Assert.Equal(7, s.Sent(PBBaseMessage.Action.CreatePaymentOrder).createPaymentOrder.request.gid);
+		Assert.True(Session.Until(() => s.Server.Received.Count(m => m.action == PBBaseMessage.Action.CreatePaymentOrder) == 2));
 		s.Do("frames 5");
 		Assert.Equal(50, User.ViewUser.mojo);
 	}
