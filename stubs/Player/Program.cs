@@ -2,6 +2,7 @@
 // the game's Main component to it and runs frames until Application.Quit, or for `--frames N` frames; with
 // lines on standard input, it runs each (PlayerInput) until `quit` or the input's end instead.
 using System;
+using System.IO;
 using UnityEngine;
 
 public static class Program
@@ -18,6 +19,7 @@ public static class Program
 			Console.Error.WriteLine("The Main component is not in the build.");
 			return 1;
 		}
+		Install();
 		ChannelLogin.Run();
 		GameObject scene = new GameObject("Main");
 		scene.AddComponent(main);
@@ -36,5 +38,16 @@ public static class Program
 		int ran = EngineLoop.Run(frames);
 		Console.WriteLine("Ran " + ran + " frames" + (EngineLoop.QuitRequested ? ", until Application.Quit." : "."));
 		return 0;
+	}
+
+	// The game's install: the local records that it ships (res/record beside the data folder, where
+	// DataSysLocalAccount reads them), on a device that has none of them yet.
+	public static void Install()
+	{
+		string records = Path.Combine(Application.dataPath, "..", "res", "record");
+		Directory.CreateDirectory(records);
+		foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "res", "record")))
+			if (!File.Exists(Path.Combine(records, Path.GetFileName(file))))
+				File.Copy(file, Path.Combine(records, Path.GetFileName(file)));
 	}
 }

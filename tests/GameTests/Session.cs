@@ -76,6 +76,7 @@ internal sealed class Session : IDisposable
 		LittleEmpire2.GameLogic.DataSystem.DataSysUser.Token = null;
 		foreach (string level in new[] { "s_LoadedLevel", "s_LevelToLoad" })
 			typeof(EngineLoop).GetField(level, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		Program.Install();
 		ChannelLogin.Run(Url);
 		new GameObject("Main").AddComponent<Main>();
 		Until(() => App.Instance != null && App.Game != null);

@@ -68,6 +68,9 @@ namespace LittleEmpire2
 			resourceMgr = new ResourceMgr();
 			bundleChecksumMgr = new BundleChecksumMgr();
 			httpManager = new HttpManager();
+			// The wait screen shows while a request is out (it moves a guide's net-wait step on).
+			httpManager.SendStartEvent += LittleEmpire2.GameLogic.UI.NetWaitUIFrame.OnHttpStart;
+			httpManager.SendExitEvent += LittleEmpire2.GameLogic.UI.NetWaitUIFrame.OnHttpEnd;
 			game = new Game();
 			game.Start();
 		}
