@@ -376,25 +376,60 @@ public class AccountTests
 		}
 	}
 
+	const string Buttons = "MainUI(Clone)/Camera/Panel/BottomRight/";
+
+	// The shipped login reply with the user's guide 3 of these steps (a step that points at a main UI button:
+	// { "type": 0, "path": ..., "tipStr": ... }).
+	static JsonNode GuideLogin(Session s, params string[] steps)
+	{
+		JsonNode login = ShippedLogin(s);
+		login["commonResponse"]["conf"]["guideConfs"] = new JsonArray(new JsonObject { ["gid"] = 3, ["detailContent"] = "[ " + string.Join(", ", steps) + " ]" });
+		login["commonResponse"]["city"]["userGuide"] = JsonNode.Parse("{ \"guideGid\": 3 }");
+		return login;
+	}
+
+	static string PointAt(string button, string tip)
+	{
+		return "{ \"type\": 0, \"path\": \"" + Buttons + button + "\", \"tipStr\": \"" + tip + "\" }";
+	}
+
 	[Fact]
 	public void NewbieGuide_TheLoginRepliesGuidePointsAtEachStep_AndMovesOnAsTheUserTapsIt()
 	{
 		using var s = new Session();
-		JsonNode login = ShippedLogin(s);
-		const string buttons = "MainUI(Clone)/Camera/Panel/BottomRight/";
-		login["commonResponse"]["conf"]["guideConfs"] = new JsonArray(new JsonObject { ["gid"] = 3, ["detailContent"] =
-			"[ { \"type\": 0, \"path\": \"" + buttons + "ButtonTask\", \"tipStr\": \"Tasks\" }, { \"type\": 0, \"path\": \"" + buttons + "ButtonShop\", \"tipStr\": \"Shop\" } ]" });
-		login["commonResponse"]["city"]["userGuide"] = JsonNode.Parse("{ \"guideGid\": 3 }");
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Reply("ACTION_LOGIN", GuideLogin(s, PointAt("ButtonTask", "Tasks"), PointAt("ButtonShop", "Shop")).ToJsonString());
 		s.Login();
 
 		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Tasks\"")));
-		s.Do("click " + buttons + "ButtonShop");
+		s.Do("click " + Buttons + "ButtonShop");
 		s.Do("frames 5");
 		Assert.True(Shows(s, "label \"Tasks\""));
-		s.Do("click " + buttons + "ButtonTask");
+		s.Do("click " + Buttons + "ButtonTask");
 		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Shop\"")));
-		s.Do("click " + buttons + "ButtonShop");
+		s.Do("click " + Buttons + "ButtonShop");
+		Assert.True(Session.Until(() => !Guide.GuideManager.Instance().InGuide && !Shows(s, "GuideUI_Arrow")));
+	}
+
+	// A net-wait step (type 102) moves on once the user's next request has its reply: the HTTP layer's end of sending.
+	[Fact]
+	public void NewbieGuide_ANetWaitStep_MovesOnWhenTheNextRequestsReplyIsIn()
+	{
+		using var s = new Session();
+		s.Reply("ACTION_LOGIN", GuideLogin(s, PointAt("ButtonTask", "Tasks"), "{ \"type\": 102 }", PointAt("ButtonShop", "Shop")).ToJsonString());
+		s.Login();
+		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Tasks\"")));
+		s.Do("click " + Buttons + "ButtonTask");
+		s.Do("frames 30");
+		Assert.True(Guide.GuideManager.Instance().InGuide && !Shows(s, "GuideUI_Arrow"));
+
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+		s.Do("type PlayerInfo(Clone)/SignInput Hi");
+		s.Do("button ClosePlayerInfoMsg");
+		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Shop\"")));
+		Assert.Equal("Hi", Sent(s, PBBaseMessage.Action.ChangeSign).changeSign.request.sign);
+		Assert.False(Open(GUIFrameID.NetWaitUIFrame));
+		s.Do("click " + Buttons + "ButtonShop");
 		Assert.True(Session.Until(() => !Guide.GuideManager.Instance().InGuide && !Shows(s, "GuideUI_Arrow")));
 	}
 
@@ -402,12 +437,9 @@ public class AccountTests
 	public void Scenario_TheGuidesStoryStepShowsEachLineAsTheUserTaps_ThenClosesAndTheGuideMovesOn()
 	{
 		using var s = new Session();
-		JsonNode login = ShippedLogin(s);
-		login["commonResponse"]["conf"]["guideConfs"] = new JsonArray(new JsonObject { ["gid"] = 3, ["detailContent"] = "[ { \"type\": 0,"
-			+ " \"path\": \"MainUI(Clone)/Camera/Panel/BottomRight/ButtonTask\", \"tipStr\": \"Tasks\" }, { \"type\": 2, \"storyId\": 74000009 } ]" });
+		JsonNode login = GuideLogin(s, PointAt("ButtonTask", "Tasks"), "{ \"type\": 2, \"storyId\": 74000009 }");
 		login["commonResponse"]["conf"]["scenarioConfs"] = JsonNode.Parse("[ { \"scenarioId\": 74000009, \"serialNumber\": 1, \"talkerId\": \"npc_1\", \"dialogId\": \"dialog_1\", \"icon\": \"icon_npc\" },"
 			+ " { \"scenarioId\": 74000009, \"serialNumber\": 2, \"talkerId\": \"npc_2\", \"dialogId\": \"dialog_2\", \"icon\": \"icon_npc2\" } ]");
-		login["commonResponse"]["city"]["userGuide"] = JsonNode.Parse("{ \"guideGid\": 3 }");
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		// The prefab's data: its fade tween (group 1), whose end calls the screen's OnFadeInOutFinish.
 		var fade = ((UnityEngine.GameObject)UnityEngine.Resources.Load("Frame/Scenario")).transform.Find("Fade").GetComponent<TweenAlpha>();
