@@ -51,7 +51,8 @@ namespace UnityEngine
 		{
 			if (m_Done)
 				return;
-			if (m_Owner != null && (m_Owner.m_Destroyed || !m_Owner.gameObject.activeInHierarchy))
+			// (object): a destroyed owner compares equal to null, as Unity's objects do.
+			if ((object)m_Owner != null && (m_Owner.m_Destroyed || !m_Owner.gameObject.activeInHierarchy))
 			{
 				m_Done = true;
 				return;
