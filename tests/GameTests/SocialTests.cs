@@ -180,10 +180,9 @@ public class SocialTests
 		s.Do("click AllianceIconChoose(Clone)/listPopulator/table/itemPrefab0/Icon1");
 		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_CHANGE_ICON, m => m.allianceChangeIcon.request.icon == 31000302));
 		Assert.True(Session.Until(() => user.ViewUser.alliance.allianceSimple.icon == 31000302));
-		s.Do("frames 2");
-		screen = s.Do("screen");
-		Assert.DoesNotContain("AllianceIconChoose(Clone)", screen);
-		Assert.Contains("AllianceMain(Clone)/Icon/Icon: sprite art2", screen);
+		// The chooser closes with its close animation, timed by the frame loop's clock.
+		Assert.True(Session.Until(() => !s.Do("screen").Contains("AllianceIconChoose(Clone)")));
+		Assert.Contains("AllianceMain(Clone)/Icon/Icon: sprite art2", s.Do("screen"));
 	}
 
 	// A text field of the frame's prefab that shows its text on the label the frame reads.
