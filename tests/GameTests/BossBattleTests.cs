@@ -100,6 +100,8 @@ public class BossBattleTests
 		Assert.Equal(2, claim.type);
 		Assert.Equal(0, claim.index);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.userBossWar.getRewardStatus == 1));
+		WorldBossRewardItem Claimed() => GameObject.Find("WorldBossReward(Clone)/ListObj/RewardItem(Clone)").GetComponent<WorldBossRewardItem>();
+		Assert.True(Session.Until(() => Claimed().AlreadyObtain.activeSelf && !Claimed().CanObtain.activeSelf));
 		s.Do("button WorldBossReward(Clone)/CloseUI");
 
 		// The small boss of slot 1: the user's formation, then the fight; the server's replay is computed by the game.

@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			var baseMessage = new rpc.PBBaseMessage();
 			baseMessage.action = rpc.PBBaseMessage.Action.WorldBossGetReward;
 			baseMessage.worldBossGetReward = message;
-			App.HttpManager.SendMessage(baseMessage, null);
+			App.HttpManager.SendMessage(baseMessage, (req, res) => UI.WorldBossRewardFrame.Instance.RefreshUI());
 		}
 	}
 }
