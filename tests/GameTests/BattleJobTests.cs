@@ -596,6 +596,36 @@ public class BattleJobTests
 	}
 
 	[Fact]
+	public void CrossServerPvPFinalStage_ShowsTheVSTable_AndSendsTheUsersChangedLayout()
+	{
+		// The knockout's first round, the next one in two hours (the server's milliseconds): the layout may change.
+		long next = (long)(DateTime.UtcNow - DateTime.UnixEpoch).TotalMilliseconds + 7200000;
+		using var s = LoggedIn(more: city =>
+		{
+			WithHeroes(city);
+			city.forwardBattle = new view.ViewForwardBattle { round = 1, top8Time = next };
+			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true };
+		});
+		s.Reply("ForwardBattleVSTable", "{\"response\":{\"vs\":[{\"userId\":1,\"name\":\"Player\",\"server\":\"S1\"},{\"userId\":7,\"name\":\"Rival\",\"server\":\"S2\"}]}}");
+		s.Do("button CrossPvpMsg");
+		// The table's reply comes in before the tap: the tap's battle loads its scene, which the screen does not outlive.
+		const string rival = "CrossPvPFinalStage(Clone)/PlayerContainer/LeftPlayer(Clone)/PlayerName: label \"Rival\"";
+		Assert.True(Session.Until(() => s.Do("screen").Contains(rival)));
+
+		// The user still in: the formation button, then the heroes placed and saved.
+		s.Do("button CrossPvPFinalStage(Clone)/FormationButton/OnChangeFormationClick");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		s.Do("button AutoFormation");
+		s.Do("frames 60");
+		s.Reply("ForwardBattleLayout", "{}");
+		s.Do("button SaveFormation");
+		Assert.Equal(11, s.Sent(PBBaseMessage.Action.ForwardBattleLayout).forwardBattleLayout.request.layout.heroLayoutData[0]);
+		// Back home, the stage's screen opens again with the table asked afresh.
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && s.Do("screen").Contains(rival)));
+		Assert.Equal(2, Received(s, PBBaseMessage.Action.ForwardBattleVSTable).Count);
+	}
+
+	[Fact]
 	public void EventLevelFight_FromTheEventsScreen_RunsToItsEnd_AndShowsTheResult()
 	{
 		using var s = LoggedIn(more: city =>
