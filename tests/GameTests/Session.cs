@@ -76,6 +76,8 @@ internal sealed class Session : IDisposable
 		LittleEmpire2.GameLogic.DataSystem.DataSysUser.Token = null;
 		foreach (string level in new[] { "s_LoadedLevel", "s_LevelToLoad" })
 			typeof(EngineLoop).GetField(level, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		// The storage folders (the cache that the voice chat writes to) of this device, not of a game before.
+		typeof(LittleEmpire2.GameLogic.Storage.StorageConfig).GetField("config", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		Program.Install();
 		ChannelLogin.Run(Url);
 		new GameObject("Main").AddComponent<Main>();
