@@ -8,10 +8,19 @@ using Xunit;
 [Collection("EngineLoop")]
 public class ScreenTests
 {
+	// What the user-create screen shows from a new user's login reply: the random names and the main character's conf.
+	static void NewUsersLoginReply()
+	{
+		App.Game.NameMgr.NameMale.Add("Abe");
+		App.Game.NameMgr.NameFemale.Add("Eve");
+		App.Game.ConfigureMgr.GetAllWarriorConfDic()[20000000] = new config.PBWarriorItemConf { gid = 20000000 };
+	}
+
 	[Fact]
 	public void ScreenOpensOnTheNextUpdate_BoundToItsWrapper_AndDeActiveClosesIt()
 	{
 		StartTests.StartGame();
+		NewUsersLoginReply();
 		GUIFrameMgr frames = App.Game.GUIFrameMgr;
 
 		GUIFrame frame = frames.Active(GUIFrameID.UserCreateFrame);
@@ -32,6 +41,7 @@ public class ScreenTests
 	public void MessageReachesTheFrameThatRegisteredForIt_AndNoOther()
 	{
 		StartTests.StartGame();
+		NewUsersLoginReply();
 		GUIFrameMgr frames = App.Game.GUIFrameMgr;
 		frames.Active(GUIFrameID.EquipDecomposeFrame);
 		frames.Active(GUIFrameID.UserCreateFrame);
