@@ -233,7 +233,8 @@ public class BattleJobTests
 		// Quitting the battle goes back to the chapter map, and closing that back to the city.
 		s.Do("button BattleQuit");
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame)));
-		s.Do("frames 30");
+		// The quit resets the battle's camera 0.1 s later (a user's next tap comes after it).
+		s.Do("frames 200");
 		s.Do("button ChapterClose");
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)));
 	}
@@ -477,7 +478,7 @@ public class BattleJobTests
 		Assert.True(Session.Until(() => store.AttackReportItems.Any(r => r.ID == id)));
 		Assert.Equal(id, s.Sent(PBBaseMessage.Action.PB_MAIL_OPERATION).mailOperation.request.ids.Single());
 		s.Do("button BattleQuit");
-		s.Do("frames 30");
+		s.Do("frames 200");
 		s.Do("button ChapterClose");
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)));
 

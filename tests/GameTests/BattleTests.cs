@@ -12,6 +12,7 @@ using Assets.Scripts.GameLogic.Camera;
 using view;
 using Xunit;
 
+[Collection("EngineLoop")]
 public class BattleTests
 {
 	const int Strong = 11200001;
@@ -112,8 +113,11 @@ public class BattleTests
 	[Fact]
 	public void XDataHolderOnAPrefabGetsTheBehaviourOfItsName()
 	{
+		// As a prefab holds it: the holder's sprite is set before the object wakes.
 		var mask = new GameObject("mask");
-		mask.AddComponent<XDataBlackMaskBehaviour>();
+		mask.SetActive(false);
+		mask.AddComponent<XDataBlackMaskBehaviour>().sprite = mask.AddComponent<UISprite>();
+		mask.SetActive(true);
 		Assert.NotNull(mask.GetComponent<BlackMaskBehaviour>());
 	}
 

@@ -58,6 +58,8 @@ public class BossBattleTests
 		{
 			Heroes(city);
 			city.userBossWar = new view.PBViewUserBossWar { score = 70, lastDeadCDTime = (DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 60) * 1000 };
+			// The event levels, which the login sends (the event screen lists them): none open.
+			city.raidInstance = new view.PBViewRaidInstance();
 		}, moreConf: conf =>
 		{
 			foreach (int gid in new[] { Monster, MainHero, Hero })
@@ -262,6 +264,7 @@ public class BossBattleTests
 		{
 			city.mojo = 5;
 			city.userBossWar = new view.PBViewUserBossWar();
+			city.raidInstance = new view.PBViewRaidInstance();
 			city.alliance = new view.PBViewAlliance { userHasAlliance = true, allianceSimple = new view.PBViewAllianceSimple { key = 7, level = 1 } };
 			city.userAllianceBossWar = new view.PBViewUserAllianceBossWar { fightCount = 3 };
 			city.userAllianceBossWar.allBossView.Add(new view.PBViewAllianceBoss { gid = Monster, active = true });
