@@ -41,6 +41,8 @@ public class HeroTests
 		GameServer.LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(moreCity).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
+		// The hero screen's prefab: its fixed slots (six equips, the artifact's among them, skills, their effects).
+		Session.Slots("HeroInformation", typeof(XDataHeroInformationFrameWapper), 6);
 	}
 
 	// A prefab button that sends its GUI message with a number (QuickParamButton), tapped.
@@ -528,11 +530,6 @@ public class HeroTests
 			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001 } ] }");
 		OpenHeroInfo(s);
 		s.Do("button TabSkillMsg");
-		// The tab's skill buttons (prefab data): the first one, whose effect plays on the raise.
-		GUIFrame info = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame);
-		SkillItem skillButton = Slot<SkillItem>(info, "SkillItem");
-		skillButton.GoEffect = new GameObject("Effect");
-		info.Root.GetComponent<HeroInformationFrameWapper>().SkillObjs = new[] { skillButton.gameObject };
 
 		s.Reply("PB_ENHANCE_HERO_SKILL", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001, \"skill1Level\": 1 } ] } } }");
 		s.Do("button SkillOneClickMsg");
