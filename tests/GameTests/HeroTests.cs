@@ -385,6 +385,10 @@ public class HeroTests
 	// The altar is a home building (scene data): its building's tap opens the altar's screen.
 	static void OpenAltar(Session s)
 	{
+		// Its prefab's six hero slots with their close buttons, and six equip slots.
+		Session.Slots("HeroAltar", typeof(XDataHeroAltarFrameWrapper), 6);
+		// Its rewards' screen lays them out five a line.
+		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
 		var building = new GameObject("HeroAltar");
 		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.HeroAltar;
 		UICamera.Notify(building, "OnClick", null);
@@ -466,6 +470,8 @@ public class HeroTests
 	{
 		using var s = new Session();
 		LoginWithHeroes(s, ArtifactConf, WornArtifact);
+		// The enhance screen's prefab: six slots for the chosen artifacts, and the effects' labels.
+		Session.Slots("ArtifactEnhance", typeof(XDataArtifactEnhanceFrameWrapper), 6);
 		// Its enhance, auto choice and enhance buttons (prefab data) call the screens' own functions.
 		OpenWornArtifact(s).CallWapperFunction("OnEnhanceButton");
 		Shown(s, GUIFrameID.ArtifactEnhanceFrame);
@@ -491,11 +497,14 @@ public class HeroTests
 	public void Artifacts_EvolvingTheWornArtifactTakesItsMaterial_AndShowsTheEvolvedOne()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, ArtifactConf.Replace("\"quality\": 2,", "\"quality\": 4, \"starConf\": [ { \"gold\": 10, \"materials\": [ 31000001, 1 ] }, { \"gold\": 20 }, {} ],"), WornArtifact);
+		// The new star brings a star attribute, which the evolved artifact's screen shows.
+		LoginWithHeroes(s, ArtifactConf.Replace("\"quality\": 2,", "\"quality\": 4, \"starConf\": [ { \"gold\": 10, \"materials\": [ 31000001, 1 ] }, { \"gold\": 20 }, {} ],")
+			.Replace("\"artExpConf\"", "\"attributeConfs\": [ { \"gid\": 1, \"attr\": \"attack\", \"nameId\": \"attr_attack\" } ], "
+				+ "\"artStarAttributes\": [ { \"gid\": 1, \"nameId\": \"star_attack\", \"ability\": \"attack\", \"abilityValue\": 5 } ], \"artExpConf\""), WornArtifact);
 		OpenWornArtifact(s).CallWapperFunction("OnEvolveClick");
 		Shown(s, GUIFrameID.ArtifactEvolveFrame);
 
-		s.Reply("ARTIFACT_STAR_LEVEL_UP", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1 } ] } } }");
+		s.Reply("ARTIFACT_STAR_LEVEL_UP", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 1 ] } ] } } }");
 		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEvolveFrame).CallWapperFunction("OnEvolveClick");
 		PBArtifactStarLevelUpMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_STAR_LEVEL_UP).artifactStarLevelUp.request;
 		Assert.Equal(801, request.artId);
@@ -526,7 +535,7 @@ public class HeroTests
 	public void Heroes_TheSkillTabRaisesTheFirstSkillAsFarAsTheGoldGoes()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"skillConf\": [ { \"gid\": 40000001, \"nameId\": \"skill_1\", \"triggerTypeEnum\": \"tapToLaunch\", \"newLevelConf\": { \"levelUpType\": 1 } } ], \"skillNewLevelCosts\": [ { \"levelUpType\": 1, \"costGold\": [ 10, 20, 40 ] } ] }",
+		LoginWithHeroes(s, "{ \"skillConf\": [ { \"gid\": 40000001, \"nameId\": \"skill_1\", \"triggerTypeEnum\": \"tapToLaunch\", \"newLevelConf\": { \"levelUpType\": 1 } } ], \"skillNewLevelCosts\": [ { \"levelUpType\": 1, \"costGold\": [ 10, 20, 40 ], \"costItemCount\": [ 0, 0, 0 ] } ] }",
 			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"skill1Gid\": 40000001 } ] }");
 		OpenHeroInfo(s);
 		s.Do("button TabSkillMsg");
@@ -668,7 +677,9 @@ public class HeroTests
 	public void StarUp_TheHerosInfoAsksForTheGold_ThenBreaksOutAndShowsTheNewStar()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s);
+		// The break-out screen names the five attributes that the star raises.
+		LoginWithHeroes(s, "{ \"attributeConfs\": [ " + string.Join(", ", new[] { "AT_HP", "AT_ATTACK", "AT_AP", "AT_PHYSICAL_ARMOR", "AT_MAGIC_ARMOR" }
+			.Select((attr, i) => "{ \"gid\": " + (i + 1) + ", \"attr\": \"" + attr + "\", \"nameId\": \"attr_" + attr + "\" }")) + " ] }");
 		OpenHeroInfo(s);
 
 		s.Reply("PB_HERO_BREAK_OUT", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 2 } ] } } }");
@@ -690,19 +701,15 @@ public class HeroTests
 			+ "{ \"destinyLevel\": 2, \"nameId\": \"fate_2\", \"quality\": 2 }, { \"destinyLevel\": 3, \"nameId\": \"fate_3\", \"quality\": 3 } ] }",
 			"{ \"destiny\": { \"level\": 0, \"battleStar\": 3 } }");
 		OpenHeroInfo(s);
+		// The three stars are the screen's prefab data.
+		Session.Slots("Fate", typeof(XDataFateFrameWrapper), 3);
 		s.Do("button OnFateClick");
 		Shown(s, GUIFrameID.FateFrame);
-
-		// The three stars are the screen's prefab data: placeholders of them are put in, and the screen redrawn.
-		GUIFrame fate = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FateFrame);
-		FateFrameWrapper wrapper = fate.Root.GetComponent<FateFrameWrapper>();
-		wrapper.FateItems = Enumerable.Range(0, 3).Select(i => Slot<FateStarItem>(fate, "FateStarItem").gameObject).ToArray();
-		wrapper.OrgTransform = wrapper.FateItems.Select(item => item.transform).ToArray();
-		FateFrame.Instance.RefreshUI();
+		FateFrameWrapper wrapper = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FateFrame).Root.GetComponent<FateFrameWrapper>();
 		string shown = s.Do("screen");
 		Assert.Contains("FateAttrLabel: label \"attr_attack\"", shown);
 		Assert.Contains("FateAttrValueLabel: label \"+7\"", shown);
-		Assert.Contains("FateStarItem(Clone)/Name: label \"fate_1\"", shown);
+		Assert.Contains("FateItems1/Name: label \"fate_1\"", shown);
 
 		// The current star (the middle one) is tapped: the user holds its stars and gold.
 		s.Reply("PB_DESTINY_UPGRADE", "{ \"commonResponse\": { \"city\": { \"gold\": 950, \"destiny\": { \"level\": 1, \"battleStar\": 1 } } } }");
