@@ -727,12 +727,10 @@ public class HeroTests
 		LoginWithHeroes(s, "{}", "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1 }, { \"id\": 502, \"gid\": 22000004, \"level\": 4, \"star\": 1 } ] }");
 		s.Do("button ButtonHeroMsg");
 		Shown(s, GUIFrameID.HeroListFrame);
+		// The list's row is prefab data: its template holds the row's script.
+		((GameObject)Resources.Load("Frame/HeroInherit")).GetComponent<XDataHeroInheritWapper>().HeroItem.AddComponent<XDataHeroInheritItem>();
 		s.Do("button HeroListInherit 501");
 		Shown(s, GUIFrameID.HeroInheritFrame);
-		// The list's row is prefab data: its template holds the row's script; the screen is drawn again.
-		GUIFrame inherit = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInheritFrame);
-		inherit.Root.GetComponent<HeroInheritWapper>().HeroItem.AddComponent<XDataHeroInheritItem>();
-		inherit.CallWapperFunction("InitHero", 501L);
 		string shown = s.Do("screen");
 		Assert.Contains("HeroInherit(Clone)/Name: label \"hero_20000001\"", shown);
 		Assert.Contains("HeroInherit(Clone)/OldLevel: label \"Lv.2\"", shown);
