@@ -515,8 +515,6 @@ public class ShopTests
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"10\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 	}
 
-	// The first buy's screen: its rewards and the packs with a first-time bonus, once a reopening too; a pack's row and
-	// the buy button both create a diamond order.
 	// The first level up's gift (1003): the rule of level 6 is open to a user of level 5 (shown 6), that of level 7 not yet.
 	[Fact]
 	public void NewLevelGift_ItsLevelsFromTheActivityReply_AndTheReachedLevelsRowTakesItsReward()
@@ -540,6 +538,8 @@ public class ShopTests
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"16\"", Open(s, GUIFrameID.ReceiveRewardFrame));
 	}
 
+	// The first buy's screen: its rewards and the packs with a first-time bonus, once a reopening too; a pack's row and
+	// the buy button both create a diamond order.
 	[Fact]
 	public void FirstBuy_ShowsItsRewardsAndBonusPacks_WhoseRowAndBuyButtonCreateADiamondOrder()
 	{
