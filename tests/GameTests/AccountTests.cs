@@ -41,6 +41,36 @@ public class AccountTests
 		return App.Game.GUIFrameMgr.IsActive(frame);
 	}
 
+	// The login with this login reply.
+	static void LoginWith(Session s, JsonNode login)
+	{
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+	}
+
+	// The city's castle button: the player's info.
+	static void OpenPlayerInfo(Session s)
+	{
+		s.Do("button OpenCastleFrameMsg");
+		s.Do("frames 5");
+	}
+
+	// The player's info's settings.
+	static void OpenSettings(Session s)
+	{
+		OpenPlayerInfo(s);
+		s.Do("button SettingMsg");
+		s.Do("frames 5");
+	}
+
+	// The player's info with the typed sign, closed: the sign is sent.
+	static void ChangeSign(Session s, string sign)
+	{
+		OpenPlayerInfo(s);
+		s.Do("type PlayerInfo(Clone)/SignInput " + sign);
+		s.Do("button ClosePlayerInfoMsg");
+	}
+
 	// The start to the login screen, then the account login's typed account and password.
 	static void AccountLogin(Session s, string email, string password)
 	{
@@ -52,6 +82,42 @@ public class AccountTests
 		s.Do("type AccountLogin(Clone)/input " + password);
 		s.Do("button AccountLogin(Clone)/AccountLogin");
 		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_GET_SERVER_LIST) != null && Open(GUIFrameID.QuickLoginFrame)));
+	}
+
+	// The account login's change-password screen, from the quick login.
+	static void OpenChangePassword(Session s)
+	{
+		s.Do("button OpenAccountLogin");
+		s.Do("button OpenChangePassword");
+		s.Do("frames 5");
+	}
+
+	// The change-password form's typed passwords, sent with its button.
+	static void ChangePassword(Session s, string oldPassword, string password, string repeat)
+	{
+		s.Do("type AccountChangePassword(Clone)/OldPassword " + oldPassword);
+		s.Do("type AccountChangePassword(Clone)/Password " + password);
+		s.Do("type AccountChangePassword(Clone)/PasswordRepeat " + repeat);
+		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+	}
+
+	// The register screen, from the quick login's account login.
+	static void OpenRegister(Session s)
+	{
+		s.Start();
+		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
+		s.Do("button OpenAccountLogin");
+		s.Do("button UserRegMsg");
+		s.Do("frames 5");
+	}
+
+	// The register form's typed account and passwords, sent with its button.
+	static void Register(Session s, string email, string password, string repeat)
+	{
+		s.Do("type AccountRegister(Clone)/Account " + email);
+		s.Do("type AccountRegister(Clone)/Password " + password);
+		s.Do("type AccountRegister(Clone)/PasswordRepeat " + repeat);
+		s.Do("button AccountRegister(Clone)/RegisterAccount");
 	}
 
 	[Fact]
@@ -81,19 +147,12 @@ public class AccountTests
 	public void Register_CompletesTheDevicesAccountWithTheTypedEmailAndPassword_AndQuickLoginShowsIt()
 	{
 		using var s = new Session();
-		s.Start();
-		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
-		s.Do("button OpenAccountLogin");
-		s.Do("button UserRegMsg");
-		s.Do("frames 5");
+		OpenRegister(s);
 		// A tap with the fields empty: the game's message, and nothing is sent.
 		s.Do("button AccountRegister(Clone)/RegisterAccount");
 		s.Do("frames 5");
 		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"text_302\"")));
-		s.Do("type AccountRegister(Clone)/Account ann@example.com");
-		s.Do("type AccountRegister(Clone)/Password secret1");
-		s.Do("type AccountRegister(Clone)/PasswordRepeat secret1");
-		s.Do("button AccountRegister(Clone)/RegisterAccount");
+		Register(s, "ann@example.com", "secret1", "secret1");
 
 		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_REGISTER) != null && !Open(GUIFrameID.AccountRegisterFrame)));
 		Assert.Equal(1, Count(s, PBBaseMessage.Action.ACTION_REGISTER));
@@ -183,13 +242,8 @@ public class AccountTests
 	{
 		using var s = new Session();
 		AccountLogin(s, "ann@example.com", "secret1");
-		s.Do("button OpenAccountLogin");
-		s.Do("button OpenChangePassword");
-		s.Do("frames 5");
-		s.Do("type AccountChangePassword(Clone)/OldPassword secret1");
-		s.Do("type AccountChangePassword(Clone)/Password secret2");
-		s.Do("type AccountChangePassword(Clone)/PasswordRepeat secret2");
-		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+		OpenChangePassword(s);
+		ChangePassword(s, "secret1", "secret2", "secret2");
 
 		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_EDIT_PASSWORD) != null && Open(GUIFrameID.AccountLoginFrame)));
 		PBChangePasswordMessage.PBRequest asked = Sent(s, PBBaseMessage.Action.ACTION_EDIT_PASSWORD).changePassword.request;
@@ -204,8 +258,7 @@ public class AccountTests
 	{
 		using var s = new Session();
 		s.Login();
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("frames 5");
+		OpenPlayerInfo(s);
 		s.Do("button ChangeAccountMsg");
 
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState && Open(GUIFrameID.QuickLoginFrame)));
@@ -225,8 +278,7 @@ public class AccountTests
 			"Gold: label \"1000\"", "Mojo: label \"50\"", "Vip: label \"2\"" })
 			Assert.Contains("MainUI(Clone)/" + shown, home);
 
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("frames 5");
+		OpenPlayerInfo(s);
 		Assert.True(Shows(s, "PlayerInfo(Clone)/Lv: label \"6\""));
 		s.Do("type PlayerInfo(Clone)/SignInput Hello all");
 		s.Reply("ChangeSign", "{ \"commonResponse\": { \"city\": { \"gold\": 1500, \"mojo\": 70 } } }");
@@ -264,18 +316,12 @@ public class AccountTests
 		using var s = new Session();
 		JsonNode login = ShippedLogin(s);
 		login["commonResponse"]["conf"]["levelConf"].AsArray().Add(JsonNode.Parse("{ \"userLevel\": 6, \"xp\": 300, \"stamina\": 70, \"energy\": 25 }"));
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		s.Login();
+		LoginWith(s, login);
 		s.Reply("ChangeSign", "{ \"commonResponse\": { \"city\": { \"level\": 6 } } }");
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("frames 5");
-		s.Do("type PlayerInfo(Clone)/SignInput Up");
-		s.Do("button ClosePlayerInfoMsg");
+		ChangeSign(s, "Up");
 		Assert.True(Session.Until(() => Shows(s, "MainUI(Clone)/UserLevel: label \"7\"")));
 
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("button SettingMsg");
-		s.Do("frames 5");
+		OpenSettings(s);
 		s.Do("button LowQuaMsg");
 
 		Assert.True(Session.Until(() => Open(GUIFrameID.PlayerUpgradeFrame) && App.Game.GameStateMgr.ActiveState is HomeState));
@@ -289,8 +335,7 @@ public class AccountTests
 		using var s = new Session();
 		JsonNode login = ShippedLogin(s);
 		login["commonResponse"]["notifications"] = JsonNode.Parse("[ { \"type\": 2, \"title\": \"Maintenance\", \"content\": \"Back at noon\" } ]");
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		s.Login();
+		LoginWith(s, login);
 
 		Assert.True(Session.Until(() => Open(GUIFrameID.ServerNoticeFrame)));
 		Session.Until(() => Shows(s, "LabContent"));
@@ -305,8 +350,7 @@ public class AccountTests
 	{
 		using var s = new Session();
 		s.Login();
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("frames 5");
+		OpenPlayerInfo(s);
 		s.Do("button ChangeNameMsg");
 		Assert.True(Session.Until(() => Shows(s, "CommonDialog(Clone)/TableContents/1: label \"text_1268\"")));
 		s.Do("button CommonDialogSure");
@@ -327,10 +371,8 @@ public class AccountTests
 		using var s = new Session();
 		JsonNode login = ShippedLogin(s);
 		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"name\": \"Ann\", \"reg_finished\": true, \"email\": \"ann@example.com\" }");
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		s.Login();
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("button SettingMsg");
+		LoginWith(s, login);
+		OpenSettings(s);
 		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/MusicOpen: sprite ui_panel_icon_check1")));
 		Assert.True(Shows(s, "Setting(Clone)/Mail: label \"ann@example.com\""));
 		s.Do("button MusicCloseMsg");
@@ -349,11 +391,8 @@ public class AccountTests
 		using var s = new Session();
 		JsonNode login = ShippedLogin(s);
 		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"reg_finished\": true }");
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		s.Login();
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("frames 5");
-		s.Do("button SettingMsg");
+		LoginWith(s, login);
+		OpenSettings(s);
 		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/CurrentLanguageLabel: label \"English\"")));
 		s.Do("button Setting(Clone)/OnChangeLanguageButton");
 		Assert.True(Session.Until(() => Shows(s, "LanguageSelection(Clone)/Grid/Item(Clone)/NameLabel: label \"Français\"")));
@@ -365,9 +404,7 @@ public class AccountTests
 
 			Assert.True(Session.Until(() => !Open(GUIFrameID.LanguageSelectionFrame) && App.Game.GameStateMgr.ActiveState is HomeState && Open(GUIFrameID.MainUIFrame)));
 			Assert.Equal(MultilanguageMgr.LanguageID.fr, MultilanguageMgr.LoadLanguageIDSetting());
-			s.Do("button OpenCastleFrameMsg");
-			s.Do("frames 5");
-			s.Do("button SettingMsg");
+			OpenSettings(s);
 			Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/CurrentLanguageLabel: label \"Français\"")));
 		}
 		finally
@@ -397,8 +434,7 @@ public class AccountTests
 	public void NewbieGuide_TheLoginRepliesGuidePointsAtEachStep_AndMovesOnAsTheUserTapsIt()
 	{
 		using var s = new Session();
-		s.Reply("ACTION_LOGIN", GuideLogin(s, PointAt("ButtonTask", "Tasks"), PointAt("ButtonShop", "Shop")).ToJsonString());
-		s.Login();
+		LoginWith(s, GuideLogin(s, PointAt("ButtonTask", "Tasks"), PointAt("ButtonShop", "Shop")));
 
 		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Tasks\"")));
 		s.Do("click " + Buttons + "ButtonShop");
@@ -415,17 +451,13 @@ public class AccountTests
 	public void NewbieGuide_ANetWaitStep_MovesOnWhenTheNextRequestsReplyIsIn()
 	{
 		using var s = new Session();
-		s.Reply("ACTION_LOGIN", GuideLogin(s, PointAt("ButtonTask", "Tasks"), "{ \"type\": 102 }", PointAt("ButtonShop", "Shop")).ToJsonString());
-		s.Login();
+		LoginWith(s, GuideLogin(s, PointAt("ButtonTask", "Tasks"), "{ \"type\": 102 }", PointAt("ButtonShop", "Shop")));
 		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Tasks\"")));
 		s.Do("click " + Buttons + "ButtonTask");
 		s.Do("frames 30");
 		Assert.True(Guide.GuideManager.Instance().InGuide && !Shows(s, "GuideUI_Arrow"));
 
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("frames 5");
-		s.Do("type PlayerInfo(Clone)/SignInput Hi");
-		s.Do("button ClosePlayerInfoMsg");
+		ChangeSign(s, "Hi");
 		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Shop\"")));
 		Assert.Equal("Hi", Sent(s, PBBaseMessage.Action.ChangeSign).changeSign.request.sign);
 		Assert.False(Open(GUIFrameID.NetWaitUIFrame));
@@ -474,10 +506,8 @@ public class AccountTests
 		JsonNode login = ShippedLogin(s);
 		login["commonResponse"]["conf"]["globalConf"] = JsonNode.Parse("{ \"showFeedback\": true, \"customerServiceUrl\": \"http://help.example/ask\" }");
 		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"name\": \"Ann\" }");
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		s.Login();
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("frames 5");
+		LoginWith(s, login);
+		OpenPlayerInfo(s);
 		s.Do("button AdviseMsg");
 		Assert.True(Session.Until(() => Open(GUIFrameID.FeedbackFrame)));
 		s.Do("frames 5");
@@ -519,19 +549,12 @@ public class AccountTests
 	{
 		using var s = new Session();
 		AccountLogin(s, "ann@example.com", "secret1");
-		s.Do("button OpenAccountLogin");
-		s.Do("button OpenChangePassword");
-		s.Do("frames 5");
-		s.Do("type AccountChangePassword(Clone)/OldPassword secret9");
-		s.Do("type AccountChangePassword(Clone)/Password secret2");
-		s.Do("type AccountChangePassword(Clone)/PasswordRepeat secret2");
-		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+		OpenChangePassword(s);
+		ChangePassword(s, "secret9", "secret2", "secret2");
 		s.Do("frames 5");
 		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"error_109\"")));
 
-		s.Do("type AccountChangePassword(Clone)/OldPassword secret1");
-		s.Do("type AccountChangePassword(Clone)/PasswordRepeat secret3");
-		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+		ChangePassword(s, "secret1", "secret2", "secret3");
 		s.Do("frames 5");
 		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"text_303\"")));
 		Assert.Null(Sent(s, PBBaseMessage.Action.ACTION_EDIT_PASSWORD));
@@ -544,13 +567,8 @@ public class AccountTests
 		using var s = new Session();
 		AccountLogin(s, "ann@example.com", "secret1");
 		s.Reply("ACTION_EDIT_PASSWORD", "{ \"commonResponse\": { \"success\": false, \"error\": 109 } }");
-		s.Do("button OpenAccountLogin");
-		s.Do("button OpenChangePassword");
-		s.Do("frames 5");
-		s.Do("type AccountChangePassword(Clone)/OldPassword secret1");
-		s.Do("type AccountChangePassword(Clone)/Password secret2");
-		s.Do("type AccountChangePassword(Clone)/PasswordRepeat secret2");
-		s.Do("button AccountChangePassword(Clone)/ChangePassword");
+		OpenChangePassword(s);
+		ChangePassword(s, "secret1", "secret2", "secret2");
 
 		Assert.True(Session.Until(() => Sent(s, PBBaseMessage.Action.ACTION_EDIT_PASSWORD) != null && Shows(s, "CommonDialog(Clone)/Desc: label \"error_109\"")));
 		Assert.True(Open(GUIFrameID.AccountChangePasswordFrame));
@@ -565,10 +583,8 @@ public class AccountTests
 		using var s = new Session();
 		JsonNode login = ShippedLogin(s);
 		login["commonResponse"]["conf"]["globalConf"] = JsonNode.Parse("{ \"renameMojo\": 100 }");
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		s.Login();
-		s.Do("button OpenCastleFrameMsg");
-		s.Do("frames 5");
+		LoginWith(s, login);
+		OpenPlayerInfo(s);
 		s.Do("button ChangeNameMsg");
 
 		Assert.True(Session.Until(() => Shows(s, "label \"text_431\"")));
@@ -580,17 +596,10 @@ public class AccountTests
 	public void Register_MismatchedPasswords_ShowTheGamesMessage_AndSendNothing()
 	{
 		using var s = new Session();
-		s.Start();
-		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
-		s.Do("button OpenAccountLogin");
-		s.Do("button UserRegMsg");
-		s.Do("frames 5");
+		OpenRegister(s);
 		s.Do("button AccountRegister(Clone)/RegisterAccount");
 		s.Do("frames 5");
-		s.Do("type AccountRegister(Clone)/Account ann@example.com");
-		s.Do("type AccountRegister(Clone)/Password secret1");
-		s.Do("type AccountRegister(Clone)/PasswordRepeat secret2");
-		s.Do("button AccountRegister(Clone)/RegisterAccount");
+		Register(s, "ann@example.com", "secret1", "secret2");
 		s.Do("frames 5");
 
 		Assert.True(Session.Until(() => Shows(s, "ToastUI(Clone)/MessageLabel: label \"text_303\"")));
