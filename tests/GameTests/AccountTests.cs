@@ -597,6 +597,8 @@ public class AccountTests
 	{
 		using var s = new Session();
 		OpenRegister(s);
+		s.Do("button AccountRegister(Clone)/RegisterAccount");
+		s.Do("frames 5");
 		Register(s, "ann@example.com", "secret1", "secret2");
 		s.Do("frames 5");
 
