@@ -57,6 +57,16 @@ public class HeroTests
 		Object.DestroyImmediate(go);
 	}
 
+	// A row of the bag is prefab data: its slot's BagItem, shown the goods, and its use button tapped.
+	static void TapBagRow(int gid, int count, ProtoBuf.IExtensible goods)
+	{
+		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
+		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
+		BagItem row = slot.AddComponent<BagItem>();
+		row.RefreshItem(gid, count, goods);
+		row.ClickButton();
+	}
+
 	// The frame is listed as open from the tap on, and shown (its Active run) on the next frames.
 	static void Shown(Session s, int frame)
 	{
@@ -75,15 +85,10 @@ public class HeroTests
 		TapParamButton("SortBag", 0);
 		Assert.Equal(PBResortBagMessage.Category.ITEM, s.Sent(PBBaseMessage.Action.g_resortBag).resortBag.request.category);
 
-		// A row of the bag is prefab data: its slot's BagItem, shown the gold bag, and its use button tapped.
+		// A row of the bag shows the gold bag, and its use button is tapped.
 		s.Reply("g_itemUse", "{ \"commonResponse\": { \"city\": { \"gold\": 1500 } }, \"response\": {} }");
-		GameObject bag = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root;
-		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
-		slot.transform.SetParent(bag.transform.Find("Grid/Item0"), false);
-		BagItem row = slot.AddComponent<BagItem>();
 		view.PBViewItem gold = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single(i => i.id == 12);
-		row.RefreshItem(gold.gid, gold.count, gold);
-		row.ClickButton();
+		TapBagRow(gold.gid, gold.count, gold);
 
 		Assert.Equal(12, s.Sent(PBBaseMessage.Action.g_itemUse).itemUse.request.userItemId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 1500));
@@ -98,9 +103,8 @@ public class HeroTests
 		s.Do("button ButtonHeroMsg");
 		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroItem(Clone)/Name: label \"hero_20000001\"")));
 
-		// The tap on the hero's row (a row of the list's pool, made from prefab data).
-		var row = Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy);
-		UICamera.Notify(row.gameObject, "OnClick", null);
+		// The tap on the hero's row.
+		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
 		Shown(s, GUIFrameID.HeroInformationFrame);
 
 		s.Reply("PB_EVOLVE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ] } } }");
@@ -118,11 +122,17 @@ public class HeroTests
 		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", s.Do("screen"));
 	}
 
+	// The first hero row that the list shows (a row of the list's pool, made from prefab data), or none yet.
+	static HeroListItem ShownHeroRow()
+	{
+		return Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().FirstOrDefault(c => c.gameObject.activeInHierarchy);
+	}
+
 	static void OpenHeroInfo(Session s)
 	{
 		s.Do("button ButtonHeroMsg");
-		Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().Any(c => c.gameObject.activeInHierarchy));
-		UICamera.Notify((Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy)).gameObject, "OnClick", null);
+		Session.Until(() => ShownHeroRow() != null);
+		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
 		Shown(s, GUIFrameID.HeroInformationFrame);
 	}
 
@@ -135,11 +145,9 @@ public class HeroTests
 		OpenHeroInfo(s);
 
 		// The hero screen's first equip slot, empty (a slot of the prefab), tapped.
-		var slot = (GameObject)Object.Instantiate(Resources.Load("HeroEquipItem"));
-		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame).Root.transform, false);
-		HeroEquipItem equipSlot = slot.AddComponent<HeroEquipItem>();
+		HeroEquipItem equipSlot = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
 		equipSlot.InitHeroEquipItem(-1, 0, 0, 0, 0);
-		UICamera.Notify(slot, "OnClick", null);
+		UICamera.Notify(equipSlot.gameObject, "OnClick", null);
 		Shown(s, GUIFrameID.EquipChooseFrame);
 
 		// The choice's row of the sword sends ChooseEquip up to its screen.
@@ -189,9 +197,7 @@ public class HeroTests
 
 		// A cell of the list's row (prefab data) shows the artifact for this hero; its wear button is tapped.
 		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 } ] } } }");
-		var cell = (GameObject)Object.Instantiate(Resources.Load("ArtifactListItem"));
-		cell.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWearFrame).Root.transform, false);
-		ArtifactListItem item = cell.AddComponent<ArtifactListItem>();
+		ArtifactListItem item = Slot<ArtifactListItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWearFrame), "ArtifactListItem");
 		item.SetDataImpl(App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(), false, 501);
 		item.OnWearBtn();
 
@@ -225,12 +231,7 @@ public class HeroTests
 		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] }, \"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ] }",
 			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ], \"hasGems\": true, \"gem\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 2 } ] }");
 		OpenHeroInfo(s);
-
-		// The hero's weapon slot (prefab data) holds the sword: its tap opens the sword's screen.
-		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
-		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
-		UICamera.Notify(weapon.gameObject, "OnClick", null);
-		Shown(s, GUIFrameID.EquipInformationFrame);
+		OpenWornSword(s);
 
 		// Its first gem slot, where the red gem fits, asks to inlay it.
 		TapGemSlot(s, XDataGemInlayItem.EGemSoltCurState.eCanInlay, GUIFrameID.GemInlayConfirmFrame);
@@ -389,10 +390,7 @@ public class HeroTests
 		Session.Slots("HeroAltar", typeof(XDataHeroAltarFrameWrapper), 6);
 		// Its rewards' screen lays them out five a line.
 		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
-		var building = new GameObject("HeroAltar");
-		building.AddComponent<HomeBuildingData>().Type = HomeBuildingType.HeroAltar;
-		UICamera.Notify(building, "OnClick", null);
-		Shown(s, GUIFrameID.HeroAltarFrame);
+		TapBuilding(s, HomeBuildingType.HeroAltar, GUIFrameID.HeroAltarFrame);
 	}
 
 	[Fact]
@@ -439,12 +437,8 @@ public class HeroTests
 		Shown(s, GUIFrameID.BagFrame);
 
 		s.Reply("g_synthesisEquip", "{ \"commonResponse\": { \"create\": { \"equips\": [ { \"id\": 703, \"gid\": 13000001 } ] } }, \"response\": { \"id\": 703 } }");
-		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
-		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
-		BagItem row = slot.AddComponent<BagItem>();
 		view.PBViewEquipFragment fragments = App.Game.DataSysMgr.DataSysUser.ViewUser.equipFragments.Single();
-		row.RefreshItem(fragments.gid, fragments.count, fragments);
-		row.ClickButton();
+		TapBagRow(fragments.gid, fragments.count, fragments);
 
 		Assert.Equal(13500001, s.Sent(PBBaseMessage.Action.g_synthesisEquip).synthesisEquip.request.gid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Any(e => e.id == 703)));
@@ -560,17 +554,13 @@ public class HeroTests
 			"{ \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 2 } ] }");
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
-		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
-		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
-		BagItem row = slot.AddComponent<BagItem>();
 		view.PBViewItem voucher = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
-		row.RefreshItem(voucher.gid, voucher.count, voucher);
-		row.ClickButton();
+		TapBagRow(voucher.gid, voucher.count, voucher);
 
 		// Its use opens the hero list for the exp; a tap on the hero's card feeds it one.
 		Shown(s, GUIFrameID.HeroListFrame);
-		Assert.True(Session.Until(() => Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().Any(c => c.gameObject.activeInHierarchy)));
-		UICamera.Notify(Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().First(c => c.gameObject.activeInHierarchy).gameObject, "OnClick", null);
+		Assert.True(Session.Until(() => ShownHeroRow() != null));
+		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
 		Assert.Equal(60, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().xp);
 
 		s.Reply("g_itemUse", "{ \"commonResponse\": { \"update\": { \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 1 } ] } } }");
@@ -609,12 +599,8 @@ public class HeroTests
 
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
-		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
-		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
-		BagItem row = slot.AddComponent<BagItem>();
 		view.PBViewItem box = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
-		row.RefreshItem(box.gid, box.count, box);
-		row.ClickButton();
+		TapBagRow(box.gid, box.count, box);
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_531\"", s.Do("screen"));
 		// An altar with nothing chosen sacrifices nothing.
