@@ -215,6 +215,9 @@ public class HeroTests
 		return go.AddComponent<T>();
 	}
 
+	// The config of the red gem (the start of a conf to lay in before another key).
+	const string RedGem = "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], ";
+
 	// The equip screen's first gem slot (prefab data), for the red gem in that state, tapped.
 	static void TapGemSlot(Session s, XDataGemInlayItem.EGemSoltCurState state, int opens)
 	{
@@ -228,8 +231,8 @@ public class HeroTests
 	public void Gems_AGemSlotOfTheWornEquipAsksToInlay_AndTheInlayButtonSendsTheGemForThatSlot()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] }, \"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ] }",
-			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ], \"hasGems\": true, \"gem\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 2 } ] }");
+		LoginWithHeroes(s, SwordConf.Replace("\"equipEnhanceConfs\"", RedGem + "\"equipEnhanceConfs\""),
+			WornSword.Replace("] }", "], \"hasGems\": true, \"gem\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 2 } ] }"));
 		OpenHeroInfo(s);
 		OpenWornSword(s);
 
@@ -250,7 +253,7 @@ public class HeroTests
 	public void Gems_AGemSlotThatTheFragmentsCanMake_OpensItsSources_WhereSynthesisSendsTheGemAndShowsItHeld()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, SwordConf.Replace("\"equipEnhanceConfs\"", "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], "
+		LoginWithHeroes(s, SwordConf.Replace("\"equipEnhanceConfs\"", RedGem
 			+ "\"gemFragmentConf\": [ { \"gid\": 14500001, \"nameId\": \"gem_red_piece\", \"gemGid\": 14000001, \"needCount\": 2, \"getType\": 1 } ], \"equipEnhanceConfs\""),
 			WornSword.Replace("] }", "], \"hasGemFragment\": true, \"gemFragment\": [ { \"gid\": 14500001, \"count\": 2 } ] }"));
 		OpenHeroInfo(s);
