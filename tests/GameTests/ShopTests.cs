@@ -47,6 +47,22 @@ public class ShopTests
 		return s.Do("screen");
 	}
 
+	// The task list, then its first task's link.
+	static void FollowTaskLink(Session s)
+	{
+		s.Do("button OpenTaskListMsg");
+		Open(s, GUIFrameID.TaskListFrame);
+		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+	}
+
+	// The gift page's list row of the prefab: its script.
+	static void ActivityRowScript()
+	{
+		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ActivityFrame);
+		frame.TestLoad();
+		frame.Root.transform.Find("NewLevelOrNewLoginActiviy/itemPrefab").gameObject.AddComponent<ActivityRewardItem>();
+	}
+
 	static DataSysUser User
 	{
 		get { return (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER); }
@@ -83,9 +99,7 @@ public class ShopTests
 				""mysteryShopConfs"": [ { ""gid"": 401, ""itemGid"": 18000001, ""itemCount"": 1, ""mojoCount"": 20 } ] } }");
 		s.Reply("MysteryShopExchange", @"{ ""commonResponse"": { ""city"": { ""mojo"": 30, ""mysteryItem"": { ""mysteryShopItem"": [ 401 ], ""mysteryBuyItem"": [ 401 ] } } } }");
 
-		s.Do("button OpenTaskListMsg");
-		Open(s, GUIFrameID.TaskListFrame);
-		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		FollowTaskLink(s);
 		Assert.True(Shown(GUIFrameID.MysteryShopFrame));
 		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/LabelNeedNum: label \"20\"")));
 		s.Do("click MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/ButtonExchange");
@@ -108,9 +122,7 @@ public class ShopTests
 					{ ""level"": 1, ""maxDailyCount"": 1, ""cost"": { ""type"": 98000002, ""count"": 30 }, ""tenCost"": { ""type"": 98000002, ""count"": 270 } } ] } }");
 		s.Reply("PB_RECRUIT_HERO", @"{ ""response"": { ""rewards"": [ { ""type"": 18000001, ""count"": 1 } ] } }");
 
-		s.Do("button OpenTaskListMsg");
-		Open(s, GUIFrameID.TaskListFrame);
-		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		FollowTaskLink(s);
 		Assert.Contains("Bistro(Clone)/LabGoldTenCost: label \"270\"", Open(s, GUIFrameID.BistroFrame));
 		s.Do("button GoldChestOne");
 
@@ -372,9 +384,7 @@ public class ShopTests
 		s.Reply("CrusadeShopExchange", @"{ ""commonResponse"": { ""city"": { ""crusadeCoin"": 50,
 			""crusadeShop"": { ""shopItem"": [ 601 ], ""buyItem"": [ 601 ], ""leftRefreshTime"": 100 } } } }");
 
-		s.Do("button OpenTaskListMsg");
-		Open(s, GUIFrameID.TaskListFrame);
-		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		FollowTaskLink(s);
 		Assert.Contains("ExpeditionMain(Clone)/CoinCount: label \"80\"", Open(s, GUIFrameID.ExpeditionMainFrame));
 		s.Do("button ExpeditionMain(Clone)/OnWarShop");
 		Assert.True(Session.Until(() => s.Do("screen").Contains("MysteryShop(Clone)/GridMysteryShop/MysteryShopItem(Clone)/LabelNeedNum: label \"30\"")));
@@ -393,9 +403,7 @@ public class ShopTests
 		using var s = new Session();
 		LoginWith(s, Crusade);
 
-		s.Do("button OpenTaskListMsg");
-		Open(s, GUIFrameID.TaskListFrame);
-		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
+		FollowTaskLink(s);
 		Open(s, GUIFrameID.ExpeditionMainFrame);
 		s.Do("button ExpeditionMain(Clone)/OnCrusadeSummary");
 		Open(s, GUIFrameID.CrusadeFrame);
@@ -500,10 +508,7 @@ public class ShopTests
 				{ ""activityId"": 2, ""id"": 22, ""value1"": ""2"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 20 } ] } } ] } ],
 			""city"": { ""hasActivity"": true, ""activity"": [ { ""actitityType"": 1002, ""activityId"": 2, ""value1"": 1, ""otherView"": {}, ""data"": {} } ] } }");
 		s.Reply("GetActivityReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 10 } ] } }");
-		// The page's list row of the prefab: its script.
-		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ActivityFrame);
-		frame.TestLoad();
-		frame.Root.transform.Find("NewLevelOrNewLoginActiviy/itemPrefab").gameObject.AddComponent<ActivityRewardItem>();
+		ActivityRowScript();
 
 		s.Do("button ActivityMsg");
 		Assert.Contains("NewLevelOrNewLoginActiviy/table/itemPrefab1/RewardGrid/RewardIcon(Clone)/NumText: label \"20\"", Open(s, GUIFrameID.ActivityFrame));
@@ -524,9 +529,7 @@ public class ShopTests
 				{ ""activityId"": 3, ""id"": 31, ""value1"": ""6"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 16 } ] } },
 				{ ""activityId"": 3, ""id"": 32, ""value1"": ""7"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 17 } ] } } ] } ] }");
 		s.Reply("GetActivityReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 16 } ] } }");
-		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ActivityFrame);
-		frame.TestLoad();
-		frame.Root.transform.Find("NewLevelOrNewLoginActiviy/itemPrefab").gameObject.AddComponent<ActivityRewardItem>();
+		ActivityRowScript();
 
 		s.Do("button ActivityMsg");
 		Assert.Contains("NewLevelOrNewLoginActiviy/table/itemPrefab1/RewardGrid/RewardIcon(Clone)/NumText: label \"17\"", Open(s, GUIFrameID.ActivityFrame));
