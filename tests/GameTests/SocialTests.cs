@@ -385,6 +385,29 @@ public class SocialTests
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.MailComposeFrame)));
 	}
 
+	// The login's address of the chat stand-in.
+	static string ChatAt(ChatServer chat)
+	{
+		return "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }";
+	}
+
+	// The chat screen opened, once it has entered the chat stand-in's rooms.
+	static bool OpenChat(Session s, ChatServer chat)
+	{
+		s.Do("button OpenChatMsg");
+		return Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null));
+	}
+
+	// Another player's connection to the chat stand-in, which has sent this message on it.
+	static System.Net.Sockets.TcpClient FromAnother(ChatServer chat, com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage message)
+	{
+		var other = new System.Net.Sockets.TcpClient("127.0.0.1", chat.Port);
+		new com.zenmera.ralrorex.DataModelSerializer().SerializeWithLengthPrefix(other.GetStream(), new com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage
+			{ send = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage { request = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage.PBRequest { message = message, requestId = 1 } } },
+			typeof(com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage), ProtoBuf.PrefixStyle.Base128, 0);
+		return other;
+	}
+
 	[Fact]
 	public void Chat_WorldAndAllianceChannels_SendAndReceive()
 	{
@@ -393,9 +416,8 @@ public class SocialTests
 		chat.Start();
 		try
 		{
-			Login(s, AllianceConf, InAlliance, "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
-			s.Do("button OpenChatMsg");
-			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+			Login(s, AllianceConf, InAlliance, ChatAt(chat));
+			Assert.True(OpenChat(s, chat));
 			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
 			// The prefab's text field shows what is typed on the label the screen sends.
 			talk.Inp.label = talk.Text;
@@ -417,15 +439,10 @@ public class SocialTests
 			Assert.Contains("Talk(Clone)/Panel/VoiceItem(Clone)/Text: label \"hi bears\"", s.Do("screen"));
 
 			// Another player's text in the world room reaches the screen.
-			using (var other = new System.Net.Sockets.TcpClient("127.0.0.1", chat.Port))
-			{
-				var message = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage { message = "welcome", type = 1 };
-				message.senderData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = { new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 7, valueString = "Eve" } } };
-				new com.zenmera.ralrorex.DataModelSerializer().SerializeWithLengthPrefix(other.GetStream(), new com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage
-					{ send = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage { request = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage.PBRequest { message = message, requestId = 1 } } },
-					typeof(com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage), ProtoBuf.PrefixStyle.Base128, 0);
+			var message = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage { message = "welcome", type = 1 };
+			message.senderData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = { new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 7, valueString = "Eve" } } };
+			using (FromAnother(chat, message))
 				Assert.True(Session.Until(() => talks.TalkInfos.Any(t => t.Msg.message == "welcome")));
-			}
 			Tap(s, GUIFrameID.TalkFrame, "OnWorldChannel");
 			string screen = s.Do("screen");
 			Assert.Contains("label \"welcome\"", screen);
@@ -446,9 +463,8 @@ public class SocialTests
 		chat.Start();
 		try
 		{
-			Login(s, AllianceConf, InAlliance, "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
-			s.Do("button OpenChatMsg");
-			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+			Login(s, AllianceConf, InAlliance, ChatAt(chat));
+			Assert.True(OpenChat(s, chat));
 
 			// Over a second held on the record button: the silent microphone's clip, encoded frame by frame and sent.
 			s.Do("button Talk(Clone)/OnRecord");
@@ -467,16 +483,13 @@ public class SocialTests
 			for (int i = 0; i < 160; ++i)
 				BitConverter.GetBytes((short)16384).CopyTo(voice, 4 + i * 2);
 			BitConverter.GetBytes(320).CopyTo(voice, 324);
-			using (var other = new System.Net.Sockets.TcpClient("127.0.0.1", chat.Port))
+			var message = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage { type = 2 };
+			message.otherData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = { new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { byteValue = voice } } };
+			message.senderData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = {
+				new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 7, valueString = "Eve" },
+				new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 10, valueInt = 1 } } };
+			using (FromAnother(chat, message))
 			{
-				var message = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage { type = 2 };
-				message.otherData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = { new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { byteValue = voice } } };
-				message.senderData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = {
-					new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 7, valueString = "Eve" },
-					new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { key = 10, valueInt = 1 } } };
-				new com.zenmera.ralrorex.DataModelSerializer().SerializeWithLengthPrefix(other.GetStream(), new com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage
-					{ send = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage { request = new com.zenmera.ralrorexserver.proto.chat.PBChatSendMessage.PBRequest { message = message, requestId = 1 } } },
-					typeof(com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage), ProtoBuf.PrefixStyle.Base128, 0);
 				var talks = (DataSysTalk)App.Game.DataSysMgr.GetDataSys(17);
 				Assert.True(Session.Until(() => talks.TalkInfos.Count == 2));
 			}
@@ -520,7 +533,7 @@ public class SocialTests
 		{
 			// Level 5 with 50 mojo, in no alliance; creating one costs 100 and chatting needs level 9.
 			Login(s, "{ \"artifacts\": [ { \"gid\": 301, \"icon\": \"art1\" } ], \"globalConf\": { \"allianceCreateMojo\": 100, \"chatingLevel\": 9 } }", Me,
-				"{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+				ChatAt(chat));
 			int sent = Sent(s);
 
 			// Alliance: an empty search; a creation that costs more mojo than the user has asks him to buy some.
@@ -555,8 +568,7 @@ public class SocialTests
 			App.Game.GUIFrameMgr.DeActive(GUIFrameID.FindFriendFrame);
 
 			// Chat: below the chatting level; the alliance room without an alliance.
-			s.Do("button OpenChatMsg");
-			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+			Assert.True(OpenChat(s, chat));
 			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
 			talk.Inp.label = talk.Text;
 			s.Do("type Talk(Clone)/Inp hello");
@@ -597,7 +609,7 @@ public class SocialTests
 			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": {} }");
 			// The user is a plain member (title 0) here, with 50 mojo; the red packets cost 10, 20 or 30.
 			Login(s, AllianceConf.Replace("\"allianceCreateMojo\": 30", "\"allianceCreateMojo\": 30, \"guildBet\": [ 0, 10, 0, 0, 20, 0, 0, 30, 0 ]"),
-				InAlliance.Replace("\"name\": \"Player\", \"title\": 2", "\"name\": \"Player\", \"title\": 0"), "{ \"chatServer\": \"127.0.0.1:" + chat.Port + "\" }");
+				InAlliance.Replace("\"name\": \"Player\", \"title\": 2", "\"name\": \"Player\", \"title\": 0"), ChatAt(chat));
 
 			// The alliance's reports.
 			s.Do("button ButtonAllianceMsg");
@@ -608,8 +620,7 @@ public class SocialTests
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceReportFrame)));
 
 			// Red packets: none yet, so the alliance room's red packet opens the sending screen; sending the first.
-			s.Do("button OpenChatMsg");
-			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+			Assert.True(OpenChat(s, chat));
 			Tap(s, GUIFrameID.TalkFrame, "OnAllianceChannel");
 			Tap(s, GUIFrameID.TalkFrame, "OnOpenAllianceRedPacket");
 			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceGetAllView, m => m.redEnvelopeForAllianceGetAllView.request.allianceId == 7));
