@@ -190,6 +190,30 @@ public class BattleJobTests
 			return s.Server.Received.Where(m => m.action == action).ToList();
 	}
 
+	// The battle's state in, with all its resources loaded.
+	internal static bool BattleLoaded()
+	{
+		return Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady);
+	}
+
+	// The fight with the server's reply, from the battle's confirm button: the result's screen, once it shows.
+	static bool FoughtToTheResult(Session s, string action, string reply)
+	{
+		s.Reply(action, reply);
+		s.Do("button BattleConfirmButton");
+		bool shown = Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame));
+		s.Do("frames 2");
+		return shown;
+	}
+
+	// The screen once the frame is open.
+	internal static string Open(Session s, int frame)
+	{
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(frame)));
+		s.Do("frames 2");
+		return s.Do("screen");
+	}
+
 	[Fact]
 	public void AdventureLevelFight_RunsToItsEnd_ShowsTheResultAndRewards_AndItsReplayIsTheSameBattle()
 	{
@@ -203,13 +227,10 @@ public class BattleJobTests
 
 		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
 		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 		Assert.Equal(Level, Received(s, PBBaseMessage.Action.InstancePrepare).Single().instancePrepare.request.levelId);
 
-		s.Reply("InstanceFight", "{\"response\":{\"score\":3,\"star\":2,\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":120}]}}");
-		s.Do("button BattleConfirmButton");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
-		s.Do("frames 2");
+		Assert.True(FoughtToTheResult(s, "InstanceFight", "{\"response\":{\"score\":3,\"star\":2,\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":120}]}}"));
 
 		// The game computed the battle: the user's three monsters beat the two.
 		var battle = (Battle3DState)App.Game.GameStateMgr.ActiveState;
@@ -252,13 +273,10 @@ public class BattleJobTests
 
 		s.Reply("RaidTowerPrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
 		s.Do("click TowerRaidLevelInfo(Clone)/BtnFight");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 		Assert.Equal(TowerLevel, Received(s, PBBaseMessage.Action.RaidTowerPrepare).Single().raidTowerPrepare.request.raidGid);
 
-		s.Reply("RaidTowerFight", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":70}]}}");
-		s.Do("button BattleConfirmButton");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
-		s.Do("frames 2");
+		Assert.True(FoughtToTheResult(s, "RaidTowerFight", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":70}]}}"));
 
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.Equal(TowerLevel, Received(s, PBBaseMessage.Action.RaidTowerFight).Single().raidTowerFight.request.raidGid);
@@ -278,13 +296,10 @@ public class BattleJobTests
 
 		s.Reply("PB_MISTY_PREPARE", "{\"response\":{\"playbacks\":" + PlaybackJson() + "}}");
 		s.Do("button MistyInstLevelInfo(Clone)/OnFight");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 		Assert.Equal(2, Received(s, PBBaseMessage.Action.PB_MISTY_PREPARE).Single().mistyPrepare.request.stage);
 
-		s.Reply("PB_MISTY_FIGHT", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":30}]}}");
-		s.Do("button BattleConfirmButton");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
-		s.Do("frames 2");
+		Assert.True(FoughtToTheResult(s, "PB_MISTY_FIGHT", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":30}]}}"));
 
 		PBMistyFightMessage.PBRequest fight = Received(s, PBBaseMessage.Action.PB_MISTY_FIGHT).Single().mistyFight.request;
 		Assert.Equal(2, fight.stage);
@@ -312,17 +327,14 @@ public class BattleJobTests
 		s.Do("frames 2");
 		Assert.Contains("BattleList(Clone)/Grid/BattleItemObj(Clone)/NameLabel: label \"Rival\"", s.Do("screen"));
 		s.Do("click BattleList(Clone)/Grid/BattleItemObj(Clone)/BattleBtn");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 
 		Assert.IsType<BattleArenaState>(((Battle3DState)App.Game.GameStateMgr.ActiveState).BattleState);
 		Assert.Equal(2, LittleEmpire2.GameLogic.DataSystem.DataSysBattleList.CurrentOpponentInfo.userSimple.id);
 
 		// The user's carried hero placed on the field, then the fight: the server's reply holds its playback.
 		s.Do("button AutoFormation");
-		s.Reply("ArenaPVPFight", "{\"response\":{\"oppName\":\"Rival\",\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":40}],\"playback\":" + PlaybackJson() + "}}");
-		s.Do("button BattleConfirmButton");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
-		s.Do("frames 2");
+		Assert.True(FoughtToTheResult(s, "ArenaPVPFight", "{\"response\":{\"oppName\":\"Rival\",\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":40}],\"playback\":" + PlaybackJson() + "}}"));
 		PBArenaPVPFightMessage.PBRequest fight = Received(s, PBBaseMessage.Action.ArenaPVPFight).Single().arenaPVPFight.request;
 		Assert.Equal(2, fight.oppId);
 		Assert.Equal(11, fight.layout.heroLayoutData[0]);
@@ -419,7 +431,7 @@ public class BattleJobTests
 		s.Do("frames 2");
 		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
 		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 	}
 
 	[Fact]
@@ -488,9 +500,7 @@ public class BattleJobTests
 		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("BattleReport").gameObject;
 		row.AddComponent<MailListItem>().PushData(store.AttackReportItems.Single(r => r.ID == id));
 		s.Do("click MailUI(Clone)/BattleReport");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleReportFrame)));
-		s.Do("frames 2");
-		string shown = s.Do("screen");
+		string shown = Open(s, GUIFrameID.BattleReportFrame);
 		Assert.Contains("BattleReport(Clone)/NameRight: label \"Rival\"", shown);
 		Assert.Contains("BattleReport(Clone)/GoldLabel: label \"80\"", shown);
 
@@ -529,9 +539,7 @@ public class BattleJobTests
 		PBStarChestOpenMessage.PBRequest open = s.Sent(PBBaseMessage.Action.g_starChestOpen).starChestOpen.request;
 		Assert.Equal(Chapter, open.instanceId);
 		Assert.Equal(0, open.level);
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
-		s.Do("frames 2");
-		string shown = s.Do("screen");
+		string shown = Open(s, GUIFrameID.ReceiveRewardFrame);
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"100\"", shown);
 		Assert.Contains("AdventureReward(Clone)/ChestIcons0: sprite icon_box_glod2", shown);
 	}
@@ -554,12 +562,9 @@ public class BattleJobTests
 
 		s.Reply("InstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
 		s.Do("button AdventureLevelInfo(Clone)/OnFightBtn");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 		Assert.Equal(EliteLevel, s.Sent(PBBaseMessage.Action.InstancePrepare).instancePrepare.request.levelId);
-		s.Reply("InstanceFight", "{\"response\":{\"star\":3,\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":90}]}}");
-		s.Do("button BattleConfirmButton");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
-		s.Do("frames 2");
+		Assert.True(FoughtToTheResult(s, "InstanceFight", "{\"response\":{\"star\":3,\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":90}]}}"));
 		Assert.Equal(EliteLevel, Received(s, PBBaseMessage.Action.InstanceFight).Single().instanceFight.request.levelId);
 		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"90\"", s.Do("screen"));
 	}
@@ -583,7 +588,7 @@ public class BattleJobTests
 		Assert.Contains("CrossPvpEntry(Clone)/JoinScore: label \"40\"", shown);
 
 		s.Do("button CrossPvpEntry(Clone)/Opps0/OnChallenge");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 		Assert.IsType<BattleCrossArenaState>(((Battle3DState)App.Game.GameStateMgr.ActiveState).BattleState);
 		s.Do("button AutoFormation");
 		s.Reply("ForwardBattleFight", "{\"response\":{\"scoreDelta\":12,\"winCount\":1,\"summary\":{\"leftWin\":true},\"playback\":" + PlaybackJson() + "}}");
@@ -615,7 +620,7 @@ public class BattleJobTests
 
 		// The user still in: the formation button, then the heroes placed and saved.
 		s.Do("button CrossPvPFinalStage(Clone)/FormationButton/OnChangeFormationClick");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 		s.Do("button AutoFormation");
 		s.Do("frames 60");
 		s.Reply("ForwardBattleLayout", "{}");
@@ -651,7 +656,7 @@ public class BattleJobTests
 
 		s.Reply("RaidInstancePrepare", "{\"response\":{\"playback\":" + PlaybackJson() + "}}");
 		s.Do("button EventAdventureLevelInfo(Clone)/OnFightBtn0");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 		PBRaidInstancePrepareMessage.PBRequest prepare = s.Sent(PBBaseMessage.Action.RaidInstancePrepare).raidInstancePrepare.request;
 		Assert.Equal(1, prepare.type);
 		s.Reply("RaidInstanceFight", "{\"response\":{\"reward\":[{\"type\":" + Gold + ",\"count\":60}]}}");

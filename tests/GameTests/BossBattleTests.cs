@@ -25,14 +25,6 @@ public class BossBattleTests
 		city.hasHeroes = true;
 	}
 
-	// The screen once the frame is open.
-	static string Open(Session s, int frame)
-	{
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(frame)));
-		s.Do("frames 2");
-		return s.Do("screen");
-	}
-
 	// The battle once its state is in: the user's carried hero placed, then the fight, with the server's reply.
 	static void Fight(Session s, string action, string reply)
 	{
@@ -142,8 +134,7 @@ public class BossBattleTests
 		// The alliance's entrance; its boss button asks for the boss.
 		s.Reply("ALLIANCE_BOSS_REFRESH", "{\"response\":{\"leftTime\":600000,\"bossHp\":[" + Monster + ",600,1000]}}");
 		s.Do("button ButtonAllianceMsg");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceEntranceFrame)));
-		s.Do("frames 2");
+		Open(s, GUIFrameID.AllianceEntranceFrame);
 		s.Do("click AllianceEntrance(Clone)/BtnEntry4");
 		string shown = Open(s, GUIFrameID.UnionBossMainFrame);
 		Assert.Contains("UnionBossMain(Clone)/AttackTimes: label \"2/3\"", shown);
@@ -195,8 +186,7 @@ public class BossBattleTests
 
 		// The fragment's info, whose confirm asks for the players to loot it from.
 		s.Do("click Loot(Clone)/combiner/NewguideFragmentPiece0");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactFragmentInfoFrame)));
-		s.Do("frames 2");
+		Open(s, GUIFrameID.ArtifactFragmentInfoFrame);
 		s.Reply("PB_FIND_ARENA_GRAB_OPPS", "{\"response\":{\"opps\":[{\"grabProb\":\"EASY_TARGET\",\"powerRank\":7,\"userSimple\":{\"id\":5,\"name\":\"Raider\",\"level\":3,\"isRobot\":true},\"heros\":{\"heros\":[{\"gid\":" + Monster + "}]}}]}}");
 		Assert.Equal("", s.Do("button ArtifactFragmentInfo(Clone)/CommonDialogSure"));
 		Assert.Equal(Fragment, s.Sent(PBBaseMessage.Action.PB_FIND_ARENA_GRAB_OPPS).arenaGrabFindOpps.request.fragment);
@@ -231,13 +221,11 @@ public class BossBattleTests
 		App.Game.GUIFrameMgr.Active(GUIFrameID.EventEntranceFrame);
 		s.Do("frames 2");
 		s.Do("button EnterExpedition");
-		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.ExpeditionMainFrame)));
-		s.Do("frames 2");
-		Assert.Contains("ExpeditionMain(Clone)/ChallengeTimes: label \"1\"", s.Do("screen"));
+		Assert.Contains("ExpeditionMain(Clone)/ChallengeTimes: label \"1\"", Open(s, GUIFrameID.ExpeditionMainFrame));
 		s.Reply("CrusadePrepare", "{\"response\":{\"playbacks\":[" + PlaybackJson() + "]}}");
 		s.Do("button ExpeditionMain(Clone)/GoExpeditionBattle");
 		Assert.NotNull(s.Sent(PBBaseMessage.Action.CrusadePrepare));
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.AllResReady));
+		Assert.True(BattleLoaded());
 		s.Do("frames 5");
 		// The game computes the fight; the last stage's result goes to the server, whose reply ends the crusade.
 		s.Reply("CrusadeFightNew", "{\"commonResponse\":{\"city\":{\"crusade\":{\"currentStage\":1,\"finalFinished\":true,\"historyRewards\":[{\"rewards\":[{\"type\":"
