@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class PlayerInput
 {
-	const string Commands = "click PATH, button NAME, button PATH/NAME, button NAME VALUE, button PATH/NAME VALUE, trigger PATH NAME, type PATH TEXT, frames N, screen, quit";
+	const string Commands = "click PATH, building TYPE, button NAME, button PATH/NAME, button NAME VALUE, button PATH/NAME VALUE, trigger PATH NAME, type PATH TEXT, frames N, screen, quit";
 
 	// Runs the line and gives back what it prints ("" for nothing).
 	public static string Run(string line)
@@ -28,6 +28,8 @@ public static class PlayerInput
 					return "";
 				case "click":
 					return Click(rest);
+				case "building":
+					return Building(rest);
 				case "button":
 					return Button(rest);
 				case "trigger":
@@ -60,6 +62,23 @@ public static class PlayerInput
 		if (go == null)
 			return "No active object at '" + path + "'.";
 		UICamera.Notify(go, "OnClick", null);
+		return "";
+	}
+
+	// The home scene's building of that type (a HomeBuildingType name or number), tapped. The scene is engine data,
+	// so the Player makes the building as the scene holds it, where the scene has none of that type yet.
+	static string Building(string type)
+	{
+		HomeBuildingType buildingType;
+		if (!Enum.TryParse(type, out buildingType))
+			return "building TYPE: a HomeBuildingType name or number.";
+		HomeBuildingData building = Array.Find(UnityEngine.Object.FindObjectsOfType<HomeBuildingData>(), b => b.Type == buildingType);
+		if (building == null)
+		{
+			building = new GameObject(buildingType.ToString()).AddComponent<HomeBuildingData>();
+			building.Type = buildingType;
+		}
+		UICamera.Notify(building.gameObject, "OnClick", null);
 		return "";
 	}
 

@@ -341,42 +341,7 @@ namespace UnityEngine
 				if (mb != null && !mb.m_Destroyed)
 					received |= mb.ReceiveMessage(methodName, value);
 			}
-			// A placeholder stands for a prefab's object, whose script would get the message: the behaviour
-			// that has a method of that name and keeps a value of the argument's (own, not a system) type;
-			// where several do, the one that the object or a parent is named after, as GoActivityVipGift for
-			// ActivityVipGiftItem.
-			if (!received && m_Placeholder && value != null && value.GetType().Assembly != typeof(object).Assembly)
-			{
-				Type script = PrefabScript(methodName, value.GetType());
-				if (script != null)
-					received = ((MonoBehaviour)AddComponent(script)).ReceiveMessage(methodName, value);
-			}
 			return received;
-		}
-
-		static readonly Dictionary<string, List<Type>> s_PrefabScripts = new Dictionary<string, List<Type>>();
-
-		Type PrefabScript(string methodName, Type argument)
-		{
-			List<Type> found;
-			if (!s_PrefabScripts.TryGetValue(methodName + " " + argument.FullName, out found))
-			{
-				found = new List<Type>();
-				foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-					foreach (Type t in assembly.IsDynamic ? Type.EmptyTypes : assembly.GetTypes())
-						if (typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract
-							&& t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null
-							&& Array.Exists(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f => f.FieldType == argument))
-							found.Add(t);
-				s_PrefabScripts[methodName + " " + argument.FullName] = found;
-			}
-			for (Transform t = m_Transform; t != null && found.Count > 1; t = t.parent)
-			{
-				List<Type> named = found.FindAll(type => t.name.Contains(type.Name.EndsWith("Item") ? type.Name.Substring(0, type.Name.Length - 4) : type.Name));
-				if (named.Count > 0)
-					found = named;
-			}
-			return found.Count == 1 ? found[0] : null;
 		}
 
 		public void BroadcastMessage(string methodName)

@@ -1,6 +1,7 @@
-// Stand-in for Unity's engine: Resources, asset bundles and downloads. The project ships no art or
-// prefabs, so a load gives a blank placeholder of that name: a GameObject whose Find of a child path and
-// GetComponent of a type make a blank child or component then, so that a screen can open without its prefab.
+// Stand-in for Unity's engine: Resources, asset bundles and downloads. The project ships no art, so a load
+// gives a blank placeholder of that name: a GameObject whose Find of a child path and GetComponent of a type
+// make a blank child or component then. What a prefab holds that the code looks up, indexes or binds ships
+// with the game as the prefab's data (PrefabData), which the load applies to the placeholder.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -101,12 +102,14 @@ namespace UnityEngine
 			{
 				GameObject go = MakePlaceholder(name, null).gameObject;
 				go.MakeAsset();
+				PrefabData.Apply(path, go);
 				asset = go;
 			}
 			else if (typeof(Component).IsAssignableFrom(systemTypeInstance))
 			{
 				GameObject go = MakePlaceholder(name, null).gameObject;
 				go.MakeAsset();
+				PrefabData.Apply(path, go);
 				asset = go.GetComponent(systemTypeInstance);
 			}
 			else

@@ -525,9 +525,8 @@ public class BattleJobTests
 			city.instance = new view.PBViewInstance { lastLevelId = Level, hasStarData = true };
 			city.instance.starData.AddRange(new[] { Level, 3 });
 		});
-		// The chests' prefab: a slot for each of the three chests; the rewards' grid, five a line.
+		// The chests' prefab: a slot for each of the three chests.
 		Session.Slots("AdventureReward", typeof(XDataAdventureRewardFrameWrapper), 3);
-		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
 		s.Do("button OpenInstanceMsg");
 		s.Do("frames 2");
 		s.Do("click InstanceMap(Clone)/Chests");

@@ -391,8 +391,6 @@ public class HeroTests
 	{
 		// Its prefab's six hero slots with their close buttons, and six equip slots.
 		Session.Slots("HeroAltar", typeof(XDataHeroAltarFrameWrapper), 6);
-		// Its rewards' screen lays them out five a line.
-		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
 		TapBuilding(s, HomeBuildingType.HeroAltar, GUIFrameID.HeroAltarFrame);
 	}
 

@@ -29,8 +29,6 @@ public class ShopTests
 		foreach (string over in common)
 			GameServer.LayOver(login["commonResponse"].AsObject(), JsonNode.Parse(over).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		// The reward screen's prefab lays its grid out five a line.
-		((GameObject)Resources.Load("Frame/ReceiveReward")).GetComponent<XDataReceiveRewardFrameWrapper>().Grid.maxPerLine = 5;
 		s.Login();
 	}
 

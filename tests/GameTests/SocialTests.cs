@@ -344,10 +344,6 @@ public class SocialTests
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.SysMailContentFrame)));
 		s.Do("frames 2");
 		Assert.Contains("SysMailContent(Clone)/TitleLabel: label \"Gift\"", s.Do("screen"));
-		// The reward screen's grid holds five a line in its prefab.
-		GUIFrame rewards = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
-		rewards.TestLoad();
-		rewards.Root.transform.Find("Grid").GetComponent<UIGrid>().maxPerLine = 5;
 		s.Reply("PB_MAIL_OPERATION", "{ \"response\": { \"mail\": [ { \"id\": " + gift + ", \"transferType\": 0, \"title\": \"Gift\", \"status\": 0 } ] } }");
 		s.Do("button OnSMUIGetAttachmentBtn");
 		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.GET_PROPERTY
