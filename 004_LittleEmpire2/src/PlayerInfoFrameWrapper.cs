@@ -309,6 +309,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour
             Vip.text = string.Empty;
         }
         SignInput.value = userData.ViewUser.userInfo.sign;
+        SignChanged = false;
         Id.text = userData.ViewUser.userInfo.id.ToString();
 
         if (userData.hasActivationCode)

@@ -1,4 +1,5 @@
-// Stand-in for NGUI's UITweener: runs a tween from 0 to 1 (or back) on the frame loop after its delay, and runs onFinished when done.
+// Stand-in for NGUI's UITweener: runs a tween from 0 to 1 (or back) on the frame loop after its delay, and runs onFinished when done
+// (and sends callWhenFinished to eventReceiver, the prefab's older form of it).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -18,6 +19,8 @@ public abstract class UITweener : MonoBehaviour
 	public float duration = 1f;
 	public int tweenGroup;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
+	public GameObject eventReceiver;
+	public string callWhenFinished;
 
 	bool mStarted;
 	float mStartTime;
@@ -59,6 +62,8 @@ public abstract class UITweener : MonoBehaviour
 			Sample(mFactor, true);
 			enabled = false;
 			EventDelegate.Execute(onFinished);
+			if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
+				eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
 		}
 		else Sample(mFactor, false);
 	}

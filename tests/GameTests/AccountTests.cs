@@ -213,7 +213,6 @@ public class AccountTests
 		login["response"]["name"] = JsonNode.Parse("[ \"Abe\" ]");
 		login["response"]["femaleName"] = JsonNode.Parse("[ \"Eve\" ]");
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		BattleJobTests.BattlePrefabs();
 		s.Start();
 		Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState);
 		s.Do("button QuickLogin");
@@ -288,6 +287,12 @@ public class AccountTests
 		Assert.Equal("Hello all", Sent(s, PBBaseMessage.Action.ChangeSign).changeSign.request.sign);
 		Assert.True(Shows(s, "MainUI(Clone)/Mojo: label \"70\""));
 		Assert.True(Session.Until(() => !Open(GUIFrameID.PlayerInfoFrame)));
+		// Opened and closed again with no change: nothing more is sent.
+		OpenPlayerInfo(s);
+		s.Do("button ClosePlayerInfoMsg");
+		Assert.True(Session.Until(() => !Open(GUIFrameID.PlayerInfoFrame)));
+		s.Do("frames 10");
+		Assert.Equal(1, Count(s, PBBaseMessage.Action.ChangeSign));
 	}
 
 	[Fact]
@@ -472,16 +477,7 @@ public class AccountTests
 		JsonNode login = GuideLogin(s, PointAt("ButtonTask", "Tasks"), "{ \"type\": 2, \"storyId\": 74000009 }");
 		login["commonResponse"]["conf"]["scenarioConfs"] = JsonNode.Parse("[ { \"scenarioId\": 74000009, \"serialNumber\": 1, \"talkerId\": \"npc_1\", \"dialogId\": \"dialog_1\", \"icon\": \"icon_npc\" },"
 			+ " { \"scenarioId\": 74000009, \"serialNumber\": 2, \"talkerId\": \"npc_2\", \"dialogId\": \"dialog_2\", \"icon\": \"icon_npc2\" } ]");
-		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		// The prefab's data: its fade tween (group 1), whose end calls the screen's OnFadeInOutFinish.
-		var fade = ((UnityEngine.GameObject)UnityEngine.Resources.Load("Frame/Scenario")).transform.Find("Fade").GetComponent<TweenAlpha>();
-		if (fade.tweenGroup != 1)
-		{
-			fade.tweenGroup = 1;
-			fade.duration = 0.2f;
-			fade.AddOnFinished(() => App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ScenarioFrame).Root.SendMessage("OnFadeInOutFinish"));
-		}
-		s.Login();
+		LoginWith(s, login);
 		Assert.True(Session.Until(() => Shows(s, "GuideBehaviour/GuideUI_Arrow(Clone): label \"Tasks\"")));
 		s.Do("click MainUI(Clone)/Camera/Panel/BottomRight/ButtonTask");
 
@@ -499,6 +495,23 @@ public class AccountTests
 		Assert.True(Session.Until(() => Open(GUIFrameID.MainUIFrame)));
 	}
 
+	// What the game prints while it runs.
+	static string Logged(Action run)
+	{
+		TextWriter console = Console.Out;
+		var log = new StringWriter();
+		Console.SetOut(log);
+		try
+		{
+			run();
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return log.ToString();
+	}
+
 	[Fact]
 	public void Feedback_OpensTheCustomerServicePageWithTheUsersForm()
 	{
@@ -512,19 +525,12 @@ public class AccountTests
 		Assert.True(Session.Until(() => Open(GUIFrameID.FeedbackFrame)));
 		s.Do("frames 5");
 
-		TextWriter console = Console.Out;
-		var log = new StringWriter();
-		Console.SetOut(log);
-		try
+		string log = Logged(() =>
 		{
 			s.Do("click Feedback(Clone)/BtnFeedback");
 			s.Do("frames 3");
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
-		Assert.Contains("OpenURL: http://help.example/ask?id=1&v=1.1.3&na=Ann&", log.ToString());
+		});
+		Assert.Contains("OpenURL: http://help.example/ask?id=1&v=1.1.3&na=Ann&", log);
 	}
 
 	[Fact]
@@ -533,13 +539,18 @@ public class AccountTests
 		using var s = new Session();
 		s.Login();
 		// The channel's user centre (its SDK, not rebuilt) tells the game as it does: a message to Main's receiver.
-		UnityEngine.Object.FindObjectOfType<ChannelMessageReceiver>().SendMessage("Channel_LoginOut");
+		s.Do("trigger Main Channel_LoginOut");
 
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState && Open(GUIFrameID.QuickLoginFrame)));
 		Assert.False(Open(GUIFrameID.MainUIFrame));
-		s.Do("button QuickLogin");
-		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState));
+		string log = Logged(() =>
+		{
+			s.Do("button QuickLogin");
+			Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState));
+		});
 		Assert.Equal(2, Count(s, PBBaseMessage.Action.ACTION_LOGIN));
+		// The same level as before: no level-up.
+		Assert.DoesNotContain("[Analytics] level", log);
 	}
 
 	// The rules and error paths that the account jobs rest on.

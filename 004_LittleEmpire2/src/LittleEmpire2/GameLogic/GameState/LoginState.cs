@@ -266,12 +266,12 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             ChannelTokenHelper.Clear();
 
-            // Outside login, this switches to login and shuts down the newbie guide. Inside login,
-            // it opens quick login in logout mode, or clears its info if it is already open.
+            // Outside login, this switches to login and resets the player's state and newbie guide.
+            // Inside login, it opens quick login in logout mode, or clears its info if it is already open.
             if (!(App.Game.GameStateMgr.ActiveState is LoginState))
             {
                 App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, new LoginStateParam());
-                App.Game.NewbieGuideMgr.Shutdown();
+                App.Game.OnBackToLogin();
             }
             else
             {
