@@ -82,6 +82,13 @@ public class LootFrameWrapper : MonoBehaviour
 		combiner.InitiateByData(combineItem);
 	}
 
+	// The screen's close button.
+	void CloseLootUI()
+	{
+		currentCombineGid = 0;
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.LootFrame, false);
+	}
+
 	private void UpdateWarAvoidItemTime()
 	{
 		CancelInvoke("MinusOneSecond_WarAvoid");

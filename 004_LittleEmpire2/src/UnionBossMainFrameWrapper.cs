@@ -200,7 +200,8 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 	}
 	private void RewardsClick()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.WorldBossRewardFrame);
+		LittleEmpire2.GameLogic.UI.UnionBossIntelligenceFrame.Instance.Warrior = App.Game.ConfigureMgr.Cfg.allianceBossConf[CurrentBossIndex];
+		LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.UnionBossIntelligenceFrame);
 	}
 	private void RankDetailClick()
 	{

@@ -62,13 +62,9 @@ public class BossBattleTests
 			conf.bossScoreRewardConf.Add(tier);
 			conf.bossDpsScoreConf.Add(new PBBossDpsScoreConf { bossLevel = 0, score = 100 });
 		});
-		Session.Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
-		Session.Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
-		Transform main = ((GameObject)Resources.Load("Frame/WorldBossMain")).transform;
-		main.Find("RebirthTime").SetParent(main.Find("RebirthObj"), false);
 
-		// The event screen, as its building opens it; its world boss entry asks for the bosses.
-		App.Game.GUIFrameMgr.Active(GUIFrameID.EventAdventureFrame);
+		// The event screen, from its building; its world boss entry asks for the bosses.
+		s.Do("building AncientBattleG");
 		s.Do("frames 2");
 		s.Reply("WorldBossRefresh", "{\"response\":{\"bossWarStatus\":1,\"level\":2,\"leftTime\":600000,\"bossHp\":["
 			+ Monster + ",1000,1000," + MainHero + ",500,1000," + Hero + ",1000,1000]}}");
@@ -127,7 +123,9 @@ public class BossBattleTests
 		}, moreConf: conf =>
 		{
 			conf.allianceLevelConf.AddRange(new[] { new PBAllianceLevelConf(), new PBAllianceLevelConf { level = 1 } });
-			conf.allianceBossConf.Add(new PBAllianceBossConf { gid = Monster, allianceLevel = 1, bossSize = 1 });
+			var boss = new PBAllianceBossConf { gid = Monster, allianceLevel = 1, bossSize = 1 };
+			boss.killRewards.Add(new PBConfReward { type = Gold, count = 40 });
+			conf.allianceBossConf.Add(boss);
 			conf.globalConf.guildBossFightTimes = 3;
 		});
 
@@ -139,6 +137,11 @@ public class BossBattleTests
 		string shown = Open(s, GUIFrameID.UnionBossMainFrame);
 		Assert.Contains("UnionBossMain(Clone)/AttackTimes: label \"2/3\"", shown);
 		Assert.Contains("UnionBossMain(Clone)/BossParent/base/Level: label \"Lv.2\"", shown);
+
+		// Its rewards: the current boss's.
+		s.Do("button UnionBossMain(Clone)/RewardsClick");
+		Assert.Contains("UnionBossIntelligence(Clone)/KillGrid/RewardObj(Clone)/NumText: label \"40\"", Open(s, GUIFrameID.UnionBossIntelligenceFrame));
+		s.Do("button UnionBossIntelligence(Clone)/OnClose");
 
 		// The current boss: the user's formation, then the fight, whose reply holds the playback.
 		s.Do("button UnionBossMain(Clone)/OnBossClick 0");
@@ -175,14 +178,17 @@ public class BossBattleTests
 			conf.artiFragments.Add(new PBArtifactFragmentConf { gid = Fragment, synthesisArtifactGid = Artifact, type = 1, nameId = "frag_1", desc = "frag_desc" });
 		});
 
-		// The loot screen (its artifact row's script as the prefab holds it): the artifact, and in the combiner
-		// its fragment, which the user lacks.
-		((GameObject)Resources.Load("Frame/Loot")).GetComponent<XDataLootFrameWrapper>().ArtifactItem.AddComponent<LootArtifactItem>();
+		// The loot screen: the artifact, and in the combiner its fragment, which the user lacks. Its close button
+		// closes it.
 		s.Do("button OpenLootUI");
 		string shown = Open(s, GUIFrameID.LootFrame);
 		Assert.Contains("Loot(Clone)/LabelCost: label \"2\"", shown);
 		Assert.Contains("Loot(Clone)/ArtifactGrid/ArtifactItem(Clone)/NameText: label \"art_1\"", shown);
 		Assert.Contains("Loot(Clone)/combiner/NewguideFragmentPiece0/NumText: label \"0/1\"", shown);
+		s.Do("button Loot(Clone)/CloseLootUI");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.LootFrame)));
+		s.Do("button OpenLootUI");
+		Open(s, GUIFrameID.LootFrame);
 
 		// The fragment's info, whose confirm asks for the players to loot it from.
 		s.Do("click Loot(Clone)/combiner/NewguideFragmentPiece0");
@@ -214,11 +220,10 @@ public class BossBattleTests
 			city.userInfo = new view.PBViewUserSimple { id = 1, name = "Player" };
 			city.crusade = new view.PBViewCrusade { currentStage = 1 };
 		}, moreConf: conf => conf.crusadeLevelConfs.Add(new PBCrusadeLevelConf { type = 1 }));
-		Session.Slots("ExpeditionMain", typeof(XDataExpeditionMainFrameWrapper), 1);
 
-		// The event entrance, as its camp building opens it, opens the expedition's screen; its battle asks for the
+		// The event entrance, from its camp building, opens the expedition's screen; its battle asks for the
 		// stage's playbacks.
-		App.Game.GUIFrameMgr.Active(GUIFrameID.EventEntranceFrame);
+		s.Do("building ExpeditionCamp");
 		s.Do("frames 2");
 		s.Do("button EnterExpedition");
 		Assert.Contains("ExpeditionMain(Clone)/ChallengeTimes: label \"1\"", Open(s, GUIFrameID.ExpeditionMainFrame));
@@ -265,9 +270,7 @@ public class BossBattleTests
 			conf.allianceBossConf.Add(new PBAllianceBossConf { gid = Monster, allianceLevel = 1, bossSize = 1 });
 			conf.globalConf.guildBossFightTimes = 3;
 		});
-		Session.Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
-		Session.Slots("WorldBossMain", typeof(XDataWorldBossMainFrameWrapper), 3);
-		App.Game.GUIFrameMgr.Active(GUIFrameID.EventAdventureFrame);
+		s.Do("building AncientBattleG");
 		s.Do("frames 2");
 		s.Reply("WorldBossRefresh", "{\"response\":{\"bossWarStatus\":1,\"leftTime\":600000}}");
 		s.Do("button EventAdventure(Clone)/OnWorldBossClick");
