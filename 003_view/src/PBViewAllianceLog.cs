@@ -6,7 +6,7 @@ namespace view
     public partial class PBViewAllianceLog : global::ProtoBuf.IExtensible
     {
         [global::ProtoBuf.ProtoMember(1, Name=@"creatTime")]
-        public int creatTime { get; set; }
+        public long creatTime { get; set; }
         [global::ProtoBuf.ProtoMember(2, Name=@"logId")]
         public long logId { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"startPatternPos")]

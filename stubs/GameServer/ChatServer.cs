@@ -1,8 +1,8 @@
 // The chat server's plain stand-in (not the game's chat server rebuilt): it takes the game's chat connections on
 // loopback, where the game server's login reply names it ("host:port" in commonResponse.chatServer), reads the
-// length-prefixed PBChatBaseMessages that ChatManager sends, and hands each sent message, with its id and time, to
-// every connection (the sender's copy with its request id). Entering the chat gives the messages it holds, by room;
-// a voice clip's download gives the clip that a held message carries.
+// length-prefixed PBChatBaseMessages that ChatManager sends, and hands each sent message, with its id and time (in
+// milliseconds), to every connection (the sender's copy with its request id). Entering the chat gives the messages it
+// holds, by room; a voice clip's download gives the clip that a held message carries.
 // It has no game rules and prints what it gets. `dotnet run --project stubs/GameServer` starts it beside the game
 // server's stand-in, at the port of the setting CHAT_SERVER_PORT (default 8081).
 using System;
@@ -104,8 +104,9 @@ public class ChatServer
 					PBChatViewMessage.PBMessage m = message.send.request.message;
 					Console.WriteLine("chat: send room " + m.roomType + " type " + m.type + " \"" + m.message + "\"");
 					m.id = Interlocked.Increment(ref lastId);
-					m.sendTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-					// The server names the sender; the stand-in knows no players, so it names none.
+					m.sendTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+					// The server names the sender; the stand-in knows no players, and the game tells it of none (its
+					// entering is empty, a text carries no sender), so it hands on what the message carries.
 					if (m.senderData == null)
 						m.senderData = new PBChatViewMessage.PBMessageContent();
 					lock (held)

@@ -54,7 +54,7 @@ namespace com.zenmera.ralrorexserver.proto.chat
             [global::ProtoBuf.ProtoMember(4, Name=@"roomType")]
             public int roomType { get; set; }
             [global::ProtoBuf.ProtoMember(5, Name=@"sendTime")]
-            public int sendTime { get; set; }
+            public long sendTime { get; set; }
             [global::ProtoBuf.ProtoMember(6, Name=@"senderData")]
             public com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent senderData { get; set; }
             [global::ProtoBuf.ProtoMember(7, Name=@"type")]
