@@ -494,12 +494,11 @@ public class BattleJobTests
 		s.Do("button ChapterClose");
 		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)));
 
-		// The mail list's report row (which the list's controller fills): its tap opens the report.
+		// The mail list's report row: its tap opens the report.
 		s.Do("button MailFrmMsg");
 		s.Do("frames 5");
-		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("BattleReport").gameObject;
-		row.AddComponent<MailListItem>().PushData(store.AttackReportItems.Single(r => r.ID == id));
-		s.Do("click MailUI(Clone)/BattleReport");
+		s.Do("click MailUI(Clone)/BattleToggle");
+		s.Do("click MailUI(Clone)/BattleReport/table/itemPrefab0");
 		string shown = Open(s, GUIFrameID.BattleReportFrame);
 		Assert.Contains("BattleReport(Clone)/NameRight: label \"Rival\"", shown);
 		Assert.Contains("BattleReport(Clone)/GoldLabel: label \"80\"", shown);

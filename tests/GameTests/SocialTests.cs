@@ -72,8 +72,7 @@ public class SocialTests
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceListFrame));
 		Tap(s, GUIFrameID.AllianceListFrame, "AllianceListCheck");
 		Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_REFRESH));
-		var alliances = (DataSysAlliance)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ALLIANCE);
-		Assert.True(Session.Until(() => alliances.TempRandomList.Any(a => a.allianceName == "Lions")));
+		Assert.True(Session.Until(() => s.Do("screen").Contains("AllianceList(Clone)/listPopulatorRandom/table/itemPrefab0/Name: label \"Lions\"")));
 
 		s.Do("type AllianceList(Clone)/SreachAllianceName Tigers");
 		Tap(s, GUIFrameID.AllianceListFrame, "FindAllianceByName");
@@ -110,20 +109,11 @@ public class SocialTests
 		Login(s, AllianceConf, InAlliance);
 	}
 
-	// A list's row of the frame's prefab: the row's component on the template that the list copies.
-	static void Row<T>(int frame, string template) where T : Component
-	{
-		GUIFrame f = App.Game.GUIFrameMgr.GetFrame(frame);
-		f.TestLoad();
-		f.Root.transform.Find(template).gameObject.AddComponent<T>();
-	}
-
 	[Fact]
 	public void Alliance_InOne_MembersApproveDonateIconAndLeave()
 	{
 		using var s = new Session();
 		LoginInAlliance(s);
-		Row<AllinceMemberItem>(GUIFrameID.AllianceMainFrame, "listPopulator/itemPrefab");
 
 		s.Do("button ButtonAllianceMsg");
 		s.Do("frames 5");
@@ -167,12 +157,7 @@ public class SocialTests
 		Assert.True(Session.Until(() => s.Do("screen").Contains("AllianceHostDashBoard(Clone)/InputDonate: input \"text_248\"")));
 		Tap(s, GUIFrameID.AllianceHostDashBoardFrame, "CloseUI");
 
-		// A new icon: the icons in the prefab's rows of five; the second one chosen.
-		GUIFrame icons = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AllianceIconChooseFrame);
-		icons.TestLoad();
-		Transform iconRow = icons.Root.transform.Find("listPopulator/itemPrefab");
-		iconRow.gameObject.AddComponent<XDataAllianceIconContainer>().Items = Enumerable.Range(0, 5).Select(i => iconRow.Find("Icon" + i).gameObject).ToArray();
-		iconRow.gameObject.AddComponent<AllianceIconContainer>();
+		// A new icon: the icons in rows of five; the second one chosen.
 		s.Reply("ALLIANCE_CHANGE_ICON", "{ \"commonResponse\": { \"city\": " + InAlliance.Replace("\"level\": 1, \"memberCount\"", "\"level\": 1, \"icon\": 31000302, \"memberCount\"") + " } }");
 		Tap(s, GUIFrameID.AllianceMainFrame, "OpenChooseIcon");
 		s.Do("frames 2");
@@ -185,15 +170,6 @@ public class SocialTests
 		Assert.Contains("AllianceMain(Clone)/Icon/Icon: sprite art2", s.Do("screen"));
 	}
 
-	// A text field of the frame's prefab that shows its text on the label the frame reads.
-	static void Field(int frame, string input, string label)
-	{
-		GUIFrame f = App.Game.GUIFrameMgr.GetFrame(frame);
-		f.TestLoad();
-		Transform field = f.Root.transform.Find(input);
-		field.GetComponent<UIInput>().label = field.Find(label).GetComponent<UILabel>();
-	}
-
 	[Fact]
 	public void Alliance_AtWar_WarMapShowsBothSides()
 	{
@@ -204,12 +180,6 @@ public class SocialTests
 			+ "{ \"allianceId\": 9, \"name\": \"Wolves\", \"score\": 80, \"wayLayout\": { \"columns\": [ { \"bonus\": 3, \"cells\": [ { \"userId\": 12, \"hp\": 90, \"powerRank\": 4 } ] } ] } } ] } }");
 		// The alliance is in its war's fight (warStatus 3), the user placed in its layout.
 		Login(s, AllianceConf, InAlliance.Replace("\"allianceMember\": {}", "\"allianceMember\": { \"id\": 1 }").Replace("\"memberCount\": 2", "\"memberCount\": 2, \"warStatus\": 3"));
-		// The map's prefab data: its 24 slots and its columns' bonus labels, each on its column's sprite.
-		GUIFrame map = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AllianceBattleMatchFrame);
-		map.TestLoad();
-		var wrapper = map.Root.GetComponent<XDataAllianceBattleMatchFrameWrapper>();
-		wrapper.Slots = Enumerable.Range(0, 24).Select(i => map.Root.transform.Find("Slots/Slot" + i).gameObject).ToArray();
-		wrapper.ColumnBonusLabels = Enumerable.Range(0, 6).Select(i => map.Root.transform.Find("Columns/Column" + i + "/Bonus").GetComponent<UILabel>()).ToArray();
 		s.Do("button ButtonAllianceMsg");
 		s.Do("frames 5");
 		s.Do("click AllianceEntrance(Clone)/BtnEntry3");
@@ -239,21 +209,6 @@ public class SocialTests
 		Login(s, Destiny, city);
 		var friends = (DataSysFriends)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS);
 		Assert.Equal(2, friends.Friends.Count);
-
-		// The prefab's rows: a row of two friends, each with its gift button; a received gift's row with its take button.
-		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FriendsFrame);
-		frame.TestLoad();
-		Transform row = frame.Root.GetComponentInChildren<LittleEmpire2.Base.InfiniteList.InfiniteListPopulator>().itemPrefab;
-		row.gameObject.AddComponent<XDataFriendItemGroup>().Items = new[] { row.Find("Item0").gameObject.AddComponent<XDataFriendItem>(), row.Find("Item1").gameObject.AddComponent<XDataFriendItem>() };
-		row.gameObject.AddComponent<FriendItemGroup>();
-		foreach (XDataFriendItem item in row.GetComponent<XDataFriendItemGroup>().Items)
-		{
-			item.BtnSend.AddComponent<XDataFriendItemSend>().Item = item.gameObject;
-			item.BtnSend.AddComponent<FriendItemSend>();
-		}
-		GameObject giftRow = frame.Root.GetComponent<FriendsFrameWrapper>().PowerItemObj;
-		giftRow.transform.Find("BtnGet").gameObject.AddComponent<XDataFriendItemGet>().Item = giftRow;
-		giftRow.transform.Find("BtnGet").gameObject.AddComponent<FriendItemGet>();
 
 		s.Do("button ButtonFriendsMsg");
 		s.Do("frames 5");
@@ -298,7 +253,6 @@ public class SocialTests
 		Assert.True(Got(s, PBBaseMessage.Action.FriendOptGift, m => m.friendOptGift.request.friendId == 12 && m.friendOptGift.request.giftId.SequenceEqual(new long[] { 99 })));
 
 		// Finding a user by name and asking him to be a friend.
-		Field(GUIFrameID.FindFriendFrame, "Anchor/Panel/InputName", "i#text_1021");
 		s.Do("button FindUserFrameMsg");
 		Assert.True(Got(s, PBBaseMessage.Action.GetRandomUser));
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.FindFriendFrame)));
@@ -335,11 +289,9 @@ public class SocialTests
 		Assert.Contains("MailUI(Clone)/SysMailCountLabel: label \"1\"", screen);
 		Assert.Contains("MailUI(Clone)/PlayerMailCountLabel: label \"1\"", screen);
 
-		// Reading the gift (its row of the system list, which the list's controller fills) and taking its attachment.
-		GameObject row = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("SysMail").gameObject;
-		var item = row.AddComponent<LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail.SystemMailListItem>();
-		item.SetData(store.SystemMailItems.First(m => m.ID == gift));
-		s.Do("click MailUI(Clone)/SysMail");
+		// Reading the gift (its row of the system list) and taking its attachment.
+		Assert.Contains("MailUI(Clone)/SysMail/table/itemPrefab0/TitleLabel: label \"Gift\"", screen);
+		s.Do("click MailUI(Clone)/SysMail/table/itemPrefab0");
 		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.MARK_READ));
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.SysMailContentFrame)));
 		s.Do("frames 2");
@@ -352,10 +304,10 @@ public class SocialTests
 		Assert.False(store.SystemMailItems.First(m => m.ID == gift).HasAttachment);
 
 		// Deleting it, once confirmed.
-		App.Game.GUIFrameMgr.DeActive(GUIFrameID.ReceiveRewardFrame);
+		s.Do("button OnReceiveRewardCloseBtn");
 		// (The server's mail list without it, written before the tap: the server reads the file at each request.)
 		s.Reply("PB_MAIL_OPERATION", "{ \"commonResponse\": { \"hasMailId\": true, \"mailIds\": [ " + hello + " ] } }");
-		s.Do("click MailUI(Clone)/SysMail");
+		s.Do("click MailUI(Clone)/SysMail/table/itemPrefab0");
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.SysMailContentFrame)));
 		s.Do("button OnSMUIRemoveBtn");
 		s.Do("frames 2");
@@ -365,9 +317,7 @@ public class SocialTests
 		Assert.True(Session.Until(() => store.SystemMailItems.First(m => m.ID == gift).IsRemovedFromSourceFolder));
 
 		// Answering Eve's mail (her row of the players' list).
-		GameObject eve = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("PlayerMail").gameObject;
-		eve.AddComponent<LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail.SystemMailListItem>().SetData(store.PlayerMailItems.First(m => m.ID == hello));
-		s.Do("click MailUI(Clone)/PlayerMail");
+		s.Do("click MailUI(Clone)/PlayerMail/table/itemPrefab0");
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.PlayerMailContentFrame)));
 		s.Do("frames 2");
 		Assert.Contains("label \"Hi there\"", s.Do("screen"));
@@ -379,6 +329,14 @@ public class SocialTests
 		s.Do("button OnUISendBtn");
 		Assert.True(Got(s, PBBaseMessage.Action.PB_SEND_MAIL, m => m.sendMail.request.receiverId == 9 && m.sendMail.request.title == "Thanks" && m.sendMail.request.content == "See you"));
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.MailComposeFrame)));
+
+		// Deleting all of the chosen tab's mails, once confirmed: the players' tab.
+		s.Do("click MailUI(Clone)/PlayerToggle");
+		s.Do("button MailUI(Clone)/OnRemoveAllBtn");
+		s.Do("frames 2");
+		s.Do("button CommonDialogSure");
+		Assert.True(Got(s, PBBaseMessage.Action.PB_MAIL_OPERATION, m => m.mailOperation.request.type == PBMailOperationMessage.Operation.DELETE
+			&& m.mailOperation.request.ids.SequenceEqual(new[] { hello })));
 	}
 
 	// The login's address of the chat stand-in.
@@ -414,17 +372,17 @@ public class SocialTests
 		{
 			Login(s, AllianceConf, InAlliance, ChatAt(chat));
 			Assert.True(OpenChat(s, chat));
-			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
-			// The prefab's text field shows what is typed on the label the screen sends.
-			talk.Inp.label = talk.Text;
-
 			s.Do("type Talk(Clone)/Inp hello world");
 			Tap(s, GUIFrameID.TalkFrame, "OnSend");
 			Assert.True(Session.Until(() => chat.Received.Any(m => m.send != null && m.send.request.message.message == "hello world"
 				&& m.send.request.message.roomType == (int)com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.RoomType.WORLD)));
 			var talks = (DataSysTalk)App.Game.DataSysMgr.GetDataSys(17);
-			// The server's copy takes the place of the sent one.
+			// The server's copy takes the place of the sent one, with its time in milliseconds.
 			Assert.True(Session.Until(() => talks.TalkInfos.Count == 1 && talks.TalkInfos[0].Msg.id > 0));
+			long sent = talks.TalkInfos[0].Msg.sendTime;
+			Assert.InRange(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - sent, 0, 60000);
+			s.Do("frames 2");
+			Assert.Contains("DateTimeLabel: label \"" + DateTimeOffset.FromUnixTimeMilliseconds(sent).UtcDateTime.ToString("MM-dd HH:mm") + "\"", s.Do("screen"));
 
 			Tap(s, GUIFrameID.TalkFrame, "OnAllianceChannel");
 			s.Do("type Talk(Clone)/Inp hi bears");
@@ -545,28 +503,26 @@ public class SocialTests
 			Assert.Contains("\"text_431\"", s.Do("screen"));
 			s.Do("button CommonDialogCancel");
 			s.Do("frames 5");
-			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceCreateFrame);
-			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceListFrame);
+			s.Do("button CloseAllianceCreate");
+			s.Do("button AllianceListCloseMsg");
 
-			// Friends: finding no name, or one's own.
+			// Friends: finding one's own name, or none (the field emptied).
 			s.Reply("GetRandomUser", "{ \"response\": {} }");
-			Field(GUIFrameID.FindFriendFrame, "Anchor/Panel/InputName", "i#text_1021");
-			App.Game.GUIFrameMgr.Active(GUIFrameID.FindFriendFrame);
-			s.Do("frames 5");
+			s.Do("button FindUserFrameMsg");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.FindFriendFrame)));
 			sent = Sent(s);
-			s.Do("button FindFriendMsg");
-			s.Do("frames 2");
-			Assert.Equal("text_2368", Toast());
 			s.Do("type FindFriend(Clone)/Anchor/Panel/InputName Player");
 			s.Do("button FindFriendMsg");
 			s.Do("frames 2");
 			Assert.Equal("text_1300", Toast());
-			App.Game.GUIFrameMgr.DeActive(GUIFrameID.FindFriendFrame);
+			s.Do("type FindFriend(Clone)/Anchor/Panel/InputName");
+			s.Do("button FindFriendMsg");
+			s.Do("frames 2");
+			Assert.Equal("text_2368", Toast());
+			s.Do("button CloseFindFriendMsg");
 
 			// Chat: below the chatting level; the alliance room without an alliance.
 			Assert.True(OpenChat(s, chat));
-			var talk = Wrapper<TalkFrameWrapper>(GUIFrameID.TalkFrame);
-			talk.Inp.label = talk.Text;
 			s.Do("type Talk(Clone)/Inp hello");
 			Tap(s, GUIFrameID.TalkFrame, "OnSend");
 			Assert.Equal("error_2024", Toast());
@@ -600,7 +556,7 @@ public class SocialTests
 		chat.Start();
 		try
 		{
-			s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": { \"logs\": [ { \"logId\": 4, \"textId\": \"text_2100\", \"creatTime\": 100 } ] } }");
+			s.Reply("ALLIANCE_LOG_FETCH", "{ \"response\": { \"logs\": [ { \"logId\": 4, \"textId\": \"text_2100\", \"creatTime\": 1700000000000 } ] } }");
 			s.Reply("ALLIANCE_GET_MEMBER_POWER", "{ \"response\": {} }");
 			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": {} }");
 			// The user is a plain member (title 0) here, with 50 mojo; the red packets cost 10, 20 or 30.
@@ -614,6 +570,9 @@ public class SocialTests
 			s.Do("frames 5");
 			Tap(s, GUIFrameID.AllianceMainFrame, "OnAllianceReportClick");
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceReportFrame)));
+			s.Do("frames 2");
+			// Its time, in milliseconds, shown in the device's zone.
+			Assert.Contains("DataLabel: label \"" + DateTimeOffset.FromUnixTimeMilliseconds(1700000000000).LocalDateTime.ToString("MM-dd HH:mm") + "\"", s.Do("screen"));
 
 			// Red packets: none yet, so the alliance room's red packet opens the sending screen; sending the first.
 			Assert.True(OpenChat(s, chat));
@@ -624,7 +583,7 @@ public class SocialTests
 			Tap(s, GUIFrameID.AllianceredbagsentFrame, "OnClickLeft");
 			s.Do("button CommonDialogSure");
 			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceSend, m => m.redEnvelopeForAllianceSend.request.allianceId == 7 && m.redEnvelopeForAllianceSend.request.mojo == 10));
-			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbagsentFrame);
+			Tap(s, GUIFrameID.AllianceredbagsentFrame, "OnCloseAllianceRedPacketSend");
 
 			// Grabbing one that is open to the user.
 			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": { \"envelops\": [ { \"id\": 55, \"userName\": \"Ann\", \"mojo\": 20, \"status\": \"HAVE_LOTTERY_END\", \"canJoin\": true } ] } }");
@@ -637,14 +596,15 @@ public class SocialTests
 			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceLotteryOpen, m => m.redEnvelopeForAllianceLotteryOpen.request.id == 55));
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.RedPacketGetFrame)));
 			s.Do("button CloseTalkFrmMsg");
-			App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
+			Tap(s, GUIFrameID.RedPacketGetFrame, "OnGot");
 
 			// The alliance war: out of a war, its members, then the match screen.
 			s.Reply("ALLIANCE_WAR_MEMBER_LIST", "{ \"response\": { \"countDownTime\": 60 } }");
+			s.Reply("ALLIANCE_WAR_MAP", "{ \"response\": { \"alliances\": [ { \"allianceId\": 7, \"wayLayout\": {} }, { \"allianceId\": 9, \"wayLayout\": {} } ] } }");
 			s.Do("click AllianceEntrance(Clone)/BtnEntry3");
 			Assert.True(Got(s, PBBaseMessage.Action.ALLIANCE_WAR_MEMBER_LIST));
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceBattleMatchFrame)));
-			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleMatchFrame);
+			s.Do("button CloseAllianceBattleMatch");
 
 			// Leaving, once confirmed.
 			s.Reply("ALLIANCE_DISMISS", "{ \"commonResponse\": { \"city\": { \"alliance\": { \"userHasAlliance\": false } } } }");
