@@ -15,8 +15,9 @@ using Xunit;
 public class ShopTests
 {
 	const string Store = @"{ ""conf"": { ""globalConf"": { ""shopMaxBuyCount"": 99 },
-		""storeItems"": [ { ""itemGid"": 18000001, ""display"": true, ""buyCosts"": [ { ""type"": 98000002, ""count"": 10 } ] } ],
-		""items"": [ { ""gid"": 18000001, ""nameId"": ""potion"", ""descId"": ""potion_desc"", ""quality"": 1 } ] } }";
+		""storeItems"": [ { ""itemGid"": 18000001, ""display"": true, ""buyCosts"": [ { ""type"": 98000002, ""count"": 10 } ] },
+			{ ""itemGid"": 18000002, ""display"": true, ""buyCosts"": [ { ""type"": 98000002, ""count"": 7 } ] } ],
+		""items"": [ { ""gid"": 18000001, ""nameId"": ""potion"", ""descId"": ""potion_desc"", ""quality"": 1 }, { ""gid"": 18000002, ""nameId"": ""elixir"", ""quality"": 1 } ] } }";
 
 	const string Diamonds = @"{ ""hasMojoConf"": true, ""mojoConfs"": [ { ""prices"": [ { ""gid"": 7, ""itemId"": ""diamond60"", ""mojo"": 60, ""nameId"": ""pack60"" } ] } ],
 		""conf"": { ""vipConf"": [ { ""vipLevel"": 1, ""diamondCount"": 100 }, { ""vipLevel"": 2, ""diamondCount"": 500 } ] } }";
@@ -53,19 +54,12 @@ public class ShopTests
 		s.Do("click TaskList(Clone)/table/itemPrefab0/BtnLink");
 	}
 
-	// The gift page's list row of the prefab: its script.
-	static void ActivityRowScript()
-	{
-		GUIFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ActivityFrame);
-		frame.TestLoad();
-		frame.Root.transform.Find("NewLevelOrNewLoginActiviy/itemPrefab").gameObject.AddComponent<ActivityRewardItem>();
-	}
-
 	static DataSysUser User
 	{
 		get { return (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER); }
 	}
 
+	// The second row bought: the list, rebuilt at that row, still shows the first.
 	[Fact]
 	public void Shop_BuyingAnItemSendsTheChosenCount_AndTheReplyIsShown()
 	{
@@ -74,16 +68,17 @@ public class ShopTests
 		s.Reply("g_itemBuy", @"{ ""commonResponse"": { ""city"": { ""mojo"": 40 } } }");
 
 		s.Do("button OpenShopMsg");
-		Assert.Contains("Shop(Clone)/table/itemPrefab0/nameLabel: label \"potion\"", Open(s, GUIFrameID.ShopFrame));
-		s.Do("click Shop(Clone)/table/itemPrefab0/GoBtnBuy");
-		Assert.Contains("ShopCount(Clone)/LabelTotalCost: label \"10\"", Open(s, GUIFrameID.ShopCountFrame));
+		Assert.Contains("Shop(Clone)/table/itemPrefab1/nameLabel: label \"elixir\"", Open(s, GUIFrameID.ShopFrame));
+		s.Do("click Shop(Clone)/table/itemPrefab1/GoBtnBuy");
+		Assert.Contains("ShopCount(Clone)/LabelTotalCost: label \"7\"", Open(s, GUIFrameID.ShopCountFrame));
 		s.Do("click ShopCount(Clone)/GOConfirmButton");
 
 		PBBaseMessage buy = s.Sent(PBBaseMessage.Action.g_itemBuy);
-		Assert.Equal(18000001, buy.itemBuy.request.gid);
+		Assert.Equal(18000002, buy.itemBuy.request.gid);
 		Assert.Equal(1, buy.itemBuy.request.buyCount);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_576\"")));
 		Assert.Equal(40, User.ViewUser.mojo);
+		Assert.Contains("Shop(Clone)/table/itemPrefab0/nameLabel: label \"potion\"", s.Do("screen"));
 	}
 
 	[Fact]
@@ -162,12 +157,14 @@ public class ShopTests
 		s.Do("button ChargeRewardFrmMsg");
 		Open(s, GUIFrameID.ChargeRewardFrame);
 		s.Do("button ChargeRewardMsg");
+		s.Do("frames 2");
 		s.Do("type ChargeReward(Clone)/Input GIFT2026");
 		s.Do("button ChargeRewardMsg");
 
 		Assert.Equal("GIFT2026", s.Sent(PBBaseMessage.Action.GetActivationCodeReward).getActivationCodeReward.request.actCode);
 		Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.GetActivationCodeReward);
 		Assert.Contains("ReceiveReward(Clone)/Grid/RewardItem(Clone)/NumText: label \"7\"", Open(s, GUIFrameID.ReceiveRewardFrame));
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.ChargeRewardFrame)));
 	}
 
 	[Fact]
@@ -413,7 +410,6 @@ public class ShopTests
 	public void CircleActivity_ShowsTheTiersOfTheRepliesLoopReward_AndReportsItsIndicatorSeen()
 	{
 		using var s = new Session();
-		Session.Slots("CircleActivity", typeof(XDataCircleActivityFrameWrapper), 9);
 		LoginWith(s, @"{ ""city"": { ""loopReward"": { ""isHighLight"": true, ""serverOpenDay"": 6, ""leftTime"": 3600, ""mojo"": [ 100, 300, 600 ],
 				""rewardArr"": [ { ""reward"": [ { ""type"": 18000001, ""count"": 2 } ] }, { ""reward"": [ { ""type"": 18000001, ""count"": 4 } ] }, {} ] } },
 			""conf"": { ""globalConf"": { ""loopActivity"": true }, ""loopRewards"": [ { ""nameId"": ""loop0"" }, { ""nameId"": ""loop1"" } ] } }");
@@ -430,7 +426,6 @@ public class ShopTests
 	public void ServerParty_TheDaysTasksFromTheReply_AndAFinishedTasksRewardIsTaken()
 	{
 		using var s = new Session();
-		Session.Slots("ServerParty", typeof(XDataServerPartyFrameWrapper), 4);
 		LoginWith(s, @"{ ""city"": { ""userServerAttr"": { ""newerTaskActiveLeftTime"": 86400, ""newerTaskGotRewardLeftTime"": 172800 },
 				""hasNewerTask"": true, ""newerTasks"": [ { ""gid"": 801, ""status"": 1, ""count"": 1 } ] },
 			""conf"": { ""newerTaskConf"": [ { ""gid"": 801, ""day"": 1, ""type"": 1, ""typeName"": ""party_type"", ""target"": ""party_task"",
@@ -506,7 +501,6 @@ public class ShopTests
 				{ ""activityId"": 2, ""id"": 22, ""value1"": ""2"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 20 } ] } } ] } ],
 			""city"": { ""hasActivity"": true, ""activity"": [ { ""actitityType"": 1002, ""activityId"": 2, ""value1"": 1, ""otherView"": {}, ""data"": {} } ] } }");
 		s.Reply("GetActivityReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 10 } ] } }");
-		ActivityRowScript();
 
 		s.Do("button ActivityMsg");
 		Assert.Contains("NewLevelOrNewLoginActiviy/table/itemPrefab1/RewardGrid/RewardIcon(Clone)/NumText: label \"20\"", Open(s, GUIFrameID.ActivityFrame));
@@ -527,7 +521,6 @@ public class ShopTests
 				{ ""activityId"": 3, ""id"": 31, ""value1"": ""6"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 16 } ] } },
 				{ ""activityId"": 3, ""id"": 32, ""value1"": ""7"", ""packageMessage"": { ""rewards"": [ { ""type"": 98000002, ""count"": 17 } ] } } ] } ] }");
 		s.Reply("GetActivityReward", @"{ ""response"": { ""reward"": [ { ""type"": 98000002, ""count"": 16 } ] } }");
-		ActivityRowScript();
 
 		s.Do("button ActivityMsg");
 		Assert.Contains("NewLevelOrNewLoginActiviy/table/itemPrefab1/RewardGrid/RewardIcon(Clone)/NumText: label \"17\"", Open(s, GUIFrameID.ActivityFrame));

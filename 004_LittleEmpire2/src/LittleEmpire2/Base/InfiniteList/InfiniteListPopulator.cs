@@ -23,7 +23,6 @@ namespace LittleEmpire2.Base.InfiniteList
 
         private ArrayList dataList = new ArrayList();
         private List<Transform> items = new List<Transform>();
-        private int startIndex;
 
         void Awake()
         {
@@ -38,8 +37,9 @@ namespace LittleEmpire2.Base.InfiniteList
         }
 
         /// <summary>
-        /// Rebuilds the list from inDataList, the items from inStartIndex on; inSectionsIndices names
-        /// the section headers, which this list does not draw.
+        /// Rebuilds the list from inDataList, every item from the first (inStartIndex is the item that
+        /// the list is scrolled to, not its first); inSectionsIndices names the section headers, which
+        /// this list does not draw.
         /// </summary>
         public void InitTableView(ArrayList inDataList, int inStartIndex = 0, List<string> inSectionsIndices = null)
         {
@@ -52,13 +52,12 @@ namespace LittleEmpire2.Base.InfiniteList
             }
             items.Clear();
             dataList = inDataList != null ? inDataList : new ArrayList();
-            startIndex = Mathf.Max(0, inStartIndex);
             if (itemPrefab == null)
             {
                 return;
             }
             Transform parent = table != null ? table.transform : transform;
-            for (int i = startIndex; i < dataList.Count; i++)
+            for (int i = 0; i < dataList.Count; i++)
             {
                 GameObject item = NGUITools.AddChild(parent.gameObject, itemPrefab.gameObject);
                 item.name = itemPrefab.name + i;
@@ -84,10 +83,9 @@ namespace LittleEmpire2.Base.InfiniteList
                 return;
             }
             dataList[index] = data;
-            int item = index - startIndex;
-            if (item >= 0 && item < items.Count && items[item] != null)
+            if (index < items.Count && items[index] != null)
             {
-                items[item].SendMessage("InitiateByData", data, SendMessageOptions.DontRequireReceiver);
+                items[index].SendMessage("InitiateByData", data, SendMessageOptions.DontRequireReceiver);
             }
         }
 

@@ -270,7 +270,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 CommonResponseHandle.Handle(message.commonResponse, false);
                 // The code entry frame is closed on success before the reward frame opens, whether
                 // or not there is a response body.
-                App.Game.GUIFrameMgr.DeActive(GUIFrameID.ActivationCodeFrame, false);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.ChargeRewardFrame, false);
                 if (message.response!=null)
                 {
                     ReceiveRewardFrame receiveRw = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
