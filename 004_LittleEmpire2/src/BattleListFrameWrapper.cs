@@ -219,8 +219,11 @@ public class BattleListFrameWrapper : MonoBehaviour
         // The template's {0} is filled with the fixed number 2.
         mutiText = mutiText.Replace("{0}", 2.ToString());
         Cost.text = mutiText;
-        RefreshNeedGem.text = App.Game.ConfigureMgr.Cfg.globalConf.arenaRefreshMojo.ToString();
         DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        // Today's refresh cost, as the refresh's dialog reads it: the entry for today's refresh
+        // count, or the last one once the count passes the end of the list.
+        List<int> refreshMojo = App.Game.ConfigureMgr.Cfg.globalConf.arenaRefreshMojo;
+        RefreshNeedGem.text = refreshMojo[Mathf.Min(dataSysUser.ViewUser.arena.dailyRefreshCount, refreshMojo.Count - 1)].ToString();
         Power.text = string.Empty;
         // A bestRank of -1 means no best rank yet, and the label stays empty. Otherwise it is
         // shown counting from one.

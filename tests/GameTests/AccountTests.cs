@@ -213,7 +213,6 @@ public class AccountTests
 		login["response"]["name"] = JsonNode.Parse("[ \"Abe\" ]");
 		login["response"]["femaleName"] = JsonNode.Parse("[ \"Eve\" ]");
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
-		BattleJobTests.BattlePrefabs();
 		s.Start();
 		Session.Until(() => App.Game.GameStateMgr.ActiveState is LoginState);
 		s.Do("button QuickLogin");

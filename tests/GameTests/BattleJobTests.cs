@@ -65,6 +65,7 @@ public class BattleJobTests
 		conf.globalConf.sweepItemId = SweepItem;
 		conf.globalConf.sweepDefaultCount = 10;
 		conf.globalConf.eliteInstanceDayCount = 3;
+		conf.globalConf.arenaRefreshMojo.AddRange(new[] { 10, 20, 50 });
 		conf.danGradingConf.Add(new PBDanGradingConf { nameId = "dan_1", score = 100 });
 		conf.items.Add(new PBItemConf { gid = SweepItem });
 		// The attributes' mapping: nothing below 1000, all of it from there.
@@ -101,6 +102,7 @@ public class BattleJobTests
 		{
 			var hero = new PBWarriorItemConf { gid = gid, category = PBWarriorCategory.Monster, quality = 1, widthFloat = 1, heightFloat = 1, model = "hero_01", texture = "hero_01_texture_01" };
 			hero.moveSpeed.Add(2);
+			hero.maxEnergy.Add(100);
 			hero.monsterLevelConf.Add(level);
 			conf.newWarriorConf.warriors.Add(hero);
 			conf.monsterSkillConf.Add(new PBHeroSkillConf { gid = gid, skill0 = Bite, skill0Lv = 1 });
@@ -124,19 +126,6 @@ public class BattleJobTests
 		return conf;
 	}
 
-	// The battle screens' prefabs (engine data, not here) as far as their code indexes them: eight blank slots in
-	// each fixed array of the screen's wrapper, and the result's lists each in its scroll view in its panel.
-	internal static void BattlePrefabs()
-	{
-		var main = ((GameObject)Resources.Load("Frame/BattleMain")).GetComponent<XDataBattleMainFrameWapper>();
-		if (main.WarriorObjects.Length > 0)
-			return;
-		Session.Slots("BattleMain", typeof(XDataBattleMainFrameWapper), 8);
-		var result = (XDataBattleResultFrameWrapper)Session.Slots("BattleResult", typeof(XDataBattleResultFrameWrapper), 8);
-		foreach (GameObject grid in new[] { result.MyDeadWarriorsGrid, result.EnemyDeadWarriorsGrid, result.RewardItemGrid })
-			grid.transform.SetParent(result.transform.Find(grid.name + "Panel/Scroll"), false);
-	}
-
 	// The user, with the stamina given, logged in from the start.
 	internal static Session LoggedIn(int stamina = 30, Action<view.PBViewUser> more = null, Action<PBConf> moreConf = null)
 	{
@@ -155,7 +144,6 @@ public class BattleJobTests
 		moreConf?.Invoke(conf);
 		reply["commonResponse"]["conf"] = JsonNode.Parse(ToJson(conf));
 		s.Reply("ACTION_LOGIN", reply.ToJsonString());
-		BattlePrefabs();
 		// The battle screen keeps the battle state of the game that a process runs; this game is a new one.
 		typeof(App).Assembly.GetType("LittleEmpire2.GameLogic.UI.BattleMainFrame").GetField("battleState_p", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		s.Login();
@@ -264,9 +252,11 @@ public class BattleJobTests
 	public void TowerRaidFight_RunsToItsEnd_AndShowsTheResultAndRewards()
 	{
 		using var s = LoggedIn();
-		// The tower's screen, as its building opens it.
-		App.Game.GUIFrameMgr.Active(GUIFrameID.TowerRaidUIFrame);
+		// The tower's screen, from the event entrance that its building opens.
+		s.Do("building ExpeditionCamp");
 		s.Do("frames 2");
+		s.Do("button EnterTowerRaid");
+		s.Do("frames 30");
 		s.Do("click TowerRaidUI(Clone)/ScrollRaids/GoPrefabItemParent/RaidItem0");
 		s.Do("frames 2");
 		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.TowerRaidLevelInfoFrame));
@@ -287,8 +277,10 @@ public class BattleJobTests
 	public void MistyInstanceStageFight_RunsToItsEnd_AndShowsTheResultAndRewards()
 	{
 		using var s = LoggedIn();
-		// The misty instance's screen, as the event entrance opens it; its fight opens the stage's info.
-		App.Game.GUIFrameMgr.Active(GUIFrameID.MistyInstanceMainFrame);
+		// The misty instance's screen, from the event entrance that its building opens; its fight opens the stage's info.
+		s.Do("building ExpeditionCamp");
+		s.Do("frames 2");
+		s.Do("button EnterMistyInst");
 		s.Do("frames 2");
 		s.Do("button MistyInstanceMain(Clone)/OnFight");
 		s.Do("frames 2");
@@ -314,18 +306,16 @@ public class BattleJobTests
 		using var s = LoggedIn(more: city =>
 		{
 			WithHeroes(city);
-			city.arena = new view.PBViewArenaPVP { bestRank = -1 };
+			city.arena = new view.PBViewArenaPVP { bestRank = -1, dailyRefreshCount = 1 };
 			city.arenaOpps.Add(new view.PBViewPVPOpponent { userSimple = new view.PBViewUserSimple { id = 2, name = "Rival" },
 				pvpRank = new view.PBViewPVPRankItem { rank = 3, score = 50 }, heros = new view.PBViewUserHerosSimple() });
 		});
-		// The opponent row of the arena's prefab: its component, and its challenge button's.
-		GameObject row = ((GameObject)Resources.Load("Frame/BattleList")).GetComponent<BattleListFrameWrapper>().BattleItemObj;
-		GameObject challenge = row.AddComponent<BattleItem>().BattleBtn;
-		challenge.AddComponent<XDataBattleItemClk>().BattleItem = row;
-		challenge.AddComponent<BattleItemClk>();
 		s.Do("button OpenBattleMsg");
 		s.Do("frames 2");
-		Assert.Contains("BattleList(Clone)/Grid/BattleItemObj(Clone)/NameLabel: label \"Rival\"", s.Do("screen"));
+		string shown = s.Do("screen");
+		Assert.Contains("BattleList(Clone)/Grid/BattleItemObj(Clone)/NameLabel: label \"Rival\"", shown);
+		// Today's refresh, the user's second, costs the second price.
+		Assert.Contains("BattleList(Clone)/RefreshNeedGem: label \"20\"", shown);
 		s.Do("click BattleList(Clone)/Grid/BattleItemObj(Clone)/BattleBtn");
 		Assert.True(BattleLoaded());
 
@@ -356,8 +346,6 @@ public class BattleJobTests
 		s.Do("frames 2");
 		s.Do("click InstanceMap(Clone)/group0/LevelButton1");
 		s.Do("frames 2");
-		// The sweep result's prefab: its round's reward grid, five a line.
-		((GameObject)Resources.Load("Frame/AdventureSweepResult")).GetComponent<XDataAdventureSweepResultWrapper>().SweepRoundItem.Grid.maxPerLine = 5;
 		s.Reply("g_instanceSweep", "{\"response\":{\"result\":[{\"reward\":[{\"type\":" + Gold + ",\"count\":55}]}]}}");
 		s.Do("button AdventureLevelInfo(Clone)/OnSweepOnceBtn");
 		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AdventureSweepResultFrame)));
@@ -438,9 +426,6 @@ public class BattleJobTests
 	public void SavedAndNamedFormation_IsListedByItsName_AndLoadsBackOntoTheField()
 	{
 		using var s = LoggedIn(more: WithHeroes);
-		// The name field's prefab: its input shows on its label.
-		var naming = ((GameObject)Resources.Load("Frame/FormationSetName")).GetComponent<XDataFormationSetNameFrameWrapper>();
-		naming.InputName.label = naming.InputName.GetComponent<UILabel>();
 		IntoTheLevelsBattle(s);
 		s.Do("button AutoFormation");
 
@@ -525,8 +510,6 @@ public class BattleJobTests
 			city.instance = new view.PBViewInstance { lastLevelId = Level, hasStarData = true };
 			city.instance.starData.AddRange(new[] { Level, 3 });
 		});
-		// The chests' prefab: a slot for each of the three chests.
-		Session.Slots("AdventureReward", typeof(XDataAdventureRewardFrameWrapper), 3);
 		s.Do("button OpenInstanceMsg");
 		s.Do("frames 2");
 		s.Do("click InstanceMap(Clone)/Chests");
@@ -568,6 +551,37 @@ public class BattleJobTests
 		Assert.Contains("RewardItemGrid/RewardItem(Clone)/NumText: label \"90\"", s.Do("screen"));
 	}
 
+	// A crusade stage of two fights: between them the 1v1 screen, whose PK button fights the next.
+	[Fact]
+	public void CrusadeStageOfTwoFights_The1v1ScreenBetweenThem_FightsTheNextFromItsPKButton()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			WithHeroes(city);
+			city.crusade = new view.PBViewCrusade { currentStage = 1 };
+			city.crusade.fightedHeros.AddRange(new[] { Hero, 300, 0 });
+			city.crusade.opponets.Add(new view.PBViewCrusade.PBOpponent { nickname = "Rival" });
+		}, moreConf: conf => conf.crusadeLevelConfs.Add(new PBCrusadeLevelConf { type = 1 }));
+		s.Do("building ExpeditionCamp");
+		s.Do("frames 2");
+		s.Do("button EnterExpedition");
+		Open(s, GUIFrameID.ExpeditionMainFrame);
+		s.Reply("CrusadePrepare", "{\"response\":{\"playbacks\":[" + PlaybackJson() + "," + PlaybackJson() + "]}}");
+		s.Do("button ExpeditionMain(Clone)/GoExpeditionBattle");
+		Assert.True(BattleLoaded());
+		s.Do("frames 5");
+		s.Do("button BattleConfirmButton");
+		Assert.Contains("Battle1V1(Clone)/LeftNameLabel: label \"hero_010001\"", Open(s, GUIFrameID.Battle1V1Frame));
+		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame));
+
+		s.Reply("CrusadeFightNew", "{\"commonResponse\":{\"city\":{\"crusade\":{\"currentStage\":1,\"finalFinished\":true}}},\"response\":{\"summary\":{\"leftWin\":true}}}");
+		s.Do("button PKClick");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.Battle1V1Frame) && BattleLoaded()));
+		s.Do("frames 5");
+		s.Do("button BattleConfirmButton");
+		Assert.Equal(2, s.Sent(PBBaseMessage.Action.CrusadeFightNew).crusadeFightNew.request.battleResults.Count);
+	}
+
 	[Fact]
 	public void CrossServerPvPFight_AgainstTheChosenOpponent_RunsToItsEnd_AndShowsTheResult()
 	{
@@ -578,8 +592,6 @@ public class BattleJobTests
 			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true, danGrading = 1, smallGrading = 1, score = 40, leftGradingCount = 2 };
 			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival", serverName = "S2", level = 4 });
 		});
-		// The entry's prefab: its three opponent slots.
-		Session.Slots("CrossPvpEntry", typeof(XDataCrossPvpEntryFrameWrapper), 3);
 		s.Do("button CrossPvpMsg");
 		s.Do("frames 2");
 		string shown = s.Do("screen");
@@ -638,13 +650,8 @@ public class BattleJobTests
 			city.raidInstance = new view.PBViewRaidInstance();
 			city.raidInstance.instances.Add(new view.PBViewInstance { type = 1, playCount = 1, maxCount = 3 });
 		});
-		// The events' prefab: its slots for the three events and the boss; the difficulty's one level.
-		Session.Slots("EventAdventure", typeof(XDataEventAdventureFrameWrapper), 4);
-		((GameObject)Resources.Load("Frame/EventAdventureDifficulty")).GetComponent<XDataEventAdventureDifficultyFrameWrapper>().MaxLevelCount = 1;
-		// The events' screen, as its building opens it.
-		var events = (LittleEmpire2.GameLogic.UI.LogicFrame.EventAdventureFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EventAdventureFrame);
-		events.BelongType = 1;
-		App.Game.GUIFrameMgr.Active(GUIFrameID.EventAdventureFrame);
+		// The events' screen, from its building.
+		s.Do("building AncientBattleG");
 		s.Do("frames 2");
 		Assert.Contains("EventAdventure(Clone)/ChallengeLabels0: label \"2/3\"", s.Do("screen"));
 		s.Do("button EventAdventure(Clone)/OnEntryButton0");

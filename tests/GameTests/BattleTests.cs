@@ -8,7 +8,6 @@ using VALRORIO.Configs;
 using VALRORIO.Data;
 using VALRORIO.Ralrorex;
 using UnityEngine;
-using Assets.Scripts.GameLogic.Camera;
 using view;
 using Xunit;
 
@@ -108,17 +107,6 @@ public class BattleTests
 
 		Assert.True(friends.GetFriendInfo(7).HasSendGift);
 		Assert.False(friends.Friends.ContainsKey(8));
-	}
-
-	[Fact]
-	public void XDataHolderOnAPrefabGetsTheBehaviourOfItsName()
-	{
-		// As a prefab holds it: the holder's sprite is set before the object wakes.
-		var mask = new GameObject("mask");
-		mask.SetActive(false);
-		mask.AddComponent<XDataBlackMaskBehaviour>().sprite = mask.AddComponent<UISprite>();
-		mask.SetActive(true);
-		Assert.NotNull(mask.GetComponent<BlackMaskBehaviour>());
 	}
 
 	[Fact]

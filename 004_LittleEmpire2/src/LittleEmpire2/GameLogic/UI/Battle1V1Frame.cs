@@ -100,14 +100,14 @@ namespace LittleEmpire2.GameLogic.UI
             
         }
         /// <summary>
-        /// Stores the callback and opens the result frame about 0.1 seconds later, not in the same
+        /// Stores the callback and opens this frame about 0.1 seconds later, not in the same
         /// call.
         /// </summary>
         public void OpenBattle1V1Frame(Action confirmCallBack)
         {
     
             pkCallback = confirmCallBack;
-            this.ExecuteLater(() => App.Game.GUIFrameMgr.Active((int)GUIFrameID.BattleResultFrame), 0.1f);
+            this.ExecuteLater(() => App.Game.GUIFrameMgr.Active((int)GUIFrameID.Battle1V1Frame), 0.1f);
         }
 
         /// <summary>
