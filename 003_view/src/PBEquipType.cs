@@ -5,10 +5,10 @@ namespace view
     /// <summary>The values that the game compares its int fields with.</summary>
     public static class PBEquipType
     {
-        public const int EquipTypeArmor = 0;
-        public const int EquipTypeDecoration = 1;
-        public const int EquipTypeHeadwear = 2;
-        public const int EquipTypeWeapon = 3;
+        public const int EquipTypeWeapon = 1;
+        public const int EquipTypeArmor = 2;
+        public const int EquipTypeHeadwear = 3;
+        public const int EquipTypeDecoration = 4;
     }
 
 }

@@ -58,11 +58,30 @@ public static class PlayerInput
 	// NGUI's click: the event camera's OnClick on the object, so UIButton, UIEventListener and OnClick methods get it.
 	static string Click(string path)
 	{
-		GameObject go = GameObject.Find(path);
+		GameObject go = Find(path);
 		if (go == null)
 			return "No active object at '" + path + "'.";
 		UICamera.Notify(go, "OnClick", null);
 		return "";
+	}
+
+	// The active object at that path, as screen prints it: of several objects of one name (a list's rows), the
+	// first that holds the rest of the path.
+	static GameObject Find(string path)
+	{
+		GameObject go = null;
+		foreach (GameObject root in UnityEngine.Object.FindObjectsOfType<GameObject>())
+			if (go == null && root.transform.parent == null)
+				go = Find(root.transform, path.Split('/'), 0);
+		return go ?? GameObject.Find(path);
+	}
+
+	static GameObject Find(Transform t, string[] parts, int part)
+	{
+		GameObject found = t.name == parts[part] && t.gameObject.activeInHierarchy && part == parts.Length - 1 ? t.gameObject : null;
+		for (int i = 0; i < t.childCount && found == null && t.name == parts[part] && part < parts.Length - 1; i++)
+			found = Find(t.GetChild(i), parts, part + 1);
+		return found;
 	}
 
 	// The home scene's building of that type (a HomeBuildingType name or number), tapped. The scene is engine data,
@@ -96,7 +115,7 @@ public static class PlayerInput
 		int slash = name.LastIndexOf('/');
 		if (slash > 0)
 		{
-			GameObject parent = GameObject.Find(name.Substring(0, slash));
+			GameObject parent = Find(name.Substring(0, slash));
 			if (parent == null)
 				return "No active object at '" + name.Substring(0, slash) + "'.";
 			name = name.Substring(slash + 1);
@@ -123,7 +142,7 @@ public static class PlayerInput
 		int slash = name.LastIndexOf('/');
 		if (slash > 0)
 		{
-			GameObject parent = GameObject.Find(name.Substring(0, slash));
+			GameObject parent = Find(name.Substring(0, slash));
 			if (parent == null)
 				return "No active object at '" + name.Substring(0, slash) + "'.";
 			QuickIntMessage message = new GameObject(name.Substring(slash + 1)).AddComponent<QuickIntMessage>();

@@ -41,30 +41,13 @@ public class HeroTests
 		GameServer.LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(moreCity).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
-		// The hero screen's prefab: its fixed slots (six equips, the artifact's among them, skills, their effects).
-		Session.Slots("HeroInformation", typeof(XDataHeroInformationFrameWapper), 6);
 	}
 
-	// A prefab button that sends its GUI message with a number (QuickParamButton), tapped.
-	static void TapParamButton(string message, int value)
+	// The use button of a slot of the bag's first row (a slot shows itself a moment after the list fills it).
+	static void TapBagRow(Session s, string slot)
 	{
-		var go = new GameObject(message);
-		QuickParamButton button = go.AddComponent<QuickParamButton>();
-		button.functionName = message;
-		button._int = value;
-		button._long = value;
-		UICamera.Notify(go, "OnClick", null);
-		Object.DestroyImmediate(go);
-	}
-
-	// A row of the bag is prefab data: its slot's BagItem, shown the goods, and its use button tapped.
-	static void TapBagRow(int gid, int count, ProtoBuf.IExtensible goods)
-	{
-		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
-		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
-		BagItem row = slot.AddComponent<BagItem>();
-		row.RefreshItem(gid, count, goods);
-		row.ClickButton();
+		Assert.True(Session.Until(() => GameObject.Find("Bag(Clone)/Grid/Item0/" + slot) != null));
+		s.Do("button Bag(Clone)/Grid/Item0/" + slot + "/ClickButton");
 	}
 
 	// The frame is listed as open from the tap on, and shown (its Active run) on the next frames.
@@ -82,13 +65,12 @@ public class HeroTests
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
 
-		TapParamButton("SortBag", 0);
+		s.Do("button SortBag 0");
 		Assert.Equal(PBResortBagMessage.Category.ITEM, s.Sent(PBBaseMessage.Action.g_resortBag).resortBag.request.category);
 
-		// A row of the bag shows the gold bag, and its use button is tapped.
+		// The bag's first slot shows the gold bag, and its use button is tapped.
 		s.Reply("g_itemUse", "{ \"commonResponse\": { \"city\": { \"gold\": 1500 } }, \"response\": {} }");
-		view.PBViewItem gold = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single(i => i.id == 12);
-		TapBagRow(gold.gid, gold.count, gold);
+		TapBagRow(s, "Slot0");
 
 		Assert.Equal(12, s.Sent(PBBaseMessage.Action.g_itemUse).itemUse.request.userItemId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 1500));
@@ -104,7 +86,7 @@ public class HeroTests
 		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroItem(Clone)/Name: label \"hero_20000001\"")));
 
 		// The tap on the hero's row.
-		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
+		Assert.Equal("", s.Do("click " + HeroRow));
 		Shown(s, GUIFrameID.HeroInformationFrame);
 
 		s.Reply("PB_EVOLVE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ] } } }");
@@ -122,17 +104,14 @@ public class HeroTests
 		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", s.Do("screen"));
 	}
 
-	// The first hero row that the list shows (a row of the list's pool, made from prefab data), or none yet.
-	static HeroListItem ShownHeroRow()
-	{
-		return Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().FirstOrDefault(c => c.gameObject.activeInHierarchy);
-	}
+	// The first hero row that the list shows.
+	const string HeroRow = "HeroList(Clone)/ScrollHeros/GoPrefabItemParent/GoPrefabItem(Clone)/HeroItem(Clone)";
 
 	static void OpenHeroInfo(Session s)
 	{
 		s.Do("button ButtonHeroMsg");
-		Session.Until(() => ShownHeroRow() != null);
-		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
+		Session.Until(() => s.Do("screen").Contains(HeroRow + "/Name"));
+		Assert.Equal("", s.Do("click " + HeroRow));
 		Shown(s, GUIFrameID.HeroInformationFrame);
 	}
 
@@ -140,20 +119,17 @@ public class HeroTests
 	public void Equipment_AnEmptySlotOfTheHeroOpensTheChoice_AndTheChosenEquipIsPutOnTheHero()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2 } ] }",
+		LoginWithHeroes(s, SwordConf,
 			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001 } ] }");
 		OpenHeroInfo(s);
 
-		// The hero screen's first equip slot, empty (a slot of the prefab), tapped.
-		HeroEquipItem equipSlot = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
-		equipSlot.InitHeroEquipItem(-1, 0, 0, 0, 0);
-		UICamera.Notify(equipSlot.gameObject, "OnClick", null);
+		// The hero screen's weapon slot, empty, tapped.
+		s.Do("click " + WeaponSlot);
 		Shown(s, GUIFrameID.EquipChooseFrame);
 
-		// The choice's row of the sword sends ChooseEquip up to its screen.
+		// The button of the choice's row of the sword sends ChooseEquip up to its screen.
 		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
-		view.PBViewEquip sword = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single();
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(sword));
+		s.Do("button EquipChoose(Clone)/List/Row0/Item0/ClickButton");
 
 		PBEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
 		Assert.Equal(701, request.equipId);
@@ -208,6 +184,7 @@ public class HeroTests
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single().heroId == 501));
 	}
 
+	static void Dump(Transform t, string ind) { System.Console.WriteLine("DUMP " + ind + t.name + " " + t.gameObject.activeSelf + " " + string.Join(",", t.GetComponents<Component>().Select(c => c.GetType().Name))); for (int i = 0; i < t.childCount; i++) Dump(t.GetChild(i), ind + "  "); }
 	static T Slot<T>(GUIFrame frame, string prefab) where T : Component
 	{
 		var go = (GameObject)Object.Instantiate(Resources.Load(prefab));
@@ -271,16 +248,14 @@ public class HeroTests
 		Assert.Contains("GemAcquireStatck(Clone)/gemItemFrame/countLabel: label \"1\"", s.Do("screen"));
 	}
 
-	const string WornSword = "{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
-	const string SwordConf = "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] } }";
+	const string WornSword = "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"weaponId\": 701 } ], \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
+	const string WeaponSlot = "HeroInformation(Clone)/InfoPanel/bg/hero/HeroEquip/Weapon";
+	const string SwordConf = "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"type\": 1, \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] } }";
 
-	// The hero's weapon slot (prefab data) holds the sword: its tap opens the sword's screen.
+	// The hero's weapon slot holds the sword: its tap opens the sword's screen.
 	static void OpenWornSword(Session s)
 	{
-		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
-		weapon.Pos = 1;
-		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
-		UICamera.Notify(weapon.gameObject, "OnClick", null);
+		s.Do("click " + WeaponSlot);
 		Shown(s, GUIFrameID.EquipInformationFrame);
 	}
 
@@ -352,8 +327,7 @@ public class HeroTests
 		// The refine screen's choice lists the spare swords; the row of the spare one sends ChooseEquip up.
 		s.Do("click EquipRefine(Clone)/ButtonChoose");
 		Shown(s, GUIFrameID.EquipChooseFrame);
-		view.PBViewEquip spare = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single(e => e.id == 702);
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(spare));
+		s.Do("button EquipChoose(Clone)/List/Row0/Item0/ClickButton");
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
 
 		s.Reply("g_equipLegendUpgrade", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"legend\": 1 } ] } } }");
@@ -438,8 +412,9 @@ public class HeroTests
 		Shown(s, GUIFrameID.BagFrame);
 
 		s.Reply("g_synthesisEquip", "{ \"commonResponse\": { \"create\": { \"equips\": [ { \"id\": 703, \"gid\": 13000001 } ] } }, \"response\": { \"id\": 703 } }");
-		view.PBViewEquipFragment fragments = App.Game.DataSysMgr.DataSysUser.ViewUser.equipFragments.Single();
-		TapBagRow(fragments.gid, fragments.count, fragments);
+		// The fragments' tab.
+		s.Do("button Bag(Clone)/OnClickFilterButton 3");
+		TapBagRow(s, "Slot0");
 
 		Assert.Equal(13500001, s.Sent(PBBaseMessage.Action.g_synthesisEquip).synthesisEquip.request.gid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Any(e => e.id == 703)));
@@ -555,13 +530,12 @@ public class HeroTests
 			"{ \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 2 } ] }");
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
-		view.PBViewItem voucher = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
-		TapBagRow(voucher.gid, voucher.count, voucher);
+		TapBagRow(s, "Slot0");
 
 		// Its use opens the hero list for the exp; a tap on the hero's card feeds it one.
 		Shown(s, GUIFrameID.HeroListFrame);
-		Assert.True(Session.Until(() => ShownHeroRow() != null));
-		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
+		Assert.True(Session.Until(() => s.Do("screen").Contains(HeroRow + "/Name")));
+		s.Do("click " + HeroRow);
 		Assert.Equal(60, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().xp);
 
 		s.Reply("g_itemUse", "{ \"commonResponse\": { \"update\": { \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 1 } ] } } }");
@@ -580,7 +554,7 @@ public class HeroTests
 		using var s = new Session();
 		LoginWithHeroes(s, "{ \"globalConf\": { \"heroStarLevel\": 10 }, \"items\": [ { \"gid\": 18000003, \"type\": 1, \"nameId\": \"item_box\", \"boxGid\": 18000004, \"canUse\": true }, { \"gid\": 18000004, \"nameId\": \"item_key\" } ], "
 			+ SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"gemSlot\": 1,").TrimStart('{'),
-			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ], \"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ], " + WornSword.TrimStart('{'));
+			WornSword.Replace("\"star\": 1,", "\"star\": 1, \"upgrade\": 1,").Replace("\"heroes\"", "\"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ], \"heroes\""));
 		OpenHeroInfo(s);
 
 		// Its next evolution needs level 5 (evolveLevel[1]); the hero is level 1.
@@ -600,8 +574,7 @@ public class HeroTests
 
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
-		view.PBViewItem box = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
-		TapBagRow(box.gid, box.count, box);
+		TapBagRow(s, "Slot0");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_531\"", s.Do("screen"));
 		// An altar with nothing chosen sacrifices nothing.
