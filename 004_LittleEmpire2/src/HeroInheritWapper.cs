@@ -61,10 +61,16 @@ public class HeroInheritWapper : MonoBehaviour
     }
 
     /// <summary>
-    /// After the inheritance: the receiving hero and the list again, from the reply's data.
+    /// After the inheritance: the receiving hero and the list again, from the reply's data; the passed hero is
+    /// gone, so none is chosen.
     /// </summary>
     void RefreshRewards()
     {
+        HeroInheritFrame.inheritID = 0;
+        NewHeroName.GetComponent<UILabel>().text = string.Empty;
+        NewLevel.GetComponent<UILabel>().text = string.Empty;
+        Quality.spriteName = string.Empty;
+        newHerpPic.GetComponent<UISprite>().spriteName = string.Empty;
         InitHero(HeroInheritFrame.heroID);
     }
 

@@ -165,17 +165,16 @@ public class HeroTests
 	public void Artifacts_TheHerosArtifactSlotOpensTheWearList_AndWearingSendsTheArtifactForThatSlot()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 1, \"maxLevel\": 10 } ] }",
+		LoginWithHeroes(s, "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 3, \"maxLevel\": 10 } ] }",
 			"{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001 } ] }");
 		OpenHeroInfo(s);
-		s.Do("button OnArtifactClickMsg");
+		s.Do("click HeroInformation(Clone)/InfoPanel/bg/hero/HeroEquip/Artifact");
 		Shown(s, GUIFrameID.ArtifactWearFrame);
 
-		// A cell of the list's row (prefab data) shows the artifact for this hero; its wear button is tapped.
+		// The first cell of the list's row shows the artifact for this hero; its wear button is tapped.
 		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 } ] } } }");
-		ArtifactListItem item = Slot<ArtifactListItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWearFrame), "ArtifactListItem");
-		item.SetDataImpl(App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(), false, 501);
-		item.OnWearBtn();
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ArtifactWear(Clone)/List/Row0/Cell(Clone)/")));
+		s.Do("button ArtifactWear(Clone)/List/Row0/Cell(Clone)/OnWearBtn");
 
 		PBEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
 		Assert.Equal(801, request.equipId);
@@ -363,9 +362,8 @@ public class HeroTests
 	// The altar is a home building (scene data): its building's tap opens the altar's screen.
 	static void OpenAltar(Session s)
 	{
-		// Its prefab's six hero slots with their close buttons, and six equip slots.
-		Session.Slots("HeroAltar", typeof(XDataHeroAltarFrameWrapper), 6);
-		TapBuilding(s, HomeBuildingType.HeroAltar, GUIFrameID.HeroAltarFrame);
+		s.Do("building HeroAltar");
+		Shown(s, GUIFrameID.HeroAltarFrame);
 	}
 
 	[Fact]
@@ -390,11 +388,10 @@ public class HeroTests
 		LoginWithHeroes(s, SwordConf, WornSword.Replace("} ] }", "}, { \"id\": 702, \"gid\": 13000001 } ] }"));
 		OpenAltar(s);
 
-		// The altar's equip tab: its auto choice and decompose buttons (prefab data) call the screen's own functions.
-		GUIFrame altar = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroAltarFrame);
-		altar.CallWapperFunction("OnAutoSelect");
+		// The altar's equip tab: its auto choice and decompose buttons call the screen's own functions.
+		s.Do("button HeroAltar(Clone)/OnAutoSelect");
 		s.Reply("g_equipDecompose", "{ \"commonResponse\": { \"delete\": { \"equips\": [ { \"id\": 702, \"gid\": 13000001 } ] } }, \"response\": { \"rewards\": [ { \"type\": 2, \"count\": 5 } ] } }");
-		altar.CallWapperFunction("OnDecompose");
+		s.Do("button HeroAltar(Clone)/OnDecompose");
 
 		// The worn sword stays; the spare one goes, its count sent as 0.
 		Assert.Equal(new long[] { 702, 13000001, 0 }, s.Sent(PBBaseMessage.Action.g_equipDecompose).equipDecompose.request.idList);
@@ -427,12 +424,11 @@ public class HeroTests
 		+ "\"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"artifactId\": 801 } ] }";
 
 	// The hero's artifact slot shows its worn artifact's screen.
-	static GUIFrame OpenWornArtifact(Session s)
+	static void OpenWornArtifact(Session s)
 	{
 		OpenHeroInfo(s);
-		s.Do("button OnArtifactClickMsg");
+		s.Do("click HeroInformation(Clone)/InfoPanel/bg/hero/HeroEquip/Artifact");
 		Shown(s, GUIFrameID.ArtifactInfoFrame);
-		return App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactInfoFrame);
 	}
 
 	[Fact]
@@ -440,20 +436,18 @@ public class HeroTests
 	{
 		using var s = new Session();
 		LoginWithHeroes(s, ArtifactConf, WornArtifact);
-		// The enhance screen's prefab: six slots for the chosen artifacts, and the effects' labels.
-		Session.Slots("ArtifactEnhance", typeof(XDataArtifactEnhanceFrameWrapper), 6);
-		// Its enhance, auto choice and enhance buttons (prefab data) call the screens' own functions.
-		OpenWornArtifact(s).CallWapperFunction("OnEnhanceButton");
+		// Its enhance, auto choice and enhance buttons call the screens' own functions.
+		OpenWornArtifact(s);
+		s.Do("button ArtifactInfo(Clone)/OnEnhanceButton");
 		Shown(s, GUIFrameID.ArtifactEnhanceFrame);
-		GUIFrame enhance = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEnhanceFrame);
 		// Nothing chosen to feed it: the game's message, and nothing sent.
-		enhance.CallWapperFunction("OnEnhance");
+		s.Do("button ArtifactEnhance(Clone)/OnEnhance");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_327\"", s.Do("screen"));
 		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ARTIFACT_ENHANCE);
-		enhance.CallWapperFunction("OnAutoSelect");
+		s.Do("button ArtifactEnhance(Clone)/OnAutoSelect");
 		s.Reply("ARTIFACT_ENHANCE", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"level\": 1 } ] } } }");
-		enhance.CallWapperFunction("OnEnhance");
+		s.Do("button ArtifactEnhance(Clone)/OnEnhance");
 
 		PBArtifactEnhanceMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_ENHANCE).artifactEnhance.request;
 		Assert.Equal(new long[] { 802 }, request.artifacts);
@@ -471,11 +465,12 @@ public class HeroTests
 		LoginWithHeroes(s, ArtifactConf.Replace("\"quality\": 2,", "\"quality\": 4, \"starConf\": [ { \"gold\": 10, \"materials\": [ 31000001, 1 ] }, { \"gold\": 20 }, {} ],")
 			.Replace("\"artExpConf\"", "\"attributeConfs\": [ { \"gid\": 1, \"attr\": \"attack\", \"nameId\": \"attr_attack\" } ], "
 				+ "\"artStarAttributes\": [ { \"gid\": 1, \"nameId\": \"star_attack\", \"ability\": \"attack\", \"abilityValue\": 5 } ], \"artExpConf\""), WornArtifact);
-		OpenWornArtifact(s).CallWapperFunction("OnEvolveClick");
+		OpenWornArtifact(s);
+		s.Do("button ArtifactInfo(Clone)/OnEvolveClick");
 		Shown(s, GUIFrameID.ArtifactEvolveFrame);
 
 		s.Reply("ARTIFACT_STAR_LEVEL_UP", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 1 ] } ] } } }");
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEvolveFrame).CallWapperFunction("OnEvolveClick");
+		s.Do("button ArtifactEvolve(Clone)/OnEvolveClick");
 		PBArtifactStarLevelUpMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_STAR_LEVEL_UP).artifactStarLevelUp.request;
 		Assert.Equal(801, request.artId);
 		Assert.Equal(new long[] { 802 }, request.materialId);
@@ -493,9 +488,9 @@ public class HeroTests
 		// The artifact altar is a home building: its tap opens the synthesis screen.
 		TapBuilding(s, HomeBuildingType.ArtFact, GUIFrameID.ArtifactSynthesisFrame);
 
-		// Its combine button (prefab data) calls the screen's own function.
+		// Its combine button calls the screen's own function.
 		s.Reply("PB_SYNTHESIS_ARTIFACT", "{ \"commonResponse\": { \"create\": { \"artfacts\": [ { \"id\": 803, \"gid\": 31000001 } ] } } }");
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactSynthesisFrame).CallWapperFunction("SynthesisArtifact");
+		s.Do("button ArtifactSynthesis(Clone)/SynthesisArtifact");
 		Assert.Equal(31000001, s.Sent(PBBaseMessage.Action.PB_SYNTHESIS_ARTIFACT).synthesisArtifact.request.gid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Any(a => a.id == 803)));
 		s.Do("frames 20");
@@ -583,7 +578,7 @@ public class HeroTests
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_429\"", s.Do("screen"));
 		// Nor does it decompose nothing.
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroAltarFrame).CallWapperFunction("OnDecompose");
+		s.Do("button HeroAltar(Clone)/OnDecompose");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_1040\"", s.Do("screen"));
 
@@ -661,19 +656,16 @@ public class HeroTests
 			+ "{ \"destinyLevel\": 2, \"nameId\": \"fate_2\", \"quality\": 2 }, { \"destinyLevel\": 3, \"nameId\": \"fate_3\", \"quality\": 3 } ] }",
 			"{ \"destiny\": { \"level\": 0, \"battleStar\": 3 } }");
 		OpenHeroInfo(s);
-		// The three stars are the screen's prefab data.
-		Session.Slots("Fate", typeof(XDataFateFrameWrapper), 3);
 		s.Do("button OnFateClick");
 		Shown(s, GUIFrameID.FateFrame);
-		FateFrameWrapper wrapper = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FateFrame).Root.GetComponent<FateFrameWrapper>();
 		string shown = s.Do("screen");
 		Assert.Contains("FateAttrLabel: label \"attr_attack\"", shown);
 		Assert.Contains("FateAttrValueLabel: label \"+7\"", shown);
-		Assert.Contains("FateItems1/Name: label \"fate_1\"", shown);
+		Assert.Contains("Fates/Star1/Name: label \"fate_1\"", shown);
 
 		// The current star (the middle one) is tapped: the user holds its stars and gold.
 		s.Reply("PB_DESTINY_UPGRADE", "{ \"commonResponse\": { \"city\": { \"gold\": 950, \"destiny\": { \"level\": 1, \"battleStar\": 1 } } } }");
-		UICamera.Notify(wrapper.FateItems[1], "OnClick", null);
+		s.Do("click Fate(Clone)/Fates/Star1");
 		Assert.Equal(1, s.Sent(PBBaseMessage.Action.PB_DESTINY_UPGRADE).destinyUpgrade.request.nextLevel);
 		// The reply's city is applied; the star's light flies, and the screen is drawn again from the new level.
 		Assert.True(Session.Until(() => s.Do("screen").Contains("ActivedFateCount: label \"1\"")));
@@ -687,8 +679,6 @@ public class HeroTests
 		LoginWithHeroes(s, "{}", "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1 }, { \"id\": 502, \"gid\": 22000004, \"level\": 4, \"star\": 1 } ] }");
 		s.Do("button ButtonHeroMsg");
 		Shown(s, GUIFrameID.HeroListFrame);
-		// The list's row is prefab data: its template holds the row's script.
-		((GameObject)Resources.Load("Frame/HeroInherit")).GetComponent<XDataHeroInheritWapper>().HeroItem.AddComponent<XDataHeroInheritItem>();
 		s.Do("button HeroListInherit 501");
 		Shown(s, GUIFrameID.HeroInheritFrame);
 		string shown = s.Do("screen");
@@ -697,7 +687,7 @@ public class HeroTests
 		Assert.Contains("HeroInherit(Clone)/Grid/HeroItem(Clone)/Name: label \"hero_22000004\"", shown);
 
 		// The other hero's row is chosen, and the confirm button passes its progress on.
-		s.Do("button SelectHeroInInherit 502");
+		s.Do("click HeroInherit(Clone)/Grid/HeroItem(Clone)");
 		s.Do("frames 3");
 		Assert.Contains("HeroInherit(Clone)/NewLevel: label \"Lv.5\"", s.Do("screen"));
 		s.Reply("PB_PROMOTE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 4, \"star\": 1 } ] }, \"delete\": { \"heroes\": [ { \"id\": 502 } ] } } }");
@@ -706,9 +696,14 @@ public class HeroTests
 		Assert.Equal(501, request.target);
 		Assert.Equal(502, request.source);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroInherit(Clone)/OldLevel: label \"Lv.5\"")));
-		// The passed hero is gone from the user and from the list.
+		// The passed hero is gone from the user, from the list and from the choice: confirming again sends nothing.
 		Assert.Equal(501, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().id);
 		Assert.DoesNotContain("Grid/HeroItem(Clone)", s.Do("screen"));
+		Assert.DoesNotContain("HeroInherit(Clone)/NewLevel: label", s.Do("screen"));
+		s.Do("button StartHeroInherit");
+		s.Do("frames 10");
+		lock (s.Server.Received)
+			Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.PB_PROMOTE_HERO);
 	}
 
 	[Fact]
@@ -777,13 +772,14 @@ public class HeroTests
 				+ "\"artStarAttributes\": [ { \"gid\": 1, \"nameId\": \"star_attack\", \"ability\": \"attack\", \"abilityValue\": 5 }, "
 				+ "{ \"gid\": 2, \"nameId\": \"star_hp\", \"ability\": \"hp\", \"abilityValue\": 9 } ], \"artExpConf\""),
 			WornArtifact.Replace("\"heroId\": 501 }", "\"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 1 ] }"));
-		OpenWornArtifact(s).CallWapperFunction("OnWashClick");
+		OpenWornArtifact(s);
+		s.Do("button ArtifactInfo(Clone)/OnWashClick");
 		Shown(s, GUIFrameID.ArtifactWashFrame);
 		Assert.Contains("AttrGrid/BasicAttri/AttrName: label \"attr_attack\"", s.Do("screen"));
 		Assert.Contains("GoldWashNum: label \"30\"", s.Do("screen"));
 
 		s.Reply("ARTIFACT_STAR_ATTR_RANDOM", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 2 ] } ] } } }");
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWashFrame).CallWapperFunction("OnGoldWash");
+		s.Do("button ArtifactWash(Clone)/OnGoldWash");
 		PBArtifactStarAttrRandomMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_STAR_ATTR_RANDOM).artifactStarAttrRandom.request;
 		Assert.Equal(801, request.artId);
 		Assert.Equal(1, request.starLevel);

@@ -6,7 +6,7 @@ namespace LittleEmpire2.Base.InfiniteList
 {
     /// <summary>
     /// A list built from data: one copy of itemPrefab under table for each entry of the data list,
-    /// each told its entry through InitiateByData.
+    /// each told its entry through InitiateByData (or PushData, as the artifact and mail rows take it).
     /// </summary>
     public class InfiniteListPopulator : MonoBehaviour
     {
@@ -67,6 +67,7 @@ namespace LittleEmpire2.Base.InfiniteList
                 int dataIndex = i;
                 UIEventListener.Get(item).onClick = go => OnItemClicked(dataIndex);
                 item.SendMessage("InitiateByData", dataList[i], SendMessageOptions.DontRequireReceiver);
+                item.SendMessage("PushData", dataList[i], SendMessageOptions.DontRequireReceiver);
             }
             if (table != null)
             {
@@ -88,6 +89,7 @@ namespace LittleEmpire2.Base.InfiniteList
             if (item >= 0 && item < items.Count && items[item] != null)
             {
                 items[item].SendMessage("InitiateByData", data, SendMessageOptions.DontRequireReceiver);
+                items[item].SendMessage("PushData", data, SendMessageOptions.DontRequireReceiver);
             }
         }
 
