@@ -183,23 +183,16 @@ public class HeroTests
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single().heroId == 501));
 	}
 
-	static void Dump(Transform t, string ind) { System.Console.WriteLine("DUMP " + ind + t.name + " " + t.gameObject.activeSelf + " " + string.Join(",", t.GetComponents<Component>().Select(c => c.GetType().Name))); for (int i = 0; i < t.childCount; i++) Dump(t.GetChild(i), ind + "  "); }
-	static T Slot<T>(GUIFrame frame, string prefab) where T : Component
-	{
-		var go = (GameObject)Object.Instantiate(Resources.Load(prefab));
-		go.transform.SetParent(frame.Root.transform, false);
-		return go.AddComponent<T>();
-	}
-
 	// The config of the red gem (the start of a conf to lay in before another key).
 	const string RedGem = "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], ";
 
-	// The equip screen's first gem slot (prefab data), for the red gem in that state, tapped.
+	// The equip screen's first gem slot, tapped. Its gem and state are the screen's code's to give, which the
+	// first commit lacks (the README says so): here the red gem in that state.
 	static void TapGemSlot(Session s, XDataGemInlayItem.EGemSoltCurState state, int opens)
 	{
-		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
-		gemSlot.Init(14000001, 0, state);
-		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
+		const string gemSlot = "EquipInformation(Clone)/Camera/Anchor/Panel/touxiang/GemParent/Gem0";
+		GameObject.Find(gemSlot).GetComponent<GemInlayItem>().Init(14000001, 0, state);
+		s.Do("click " + gemSlot);
 		Shown(s, opens);
 	}
 
@@ -486,7 +479,8 @@ public class HeroTests
 			.Replace("\"artExpConf\"", "\"artiFragments\": [ { \"gid\": 31500001, \"nameId\": \"art_frag\", \"synthesisArtifactGid\": 31000001 } ], \"artExpConf\""),
 			"{ \"hasArtifactFragment\": true, \"heroArtFragments\": [ { \"gid\": 31500001, \"count\": 1 } ] }");
 		// The artifact altar is a home building: its tap opens the synthesis screen.
-		TapBuilding(s, HomeBuildingType.ArtFact, GUIFrameID.ArtifactSynthesisFrame);
+		s.Do("building ArtFact");
+		Shown(s, GUIFrameID.ArtifactSynthesisFrame);
 
 		// Its combine button calls the screen's own function.
 		s.Reply("PB_SYNTHESIS_ARTIFACT", "{ \"commonResponse\": { \"create\": { \"artfacts\": [ { \"id\": 803, \"gid\": 31000001 } ] } } }");
@@ -601,15 +595,6 @@ public class HeroTests
 	static readonly string ThirdHero = "{ \"newWarriorConf\": { \"warriors\": [ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid)))
 		+ " ] }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], ";
 
-	// A home building (scene data) of that type, tapped: it opens its screen.
-	static void TapBuilding(Session s, HomeBuildingType type, int opens)
-	{
-		var building = new GameObject(type.ToString());
-		building.AddComponent<HomeBuildingData>().Type = type;
-		UICamera.Notify(building, "OnClick", null);
-		Shown(s, opens);
-	}
-
 	[Fact]
 	public void Souls_ASoulWithEnoughFragmentsInTheListRecruitsItsHero()
 	{
@@ -716,7 +701,8 @@ public class HeroTests
 			+ "{ \"level\": 1, \"maxDailyCount\": 1, \"cost\": { \"type\": 98000002, \"count\": 30 }, \"tenCost\": { \"type\": 98000002, \"count\": 270 } } ] }",
 			"{ \"tavern\": {} }");
 		// The tavern is a home building: its tap opens the recruit screen.
-		TapBuilding(s, HomeBuildingType.HeroTavern, GUIFrameID.BistroFrame);
+		s.Do("building HeroTavern");
+		Shown(s, GUIFrameID.BistroFrame);
 
 		s.Reply("PB_RECRUIT_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ], \"chartHeroGid\": [ 20000002 ] } }, \"response\": { \"rewards\": [ { \"type\": 20000002, \"count\": 1 } ] } }");
 		s.Do("button GoldChestOne");
@@ -725,7 +711,16 @@ public class HeroTests
 		Shown(s, GUIFrameID.BistroLotteryOneFrame);
 		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneActiveFrame));
 
-		// Leaving the tavern shows the runes that the new hero opened: one row of the list (its rows are prefab data).
+		// A second draw, once the first one's screen is closed, shows its own reward.
+		Assert.True(Session.Until(() => GameObject.Find("BistroLotteryOne(Clone)/BtnClose") != null));
+		s.Do("click BistroLotteryOne(Clone)/BtnClose");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryOneFrame)));
+		s.Reply("PB_RECRUIT_HERO", "{ \"commonResponse\": { \"update\": { \"items\": [ { \"id\": 12, \"gid\": 18000002, \"count\": 2 } ] } }, \"response\": { \"rewards\": [ { \"type\": 18000002, \"count\": 1 } ] } }");
+		s.Do("button GoldChestOne");
+		Shown(s, GUIFrameID.BistroLotteryOneFrame);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("BistroLotteryOne(Clone)/GoReward/NameText: label \"item_gold\"")));
+
+		// Leaving the tavern shows the runes that the new hero opened: one row of the list.
 		s.Do("button CloseHeroRecruit");
 		Shown(s, GUIFrameID.RuneActiveFrame);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame)));

@@ -5,7 +5,7 @@ namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
     /// Base of every screen. GUIFrameID builds one per id; GUIFrameMgr loads it (TestLoad), stacks it
-    /// (SetDepth, SetPosition) and shows or hides it (Active, DeActive). The prefab root carries the
+    /// (SetDepth, SetPosition) and shows or closes it (Active, DeActive). The prefab root carries the
     /// screen's wrapper, which CallWapperFunction reaches by method name.
     /// </summary>
     public class GUIFrame
@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.UI
         public GUIFrameID.GUIFrameConf FrameConf { get; set; }
 
         /// <summary>
-        /// Loads the prefab once, translates its "i#" labels and binds the screen's wrapper. The
+        /// Loads the prefab once while the screen stands, translates its "i#" labels and binds the screen's wrapper. The
         /// root stays hidden until Active.
         /// </summary>
         public void TestLoad()
@@ -176,12 +176,17 @@ namespace LittleEmpire2.GameLogic.UI
             }
         }
 
+        /// <summary>
+        /// A closed screen goes, as its wrappers' OnDestroy expect: it is loaded anew when it opens again.
+        /// </summary>
         public virtual void DeActive()
         {
             isActive = false;
             if (root != null)
             {
                 root.SetActive(false);
+                UnityEngine.Object.Destroy(root);
+                root = null;
             }
         }
 
