@@ -151,9 +151,8 @@ public class HeroTests
 
 		// The rune's item sends ChooseRune up to its screen, whose confirm button sends the choice.
 		s.Reply("PB_EQUIP_RUNE", "{ \"commonResponse\": { \"city\": { \"hasUserRune\": true, \"runes\": [ 27000001 ] } } }");
-		GUIFrame choice = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneChooseFrame);
-		choice.CallWapperFunction("ChooseRune", 27000001);
-		choice.CallWapperFunction("ConfirmRunChoose");
+		s.Do("button RuneChoose(Clone)/ChooseRune 27000001");
+		s.Do("button RuneChoose(Clone)/ConfirmRunChoose");
 
 		Assert.Equal(new[] { 27000001 }, s.Sent(PBBaseMessage.Action.PB_EQUIP_RUNE).equipRune.request.runeGid);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
@@ -606,8 +605,7 @@ public class HeroTests
 		Assert.True(Session.Until(() => s.Do("screen").Contains("SoulItem0/Name: label \"hero_20000002\"")));
 
 		s.Reply("PB_CONVERT_SOUL_TO_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ] } } }");
-		var soul = (HeroImprintItem)Object.FindObjectsOfType(typeof(HeroImprintItem)).First(c => ((Component)c).gameObject.activeInHierarchy);
-		UICamera.Notify(soul.gameObject, "OnClick", null);
+		s.Do("click HeroList(Clone)/ScrollHeros/GoPrefabItemParent/GoPrefabItem(Clone)/SoulItem0");
 
 		Assert.Equal(28000002, s.Sent(PBBaseMessage.Action.PB_CONVERT_SOUL_TO_HERO).convertSoulToHero.request.soulGid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Any(h => h.id == 502)));
