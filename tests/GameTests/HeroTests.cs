@@ -46,7 +46,7 @@ public class HeroTests
 	// The use button of a slot of the bag's first row (a slot shows itself a moment after the list fills it).
 	static void TapBagRow(Session s, string slot)
 	{
-		Assert.True(Session.Until(() => GameObject.Find("Bag(Clone)/Grid/Item0/" + slot) != null));
+		Assert.True(Session.Until(() => s.Do("screen").Contains("Bag(Clone)/Grid/Item0/" + slot + "/")));
 		s.Do("button Bag(Clone)/Grid/Item0/" + slot + "/ClickButton");
 	}
 
