@@ -41,30 +41,13 @@ public class HeroTests
 		GameServer.LayOver(login["commonResponse"]["city"].AsObject(), JsonNode.Parse(moreCity).AsObject());
 		s.Reply("ACTION_LOGIN", login.ToJsonString());
 		s.Login();
-		// The hero screen's prefab: its fixed slots (six equips, the artifact's among them, skills, their effects).
-		Session.Slots("HeroInformation", typeof(XDataHeroInformationFrameWapper), 6);
 	}
 
-	// A prefab button that sends its GUI message with a number (QuickParamButton), tapped.
-	static void TapParamButton(string message, int value)
+	// The use button of a slot of the bag's first row (a slot shows itself a moment after the list fills it).
+	static void TapBagRow(Session s, string slot)
 	{
-		var go = new GameObject(message);
-		QuickParamButton button = go.AddComponent<QuickParamButton>();
-		button.functionName = message;
-		button._int = value;
-		button._long = value;
-		UICamera.Notify(go, "OnClick", null);
-		Object.DestroyImmediate(go);
-	}
-
-	// A row of the bag is prefab data: its slot's BagItem, shown the goods, and its use button tapped.
-	static void TapBagRow(int gid, int count, ProtoBuf.IExtensible goods)
-	{
-		var slot = (GameObject)Object.Instantiate(Resources.Load("BagItem"));
-		slot.transform.SetParent(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BagFrame).Root.transform.Find("Grid/Item0"), false);
-		BagItem row = slot.AddComponent<BagItem>();
-		row.RefreshItem(gid, count, goods);
-		row.ClickButton();
+		Assert.True(Session.Until(() => s.Do("screen").Contains("Bag(Clone)/Grid/Item0/" + slot + "/")));
+		s.Do("button Bag(Clone)/Grid/Item0/" + slot + "/ClickButton");
 	}
 
 	// The frame is listed as open from the tap on, and shown (its Active run) on the next frames.
@@ -82,13 +65,12 @@ public class HeroTests
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
 
-		TapParamButton("SortBag", 0);
+		s.Do("button SortBag 0");
 		Assert.Equal(PBResortBagMessage.Category.ITEM, s.Sent(PBBaseMessage.Action.g_resortBag).resortBag.request.category);
 
-		// A row of the bag shows the gold bag, and its use button is tapped.
+		// The bag's first slot shows the gold bag, and its use button is tapped.
 		s.Reply("g_itemUse", "{ \"commonResponse\": { \"city\": { \"gold\": 1500 } }, \"response\": {} }");
-		view.PBViewItem gold = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single(i => i.id == 12);
-		TapBagRow(gold.gid, gold.count, gold);
+		TapBagRow(s, "Slot0");
 
 		Assert.Equal(12, s.Sent(PBBaseMessage.Action.g_itemUse).itemUse.request.userItemId);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gold == 1500));
@@ -104,7 +86,7 @@ public class HeroTests
 		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroItem(Clone)/Name: label \"hero_20000001\"")));
 
 		// The tap on the hero's row.
-		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
+		Assert.Equal("", s.Do("click " + HeroRow));
 		Shown(s, GUIFrameID.HeroInformationFrame);
 
 		s.Reply("PB_EVOLVE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ] } } }");
@@ -122,17 +104,14 @@ public class HeroTests
 		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", s.Do("screen"));
 	}
 
-	// The first hero row that the list shows (a row of the list's pool, made from prefab data), or none yet.
-	static HeroListItem ShownHeroRow()
-	{
-		return Object.FindObjectsOfType(typeof(HeroListItem)).Cast<HeroListItem>().FirstOrDefault(c => c.gameObject.activeInHierarchy);
-	}
+	// The first hero row that the list shows.
+	const string HeroRow = "HeroList(Clone)/ScrollHeros/GoPrefabItemParent/GoPrefabItem(Clone)/HeroItem(Clone)";
 
 	static void OpenHeroInfo(Session s)
 	{
 		s.Do("button ButtonHeroMsg");
-		Session.Until(() => ShownHeroRow() != null);
-		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
+		Session.Until(() => s.Do("screen").Contains(HeroRow + "/Name"));
+		Assert.Equal("", s.Do("click " + HeroRow));
 		Shown(s, GUIFrameID.HeroInformationFrame);
 	}
 
@@ -140,20 +119,17 @@ public class HeroTests
 	public void Equipment_AnEmptySlotOfTheHeroOpensTheChoice_AndTheChosenEquipIsPutOnTheHero()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2 } ] }",
+		LoginWithHeroes(s, SwordConf,
 			"{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001 } ] }");
 		OpenHeroInfo(s);
 
-		// The hero screen's first equip slot, empty (a slot of the prefab), tapped.
-		HeroEquipItem equipSlot = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
-		equipSlot.InitHeroEquipItem(-1, 0, 0, 0, 0);
-		UICamera.Notify(equipSlot.gameObject, "OnClick", null);
+		// The hero screen's weapon slot, empty, tapped.
+		s.Do("click " + WeaponSlot);
 		Shown(s, GUIFrameID.EquipChooseFrame);
 
-		// The choice's row of the sword sends ChooseEquip up to its screen.
+		// The button of the choice's row of the sword sends ChooseEquip up to its screen.
 		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
-		view.PBViewEquip sword = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single();
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(sword));
+		s.Do("button EquipChoose(Clone)/List/Row0/Item0/ClickButton");
 
 		PBEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
 		Assert.Equal(701, request.equipId);
@@ -175,9 +151,8 @@ public class HeroTests
 
 		// The rune's item sends ChooseRune up to its screen, whose confirm button sends the choice.
 		s.Reply("PB_EQUIP_RUNE", "{ \"commonResponse\": { \"city\": { \"hasUserRune\": true, \"runes\": [ 27000001 ] } } }");
-		GUIFrame choice = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneChooseFrame);
-		choice.CallWapperFunction("ChooseRune", 27000001);
-		choice.CallWapperFunction("ConfirmRunChoose");
+		s.Do("button RuneChoose(Clone)/ChooseRune 27000001");
+		s.Do("button RuneChoose(Clone)/ConfirmRunChoose");
 
 		Assert.Equal(new[] { 27000001 }, s.Sent(PBBaseMessage.Action.PB_EQUIP_RUNE).equipRune.request.runeGid);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
@@ -189,17 +164,16 @@ public class HeroTests
 	public void Artifacts_TheHerosArtifactSlotOpensTheWearList_AndWearingSendsTheArtifactForThatSlot()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 1, \"maxLevel\": 10 } ] }",
+		LoginWithHeroes(s, "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 3, \"maxLevel\": 10 } ] }",
 			"{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001 } ] }");
 		OpenHeroInfo(s);
-		s.Do("button OnArtifactClickMsg");
+		s.Do("click HeroInformation(Clone)/InfoPanel/bg/hero/HeroEquip/Artifact");
 		Shown(s, GUIFrameID.ArtifactWearFrame);
 
-		// A cell of the list's row (prefab data) shows the artifact for this hero; its wear button is tapped.
+		// The first cell of the list's row shows the artifact for this hero; its wear button is tapped.
 		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 } ] } } }");
-		ArtifactListItem item = Slot<ArtifactListItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWearFrame), "ArtifactListItem");
-		item.SetDataImpl(App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(), false, 501);
-		item.OnWearBtn();
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ArtifactWear(Clone)/List/Row0/Cell(Clone)/")));
+		s.Do("button ArtifactWear(Clone)/List/Row0/Cell(Clone)/OnWearBtn");
 
 		PBEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
 		Assert.Equal(801, request.equipId);
@@ -208,22 +182,16 @@ public class HeroTests
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single().heroId == 501));
 	}
 
-	static T Slot<T>(GUIFrame frame, string prefab) where T : Component
-	{
-		var go = (GameObject)Object.Instantiate(Resources.Load(prefab));
-		go.transform.SetParent(frame.Root.transform, false);
-		return go.AddComponent<T>();
-	}
-
 	// The config of the red gem (the start of a conf to lay in before another key).
 	const string RedGem = "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], ";
 
-	// The equip screen's first gem slot (prefab data), for the red gem in that state, tapped.
+	// The equip screen's first gem slot, tapped. Its gem and state are the screen's code's to give, which the
+	// first commit lacks (the README says so): here the red gem in that state.
 	static void TapGemSlot(Session s, XDataGemInlayItem.EGemSoltCurState state, int opens)
 	{
-		GemInlayItem gemSlot = Slot<GemInlayItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame), "GemInlayItem");
-		gemSlot.Init(14000001, 0, state);
-		UICamera.Notify(gemSlot.gameObject, "OnClick", null);
+		const string gemSlot = "EquipInformation(Clone)/Camera/Anchor/Panel/touxiang/GemParent/Gem0";
+		GameObject.Find(gemSlot).GetComponent<GemInlayItem>().Init(14000001, 0, state);
+		s.Do("click " + gemSlot);
 		Shown(s, opens);
 	}
 
@@ -271,16 +239,14 @@ public class HeroTests
 		Assert.Contains("GemAcquireStatck(Clone)/gemItemFrame/countLabel: label \"1\"", s.Do("screen"));
 	}
 
-	const string WornSword = "{ \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
-	const string SwordConf = "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] } }";
+	const string WornSword = "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"weaponId\": 701 } ], \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
+	const string WeaponSlot = "HeroInformation(Clone)/InfoPanel/bg/hero/HeroEquip/Weapon";
+	const string SwordConf = "{ \"equipConf\": [ { \"gid\": 13000001, \"nameId\": \"equip_sword\", \"type\": 1, \"quality\": 2, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], \"equipEnhanceConfs\": { \"enhanceGold\": [ 10, 20 ] } }";
 
-	// The hero's weapon slot (prefab data) holds the sword: its tap opens the sword's screen.
+	// The hero's weapon slot holds the sword: its tap opens the sword's screen.
 	static void OpenWornSword(Session s)
 	{
-		HeroEquipItem weapon = Slot<HeroEquipItem>(App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInformationFrame), "HeroEquipItem");
-		weapon.Pos = 1;
-		weapon.InitHeroEquipItem(13000001, 0, 0, 701, 0);
-		UICamera.Notify(weapon.gameObject, "OnClick", null);
+		s.Do("click " + WeaponSlot);
 		Shown(s, GUIFrameID.EquipInformationFrame);
 	}
 
@@ -352,8 +318,7 @@ public class HeroTests
 		// The refine screen's choice lists the spare swords; the row of the spare one sends ChooseEquip up.
 		s.Do("click EquipRefine(Clone)/ButtonChoose");
 		Shown(s, GUIFrameID.EquipChooseFrame);
-		view.PBViewEquip spare = App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single(e => e.id == 702);
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipChooseFrame).CallWapperFunction("ChooseEquip", new UIGameItem(spare));
+		s.Do("button EquipChoose(Clone)/List/Row0/Item0/ClickButton");
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)));
 
 		s.Reply("g_equipLegendUpgrade", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"legend\": 1 } ] } } }");
@@ -389,9 +354,8 @@ public class HeroTests
 	// The altar is a home building (scene data): its building's tap opens the altar's screen.
 	static void OpenAltar(Session s)
 	{
-		// Its prefab's six hero slots with their close buttons, and six equip slots.
-		Session.Slots("HeroAltar", typeof(XDataHeroAltarFrameWrapper), 6);
-		TapBuilding(s, HomeBuildingType.HeroAltar, GUIFrameID.HeroAltarFrame);
+		s.Do("building HeroAltar");
+		Shown(s, GUIFrameID.HeroAltarFrame);
 	}
 
 	[Fact]
@@ -416,11 +380,10 @@ public class HeroTests
 		LoginWithHeroes(s, SwordConf, WornSword.Replace("} ] }", "}, { \"id\": 702, \"gid\": 13000001 } ] }"));
 		OpenAltar(s);
 
-		// The altar's equip tab: its auto choice and decompose buttons (prefab data) call the screen's own functions.
-		GUIFrame altar = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroAltarFrame);
-		altar.CallWapperFunction("OnAutoSelect");
+		// The altar's equip tab: its auto choice and decompose buttons call the screen's own functions.
+		s.Do("button HeroAltar(Clone)/OnAutoSelect");
 		s.Reply("g_equipDecompose", "{ \"commonResponse\": { \"delete\": { \"equips\": [ { \"id\": 702, \"gid\": 13000001 } ] } }, \"response\": { \"rewards\": [ { \"type\": 2, \"count\": 5 } ] } }");
-		altar.CallWapperFunction("OnDecompose");
+		s.Do("button HeroAltar(Clone)/OnDecompose");
 
 		// The worn sword stays; the spare one goes, its count sent as 0.
 		Assert.Equal(new long[] { 702, 13000001, 0 }, s.Sent(PBBaseMessage.Action.g_equipDecompose).equipDecompose.request.idList);
@@ -438,8 +401,9 @@ public class HeroTests
 		Shown(s, GUIFrameID.BagFrame);
 
 		s.Reply("g_synthesisEquip", "{ \"commonResponse\": { \"create\": { \"equips\": [ { \"id\": 703, \"gid\": 13000001 } ] } }, \"response\": { \"id\": 703 } }");
-		view.PBViewEquipFragment fragments = App.Game.DataSysMgr.DataSysUser.ViewUser.equipFragments.Single();
-		TapBagRow(fragments.gid, fragments.count, fragments);
+		// The fragments' tab.
+		s.Do("button Bag(Clone)/OnClickFilterButton 3");
+		TapBagRow(s, "Slot0");
 
 		Assert.Equal(13500001, s.Sent(PBBaseMessage.Action.g_synthesisEquip).synthesisEquip.request.gid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Any(e => e.id == 703)));
@@ -452,12 +416,11 @@ public class HeroTests
 		+ "\"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"artifactId\": 801 } ] }";
 
 	// The hero's artifact slot shows its worn artifact's screen.
-	static GUIFrame OpenWornArtifact(Session s)
+	static void OpenWornArtifact(Session s)
 	{
 		OpenHeroInfo(s);
-		s.Do("button OnArtifactClickMsg");
+		s.Do("click HeroInformation(Clone)/InfoPanel/bg/hero/HeroEquip/Artifact");
 		Shown(s, GUIFrameID.ArtifactInfoFrame);
-		return App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactInfoFrame);
 	}
 
 	[Fact]
@@ -465,20 +428,18 @@ public class HeroTests
 	{
 		using var s = new Session();
 		LoginWithHeroes(s, ArtifactConf, WornArtifact);
-		// The enhance screen's prefab: six slots for the chosen artifacts, and the effects' labels.
-		Session.Slots("ArtifactEnhance", typeof(XDataArtifactEnhanceFrameWrapper), 6);
-		// Its enhance, auto choice and enhance buttons (prefab data) call the screens' own functions.
-		OpenWornArtifact(s).CallWapperFunction("OnEnhanceButton");
+		// Its enhance, auto choice and enhance buttons call the screens' own functions.
+		OpenWornArtifact(s);
+		s.Do("button ArtifactInfo(Clone)/OnEnhanceButton");
 		Shown(s, GUIFrameID.ArtifactEnhanceFrame);
-		GUIFrame enhance = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEnhanceFrame);
 		// Nothing chosen to feed it: the game's message, and nothing sent.
-		enhance.CallWapperFunction("OnEnhance");
+		s.Do("button ArtifactEnhance(Clone)/OnEnhance");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_327\"", s.Do("screen"));
 		Assert.DoesNotContain(s.Server.Received, m => m.action == PBBaseMessage.Action.ARTIFACT_ENHANCE);
-		enhance.CallWapperFunction("OnAutoSelect");
+		s.Do("button ArtifactEnhance(Clone)/OnAutoSelect");
 		s.Reply("ARTIFACT_ENHANCE", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"level\": 1 } ] } } }");
-		enhance.CallWapperFunction("OnEnhance");
+		s.Do("button ArtifactEnhance(Clone)/OnEnhance");
 
 		PBArtifactEnhanceMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_ENHANCE).artifactEnhance.request;
 		Assert.Equal(new long[] { 802 }, request.artifacts);
@@ -496,11 +457,12 @@ public class HeroTests
 		LoginWithHeroes(s, ArtifactConf.Replace("\"quality\": 2,", "\"quality\": 4, \"starConf\": [ { \"gold\": 10, \"materials\": [ 31000001, 1 ] }, { \"gold\": 20 }, {} ],")
 			.Replace("\"artExpConf\"", "\"attributeConfs\": [ { \"gid\": 1, \"attr\": \"attack\", \"nameId\": \"attr_attack\" } ], "
 				+ "\"artStarAttributes\": [ { \"gid\": 1, \"nameId\": \"star_attack\", \"ability\": \"attack\", \"abilityValue\": 5 } ], \"artExpConf\""), WornArtifact);
-		OpenWornArtifact(s).CallWapperFunction("OnEvolveClick");
+		OpenWornArtifact(s);
+		s.Do("button ArtifactInfo(Clone)/OnEvolveClick");
 		Shown(s, GUIFrameID.ArtifactEvolveFrame);
 
 		s.Reply("ARTIFACT_STAR_LEVEL_UP", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 1 ] } ] } } }");
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEvolveFrame).CallWapperFunction("OnEvolveClick");
+		s.Do("button ArtifactEvolve(Clone)/OnEvolveClick");
 		PBArtifactStarLevelUpMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_STAR_LEVEL_UP).artifactStarLevelUp.request;
 		Assert.Equal(801, request.artId);
 		Assert.Equal(new long[] { 802 }, request.materialId);
@@ -516,11 +478,12 @@ public class HeroTests
 			.Replace("\"artExpConf\"", "\"artiFragments\": [ { \"gid\": 31500001, \"nameId\": \"art_frag\", \"synthesisArtifactGid\": 31000001 } ], \"artExpConf\""),
 			"{ \"hasArtifactFragment\": true, \"heroArtFragments\": [ { \"gid\": 31500001, \"count\": 1 } ] }");
 		// The artifact altar is a home building: its tap opens the synthesis screen.
-		TapBuilding(s, HomeBuildingType.ArtFact, GUIFrameID.ArtifactSynthesisFrame);
+		s.Do("building ArtFact");
+		Shown(s, GUIFrameID.ArtifactSynthesisFrame);
 
-		// Its combine button (prefab data) calls the screen's own function.
+		// Its combine button calls the screen's own function.
 		s.Reply("PB_SYNTHESIS_ARTIFACT", "{ \"commonResponse\": { \"create\": { \"artfacts\": [ { \"id\": 803, \"gid\": 31000001 } ] } } }");
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactSynthesisFrame).CallWapperFunction("SynthesisArtifact");
+		s.Do("button ArtifactSynthesis(Clone)/SynthesisArtifact");
 		Assert.Equal(31000001, s.Sent(PBBaseMessage.Action.PB_SYNTHESIS_ARTIFACT).synthesisArtifact.request.gid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Any(a => a.id == 803)));
 		s.Do("frames 20");
@@ -555,13 +518,12 @@ public class HeroTests
 			"{ \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 2 } ] }");
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
-		view.PBViewItem voucher = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
-		TapBagRow(voucher.gid, voucher.count, voucher);
+		TapBagRow(s, "Slot0");
 
 		// Its use opens the hero list for the exp; a tap on the hero's card feeds it one.
 		Shown(s, GUIFrameID.HeroListFrame);
-		Assert.True(Session.Until(() => ShownHeroRow() != null));
-		UICamera.Notify(ShownHeroRow().gameObject, "OnClick", null);
+		Assert.True(Session.Until(() => s.Do("screen").Contains(HeroRow + "/Name")));
+		s.Do("click " + HeroRow);
 		Assert.Equal(60, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().xp);
 
 		s.Reply("g_itemUse", "{ \"commonResponse\": { \"update\": { \"items\": [ { \"id\": 14, \"gid\": 18000005, \"count\": 1 } ] } } }");
@@ -580,7 +542,7 @@ public class HeroTests
 		using var s = new Session();
 		LoginWithHeroes(s, "{ \"globalConf\": { \"heroStarLevel\": 10 }, \"items\": [ { \"gid\": 18000003, \"type\": 1, \"nameId\": \"item_box\", \"boxGid\": 18000004, \"canUse\": true }, { \"gid\": 18000004, \"nameId\": \"item_key\" } ], "
 			+ SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"gemSlot\": 1,").TrimStart('{'),
-			"{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ], \"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ], " + WornSword.TrimStart('{'));
+			WornSword.Replace("\"star\": 1,", "\"star\": 1, \"upgrade\": 1,").Replace("\"heroes\"", "\"items\": [ { \"id\": 13, \"gid\": 18000003, \"count\": 1 } ], \"heroes\""));
 		OpenHeroInfo(s);
 
 		// Its next evolution needs level 5 (evolveLevel[1]); the hero is level 1.
@@ -600,8 +562,7 @@ public class HeroTests
 
 		s.Do("button ButtonInventroyMsg");
 		Shown(s, GUIFrameID.BagFrame);
-		view.PBViewItem box = App.Game.DataSysMgr.DataSysUser.ViewUser.items.Single();
-		TapBagRow(box.gid, box.count, box);
+		TapBagRow(s, "Slot0");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_531\"", s.Do("screen"));
 		// An altar with nothing chosen sacrifices nothing.
@@ -610,7 +571,7 @@ public class HeroTests
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_429\"", s.Do("screen"));
 		// Nor does it decompose nothing.
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroAltarFrame).CallWapperFunction("OnDecompose");
+		s.Do("button HeroAltar(Clone)/OnDecompose");
 		s.Do("frames 3");
 		Assert.Contains("MessageLabel: label \"text_1040\"", s.Do("screen"));
 
@@ -633,15 +594,6 @@ public class HeroTests
 	static readonly string ThirdHero = "{ \"newWarriorConf\": { \"warriors\": [ " + string.Join(", ", new[] { "20000001", "22000004", "20000002" }.Select(gid => Hero.Replace("GID", gid)))
 		+ " ] }, \"heroSkillConf\": [ { \"gid\": 20000001 }, { \"gid\": 22000004 }, { \"gid\": 20000002 } ], ";
 
-	// A home building (scene data) of that type, tapped: it opens its screen.
-	static void TapBuilding(Session s, HomeBuildingType type, int opens)
-	{
-		var building = new GameObject(type.ToString());
-		building.AddComponent<HomeBuildingData>().Type = type;
-		UICamera.Notify(building, "OnClick", null);
-		Shown(s, opens);
-	}
-
 	[Fact]
 	public void Souls_ASoulWithEnoughFragmentsInTheListRecruitsItsHero()
 	{
@@ -653,8 +605,7 @@ public class HeroTests
 		Assert.True(Session.Until(() => s.Do("screen").Contains("SoulItem0/Name: label \"hero_20000002\"")));
 
 		s.Reply("PB_CONVERT_SOUL_TO_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ] } } }");
-		var soul = (HeroImprintItem)Object.FindObjectsOfType(typeof(HeroImprintItem)).First(c => ((Component)c).gameObject.activeInHierarchy);
-		UICamera.Notify(soul.gameObject, "OnClick", null);
+		s.Do("click HeroList(Clone)/ScrollHeros/GoPrefabItemParent/GoPrefabItem(Clone)/SoulItem0");
 
 		Assert.Equal(28000002, s.Sent(PBBaseMessage.Action.PB_CONVERT_SOUL_TO_HERO).convertSoulToHero.request.soulGid);
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Any(h => h.id == 502)));
@@ -688,19 +639,16 @@ public class HeroTests
 			+ "{ \"destinyLevel\": 2, \"nameId\": \"fate_2\", \"quality\": 2 }, { \"destinyLevel\": 3, \"nameId\": \"fate_3\", \"quality\": 3 } ] }",
 			"{ \"destiny\": { \"level\": 0, \"battleStar\": 3 } }");
 		OpenHeroInfo(s);
-		// The three stars are the screen's prefab data.
-		Session.Slots("Fate", typeof(XDataFateFrameWrapper), 3);
 		s.Do("button OnFateClick");
 		Shown(s, GUIFrameID.FateFrame);
-		FateFrameWrapper wrapper = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.FateFrame).Root.GetComponent<FateFrameWrapper>();
 		string shown = s.Do("screen");
 		Assert.Contains("FateAttrLabel: label \"attr_attack\"", shown);
 		Assert.Contains("FateAttrValueLabel: label \"+7\"", shown);
-		Assert.Contains("FateItems1/Name: label \"fate_1\"", shown);
+		Assert.Contains("Fates/Star1/Name: label \"fate_1\"", shown);
 
 		// The current star (the middle one) is tapped: the user holds its stars and gold.
 		s.Reply("PB_DESTINY_UPGRADE", "{ \"commonResponse\": { \"city\": { \"gold\": 950, \"destiny\": { \"level\": 1, \"battleStar\": 1 } } } }");
-		UICamera.Notify(wrapper.FateItems[1], "OnClick", null);
+		s.Do("click Fate(Clone)/Fates/Star1");
 		Assert.Equal(1, s.Sent(PBBaseMessage.Action.PB_DESTINY_UPGRADE).destinyUpgrade.request.nextLevel);
 		// The reply's city is applied; the star's light flies, and the screen is drawn again from the new level.
 		Assert.True(Session.Until(() => s.Do("screen").Contains("ActivedFateCount: label \"1\"")));
@@ -714,8 +662,6 @@ public class HeroTests
 		LoginWithHeroes(s, "{}", "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1 }, { \"id\": 502, \"gid\": 22000004, \"level\": 4, \"star\": 1 } ] }");
 		s.Do("button ButtonHeroMsg");
 		Shown(s, GUIFrameID.HeroListFrame);
-		// The list's row is prefab data: its template holds the row's script.
-		((GameObject)Resources.Load("Frame/HeroInherit")).GetComponent<XDataHeroInheritWapper>().HeroItem.AddComponent<XDataHeroInheritItem>();
 		s.Do("button HeroListInherit 501");
 		Shown(s, GUIFrameID.HeroInheritFrame);
 		string shown = s.Do("screen");
@@ -724,7 +670,7 @@ public class HeroTests
 		Assert.Contains("HeroInherit(Clone)/Grid/HeroItem(Clone)/Name: label \"hero_22000004\"", shown);
 
 		// The other hero's row is chosen, and the confirm button passes its progress on.
-		s.Do("button SelectHeroInInherit 502");
+		s.Do("click HeroInherit(Clone)/Grid/HeroItem(Clone)");
 		s.Do("frames 3");
 		Assert.Contains("HeroInherit(Clone)/NewLevel: label \"Lv.5\"", s.Do("screen"));
 		s.Reply("PB_PROMOTE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 4, \"star\": 1 } ] }, \"delete\": { \"heroes\": [ { \"id\": 502 } ] } } }");
@@ -733,9 +679,14 @@ public class HeroTests
 		Assert.Equal(501, request.target);
 		Assert.Equal(502, request.source);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroInherit(Clone)/OldLevel: label \"Lv.5\"")));
-		// The passed hero is gone from the user and from the list.
+		// The passed hero is gone from the user, from the list and from the choice: confirming again sends nothing.
 		Assert.Equal(501, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().id);
 		Assert.DoesNotContain("Grid/HeroItem(Clone)", s.Do("screen"));
+		Assert.DoesNotContain("HeroInherit(Clone)/NewLevel: label", s.Do("screen"));
+		s.Do("button StartHeroInherit");
+		s.Do("frames 10");
+		lock (s.Server.Received)
+			Assert.Single(s.Server.Received, m => m.action == PBBaseMessage.Action.PB_PROMOTE_HERO);
 	}
 
 	[Fact]
@@ -748,7 +699,8 @@ public class HeroTests
 			+ "{ \"level\": 1, \"maxDailyCount\": 1, \"cost\": { \"type\": 98000002, \"count\": 30 }, \"tenCost\": { \"type\": 98000002, \"count\": 270 } } ] }",
 			"{ \"tavern\": {} }");
 		// The tavern is a home building: its tap opens the recruit screen.
-		TapBuilding(s, HomeBuildingType.HeroTavern, GUIFrameID.BistroFrame);
+		s.Do("building HeroTavern");
+		Shown(s, GUIFrameID.BistroFrame);
 
 		s.Reply("PB_RECRUIT_HERO", "{ \"commonResponse\": { \"create\": { \"heroes\": [ { \"id\": 502, \"gid\": 20000002 } ], \"chartHeroGid\": [ 20000002 ] } }, \"response\": { \"rewards\": [ { \"type\": 20000002, \"count\": 1 } ] } }");
 		s.Do("button GoldChestOne");
@@ -757,7 +709,16 @@ public class HeroTests
 		Shown(s, GUIFrameID.BistroLotteryOneFrame);
 		Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneActiveFrame));
 
-		// Leaving the tavern shows the runes that the new hero opened: one row of the list (its rows are prefab data).
+		// A second draw, once the first one's screen is closed, shows its own reward.
+		Assert.True(Session.Until(() => GameObject.Find("BistroLotteryOne(Clone)/BtnClose") != null));
+		s.Do("click BistroLotteryOne(Clone)/BtnClose");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryOneFrame)));
+		s.Reply("PB_RECRUIT_HERO", "{ \"commonResponse\": { \"update\": { \"items\": [ { \"id\": 12, \"gid\": 18000002, \"count\": 2 } ] } }, \"response\": { \"rewards\": [ { \"type\": 18000002, \"count\": 1 } ] } }");
+		s.Do("button GoldChestOne");
+		Shown(s, GUIFrameID.BistroLotteryOneFrame);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("BistroLotteryOne(Clone)/GoReward/NameText: label \"item_gold\"")));
+
+		// Leaving the tavern shows the runes that the new hero opened: one row of the list.
 		s.Do("button CloseHeroRecruit");
 		Shown(s, GUIFrameID.RuneActiveFrame);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame)));
@@ -804,13 +765,14 @@ public class HeroTests
 				+ "\"artStarAttributes\": [ { \"gid\": 1, \"nameId\": \"star_attack\", \"ability\": \"attack\", \"abilityValue\": 5 }, "
 				+ "{ \"gid\": 2, \"nameId\": \"star_hp\", \"ability\": \"hp\", \"abilityValue\": 9 } ], \"artExpConf\""),
 			WornArtifact.Replace("\"heroId\": 501 }", "\"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 1 ] }"));
-		OpenWornArtifact(s).CallWapperFunction("OnWashClick");
+		OpenWornArtifact(s);
+		s.Do("button ArtifactInfo(Clone)/OnWashClick");
 		Shown(s, GUIFrameID.ArtifactWashFrame);
 		Assert.Contains("AttrGrid/BasicAttri/AttrName: label \"attr_attack\"", s.Do("screen"));
 		Assert.Contains("GoldWashNum: label \"30\"", s.Do("screen"));
 
 		s.Reply("ARTIFACT_STAR_ATTR_RANDOM", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 2 ] } ] } } }");
-		App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWashFrame).CallWapperFunction("OnGoldWash");
+		s.Do("button ArtifactWash(Clone)/OnGoldWash");
 		PBArtifactStarAttrRandomMessage.PBRequest request = s.Sent(PBBaseMessage.Action.ARTIFACT_STAR_ATTR_RANDOM).artifactStarAttrRandom.request;
 		Assert.Equal(801, request.artId);
 		Assert.Equal(1, request.starLevel);
