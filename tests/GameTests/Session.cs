@@ -114,25 +114,6 @@ internal sealed class Session : IDisposable
 		return true;
 	}
 
-	// A screen's prefab (engine data, not here) as far as its code indexes it: `count` blank slots in each fixed
-	// array of its wrapper's data twin that the prefab would fill.
-	public static Component Slots(string prefab, Type twin, int count)
-	{
-		Component wrapper = ((GameObject)Resources.Load("Frame/" + prefab)).GetComponent(twin);
-		foreach (FieldInfo f in twin.GetFields().Where(f => f.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType()) && ((Array)f.GetValue(wrapper) ?? Array.Empty<int>()).Length == 0))
-		{
-			Type slot = f.FieldType.GetElementType();
-			Array slots = Array.CreateInstance(slot, count);
-			for (int i = 0; i < count; i++)
-			{
-				Transform t = wrapper.transform.Find(f.Name + i);
-				slots.SetValue(slot == typeof(GameObject) ? t.gameObject : t.GetComponent(slot), i);
-			}
-			f.SetValue(wrapper, slots);
-		}
-		return wrapper;
-	}
-
 	// The game ends with its scene: every object goes (Main's going ends App) but the singletons, which live as
 	// long as the process (one that goes says the application is quitting).
 	static bool IsSingleton(MonoBehaviour b)
