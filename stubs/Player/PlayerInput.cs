@@ -2,6 +2,7 @@
 // engine data and are not here, so a tap is raised the way NGUI's event camera raises it, on the object found
 // by path, or on a QuickButton that the Player makes for the prefab button that sends a GUI message.
 using System;
+using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 
@@ -66,22 +67,38 @@ public static class PlayerInput
 	}
 
 	// The active object at that path, as screen prints it: of several objects of one name (a list's rows), the
-	// first that holds the rest of the path.
+	// first that holds the rest of the path, or, where a part ends in :N, the Nth (from 0) shown of that name.
 	static GameObject Find(string path)
 	{
-		GameObject go = null;
+		List<Transform> roots = new List<Transform>();
 		foreach (GameObject root in UnityEngine.Object.FindObjectsOfType<GameObject>())
-			if (go == null && root.transform.parent == null)
-				go = Find(root.transform, path.Split('/'), 0);
-		return go ?? GameObject.Find(path);
+			if (root.transform.parent == null)
+				roots.Add(root.transform);
+		return Find(roots, path.Split('/'), 0) ?? GameObject.Find(path);
 	}
 
-	static GameObject Find(Transform t, string[] parts, int part)
+	static GameObject Find(List<Transform> level, string[] parts, int part)
 	{
-		GameObject found = t.name == parts[part] && t.gameObject.activeInHierarchy && part == parts.Length - 1 ? t.gameObject : null;
-		for (int i = 0; i < t.childCount && found == null && t.name == parts[part] && part < parts.Length - 1; i++)
-			found = Find(t.GetChild(i), parts, part + 1);
-		return found;
+		string name = parts[part];
+		int colon = name.LastIndexOf(':'), row = -1, n = 0;
+		if (colon > 0 && int.TryParse(name.Substring(colon + 1), out row))
+			name = name.Substring(0, colon);
+		else
+			row = -1;
+		foreach (Transform t in level)
+		{
+			if (t.name != name || !t.gameObject.activeInHierarchy || (row >= 0 && n++ != row))
+				continue;
+			if (part == parts.Length - 1)
+				return t.gameObject;
+			List<Transform> children = new List<Transform>();
+			for (int i = 0; i < t.childCount; i++)
+				children.Add(t.GetChild(i));
+			GameObject found = Find(children, parts, part + 1);
+			if (found != null)
+				return found;
+		}
+		return null;
 	}
 
 	// The home scene's building of that type (a HomeBuildingType name or number), tapped. The scene is engine data,
@@ -169,23 +186,16 @@ public static class PlayerInput
 	}
 
 	// A prefab's UIEventTrigger that calls NAME on its screen's wrapper: trigger PATH NAME, made on the object at
-	// PATH and tapped. PATH's last part may end in :N, the Nth (from 0) of the rows of that name.
+	// PATH and tapped.
 	static string Trigger(string rest)
 	{
 		int space = rest.LastIndexOf(' ');
 		if (space < 0)
 			return "trigger PATH NAME: the object, and the wrapper's method that its trigger calls.";
 		string path = rest.Substring(0, space), method = rest.Substring(space + 1);
-		int colon = path.LastIndexOf(':'), row = 0;
-		if (colon > path.LastIndexOf('/') && int.TryParse(path.Substring(colon + 1), out row))
-			path = path.Substring(0, colon);
-		GameObject go = GameObject.Find(path);
+		GameObject go = Find(path);
 		if (go == null)
 			return "No active object at '" + path + "'.";
-		Transform parent = go.transform.parent;
-		for (int i = 0, n = 0; parent != null && i < parent.childCount; i++)
-			if (parent.GetChild(i).name == go.name && n++ == row)
-				go = parent.GetChild(i).gameObject;
 		UIEventTrigger trigger = go.GetComponent<UIEventTrigger>() ?? go.AddComponent<UIEventTrigger>();
 		GameObject screen = go.transform.root.gameObject;
 		trigger.onClick.Clear();
