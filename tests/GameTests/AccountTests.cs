@@ -189,8 +189,10 @@ public class AccountTests
 		s.Start();
 		Session.Until(() => Open(GUIFrameID.QuickLoginFrame));
 		s.Do("button OpenServerList");
-		Session.Until(() => Open(GUIFrameID.ServerSelectFrame));
-		s.Do("button SelectServer 2");
+		// Two titles, then one row a server, each with its name; the second server's row taps its own button.
+		Assert.True(Session.Until(() => Shows(s, "ServerSelect(Clone)/GoPanelServer/Table/Row3/Server/LabServerName: label \"East\"")));
+		Assert.True(Shows(s, "ServerSelect(Clone)/GoPanelServer/Table/Row2/Server/LabServerName: label \"Local\""));
+		s.Do("click ServerSelect(Clone)/GoPanelServer/Table/Row3/Server");
 
 		Assert.True(Session.Until(() => Open(GUIFrameID.QuickLoginFrame) && !Open(GUIFrameID.ServerSelectFrame)));
 		Assert.True(Shows(s, "QuickLogin(Clone)/ServerLabel: label \"East\""));
@@ -378,16 +380,29 @@ public class AccountTests
 		login["commonResponse"]["city"]["userInfo"] = JsonNode.Parse("{ \"id\": 1, \"name\": \"Ann\", \"reg_finished\": true, \"email\": \"ann@example.com\" }");
 		LoginWith(s, login);
 		OpenSettings(s);
-		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/MusicOpen: sprite ui_panel_icon_check1")));
-		Assert.True(Shows(s, "Setting(Clone)/Mail: label \"ann@example.com\""));
+		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/Music/MusicOpen: sprite ui_panel_icon_check1")));
+		Assert.True(Shows(s, "Setting(Clone)/MailGroup/Mail: label \"ann@example.com\""));
 		s.Do("button MusicCloseMsg");
 		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/MusicClose: sprite ui_panel_icon_check1")));
+		Assert.True(Shows(s, "Setting(Clone)/Music: label \"text_254\"") && Shows(s, "Setting(Clone)/Sound: label \"text_253\""));
 		Assert.False(App.SoundMgr.MusicEnable);
 
 		s.Do("button Setting(Clone)/OnChangeLanguageButton");
 		Assert.True(Session.Until(() => Shows(s, "LanguageSelection(Clone)/Grid/Item(Clone)/NameLabel: label \"Deutsch\"")));
 		s.Do("button LanguageSelection(Clone)/OnOK");
 		Assert.True(Session.Until(() => !Open(GUIFrameID.LanguageSelectionFrame)));
+	}
+
+	[Fact]
+	public void Settings_ForAnUnregisteredUser_StayShownWithTheEmailPartHidden()
+	{
+		using var s = new Session();
+		s.Login();
+		OpenSettings(s);
+
+		Assert.True(Session.Until(() => Shows(s, "Setting(Clone)/Music: label \"text_253\"")));
+		Assert.True(Open(GUIFrameID.SettingFrame) && Shows(s, "Setting(Clone)/CurrentLanguageLabel: label \"English\""));
+		Assert.Contains("No active object", s.Do("click Setting(Clone)/MailGroup/Mail"));
 	}
 
 	[Fact]
