@@ -411,6 +411,29 @@ public class HeroTests
 		Assert.Contains("MessageLabel: label \"text_693\"", s.Do("screen"));
 	}
 
+	[Fact]
+	public void Equipment_APartyTasksGoOpensTheEquipmentList_WhoseTabsShowTheHeldEquipsByType()
+	{
+		using var s = new Session();
+		// The sword and a helmet held, and a party task whose go leads to the equipment (its link 16).
+		LoginWithHeroes(s, SwordConf.Replace("} ], \"equipEnhanceConfs\"", "}, { \"gid\": 13000002, \"nameId\": \"equip_helmet\", \"type\": 3, \"quality\": 1, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], "
+				+ "\"newerTaskConf\": [ { \"gid\": 801, \"day\": 1, \"type\": 1, \"taskLink\": 16, \"conditionList\": { \"targetCount\": 1 } } ], \"equipEnhanceConfs\""),
+			WornSword.Replace("} ] }", "}, { \"id\": 702, \"gid\": 13000002 } ], \"userServerAttr\": { \"newerTaskActiveLeftTime\": 86400, \"newerTaskGotRewardLeftTime\": 172800 }, \"hasNewerTask\": true, \"newerTasks\": [ { \"gid\": 801 } ] }"));
+		s.Do("button ServerPartyMsg");
+		Shown(s, GUIFrameID.ServerPartyFrame);
+		s.Do("button ServerParty(Clone)/TaskItemGrid/TaskItem(Clone)/ClickOnButton");
+		Shown(s, GUIFrameID.EquipFrame);
+
+		// The weapons' tab is on; the helmets' tab shows the helmet alone.
+		string shown = s.Do("screen");
+		Assert.Contains("Equip(Clone)/WeaponDrag/WeaponGrid/TemplateItem(Clone)/Name: label \"equip_sword\"", shown);
+		Assert.DoesNotContain("equip_helmet", shown);
+		s.Do("click Equip(Clone)/Helmet");
+		shown = s.Do("screen");
+		Assert.Contains("Equip(Clone)/HelmetDrag/HelmetGrid/TemplateItem(Clone)/Name: label \"equip_helmet\"", shown);
+		Assert.DoesNotContain("equip_sword", shown);
+	}
+
 	const string ArtifactConf = "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 1, \"maxLevel\": 10 } ], \"artExpConf\": { \"quality2NeedExp\": [ 10, 20, 30, 40, 50, 60, 70, 80, 90, 100 ] } }";
 	const string WornArtifact = "{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 }, { \"id\": 802, \"gid\": 31000001 } ], "
 		+ "\"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"artifactId\": 801 } ] }";
@@ -724,6 +747,27 @@ public class HeroTests
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame)));
 		RuneActiveFrameWrapper runes = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneActiveFrame).Root.GetComponent<RuneActiveFrameWrapper>();
 		Assert.Equal(1, runes.listPopulator.table.transform.childCount);
+	}
+
+	[Fact]
+	public void Tavern_TheMysteryDrawsResultScreenShowsItsRewards_AndItsCloseReturnsToTheTavern()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"tavernConf\": [ { \"level\": 0, \"cost\": {}, \"tenCost\": {} }, { \"level\": 1, \"cost\": {}, \"tenCost\": {} } ] }", "{ \"tavern\": {} }");
+		s.Do("building HeroTavern");
+		Shown(s, GUIFrameID.BistroFrame);
+
+		s.Reply("PB_MYSTERY_SUMMON", "{ \"response\": { \"rewards\": [ { \"type\": 18000002, \"count\": 2 }, { \"type\": 18000001, \"count\": 1 } ] } }");
+		s.Do("button MysteryRecruit");
+		Assert.NotNull(s.Sent(PBBaseMessage.Action.PB_MYSTERY_SUMMON));
+		Shown(s, GUIFrameID.BistroLotteryFrame);
+		string shown = s.Do("screen");
+		Assert.Contains("BistroLottery(Clone)/RewardGrid/RewardItem(Clone)/NameText: label \"item_gold\"", shown);
+		Assert.Contains("BistroLottery(Clone)/RewardGrid/RewardItem(Clone)/NameText: label \"item_exp\"", shown);
+
+		s.Do("button CloseUI");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryFrame)));
+		Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame));
 	}
 
 	[Fact]
