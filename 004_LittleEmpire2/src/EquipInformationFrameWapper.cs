@@ -665,6 +665,13 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		 LevelDistinct.text = string.Format( MultilanguageMgr.GetMutiText( "text_2059" ), viewEquip.GetEquipDistinctLevel() );
 		RefreshEquipAtt( viewEquip );
 		
+		// The gem slots: those past the equip's gemSlot are hidden.
+		List<int> slotGids = GetSlotGids( viewEquip );
+		for( int i = 0; i < GemSlots.Length; ++i )
+		{
+			RefreshSlot( i, i < viewBaseEquip.gemSlot ? slotGids[i] : -1 );
+		}
+		
 		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
 		RefreshGold( dataSysUser.ViewUser.gold, viewBaseEquip.type, viewBaseEquip.quality, viewEquip.level, viewEquip.gid );
 		
@@ -815,8 +822,81 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		go.transform.localPosition = new Vector3( pos.x * GameItem.starDisRate, pos.y, pos.z );
 	}
 	
+	/// <summary>
+	/// gemID -1 hides the slot; otherwise the slot gets the gem and state that GetSlotGem finds for the shown
+	/// equip, or, when the equip is only shown as a tip, its preview.
+	/// </summary>
 	public void RefreshSlot( int Index, int gemID )
 	{
+		GemSlots[Index].SetActive( gemID != -1 );
+		if( gemID == -1 )
+		{
+			return;
+		}
+		XDataGemInlayItem.EGemSoltCurState state;
+		int gid = GetSlotGem( CurViewEquip, Index, out state );
+		if( EquipInformationFrame.OpenModel == EquipInformationFrame.OpenModeShowTipsInfo )
+		{
+			gid = gemID;
+			state = gemID > 0 ? XDataGemInlayItem.EGemSoltCurState.ePreviewInlayed : XDataGemInlayItem.EGemSoltCurState.ePreviewNotInlayed;
+		}
+		GemSlots[Index].GetComponent<GemInlayItem>().Init( gid, Index, state );
+	}
+	
+	public static List<int> GetSlotGids( view.PBViewEquip equip )
+	{
+		return new List<int> { equip.slot0Gid, equip.slot1Gid, equip.slot2Gid, equip.slot3Gid, equip.slot4Gid, equip.slot5Gid };
+	}
+	
+	/// <summary>
+	/// The gem of a slot of the equip and its state: the gem inlaid there; else a gem held that no other slot
+	/// holds, else one that the held fragments make, one that the equip's level allows first; else none (0).
+	/// </summary>
+	public static int GetSlotGem( view.PBViewEquip equip, int index, out XDataGemInlayItem.EGemSoltCurState state )
+	{
+		List<int> slotGids = GetSlotGids( equip );
+		state = XDataGemInlayItem.EGemSoltCurState.eAlreadyInlayed;
+		if( slotGids[index] > 0 )
+		{
+			return slotGids[index];
+		}
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys( DataSysID.DS_USER ) as DataSysUser;
+		List<int> held = new List<int>();
+		List<int> made = new List<int>();
+		foreach( view.PBViewGem gem in dataSysUser.ViewUser.gem )
+		{
+			if( gem.count > 0 )
+			{
+				held.Add( gem.gid );
+			}
+		}
+		foreach( view.PBViewGemFragment fragment in dataSysUser.ViewUser.gemFragment )
+		{
+			config.PBGemFragmentConf fragmentConf = App.Game.ConfigureMgr.GetGemFragmentConf( fragment.gid );
+			if( fragmentConf != null && fragment.count >= fragmentConf.needCount )
+			{
+				made.Add( fragmentConf.gemGid );
+			}
+		}
+		foreach( List<int> gids in new List<int>[] { held, made } )
+		{
+			gids.RemoveAll( gid => slotGids.Contains( gid ) || App.Game.ConfigureMgr.GetGemConf( gid ) == null );
+			if( gids.Count > 0 )
+			{
+				int fit = gids.Find( gid => App.Game.ConfigureMgr.GetGemConf( gid ).equipLevel <= equip.level );
+				if( gids == held )
+				{
+					state = fit != 0 ? XDataGemInlayItem.EGemSoltCurState.eCanInlay : XDataGemInlayItem.EGemSoltCurState.eLevelNotEnough;
+				}
+				else
+				{
+					state = fit != 0 ? XDataGemInlayItem.EGemSoltCurState.eCanSynThesis : XDataGemInlayItem.EGemSoltCurState.eCanSynThesisButLevelNotEnough;
+				}
+				return fit != 0 ? fit : gids[0];
+			}
+		}
+		state = XDataGemInlayItem.EGemSoltCurState.eNoGemFit;
+		return 0;
 	}
 	
 	public void GemInlay( int index )

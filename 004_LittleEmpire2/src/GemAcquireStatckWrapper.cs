@@ -50,6 +50,13 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 
     public void InitMainGem(int gid)
     {
+        // A slot with no gem held or made from fragments names none: the game says there is no gem.
+        if (gid == 0 && cachedGidStack.Count == 0)
+        {
+            UICommon.ShowToast(MultilanguageMgr.GetMutiText("gem_inlay_no_gem"), 0f);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GemAcquireStatckFrame, false);
+            return;
+        }
         gemGidStack.Clear();
         if (cachedGidStack.Count == 0)
         {

@@ -22,6 +22,12 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour
 
 	private void InitUI()
 	{
+		// Opened by the gem inlay screen's button of a slot: that slot's gem, as the equip screen gives it.
+		if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayFrame))
+		{
+			GemInlayConfirmFrame.Slot = GemInlayFrame.SlotIndex;
+			GemInlayConfirmFrame.GemGid = EquipInformationFrameWapper.GetSlotGem(GemInlayFrame.viewEquip, GemInlayFrame.SlotIndex, out GemInlayConfirmFrame.InlayState);
+		}
 		config.PBGemConf conf = App.Game.ConfigureMgr.GetGemConf(GemInlayConfirmFrame.GemGid);
 		view.PBViewGem gem = App.Game.DataSysMgr.DataSysUser.ViewUser.gem.Find(e => e.gid == GemInlayConfirmFrame.GemGid);
 		Icon.spriteName = conf.icon;

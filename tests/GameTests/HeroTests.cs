@@ -182,53 +182,67 @@ public class HeroTests
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single().heroId == 501));
 	}
 
-	// The config of the red gem (the start of a conf to lay in before another key).
+	// The red gem's config (the start of a conf to lay in before another key), the configs of the sword with two gem
+	// slots and of the red gem, and the worn sword with two red gems held.
 	const string RedGem = "\"gemConf\": [ { \"gid\": 14000001, \"nameId\": \"gem_red\", \"icon\": \"gem_icon\", \"ability\": \"hp\", \"abilityValue\": 10 } ], ";
+	static readonly string GemSwordConf = SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"gemSlot\": 2,").Replace("\"equipEnhanceConfs\"", RedGem + "\"equipEnhanceConfs\"");
+	static readonly string WornSwordAndGems = WornSword.Replace("] }", "], \"hasGems\": true, \"gem\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 2 } ] }");
+	const string GemSlot = "EquipInformation(Clone)/Camera/Anchor/Panel/touxiang/GemParent/Gem";
+	const string InlayedRedGem = "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"slot0Gid\": 14000001 } ] } } }";
 
-	// The equip screen's first gem slot, tapped. Its gem and state are the screen's code's to give, which the
-	// first commit lacks (the README says so): here the red gem in that state.
-	static void TapGemSlot(Session s, XDataGemInlayItem.EGemSoltCurState state, int opens)
+	// The worn sword's screen, with two red gems held.
+	static void OpenWornSwordWithGems(Session s)
 	{
-		const string gemSlot = "EquipInformation(Clone)/Camera/Anchor/Panel/touxiang/GemParent/Gem0";
-		GameObject.Find(gemSlot).GetComponent<GemInlayItem>().Init(14000001, 0, state);
-		s.Do("click " + gemSlot);
+		LoginWithHeroes(s, GemSwordConf, WornSwordAndGems);
+		OpenHeroInfo(s);
+		OpenWornSword(s);
+	}
+
+	// The worn sword's gem slot of that number, tapped.
+	static void TapGemSlot(Session s, int slot, int opens)
+	{
+		s.Do("click " + GemSlot + slot);
 		Shown(s, opens);
 	}
 
 	[Fact]
-	public void Gems_AGemSlotOfTheWornEquipAsksToInlay_AndTheInlayButtonSendsTheGemForThatSlot()
+	public void Gems_AnEmptySlotOfTheWornEquipAsksToInlayTheGemHeld_AndShowsItInlayed_ThenTheOtherSlotHasNone()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, SwordConf.Replace("\"equipEnhanceConfs\"", RedGem + "\"equipEnhanceConfs\""),
-			WornSword.Replace("] }", "], \"hasGems\": true, \"gem\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 2 } ] }"));
-		OpenHeroInfo(s);
-		OpenWornSword(s);
+		OpenWornSwordWithGems(s);
 
 		// Its first gem slot, where the red gem fits, asks to inlay it.
-		TapGemSlot(s, XDataGemInlayItem.EGemSoltCurState.eCanInlay, GUIFrameID.GemInlayConfirmFrame);
+		Assert.Contains(GemSlot + "0/MainText: label \"gem_can_inlay\"", s.Do("screen"));
+		TapGemSlot(s, 0, GUIFrameID.GemInlayConfirmFrame);
 		Assert.Contains("label \"2\"", s.Do("screen"));
 
-		s.Reply("g_gemInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		s.Reply("g_gemInlay", InlayedRedGem);
 		s.Do("click GemInlayConfirm(Clone)/InlayButton");
 		PBGemInlayMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_gemInlay).gemInlay.request;
 		Assert.Equal(701, request.equipId);
 		Assert.Equal(new long[] { 901 }, request.gemId);
 		Assert.Equal(new[] { 0 }, request.slot);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemInlayConfirmFrame)));
+		Assert.True(Session.Until(() => !s.Do("screen").Contains(GemSlot + "0/MainText")));
+		Assert.Contains(GemSlot + "0/Icon: sprite gem_icon", s.Do("screen"));
+
+		// The red gem is in the first slot: the second has no gem to take, and its tap says so.
+		s.Do("click " + GemSlot + "1");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"gem_inlay_no_gem\"")));
 	}
 
 	[Fact]
 	public void Gems_AGemSlotThatTheFragmentsCanMake_OpensItsSources_WhereSynthesisSendsTheGemAndShowsItHeld()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, SwordConf.Replace("\"equipEnhanceConfs\"", RedGem
-			+ "\"gemFragmentConf\": [ { \"gid\": 14500001, \"nameId\": \"gem_red_piece\", \"gemGid\": 14000001, \"needCount\": 2, \"getType\": 1 } ], \"equipEnhanceConfs\""),
+		LoginWithHeroes(s, GemSwordConf.Replace("\"equipEnhanceConfs\"",
+			"\"gemFragmentConf\": [ { \"gid\": 14500001, \"nameId\": \"gem_red_piece\", \"gemGid\": 14000001, \"needCount\": 2, \"getType\": 1 } ], \"equipEnhanceConfs\""),
 			WornSword.Replace("] }", "], \"hasGemFragment\": true, \"gemFragment\": [ { \"gid\": 14500001, \"count\": 2 } ] }"));
 		OpenHeroInfo(s);
 		OpenWornSword(s);
 
 		// Its first gem slot, for a gem the user has none of but can make from the fragments, opens its sources.
-		TapGemSlot(s, XDataGemInlayItem.EGemSoltCurState.eCanSynThesis, GUIFrameID.GemAcquireStatckFrame);
+		TapGemSlot(s, 0, GUIFrameID.GemAcquireStatckFrame);
 		Assert.Contains("GemAcquireStatck(Clone)/GemsCenter/GemSynItem(Clone)/Num: label \"2/2\"", s.Do("screen"));
 
 		s.Reply("g_gemFragmentSynthesis", "{ \"commonResponse\": { \"update\": { \"gemFragment\": [ { \"gid\": 14500001, \"count\": 0 } ] }, \"create\": { \"gems\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 1 } ] } } }");
@@ -237,6 +251,53 @@ public class HeroTests
 		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.gem.Any(g => g.gid == 14000001)));
 		s.Do("frames 3");
 		Assert.Contains("GemAcquireStatck(Clone)/gemItemFrame/countLabel: label \"1\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void Gems_TheGemChosenForASlotIsSentForIt_AndTheChoiceOfTheFilledSlotUnloadsIt()
+	{
+		using var s = new Session();
+		OpenWornSwordWithGems(s);
+
+		// The equip screen's inlay of its first slot opens the choice, whose row of the red gem sends it.
+		s.Do("button EquipInformation(Clone)/GemInlay 0");
+		Shown(s, GUIFrameID.GemChooseFrame);
+		s.Reply("g_gemInlay", InlayedRedGem);
+		s.Do("button GemChoose(Clone)/AllGrid/TemplateItem(Clone)/ClickButton");
+		PBGemInlayMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_gemInlay).gemInlay.request;
+		Assert.Equal(new long[] { 901 }, request.gemId);
+		Assert.Equal(new[] { 0 }, request.slot);
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.equips.Single().slot0Gid == 14000001 && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemChooseFrame)));
+
+		// The choice of the filled slot unloads its gem; the reply closes it.
+		s.Do("button EquipInformation(Clone)/GemInlay 0");
+		Shown(s, GUIFrameID.GemChooseFrame);
+		s.Reply("g_gemUnInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		s.Do("click GemChoose(Clone)/UnloadItem");
+		PBGemUnInlayMessage.PBRequest unload = s.Sent(PBBaseMessage.Action.g_gemUnInlay).gemUnInlay.request;
+		Assert.Equal(701, unload.equipId);
+		Assert.Equal(new[] { 0 }, unload.slot);
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemChooseFrame)));
+	}
+
+	[Fact]
+	public void Gems_TheInlayScreenShowsTheEquip_AndASlotsInlayButtonConfirmsTheGemHeldForIt()
+	{
+		using var s = new Session();
+		OpenWornSwordWithGems(s);
+		s.Do("button EquipInfo_GemInlay");
+		Shown(s, GUIFrameID.GemInlayFrame);
+		Assert.Contains("GemInlay(Clone)/EquipName: label \"equip_sword\"", s.Do("screen"));
+		// Its first slot's inlay button shows, for the red gem held.
+		Assert.True(GameObject.Find("GemInlay(Clone)/InlayButtons0").activeSelf);
+
+		s.Do("button GemInlay 0");
+		Shown(s, GUIFrameID.GemInlayConfirmFrame);
+		s.Do("click GemInlayConfirm(Clone)/InlayButton");
+		PBGemInlayMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_gemInlay).gemInlay.request;
+		Assert.Equal(701, request.equipId);
+		Assert.Equal(new long[] { 901 }, request.gemId);
+		Assert.Equal(new[] { 0 }, request.slot);
 	}
 
 	const string WornSword = "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"weaponId\": 701 } ], \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";
