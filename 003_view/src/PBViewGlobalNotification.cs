@@ -14,7 +14,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(4, Name=@"contentSeperateIndex")]
         public int contentSeperateIndex { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"endTime")]
-        public int endTime { get; set; }
+        public long endTime { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"priority")]
         public int priority { get; set; }
 

@@ -32,7 +32,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(10, Name=@"sender")]
         public view.PBViewUserSimple sender { get; set; }
         [global::ProtoBuf.ProtoMember(11, Name=@"sendtime")]
-        public int sendtime { get; set; }
+        public long sendtime { get; set; }
         [global::ProtoBuf.ProtoMember(12, Name=@"status")]
         public long status { get; set; }
         [global::ProtoBuf.ProtoMember(13, Name=@"title")]

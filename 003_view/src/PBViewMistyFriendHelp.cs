@@ -16,7 +16,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(5, Name=@"inviteId")]
         public long inviteId { get; set; }
         [global::ProtoBuf.ProtoMember(6, Name=@"sendTime")]
-        public int sendTime { get; set; }
+        public long sendTime { get; set; }
         [global::ProtoBuf.ProtoMember(7, Name=@"state")]
         public int state { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"textId")]

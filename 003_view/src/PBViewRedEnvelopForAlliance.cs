@@ -20,7 +20,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(7, Name=@"status")]
         public view.PBViewRedEnvelopForAlliance.PBRedEnvelopForAllianceStatusType status { get; set; }
         [global::ProtoBuf.ProtoMember(8, Name=@"time")]
-        public int time { get; set; }
+        public long time { get; set; }
         [global::ProtoBuf.ProtoMember(9, Name=@"userId")]
         public int userId { get; set; }
         [global::ProtoBuf.ProtoMember(10, Name=@"userName")]

@@ -18,7 +18,7 @@ namespace view
         [global::System.Xml.Serialization.XmlIgnore]
         public bool leftRefreshTimeSpecified { get { return _leftRefreshTime != null; } set { if (value == (_leftRefreshTime == null)) _leftRefreshTime = value ? this.leftRefreshTime : (float?)null; } }
         [global::ProtoBuf.ProtoMember(4, Name=@"nextRefreshTime")]
-        public int nextRefreshTime { get; set; }
+        public long nextRefreshTime { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"shopItem")]
         public global::System.Collections.Generic.List<int> shopItem { get; set; } = new global::System.Collections.Generic.List<int>();
 

@@ -25,7 +25,7 @@ namespace view
         [global::ProtoBuf.ProtoMember(5, Name=@"mysteryShopItem")]
         public global::System.Collections.Generic.List<int> mysteryShopItem { get; set; } = new global::System.Collections.Generic.List<int>();
         [global::ProtoBuf.ProtoMember(6, Name=@"nextRefreshTime")]
-        public int nextRefreshTime { get; set; }
+        public long nextRefreshTime { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

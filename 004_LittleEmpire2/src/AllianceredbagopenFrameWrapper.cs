@@ -134,7 +134,7 @@ public partial class AllianceredbagopenFrameWrapper : MonoBehaviour
 
                 // The gift list frame is closed on every successful response, whether or not
                 // anything was gained.
-                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.RedPacketGetFrame);
+                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceredbaglistFrame);
             }
         });
     }

@@ -223,7 +223,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
         {
             LabSweepLevel.text = MultilanguageMgr.GetMutiText("text_1781");
             LabSweepCount.text = "0/0";
-            var level = data.GetCurrentFloorData();
+            var level = data.GetTowerRaidsByFloor(data.GetMaxFloor());
             LabSweepPower.text = App.Game.ConfigureMgr.GetRaidTowerConf(level[level.Count-1]).recommendedPower.ToString();
         }
 

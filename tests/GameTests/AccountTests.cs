@@ -335,11 +335,14 @@ public class AccountTests
 	}
 
 	[Fact]
-	public void Notices_ALoginRepliesNoticeIsShownInTheCity_AndCloses()
+	public void Notices_ALoginRepliesNoticeIsShownInTheCity_AndCloses_ThenItsBroadcastIsShown()
 	{
 		using var s = new Session();
 		JsonNode login = ShippedLogin(s);
 		login["commonResponse"]["notifications"] = JsonNode.Parse("[ { \"type\": 2, \"title\": \"Maintenance\", \"content\": \"Back at noon\" } ]");
+		// A broadcast that ends in an hour (its time in milliseconds).
+		login["commonResponse"]["globalNotifications"] = JsonNode.Parse("[ { \"content\": { \"msg\": [ { \"value\": \"Party tonight\" } ] }, \"endTime\": "
+			+ DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeMilliseconds() + " } ]");
 		LoginWith(s, login);
 
 		Assert.True(Session.Until(() => Open(GUIFrameID.ServerNoticeFrame)));
@@ -348,6 +351,8 @@ public class AccountTests
 		Assert.True(Shows(s, "ServerNotice(Clone)/LabContent: label \"Back at noon\""));
 		s.Do("button ServerNotice(Clone)/CloseUI");
 		Assert.True(Session.Until(() => !Open(GUIFrameID.ServerNoticeFrame)));
+		// Once the notice is closed, the city's broadcast line shows the broadcast.
+		Assert.True(Session.Until(() => Shows(s, "MainUI(Clone)/NoticeInfo: label \"Party tonight\"")));
 	}
 
 	[Fact]

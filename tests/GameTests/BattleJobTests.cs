@@ -110,7 +110,7 @@ public class BattleJobTests
 		conf.instanceNewConf.instanceArts.Add(new PBInstanceArtConf { id = 1, scene = "zc01" });
 		conf.instanceNewConf.normalInstances.Add(new PBInstanceItemConf { instanceId = Chapter, levelId = Level, levelIndex = 1, artId = 1, nameId = "level_1", staminaCost = 6, maxPlayCount = 5, type = PBInstanceItemConf.PBInstanceType.Normal });
 		conf.instanceNewConf.eliteInstances.Add(new PBInstanceItemConf { instanceId = Chapter + 1000000, levelId = EliteLevel, levelIndex = 1, artId = 1, nameId = "elite_1", maxPlayCount = 3, type = PBInstanceItemConf.PBInstanceType.Elite, monsterId = Monster, openLevelGid = Level });
-		conf.raidTowerConf.Add(new PBRaidTowerConf { gid = TowerLevel, floor = 1, artId = 1, monsterID = Monster, monsterName = "tower_1" });
+		conf.raidTowerConf.Add(new PBRaidTowerConf { gid = TowerLevel, floor = 1, artId = 1, monsterID = Monster, monsterName = "tower_1", recommendedPower = 1500 });
 		var raid = new PBRaidConf { gid = 1, type = 1, belong = 1, nameId = "event_1", staminaCost = 5 };
 		raid.levelConfs.Add(new PBRaidLevelConf { gid = 1, difficulty = 0, artId = 1, levelText = "event_level_1" });
 		conf.raidConfs.Add(raid);
@@ -266,11 +266,19 @@ public class BattleJobTests
 		Assert.True(BattleLoaded());
 		Assert.Equal(TowerLevel, Received(s, PBBaseMessage.Action.RaidTowerPrepare).Single().raidTowerPrepare.request.raidGid);
 
-		Assert.True(FoughtToTheResult(s, "RaidTowerFight", "{\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":70}]}}"));
+		Assert.True(FoughtToTheResult(s, "RaidTowerFight", "{\"commonResponse\":{\"city\":{\"userRaidTower\":{\"fightGid\":" + TowerLevel + ",\"isFinished\":true}}},\"response\":{\"summary\":{\"leftWin\":true},\"reward\":[{\"type\":" + Gold + ",\"count\":70}]}}"));
 
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.Equal(TowerLevel, Received(s, PBBaseMessage.Action.RaidTowerFight).Single().raidTowerFight.request.raidGid);
 		Assert.Contains("BattleResult(Clone)/RewardItemGridPanel/Scroll/RewardItemGrid/RewardItem(Clone)/NumText: label \"70\"", s.Do("screen"));
+
+		// That was the top floor's last stage: back on the tower's screen, nothing is active, and it shows the top
+		// floor's stages, its power and the finished tower's text.
+		s.Do("button BattleQuit");
+		string tower = Open(s, GUIFrameID.TowerRaidUIFrame);
+		Assert.Contains("TowerRaidUI(Clone)/LabSweepLevel: label \"text_1781\"", tower);
+		Assert.Contains("TowerRaidUI(Clone)/LabSweepPower: label \"1500\"", tower);
+		Assert.Contains("TowerRaidUI(Clone)/ScrollRaids/GoPrefabItemParent/RaidItem0", tower);
 	}
 
 	[Fact]
@@ -298,6 +306,36 @@ public class BattleJobTests
 		Assert.Equal(0, fight.type);
 		Assert.True(((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager().Result.IsLeftWin);
 		Assert.Contains("BattleResult(Clone)/RewardItemGridPanel/Scroll/RewardItemGrid/RewardItem(Clone)/NumText: label \"30\"", s.Do("screen"));
+	}
+
+	[Fact]
+	public void MistyInstanceFriendHelp_TheListedFriendIsInvited_AndTheListedHelpIsTaken()
+	{
+		long sent = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+		using var s = LoggedIn(more: city => city.friends.Add(new view.PBViewUserSimple { id = 11, name = "Ann", level = 3 }),
+			moreConf: conf => { conf.globalConf.mistyInviteCount = 3; conf.globalConf.mistyAcceptInviteCount = 3; });
+		s.Do("building ExpeditionCamp");
+		s.Do("frames 2");
+		s.Do("button EnterMistyInst");
+		s.Do("frames 2");
+
+		// The friends' list: its row of the user's friend, whose invite is sent.
+		s.Do("button MistyInstanceMain(Clone)/OnInviteFirend");
+		Assert.Contains("MistyInstFriendList(Clone)/InfiniteList/table/itemPrefab0/Item1/Name: label \"Ann\"", Open(s, GUIFrameID.MistyInstFriendListFrame));
+		s.Reply("PB_MISTY_INVITE", "{\"commonResponse\":{\"city\":{\"mistyInviteRecords\":[{\"friendId\":11}]}}}");
+		s.Do("button MistyInstFriendList(Clone)/InfiniteList/table/itemPrefab0/OnInvite1Click");
+		Assert.Equal(11, s.Sent(PBBaseMessage.Action.PB_MISTY_INVITE).mistyInvite.request.friend.Single());
+		s.Do("button MistyInstFriendList(Clone)/OnCloseUI");
+
+		// The helps' list: the reply's help, sent today, whose challenge takes it into its battle.
+		s.Reply("PB_MISTY_INVITE_REFRESH", "{\"response\":{\"invite\":[{\"inviteId\":77,\"friendName\":\"Bob\",\"sendTime\":" + sent + "}]}}");
+		s.Reply("PB_MISTY_PREPARE", "{\"response\":{\"playbacks\":" + PlaybackJson() + "}}");
+		s.Do("button MistyInstanceMain(Clone)/OnHelpList");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("MistyInstHelpList(Clone)/ListObj/table/itemPrefab0/NameLabel: label \"Bob\"")));
+		Assert.Contains("TimeLabel: label \"" + DateTimeOffset.FromUnixTimeMilliseconds(sent).UtcDateTime.ToString("MM-dd HH:mm") + "\"", s.Do("screen"));
+		s.Do("button MistyInstHelpList(Clone)/ListObj/table/itemPrefab0/ChallengeObj/OnHelpClick");
+		Assert.True(BattleLoaded());
+		Assert.Equal(77, s.Sent(PBBaseMessage.Action.PB_MISTY_PREPARE).mistyPrepare.request.inviteRecordId);
 	}
 
 	[Fact]

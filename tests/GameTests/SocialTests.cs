@@ -273,7 +273,9 @@ public class SocialTests
 		using var s = new Session();
 		// Ids of this run: the mails stay in the player's mail file, and only new ids are downloaded.
 		long gift = DateTime.UtcNow.Ticks / 10000 * 10, hello = gift + 1;
-		string mails = "{ \"response\": { \"mail\": [ { \"id\": " + gift + ", \"transferType\": 0, \"title\": \"Gift\", \"status\": 1, \"property\": [ { \"type\": 1, \"count\": 50 } ] }, "
+		// The gift was sent now (its time in milliseconds).
+		long sent = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+		string mails = "{ \"response\": { \"mail\": [ { \"id\": " + gift + ", \"transferType\": 0, \"title\": \"Gift\", \"status\": 1, \"sendtime\": " + sent + ", \"property\": [ { \"type\": 1, \"count\": 50 } ] }, "
 			+ "{ \"id\": " + hello + ", \"transferType\": 1, \"title\": \"Hello\", \"content\": \"Hi there\", \"sender\": { \"id\": 9, \"name\": \"Eve\" } } ] } }";
 		s.Reply("PB_MAIL_OPERATION", mails);
 		Login(s, "{}", Me, "{ \"hasMailId\": true, \"mailIds\": [ " + gift + ", " + hello + " ] }");
@@ -282,12 +284,13 @@ public class SocialTests
 		var store = LittleEmpire2.GameLogic.Controller.MailController.Instance;
 		Assert.True(Session.Until(() => store.SystemMailItems.Any(m => m.ID == gift) && store.PlayerMailItems.Any(m => m.ID == hello)));
 
-		// The list: the unread counts of the system and players' mails.
+		// The list: the unread counts of the system and players' mails, and the gift's date.
 		s.Do("button MailFrmMsg");
 		s.Do("frames 5");
 		string screen = s.Do("screen");
 		Assert.Contains("MailUI(Clone)/SysMailCountLabel: label \"1\"", screen);
 		Assert.Contains("MailUI(Clone)/PlayerMailCountLabel: label \"1\"", screen);
+		Assert.Contains("MailUI(Clone)/SysMail/table/itemPrefab0/DateTimeLabel: label \"" + DateTimeOffset.FromUnixTimeMilliseconds(sent).UtcDateTime.ToString("yyyy-MM-dd HH:mm:ss") + "\"", screen);
 
 		// Reading the gift (its row of the system list) and taking its attachment.
 		Assert.Contains("MailUI(Clone)/SysMail/table/itemPrefab0/TitleLabel: label \"Gift\"", screen);
@@ -585,13 +588,28 @@ public class SocialTests
 			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceSend, m => m.redEnvelopeForAllianceSend.request.allianceId == 7 && m.redEnvelopeForAllianceSend.request.mojo == 10));
 			Tap(s, GUIFrameID.AllianceredbagsentFrame, "OnCloseAllianceRedPacketSend");
 
-			// Grabbing one that is open to the user.
-			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": { \"envelops\": [ { \"id\": 55, \"userName\": \"Ann\", \"mojo\": 20, \"status\": \"HAVE_LOTTERY_END\", \"canJoin\": true } ] } }");
+			// Opening one not yet opened (sent now, its time in milliseconds), then grabbing one that is open to the user.
+			s.Reply("g_redEnvelopeForAllianceGetAllView", "{ \"response\": { \"envelops\": [ { \"id\": 55, \"userName\": \"Ann\", \"mojo\": 20, \"status\": \"HAVE_LOTTERY_END\", \"canJoin\": true }, "
+				+ "{ \"id\": 56, \"userName\": \"Bob\", \"mojo\": 30, \"status\": \"HAVE_LOTTERY\", \"canJoin\": true, \"configIndex\": 1, \"time\": " + DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + " } ] } }");
 			s.Reply("g_redEnvelopeForAllianceLotteryOpen", "{ \"response\": { \"mojo\": 4 } }");
 			Tap(s, GUIFrameID.TalkFrame, "OnOpenAllianceRedPacket");
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbaglistFrame)));
 			s.Do("frames 2");
 			Assert.Contains("label \"Ann\"", s.Do("screen"));
+			s.Do("button Allianceredbaglist(Clone)/Grid/Item(Clone):1/OpenAllianceRedPacket");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbagopenFrame)));
+			s.Do("frames 2");
+			Assert.Contains("Allianceredbagopen(Clone)/FirstPlayerName: label \"Bob\"", s.Do("screen"));
+			// Its opening wins it whole: the won packet shows, and the list closes.
+			s.Reply("g_redEnvelopeForAllianceOpen", "{ \"response\": { \"mojoGain\": 30 } }");
+			Tap(s, GUIFrameID.AllianceredbagopenFrame, "OnCreateOrGetRedPacket");
+			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceOpen, m => m.redEnvelopeForAllianceOpen.request.id == 56));
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.RedPacketGetFrame) && !App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbaglistFrame)));
+			s.Do("frames 2");
+			Assert.Contains("RedPacketGet(Clone)/MoneyNum: label \"30\"", s.Do("screen"));
+			Tap(s, GUIFrameID.RedPacketGetFrame, "OnGot");
+			Tap(s, GUIFrameID.TalkFrame, "OnOpenAllianceRedPacket");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.AllianceredbaglistFrame)));
 			s.Do("button Allianceredbaglist(Clone)/Grid/Item(Clone)/OpenAllianceRedPacket");
 			Assert.True(Got(s, PBBaseMessage.Action.g_redEnvelopeForAllianceLotteryOpen, m => m.redEnvelopeForAllianceLotteryOpen.request.id == 55));
 			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.RedPacketGetFrame)));

@@ -50,7 +50,7 @@ namespace rpc
             [global::ProtoBuf.ProtoMember(6, Name=@"selfScore")]
             public int selfScore { get; set; }
             [global::ProtoBuf.ProtoMember(7, Name=@"startTime")]
-            public int startTime { get; set; }
+            public long startTime { get; set; }
             [global::ProtoBuf.ProtoMember(8, Name=@"warId")]
             public long warId { get; set; }
 
