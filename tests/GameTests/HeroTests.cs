@@ -78,10 +78,10 @@ public class HeroTests
 	}
 
 	[Fact]
-	public void Heroes_TheListOpensAHerosInfo_WhereEvolvingSendsItAndShowsTheReplysHero()
+	public void Heroes_TheListOpensAHerosInfo_WhereEachEvolveSendsIt_AndTheListShowsTheHeroOnceWithItsNewName()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s);
+		LoginWithHeroes(s, "{ \"newWarriorConf\": { \"evolveConfs\": [ { \"id\": 0, \"costGold\": [ 100, 200 ], \"evolveLevel\": [ 0, 0 ], \"costHonor\": [ 0, 0 ] } ] } }");
 		s.Do("button ButtonHeroMsg");
 		Assert.True(Session.Until(() => s.Do("screen").Contains("HeroItem(Clone)/Name: label \"hero_20000001\"")));
 
@@ -89,19 +89,24 @@ public class HeroTests
 		Assert.Equal("", s.Do("click " + HeroRow));
 		Shown(s, GUIFrameID.HeroInformationFrame);
 
-		s.Reply("PB_EVOLVE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": 1 } ] } } }");
-		s.Do("button HeroAdvMsg");
-		// Evolving costs gold: the game asks first.
-		Shown(s, GUIFrameID.CommonDialogFrame);
-		s.Do("button CommonDialogSure");
+		for (int upgrade = 1; upgrade <= 2; upgrade++)
+		{
+			s.Reply("PB_EVOLVE_HERO", "{ \"commonResponse\": { \"update\": { \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"upgrade\": " + upgrade + " } ] } } }");
+			s.Do("button HeroAdvMsg");
+			// Evolving costs gold: the game asks first.
+			Shown(s, GUIFrameID.CommonDialogFrame);
+			s.Do("button CommonDialogSure");
 
-		PBEvolveHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EVOLVE_HERO).evolveHero.request;
-		Assert.Equal(20000001, request.heroGid);
-		Assert.Equal(1, request.nextStar);
-		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().upgrade == 1));
-		// The dialog closes with its close animation, timed by the frame loop's clock.
-		Assert.True(Session.Until(() => !s.Do("screen").Contains("CommonDialog(Clone)")));
-		Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + 1\"", s.Do("screen"));
+			Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.Single().upgrade == upgrade));
+			PBEvolveHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EVOLVE_HERO).evolveHero.request;
+			Assert.Equal(20000001, request.heroGid);
+			Assert.Equal(upgrade, request.nextStar);
+			// The dialog closes with its close animation, timed by the frame loop's clock.
+			Assert.True(Session.Until(() => !s.Do("screen").Contains("CommonDialog(Clone)")));
+			Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + " + upgrade + "\"", s.Do("screen"));
+		}
+		// The list behind, made again at each evolve, holds the hero's one row.
+		Assert.Equal(new[] { "hero_20000001 + 2" }, s.Do("screen").Split('\n').Where(line => line.StartsWith(HeroRow + "/Name: ")).Select(line => line.Split('"')[1]));
 	}
 
 	// The first hero row that the list shows.
@@ -138,48 +143,59 @@ public class HeroTests
 	}
 
 	[Fact]
-	public void Runes_TheListsRuneButtonOpensTheChoice_AndTheChosenRuneIsEquipped()
+	public void Runes_TheListsRuneButtonOpensTheChoice_WhereTheUsersTwoSlotsTakeTwoTappedRunes_AndTheConfirmEquipsThem()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"heroRuneConf\": [ { \"gid\": 27000001, \"heroId\": [ 20000001 ], \"qualityConf\": [ {} ] } ] }",
-			"{ \"userAllRunes\": [ 27000001 ] }");
+		// The user's level 5 gives two rune slots; the third opens at level 6. The hero opens three runes.
+		LoginWithHeroes(s, "{ \"levelConf\": [ " + string.Join(", ", new[] { 4, 5, 6 }.Select(level => "{ \"userLevel\": " + level + ", \"xp\": " + (level - 3) * 100 + ", \"runeCount\": " + (level - 3) + " }"))
+			+ " ], \"heroRuneConf\": [ " + string.Join(", ", new[] { 1, 2, 3 }.Select(rune => "{ \"gid\": 2700000" + rune + ", \"nameId\": \"rune_" + rune + "\", \"heroId\": [ 20000001 ], \"qualityConf\": [ {} ] }")) + " ] }",
+			"{ \"userAllRunes\": [ 27000001, 27000002, 27000003 ] }");
 		s.Do("button ButtonHeroMsg");
 		Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame));
 		s.Do("frames 2");
 		s.Do("click HeroList(Clone)/BtnRune");
 		Shown(s, GUIFrameID.RuneChooseFrame);
+		RuneChooseFrameWrapper choice = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneChooseFrame).Root.GetComponent<RuneChooseFrameWrapper>();
+		Assert.Equal(new[] { false, false, true }, choice.Locks.Select(l => l.activeSelf));
+		Assert.Contains("RuneChoose(Clone)/List/Row0/Item2/RuneName: label \"rune_3\"", s.Do("screen"));
 
-		// The rune's item sends ChooseRune up to its screen, whose confirm button sends the choice.
-		s.Reply("PB_EQUIP_RUNE", "{ \"commonResponse\": { \"city\": { \"hasUserRune\": true, \"runes\": [ 27000001 ] } } }");
-		s.Do("button RuneChoose(Clone)/ChooseRune 27000001");
+		// The rows' own taps (each handled in the next frame): two runes fill the two slots; a third is refused with the game's message.
+		foreach (string item in new[] { "Item0", "Item1", "Item2" })
+		{
+			s.Do("click RuneChoose(Clone)/List/Row0/" + item);
+			s.Do("frames 2");
+		}
+		Assert.Contains("MessageLabel: label \"text_1406\"", s.Do("screen"));
+		Assert.Contains("RuneChoose(Clone)/Slots/Rune1/RuneName: label \"rune_2\"", s.Do("screen"));
+
+		s.Reply("PB_EQUIP_RUNE", "{ \"commonResponse\": { \"city\": { \"hasUserRune\": true, \"runes\": [ 27000001, 27000002 ] } } }");
 		s.Do("button RuneChoose(Clone)/ConfirmRunChoose");
-
-		Assert.Equal(new[] { 27000001 }, s.Sent(PBBaseMessage.Action.PB_EQUIP_RUNE).equipRune.request.runeGid);
+		Assert.Equal(new[] { 27000001, 27000002 }, s.Sent(PBBaseMessage.Action.PB_EQUIP_RUNE).equipRune.request.runeGid);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
-		Assert.Equal(new[] { 27000001 }, App.Game.DataSysMgr.DataSysUser.ViewUser.runes);
-		Assert.Equal(new[] { 27000001 }, ((DataSysRune)App.Game.DataSysMgr.GetDataSys(304)).EquipedRune);
+		Assert.Equal(new[] { 27000001, 27000002 }, App.Game.DataSysMgr.DataSysUser.ViewUser.runes);
+		Assert.Equal(new[] { 27000001, 27000002 }, ((DataSysRune)App.Game.DataSysMgr.GetDataSys(304)).EquipedRune);
 	}
 
 	[Fact]
 	public void Artifacts_TheHerosArtifactSlotOpensTheWearList_AndWearingSendsTheArtifactForThatSlot()
 	{
 		using var s = new Session();
-		LoginWithHeroes(s, "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 3, \"maxLevel\": 10 } ] }",
-			"{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001 } ] }");
+		LoginWithHeroes(s, "{ \"artifacts\": [ " + string.Join(", ", new[] { 1, 2 }.Select(art => "{ \"gid\": 3100000" + art + ", \"nameId\": \"art_" + art + "\", \"quality\": 2, \"type\": 3, \"maxLevel\": 10 }")) + " ] }",
+			"{ \"hasArtifact\": true, \"artifacts\": [ { \"id\": 801, \"gid\": 31000001 }, { \"id\": 802, \"gid\": 31000002 } ] }");
 		OpenHeroInfo(s);
 		s.Do("click HeroInformation(Clone)/InfoPanel/bg/hero/HeroEquip/Artifact");
 		Shown(s, GUIFrameID.ArtifactWearFrame);
 
-		// The first cell of the list's row shows the artifact for this hero; its wear button is tapped.
+		// The list's row shows the artifacts for this hero, the higher gid first; the second cell's wear button is tapped.
 		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501 } ] } } }");
 		Assert.True(Session.Until(() => s.Do("screen").Contains("ArtifactWear(Clone)/List/Row0/Cell(Clone)/")));
-		s.Do("button ArtifactWear(Clone)/List/Row0/Cell(Clone)/OnWearBtn");
+		s.Do("button ArtifactWear(Clone)/List/Row0/Cell(Clone):1/OnWearBtn");
 
 		PBEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
 		Assert.Equal(801, request.equipId);
 		Assert.Equal(6, request.equipPos);
 		Assert.Equal(501, request.heroId);
-		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single().heroId == 501));
+		Assert.True(Session.Until(() => App.Game.DataSysMgr.DataSysUser.ViewUser.artifacts.Single(a => a.id == 801).heroId == 501));
 	}
 
 	// The config of the red gem (the start of a conf to lay in before another key).
