@@ -794,7 +794,7 @@ public class HeroTests
 	{
 		using var s = new Session();
 		LoginWithHeroes(s, ThirdHero
-			+ "\"heroRuneConf\": [ { \"gid\": 27000001, \"heroId\": [ 20000002 ], \"qualityConf\": [ {} ] } ], "
+			+ "\"heroRuneConf\": [ { \"gid\": 27000001, \"nameId\": \"rune_1\", \"heroId\": [ 20000002 ], \"qualityConf\": [ {} ] } ], "
 			+ "\"tavernConf\": [ { \"level\": 0, \"maxDailyCount\": 5, \"cost\": { \"type\": 98000001, \"count\": 100 }, \"tenCost\": { \"type\": 98000001, \"count\": 900 } }, "
 			+ "{ \"level\": 1, \"maxDailyCount\": 1, \"cost\": { \"type\": 98000002, \"count\": 30 }, \"tenCost\": { \"type\": 98000002, \"count\": 270 } } ] }",
 			"{ \"tavern\": {} }");
@@ -818,12 +818,14 @@ public class HeroTests
 		Shown(s, GUIFrameID.BistroLotteryOneFrame);
 		Assert.True(Session.Until(() => s.Do("screen").Contains("BistroLotteryOne(Clone)/GoReward/NameText: label \"item_gold\"")));
 
-		// Leaving the tavern shows the runes that the new hero opened: one row of the list.
+		// Leaving the tavern shows the runes that the new hero opened: one row of the list, with the rune and its hero.
 		s.Do("button CloseHeroRecruit");
 		Shown(s, GUIFrameID.RuneActiveFrame);
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame)));
-		RuneActiveFrameWrapper runes = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.RuneActiveFrame).Root.GetComponent<RuneActiveFrameWrapper>();
-		Assert.Equal(1, runes.listPopulator.table.transform.childCount);
+		string shown = s.Do("screen");
+		Assert.Contains("RuneActive(Clone)/List/Row0/RuneName: label \"rune_1\"", shown);
+		Assert.Contains("RuneActive(Clone)/List/Row0/Hero0/NameText: label \"hero_20000002\"", shown);
+		Assert.DoesNotContain("RuneActive(Clone)/List/Row1", shown);
 	}
 
 	[Fact]

@@ -90,7 +90,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         /// <summary>
         /// Loads the prefab once while the screen stands, translates its "i#" labels and binds the screen's wrapper. The
-        /// root stays hidden until Active.
+        /// root stays hidden until Active, or until its wrapper is called while the screen is open or opening.
         /// </summary>
         public void TestLoad()
         {
@@ -218,6 +218,12 @@ namespace LittleEmpire2.GameLogic.UI
             TestLoad();
             if (root != null)
             {
+                // A screen that is open or opening is shown first, as the engine's prefabs load shown, so that the
+                // rows which the call makes take their data.
+                if (App.Game.GUIFrameMgr.IsActive(id))
+                {
+                    root.SetActive(true);
+                }
                 root.SendMessage(funName, param, SendMessageOptions.DontRequireReceiver);
             }
         }
