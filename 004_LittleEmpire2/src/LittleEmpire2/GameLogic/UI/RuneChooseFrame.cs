@@ -30,8 +30,6 @@ namespace LittleEmpire2.GameLogic.UI
 
         public override void Active()
         {
-            // Shown first, as the rows that InitUI's list makes under the root take their data only once shown.
-            base.Active();
             DataSysRune Dsr = App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
             // The quality map and carried runes are rebuilt before the snapshot, so the snapshot
             // reflects current user data.
@@ -42,6 +40,7 @@ namespace LittleEmpire2.GameLogic.UI
             // leave the snapshot untouched.
             CachedEquipedRune.AddRange(Dsr.EquipedRune);
             CallWapperFunction("InitUI", null);
+            base.Active();
         }
 
         public override void DeActive()
