@@ -12,10 +12,6 @@ using LittleEmpire2.GameLogic.UI;
 /// </summary>
 public class GemChooseFrameWrapper : MonoBehaviour
 {
-    public UIToggle All;
-    public UIToggle Attack;
-    public UIToggle Defence;
-    public UIToggle Other;
     public GameObject AllGrid;
     public GameObject AttackGrid;
     public GameObject DefenceGrid;
@@ -81,10 +77,6 @@ public class GemChooseFrameWrapper : MonoBehaviour
         if (data != null)
         {
             this.enabled = data.enabled;
-            this.All = data.All;
-            this.Attack = data.Attack;
-            this.Defence = data.Defence;
-            this.Other = data.Other;
             this.AllGrid = data.AllGrid;
             this.AttackGrid = data.AttackGrid;
             this.DefenceGrid = data.DefenceGrid;

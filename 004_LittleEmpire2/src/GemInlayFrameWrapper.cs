@@ -18,7 +18,6 @@ public class GemInlayFrameWrapper : MonoBehaviour
     public UISprite IconBackGoundTex;
     public UILabel EquipName;
     public UILabel Level;
-    public UILabel User;
     public UILabel[] Atts;
     public GameObject Star;
     public GameObject StarParent;
@@ -73,7 +72,6 @@ public class GemInlayFrameWrapper : MonoBehaviour
             this.IconBackGoundTex = data.IconBackGoundTex;
             this.EquipName = data.EquipName;
             this.Level = data.Level;
-            this.User = data.User;
             this.Atts = data.Atts;
             this.Star = data.Star;
             this.StarParent = data.StarParent;
