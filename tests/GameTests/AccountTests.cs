@@ -337,7 +337,7 @@ public class AccountTests
 	}
 
 	[Fact]
-	public void Notices_ALoginRepliesNoticeIsShownInTheCity_AndCloses_ThenItsBroadcastIsShown()
+	public void Notices_ALoginRepliesNoticeIsShownInTheCity_AndCloses_ThenItsBroadcastScrollsAndEnds()
 	{
 		using var s = new Session();
 		JsonNode login = ShippedLogin(s);
@@ -353,8 +353,14 @@ public class AccountTests
 		Assert.True(Shows(s, "ServerNotice(Clone)/LabContent: label \"Back at noon\""));
 		s.Do("button ServerNotice(Clone)/CloseUI");
 		Assert.True(Session.Until(() => !Open(GUIFrameID.ServerNoticeFrame)));
-		// Once the notice is closed, the city's broadcast line shows the broadcast.
-		Assert.True(Session.Until(() => Shows(s, "MainUI(Clone)/NoticeInfo: label \"Party tonight\"")));
+		// Once the notice is closed, the city's broadcast line shows the broadcast, scrolls it, and is hidden when its scroll ends.
+		const string line = "MainUI(Clone)/NoticeGo/NoticeInfo: label \"Party tonight\"";
+		Assert.True(Session.Until(() => Shows(s, line)));
+		UnityEngine.Transform text = UnityEngine.GameObject.Find("MainUI(Clone)/NoticeGo/NoticeInfo").transform;
+		float x = text.localPosition.x;
+		s.Do("frames 5");
+		Assert.True(text.localPosition.x < x);
+		Assert.True(Session.Until(() => !Shows(s, line)));
 	}
 
 	[Fact]
