@@ -297,7 +297,7 @@ public class HeroTests
 	}
 
 	[Fact]
-	public void Gems_TheInlayScreenShowsTheEquip_AndASlotsInlayButtonConfirmsTheGemHeldForIt()
+	public void Gems_TheInlayScreenShowsTheEquip_AndASlotsInlayButtonConfirmsTheGemHeldForIt_ThenItsUnloadEmptiesTheSlot()
 	{
 		using var s = new Session();
 		OpenWornSwordWithGems(s);
@@ -309,11 +309,25 @@ public class HeroTests
 
 		s.Do("button GemInlay 0");
 		Shown(s, GUIFrameID.GemInlayConfirmFrame);
+		s.Reply("g_gemInlay", InlayedRedGem);
 		s.Do("click GemInlayConfirm(Clone)/InlayButton");
 		PBGemInlayMessage.PBRequest request = s.Sent(PBBaseMessage.Action.g_gemInlay).gemInlay.request;
 		Assert.Equal(701, request.equipId);
 		Assert.Equal(new long[] { 901 }, request.gemId);
 		Assert.Equal(new[] { 0 }, request.slot);
+		// The screen shows the gem in its slot, with its unload button; the next slot is not offered that gem.
+		Assert.True(Session.Until(() => s.Do("screen").Contains("GemInlay(Clone)/GemSlots0/Icon: sprite gem_icon")));
+		Assert.True(GameObject.Find("GemInlay(Clone)/UnloadButtons0").activeSelf);
+		Assert.False(GameObject.Find("GemInlay(Clone)").transform.Find("InlayButtons1").gameObject.activeSelf);
+
+		// Its unload, with the gem choice never opened, is sent for the equip, and the screen shows the slot emptied.
+		s.Reply("g_gemUnInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		s.Do("button UnloadGem 0");
+		PBGemUnInlayMessage.PBRequest unload = s.Sent(PBBaseMessage.Action.g_gemUnInlay).gemUnInlay.request;
+		Assert.Equal(701, unload.equipId);
+		Assert.Equal(new[] { 0 }, unload.slot);
+		Assert.True(Session.Until(() => !s.Do("screen").Contains("GemInlay(Clone)/GemSlots0/Icon")));
+		Assert.True(GameObject.Find("GemInlay(Clone)/InlayButtons0").activeSelf);
 	}
 
 	const string WornSword = "{ \"heroes\": [ { \"id\": 501, \"gid\": 20000001, \"level\": 1, \"star\": 1, \"weaponId\": 701 } ], \"hasEquips\": true, \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] }";

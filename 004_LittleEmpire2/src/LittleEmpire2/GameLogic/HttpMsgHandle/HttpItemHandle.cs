@@ -262,6 +262,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipInformationFrame);
                 equipInformationFrame.CallWapperFunction("InitUI", EquipInformationFrame.viewEquip);
                 equipInformationFrame.CallWapperFunction("PlayInlayedGemAttTween", null);
+                if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.GemInlayFrame))
+                {
+                    GemInlayFrame.viewEquip = dataSys.GetEquip(GemInlayFrame.viewEquip.id);
+                    GemInlayFrame.Instance.CallWapperFunction("InitUI", GemInlayFrame.viewEquip);
+                }
                 dataSys.ReBuildBagList();
 
                 if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.EquipChooseFrame))
@@ -293,8 +298,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
         /// <summary>
         /// The gem chooser is closed first. Which frame is then refreshed depends on the frame that
-        /// opened the chooser, given by GemChooseFrame.SourceFrameId. Any other id refreshes
-        /// neither frame.
+        /// opened the chooser, or the gem inlay screen that sent the unload, given by
+        /// GemChooseFrame.SourceFrameId. Any other id refreshes none of them.
         /// </summary>
         public static void HandleGemUnInlayResponse(PBBaseMessage msg)
         {
@@ -319,6 +324,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         EquipInformationFrame equipInformationFrame = (EquipInformationFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.EquipInformationFrame);
                         equipInformationFrame.CallWapperFunction("InitUI", GemChooseFrame.ViewEquip);
                        
+                        break;
+                    case (int)GUIFrameID.GemInlayFrame:
+                        GemInlayFrame.viewEquip = GemChooseFrame.ViewEquip;
+                        GemInlayFrame.Instance.CallWapperFunction("InitUI", GemInlayFrame.viewEquip);
                         break;
                     default:
                         break;

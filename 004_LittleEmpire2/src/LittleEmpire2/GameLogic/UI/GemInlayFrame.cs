@@ -75,6 +75,8 @@ namespace LittleEmpire2.GameLogic.UI
                 UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_318"), 0f);
                 return;
             }
+            GemChooseFrame.ViewEquip = viewEquip;
+            GemChooseFrame.SourceFrameId = GUIFrameID.GemInlayFrame;
             HttpMsgSender.HttpItemSender.SendGemUnInlayRequset(viewEquip.id, m._int);
         }
 
