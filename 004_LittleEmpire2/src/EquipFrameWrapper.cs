@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using view;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
@@ -64,6 +65,32 @@ public class EquipFrameWrapper : MonoBehaviour
         HelmetGrid.BroadcastMessage("UpdateItem", item, SendMessageOptions.DontRequireReceiver);
         ArmorGrid.BroadcastMessage("UpdateItem", item, SendMessageOptions.DontRequireReceiver);
         DecorationGrid.BroadcastMessage("UpdateItem", item, SendMessageOptions.DontRequireReceiver);
+    }
+
+    /// <summary>
+    /// Sent up by a row when it is tapped: its equip opens in the equip screen. A worn equip opens for its
+    /// wearer and that hero's slot, as the hero's own slot opens it, with the change, take-off and upgrade; one
+    /// that no hero wears has no hero to change it on, and opens for its strengthening and gems alone.
+    /// </summary>
+    public void ChooseEquip(EquipItem item)
+    {
+        PBViewEquip viewEquip = item.Item.ViewEquip;
+        PBViewHero wearer = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior).GetHero(viewEquip.heroId);
+        EquipInformationFrame.viewEquip = viewEquip;
+        EquipInformationFrame.OpenModel = EquipInformationFrame.OpenModeOnlyStrength;
+        if (wearer != null)
+        {
+            HeroInformationFrame.Hero = wearer;
+            EquipInformationFrame.OpenModel = EquipInformationFrame.OpenModeDefault;
+            for (int i = 0; i < 5; i++)
+            {
+                if (GameLogicUtil.GetEquipId(wearer, i) == viewEquip.id)
+                {
+                    EquipInformationFrame.ChangeEquipIndex = i + 1;
+                }
+            }
+        }
+        App.Game.GUIFrameMgr.Active(GUIFrameID.EquipInformationFrame);
     }
 
     private void BuildTable(List<UIGameItem> dataList, GameObject grid, UIScrollView drag)

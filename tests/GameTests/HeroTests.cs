@@ -489,11 +489,12 @@ public class HeroTests
 	}
 
 	[Fact]
-	public void Equipment_APartyTasksGoOpensTheEquipmentList_WhoseTabsShowTheHeldEquipsByType()
+	public void Equipment_APartyTasksGoOpensTheEquipmentList_WhoseTabsShowTheHeldEquipsByType_AndWhoseRowsOpenThem()
 	{
 		using var s = new Session();
-		// The sword and a helmet held, and a party task whose go leads to the equipment (its link 16).
-		LoginWithHeroes(s, SwordConf.Replace("} ], \"equipEnhanceConfs\"", "}, { \"gid\": 13000002, \"nameId\": \"equip_helmet\", \"type\": 3, \"quality\": 1, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], "
+		// The worn sword, its upgrade and a helmet held, and a party task whose go leads to the equipment (its link 16).
+		LoginWithHeroes(s, SwordConf.Replace("} ], \"equipEnhanceConfs\"", "}, { \"gid\": 13000002, \"nameId\": \"equip_helmet\", \"type\": 3, \"quality\": 1, \"legendConfs\": [ { \"legendLv\": 0 } ] }, "
+				+ "{ \"gid\": 13000003, \"nameId\": \"equip_sword_2\", \"type\": 1, \"quality\": 3, \"legendConfs\": [ { \"legendLv\": 0 } ] } ], "
 				+ "\"newerTaskConf\": [ { \"gid\": 801, \"day\": 1, \"type\": 1, \"taskLink\": 16, \"conditionList\": { \"targetCount\": 1 } } ], \"equipEnhanceConfs\""),
 			WornSword.Replace("} ] }", "}, { \"id\": 702, \"gid\": 13000002 } ], \"userServerAttr\": { \"newerTaskActiveLeftTime\": 86400, \"newerTaskGotRewardLeftTime\": 172800 }, \"hasNewerTask\": true, \"newerTasks\": [ { \"gid\": 801 } ] }"));
 		s.Do("button ServerPartyMsg");
@@ -505,10 +506,26 @@ public class HeroTests
 		string shown = s.Do("screen");
 		Assert.Contains("Equip(Clone)/WeaponDrag/WeaponGrid/TemplateItem(Clone)/Name: label \"equip_sword\"", shown);
 		Assert.DoesNotContain("equip_helmet", shown);
+
+		// The sword's row opens its screen, whose upgrade redraws the row.
+		s.Do("button Equip(Clone)/WeaponDrag/WeaponGrid/TemplateItem(Clone)/OnEquipItemClick");
+		Shown(s, GUIFrameID.EquipInformationFrame);
+		Assert.Contains("EquipInformation(Clone)/EquipName: label \"equip_sword\"", s.Do("screen"));
+		s.Reply("g_equipUpgrade", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000003, \"heroId\": 501 } ] } }, "
+			+ "\"response\": { \"newEquip\": { \"id\": 701, \"gid\": 13000003, \"heroId\": 501 } } }");
+		s.Do("button EquipInfo_Upgrade");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("Equip(Clone)/WeaponDrag/WeaponGrid/TemplateItem(Clone)/Name: label \"equip_sword_2\"")));
+		s.Do("button CloseEquipInforMsg");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame)));
+
 		s.Do("click Equip(Clone)/Helmet");
 		shown = s.Do("screen");
 		Assert.Contains("Equip(Clone)/HelmetDrag/HelmetGrid/TemplateItem(Clone)/Name: label \"equip_helmet\"", shown);
 		Assert.DoesNotContain("equip_sword", shown);
+		// The helmet's row opens the helmet's.
+		s.Do("button Equip(Clone)/HelmetDrag/HelmetGrid/TemplateItem(Clone)/OnEquipItemClick");
+		Shown(s, GUIFrameID.EquipInformationFrame);
+		Assert.Contains("EquipInformation(Clone)/EquipName: label \"equip_helmet\"", s.Do("screen"));
 	}
 
 	const string ArtifactConf = "{ \"artifacts\": [ { \"gid\": 31000001, \"nameId\": \"art_1\", \"quality\": 2, \"type\": 1, \"maxLevel\": 10 } ], \"artExpConf\": { \"quality2NeedExp\": [ 10, 20, 30, 40, 50, 60, 70, 80, 90, 100 ] } }";
