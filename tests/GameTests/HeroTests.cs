@@ -133,7 +133,7 @@ public class HeroTests
 		Shown(s, GUIFrameID.EquipChooseFrame);
 
 		// The button of the choice's row of the sword sends ChooseEquip up to its screen.
-		s.Reply("PB_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		s.Reply("PB_EQUIP_HERO", BareSword);
 		s.Do("button EquipChoose(Clone)/List/Row0/Item0/ClickButton");
 
 		PBEquipHeroMessage.PBRequest request = s.Sent(PBBaseMessage.Action.PB_EQUIP_HERO).equipHero.request;
@@ -204,6 +204,8 @@ public class HeroTests
 	static readonly string GemSwordConf = SwordConf.Replace("\"quality\": 2,", "\"quality\": 2, \"gemSlot\": 2,").Replace("\"equipEnhanceConfs\"", RedGem + "\"equipEnhanceConfs\"");
 	static readonly string WornSwordAndGems = WornSword.Replace("] }", "], \"hasGems\": true, \"gem\": [ { \"id\": 901, \"gid\": 14000001, \"count\": 2 } ] }");
 	const string GemSlot = "EquipInformation(Clone)/Camera/Anchor/Panel/touxiang/GemParent/Gem";
+	// The sword with no gem, worn by hero 501.
+	const string BareSword = "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }";
 	const string InlayedRedGem = "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501, \"slot0Gid\": 14000001 } ] } } }";
 
 	// The worn sword's screen, with two red gems held.
@@ -288,7 +290,7 @@ public class HeroTests
 		// The choice of the filled slot unloads its gem; the reply closes it.
 		s.Do("button EquipInformation(Clone)/GemInlay 0");
 		Shown(s, GUIFrameID.GemChooseFrame);
-		s.Reply("g_gemUnInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		s.Reply("g_gemUnInlay", BareSword);
 		s.Do("click GemChoose(Clone)/UnloadItem");
 		PBGemUnInlayMessage.PBRequest unload = s.Sent(PBBaseMessage.Action.g_gemUnInlay).gemUnInlay.request;
 		Assert.Equal(701, unload.equipId);
@@ -321,7 +323,7 @@ public class HeroTests
 		Assert.False(GameObject.Find("GemInlay(Clone)").transform.Find("InlayButtons1").gameObject.activeSelf);
 
 		// Its unload, with the gem choice never opened, is sent for the equip, and the screen shows the slot emptied.
-		s.Reply("g_gemUnInlay", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000001, \"heroId\": 501 } ] } } }");
+		s.Reply("g_gemUnInlay", BareSword);
 		s.Do("button UnloadGem 0");
 		PBGemUnInlayMessage.PBRequest unload = s.Sent(PBBaseMessage.Action.g_gemUnInlay).gemUnInlay.request;
 		Assert.Equal(701, unload.equipId);
