@@ -74,7 +74,8 @@ public class EquipFrameWrapper : MonoBehaviour
     /// </summary>
     public void ChooseEquip(EquipItem item)
     {
-        PBViewEquip viewEquip = item.Item.ViewEquip;
+        // The row's copy is as the list was built; the item data holds the equip as it stands now.
+        PBViewEquip viewEquip = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSysItem).GetEquip(item.Item.ViewEquip.id);
         PBViewHero wearer = (App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior).GetHero(viewEquip.heroId);
         EquipInformationFrame.viewEquip = viewEquip;
         EquipInformationFrame.OpenModel = EquipInformationFrame.OpenModeOnlyStrength;

@@ -534,6 +534,22 @@ public class HeroTests
 		s.Do("button CloseEquipInforMsg");
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame)));
 
+		// Taken off from its row's screen, the sword opens from the same row as it now stands: unworn, with no change or take-off.
+		string swordRow = "button Equip(Clone)/WeaponDrag/WeaponGrid/TemplateItem(Clone)/OnEquipItemClick";
+		s.Do(swordRow);
+		Shown(s, GUIFrameID.EquipInformationFrame);
+		s.Reply("PB_UN_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000003 } ] } } }");
+		s.Do("button EquipInfo_TakeOff");
+		Assert.Equal(1, s.Sent(PBBaseMessage.Action.PB_UN_EQUIP_HERO).unEquipHero.request.equipPos);
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame)));
+		s.Do(swordRow);
+		Shown(s, GUIFrameID.EquipInformationFrame);
+		var swordScreen = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.EquipInformationFrame).Root.GetComponent<EquipInformationFrameWapper>();
+		Assert.False(swordScreen.ChangeButton.activeSelf);
+		Assert.False(swordScreen.UnloadButton.activeSelf);
+		s.Do("button CloseEquipInforMsg");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame)));
+
 		s.Do("click Equip(Clone)/Helmet");
 		shown = s.Do("screen");
 		Assert.Contains("Equip(Clone)/HelmetDrag/HelmetGrid/TemplateItem(Clone)/Name: label \"equip_helmet\"", shown);
