@@ -524,7 +524,8 @@ public class HeroTests
 		Assert.DoesNotContain("equip_helmet", shown);
 
 		// The sword's row opens its screen, whose upgrade redraws the row.
-		s.Do("button Equip(Clone)/WeaponDrag/WeaponGrid/TemplateItem(Clone)/OnEquipItemClick");
+		string swordRow = "button Equip(Clone)/WeaponDrag/WeaponGrid/TemplateItem(Clone)/OnEquipItemClick";
+		s.Do(swordRow);
 		Shown(s, GUIFrameID.EquipInformationFrame);
 		Assert.Contains("EquipInformation(Clone)/EquipName: label \"equip_sword\"", s.Do("screen"));
 		s.Reply("g_equipUpgrade", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000003, \"heroId\": 501 } ] } }, "
@@ -535,7 +536,6 @@ public class HeroTests
 		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame)));
 
 		// Taken off from its row's screen, the sword opens from the same row as it now stands: unworn, with no change or take-off.
-		string swordRow = "button Equip(Clone)/WeaponDrag/WeaponGrid/TemplateItem(Clone)/OnEquipItemClick";
 		s.Do(swordRow);
 		Shown(s, GUIFrameID.EquipInformationFrame);
 		s.Reply("PB_UN_EQUIP_HERO", "{ \"commonResponse\": { \"update\": { \"equips\": [ { \"id\": 701, \"gid\": 13000003 } ] } } }");
