@@ -503,7 +503,9 @@ public class BattleJobTests
 		IntoTheLevelsBattle(s);
 		s.Reply("InstanceFight", "{\"commonResponse\":{\"hasMailId\":true,\"mailIds\":[" + id + "]},\"response\":{\"star\":2,\"summary\":{\"leftWin\":true}}}");
 		s.Do("button BattleConfirmButton");
-		string fought = ToJson(s.Sent(PBBaseMessage.Action.InstanceFight).instanceFight.request.playback);
+		// The report's reply is written before the game handles the fight's reply, which asks for the report.
+		Assert.True(Session.Until(() => Received(s, PBBaseMessage.Action.InstanceFight).Any()));
+		string fought = ToJson(Received(s, PBBaseMessage.Action.InstanceFight).Single().instanceFight.request.playback);
 		s.Reply("PB_MAIL_OPERATION", "{\"response\":{\"mail\":[{\"id\":" + id + ",\"transferType\":" + (3 | 1 << 4) + ",\"titleId\":\"report_1\","
 			+ "\"attackUser\":{\"id\":1,\"name\":\"Player\",\"level\":1},\"defenceUser\":{\"id\":2,\"name\":\"Rival\",\"level\":4},\"data\":["
 			+ "{\"key\":11,\"summary\":{\"leftWin\":true},\"playback\":" + fought + "},{\"key\":15,\"reward\":[{\"type\":" + Gold + ",\"count\":80}]}]}]}}");

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -105,8 +106,10 @@ public class HeroTests
 			Assert.True(Session.Until(() => !s.Do("screen").Contains("CommonDialog(Clone)")));
 			Assert.Contains("HeroInformation(Clone)/Name: label \"hero_20000001 + " + upgrade + "\"", s.Do("screen"));
 		}
-		// The list behind, made again at each evolve, holds the hero's one row.
-		Assert.Equal(new[] { "hero_20000001 + 2" }, s.Do("screen").Split('\n').Where(line => line.StartsWith(HeroRow + "/Name: ")).Select(line => line.Split('"')[1]));
+		// The list behind, made again at each evolve, lays its rows out over the next frames and holds the hero's one row.
+		Func<string[]> rowNames = () => s.Do("screen").Split('\n').Where(line => line.StartsWith(HeroRow + "/Name: ")).Select(line => line.Split('"')[1]).ToArray();
+		Session.Until(() => rowNames().Length > 0);
+		Assert.Equal(new[] { "hero_20000001 + 2" }, rowNames());
 	}
 
 	// The first hero row that the list shows.

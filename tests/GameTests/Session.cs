@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using LittleEmpire2;
+using LittleEmpire2.Base.Network.Http;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
@@ -58,10 +59,12 @@ internal sealed class Session : IDisposable
 		File.Move(file + ".tmp", file, true);
 	}
 
-	// The last message of that action that the server got, once it has got one (null after 20 s).
+	// The last message of that action that the server got, once it has got one and the game has handled the reply
+	// (null after 20 s).
 	public rpc.PBBaseMessage Sent(rpc.PBBaseMessage.Action action)
 	{
 		Until(() => { lock (Server.Received) return Server.Received.Any(m => m.action == action); });
+		Answered();
 		lock (Server.Received)
 			return Server.Received.LastOrDefault(m => m.action == action);
 	}
@@ -100,6 +103,12 @@ internal sealed class Session : IDisposable
 		return PlayerInput.Run(line);
 	}
 
+	// Runs frames until the game has no request out: the replies that it waits for are in and handled.
+	public static bool Answered()
+	{
+		return Until(() => App.Instance == null || App.HttpManager.State != HttpManagerBase.SendingState.Sending);
+	}
+
 	// Runs frames (with the network's replies coming in between) until the condition holds; false after 20 s.
 	public static bool Until(Func<bool> condition)
 	{
@@ -126,6 +135,8 @@ internal sealed class Session : IDisposable
 
 	public void Dispose()
 	{
+		// No reply of this game comes into the next.
+		Answered();
 		Server.Stop();
 		// No screen stays open for the next game: the frames live as long as the process, as GUIFrameID makes them.
 		if (App.Instance != null && App.Game != null)

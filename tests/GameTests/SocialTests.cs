@@ -37,7 +37,7 @@ public class SocialTests
 
 	static bool Got(Session s, PBBaseMessage.Action action, Func<PBBaseMessage, bool> with = null)
 	{
-		return Session.Until(() => { lock (s.Server.Received) return s.Server.Received.Any(m => m.action == action && (with == null || with(m))); });
+		return Session.Until(() => { lock (s.Server.Received) return s.Server.Received.Any(m => m.action == action && (with == null || with(m))); }) && Session.Answered();
 	}
 
 	static T Wrapper<T>(int frame) where T : Component
@@ -474,8 +474,10 @@ public class SocialTests
 		return toast ? toast.MessageLabel.text : null;
 	}
 
+	// The requests that the server got, once the game has none out.
 	static int Sent(Session s)
 	{
+		Session.Answered();
 		lock (s.Server.Received)
 			return s.Server.Received.Count;
 	}
