@@ -125,7 +125,7 @@ public class ABeventItem : MonoBehaviour {
                 RightScore.text = "1";
                 break;
             case 6:
-                LeftResult.text         = MultilanguageMgr.GetMutiText("text_1187");
+                LeftResult.text         = MultilanguageMgr.GetMutiText("text_1188");
                 RightResult.text        = string.Empty;
                 LeftScoreIcon.enabled     = false;
                 RightScoreIcon.enabled    = false;
