@@ -52,6 +52,7 @@ public class ActivityShopItem : MonoBehaviour
         // value4 is parsed and reprinted, so a non-numeric price throws here rather than showing
         // raw text.
         labelItemCost.text = int.Parse(RConf.value4).ToString();//花费金币数量
+        LeftTimes = 0;
         LeftBuyTimes.text = "0";
 
         // Saved progress is matched to this rule by comparing the entry key with the rule id as a
@@ -61,8 +62,8 @@ public class ActivityShopItem : MonoBehaviour
         {
             for (int i = 0; i < Activity.data.entry.Count; i ++)
             {
-                // If no entry key matches, LeftTimes keeps its previous value while the label
-                // stays "0", so OnBuy can disagree with what is shown.
+                // If no entry key matches, LeftTimes stays 0 like the label, so OnBuy agrees
+                // with what is shown.
                 if (Activity.data.entry[i].key == RConf.id.ToString())
                 {
                     LeftTimes = Activity.data.entry[i].valueIntArray[0];
