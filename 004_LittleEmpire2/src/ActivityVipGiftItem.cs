@@ -52,8 +52,8 @@ public class ActivityVipGiftItem : MonoBehaviour
             XDataLotteryItem lottery = GoItem.GetComponent<XDataLotteryItem>();
             lottery.gameObject.SetActive(true);
             lottery.GetComponent<LotteryItem>().RefreshItemByGid(ActivityRuleConf.packageMessage.rewards[i].type, ActivityRuleConf.packageMessage.rewards[i].level, ActivityRuleConf.packageMessage.rewards[i].count);
-            // ItemFrame gets the reward count in this place, while the shop row passes the level.
-            lottery.GetComponent<ItemFrame>().SetItem(ActivityRuleConf.packageMessage.rewards[i].type, ActivityRuleConf.packageMessage.rewards[i].count);
+            // ItemFrame gets the reward level in this place, as the shop row does.
+            lottery.GetComponent<ItemFrame>().SetItem(ActivityRuleConf.packageMessage.rewards[i].type, ActivityRuleConf.packageMessage.rewards[i].level);
             lottery.gameObject.AddToParent(TableRewards.gameObject);
         }
 
