@@ -161,7 +161,9 @@ public class AdventureLevelCanvas : MonoBehaviour {
 				levelEdgeLineRenderer.SetWidth(LineWidth, LineWidth);
 				levelEdgeLineRenderer.SetColors(Color.white, Color.white);
 				levelEdgeLineRenderer.SetPosition(0, lastLevelButtonPosition);
+				levelEdgeLineRenderer.SetPosition(1, levelButton.transform.position + LineOffset);
 			}
+			lastLevelButtonPosition = levelButton.transform.position + LineOffset;
 		}
 	}
 
