@@ -112,7 +112,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 	{
 		// User data can change while the frame is hidden; refreshing is deferred until it is next
 		// shown through SetConfig.
-		if (gameObject.activeInHierarchy)
+		if (gameObject.activeInHierarchy && config != null)
 		{
 			RefreshUI();
 		}
@@ -124,10 +124,9 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 	/// </summary>
 	public void SetConfig(InstanceLevelConfig config)
 	{
-		this.config = config;
-
 		if (config != null)
 		{
+			this.config = config;
 			RefreshUI();
 		}
 	}
