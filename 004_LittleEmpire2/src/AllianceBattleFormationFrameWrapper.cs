@@ -235,7 +235,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 
 	/// <summary>
 	/// Sets the waiting flag, which blocks new drags. Then it polls the member list every ten
-	/// seconds until the server reports time left again. The flag is never cleared in this class.
+	/// seconds until the server reports time left again.
 	/// </summary>
 	IEnumerator CheckToNextStatus()
 	{
@@ -265,6 +265,11 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 			App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceBattleFormationFrame);
 
 			HttpAllianceSender.SendPBAllianceWarMapMessage(0, null);
+		}
+		else
+		{
+			inWaitingState = false;
+			UpdateAllianceBattleTime();
 		}
 	}
 
@@ -336,6 +341,7 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 			operatingSlot = obj.transform.parent.GetComponent<AllianceBattleFormationSlot>();
 			operatingSlot.MemberId = 0;
 			setFormation(operatingSlot.Index, 0);
+			changed = true;
 		}
 	}
 	
