@@ -190,8 +190,8 @@ public class AllianceBattleMapFrameWrapper : MonoBehaviour
             {
                 clanMap.OnHeroClick += OnHeroClick;
                 clanMap.Refresh(new Assets.Scripts.GameLogic.LogicObjs.Building.ClanMapInfo(currentAllianceInfo));
+                RefreshHeroUI();
             }
-            RefreshHeroUI();
         }
     }
 
@@ -203,8 +203,8 @@ public class AllianceBattleMapFrameWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// Must be called only when clanMap is non-null. bases is dereferenced, and TryGetClanMap calls
-    /// this even when GetComponent returned null.
+    /// Must be called only when clanMap is non-null. bases is dereferenced, so TryGetClanMap calls
+    /// this only when GetComponent returned a ClanMap.
     /// </summary>
     private void RefreshHeroUI()
     {
@@ -512,6 +512,8 @@ public class AllianceBattleMapFrameWrapper : MonoBehaviour
 
     public void OnNextOpponentBtn()
     {
+        playerIndex++;
+
         RefreshCharacterUI();
         RefreshHeroUI();
         MoveToCurrentHero();
