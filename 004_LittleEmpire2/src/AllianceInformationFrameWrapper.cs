@@ -75,11 +75,16 @@ public class AllianceInformationFrameWrapper : MonoBehaviour
             {
                 return e.key == alliance.key;
             });
-            // With no matching application the buttons keep their prefab state.
+            // With no matching application the apply button is shown.
             if (apply != null)
             {
                 ApplyButton.SetActive(false);
                 DeApplyButton.SetActive(true);
+            }
+            else
+            {
+                ApplyButton.SetActive(true);
+                DeApplyButton.SetActive(false);
             }
         }
     }
