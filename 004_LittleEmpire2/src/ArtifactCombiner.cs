@@ -172,12 +172,13 @@ using view;
         isFragmentModel = true;
         this.artifactGid = artifactGid;
 
-        // Unlike InitCombiner, a duplicate gid here makes Add throw, and an element that is not a
-        // PBViewArtifactFragment becomes null and fails on tmp.gid.
+        // Unlike InitCombiner, a duplicate gid here makes Add throw; an element that is not a
+        // PBViewArtifactFragment (an artifact or scroll of the mixed list) is skipped.
         Dictionary<int, view.PBViewArtifactFragment> fragmentDic = new Dictionary<int, view.PBViewArtifactFragment>();
         foreach (ProtoBuf.IExtensible debri in fragmentList)
         {
             view.PBViewArtifactFragment tmp = (debri as view.PBViewArtifactFragment);
+            if (tmp == null) continue;
             fragmentDic.Add(tmp.gid, tmp);
         }
 
@@ -321,9 +322,9 @@ using view;
             view.PBViewHeroArtifact act = artifacts.Find(artifact => artifact.gid == gid);
             if (act != null && !synthesised.ContainsKey(act.gid))
             {
+                synthesised.Add(act.gid, artifacts.FindAll(artifact => artifact.gid == act.gid).Count);
             }
-            // When act is non-null and its gid is not in synthesised, this indexer throws
-            // KeyNotFoundException.
+            // When act is non-null its gid is already in synthesised, so this indexer finds it.
             if (act != null && synthesised[act.gid] > 0)
             {
                 synthesised[act.gid] -= 1;
