@@ -42,7 +42,11 @@ public class ArtifactComposeEffectItem : MonoBehaviour
             SetAvatar(conf);
             FrameSprite.spriteName = UIUtils.GetSpriteNameByQuality(conf.GetQuality());
         }
-        // conf is dereferenced here even though the block above checks it for null.
+        else
+        {
+            return;
+        }
+        // conf is dereferenced here only after the block above has checked it for null.
         string nameforTextId = conf.nameId;
         if (string.IsNullOrEmpty(nameforTextId))
         {
