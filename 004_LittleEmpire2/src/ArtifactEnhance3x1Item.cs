@@ -40,6 +40,10 @@ public class ArtifactEnhance3x1Item : MonoBehaviour {
 
         // 有可能PushData()发生于Awake()之前
         needsRefreshUI = dataSet != null;
+        if (needsRefreshUI) {
+            RefreshUI();
+            grid.repositionNow = true;
+        }
     }
 
     private void RefreshUI() {
@@ -60,6 +64,9 @@ public class ArtifactEnhance3x1Item : MonoBehaviour {
         // Must be an ArtifactListItemData array with no more entries than ColumnNum slots, or
         // RefreshUI goes past itemSet.
         dataSet = (ArtifactListItem.ArtifactListItemData[]) dataObj;
+        if (itemSet == null) {
+            return;
+        }
 
         RefreshUI();
 
