@@ -82,10 +82,10 @@ public class ArtifactEvolveFrameWrapper : MonoBehaviour
 
         refreshMaterial();
 
+        AttrTable.RemoveAllChildren();
         if (view.starLevel > 0)
         {
             int suit = view.GetSuit();
-            AttrTable.RemoveAllChildren();
             for (int i = 0; i < view.starAttribute.Count; i++)
             {
                 int gid = view.starAttribute[i];
@@ -141,6 +141,8 @@ public class ArtifactEvolveFrameWrapper : MonoBehaviour
             NextObj.SetActive(true);
         }
 
+        ArrowObj.SetActive(true);
+        EvolveAfter.SetActive(true);
         // At the top level the button reads as fully upgraded whatever step is shown.
         if (artifact.starLevel >= maxLevel)
         {
@@ -331,8 +333,8 @@ public class ArtifactEvolveFrameWrapper : MonoBehaviour
             if (DataSysUser.IsEquip(cost))
             {
                 // Takes up to count unequipped items of each gid; a gid that repeats across slots
-                // can select the same items again.
-                var list = user.ViewUser.equips.FindAll(e => e.gid == cost && e.heroId <= 0).Take(count);
+                // skips items already chosen by earlier slots.
+                var list = user.ViewUser.equips.FindAll(e => e.gid == cost && e.heroId <= 0 && !ids.Contains(e.id)).Take(count);
                 foreach (var item in list)
                 {
                     ids.Add(item.id);
@@ -341,7 +343,7 @@ public class ArtifactEvolveFrameWrapper : MonoBehaviour
             }
             else if (DataSysUser.IsArtifact(cost))
             {
-                var list = user.ViewUser.artifacts.FindAll(art => art.gid == cost && art.heroId <= 0).Take(count);
+                var list = user.ViewUser.artifacts.FindAll(art => art.gid == cost && art.heroId <= 0 && !ids.Contains(art.id)).Take(count);
                 foreach (var item in list)
                 {
                     ids.Add(item.id);
