@@ -111,17 +111,26 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             {
                 if (artifact != null)
                 {
-                    // Finding by gid returns null if the item is gone, and SetData(null) then
-                    // makes RefreshUI skip all drawing while keeping the previous labels.
+                    // Finding by gid returns null if the item is gone, and the panel is then closed.
                     PBViewHeroArtifact newArt = userData.ViewUser.artifacts.Find(
                         delegate(PBViewHeroArtifact art) { return art.gid == artifact.gid; }
                         );
-                    SetData(newArt);
+                    if (newArt != null)
+                    {
+                        SetData(newArt);
+                    }
+                    else
+                    {
+                        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.ArtifactInfoFrame, false);
+                    }
                 }
             }
             
             // 刷新按键状态
-            SetRichMode(this.isRichMode);
+            if (isPreview == false)
+            {
+                SetRichMode(this.isRichMode);
+            }
         }
     }
 
@@ -209,9 +218,10 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 
             if (((GlobalType)artifact.gid).IsScroll() == true)
             {
-                // For scrolls, the attribute grid and PropertyFrame are left from the previous
-                // item, because only the passive text is cleared.
+                // For scrolls, the attribute rows are cleared and PropertyFrame keeps only its padding.
                 PassiveDescLabel.text = string.Empty;         // 卷轴没有被动技
+                AttrGrid.RemoveAllChildren();
+                PropertyFrame.height = 40;
             }
             else
             {
