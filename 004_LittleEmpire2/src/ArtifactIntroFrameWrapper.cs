@@ -7,8 +7,8 @@ using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.UnityEx;
 
 /// <summary>
-/// Intro panel. Heights are added with +=, so each refresh makes DescFrame and ComposeFrame taller,
-/// and star rows are never cleared before new ones are added.
+/// Intro panel. DescFrame and ComposeFrame heights are set from their base heights on each refresh,
+/// and star rows are cleared before new ones are added.
 /// </summary>
 public class ArtifactIntroFrameWrapper : MonoBehaviour {
 
@@ -28,6 +28,9 @@ public class ArtifactIntroFrameWrapper : MonoBehaviour {
 
     public UITable StarFrame;
 
+    private int descBaseHeight = -1;
+    private int composeBaseHeight = -1;
+
 
     private void RefreshUI(PBViewHeroArtifact view)
     {
@@ -37,12 +40,14 @@ public class ArtifactIntroFrameWrapper : MonoBehaviour {
         icon.NameText.text = view.GetConfName();
 
         SkillDescLabel.text =  view.GetConfPassiveSkillInfoString((int)GlobalType.BUILDING100);
-        DescFrame.height += SkillDescLabel.height;
+        if (descBaseHeight < 0) descBaseHeight = DescFrame.height;
+        DescFrame.height = descBaseHeight + SkillDescLabel.height;
 
         // 组装栏
         // 生成新的
         this.ComposeGrid.gameObject.RemoveAllChildren();
         List<PBHeroArtifactConf> listArtifacts = App.Game.ConfigureMgr.QueryHeroArtifactConfByArtifact(view.gid);
+        if (composeBaseHeight < 0) composeBaseHeight = this.ComposeFrame.height;
         if (listArtifacts.Count > 0)
         {
             foreach (PBHeroArtifactConf conf in listArtifacts)
@@ -53,15 +58,18 @@ public class ArtifactIntroFrameWrapper : MonoBehaviour {
                 item.SetData(conf);
             }
 
-            // Example: 2 entries with a cellHeight of 50 add 104 to the current height.
-            this.ComposeFrame.height += (int)this.ComposeGrid.cellHeight * this.ComposeGrid.transform.childCount + 4;
+            // Example: 2 entries with a cellHeight of 50 set the height to the base height plus 104.
+            this.ComposeFrame.height = composeBaseHeight + (int)this.ComposeGrid.cellHeight * this.ComposeGrid.transform.childCount + 4;
             this.NoCompse.SetActive(false);
         }
         else
         {
+            this.ComposeFrame.height = composeBaseHeight;
             this.NoCompse.SetActive(true);
         }
         this.ComposeGrid.repositionNow = true;
+
+        this.StarFrame.gameObject.RemoveChildrenWithComponent<ArtifactStarAttribute>(false);
 
         if (view.starLevel > 0)
         {
