@@ -159,7 +159,8 @@ public class ArtifactListItem : MonoBehaviour
             {
                 RightButtonLabel.text = MultilanguageMgr.GetMutiText("text_325");
             } else {
-                this.targetHeroID = artifactInfoFrame.TargetHeroID;
+                if (artifactInfoFrame != null)
+                    this.targetHeroID = artifactInfoFrame.TargetHeroID;
                 RightButtonLabel.text = MultilanguageMgr.GetMutiText("text_349");
             }
         }
