@@ -60,6 +60,7 @@ public class ArtifactMaterialInfoFrameWrapper : MonoBehaviour {
             ArtifactIconNameItem item = obj.GetComponent<ArtifactIconNameItem>();
             item.SetArtifactType((GlobalType)artifactGid);
         }
+        this.Grid.repositionNow = true;
     }
 
 
