@@ -44,8 +44,8 @@ public class ArtifactStarAttribute : MonoBehaviour {
         // An empty nameId leaves the title hidden, and AttNameColor then keeps its previous value.
         if (!string.IsNullOrEmpty(conf.nameId)){
             AttriTitle.SetActive(true);
-            // Reparenting under AttrGrid puts only the active rows into the grid, so its child
-            // count can size the widget below.
+            // Reparenting under AttrGrid puts the rows into the grid, so its count of active
+            // children can size the widget below.
             if (AttrGrid != null)
                 AttriTitle.transform.parent = AttrGrid.transform;
             var lb = AttriTitle.GetComponentInChildren<UILabel>();
@@ -98,7 +98,10 @@ public class ArtifactStarAttribute : MonoBehaviour {
         if (AttrGrid != null){
             var grid = AttrGrid.GetComponent<UIGrid>();            
             grid.repositionNow = true;    
-            gameObject.GetComponent<UIWidget>().height = (int)grid.cellHeight * grid.transform.childCount + addHeight;
+            int rows = 0;
+            foreach (Transform child in grid.transform)
+                if (child.gameObject.activeSelf) rows++;
+            gameObject.GetComponent<UIWidget>().height = (int)grid.cellHeight * rows + addHeight;
         }
         else if (AdjustHeight){
             gameObject.GetComponent<UIWidget>().height += addHeight;
