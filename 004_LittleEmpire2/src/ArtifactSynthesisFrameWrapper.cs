@@ -547,7 +547,7 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 			foreach (IExtensible artifactItem in combineDic[scrollConf.synthesisArt].artOrfragmentList)
 			{
 				PBViewHeroArtifact tmpData = artifactItem as PBViewHeroArtifact;
-				if (((GlobalType)tmpData.gid).IsScroll())
+				if (tmpData != null && ((GlobalType)tmpData.gid).IsScroll())
 				{
 					break;
 				}
@@ -596,11 +596,11 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 					});
 					if(null != artifact)
 					{
-						// tmpMaterGidCout is never filled here, so every non-scroll material is
-						// skipped by this check.
+						// tmpMaterGidCout gets the owned count of each material gid the first time
+						// that gid is seen.
 						if(tmpMaterGidCout.ContainsKey(artifact.gid) == false)
 						{
-							continue;
+							tmpMaterGidCout[artifact.gid] = userData.ViewUser.artifacts.Count(a => a.gid == artifact.gid);
 						}
 						if(tmpMaterGidCout[artifact.gid] > 0)
 						{
