@@ -59,6 +59,10 @@ public class ArtifactWashFrameWrapper : MonoBehaviour
         if (view.starLevel > 0)
         {
             array.Clear();
+            if (LastSelIndex >= view.starAttribute.Count)
+            {
+                LastSelIndex = 0;
+            }
             int suit = view.GetSuit();
             for (int i = 0; i < view.starAttribute.Count; i++)
             {
