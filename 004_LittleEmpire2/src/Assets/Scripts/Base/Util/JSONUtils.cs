@@ -133,6 +133,7 @@ namespace Assets.Scripts.Base.Util
             catch (Exception ex)
             {
                 Debug.LogError("JsonReaderHelper Exception: " + ex.Message + " " + ex.StackTrace);
+                return null;
             }
             return currentScope;
         }
