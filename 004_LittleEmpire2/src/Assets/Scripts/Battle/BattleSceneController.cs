@@ -180,6 +180,7 @@ namespace Assets.Scripts.Battle
 
 			var dataUser = App.Game.DataSysMgr.DataSysUser;
 			var crusade = dataUser.ViewUser.crusade;
+			var usedSlots = new HashSet<int>();
 
 			transitionTime = maxTransitTime;
 
@@ -202,7 +203,15 @@ namespace Assets.Scripts.Battle
 					// pveLayout is read as repeating triples of type, left grid and top grid, so
 					// the match must be at the start of a triple or i+1 and i+2 read the wrong
 					// values.
-					var i = crusade.pveLayout.FindIndex(e => e == data.Type);
+					var i = -1;
+					for (var k = 0; k + 2 < crusade.pveLayout.Count; k += 3)
+					{
+						if (crusade.pveLayout[k] == data.Type && usedSlots.Add(k))
+						{
+							i = k;
+							break;
+						}
+					}
 					if (i != -1)
 					{
 						var pos = Battle3DState.GetPositionOffset(
