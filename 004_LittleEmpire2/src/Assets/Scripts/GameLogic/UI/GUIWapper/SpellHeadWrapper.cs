@@ -150,6 +150,8 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
         {
             this.hero = hero;
             Reset();
+            if (hero == null)
+                return;
             bigSpell = hero.GetBigSpell(spellIndex);
             
             LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.DataSysUser;
@@ -242,8 +244,8 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
 
             if (IsMainCharacter())
             {
-                // Cost markers are placed along the bar in proportion to cost over current energy,
-                // e.g. a 200 px bar, cost 30 and energy 60 put the marker at 100 px.
+                // Cost markers are placed along the bar in proportion to cost over maximum energy,
+                // e.g. a 200 px bar, cost 30 and maximum energy 60 put the marker at 100 px.
                 int cdSkillBarWidth = cdProgress.GetComponent<UISprite>().width;
                 PBViewHero user = LittleEmpire2.App.Game.DataSysMgr.DataSysUser.GetMaiCharHero();
                 icon.spriteName = user.GetHeroIconName();
@@ -255,13 +257,14 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
                         PBSkillConf conf2 = LittleEmpire2.App.Game.ConfigureMgr.GetSkillConf(bigSpell.Type);
                         Skills[i].Icon.spriteName = conf2 == null ? string.Empty : conf2.icon;
                         Skills[i].Icon.SetSpriteInGray(false);
+                        Skills[i].Icon.enabled = true;
                         Skills[i].IconFill.enabled = true;
                         Skills[i].IconFill.fillAmount = 1.0f;
                         Skills[i].IconBack.enabled = false;
 
-                        // Divides by hero.Energy, so an energy of 0 gives an infinite or NaN
-                        // position.
-                        float width = cdSkillBarWidth* bigSpell.config.energyCost / hero.Energy;
+                        // Divides by hero.MaxEnergy, so the position does not depend on the
+                        // current energy.
+                        float width = cdSkillBarWidth* bigSpell.config.energyCost / hero.MaxEnergy;
 
                         if (i == 0)
                         {
