@@ -134,12 +134,13 @@ namespace Assets.Scripts.GameLogic.UI.Utils
                 // On release the state becomes Waiting and time is set to `delay`. It then counts
                 // down, and if pressed again during that window the pause is skipped, since time
                 // is already past `delay`.
-                if (state != State.Waiting)
+                bool wasScaling = state != State.Waiting;
+                if (wasScaling)
                 {
                     state = State.Waiting;
                     time = delay;
                 }
-                if (time > 0)
+                if (time > 0 || wasScaling)
                 {
                     if (previousIsPress)
                     {
