@@ -178,8 +178,8 @@ public class BagItem : MonoBehaviour {
                 }
             }
             else if (gid == 50000064) {//技能重置材料
-                // The use is sent once for each hero skill whose level is not 0, not once in
-                // total; the toast shows only when every skill is already at level 0.
+                // The use is sent once when any hero skill has a level that is not 0; the toast
+                // shows only when every skill is already at level 0.
                 bool isSkillReset = false;
                 UICommon.ShowCommonDlg(MultilanguageMgr.GetMutiText("text_1877"),
                     delegate(bool confirm) {
@@ -187,10 +187,12 @@ public class BagItem : MonoBehaviour {
                             dataUser.ViewUser.heroSkill.ForEach(delegate(PBViewSkill skill) {
                                 if (skill.level != 0) {
                                     isSkillReset = true;
-                                    BagFrame.Instance.CallWapperFunction("UseItem", this.view);
                                 }
                             });
-                            if (!isSkillReset) {
+                            if (isSkillReset) {
+                                BagFrame.Instance.CallWapperFunction("UseItem", this.view);
+                            }
+                            else {
                                 UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1880"), 0);
                             }
                         }
