@@ -110,10 +110,13 @@ public class Battle1V1FrameWrapper : MonoBehaviour
         {
             int hero4 = crusade.fightedHeros[k];
             view.PBViewHero viewHeroByGid = sysUser.GetViewHeroByGid(hero4);
-            // A gid with no view hero is skipped without adding an icon, so leftIcons positions
-            // can fall out of step with the i / 3 indexes that SelectLeftHero uses.
+            // A gid with no view hero gets a hidden icon, so leftIcons positions stay in step
+            // with the i / 3 indexes that SelectLeftHero uses.
             if (viewHeroByGid == null)
             {
+                GameObject placeholder = NGUITools.AddChild(LeftGrid, HeroItem);
+                placeholder.SetActive(value: false);
+                leftIcons.Add(placeholder);
                 continue;
             }
             int num = k / 3;
