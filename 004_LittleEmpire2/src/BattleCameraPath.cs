@@ -41,9 +41,10 @@ public class BattleCameraPath : MonoBehaviour
         (App.Game.GameStateMgr.ActiveState as Battle3DState).CameraMoveComplete(currentType);
         if (CompleteCallback != null)
         {
-            CompleteCallback();
-            // The callback is cleared after use, so each one fires for only one move.
+            Action callback = CompleteCallback;
+            // The callback is cleared before it runs, so each one fires for only one move.
             CompleteCallback = null;
+            callback();
         }
     }
 }
