@@ -729,10 +729,9 @@ public class BattleMainFrameWapper : MonoBehaviour
         List<long> carryList = BattleMainFrame.CurrentPrepareBattleHeros();
         int num = carryList.Count;
         DataSysWarrior warriorData = App.Game.DataSysMgr.GetDataSys((int)DataSysType.WARRIOR) as DataSysWarrior;
-        // index and i always move together, so each slot in WarriorObjects matches the hero at the
-        // same position in carryList. WarriorObjects must have at least as many slots as carryList
-        // has entries.
-        for (int i = 0; i < num; index++, i++)
+        // index and i always move together, so slot index in WarriorObjects shows the hero at
+        // startIndex + index in carryList. At most one page's width of slots is filled.
+        for (int i = startIndex; i < num && index < MAX_WARRIORS_PER_LINE; index++, i++)
         {
             WarriorObjects[index].SetActive(true);
             WarriorItem item = WarriorObjects[index].GetComponent<WarriorItem>();
@@ -743,7 +742,7 @@ public class BattleMainFrameWapper : MonoBehaviour
                 continue;
             }
             WarriorObjects[index].SetActive(true);
-            long heroid = carryList[index];
+            long heroid = carryList[i];
             SelectCharacterIDs sc = BattleMainFrame.SelectedIds.Find(
                 delegate(SelectCharacterIDs e)
                 {
