@@ -1343,8 +1343,12 @@ public class BattleResultFrameWrapper : MonoBehaviour
 			}
 			DataSysUser user = (DataSysUser)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER));
 			DataSysAdventure daAdv = (DataSysAdventure)(LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE));
-			// nextLevel stays null when NextLevelData is null, and the next line then throws. The
+			// nextLevel stays null when NextLevelData is null, and nothing is started then. The
 			// attempt limit is checked before stamina.
+			if (nextLevel == null)
+			{
+				return;
+			}
 			if (daAdv.GetLevelCount(nextLevel.LevelID) >= nextLevel.MaxPlayCount)
 			{
 				GameResourceUtil.OnInsufficientChallengeCount(nextLevel, Battle3DState.InstanceDifficulty);
