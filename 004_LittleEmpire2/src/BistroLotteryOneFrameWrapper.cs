@@ -352,7 +352,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Checks that the player can pay before any request is sent; if they cannot, the matching shop
+	/// Checks that the player can pay before any charged request is sent; if they cannot, the matching shop
 	/// prompt or a toast is shown instead.
 	/// </summary>
 	private void OnRecuitButtonClick()
@@ -367,7 +367,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 				// Same test as the tavern at index 0: a draw is charged while the cooldown runs or
 				// once the daily count is used up.
 				flag = ((DataSysHeroRecruit.smallRecruitCDLeftSeconds > 0 || DataSysHeroRecruit.DailyCustomRecuritNum >= tavernConf.maxDailyCount) ? true : false);
-				if (!ShopFrame.Instance.HasEnoughGoldEx(tavernConf.cost.count))
+				if (flag && !ShopFrame.Instance.HasEnoughGoldEx(tavernConf.cost.count))
 				{
 					ShopFrame.Instance.DealInsufficientGold();
 				}
@@ -380,7 +380,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 			{
 				PBTavernConf tavernConf2 = App.Game.ConfigureMgr.GetTavernConf(1);
 				flag = ((DataSysHeroRecruit.middleRecruitCDLeftSeconds > 0 || DataSysHeroRecruit.DailyElitRecuritNum >= tavernConf2.maxDailyCount) ? true : false);
-				if (!ShopFrame.Instance.HasEnoughMojoEx(tavernConf2.cost.count))
+				if (flag && !ShopFrame.Instance.HasEnoughMojoEx(tavernConf2.cost.count))
 				{
 					ShopFrame.Instance.DealInsufficientMojo();
 				}
