@@ -150,8 +150,8 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
         List<PBMojoPriceConf> firstList = new List<PBMojoPriceConf>();
         List<PBMojoPriceConf> otherlist = new List<PBMojoPriceConf>();
 
-        // A pack with both type > 0 and firstTimeMojo > 0 goes into two lists. It is then added
-        // twice, and the second Objs.Add throws on the duplicate gid.
+        // A pack with both type > 0 and firstTimeMojo > 0 goes into the type list only, so each
+        // gid is added once.
         foreach (var conf in dataUser.MojoConfs[(int)MojoChannelEnum.IN_APP].prices)
         {
             if (conf.type > 0)
@@ -159,7 +159,7 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
                 typelist.Add(conf);
             }
             
-            if (conf.firstTimeMojo > 0)
+            else if (conf.firstTimeMojo > 0)
             {
                 firstList.Add(conf);
             }
