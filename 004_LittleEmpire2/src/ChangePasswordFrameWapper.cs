@@ -63,8 +63,8 @@ public class ChangePasswordFrameWapper : MonoBehaviour
 
 
         // The old password is compared locally against the stored copy before any request goes
-        // out; this dereferences currentAccount, which Start may have left null.
-        if (!OldPassword.value.Equals(currentAccount.password))
+        // out; a currentAccount that Start left null is rejected the same way.
+        if (currentAccount == null || !OldPassword.value.Equals(currentAccount.password))
         {
             //旧密码验证
 			UICommon.ShowToast(MultilanguageMgr.GetMutiText("error_109"), 0f);
