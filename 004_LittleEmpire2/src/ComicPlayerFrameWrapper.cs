@@ -107,9 +107,9 @@ public class ComicPlayerFrameWrapper : MonoBehaviour
             Mask.SetActive(true);
             var tween = Mask.GetComponent<TweenAlpha>();
             tween.enabled = true;
-            // AddOnFinished adds a listener on every page, so earlier listeners can fire again on
-            // later fades.
-            tween.AddOnFinished(delegate()
+            // SetOnFinished replaces the listener on every page, so only the current page's
+            // listener fires on each fade.
+            tween.SetOnFinished(delegate()
             {
                 tween.ResetToBeginning();
                 Mask.SetActive(false);

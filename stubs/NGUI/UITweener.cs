@@ -73,6 +73,12 @@ public abstract class UITweener : MonoBehaviour
 		EventDelegate.Add(onFinished, del);
 	}
 
+	public void SetOnFinished(EventDelegate.Callback del)
+	{
+		onFinished.Clear();
+		EventDelegate.Add(onFinished, del);
+	}
+
 	/// <summary>
 	/// Applies the tween at the factor, eased by the method and the curve.
 	/// </summary>
