@@ -84,6 +84,7 @@ public class CrossPvpEntryFrameWrapper : MonoBehaviour {
             go.transform.localScale = Vector3.one;
             CrossPvpBattleDetailItem crossPvpBattleDetailItem = go.GetComponent<CrossPvpBattleDetailItem>();
             crossPvpBattleDetailItem.InitCrossPvpBattleItem(item, index);
+            ObjBattleItems[index] = go;
             ++index;
         }
         UITable table = Grid.GetComponent<UITable>();
