@@ -80,6 +80,7 @@ public class CrossPvpRankFrameWrapper : MonoBehaviour {
             go.transform.localScale = Vector3.one;
             CrossPvpRankItem CrossPvpOppItem = go.GetComponent<CrossPvpRankItem>();
             CrossPvpOppItem.InitCrossPvpRankItem(item, index);
+            ObjRanks[index] = go;
             ++index;
         }
     }
