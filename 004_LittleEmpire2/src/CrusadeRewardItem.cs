@@ -71,8 +71,8 @@ public class CrusadeRewardItem : MonoBehaviour
         if (num > 1)
         {
             float offset = (num - 1) * (w * 0.5f);
-            // This mixes world y and z with a local x.
-            rewardGrid.gameObject.transform.localPosition = new Vector3(-offset, rewardGrid.gameObject.transform.position.y, rewardGrid.gameObject.transform.position.z);
+            // Only the local x changes; local y and z are kept.
+            rewardGrid.gameObject.transform.localPosition = new Vector3(-offset, rewardGrid.gameObject.transform.localPosition.y, rewardGrid.gameObject.transform.localPosition.z);
         }
     }
 
