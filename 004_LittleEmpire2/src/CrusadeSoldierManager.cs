@@ -49,7 +49,7 @@ public class CrusadeSoldierManager : MonoBehaviour {
     while (spawnPositions != null && spawnPositions.Length > 1) {
       yield return new WaitForSeconds(Random.Range(MinGenDuration, MaxGenDuration));
       // Nothing spawns until the model and texture have both loaded, but the loop keeps waiting.
-      if (soldierObj != null) {
+      if (soldierObj != null && spawnPositions != null && spawnPositions.Length > 1) {
         var fromIndex = Random.Range(0, spawnPositions.Length);
         int toIndex;
         // Picks an adjacent index: ends step inward, middle points go one either way. With 4
