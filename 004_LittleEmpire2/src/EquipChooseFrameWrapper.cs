@@ -213,7 +213,6 @@ public class EquipChooseFrameWrapper : MonoBehaviour {
 		}
 		this.SuggsetEquipText.SetActive(suggestItems.Count > 0);
 		this.SuggestGrid.GetComponent<UIGrid>().repositionNow = true;
-		Radical.DeactivateChildren(this.SuggestGrid.transform);
 		ArrayList rows = new ArrayList();
 		// Packs the list into rows of three for the infinite list, e.g. 7 items give rows of 3, 3
 		// and 1.
