@@ -300,12 +300,12 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour
                         ReceiveRewardFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                         frame.Rewards = rewards;
                         frame.ViewType = 3;
-                        Invoke("ShowRewardsUI", 0.5f);
 
                         // The reply can arrive after the screen is gone, so the UI is touched only
                         // while this object still exists.
-                        if (this.gameObject != null)
+                        if (this != null)
                         {
+                            Invoke("ShowRewardsUI", 0.5f);
                             this.DecomposeEffect.Play();
                             selectedIDs.Clear();
                             RefreshUI();
