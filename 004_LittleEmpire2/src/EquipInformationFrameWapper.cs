@@ -597,6 +597,7 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 		EquipInformationFrame.Instance.BatchOriginalStar = viewEquip.star;
 		EquipInformationFrame.Instance.BatchOriginalLv = viewEquip.level;
 		ButtonLevelUp.SetStatus( true );
+		ButtonRefine.SetStatus( true );
 		
 		if( EquipInformationFrame.OpenModel == EquipInformationFrame.OpenModeDefault )
 		{
@@ -1347,9 +1348,9 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 				}
 			}
 		}, true );
-		// Uses EquipInformationFrame.Instance.viewHero.gid directly, with no null check, unlike
+		// Uses EquipInformationFrame.Instance.viewHero.gid only when a hero is viewed, like
 		// the compose section in RefreshEquipAtt.
-		if(GameLogicUtil.IsEquipDestinyAvailable(CurViewEquip,EquipInformationFrame.Instance.viewHero.gid))
+		if(EquipInformationFrame.Instance.viewHero != null && GameLogicUtil.IsEquipDestinyAvailable(CurViewEquip,EquipInformationFrame.Instance.viewHero.gid))
 		{
 			SpringPanel.Begin(ScrollCtl.panel.cachedGameObject, Vector3.zero-GoScrollSectionSuiteDestiny.transform.localPosition, 2.5f);
 		}
@@ -1466,8 +1467,8 @@ public class  EquipInformationFrameWapper : MonoBehaviour
 	
 	public void RefreshButtons( view.PBViewEquip viewEquip )
 	{
-		// Buttons are only ever disabled here. ButtonLevelUp is re-enabled in InitUI, but
-		// ButtonRefine is never re-enabled by the code shown.
+		// Buttons are only ever disabled here. ButtonLevelUp and ButtonRefine are re-enabled in
+		// InitUI.
 		if( viewEquip.IsMaxLegend() && ButtonRefine.gameObject.activeSelf )
 		{
 			ButtonRefine.SetStatus( false );
