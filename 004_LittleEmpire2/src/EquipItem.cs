@@ -398,6 +398,7 @@ public class EquipItem : GameItem
         if (EquipFragSelectCount > 0)
         {
             EquipFragSelectCount--;
+            gameItem.ItemSelectCount = gameItem.Count - EquipFragSelectCount;
         }
         
     }
