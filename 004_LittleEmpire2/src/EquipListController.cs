@@ -67,7 +67,7 @@ public class EquipListController : MonoBehaviour
 
     /// <summary>
     /// While inactive, the IDs are copied rather than referenced, so later changes to the caller's
-    /// list do not leak in. RefreshOnStart is also cleared, so the stashed IDs are not drawn by
+    /// list do not leak in. RefreshOnStart is also set, so the stashed IDs are drawn by
     /// Start after that.
     /// </summary>
     public void SetSelected(List<long> selectedIDs)
@@ -76,7 +76,7 @@ public class EquipListController : MonoBehaviour
         {
             initSelectedIDs.Clear();
             initSelectedIDs.AddRange(selectedIDs);
-            RefreshOnStart = false;
+            RefreshOnStart = true;
         }
         else
         {
