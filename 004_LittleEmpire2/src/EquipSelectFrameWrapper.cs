@@ -173,14 +173,19 @@ public class EquipSelectFrameWrapper : MonoBehaviour
 
         // The id used for lookup: id for equipment and artifacts, but gid for fragments.
         long id = 0;
+        int keyOffset = 0;
+        int keyStride = 1;
 
         if(item.gameItem.ViewEquip!=null)
         {
             id = item.gameItem.ViewEquip.id; 
+            keyStride = 3;
         }
         else if(item.gameItem.ViewEquipFrag!=null)
         {
             id = item.gameItem.ViewEquipFrag.gid; 
+            keyOffset = 1;
+            keyStride = 3;
         }
         else if(item.gameItem.ViewArtifact!=null)
         {
@@ -191,7 +196,7 @@ public class EquipSelectFrameWrapper : MonoBehaviour
         {
             // If the id is already stored, the item is only re-marked as selected, so nothing is
             // added twice.
-            if(!selectedIDs.Contains(id))
+            if(FindSelectedIndex(id, keyOffset, keyStride) < 0)
             {
                 int maxcount = 0;
                 if(item.gameItem.ViewArtifact!=null)
@@ -248,7 +253,7 @@ public class EquipSelectFrameWrapper : MonoBehaviour
             // For equipment, index points at the triple's first slot. For fragments it points at
             // the gid, one slot in. The removals run from the highest index down, so earlier
             // removals don't shift the later positions.
-            int index = selectedIDs.IndexOf(id);
+            int index = FindSelectedIndex(id, keyOffset, keyStride);
             
             if (item.gameItem.ViewEquip != null)
             {
@@ -271,6 +276,18 @@ public class EquipSelectFrameWrapper : MonoBehaviour
         }
        
         RefreshUI();
+    }
+
+    private int FindSelectedIndex(long id, int offset, int stride)
+    {
+        for (int i = offset; i < selectedIDs.Count; i += stride)
+        {
+            if (selectedIDs[i] == id)
+            {
+                return i;
+            }
+        }
+        return -1;
     }
 
     /// <summary>
