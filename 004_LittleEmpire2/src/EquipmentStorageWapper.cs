@@ -39,8 +39,8 @@ public class EquipmentStorageWapper : MonoBehaviour {
 		Transform[] allTransfrom = Grid.GetComponentsInChildren<Transform>();
 		foreach(Transform t in allTransfrom)
 		{
-			// Keeps the grid itself and the template item, which may live inside the grid.
-			if(t.gameObject == Grid || t.gameObject == EquipItem)
+			// Keeps the grid itself and the template item, which may live inside the grid; only direct children are removed.
+			if(t.gameObject == Grid || t.gameObject == EquipItem || t.parent != Grid.transform)
 				continue;
 			GameObject.DestroyObject(t.gameObject);
 		}
