@@ -130,7 +130,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         // Adds the seconds to DateTime's zero value so HH:mm formats a time of day; the user
         // offset in minutes shifts it to local time.
         datetime = datetime.AddSeconds(time);
-        System.DateTime offsetTime = datetime.AddMinutes(user.offsetInMinute);
+        System.DateTime offsetTime = datetime.AddMinutes((user.offsetInMinute % 1440 + 1440) % 1440);
         string timeStr = offsetTime.ToString("HH:mm");
         // Within ten minutes of opening, a live countdown replaces the fixed time; a cd of zero or
         // less also starts the coroutine, which runs once, subtracts, and opens the boss slot.
