@@ -94,8 +94,14 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 	    //Description
 	    DescriptionLabel.text = MultilanguageMgr.GetMutiText(config.EventInstanceConfig.TextID);
 	
-	    // Reward items are added without removing earlier ones, so each refresh adds more to the
-	    // grid.
+	    // Earlier reward items are removed before the current rewards are added to the grid.
+	    for (int i = RewardGrid.transform.childCount - 1; i >= 0; i--)
+	    {
+		    Transform child = RewardGrid.transform.GetChild(i);
+		    if (child.gameObject == RewardItem) continue;
+		    child.parent = null;
+		    Destroy(child.gameObject);
+	    }
 	    NoDropLabel.gameObject.SetActive(config.Rewards.Count == 0);
 	
 	    foreach(PBConfReward rewardInfo in config.Rewards)
