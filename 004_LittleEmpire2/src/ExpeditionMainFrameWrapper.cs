@@ -53,9 +53,9 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
         int stgIdx = viewCrusade.currentStage - 1;
         if (stgIdx >= 0)
         {
-            // Only 200 is divided by the background width, so the offset is x minus 200/width.
-            // With x = 0.5 and width 800 it is 0.25.
-            float off = BattleItems[stgIdx].transform.localPosition.x - 200f / Background.width;
+            // The offset is x minus 200, divided by the background width.
+            // With x = 400 and width 800 it is 0.25.
+            float off = (BattleItems[stgIdx].transform.localPosition.x - 200f) / Background.width;
             Scroll.SetDragAmount(off, 0, false);
         }
     }
