@@ -334,7 +334,7 @@ public class FightHeroPrepareFrameWrapper : MonoBehaviour
                 RemoveHeroFormRoot(viewHero.id);
             }
         }
-        else
+        else if (GetFirstEmptyHeroRootIndex() >= 0)
         {
             dataWarrior.CarryedHeros.Add(viewHero.id);
             AddHeroToEmptyRoot(viewHero.id);
