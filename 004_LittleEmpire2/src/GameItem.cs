@@ -20,6 +20,7 @@ public class GameItem : MonoBehaviour
     public UILabel ItemNumber;
     public UILabel Name;
     public static float starDisRate = 0.8f;
+    private UIAtlas defaultIconAtlas;
     public UIGameItem Item
     {
         get
@@ -39,11 +40,19 @@ public class GameItem : MonoBehaviour
         }
         if (null != Icon)
         {
+            if (defaultIconAtlas == null)
+            {
+                defaultIconAtlas = Icon.atlas;
+            }
             if (item.ViewArtifact != null)
             {
-                // Artifacts use their own atlas. Nothing here switches the atlas back, so a row
-                // reused for a non-artifact keeps the artifact atlas.
+                // Artifacts use their own atlas. A row reused for a non-artifact switches back to
+                // the icon's original atlas.
                 Icon.atlas = LittleEmpire2.GameLogic.UI.Utils.UIUtils.ArtifactAtlas;
+            }
+            else if (defaultIconAtlas != null)
+            {
+                Icon.atlas = defaultIconAtlas;
             }
             Icon.spriteName = gameItem.IconName;
         }
