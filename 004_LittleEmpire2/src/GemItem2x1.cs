@@ -43,8 +43,7 @@ public class GemItem2x1 : MonoBehaviour
 
     /// <summary>
     /// dataObj must be a List&lt;GemItemData&gt; of at most two entries (one row). Extra cached
-    /// items are neither hidden nor reset when a later row has fewer gems, so they keep their
-    /// previous data.
+    /// items are hidden when a later row has fewer gems, and shown again when reused.
     /// </summary>
     public void SetItemData(object dataObj)
     {
@@ -58,6 +57,7 @@ public class GemItem2x1 : MonoBehaviour
             if (i < gemListItems.Count)
             {
                 item = gemListItems[i];
+                item.gameObject.SetActive(true);
                 item.SetData(dataList[i]);
             }
             else
@@ -70,6 +70,11 @@ public class GemItem2x1 : MonoBehaviour
                 gemListItems.Add(item);
                 grid.repositionNow = true;
             }
+        }
+
+        for (int i = dataList.Count; i < gemListItems.Count; i++)
+        {
+            gemListItems[i].gameObject.SetActive(false);
         }
     }
 }
