@@ -80,8 +80,8 @@ public class GemListController : MonoBehaviour
         // 保存选中的宝石状态，方便下次进入恢复
         if (GemDecomposeFrameWrapper.ActiveInstance != null)
         {
-            // The earlier selection is only applied to the first build; it is cleared right after,
-            // so later data-driven refreshes start every count at 0.
+            // The earlier selection is applied to the first build and cleared right after;
+            // later data-driven refreshes re-read the select frame's current selection.
             this.preSelectDict = GemDecomposeFrameWrapper.ActiveInstance.SelectedDict;
         }
 
@@ -96,7 +96,12 @@ public class GemListController : MonoBehaviour
     {
         if (needsRefreshUI)
         {
+            if (GemSelectFrameWrapper.ActiveInstance != null)
+            {
+                this.preSelectDict = GemSelectFrameWrapper.ActiveInstance.SelectedDict;
+            }
             RefreshUI();
+            this.preSelectDict = null;
             needsRefreshUI = false;
         }
     }

@@ -14,6 +14,7 @@ public class GemSelectFrameWrapper : MonoBehaviour
     public GameObject GemSelectItemObj;
 
     private Dictionary<GlobalType, int> selectedDict = new Dictionary<GlobalType, int>();
+    public Dictionary<GlobalType, int> SelectedDict { get { return selectedDict; } }
 
     private const int MaxItemCount = 6;
 
