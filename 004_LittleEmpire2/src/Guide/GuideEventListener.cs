@@ -28,6 +28,10 @@ namespace Guide
         /// </summary>
         void OnClick()
         {
+            if (this.Type == (int)ListenType.DragListener)
+            {
+                return;
+            }
             // 只响应一次。
             if (this.enabled)
             {
@@ -79,6 +83,11 @@ namespace Guide
         System.Collections.IEnumerator notifyLater()
         {
             yield return new WaitForSeconds(0.5f);
+            if (this.Type == (int)ListenType.DragListener)
+            {
+                UICamera.Notify(this.gameObject, "OnDrop", ((DragGuideItem)this.Guide).FromObj);
+                yield break;
+            }
             UICamera.Notify(this.gameObject,"OnClick", null);
         }
     }
