@@ -118,11 +118,13 @@ namespace Guide
         {
             this.TimeOutCall = GuideManager.Instance().OnFindTargetTimeOut;
             // StopSearch can end FindTarget with no target, so DoGuide loops until a target is
-            // found.
+            // found or the step is stopped.
             do
             {
                 yield return GuideManager.Instance().behaviour.StartCoroutine(FindTarget());
-            } while (TargetObject == null);
+            } while (TargetObject == null && StopSearch == false);
+            if (StopSearch)
+                yield break;
             UnityEngine.Debug.Log("find targetObj: " + TargetObject.name + "  path: " + TargetPath + " disable colliders. ");
 
             if (TargetObject.GetComponent<GuideEventListener>() == null)
@@ -168,7 +170,7 @@ namespace Guide
         public override IEnumerator FindTarget(Action call = null)
         {
             FromObj = GameObject.Find(From);
-            // When stopped, From or To can stay null and DoGuide then fails on them.
+            // When stopped, From or To can stay null and DoGuide then returns without using them.
             while (FromObj == null && StopSearch == false)
             {
                 UnityEngine.Debug.Log("Can't find target once.");
@@ -191,6 +193,8 @@ namespace Guide
         public override IEnumerator DoGuide()
         {
             yield return GuideManager.Instance().behaviour.StartCoroutine(FindTarget());
+            if (StopSearch)
+                yield break;
 
             UnityEngine.Debug.Log("targetObj: " + FromObj.name + "  path: " + From);
 
