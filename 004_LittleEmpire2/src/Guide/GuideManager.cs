@@ -155,6 +155,7 @@ namespace Guide
             {
                 // The behaviour object owns every running guide coroutine, so destroying it stops
                 // them.
+                behaviour.gameObject.SetActive(false);
                 UnityEngine.GameObject.Destroy(behaviour.gameObject);
             }
 
@@ -329,6 +330,7 @@ namespace Guide
 
             if (find == -1)
             {
+                prepareGuides.Remove(guide);
                 yield break;
             }
 
