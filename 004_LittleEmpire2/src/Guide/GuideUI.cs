@@ -25,9 +25,9 @@ namespace Guide
 
 			GameObject target = item.TargetObject;
 			GameObject guideTip = UnityEngine.Object.Instantiate(Resources.Load("GuideUI_Arrow")) as GameObject;
-			// Adding the base MonoBehaviour gives the arrow object a host for the follow
+			// Adding the empty GuideBehaviour gives the arrow object a host for the follow
 			// coroutine, so the coroutine stops when the arrow is destroyed.
-			MonoBehaviour m = guideTip.AddComponent<MonoBehaviour>();
+			MonoBehaviour m = guideTip.AddComponent<GuideBehaviour>();
 			m.StartCoroutine(SetArrow(target, guideTip));
 
 			UILabel label = guideTip.GetComponentInChildren<UILabel>();
