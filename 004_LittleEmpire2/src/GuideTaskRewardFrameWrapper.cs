@@ -27,6 +27,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
     public UILabel LabTaskStatus;
 
     private config.PBGuideTaskConf mGuideTaskConf;
+    private config.PBGuideTaskConf mRewardsConf;
     public config.PBGuideTaskConf GuideTaskConf
     {
         get { return mGuideTaskConf; }
@@ -161,8 +162,17 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
 
     private void RefreshRewards()
     {
-        // Reward icons are built only once; later refreshes keep the existing children, even if
-        // the config changed.
+        // Reward icons are built once per config; later refreshes of the same config keep the
+        // existing children.
+        if (mRewardsConf != GuideTaskConf)
+        {
+            foreach (Transform child in TabCtlRewards.GetChildList())
+            {
+                child.parent = null;
+                Destroy(child.gameObject);
+            }
+            mRewardsConf = GuideTaskConf;
+        }
         if (TabCtlRewards.GetChildList().Count == 0)
         {
             for (int i = 0; i < GuideTaskConf.rewards.Count; i++)
