@@ -834,7 +834,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 
                         // The callback can come back after the frame is gone; the UI is only
                         // changed while the component's GameObject still exists.
-                        if (this.gameObject != null)
+                        if (this != null)
                         {
                             for (int i = 0; i < particleSystem.Length; i++)
                             {
@@ -1041,11 +1041,12 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		public void FormationTabClick() {
             RefreshFormationMojo.text = advanceFormation.nextMojo.ToString();
 			FormationSynthGrid.RemoveAllChildren();
+			advFormations.Clear();
             for (int index = 0; index < advanceFormation.advanceFormation.Count; ++index)
             {
 				int gid = advanceFormation.advanceFormation[index];
-				// Item views are kept and reused across refreshes, and new ones are made only when
-				// the list grows.
+				// Item views are made afresh on each refresh, since the grid's children were just
+				// removed.
 				FormationSynthItem formationSynth = index < advFormations.Count ? advFormations [index] : null;
 				if (formationSynth == null) {
 	                GameObject item = NGUITools.AddChild(FormationSynthGrid, FormationSynthItem);
