@@ -218,6 +218,7 @@ public class HeroEquipItem : MonoBehaviour
                     Icon.spriteName = confEquip.icon;
                     quali = confEquip.quality;
                     Qua.GetComponent<UISprite>().spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetFrameDecorationForEquip(quali, 0);
+                    Qua.SetActive(true);
                     //-------------红色箭头不显示 
                     Gem.SetActive(false);
                     ///判断是否有比当前装备更好的装备  显示小红点
