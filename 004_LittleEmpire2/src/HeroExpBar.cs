@@ -89,18 +89,16 @@ public class HeroExpBar
             {
                 change = 1 - percentage;
                 SetPercent(1);
-                // The flag is set only while progress remains, so ending exactly on a full bar
-                // leaves it full with no level-up.
-                if (!finished)
-                {
-                    levelUp = true;
-                }
+                // The flag is set only while progress beyond float rounding remains, so ending on
+                // a full bar leaves it full with no level-up, and drops the rounding remainder.
+                finished = addPercentage - change <= 0.000001f;
+                levelUp = !finished;
             }
             else
             {
                 SetPercent(percentage + change);
             }
-            addPercentage -= change;
+            addPercentage = finished ? 0 : addPercentage - change;
             
             if (finished && addAnimeFinishCallback != null)
             {
