@@ -87,6 +87,7 @@ public class HeroFormationAtlasData : MonoBehaviour
                         },true);
                     } else {
                         LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBHeroEnterFormationMessage(HeroInformationFrame.Hero.formationGid,HeroGid,HeroItemPos,(msgReq,msgRsp) => {
+                            IsEnable = true;
                             HeroItem.Icon.SetSpriteInGray(false);
                         },(errReq,errRsp) => {
                         });
