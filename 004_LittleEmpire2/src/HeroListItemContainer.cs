@@ -200,6 +200,12 @@ public class HeroListItemContainer : MonoBehaviour
         {
             DestroyImmediate(Splite);
         }
+
+        BoxCollider rowCollider = GetComponent<BoxCollider>();
+        if (rowCollider != null)
+        {
+            rowCollider.enabled = true;
+        }
     }
 
     /// <summary>
