@@ -411,10 +411,13 @@ public class HeroListWapper : MonoBehaviour
 	private void InitHeroList(int herotype)
 	{
 		Debug.Log("--> InitHeroList: " + herotype);
-		// Only 0, 4 and 5 are handled, so class types 1 to 3 from GetHeroType change nothing here.
+		// Types 0 to 3 show the hero list, filtered by class for 1 to 3; 4 and 5 show the rune lists.
 		switch (herotype)
 		{
 		case 0:
+		case 1:
+		case 2:
+		case 3:
 			this.TableRunes.gameObject.RemoveAllChildren();
 			this.ScrollHeros.gameObject.SetActive(true);
 			this.ScrollRunes.gameObject.SetActive(false);
