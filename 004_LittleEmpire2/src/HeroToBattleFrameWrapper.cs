@@ -878,7 +878,8 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 				
 				// The list is non-empty here, but the rank may still be missing from it, in which
 				// case Find returns null.
-				Name.text = item.name + (Hero.upgrade != 0 ? " + " + Hero.upgrade : string.Empty);	
+				if (item != null)
+					Name.text = item.name + (Hero.upgrade != 0 ? " + " + Hero.upgrade : string.Empty);	
 			}
 		}else if (PBViewHeroExtension.IsMainCharacter(Hero) && HeroToBattleFrame.Instance.PVPRankId != -1)
 		{
