@@ -44,8 +44,8 @@ public class HeroUIItem : MonoBehaviour {
 		for(int i=0; i<life &&i < BloodIcons.Length; i++){
 			BloodIcons[i].spriteName = FullBloodSpriteName;
         }
-        // If life is negative, i starts below zero and indexing throws.
-        for(int i=life; i<BloodIcons.Length; i++){
+        // A negative life starts the loop at zero, so every heart is emptied.
+        for(int i=Mathf.Max(0, life); i<BloodIcons.Length; i++){
 			BloodIcons[i].spriteName = EmptyBloodSpriteName;
 		}	
     }
