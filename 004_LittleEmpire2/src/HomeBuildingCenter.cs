@@ -144,14 +144,14 @@ public class HomeBuildingCenter : MonoBehaviour {
      */
     public void SelectBuilding(Ray ray) {
         HomeBuildingData collect = null;
-        float distance = 0;
+        float distance = float.MaxValue;
         foreach (var tmp in Buildings) {
             if (tmp != null && tmp.gameObject != null) {
                 var box = tmp.gameObject.GetComponent<BoxCollider>();
                 RaycastHit hit;
                 if (box != null && box.Raycast(ray, out hit, 1000)) {
-                    // Keeps the farthest hit building, not the nearest.
-                    if (hit.distance > distance) {
+                    // Keeps the nearest hit building.
+                    if (hit.distance < distance) {
                         distance = hit.distance;
                         collect = tmp;
                     }
