@@ -284,6 +284,7 @@ public class InstanceCgController : MonoBehaviour
         {
             // The three loads can finish in any order. Only the last one to arrive goes on.
             if (meshObj == null || nmlTextureObj == null || textureObj == null) return;
+            if (go == null) return;
 
             var soldierObj = Instantiate(meshObj) as GameObject;
 
