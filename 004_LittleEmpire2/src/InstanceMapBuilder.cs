@@ -39,7 +39,7 @@ public class InstanceMapBuilder
             return null;
         }
         // Keeps the parent in a static field because map sprites are anchored to it after
-        // building. A null parent fails at the first map sprite.
+        // building. With a null parent the first map sprite is left without a parent anchor.
         ParentRoot = parent;
         GameObject group = BuildGroupObject(json);
         if (parent != null)
@@ -72,7 +72,10 @@ public class InstanceMapBuilder
             if (i == 0)
             {
 
-                map.SetAnchor(ParentRoot.transform);
+                if (ParentRoot != null)
+                {
+                    map.SetAnchor(ParentRoot.transform);
+                }
                 map.bottomAnchor.absolute = 46;
                 map.topAnchor.absolute = -46;
                 map.rightAnchor.absolute = -30;
