@@ -17,7 +17,7 @@ public class ItemBackground : MonoBehaviour
 		if (component != null)
 		{
 			this.enabled = component.enabled;
-			// Only this flag is copied; bgSprite is fetched on the first SetItemType call.
+			// Only this flag is copied; bgSprite is fetched on first use.
 			this.QueryPlayerHeroGrade = component.QueryPlayerHeroGrade;
 		}
 	}
@@ -97,7 +97,11 @@ public class ItemBackground : MonoBehaviour
     /// <param name="grade"></param>
     public void SetHeroGrade(int grade)
     {
-        // Throws if SetItemType has not run yet, because bgSprite is only fetched there.
+        // bgSprite is fetched here too, so this may be called before SetItemType.
+        if (bgSprite == null)
+        {
+            bgSprite = GetComponent<UISprite>();
+        }
         bgSprite.color = UIUtils.GetTextColorByHeroGrade(grade);
     }
 
