@@ -80,7 +80,11 @@ public class ItemInteractionUIWrapper : MonoBehaviour
             this.LabelDescription.text = UIUtils.GetEquipAttrs(ViewEquip);
         }
         // 持有的数量
-        if (((GlobalType)reward.type).IsItem())
+        if (reward == null)
+        {
+            LabelNum.text = string.Empty;
+        }
+        else if (((GlobalType)reward.type).IsItem())
         {
             LabelNum.text = string.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_524"),
                                           itemSys.GetItemCount(reward.type));
