@@ -366,8 +366,8 @@ namespace LittleEmpire2.Base.Network.Http
                     {
                         try
                         {
-                            // A parse failure cancels the batch and the queue, then reports status
-                            // 0.
+                            // A parse failure reports the batch through ServerErrorEvent, whose
+                            // handler sends it again or cancels it.
                             foreach (var response in serializer.DeserializeItems<PBBaseMessage>(ms, PrefixStyle.Base128, 0))
                             {
                                 responses.Add(response);
@@ -376,9 +376,6 @@ namespace LittleEmpire2.Base.Network.Http
                         catch (Exception e)
                         {
                             Log("Exception on handling HTTP response: " + e.Message);
-                            CancelCurrentQueuedRequests();
-
-                            OnBatchRequestError(0);
                             correct = false;
                         }
                     }
@@ -430,8 +427,10 @@ namespace LittleEmpire2.Base.Network.Http
                     }
                     else
                     {
-                        CancelCurrentQueuedRequests();
-                        OnBatchRequestError(0);
+                        if (ServerErrorEvent != null)
+                        {
+                            ServerErrorEvent(processList.Select(e => e.RequestMessage).ToList());
+                        }
 
                         ToIdleState();
                     }
