@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 		/// </summary>
 		public Transform GetChapterAnchor(int index)
 		{
-			if (index >= 0 && index < chapterButtonAnchors.Count)
+			if (chapterButtonAnchors != null && index >= 0 && index < chapterButtonAnchors.Count)
 				return chapterButtonAnchors[index];
 			return null;
 		}
