@@ -493,8 +493,8 @@ namespace LittleEmpire2.GameLogic.Camera
 		}
 
         /// <summary>
-        /// nextY is clamped, but the value is not used further below. Only lookAt changes, shifting
-        /// the camera by the X delta while keeping its offset in Y and Z.
+        /// nextY is clamped, and the camera slides along its line to lookAt to reach that height.
+        /// lookAt changes shift the camera by the X delta.
         /// </summary>
         private void UpdateCamera(float nextY)
 		{
@@ -508,6 +508,8 @@ namespace LittleEmpire2.GameLogic.Camera
             }
 
             var diffPos = lookAt - cameraTransform.position;
+            if (diffPos.y != 0)
+                diffPos *= (lookAt.y - nextY) / diffPos.y;
             diffPos.x = 0;
 			//相机始终面向lookAt
             cameraTransform.position = lookAt - diffPos;
