@@ -87,10 +87,10 @@ namespace LittleEmpire2.GameLogic.Camera
 			OnStopLerp();
 			if (lerp != null)
 			{
-				if (invokeCallback)
-					lerp.Execute();
-
+				var finished = lerp;
 				lerp = null;
+				if (invokeCallback)
+					finished.Execute();
 			}
 		}
 
