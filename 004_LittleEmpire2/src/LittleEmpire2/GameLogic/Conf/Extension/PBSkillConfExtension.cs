@@ -32,10 +32,13 @@ namespace LittleEmpire2.GameLogic.Conf.Extension
             for (int i = curLevel; i < costConf.costGold.Count - 1; i++)
             {
                 maxGold += costConf.costGold[i];
-                // On break maxGold still includes the unaffordable step, so it is only the spend
-                // for maxLevel levels when the loop ends without breaking.
+                // On break the unaffordable step is taken back out, so maxGold is the spend for
+                // maxLevel levels.
                 if (maxGold > dataSysUser.ViewUser.gold)
+                {
+                    maxGold -= costConf.costGold[i];
                     break;
+                }
                 else
                     maxLevel++;
             }
@@ -65,7 +68,10 @@ namespace LittleEmpire2.GameLogic.Conf.Extension
             {
                 maxCost += costConf.costItemCount[i];
                 if (maxCost > App.Game.DataSysMgr.DataSysUser.GetSkillBookCount())
+                {
+                    maxCost -= costConf.costItemCount[i];
                     break;
+                }
                 else
                     maxLevel++;
             }
