@@ -556,12 +556,12 @@
           }
 
           /// <summary>
-          /// Goes through the hero's gid to the player-hero lookup, not directly to the warrior
-          /// table. It therefore returns null when no hero is found under that id.
+          /// Looks the hero's gid up directly in the warrior table. It returns null when no
+          /// warrior conf exists for that gid.
           /// </summary>
           public PBWarriorItemConf GetHeroConf(view.PBViewHero hero)
           {
-              return GetHeroConf((long)hero.gid);
+              return GetWarriorConf(hero.gid);
           }
 
           /// <summary>
