@@ -390,7 +390,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			}
 
 			// new instance
-			if (NewlyRankedLevelID.HasValue && NewlyRankedLevelNewRank == 1)
+			if (NewlyRankedLevelID.HasValue && NewlyRankedLevelOldRank == 0 && NewlyRankedLevelNewRank > 0)
 			{
 				for (int i = 0; i < App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceCount () - 1; ++i)
 				{
