@@ -159,8 +159,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 if (building == null)
                 {
-                    // Both return statements end the whole pass, so a null entry or a timer
-                    // already at zero leaves every later building unticked.
+                    // This return ends the whole pass, so a null entry leaves every later
+                    // building unticked.
                     return;
                 }
                 if (building.status == 0)
@@ -174,7 +174,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 {
                     if (building.timeLeft <= 0)
                     {
-                        return;
+                        continue;
                     }
                     building.timeLeft -= Delta;
                 }
