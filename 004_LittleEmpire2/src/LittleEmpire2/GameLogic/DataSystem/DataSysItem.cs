@@ -633,8 +633,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
             }
             else if (conf.type == PBEquipType.EquipTypeHeadwear)
             {
-                // Headwear is labelled "Decorations", and decoration-type equips get no type line,
-                // leaving the "Type" line unclosed.
+                EquipName += "Headwear[-]\n";
+            }
+            else if (conf.type == PBEquipType.EquipTypeDecoration)
+            {
                 EquipName += "Decorations[-]\n";
             }
             // Equipment with no gem slots gets no slot line at all.
