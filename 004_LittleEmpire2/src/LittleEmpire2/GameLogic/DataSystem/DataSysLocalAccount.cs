@@ -255,9 +255,16 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
                     if (!string.IsNullOrEmpty(password))
                     {
-                        // Goes through the email match, so any other saved account that shares
-                        // this email also gets the new password.
-                        ChangeAccountPassword(accountInfo.email, password);
+                        // With an email, goes through the email match, so any other saved account
+                        // that shares this email also gets the new password.
+                        if (string.IsNullOrEmpty(accountInfo.email))
+                        {
+                            accountInfo.password = password;
+                        }
+                        else
+                        {
+                            ChangeAccountPassword(accountInfo.email, password);
+                        }
                     }
                 }
 
