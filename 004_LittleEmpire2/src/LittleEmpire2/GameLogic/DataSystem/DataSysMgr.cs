@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
 
         /// <summary>
-        /// Does not remove the id from the active list or deactivate the system.
+        /// Removes the id from the active list but does not deactivate the system.
         /// </summary>
         public void UnRegister(int id)
         {
@@ -100,6 +100,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 dataSysDic.Remove(id);
             }
+            activeList.Remove(id);
         }
 
         public bool IsRegister(int id)
