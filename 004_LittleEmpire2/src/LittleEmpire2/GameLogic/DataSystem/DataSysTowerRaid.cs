@@ -241,9 +241,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
             copy = copy.OrderBy(item => item.gid).ToList();
             PBRaidTowerConf maxConf = copy[copy.Count - 1];
             // GetData returns null for any gid other than the single tracked stage, so the last
-            // stage must be the one tracked or this throws; the gid check runs first, so other
+            // stage counts as done only when it is the one tracked; the gid check runs first, so other
             // gids return false without the lookup.
-            return ( maxConf.gid == gid && GetData(gid).IsDone);
+            return ( maxConf.gid == gid && GetData(gid) != null && GetData(gid).IsDone);
         }
 
         private string GetUserName()
