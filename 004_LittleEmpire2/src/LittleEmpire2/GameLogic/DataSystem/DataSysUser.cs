@@ -1982,9 +1982,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public bool HaveEmptySkillSlot()
         {
             int res = GetEquipSkillCount();
-            int unlockedCount = 1;
+            int unlockedCount = 4;
             // Counts unlocked slots as the number before the first locked one; if none of the four
-            // is locked, unlockedCount stays at 1.
+            // is locked, unlockedCount stays at 4.
             for (int i = 1; i <= 4; ++i)
             {
                 if (IsMainCharSkillSlotLock(i))
