@@ -286,9 +286,9 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         public static List<string> GetStarConfAttrTypeByStar(this PBViewEquip equip, int star)
         {
             List<string> t_attrTypes = new List<string>();
-            // The bound is checked on equip.star, not on the star argument, so a star at or past
-            // the row count still indexes the list directly.
-            if (equip.star < GetConfStars(equip).Count && star >= 0)
+            // The bound is checked on the star argument, so a star at or past the row count gives
+            // an empty list.
+            if (star < GetConfStars(equip).Count && star >= 0)
             {
 
                 var conf = GetConfStars(equip)[star];
@@ -335,9 +335,9 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         public static int GetStarConfAttrTypeValueByStar(this PBViewEquip equip, string attrType, int star)
         {
             int result = 0;
-            // As in GetStarConfAttrTypeByStar, only star >= 0 is checked against the star argument
+            // As in GetStarConfAttrTypeByStar, both bounds are checked against the star argument
             // itself.
-            if (equip.star < GetConfStars(equip).Count && star >= 0)
+            if (star < GetConfStars(equip).Count && star >= 0)
             {
                 var conf = GetConfStars(equip)[star];
 
@@ -466,9 +466,9 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
             if (viewEquip.star >= config.Count)
                 return MultilanguageMgr.GetMutiText("error_213");
 
-            // Checks the previous star's row, so star 0 would read index -1; the shown level is
+            // Checks the previous star's row, which star 0 does not have; the shown level is
             // that requirement plus 1.
-            if (viewEquip.level < config[viewEquip.star - 1].needEquipLevel)
+            if (viewEquip.star > 0 && viewEquip.level < config[viewEquip.star - 1].needEquipLevel)
                 return MultilanguageMgr.GetMutiText("text_1828").Replace("{0}", (config[viewEquip.star - 1].needEquipLevel + 1).ToString());
 
             return MultilanguageMgr.GetMutiText("text_1617");
