@@ -859,6 +859,10 @@ namespace LittleEmpire2.GameLogic
                 for (int k = 0; k < viewFomation.heroInfo.Count; k += 2)
                 {
                     PBViewHero viewHero = dataSysUser.GetViewHeroByGid(viewFomation.heroInfo[k + 1]);
+                    if (viewHero == null)
+                    {
+                        continue;
+                    }
 
                     formationInfo.Add(viewHero.gid);
                     formationInfo.Add(viewHero.level);
@@ -1806,7 +1810,7 @@ namespace LittleEmpire2.GameLogic
             Dictionary<int, int> syncItemList = new Dictionary<int, int>();
             foreach (PBArtifactSynthesisConf item in artifactConf.synConf)
             {
-                int count = dataSysUser.ViewUser.heroArtFragments.Count((art) => art.gid == item.gid);
+                int count = dataSysUser.ViewUser.heroArtFragments.Where((art) => art.gid == item.gid).Sum((art) => art.count);
                 if (count < item.count)
                 {
                     return false;
