@@ -36,15 +36,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         }
 
         /// <summary>
-        /// Shows the guide now and again after every later guide finish. The handler is never
-        /// removed, so each call adds one more re-show on finish.
+        /// Shows the guide now and once more after the next guide finish. The handler removes
+        /// itself when it runs, so it does not re-show on later finishes.
         /// </summary>
         private static void handleAutoGuideNotify(string guideStr)
         {
             GuideManager.Instance().ActiveGuideJSON(guideStr);
-            GuideManager.Instance().OnGuideFinish += () => {
+            Action onFinish = null;
+            onFinish = () => {
+                GuideManager.Instance().OnGuideFinish -= onFinish;
                 GuideManager.Instance().ActiveGuideJSON(guideStr);
             };
+            GuideManager.Instance().OnGuideFinish += onFinish;
         }
 
         /// <summary>
