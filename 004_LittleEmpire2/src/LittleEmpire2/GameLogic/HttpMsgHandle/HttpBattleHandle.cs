@@ -267,7 +267,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 }
 
-                (App.Game.GameStateMgr.ActiveState as Battle3DState).CachePlaybackAsset(vMessage.response.playback);
+                if (App.Game.GameStateMgr.ActiveState is Battle3DState)
+                {
+                    (App.Game.GameStateMgr.ActiveState as Battle3DState).CachePlaybackAsset(vMessage.response.playback);
+                }
             }
         }
     }
