@@ -312,6 +312,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                                 localAccountSys.FoundLocalAccount = localAccountSys.GetLocalAccountByID(response.response.account.id);
                                 DataSysLocalAccount.eLoginState = UserLoginState.eHaveToSetNewAccountServerList;
                                 QuickLoginFrame.Instance.OpenQuickLogin();
+                                localAccountSys.AutoGenerateAccountNewPassword = string.Empty;
                                 return;
                             }
                         }
