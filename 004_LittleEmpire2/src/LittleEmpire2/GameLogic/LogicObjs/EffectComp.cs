@@ -343,6 +343,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             if (Battle3DState.IsSkippingBattle) { return; }
 
+            if (warriorConf == null)
+            {
+                return;
+            }
+
             PBSkillConf conf = App.Game.ConfigureMgr.GetSkillConf(spellType);
             if (conf != null)
             {
@@ -528,9 +533,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         delayTime = conf.deadEffectDelay[i];
                     }
                     DelayEffectPlayer dep = OwnerGo.AddComponent<DelayEffectPlayer>();
-                    // Dead effects spawn at the hit point. The delay list may be shorter than the
-                    // effect list; missing entries default to 0.
-                    dep.Execute(beAttackedEffectPoint.position, delayTime, conf.deadEffect[i]);
+                    // Dead effects spawn at the hit point, or at the unit without one. The delay list
+                    // may be shorter than the effect list; missing entries default to 0.
+                    dep.Execute(null != beAttackedEffectPoint ? beAttackedEffectPoint.position : OwnerGo.transform.position, delayTime, conf.deadEffect[i]);
                 }
             }
         }
@@ -737,13 +742,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (skillLinkingDic.Count == 0) { return; }
             foreach (LinkingTransforms linking in skillLinkingDic.Values)
             {
-                if (!linking.isWorking) { return; }
+                if (!linking.isWorking) { continue; }
                 if (null == linking.target || null == linking.source || linking.sourceWarrior.IsDead || linking.targetWarrior.IsDead)
                 {
                     linking.lineRender.SetPosition(0, Vector3.zero);
                     linking.lineRender.SetPosition(1, Vector3.zero);
                     linking.isWorking = false;
-                    return;
+                    continue;
                 }
                 linking.lineRender.SetPosition(0, linking.source.position);
                 linking.lineRender.SetPosition(1, linking.target.position);
