@@ -737,7 +737,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     if (warrior.IsWall)
                     {
-                        App.Game.LogicSceneMgr.SpawnBattlePrefab("shoujiceshi_melee", new Vector3(trans.position.x, 0.5f, source.WorldZ), 1f);
+                        App.Game.LogicSceneMgr.SpawnBattlePrefab("shoujiceshi_melee", new Vector3(trans.position.x, 0.5f, source != null ? source.WorldZ : warrior.WorldZ), 1f);
                     }
                     else if (gotCritical)
                     {
