@@ -32,6 +32,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		bool leftAlign = false;
 		bool isDragScene = false;
 		GameObject fingerModal = null;
+		int fingerModalLoadVersion = 0;
 
 		DataSysBattleGrid battleGrids;
 		DataSysWarrior warriorSysData;
@@ -565,6 +566,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		void ClearModelRes()
 		{
 			fingerModal = null;
+			fingerModalLoadVersion++;
 			if (activeCharacterModelList.Count > 0)
 			{
 				foreach (var model in activeCharacterModelList.Values)
@@ -673,9 +675,15 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			if (fingerModal == null)
 			{
+				int loadVersion = fingerModalLoadVersion;
 				LogicObj logic = CreateHeroGroup(conf, id, 0, 0, true);
 				logic.AddOnLoaded ((GameObject go) => 
 				                 {
+					if(loadVersion != fingerModalLoadVersion)
+					{
+						GameObject.Destroy(go);
+						return;
+					}
 					if(fingerModal != null)
 						GameObject.Destroy(fingerModal);
 					fingerModal = go;
@@ -738,7 +746,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		LogicObj GetActorByScreenPosition(Vector2 screenPos) 
 		{
 			Vector3 _pos = GetWarriorWorldPos(screenPos, Vector2.zero);
-			if(_pos.x > DataSysBattleGrid.boardZeroPosition.x || _pos.z > DataSysBattleGrid.boardZeroPosition.z)
+			if(_pos.x <= DataSysBattleGrid.boardZeroPosition.x && _pos.z <= DataSysBattleGrid.boardZeroPosition.z)
 			{
 				int _col = (int)((DataSysBattleGrid.boardZeroPosition.x - 0.3f - _pos.x) / 0.6f + 0.5f);
 				int _row = (int)((DataSysBattleGrid.boardZeroPosition.z - 0.3f - _pos.z) / 0.6f + 0.5f);
