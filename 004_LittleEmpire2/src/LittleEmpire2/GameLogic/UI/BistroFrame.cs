@@ -248,7 +248,7 @@ namespace LittleEmpire2.GameLogic.UI
             else 
             {
                 BistroLotteryTenFrame.Instance.LotteryType = 0;   // 铜币招募
-                Http_HeroManagemnet_Sender.SendHeroRecuitRequest(0, IsRecruitByCost, true,
+                Http_HeroManagemnet_Sender.SendHeroRecuitRequest(0, true, true,
                       (msgReq, msgRsp) =>
                       {
                           if (msgRsp.recruitHero.commonResponse.success)
