@@ -21,6 +21,8 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public static EventWaveResultFrame Instance = null;
 		private Action callback;
+		private int activeSerial = 0;
+		private int confirmedSerial = -1;
 		
 		public EventWaveResultFrame(int id) : base(id)
 		{
@@ -45,17 +47,24 @@ namespace LittleEmpire2.GameLogic.UI
 		public override void Active()
 		{
 			base.Active();
+			activeSerial++;
+			int serial = activeSerial;
 			
 			// While auto-skilling, a confirm is simulated after 1 second so that waves keep moving
 			// without input.
 			if (BattleMainFrameWapper.IsAutoSkilling)
 			{
-				this.ExecuteLater(() => HandleResultConfirm(null), 1.0f);
+				this.ExecuteLater(() => { if (serial == activeSerial) HandleResultConfirm(null); }, 1.0f);
 			}
 		}
 
 		public void HandleResultConfirm(GUIMsg msg)
 		{
+			if (confirmedSerial == activeSerial)
+			{
+				return;
+			}
+			confirmedSerial = activeSerial;
 			// The frame closes before the coroutine starts. This assumes StartCoroutine still runs
 			// after deactivation.
 			App.Game.GUIFrameMgr.DeActive(ID, false);
