@@ -115,8 +115,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
 
         void OnMailChanged(object sender, EventArgs e)
         {
-            // An inactive tab ignores the change; OnEnable only updates the empty hint, not the
-            // list.
+            // An inactive tab ignores the change; OnEnable rebuilds the list and the empty hint.
             if (gameObject.activeInHierarchy)
             {
                 RefreshData();
@@ -136,6 +135,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             // Before Start the fields may not be ready; Start does the first refresh itself.
             if (started)
             {
+                RefreshData();
                 RefreshNoMailIndicatorState();
             }
         }
