@@ -57,6 +57,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             if (gameObject.activeInHierarchy)
             {
                 RefreshData();
+                RefreshNoMailIndicatorState();
             }
         }
 
