@@ -67,6 +67,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             if (gameObject.activeInHierarchy)
             {
                 this.RefreshData();
+                this.RefreshNoMailIndicatorState();
             }
         }
 
