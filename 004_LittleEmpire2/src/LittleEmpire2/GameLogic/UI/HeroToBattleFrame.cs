@@ -328,16 +328,23 @@ namespace LittleEmpire2.GameLogic.UI
             int oldIndex = CurHeroIndex;
             // The snap threshold is a quarter of itemWidth in integer division, 350 / 4 = 87
             // pixels. A shorter drag springs back to the current hero; a longer one moves exactly
-            // one hero in the drag direction, however far the panel was flung.
+            // one hero in the drag direction, however far the panel was flung, but never past
+            // the first or last hero.
             if (Math.Abs(finalPosX) > itemWidth / 4)
             {
                 if (finalPosX < 0)
                 {
-                    LastHeroModelPosX = LastHeroModelPosX - itemWidth;
+                    if (CurHeroIndex < FightHeros.Count - 1)
+                    {
+                        LastHeroModelPosX = LastHeroModelPosX - itemWidth;
+                    }
                 }
                 else
                 {
-                    LastHeroModelPosX = LastHeroModelPosX + itemWidth;
+                    if (CurHeroIndex > 0)
+                    {
+                        LastHeroModelPosX = LastHeroModelPosX + itemWidth;
+                    }
                 }
 
                 // The index is recovered from the target x by dividing by itemWidth, so it only
