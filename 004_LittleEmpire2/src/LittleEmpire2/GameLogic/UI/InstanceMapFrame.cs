@@ -59,14 +59,19 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
 
             var sacData = App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_ADVENTURE) as DataSysAdventure;
-            // The elite index is reset when either index is unset or GotoLast is false; the normal
-            // index is never reset here.
+            // The elite index is reset when either index is unset or GotoLast is false.
             if (normalIndex == -1 || eliteIndex == -1 || GotoLast == false)
             {
                 var firstLockedElite = sacData.GetFirstLockedEliteInstanceIndex();
                 // Adding and subtracting one leaves the first locked elite index unchanged, so the
                 // map opens on that chapter.
                 eliteIndex = firstLockedElite + 1 - 1;
+            }
+            // An unset normal index opens on the last unlocked normal chapter; one that the big
+            // map chose stays.
+            if (normalIndex == -1)
+            {
+                normalIndex = sacData.GetFirstLockedInstanceIndex() - 1;
             }
 
             // Subscribed here and removed in DeActive, so every activation must be matched by a
