@@ -298,6 +298,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandlePreRecruitMsg(GUIMsg msg)
         {
+            DiscardCurrentQueue();
             DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             foreach (long id in dsSoldier.Units.Keys)
             {
@@ -315,6 +316,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleNextRecruitMsg(GUIMsg msg)
         {
+            DiscardCurrentQueue();
             DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
             foreach (long id in dsSoldier.Units.Keys)
             {
@@ -326,6 +328,15 @@ namespace LittleEmpire2.GameLogic.UI
             }
             App.Game.GUIFrameMgr.DeActive(GUIFrameID.SoldierRecruitmentFrame);
             App.Game.GUIFrameMgr.Active(GUIFrameID.SoldierRecruitmentFrame);
+        }
+
+        private void DiscardCurrentQueue()
+        {
+            DataSysSoldierRecruitment dsSoldier = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_SOLDIERRECRUITMENT) as DataSysSoldierRecruitment;
+            dsSoldier.Units[dsSoldier.CurrentId].SoldierProduceInfos.Clear();
+            DataSysUser du = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+            du.ViewUser.usedPopulation = OriUsedPopulation;
+            du.ViewUser.gold = OriGold;
         }
 
         private void HandleSoldierItemInfoMsg(GUIMsg msg)
