@@ -584,8 +584,8 @@ namespace LittleEmpire2.GameLogic.UI
         static void ExitOnError()
         {
             // During the bundle download state, the saved request is resent with a wait indicator
-            // instead of leaving. SaveMsg is used without a null check.
-            if (App.Game.GameStateMgr.ActiveState is BundleDownLoadState)
+            // instead of leaving, when a saved request exists.
+            if (App.Game.GameStateMgr.ActiveState is BundleDownLoadState && DataSysNet.Instance.SaveMsg != null)
             {               
                 HttpMsg retryMsg = DataSysNet.Instance.SaveMsg;
                 retryMsg.isNetWait = true;
