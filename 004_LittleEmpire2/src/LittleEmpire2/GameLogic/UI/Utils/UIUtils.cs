@@ -783,7 +783,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
 
         public static Color GetHeroBackgroundTextureByGrade(int grade)
         {
-            return BackgroundTextureColor[Mathf.Min(grade, BackgroundTextureColor.Length - 1)];
+            return BackgroundTextureColorsOfGrade[Mathf.Min(grade, BackgroundTextureColorsOfGrade.Length - 1)];
         }
         #endregion
 
