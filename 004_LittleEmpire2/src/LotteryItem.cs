@@ -691,12 +691,15 @@ public class LotteryItem : MonoBehaviour
         {
             Icon.atlas = AtlasCommon;
             iconName = "ui_common_icon_star_jianyan1";
+            itemName = UIUtils.GetConsumableItemsString(reward.type);
+            quality = 1;
         }
         else if (reward.type == 98000016)
         {
             Icon.atlas = AtlasCommon;
             iconName = "ui_common_icon_expedition";
             itemName = MultilanguageMgr.GetMutiText("text_1695");;
+            quality = 1;
         }
         else if (reward.type == 98000002 || reward.type == 98000003)
         {
@@ -709,22 +712,28 @@ public class LotteryItem : MonoBehaviour
         {
             Icon.atlas = AtlasCommon;
             iconName = "ui_common_icon_hero_medal";            
+            itemName = UIUtils.GetConsumableItemsString(reward.type);
+            quality = 1;
         }
         else if (reward.type == 98000009)
         {
             Icon.atlas = AtlasCommon;
             iconName = "ui_common_icon_pvp_medal";
+            itemName = UIUtils.GetConsumableItemsString(reward.type);
             quality = 4;
         }
         else if (reward.type == 99999999)
         {
             Icon.atlas = AtlasCommon;
             iconName = "ui_common_ask";
+            itemName = string.Empty;
+            quality = 1;
         }
         else if (reward.type == 98000014)
         {
             Icon.atlas = AtlasCommon;
             iconName = "ui_common_icon_lianmeng"; 
+            itemName = UIUtils.GetConsumableItemsString(reward.type);
             quality = 4;
         }
         else if (reward.type == 98000017)
