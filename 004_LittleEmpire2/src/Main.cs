@@ -21,6 +21,8 @@ public class Main : UnityEngine.MonoBehaviour
 
 	private UILabel connectingLabel;
 
+	private bool errorReported;
+
 	/// <summary>
 	/// Raises the frame cap to 300 before any Start runs.
 	/// </summary>
@@ -33,8 +35,8 @@ public class Main : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.Object.DontDestroyOnLoad(gameObject);
 		
-		// Startup failures are swallowed here, so Update will then throw on a null App.Instance
-		// and go through the report-and-quit path.
+		// Startup failures are logged here and not rethrown; if App.Instance stays null, Update will
+		// then throw and go through the report-and-quit path.
 		try
 		{
 			// Guards against a second Main creating another App, since this object survives scene
@@ -46,8 +48,9 @@ public class Main : UnityEngine.MonoBehaviour
 				UIAtlas.CheckTextures();
 			}
 		}
-		catch (Exception)
+		catch (Exception e)
 		{
+			UnityEngine.Debug.LogError("App Start Exception: " + e.Message + " " + e.StackTrace);
 		}
 
 		UnityEngine.GameObject go = UnityEngine.GameObject.Find("LoginBackground");
@@ -78,6 +81,11 @@ public class Main : UnityEngine.MonoBehaviour
 		}
 		catch (Exception e)
 		{
+			if (errorReported)
+			{
+				return;
+			}
+			errorReported = true;
 			string excMessage = "App Update Exception: " + e.Message + " " + e.StackTrace;
 			UnityEngine.Debug.LogError(excMessage);
 			// Quits after five seconds even if the error report never completes; the report's
@@ -95,6 +103,11 @@ public class Main : UnityEngine.MonoBehaviour
 		}
 		catch (Exception e)
 		{
+			if (errorReported)
+			{
+				return;
+			}
+			errorReported = true;
 			string excMessage = "App LateUpdate Exception: " + e.Message + " " + e.StackTrace;
 			UnityEngine.Debug.LogError(excMessage);
 			Invoke("ForceQuitOnError", ForceQuitDuration);
