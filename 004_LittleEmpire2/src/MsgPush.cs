@@ -207,9 +207,8 @@ public class MsgPush : MonoBehaviour
         DateTime updateTime = DateTime.Now.AddSeconds(Delta);
         if (updateTime.Hour < 9)
         {
-            // The result does not include the original delay or the minutes, so it is counted from
-            // now.
-            Delta = (9 - updateTime.Hour) * 3600;
+            // The delay is moved to 9 o'clock on the day it would otherwise end, counted from now.
+            Delta = (float)(updateTime.Date.AddHours(9) - DateTime.Now).TotalSeconds;
         }
         return Delta;
     }
