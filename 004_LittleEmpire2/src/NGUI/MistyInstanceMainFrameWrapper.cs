@@ -101,7 +101,7 @@ public class MistyInstanceMainFrameWrapper : MonoBehaviour , ICommonRankFramePro
         // maxIndex is the first row of the highest level group; with levels 10,10,20,20 it is 2,
         // so a player above every level still gets the top group.
         int max = list.Count - 1;
-        int maxIndex = max;
+        int maxIndex = 0;
         for (int i = max; i >= 0; i--)
         {
             if (list[i].level < list[max].level)
