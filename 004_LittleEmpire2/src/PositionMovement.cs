@@ -33,11 +33,11 @@ public class PositionMovement : MonoBehaviour
 		
 		var startTime = Time.time;
 		var elapsedTime = 0f;
-		// Uses <= so the last frame can overshoot past t = 1; Duration of zero gives NaN from 0/0
-		// on the first frame.
+		// Uses <= so the last frame can overshoot past t = 1; Duration of zero moves straight to
+		// ToPosition on the first frame.
 		while (elapsedTime <= Duration)
 		{
-			var t = elapsedTime / Duration;
+			var t = Duration > 0f ? elapsedTime / Duration : 1f;
 			transform.position = Vector3.Lerp(FromPosition, ToPosition, t);
 
 			yield return null;
@@ -46,6 +46,8 @@ public class PositionMovement : MonoBehaviour
 			// movement.
 			elapsedTime = Time.time - startTime;
 		}
+
+		transform.position = ToPosition;
 
 		if(FinishCallback != null)
 		{
