@@ -41,6 +41,8 @@ public class ProgressBarView : MonoBehaviour
 
     private int[] spriteMinWidth = new int[3];
 
+    private bool updatingAnimation;
+
     void Start()
     {
         for (var i = 0; i < 3; i++)
@@ -58,9 +60,12 @@ public class ProgressBarView : MonoBehaviour
 
     public void SetProgress(float progress, int level = 0)
     {
-        // Any pending delayed animation is cancelled, including when Update calls this every
+        // Any pending delayed animation is cancelled, except when Update calls this every
         // frame.
-        CancelInvoke("PlayAnimation");
+        if (!updatingAnimation)
+        {
+            CancelInvoke("PlayAnimation");
+        }
         if (level < ProgressSprites.Length)
         {
             var sprite = ProgressSprites[level];
@@ -149,7 +154,9 @@ public class ProgressBarView : MonoBehaviour
                     {
                         hasAni = true;
                     }
+                    updatingAnimation = true;
                     SetProgress(aniPorcress[i], i);
+                    updatingAnimation = false;
                 } 
             }
             if (!hasAni)
