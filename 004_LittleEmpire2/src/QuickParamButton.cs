@@ -80,7 +80,7 @@ public class QuickParamButton : MonoBehaviour
     {
         if (enabled)
         {
-            if (!(pressed && trigger == XDataQuickParamButton.Trigger.OnPress || !pressed && trigger == XDataQuickParamButton.Trigger.OnRelease))
+            if (pressed && trigger == XDataQuickParamButton.Trigger.OnPress || !pressed && trigger == XDataQuickParamButton.Trigger.OnRelease)
             {
                 longPressStart = false;
 
