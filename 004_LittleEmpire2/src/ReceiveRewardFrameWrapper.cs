@@ -59,6 +59,11 @@ public class ReceiveRewardFrameWrapper : MonoBehaviour
 
     private void RefreshUI()
     {
+        if (SecretObj != null && SecretObj.transform.parent == Grid.transform)
+        {
+            SecretObj.SetActive(false);
+            SecretObj.transform.parent = Grid.transform.parent;
+        }
         Grid.gameObject.RemoveAllChildren();
 
         int rewardCount = rewards.Count;
