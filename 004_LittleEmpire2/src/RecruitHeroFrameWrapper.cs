@@ -31,11 +31,13 @@ using config;
         private Object meshObj = null;
         private Object textureObj = null;
         private Object aniObj = null;
+        private int loadGeneration = 0;
 
         void SetHeroBriefView(long heroID)
         {
-            // Resets the load flags so a callback from an earlier hero cannot finish a model while
-            // the new assets are still pending.
+            // Resets the load flags and starts a new load generation so a callback from an earlier
+            // hero cannot finish a model while the new assets are still pending.
+            int gen = ++loadGeneration;
             meshLoaded = false;
             texLoaded = false;
             aniLoaded = false;
@@ -58,14 +60,14 @@ using config;
 
             name.text = hero.GetName();
 
-            App.ResourceMgr.GetAsset(config.model + ".prefab", config.model + ".prefab", new ResListener(OnLoadMeshPrefab), false);
+            App.ResourceMgr.GetAsset(config.model + ".prefab", config.model + ".prefab", new ResListener((o, p) => { if (gen == loadGeneration) OnLoadMeshPrefab(o, p); }), false);
             // Assumes the texture name has at least 13 characters and the model name contains an
             // underscore, otherwise these calls throw.
             string preTextureName = config.texture.Substring(0, 13);
 
-            App.ResourceMgr.GetAsset(config.texture + ".png", preTextureName + "_tex", new ResListener(OnLoadTexture), false);
+            App.ResourceMgr.GetAsset(config.texture + ".png", preTextureName + "_tex", new ResListener((o, p) => { if (gen == loadGeneration) OnLoadTexture(o, p); }), false);
             string skillname = config.model.Substring(0, config.model.LastIndexOf("_"));
-            App.ResourceMgr.GetAsset(skillname + "_ani.prefab", skillname + "_ani.prefab", new ResListener(OnLoadAniPrefab), false);
+            App.ResourceMgr.GetAsset(skillname + "_ani.prefab", skillname + "_ani.prefab", new ResListener((o, p) => { if (gen == loadGeneration) OnLoadAniPrefab(o, p); }), false);
         }
         void OnLoadMeshPrefab(Object Obj, string param)
         {
