@@ -168,6 +168,10 @@ public class RuneChooseItem : MonoBehaviour
 
 	public void RefreshRuneStatus(bool enable)
 	{
+		if (!enable)
+		{
+			this.currentHeroTeamId = 0;
+		}
 		if (this.RuneIcon != null)
 		{
 			this.RuneIcon.gameObject.SetActive(enable);
