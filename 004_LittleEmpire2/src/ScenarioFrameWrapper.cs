@@ -142,12 +142,15 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
         inCoroutine = false;
 
-        // Dereferences wrapper without the null check above, so this throws when the XData
-        // component is missing.
-        HeadIcon = wrapper.HeadIcon;
+        // Copies these references only when the XData component is present; otherwise the
+        // inspector values stay.
+        if (wrapper != null)
+        {
+            HeadIcon = wrapper.HeadIcon;
 
-        NextBoxCollider = wrapper.NextBoxCollider;
-        SkipBoxCollider = wrapper.SkipBoxCollider;
+            NextBoxCollider = wrapper.NextBoxCollider;
+            SkipBoxCollider = wrapper.SkipBoxCollider;
+        }
     }
 
     void OnEnable()
