@@ -77,8 +77,8 @@ public class ServerPartyTaskItem : MonoBehaviour
         Desc.text = MultilanguageMgr.GetMutiText(taskConf.target);
 
         int viewCount = 0;
-        // taskView is kept from an earlier call when the dictionary has no entry for this gid, so
-        // reusing a row for a task with no view still shows the old view's state.
+        // taskView is cleared first, so a task with no entry for its gid shows as having no view.
+        taskView = null;
         if (taskListData.ServerPartyTaskViewDic.ContainsKey(taskConf.gid))
         {
             taskView = taskListData.ServerPartyTaskViewDic[taskConf.gid];
