@@ -180,12 +180,13 @@ public class SignRewardItem : MonoBehaviour
 
         PBViewUserActivity ActiviView = tDataSysUser.GetActivityById(Conf.activityId);
 
+        CopyField();
         GetEffect.SetActive(false);
 
         int itemIdx = 0;
 
-        // With no activity record, itemIdx stays 0. Then Idx 0 takes the equal branch and reads
-        // ActiviView.value2, which throws on the null record.
+        // With no activity record, itemIdx stays 0. Then Idx 0 skips the equal branch, since
+        // there is no record to read value2 from.
         if (ActiviView != null)
         {
             itemIdx = ActiviView.value1;
@@ -202,7 +203,7 @@ public class SignRewardItem : MonoBehaviour
                 GoVipGet.SetActive(false);
                 RewardStaus.SetActive(true);
             }
-            else if (Idx == itemIdx)
+            else if (Idx == itemIdx && ActiviView != null)
             {
                 // value2 of the record is the claim state of the current day. A value outside the
                 // listed states leaves every status object as it was.
@@ -258,7 +259,7 @@ public class SignRewardItem : MonoBehaviour
                 GoVipGet.SetActive(false);
                 RewardStaus.SetActive(true);
             }
-            else if (Idx == itemIdx)
+            else if (Idx == itemIdx && ActiviView != null)
             {
                 // In VIP mode there is no separate VIP-claim look. Both claimable states show the
                 // glow effect.
