@@ -49,12 +49,28 @@ public class SoldierUpgradeItem : MonoBehaviour {
         this.Info = In;
         // The config is used for both the labels and the model, so it is fetched once.
         PBWarriorItemConf config = App.Game.ConfigureMgr.GetWarriorConf(Info.Type);
+        UILabel nameTxt = this.nameLabel.GetComponent<UILabel>();
+        if (!nameColorSaved)
+        {
+            nameColor = nameTxt.color;
+            nameEffectColor = nameTxt.effectColor;
+            nameGradientTop = nameTxt.gradientTop;
+            nameGradientBottom = nameTxt.gradientBottom;
+            nameColorSaved = true;
+        }
         
 
         if (!this.Info.IsLock)
         {
             // Name
             UILabel txt = this.nameLabel.GetComponent<UILabel>();
+            txt.color = nameColor;
+            txt.effectColor = nameEffectColor;
+            txt.gradientTop = nameGradientTop;
+            txt.gradientBottom = nameGradientBottom;
+            this.LevelLabel.SetActive(true);
+            this.GoldLabel.SetActive(true);
+            this.Gold.SetActive(true);
             txt.text = MultilanguageMgr.GetMutiText(config.nameId);
             // level
             txt = LevelLabel.GetComponent<UILabel>();
@@ -119,6 +135,9 @@ public class SoldierUpgradeItem : MonoBehaviour {
             GameObject.Destroy(go);
             go = null;
         }
+        meshLoaded = false;
+        texLoaded = false;
+        aniLoaded = false;
         // 加载模型及相关贴图数据
         App.ResourceMgr.GetAsset(config.model + ".prefab", config.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
         // This throws when the texture name is shorter than 13 characters.
@@ -155,6 +174,11 @@ public class SoldierUpgradeItem : MonoBehaviour {
     private Object aniObj;
     private GameObject go = null;
     private Material material = null;
+    private bool nameColorSaved = false;
+    private Color nameColor;
+    private Color nameEffectColor;
+    private Color nameGradientTop;
+    private Color nameGradientBottom;
 
     private void OnLoadMeshPrefab(Object Obj, string param)
     {
