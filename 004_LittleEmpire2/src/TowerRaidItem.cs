@@ -25,6 +25,7 @@ public class TowerRaidItem : MonoBehaviour
     private PBRaidTowerConf mConf;
     private HeroModuleUIItem mHeroRootLeft; 
     private HeroModuleUIItem mHeroRootRight;
+    private int mLastClickFrame = -1;
 
     void Awake()
     {
@@ -53,11 +54,16 @@ public class TowerRaidItem : MonoBehaviour
     }
 
     /// <summary>
-    /// Shared by the NGUI listener set in Start and the OnClick message, so a single tap can run
-    /// this twice.
+    /// Shared by the NGUI listener set in Start and the OnClick message; a single tap is handled
+    /// only once per frame.
     /// </summary>
     void OnClickHandler(GameObject go)
     {
+        if (mLastClickFrame == Time.frameCount)
+        {
+            return;
+        }
+        mLastClickFrame = Time.frameCount;
         var sysTowerRaid =
             App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
 
@@ -280,13 +286,14 @@ public class TowerRaidItem : MonoBehaviour
     }
 
     /// <summary>
-    /// True when the floor is above the active fight gid. This requires active data to exist.
+    /// True when the floor is above the active fight gid. Without active data this is false.
     /// </summary>
     bool IsUnFinsihed(int gid)
     {
         var sysTowerRaid =
             App.Game.DataSysMgr.GetDataSys((int) DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
-        return sysTowerRaid.GetCurActiveData().FightGid < gid;
+        var activeData = sysTowerRaid.GetCurActiveData();
+        return activeData != null && activeData.FightGid < gid;
     }
 
     string GetShader()
