@@ -195,7 +195,7 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
     {
         RefreshSweepUI();
         var dataSys = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
-        if (!dataSys.GetCurrentFloorData().Contains(dataSys.GetCurActiveData().FightGid))
+        if (dataSys.GetCurActiveData() != null && !dataSys.GetCurrentFloorData().Contains(dataSys.GetCurActiveData().FightGid))
         {
             MoveToNextFloor();
         }
@@ -313,9 +313,13 @@ public class TowerRaidUIFrameWrapper : MonoBehaviour
         if (TowerRaidUIFrame.Instance.IsActive)
         {
             var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
-            var curFightGid = data.GetCurActiveData().FightGid;
-            LabSweepCount.text = GetCurrentCountStr(curFightGid);
-            LabSweepLevel.text = GetCurrentLevelStr(curFightGid);
+            var curActive = data.GetCurActiveData();
+            if (curActive != null)
+            {
+                var curFightGid = curActive.FightGid;
+                LabSweepCount.text = GetCurrentCountStr(curFightGid);
+                LabSweepLevel.text = GetCurrentLevelStr(curFightGid);
+            }
         }
         if(EventEntranceFrame.Instance.IsActive)
         {
