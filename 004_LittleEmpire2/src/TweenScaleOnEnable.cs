@@ -34,11 +34,11 @@ public class TweenScaleOnEnable : MonoBehaviour
 	{
 	    if (isTweening)
 	    {
-	        // One more frame is evaluated after time passes 0.2, so the curve is sampled slightly
-	        // past 1.
+	        // One more frame is evaluated after time passes 0.2, with time held at 0.2 so the
+	        // curve is sampled at 1.
 	        if (time > scaleTotalTime)
 	        {
-                time = 0;
+                time = scaleTotalTime;
 	            isTweening = false;
 	        }
 	       // X and Y share one sample, so the scale stays uniform with z fixed at 1.
