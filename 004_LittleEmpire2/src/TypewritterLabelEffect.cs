@@ -9,7 +9,7 @@ public class TypewritterLabelEffect : MonoBehaviour
 {
     public float CharDelay = 0.05f;
     private UILabel effectLabel;
-    private string content;
+    private string content = string.Empty;
     private int textOffset = 0;
     private float nextChar = 0;
     private System.Action finishCallback;
