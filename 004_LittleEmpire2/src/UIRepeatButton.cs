@@ -58,7 +58,7 @@ public class UIRepeatButton : MonoBehaviour
 			longPressStart = false;
 			pressTime = 0;
 			
-			EventDelegate.Execute(onLongPress);
+			if (isPressed) EventDelegate.Execute(onLongPress);
 		}
 		isPressed = pressed;
 	}
@@ -74,8 +74,8 @@ public class UIRepeatButton : MonoBehaviour
             }
 
             // Has the touch moved far enough to be considered a drag?
-            if (Math.Abs(screenPos.x - UICamera.currentTouch.pos.x) > allowableMovement
-                || Math.Abs(screenPos.y - UICamera.currentTouch.pos.y) > allowableMovement)
+            if (isPressed && (Math.Abs(screenPos.x - UICamera.currentTouch.pos.x) > allowableMovement
+                || Math.Abs(screenPos.y - UICamera.currentTouch.pos.y) > allowableMovement))
             {
 				isPressed = false;
             	longPressStart = false;
