@@ -201,6 +201,15 @@ namespace VALRORIO.Actions
             {
                 Release(targets.Get(i));
             }
+            for (int i = 0; i < previousTargets.Count; i++)
+            {
+                var target = previousTargets[i];
+                if (!targets.Contains(target))
+                {
+                    Release(target);
+                }
+            }
+            previousTargets.Clear();
         }
 
         /// <summary>
