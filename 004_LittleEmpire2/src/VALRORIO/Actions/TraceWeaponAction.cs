@@ -45,7 +45,9 @@ namespace VALRORIO.Actions
 				deltaY = ToFakePosition(firstTarget.y) - yFake;
 			}
 			// Flight time follows horizontal distance only and is capped at 3 seconds.
-			SetDurationFrame(Math.Abs(deltaX) / ToFakeSpeed(speed));
+			int fakeSpeed = ToFakeSpeed(speed);
+			if (fakeSpeed != 0) SetDurationFrame(Math.Abs(deltaX) / fakeSpeed);
+			else Duration = 3f;
 			if (Duration > 3) Duration = 3f;
 			// Integer division can drop a remainder, so the projectile may stop just short of the
 			// exact point.
