@@ -174,7 +174,8 @@ namespace VALRORIO.Actions
 			xFake = ToFakePosition(sourceX);
 			yFake = ToFakePosition(sourceY);
 			SpeedX = SpeedY = 0;
-			effectRate = 1f;
+			if (bouncedCount == 0)
+				effectRate = 1f;
 			bullet.Initiate(source, spellConfig);
 		}
 
