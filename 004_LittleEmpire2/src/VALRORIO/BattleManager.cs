@@ -98,7 +98,7 @@ namespace VALRORIO
 			this.maxColumns = Math.Max(maxColumns, GridWidth);
 			
 			halfGridWidth = GridWidth * 0.5f;
-			halfGridHeight = gridColumns * 0.5f;
+			halfGridHeight = gridRows * 0.5f;
 			
 			gridX = halfGridWidth;
 			gridY = halfGridHeight;
