@@ -131,7 +131,7 @@ namespace VALRORIO.Data
             this.items.TryGetValue(key, out t);
             if (t != null && item.target != TechTarget.Rune)
                 t.value += item.value;
-            else this.items[key] = item;
+            else this.items[key] = new TechItem(item);
         }
 
         public void Add(TechInfo techInfo)
