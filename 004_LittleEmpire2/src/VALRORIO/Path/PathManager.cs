@@ -295,8 +295,8 @@ namespace VALRORIO.Path
                 openList.RemoveAt(0);
                 // Neighbour offsets assume column-major storage: ±Rows changes the column and ±1
                 // changes the row. Straight steps cost 10 and diagonal steps cost 14 (about
-                // 10·√2). A ±1 step at the top or bottom edge lands on the next or previous
-                // column; only the bounds checks in Process limit this.
+                // 10·√2). A ±1 step at the top or bottom edge would land on the next or previous
+                // column; Process rejects such steps.
                 Process(nodeIndex - Rows - 1, width, height, 14, nodeIndex, targetLeftTop);  //左上
                 Process(nodeIndex - 1, width, height, 10, nodeIndex, targetLeftTop);  //左
                 Process(nodeIndex + Rows - 1, width, height, 14, nodeIndex, targetLeftTop);  //左下
@@ -319,15 +319,18 @@ namespace VALRORIO.Path
                 }
             }
             agent.Paint(true);
-            // Only the columns in [minColumn, maxColumn) are reset. This keeps each search cheap,
-            // but it relies on Update having set the band to cover the area this search used.
-            Array.Clear(nodes, minColumn * Rows, (maxColumn - minColumn) * Rows);
+            // All nodes are reset, since a search may explore cells outside the agents' column band.
+            Array.Clear(nodes, 0, nodes.Length);
             return path.Count > 0;
         }
 
         private void Process(int nodeIndex, int width, int height, int littleG, int centerNodeIndex, LeftTop targetLeftTop)
         {
             if (nodeIndex < 0 || nodeIndex >= nodes.Length)
+            {
+                return;
+            }
+            if (Math.Abs(GetTop(nodeIndex) - GetTop(centerNodeIndex)) > 1)
             {
                 return;
             }
@@ -416,6 +419,10 @@ namespace VALRORIO.Path
             for (int dy = 0; dy < height; dy++)
             {
                 int y = top + dy;
+                if (y < 0 || y >= Rows)
+                {
+                    return occupyWeight;
+                }
                 for (int dx = 0; dx < width; dx++)
                 {
                     int x = left + dx;
