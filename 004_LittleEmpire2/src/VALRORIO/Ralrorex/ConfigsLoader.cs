@@ -82,8 +82,8 @@ namespace VALRORIO.Ralrorex
                 ConfigsManager.Instance.PenaltySize = conf.globalConf.penaltySize;
             }
             
-            // LoadPowerRankConf dereferences newWarriorConf, powerRankConf and heroMasterConf
-            // without null checks, even though other steps tolerate a null newWarriorConf.
+            // LoadPowerRankConf dereferences powerRankConf and heroMasterConf without null
+            // checks. A null newWarriorConf is skipped, as in the other steps.
             PowerRankManager.Instance.Conf = LoadPowerRankConf(conf);
           
             AttributeHelper.Instance.SetArtifactConf(artifactConfigs);
@@ -496,6 +496,7 @@ namespace VALRORIO.Ralrorex
             powerRankConf.skillF = conf.powerRankConf.skillF.ToArray();
             powerRankConf.compositeF = conf.powerRankConf.compositeF.ToArray();
 
+            if (conf.newWarriorConf != null)
             foreach (config.PBWarriorItemConf warriorConf in conf.newWarriorConf.warriors)
             {
                 // The config enum is converted to the runtime enum by name, so both enums must
@@ -2300,9 +2301,10 @@ namespace VALRORIO.Ralrorex
                     case config.PBWarriorCategory.Monster:
                         {
                             config.PBHeroSkillConf monsterSkillConf = null;
-                            // TryGetValue leaves monsterSkillConf null when the monster has no
-                            // skill entry. That null is passed on to LoadMonsterConfig.
-                            monsterSkillConfMap.TryGetValue(itemConf.gid, out monsterSkillConf);
+                            // A monster with no skill entry gets an empty skill config, which
+                            // is passed on to LoadMonsterConfig.
+                            if (!monsterSkillConfMap.TryGetValue(itemConf.gid, out monsterSkillConf))
+                                monsterSkillConf = new config.PBHeroSkillConf();
                             WarriorConfig[] monsterConfigs = LoadMonsterConfig(itemConf, monsterSkillConf);
                             configs[itemConf.gid] = monsterConfigs;
                         }
