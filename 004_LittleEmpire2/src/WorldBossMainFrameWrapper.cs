@@ -57,6 +57,8 @@ public class WorldBossMainFrameWrapper : MonoBehaviour
         // Key 50 carries the event kind: 1 opens the big boss phase, 2 reports one boss killed, 3
         // carries new HP values.
         PBChatViewMessage.MessagePair pair = list.Find(e => e.key == 50);
+        if (pair == null)
+            return;
         switch (pair.valueInt)
         {
             case 1:
