@@ -81,7 +81,7 @@ public class ActivityRechargingBonusItem : MonoBehaviour
                 ActivityRuleConf.packageMessage.rewards[index].level,
                 ActivityRuleConf.packageMessage.rewards[index].count);
             ItemFrame comp = lotteryItemUIData.GetComponent<ItemFrame>();
-            comp.SetItem(ActivityRuleConf.packageMessage.rewards[index].type, ActivityRuleConf.packageMessage.rewards[index].count);
+            comp.SetItem(ActivityRuleConf.packageMessage.rewards[index].type, ActivityRuleConf.packageMessage.rewards[index].level);
 
             lotteryItemUIData.gameObject.AddToParent(TableRewards.gameObject, true);
         }
