@@ -135,7 +135,7 @@ public class ActivityInviteItem : MonoBehaviour
                                     ActivityRuleConf.packageMessage.rewards[i].count, -1);
             itemData.GetComponent<ItemFrame>().SetItem(
                 ActivityRuleConf.packageMessage.rewards[i].type,
-                ActivityRuleConf.packageMessage.rewards[i].count);
+                ActivityRuleConf.packageMessage.rewards[i].level);
             itemData.gameObject.AddToParent(TableCtl.gameObject);
         }
         // Laid out now instead of on the next frame.
