@@ -623,6 +623,23 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void Artifacts_EvolvingWithOneMaterialInTwoSlots_SendsTwoDifferentSpares()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, ArtifactConf.Replace("\"quality\": 2,", "\"quality\": 4, \"starConf\": [ { \"gold\": 10, \"materials\": [ 31000001, 1, 31000001, 1 ] }, { \"gold\": 20 }, {} ],")
+			.Replace("\"artExpConf\"", "\"attributeConfs\": [ { \"gid\": 1, \"attr\": \"attack\", \"nameId\": \"attr_attack\" } ], "
+				+ "\"artStarAttributes\": [ { \"gid\": 1, \"nameId\": \"star_attack\", \"ability\": \"attack\", \"abilityValue\": 5 } ], \"artExpConf\""),
+			WornArtifact.Replace("{ \"id\": 802, \"gid\": 31000001 }", "{ \"id\": 802, \"gid\": 31000001 }, { \"id\": 803, \"gid\": 31000001 }"));
+		OpenWornArtifact(s);
+		s.Do("button ArtifactInfo(Clone)/OnEvolveClick");
+		Shown(s, GUIFrameID.ArtifactEvolveFrame);
+
+		s.Reply("ARTIFACT_STAR_LEVEL_UP", "{ \"commonResponse\": { \"update\": { \"artfacts\": [ { \"id\": 801, \"gid\": 31000001, \"heroId\": 501, \"starLevel\": 1, \"starAttribute\": [ 1 ] } ] } } }");
+		s.Do("button ArtifactEvolve(Clone)/OnEvolveClick");
+		Assert.Equal(new long[] { 802, 803 }, s.Sent(PBBaseMessage.Action.ARTIFACT_STAR_LEVEL_UP).artifactStarLevelUp.request.materialId);
+	}
+
+	[Fact]
 	public void Artifacts_TheArtifactAltarCombinesTheFragmentsIntoTheArtifact()
 	{
 		using var s = new Session();
