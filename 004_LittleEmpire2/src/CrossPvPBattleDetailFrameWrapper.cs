@@ -60,6 +60,7 @@ public class CrossPvPBattleDetailFrameWrapper:MonoBehaviour
 			// idx is the position after reversal, so index 0 is the last notice in the stored
 			// list.
 			cpbi.InitCrossPvpBattleItem(data, idx);
+			ObjBattleItems[idx] = bai;
             idx++;
 		}
 
