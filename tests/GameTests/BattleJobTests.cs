@@ -621,6 +621,33 @@ public class BattleJobTests
 		Assert.Equal(2, s.Sent(PBBaseMessage.Action.CrusadeFightNew).crusadeFightNew.request.battleResults.Count);
 	}
 
+	// A hero that fought in the crusade and is no longer the user's keeps its place in the 1v1 screen's list.
+	[Fact]
+	public void CrusadeStage_WhoseFirstFoughtHeroIsGone_TheUsersHeroTappedInThe1v1ScreenIsChosen()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			WithHeroes(city);
+			city.crusade = new view.PBViewCrusade { currentStage = 1 };
+			city.crusade.fightedHeros.AddRange(new[] { Hero + 1, 300, 0, Hero, 300, 0 });
+			city.crusade.opponets.Add(new view.PBViewCrusade.PBOpponent { nickname = "Rival" });
+		}, moreConf: conf => conf.crusadeLevelConfs.Add(new PBCrusadeLevelConf { type = 1 }));
+		s.Do("building ExpeditionCamp");
+		s.Do("frames 2");
+		s.Do("button EnterExpedition");
+		Open(s, GUIFrameID.ExpeditionMainFrame);
+		s.Reply("CrusadePrepare", "{\"response\":{\"playbacks\":[" + PlaybackJson() + "," + PlaybackJson() + "]}}");
+		s.Do("button ExpeditionMain(Clone)/GoExpeditionBattle");
+		Assert.True(BattleLoaded());
+		s.Do("frames 5");
+		s.Do("button BattleConfirmButton");
+		Open(s, GUIFrameID.Battle1V1Frame);
+
+		s.Do("click Battle1V1(Clone)/LeftGrid/HeroItem(Clone)");
+		s.Do("frames 2");
+		Assert.Contains("Battle1V1(Clone)/LeftNameLabel: label \"hero_010001\"", s.Do("screen"));
+	}
+
 	[Fact]
 	public void CrossServerPvPFight_AgainstTheChosenOpponent_RunsToItsEnd_AndShowsTheResult()
 	{
