@@ -898,6 +898,24 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void Tavern_TheResultScreensDrawAgain_WhileTheFreeDrawIsOpen_IsSent_ThoughDiamondsAreShortOfAPaidOne()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"tavernConf\": [ { \"level\": 0, \"cost\": {}, \"tenCost\": {} }, "
+			+ "{ \"level\": 1, \"maxDailyCount\": 5, \"cost\": { \"type\": 98000002, \"count\": 500 }, \"tenCost\": {} } ] }", "{ \"tavern\": {} }");
+		s.Do("building HeroTavern");
+		Shown(s, GUIFrameID.BistroFrame);
+		s.Reply("PB_RECRUIT_HERO", "{ \"response\": { \"rewards\": [ { \"type\": 18000002, \"count\": 1 } ] } }");
+		s.Do("button GoldChestOne");
+		Shown(s, GUIFrameID.BistroLotteryOneFrame);
+		Assert.True(Session.Until(() => GameObject.Find("BistroLotteryOne(Clone)/BtnRecuit") != null));
+
+		s.Do("click BistroLotteryOne(Clone)/BtnRecuit");
+		Assert.True(Session.Until(() => { lock (s.Server.Received) return s.Server.Received.Count(m => m.action == PBBaseMessage.Action.PB_RECRUIT_HERO) == 2; }));
+		Assert.False(s.Sent(PBBaseMessage.Action.PB_RECRUIT_HERO).recruitHero.request.mojo);
+	}
+
+	[Fact]
 	public void Tavern_TheMysteryDrawsResultScreenShowsItsRewards_AndItsCloseReturnsToTheTavern()
 	{
 		using var s = new Session();
