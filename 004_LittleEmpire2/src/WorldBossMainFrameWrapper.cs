@@ -124,7 +124,7 @@ public class WorldBossMainFrameWrapper : MonoBehaviour
         // offset gives a time of day. For example, 72000 s plus 60 minutes shows "21:00".
         DateTime endTime = new DateTime();
         endTime = endTime.AddSeconds(openTime);
-        endTime = endTime.AddMinutes(LittleEmpire2.App.Game.DataSysMgr.DataSysUser.offsetInMinute);
+        endTime = endTime.AddMinutes((LittleEmpire2.App.Game.DataSysMgr.DataSysUser.offsetInMinute % 1440 + 1440) % 1440);
         string timestr = endTime.ToString("HH:mm");
         LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.Instance.ShowDescriptionDialog(String.Format(text, timestr), string.Empty);
     }
