@@ -708,6 +708,24 @@ public class BattleJobTests
 		Assert.Equal(2, Received(s, PBBaseMessage.Action.ForwardBattleVSTable).Count);
 	}
 
+	// A user 13 hours west of the server: the boss's opening, at noon the server's time, shows at the user's 23:00.
+	[Fact]
+	public void EventsScreen_ForAUserWestOfTheServer_ShowsTheBossOpeningInTheUsersTime()
+	{
+		using var s = new Session();
+		JsonNode login = JsonNode.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(s.DataFolder, "ACTION_LOGIN.json")));
+		login["commonResponse"]["offsetInMinute"] = (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes + 780;
+		login["commonResponse"]["bossOpenTime"] = 3600;
+		login["commonResponse"]["city"]["raidInstance"] = new JsonObject();
+		login["commonResponse"]["conf"]["globalConf"]["bossOpenTime"] = 43200;
+		login["commonResponse"]["conf"]["strExtraConf"]["msg"].AsArray().Add(new JsonObject { ["key"] = "text_2243", ["l10n"] = 2, ["value"] = "Opens at {0}" });
+		s.Reply("ACTION_LOGIN", login.ToJsonString());
+		s.Login();
+		s.Do("building AncientBattleG");
+		s.Do("frames 2");
+		Assert.Contains("EventAdventure(Clone)/OpenTimeLabels3: label \"Opens at 23:00\"", s.Do("screen"));
+	}
+
 	[Fact]
 	public void EventLevelFight_FromTheEventsScreen_RunsToItsEnd_AndShowsTheResult()
 	{
