@@ -104,7 +104,11 @@ public class ItemFrame : MonoBehaviour
     /// <param name="grade"></param>
     public void SetHeroGrade(int grade)
     {
-        // Throws if SetItemType has not run yet, because frameSprite is only fetched there.
+        // frameSprite is fetched here too, so this may be called before SetItemType.
+        if (frameSprite == null)
+        {
+            frameSprite = GetComponent<UISprite>();
+        }
         frameSprite.color = UIUtils.GetTextColorByHeroGrade(grade);
     }
 
