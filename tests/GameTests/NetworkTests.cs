@@ -62,4 +62,32 @@ public class NetworkTests
 		var user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
 		Assert.Equal(7, user.ViewUser.level);
 	}
+
+	// A reply that is not the game's (a Wi-Fi sign-in page answering 200) shows the server's error.
+	[Fact]
+	public void AReplyThatIsNotTheGames_ShowsTheServersError()
+	{
+		using var s = new Session();
+		s.Login();
+		var port = new TcpListener(IPAddress.Loopback, 0);
+		port.Start();
+		string url = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+		port.Stop();
+		var server = new HttpListener();
+		server.Prefixes.Add(url);
+		server.Start();
+		server.GetContextAsync().ContinueWith(t =>
+		{
+			byte[] page = System.Text.Encoding.ASCII.GetBytes("<html><body>Sign in to the Wi-Fi</body></html>");
+			t.Result.Response.OutputStream.Write(page, 0, page.Length);
+			t.Result.Response.Close();
+		});
+
+		App.HttpManager.Url = url;
+		App.HttpManager.SendMessage(new PBBaseMessage { action = PBBaseMessage.Action.GetFriendGift, getFriendGift = new PBGetFriendGiftMessage() });
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.NetErrorDialogFrame)));
+		s.Do("frames 20");
+		server.Stop();
+		Assert.Contains("text_1424", s.Do("screen"));
+	}
 }
