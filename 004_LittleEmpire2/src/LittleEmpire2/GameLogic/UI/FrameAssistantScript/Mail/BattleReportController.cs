@@ -119,6 +119,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             if (gameObject.activeInHierarchy)
             {
                 RefreshData();
+                RefreshNoMailIndicatorState();
             }
         }
 
