@@ -62,6 +62,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             if (gameObject.activeInHierarchy)
             {
                 RefreshData();
+                RefreshNoMailIndicatorState();
             }
         }
 
@@ -115,8 +116,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
         {
             if (started)
             {
-                // Unlike the report tab, the list is refreshed too, since changes made while
-                // hidden were skipped.
+                // The list is refreshed too, since changes made while hidden were skipped.
                 RefreshNoMailIndicatorState();
                 RefreshData();
             }
