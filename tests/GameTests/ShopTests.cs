@@ -126,6 +126,22 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void Tavern_TheBronzeChestsTenDraw_IsAPaidDrawWhileItsFreeDrawIsReady()
+	{
+		using var s = new Session();
+		LoginWith(s, @"{ ""city"": { ""gold"": 1000, ""tavern"": {} },
+			""conf"": { ""tavernConf"": [ { ""level"": 0, ""maxDailyCount"": 5, ""cost"": { ""type"": 98000001, ""count"": 100 }, ""tenCost"": { ""type"": 98000001, ""count"": 900 } },
+				{ ""level"": 1, ""maxDailyCount"": 1, ""cost"": { ""type"": 98000002, ""count"": 30 }, ""tenCost"": { ""type"": 98000002, ""count"": 270 } } ] } }");
+		s.Do("building HeroTavern");
+		Open(s, GUIFrameID.BistroFrame);
+		s.Do("button BronzeChestTen");
+
+		PBBaseMessage draw = s.Sent(PBBaseMessage.Action.PB_RECRUIT_HERO);
+		Assert.True(draw.recruitHero.request.isTenRecruite);
+		Assert.True(draw.recruitHero.request.mojo);
+	}
+
+	[Fact]
 	public void VipRewards_BuyingTheUsersLevelsGiftShowsItsRewards()
 	{
 		using var s = new Session();
