@@ -112,6 +112,45 @@ public class BossBattleTests
 	}
 
 	[Fact]
+	public void WorldBoss_ScreenOpened_ChatStillTakesAVoiceClip()
+	{
+		var chat = new ChatServer(0);
+		chat.Start();
+		try
+		{
+			using var s = LoggedIn(more: city =>
+			{
+				city.userBossWar = new view.PBViewUserBossWar();
+				city.raidInstance = new view.PBViewRaidInstance();
+			}, moreConf: conf =>
+			{
+				foreach (int gid in new[] { Monster, MainHero, Hero })
+					conf.bossConf.Add(new PBBossConf { gid = gid });
+			});
+			// The boss screen, whose reply names the chat server; then the chat.
+			s.Do("building AncientBattleG");
+			s.Do("frames 2");
+			s.Reply("WorldBossRefresh", "{\"commonResponse\":{\"chatServer\":\"127.0.0.1:" + chat.Port + "\"},\"response\":{\"bossWarStatus\":1,\"level\":2,\"leftTime\":600000,\"bossHp\":["
+				+ Monster + ",1000,1000," + MainHero + ",500,1000," + Hero + ",1000,1000]}}");
+			s.Do("button EventAdventure(Clone)/OnWorldBossClick");
+			Open(s, GUIFrameID.WorldBossMainFrame);
+			s.Do("button OpenChatMsg");
+			Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.TalkFrame) && chat.Received.Any(m => m.enterChat != null)));
+
+			// Another player's voice clip: its extra data holds no boss event.
+			var message = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage { type = 2 };
+			message.otherData = new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessageContent { data = { new com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.MessagePair { byteValue = new byte[4] } } };
+			var talks = (LittleEmpire2.GameLogic.DataSystem.DataSysTalk)App.Game.DataSysMgr.GetDataSys(17);
+			using (SocialTests.FromAnother(chat, message))
+				Assert.True(Session.Until(() => talks.TalkInfos.Any(t => t.Msg.type == 2)));
+		}
+		finally
+		{
+			chat.Stop();
+		}
+	}
+
+	[Fact]
 	public void AllianceBoss_FromTheAlliancesEntrance_RefreshAndFight_ShowsItsResult()
 	{
 		using var s = LoggedIn(more: city =>

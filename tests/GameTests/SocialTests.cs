@@ -356,7 +356,7 @@ public class SocialTests
 	}
 
 	// Another player's connection to the chat stand-in, which has sent this message on it.
-	static System.Net.Sockets.TcpClient FromAnother(ChatServer chat, com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage message)
+	internal static System.Net.Sockets.TcpClient FromAnother(ChatServer chat, com.zenmera.ralrorexserver.proto.chat.PBChatViewMessage.PBMessage message)
 	{
 		var other = new System.Net.Sockets.TcpClient("127.0.0.1", chat.Port);
 		new com.zenmera.ralrorex.DataModelSerializer().SerializeWithLengthPrefix(other.GetStream(), new com.zenmera.ralrorexserver.proto.chat.PBChatBaseMessage
