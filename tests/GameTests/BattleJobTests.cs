@@ -296,6 +296,19 @@ public class BattleJobTests
 	}
 
 	[Fact]
+	public void TowerRaid_AllCleared_ALowerStagesTapShowsItsNotice()
+	{
+		using var s = LoggedIn(more: city => city.userRaidTower = new view.PBViewUserRaidTower { fightGid = TowerLevel + 1, isFinished = true },
+			moreConf: conf => conf.raidTowerConf.Add(new PBRaidTowerConf { gid = TowerLevel + 1, floor = 1, artId = 1, monsterID = Monster, monsterName = "tower_2", recommendedPower = 1600 }));
+		s.Do("building ExpeditionCamp");
+		s.Do("frames 2");
+		s.Do("button EnterTowerRaid");
+		s.Do("frames 30");
+		s.Do("click TowerRaidUI(Clone)/ScrollRaids/GoPrefabItemParent/RaidItem0");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("ToastUI(Clone)/MessageLabel: label \"text_1780\"")));
+	}
+
+	[Fact]
 	public void MistyInstanceStageFight_RunsToItsEnd_AndShowsTheResultAndRewards()
 	{
 		using var s = LoggedIn();
