@@ -28,14 +28,15 @@ public class TowerRankUIFrameWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// Assumes an active stage exists. GetCurActiveData returning null would fail here.
+    /// With no active stage (the whole tower cleared) the level shows the finished tower's text, as
+    /// the tower screen does.
     /// </summary>
     void Start()
     {
         var data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
         var curView = data.GetCurActiveData();
 
-        LabCurLevel.text = App.Game.ConfigureMgr.GetRaidTowerConf(curView.FightGid).GetCurrentLevelStr();
+        LabCurLevel.text = curView != null ? App.Game.ConfigureMgr.GetRaidTowerConf(curView.FightGid).GetCurrentLevelStr() : MultilanguageMgr.GetMutiText("text_1781");
     }
 
     /// <summary>
