@@ -342,6 +342,32 @@ public class SocialTests
 			&& m.mailOperation.request.ids.SequenceEqual(new[] { hello })));
 	}
 
+	[Fact]
+	public void Mail_DeletingTheLastSystemMail_ShowsTheEmptyHintOverItsList()
+	{
+		using var s = new Session();
+		long gift = DateTime.UtcNow.Ticks / 10000 * 10;
+		s.Reply("PB_MAIL_OPERATION", "{ \"response\": { \"mail\": [ { \"id\": " + gift + ", \"transferType\": 0, \"title\": \"Gift\", \"status\": 1 } ] } }");
+		Login(s, "{}", Me, "{ \"hasMailId\": true, \"mailIds\": [ " + gift + " ] }");
+		var store = LittleEmpire2.GameLogic.Controller.MailController.Instance;
+		Assert.True(Session.Until(() => store.SystemMailItems.Any(m => m.ID == gift)));
+		s.Do("button MailFrmMsg");
+		s.Do("frames 5");
+		var list = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailUIFrame).Root.transform.Find("SysMail").GetComponent<LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail.SystemMailController>();
+		Assert.False(list.NoMailIndicator.activeSelf);
+
+		s.Reply("PB_MAIL_OPERATION", "{ \"commonResponse\": { \"hasMailId\": true, \"mailIds\": [ ] } }");
+		s.Do("click MailUI(Clone)/SysMail/table/itemPrefab0");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.SysMailContentFrame)));
+		s.Do("button OnSMUIRemoveBtn");
+		s.Do("frames 2");
+		s.Do("button CommonDialogSure");
+		Assert.True(Session.Until(() => store.SystemMailItems.First(m => m.ID == gift).IsRemovedFromSourceFolder));
+		s.Do("frames 5");
+		Assert.DoesNotContain("MailUI(Clone)/SysMail/table/itemPrefab0", s.Do("screen"));
+		Assert.True(list.NoMailIndicator.activeSelf);
+	}
+
 	// The login's address of the chat stand-in.
 	static string ChatAt(ChatServer chat)
 	{
