@@ -249,6 +249,19 @@ public class BattleJobTests
 	}
 
 	[Fact]
+	public void AdventureMap_TheNextChapterPastTheLastOpenOne_IsRefusedAtOnce()
+	{
+		using var s = LoggedIn();
+		s.Do("button OpenInstanceMsg");
+		s.Do("frames 2");
+		Assert.Contains("InstanceMap(Clone)/group0/LevelButton1/LevelLabel: label \"1\"", s.Do("screen"));
+		s.Do("button NextChapter");
+		s.Do("frames 2");
+		// The chapter after the only open one has no config: the game's own message, at the first tap.
+		Assert.Contains("ToastUI(Clone)/MessageLabel: label \"text_2139\"", s.Do("screen"));
+	}
+
+	[Fact]
 	public void TowerRaidFight_RunsToItsEnd_AndShowsTheResultAndRewards()
 	{
 		using var s = LoggedIn();
