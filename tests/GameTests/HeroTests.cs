@@ -180,6 +180,31 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void Runes_ASlotEmptiedInTheChoice_TakesNoRuneWhenTapped()
+	{
+		using var s = new Session();
+		LoginWithHeroes(s, "{ \"levelConf\": [ { \"userLevel\": 4, \"xp\": 100, \"runeCount\": 1 }, { \"userLevel\": 5, \"xp\": 200, \"runeCount\": 2 } ], \"heroRuneConf\": [ "
+			+ string.Join(", ", new[] { 1, 2 }.Select(rune => "{ \"gid\": 2700000" + rune + ", \"nameId\": \"rune_" + rune + "\", \"heroId\": [ 20000001 ], \"qualityConf\": [ {} ] }")) + " ] }",
+			"{ \"userAllRunes\": [ 27000001, 27000002 ] }");
+		s.Do("button ButtonHeroMsg");
+		Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame));
+		s.Do("frames 2");
+		s.Do("click HeroList(Clone)/BtnRune");
+		Shown(s, GUIFrameID.RuneChooseFrame);
+		// Both runes into the two slots, then the second slot's tap takes its rune out, and a tap on the emptied slot.
+		foreach (string tap in new[] { "List/Row0/Item0", "List/Row0/Item1", "Slots/Rune1", "Slots/Rune1" })
+		{
+			s.Do("click RuneChoose(Clone)/" + tap);
+			s.Do("frames 2");
+		}
+		Assert.Equal(new[] { 27000001 }, ((DataSysRune)App.Game.DataSysMgr.GetDataSys(304)).EquipedRune);
+		// Closed unconfirmed, back to the hero list.
+		s.Do("button RuneChoose(Clone)/CloseUI");
+		Assert.True(Session.Until(() => !App.Game.GUIFrameMgr.IsActive(GUIFrameID.RuneChooseFrame)));
+		s.Do("frames 2");
+	}
+
+	[Fact]
 	public void Artifacts_TheHerosArtifactSlotOpensTheWearList_AndWearingSendsTheArtifactForThatSlot()
 	{
 		using var s = new Session();
