@@ -230,34 +230,33 @@ namespace com.zenmera.ralrorex
 
 		/// <summary>
 		/// Routes a type number to the group method for its block of 128 numbers, so the group is
-		/// num / 128. Example: num 581 gives 581 / 128 = 4, so Deserialize4 handles it; num 982
+		/// key / 128. Example: key 581 gives 581 / 128 = 4, so Deserialize4 handles it; key 982
 		/// gives 7. Only groups 0 to 7 exist, covering numbers 0 to 1023; anything from 1024 up
 		/// returns null without reading.
 		/// </summary>
-		protected override object Deserialize(int num, object obj, ProtoBuf.ProtoReader protoReader)
+		protected override object Deserialize(int key, object obj, ProtoBuf.ProtoReader protoReader)
 		{
-			int i = num;
-			// Integer division truncates toward zero, so a negative num from -127 to -1 also lands
+			// Integer division truncates toward zero, so a negative key from -127 to -1 also lands
 			// in case 0 and is passed to Deserialize0 unchanged; numbers of -128 and below fall to
 			// the default and return null.
-			switch (i / 128)
+			switch (key / 128)
 			{
 			case 0:
-				return Deserialize0(i, obj, protoReader);
+				return Deserialize0(key, obj, protoReader);
 			case 1:
-				return Deserialize1(i, obj, protoReader);
+				return Deserialize1(key, obj, protoReader);
 			case 2:
-				return Deserialize2(i, obj, protoReader);
+				return Deserialize2(key, obj, protoReader);
 			case 3:
-				return Deserialize3(i, obj, protoReader);
+				return Deserialize3(key, obj, protoReader);
 			case 4:
-				return Deserialize4(i, obj, protoReader);
+				return Deserialize4(key, obj, protoReader);
 			case 5:
-				return Deserialize5(i, obj, protoReader);
+				return Deserialize5(key, obj, protoReader);
 			case 6:
-				return Deserialize6(i, obj, protoReader);
+				return Deserialize6(key, obj, protoReader);
 			case 7:
-				return Deserialize7(i, obj, protoReader);
+				return Deserialize7(key, obj, protoReader);
 			// Returning null rather than throwing means an unknown type number reads nothing from
 			// protoReader, so the caller has to treat null as "no routine for this type".
 			default:

@@ -17,13 +17,13 @@ namespace com.zenmera.ralrorex
 		/// so the caller must pass an instance of that type or null. A non-null object of any other
 		/// type makes the cast throw InvalidCastException before anything is read.
 		/// </summary>
-		public Object Deserialize0(int num1, Object obj, ProtoReader protoReader)
+		public Object Deserialize0(int key, Object obj, ProtoReader protoReader)
 		{
 			// Keys are positional: each number must mean the same type wherever keys are produced.
 			// Renumbering, reordering or inserting a case here without the same change at the
 			// source sends every later key to the wrong reader. The stream is then read with the
 			// wrong layout, and no error is raised to point at the cause.
-			switch (num1)
+			switch (key)
 			{
                 // The shown keys run in order of the full type name, compared without regard to
                 // case. So the chat types come first, then config, then VALRORIO, then rpc. A type

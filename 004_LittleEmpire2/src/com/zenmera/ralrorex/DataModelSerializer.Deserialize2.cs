@@ -5,20 +5,20 @@ namespace com.zenmera.ralrorex
     public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
 	{
 	    /// <summary>
-	    /// Reads one message of the type whose numeric key is num1, from protoReader, into obj.
+	    /// Reads one message of the type whose numeric key is key, from protoReader, into obj.
 	    /// This method covers only keys 256 to 383; any other key returns null. obj must be null or
 	    /// an instance of the type for that key, or the cast in its case throws
 	    /// InvalidCastException before any bytes are read. The caller takes the returned object as
 	    /// the result, so it should not assume it is the same reference it passed in.
 	    /// </summary>
-	    public object Deserialize2(int num1, object obj, ProtoReader protoReader)
+	    public object Deserialize2(int key, object obj, ProtoReader protoReader)
 	    {
 	        // Each key must stay paired with the same type on both the writing and reading side.
 	        // Renumbering a case, or inserting a type so that later keys shift, makes every later
 	        // payload decode with the wrong reader. Keys mostly run in triplets: the outer
 	        // message, then its PBRequest, then its PBResponse, e.g. 256 to 258 and 259 to 261
 	        // follow that pattern where a type has all three.
-	        switch (num1)
+	        switch (key)
 	        {
 		case 256:
 			// The range starts mid-group: key 256 is already a PBRequest, so the outer

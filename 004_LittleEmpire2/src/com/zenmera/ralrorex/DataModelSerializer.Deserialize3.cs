@@ -7,8 +7,8 @@ namespace com.zenmera.ralrorex
 		/// branch, and the method then returns null, so a null result means "not handled here"
 		/// rather than "empty message".
 		/// </summary>
-		public object Deserialize3(int num1, object obj, global::ProtoBuf.ProtoReader protoReader) {
-			switch(num1) {
+		public object Deserialize3(int key, object obj, global::ProtoBuf.ProtoReader protoReader) {
+			switch(key) {
 				// The numbers come in runs of three for each message: the outer message, then its
 				// PBRequest, then its PBResponse. For example, 384, 385 and 386 are
 				// PBFindPVPOpponentMessage, its request and its response. The pattern has

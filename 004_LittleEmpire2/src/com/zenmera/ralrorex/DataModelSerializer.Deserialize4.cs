@@ -6,19 +6,19 @@ namespace com.zenmera.ralrorex
     public sealed partial class DataModelSerializer : TypeModel
     {
         /// <summary>
-        /// Reads one message for the type registered under num1 and covers keys 512 through 639
+        /// Reads one message for the type registered under key and covers keys 512 through 639
         /// only. obj is the instance handed to that type's Read, after being cast to the exact type
-        /// the key names. The result is whatever that Read returns, or null when num1 has no case
+        /// the key names. The result is whatever that Read returns, or null when key has no case
         /// here.
         /// </summary>
-        public object Deserialize4(int num1, object obj, ProtoReader protoReader)
+        public object Deserialize4(int key, object obj, ProtoReader protoReader)
         {
             // Keys mostly come in runs of three consecutive numbers: a message type, then its
             // nested PBRequest, then its nested PBResponse. For example, 513, 514 and 515 belong
             // to PBGetServerListMessage. The pattern breaks at 512, 558, 581 and 591, so a type's
             // key cannot be worked out from its position in a run. Look it up in this switch
             // instead.
-            switch (num1)
+            switch (key)
             {
             // Only the PBResponse of PBGetRandomUserMessage falls in this range, so the first full
             // run starts at 513.

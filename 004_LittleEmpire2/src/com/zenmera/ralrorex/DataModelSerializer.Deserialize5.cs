@@ -8,12 +8,12 @@ namespace com.zenmera.ralrorex {
     /// unchanged and goes to the reader as null. Keys outside this range fall through to the
     /// default and yield null, so callers must treat null as "not handled here."
     /// </summary>
-    public object Deserialize5(int num1, object obj, ProtoBuf.ProtoReader protoReader) {
+    public object Deserialize5(int key, object obj, ProtoBuf.ProtoReader protoReader) {
       // Keys mostly come in runs of three per message: the outer message, then its PBRequest, then
       // its PBResponse. For example, 648 is PBPromoteHeroMessage, 649 is its PBRequest and 650 is
       // its PBResponse. Keep any new or moved case in step with whatever assigns these keys to
       // types, or a body will be read with the wrong reader.
-      switch (num1) {
+      switch (key) {
         case 640: return rpc.PBNewerGuideMessagePBRequestSerializer.Read((global::rpc.PBNewerGuideMessage.PBRequest)obj, protoReader);
         case 641: return rpc.PBNewerGuideMessagePBResponseSerializer.Read((global::rpc.PBNewerGuideMessage.PBResponse)obj, protoReader);
         case 642: return rpc.PBOnSaleBuyMessageSerializer.Read((global::rpc.PBOnSaleBuyMessage)obj, protoReader);

@@ -14,17 +14,17 @@ namespace com.zenmera.ralrorex
         private static readonly Dictionary<Type, int> knownTypes;
         /// <summary>
         /// Reads one message for a key in band 6 (768 to 895) from protoReader into obj. Returns
-        /// the populated instance, or null when num1 is outside this band. obj must already be of
-        /// the type registered for num1. Otherwise the cast in that case throws
+        /// the populated instance, or null when key is outside this band. obj must already be of
+        /// the type registered for key. Otherwise the cast in that case throws
         /// InvalidCastException.
         /// </summary>
-        public object Deserialize6(int num1, object obj, global::ProtoBuf.ProtoReader protoReader)
+        public object Deserialize6(int key, object obj, global::ProtoBuf.ProtoReader protoReader)
         {
             // Keys are contiguous within the band. Each type's nested request, response and helper
             // types take the keys right after the outer message, in declaration order. Inserting a
             // type shifts every later key, so knownTypes and both dispatch paths must change
             // together.
-            switch (num1)
+            switch (key)
             {
                 // 768 is the first key of band 6 (6 * 128). A key below this never reaches this
                 // method through band routing.
@@ -560,11 +560,11 @@ namespace com.zenmera.ralrorex
         /// <summary>
         /// Reads one message for a key in band 7 (896 to 1023) into obj and returns it. Only 896 to
         /// 992 are assigned. Keys 993 to 1023 and anything outside the band return null. As in band
-        /// 6, obj must match the type registered for num1, or the cast throws.
+        /// 6, obj must match the type registered for key, or the cast throws.
         /// </summary>
-        public object Deserialize7(int num1, object obj, global::ProtoBuf.ProtoReader protoReader)
+        public object Deserialize7(int key, object obj, global::ProtoBuf.ProtoReader protoReader)
         {
-            switch (num1)
+            switch (key)
             {
                 // 896 is the first key of band 7 (7 * 128). It continues the alphabetical view
                 // records from the end of band 6, so the two methods must stay in step when types
@@ -978,64 +978,63 @@ namespace com.zenmera.ralrorex
         /// </summary>
         protected override int GetKeyImpl(Type type)
         {
-            int num;
+            int key;
             // TryGetValue avoids throwing KeyNotFoundException for types the model does not know.
-            if (DataModelSerializer.knownTypes.TryGetValue(type, out num))
+            if (DataModelSerializer.knownTypes.TryGetValue(type, out key))
             {
-                return num;
+                return key;
             }
             return -1;
         }
         /// <summary>
-        /// Writes obj using the serializer for key num. The key is routed by integer division into
+        /// Writes obj using the serializer for key. The key is routed by integer division into
         /// bands of 128. For example, key 800 / 128 = 6 goes to Serialize6, and key 992 / 128 = 7
         /// goes to Serialize7.
         /// </summary>
-        protected override void Serialize(int num, object obj, global::ProtoBuf.ProtoWriter protoWriter)
+        protected override void Serialize(int key, object obj, global::ProtoBuf.ProtoWriter protoWriter)
         {
-            int num1 = num;
             // The band number must match the numbered method that owns that key range. Changing
             // the band size means re-splitting every Serialize and Deserialize method.
-            switch ((num1 / 128))
+            switch (key / 128)
             {
                 case 0:
                     {
-                        this.Serialize0(num1, obj, protoWriter);
+                        this.Serialize0(key, obj, protoWriter);
                         return;
                     }
                 case 1:
                     {
-                        this.Serialize1(num1, obj, protoWriter);
+                        this.Serialize1(key, obj, protoWriter);
                         return;
                     }
                 case 2:
                     {
-                        this.Serialize2(num1, obj, protoWriter);
+                        this.Serialize2(key, obj, protoWriter);
                         return;
                     }
                 case 3:
                     {
-                        this.Serialize3(num1, obj, protoWriter);
+                        this.Serialize3(key, obj, protoWriter);
                         return;
                     }
                 case 4:
                     {
-                        this.Serialize4(num1, obj, protoWriter);
+                        this.Serialize4(key, obj, protoWriter);
                         return;
                     }
                 case 5:
                     {
-                        this.Serialize5(num1, obj, protoWriter);
+                        this.Serialize5(key, obj, protoWriter);
                         return;
                     }
                 case 6:
                     {
-                        this.Serialize6(num1, obj, protoWriter);
+                        this.Serialize6(key, obj, protoWriter);
                         return;
                     }
                 case 7:
                     {
-                        this.Serialize7(num1, obj, protoWriter);
+                        this.Serialize7(key, obj, protoWriter);
                         return;
                     }
                 // Keys of 1024 and above map to band 8 or higher and are dropped without writing

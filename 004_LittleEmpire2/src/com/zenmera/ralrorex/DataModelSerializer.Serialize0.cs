@@ -11,17 +11,17 @@ namespace com.zenmera.ralrorex
     public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
-        /// Writes obj using the writer selected by num1, which must be an index from 0 to 127 that
+        /// Writes obj using the writer selected by key, which must be an index from 0 to 127 that
         /// matches obj's runtime type. For example, 46 expects an
         /// rpc.PBAgreeInviteMessage.PBRequest and 1 expects a boxed PBChatBaseMessage.Action. Apart
         /// from the one Write call it selects, this method writes nothing to protoWriter.
         /// </summary>
-        public void Serialize0(int num1, object obj, ProtoWriter protoWriter)
+        public void Serialize0(int key, object obj, ProtoWriter protoWriter)
         {
            	// There is no default branch. An index outside 0 to 127 matches no case, so nothing is
            	// written and no exception is raised, and the caller gets no sign that obj was
            	// skipped.
-           	switch (num1)
+           	switch (key)
            	{
 				// Each case has its own braces so that each one can declare a local named msgBody.
 				// Without the braces the declarations share one scope, the names collide and the

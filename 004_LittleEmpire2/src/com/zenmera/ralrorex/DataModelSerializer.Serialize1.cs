@@ -5,21 +5,21 @@ namespace com.zenmera.ralrorex
    public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
    {
       /// <summary>
-      /// Writes obj with the writer picked by num1. Only keys 128 to 255 are handled in this
+      /// Writes obj with the writer picked by key. Only keys 128 to 255 are handled in this
       /// method. The key alone chooses the writer, so obj must already be of the type its case
       /// casts to. If a class-typed obj does not match, the cast throws InvalidCastException before
       /// anything is written. A key paired with the wrong object therefore fails loudly instead of
       /// writing the bytes of another message. A null obj passes a class cast unchanged and goes to
       /// the writer as null.
       /// </summary>
-      public void Serialize1(Int32 num1, System.Object obj, ProtoBuf.ProtoWriter protoWriter)
+      public void Serialize1(Int32 key, System.Object obj, ProtoBuf.ProtoWriter protoWriter)
       {
          // There is no default branch. A key below 128 or above 255 matches no case, and the
          // method returns without writing anything or raising any error. Keys follow the
          // alphabetical order of the type names, with each outer message first and its nested
          // types straight after it. A message with just PBRequest and PBResponse therefore takes
          // three consecutive keys, as 130, 131 and 132 do.
-         switch (num1)
+         switch (key)
          {
             case 128:
                // Each case returns as soon as its writer finishes. Exactly one writer runs per

@@ -3,17 +3,17 @@ namespace com.zenmera.ralrorex
     public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
-        /// Writes obj with the writer chosen by num1. Each key in 256..383 maps to exactly one
+        /// Writes obj with the writer chosen by key. Each key in 256..383 maps to exactly one
         /// message, request, response, result or nested type. The cast in each case assumes obj is
         /// that type; any other type throws InvalidCastException before anything is written.
         /// </summary>
-        public void Serialize2(int num1, object obj, global::ProtoBuf.ProtoWriter protoWriter)
+        public void Serialize2(int key, object obj, global::ProtoBuf.ProtoWriter protoWriter)
         {
             // A key outside 256..383 matches no case, so the method returns without writing and
             // without raising an error. A caller that passes a wrong key gets an empty payload
             // rather than a failure. The keys run in one unbroken sequence, so adding or removing
             // a type here shifts nothing only if the new key is appended after 383.
-            switch(num1)
+            switch(key)
             {
                 // Most types occupy three consecutive keys, in the order outer message, its
                 // PBRequest, its PBResponse. For example, 256..257 is the tail of the

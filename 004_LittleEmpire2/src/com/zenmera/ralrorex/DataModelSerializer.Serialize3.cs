@@ -8,20 +8,20 @@ namespace com.zenmera.ralrorex
 	public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
-		/// Writes obj with the serializer picked by num1. Each key is tied to exactly one concrete
+		/// Writes obj with the serializer picked by key. Each key is tied to exactly one concrete
 		/// type, and obj must be an instance of that type. A mismatch throws InvalidCastException
 		/// at the cast, before anything is written, so protoWriter is left untouched in that case.
 		/// This method covers only keys 384 to 511. Any other key falls through to the default
 		/// branch and writes nothing at all, without an error.
 		/// </summary>
-		public void Serialize3 (int num1, object obj, ProtoBuf.ProtoWriter protoWriter)
+		public void Serialize3 (int key, object obj, ProtoBuf.ProtoWriter protoWriter)
 		{
 			// Keys run without gaps from 384 to 511. Most messages take three consecutive keys in
 			// this order: the outer message, then its PBRequest, then its PBResponse. A message
 			// with an extra nested type takes four keys, and the nested type sits at its own
 			// position in the sequence. Inserting or removing a type therefore shifts every key
 			// after it, and every case below it would have to move in step.
-			switch (num1) {
+			switch (key) {
 				// The first key handled here is 384. Keys below this value are not dispatched by
 				// this method, and they reach the default branch if passed in.
 				case 384:

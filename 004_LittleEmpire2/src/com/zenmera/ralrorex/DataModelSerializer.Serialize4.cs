@@ -12,18 +12,18 @@ namespace com.zenmera.ralrorex
         /// Any number outside 512..639 matches no case, so nothing is written and no exception is
         /// thrown.
         /// </summary>
-        public void Serialize4(int num1, object obj, global::ProtoBuf.ProtoWriter protoWriter)
+        public void Serialize4(int key, object obj, global::ProtoBuf.ProtoWriter protoWriter)
         {
             // The case numbers are a contiguous run and the cast in each case is fixed to one
             // type. If a type is inserted, removed or renamed, the numbers of every later type
             // shift, so the mapping used by callers must change with this switch or objects will
             // be cast to the wrong type and throw InvalidCastException.
-            switch (num1)
+            switch (key)
             {
                 // 512 is the first number handled here and is a response type of an outer message
                 // whose other members sit below this range.
                 case 512:
-                    // The cast is unchecked against num1 beyond the runtime cast itself. A null
+                    // The cast is unchecked against key beyond the runtime cast itself. A null
                     // obj passes the cast for a class type and reaches the writer as null.
                     rpc.PBGetRandomUserMessagePBResponseSerializer.Write(((rpc.PBGetRandomUserMessage.PBResponse)(obj)), protoWriter);
                     break;

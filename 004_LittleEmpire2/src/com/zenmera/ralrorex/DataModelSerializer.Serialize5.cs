@@ -9,12 +9,12 @@ namespace com.zenmera.ralrorex
 		/// reordering the cases changes which writer runs for a given key, so the numbers must stay
 		/// in step with whatever assigns them to types.
 		/// </summary>
-		public void Serialize5(int num1, object obj, ProtoBuf.ProtoWriter protoWriter)
+		public void Serialize5(int key, object obj, ProtoBuf.ProtoWriter protoWriter)
 		{
 			// There is no default branch. A number outside 640 to 767 falls through and returns
 			// without writing anything and without throwing, so a wrong key shows up only as
 			// missing data in the output, not as an error here.
-			switch (num1)
+			switch (key)
 			{
 			// Each case casts obj to the type its number stands for before calling that type's
 			// writer. If obj is some other type, the cast throws InvalidCastException before

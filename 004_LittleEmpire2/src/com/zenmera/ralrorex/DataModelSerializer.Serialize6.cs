@@ -6,18 +6,18 @@ namespace com.zenmera.ralrorex
 public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
-    /// Writes obj to protoWriter using the serializer chosen by num1. This method covers only keys
+    /// Writes obj to protoWriter using the serializer chosen by key. This method covers only keys
     /// 768 to 895. The sibling SerializeN methods of this partial class handle the other ranges.
     /// Each key is tied to exactly one type, so inserting, removing or reordering a case shifts the
     /// type-to-key mapping. Keys held anywhere else in the model would then pick the wrong
     /// serializer.
     /// </summary>
-    public void Serialize6(int num1, object obj, ProtoWriter protoWriter)
+    public void Serialize6(int key, object obj, ProtoWriter protoWriter)
     {
         // A key with no case here falls out of the switch and returns without writing anything and
         // without raising an error. A mismatched key therefore produces a silently empty payload
         // rather than an exception.
-        switch (num1)
+        switch (key)
         {
             // Every message case casts obj straight to its type. If obj is not that type, the cast
             // throws InvalidCastException before any bytes are written. A null obj passes a

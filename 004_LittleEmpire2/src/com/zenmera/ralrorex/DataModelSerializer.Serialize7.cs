@@ -2,16 +2,16 @@ using System;
 namespace com.zenmera.ralrorex {
     public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeModel {
         /// <summary>
-        /// Writes obj with the message writer picked by num1, which covers keys 896 to 992. Each
-        /// key is tied to exactly one view type, so num1 and the runtime type of obj must agree. A
+        /// Writes obj with the message writer picked by key, which covers keys 896 to 992. Each
+        /// key is tied to exactly one view type, so key and the runtime type of obj must agree. A
         /// mismatched pair throws InvalidCastException at the cast, before anything is written.
         /// </summary>
-        public void Serialize7(int num1, System.Object obj, global::ProtoBuf.ProtoWriter protoWriter)
+        public void Serialize7(int key, System.Object obj, global::ProtoBuf.ProtoWriter protoWriter)
         {
             // A key outside 896 to 992 reaches the default branch and returns without writing or
             // throwing, so an unmapped key produces no output at all. Keys must stay consecutive
             // and unique, because a duplicate case label would not compile.
-            switch (num1) {
+            switch (key) {
                 // Nested view types get their own keys right after their parent: 896 and 897 here,
                 // 906 to 908, 913 to 916, and 943 to 946.
                 case 896:
