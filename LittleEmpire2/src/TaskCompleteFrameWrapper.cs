@@ -120,8 +120,8 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 		if (LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.Category == 1)
 		{
 			config.PBTaskConf taskConf = LittleEmpire2.App.Game.ConfigureMgr.GetTaskConf(TaskId);
-			UILabel component = this.Desc.GetComponent<UILabel>();
-			component.text = LittleEmpire2.MultilanguageMgr.GetMutiText(taskConf.nameId);
+			UILabel descLabel = this.Desc.GetComponent<UILabel>();
+			descLabel.text = LittleEmpire2.MultilanguageMgr.GetMutiText(taskConf.nameId);
 			this.RewardIcon1.gameObject.SetActive(false);
 			this.Reward1.gameObject.SetActive(false);
 			this.RewardIcon2.gameObject.SetActive(false);
@@ -141,78 +141,78 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 			this.Back7.gameObject.SetActive(false);
 			this.RewardIcon7.gameObject.SetActive(false);
 			this.Reward7.gameObject.SetActive(false);
-			// num is the 1-based slot for the current reward: the first two rewards take sprite
+			// rewardSlot is the 1-based slot for the current reward: the first two rewards take sprite
 			// slots 1 and 2, rewards 3 to 7 take ItemFrames[0..4], and any reward past the seventh
 			// is skipped.
-			int num = 1;
-			List<view.PBViewReward> list = LittleEmpire2.App.Game.ConfigureMgr.ConvertToViewReward(taskConf.rewards);
-			using (List<view.PBViewReward>.Enumerator enumerator = list.GetEnumerator())
+			int rewardSlot = 1;
+			List<view.PBViewReward> rewards = LittleEmpire2.App.Game.ConfigureMgr.ConvertToViewReward(taskConf.rewards);
+			using (List<view.PBViewReward>.Enumerator enumerator = rewards.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
-					view.PBViewReward current = enumerator.Current;
+					view.PBViewReward reward = enumerator.Current;
 					// Slots 1 and 2 stay hidden when the count is zero, but slots 3 to 7 are shown
 					// whatever the count.
-					if (num == 1 && current.count != 0)
+					if (rewardSlot == 1 && reward.count != 0)
 					{
 						this.RewardIcon1.gameObject.SetActive(true);
 						this.Reward1.gameObject.SetActive(true);
 						// IconSoul3 is passed for slot 1 and slot 2 alike, so SetIconType hides
 						// that single soul icon each time.
-						this.SetIconType(ref this.RewardIcon1, ref this.IconSoul3, (GlobalType)current.type, current.level);
-						this.Reward1.text = current.count.ToString();
+						this.SetIconType(ref this.RewardIcon1, ref this.IconSoul3, (GlobalType)reward.type, reward.level);
+						this.Reward1.text = reward.count.ToString();
 					}
-					if (num == 2 && current.count != 0)
+					if (rewardSlot == 2 && reward.count != 0)
 					{
 						this.RewardIcon2.gameObject.SetActive(true);
 						this.Reward2.gameObject.SetActive(true);
-						this.SetIconType(ref this.RewardIcon2, ref this.IconSoul3, (GlobalType)current.type, current.level);
-						this.Reward2.text = current.count.ToString();
+						this.SetIconType(ref this.RewardIcon2, ref this.IconSoul3, (GlobalType)reward.type, reward.level);
+						this.Reward2.text = reward.count.ToString();
 					}
-					// The slot index is num - 3, so the third reward goes to ItemFrames[0] and the
+					// The slot index is rewardSlot - 3, so the third reward goes to ItemFrames[0] and the
 					// seventh to ItemFrames[4]; ItemFrames needs at least five non-null entries
 					// for a seven-reward task.
-					if (num == 3)
+					if (rewardSlot == 3)
 					{
 						this.RewardIcon3.gameObject.SetActive(true);
 						this.Reward3.gameObject.SetActive(true);
 						this.Back3.gameObject.SetActive(true);
-						this.ItemFrames[0].RefreshItemByGid(current.type, 0, 0, -1);
-						this.Reward3.text = current.count.ToString();
+						this.ItemFrames[0].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward3.text = reward.count.ToString();
 					}
-					else if (num == 4)
+					else if (rewardSlot == 4)
 					{
 						this.RewardIcon4.gameObject.SetActive(true);
 						this.Reward4.gameObject.SetActive(true);
 						this.Back4.gameObject.SetActive(true);
-						this.ItemFrames[1].RefreshItemByGid(current.type, 0, 0, -1);
-						this.Reward4.text = current.count.ToString();
+						this.ItemFrames[1].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward4.text = reward.count.ToString();
 					}
-					else if (num == 5)
+					else if (rewardSlot == 5)
 					{
 						this.RewardIcon5.gameObject.SetActive(true);
 						this.Reward5.gameObject.SetActive(true);
 						this.Back5.gameObject.SetActive(true);
-						this.ItemFrames[2].RefreshItemByGid(current.type, 0, 0, -1);
-						this.Reward5.text = current.count.ToString();
+						this.ItemFrames[2].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward5.text = reward.count.ToString();
 					}
-					else if (num == 6)
+					else if (rewardSlot == 6)
 					{
 						this.RewardIcon6.gameObject.SetActive(true);
 						this.Reward6.gameObject.SetActive(true);
 						this.Back6.gameObject.SetActive(true);
-						this.ItemFrames[3].RefreshItemByGid(current.type, 0, 0, -1);
-						this.Reward6.text = current.count.ToString();
+						this.ItemFrames[3].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward6.text = reward.count.ToString();
 					}
-					else if (num == 7)
+					else if (rewardSlot == 7)
 					{
 						this.RewardIcon7.gameObject.SetActive(true);
 						this.Reward7.gameObject.SetActive(true);
 						this.Back7.gameObject.SetActive(true);
-						this.ItemFrames[4].RefreshItemByGid(current.type, 0, 0, -1);
-						this.Reward7.text = current.count.ToString();
+						this.ItemFrames[4].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward7.text = reward.count.ToString();
 					}
-					num++;
+					rewardSlot++;
 				}
 			}
 		}
@@ -221,8 +221,8 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 		if (LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.Category == 2)
 		{
 			config.PBDailyTaskConf dailyTaskConf = LittleEmpire2.App.Game.ConfigureMgr.GetDailyTaskConf(TaskId);
-			UILabel component2 = this.Desc.GetComponent<UILabel>();
-			component2.text = LittleEmpire2.MultilanguageMgr.GetMutiText(dailyTaskConf.nameId);
+			UILabel descLabel = this.Desc.GetComponent<UILabel>();
+			descLabel.text = LittleEmpire2.MultilanguageMgr.GetMutiText(dailyTaskConf.nameId);
 			this.RewardIcon1.gameObject.SetActive(false);
 			this.Reward1.gameObject.SetActive(false);
 			this.RewardIcon2.gameObject.SetActive(false);
@@ -242,70 +242,70 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 			this.Back7.gameObject.SetActive(false);
 			this.RewardIcon7.gameObject.SetActive(false);
 			this.Reward7.gameObject.SetActive(false);
-			// Same slot mapping as the main-task branch: num2 1 and 2 go to sprites, 3 to 7 go to
+			// Same slot mapping as the main-task branch: rewardSlot 1 and 2 go to sprites, 3 to 7 go to
 			// ItemFrames[0..4].
-			int num2 = 1;
-			List<view.PBViewReward> list2 = LittleEmpire2.App.Game.ConfigureMgr.ConvertToViewReward(dailyTaskConf.rewards);
-			using (List<view.PBViewReward>.Enumerator enumerator2 = list2.GetEnumerator())
+			int rewardSlot = 1;
+			List<view.PBViewReward> rewards = LittleEmpire2.App.Game.ConfigureMgr.ConvertToViewReward(dailyTaskConf.rewards);
+			using (List<view.PBViewReward>.Enumerator enumerator = rewards.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					view.PBViewReward current2 = enumerator2.Current;
-					if (num2 == 1 && current2.count != 0)
+					view.PBViewReward reward = enumerator.Current;
+					if (rewardSlot == 1 && reward.count != 0)
 					{
 						this.RewardIcon1.gameObject.SetActive(true);
 						this.Reward1.gameObject.SetActive(true);
-						this.SetIconType(ref this.RewardIcon1, ref this.IconSoul3, (GlobalType)current2.type, current2.level);
-						this.Reward1.text = current2.count.ToString();
+						this.SetIconType(ref this.RewardIcon1, ref this.IconSoul3, (GlobalType)reward.type, reward.level);
+						this.Reward1.text = reward.count.ToString();
 					}
-					if (num2 == 2 && current2.count != 0)
+					if (rewardSlot == 2 && reward.count != 0)
 					{
 						this.RewardIcon2.gameObject.SetActive(true);
 						this.Reward2.gameObject.SetActive(true);
-						this.SetIconType(ref this.RewardIcon2, ref this.IconSoul3, (GlobalType)current2.type, current2.level);
-						this.Reward2.text = current2.count.ToString();
+						this.SetIconType(ref this.RewardIcon2, ref this.IconSoul3, (GlobalType)reward.type, reward.level);
+						this.Reward2.text = reward.count.ToString();
 					}
-					if (num2 == 3)
+					if (rewardSlot == 3)
 					{
 						this.RewardIcon3.gameObject.SetActive(true);
 						this.Reward3.gameObject.SetActive(true);
 						this.Back3.gameObject.SetActive(true);
-						this.ItemFrames[0].RefreshItemByGid(current2.type, 0, 0, -1);
-						this.Reward3.text = current2.count.ToString();
+						this.ItemFrames[0].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward3.text = reward.count.ToString();
 					}
-					else if (num2 == 4)
+					else if (rewardSlot == 4)
 					{
 						this.RewardIcon4.gameObject.SetActive(true);
 						this.Reward4.gameObject.SetActive(true);
 						this.Back4.gameObject.SetActive(true);
-						this.ItemFrames[1].RefreshItemByGid(current2.type, 0, 0, -1);
-						this.Reward4.text = current2.count.ToString();
+						this.ItemFrames[1].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward4.text = reward.count.ToString();
 					}
-					else if (num2 == 5)
+					else if (rewardSlot == 5)
 					{
 						this.RewardIcon5.gameObject.SetActive(true);
 						this.Reward5.gameObject.SetActive(true);
 						this.Back5.gameObject.SetActive(true);
-						this.ItemFrames[2].RefreshItemByGid(current2.type, 0, 0, -1);
-						this.Reward5.text = current2.count.ToString();
+						this.ItemFrames[2].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward5.text = reward.count.ToString();
 					}
-					else if (num2 == 6)
+					else if (rewardSlot == 6)
 					{
 						this.RewardIcon6.gameObject.SetActive(true);
 						this.Reward6.gameObject.SetActive(true);
 						this.Back6.gameObject.SetActive(true);
-						this.ItemFrames[3].RefreshItemByGid(current2.type, 0, 0, -1);
-						this.Reward6.text = current2.count.ToString();
+						this.ItemFrames[3].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward6.text = reward.count.ToString();
 					}
-					else if (num2 == 7)
+					else if (rewardSlot == 7)
 					{
 						this.RewardIcon7.gameObject.SetActive(true);
 						this.Reward7.gameObject.SetActive(true);
 						this.Back7.gameObject.SetActive(true);
-						this.ItemFrames[4].RefreshItemByGid(current2.type, 0, 0, -1);
-						this.Reward7.text = current2.count.ToString();
+						this.ItemFrames[4].RefreshItemByGid(reward.type, 0, 0, -1);
+						this.Reward7.text = reward.count.ToString();
 					}
-					num2++;
+					rewardSlot++;
 				}
 			}
 		}
@@ -328,11 +328,11 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 	private string GetRewardIcon(int Type)
 	{
 		string text = string.Empty;
-		if (Type == 98000002)
+		if (Type == (int)ResourceType.mojo)
 		{
 			text = string.Empty;
 		}
-		else if (Type == 98000006)
+		else if (Type == (int)ResourceType.hero_xp)
 		{
 			text = string.Empty;
 		}
@@ -340,7 +340,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Returns the count of the first reward of type 98000001 in the main task config, or 0 if
+	/// Returns the count of the first reward of type ResourceType.gold in the main task config, or 0 if
 	/// there is none; a later matching entry is ignored.
 	/// </summary>
 	private int GetRewardGold(int Id)
@@ -353,7 +353,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 			while (enumerator.MoveNext())
 			{
 				view.PBViewReward current = enumerator.Current;
-				if (current.type == 98000001)
+				if (current.type == (int)ResourceType.gold)
 				{
 					result = current.count;
 					break;
@@ -364,7 +364,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same lookup as GetRewardGold but for type 98000002; always reads the main-task config, never
+	/// Same lookup as GetRewardGold but for type ResourceType.mojo; always reads the main-task config, never
 	/// the daily one.
 	/// </summary>
 	private int GetRewardMojo(int Id)
@@ -377,7 +377,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 			while (enumerator.MoveNext())
 			{
 				view.PBViewReward current = enumerator.Current;
-				if (current.type == 98000002)
+				if (current.type == (int)ResourceType.mojo)
 				{
 					result = current.count;
 					break;
@@ -388,7 +388,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same lookup for type 98000005; returns 0 when the task has no such reward.
+	/// Same lookup for type ResourceType.xp; returns 0 when the task has no such reward.
 	/// </summary>
 	private int GetRewardXp(int Id)
 	{
@@ -400,7 +400,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour
 			while (enumerator.MoveNext())
 			{
 				view.PBViewReward current = enumerator.Current;
-				if (current.type == 98000005)
+				if (current.type == (int)ResourceType.xp)
 				{
 					result = current.count;
 					break;
