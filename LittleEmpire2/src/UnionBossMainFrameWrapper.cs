@@ -54,7 +54,7 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 		orgBossPos = BossParent.transform.localPosition;
 		// Below 880 units of screen width the boss area is shrunk and shifted. Example: width 730
 		// gives num -150, scale (750-150)/750 = 0.8, and an x shift of -150*0.8/2 = -60.
-		float num = NGUITools.screenSize.x - 880f;
+		float num = NGUITools.screenSize.x - MinScreenSize;
 		if (num < 0f) {
 			float d = (750f + num) / 750f;
 			Vector3 a = Vector3.one * d;
@@ -88,10 +88,10 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 	public void InitUI()
 	{
 		greybossgids.Clear();
-		bool flag = isInbattle();
-		InBattleObj.SetActive(flag);
-		HistoryObj.SetActive(!flag);
-		RankTitle.text = ((!flag) ? LittleEmpire2.MultilanguageMgr.GetMutiText("text_2121") : LittleEmpire2.MultilanguageMgr.GetMutiText("text_2120"));
+		bool inBattle = isInbattle();
+		InBattleObj.SetActive(inBattle);
+		HistoryObj.SetActive(!inBattle);
+		RankTitle.text = ((!inBattle) ? LittleEmpire2.MultilanguageMgr.GetMutiText("text_2121") : LittleEmpire2.MultilanguageMgr.GetMutiText("text_2120"));
 		view.PBViewUser viewUser = App.Game.DataSysMgr.DataSysUser.ViewUser;
 		List<view.PBViewAllianceBoss> allBossView = viewUser.userAllianceBossWar.allBossView;
 		List<config.PBAllianceBossConf> allianceBossConf = App.Game.ConfigureMgr.Cfg.allianceBossConf;
@@ -103,48 +103,48 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 			// A boss is greyed when it is above the guild level or not active. The active boss is
 			// also greyed once it is dead, and it becomes CurrentBossIndex; if several are active,
 			// the last one wins.
-			bool flag2 = pBViewAllianceBoss != null && pBViewAllianceBoss.active;
-			bool flag3 = boss.allianceLevel > viewUser.alliance.allianceSimple.level;
-			bool flag4 = flag3 || !flag2;
-			if (flag2) {
+			bool active = pBViewAllianceBoss != null && pBViewAllianceBoss.active;
+			bool locked = boss.allianceLevel > viewUser.alliance.allianceSimple.level;
+			bool greyed = locked || !active;
+			if (active) {
 				CurrentBossIndex = i;
 				config.PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(boss.gid);
 				BossName.text = LittleEmpire2.MultilanguageMgr.GetMutiText(warriorConf.nameId);
-				flag4 = (flag4 || isBossDead());
+				greyed = (greyed || isBossDead());
 			}
 			// The first call builds the slot and starts loading the model. Until the model arrives
 			// the entry still holds the slot named "base", so later calls store the grey state in
 			// greybossgids instead of shading the placeholder.
 			if (!bossModels.ContainsKey(boss.gid)) {
-				GameObject gameObject = NGUITools.AddChild(BossParent, BossPosObj);
-				gameObject.SetActive(true);
-				gameObject.name = "base";
-				int num = i / 3;
-				int num2 = i % 3;
+				GameObject slot = NGUITools.AddChild(BossParent, BossPosObj);
+				slot.SetActive(true);
+				slot.name = "base";
+				int row = i / 3;
+				int column = i % 3;
 				Vector3 localPosition = BossPosObj.transform.localPosition;
-				localPosition.x += (float)num2 * 250f;
-				localPosition.y -= (float)num * 260f;
-				gameObject.transform.localPosition = localPosition;
-				QuickIntMessage component = gameObject.GetComponent<QuickIntMessage>();
-				component.param = i;
-				AllianceBossItem component2 = gameObject.GetComponent<AllianceBossItem>();
-				bossItems.Add(component2);
-				component2.SetActiveState(flag2);
-				component2.SetLockState(flag3);
+				localPosition.x += column * BossWidth;
+				localPosition.y -= row * 260f;
+				slot.transform.localPosition = localPosition;
+				QuickIntMessage clickMessage = slot.GetComponent<QuickIntMessage>();
+				clickMessage.param = i;
+				AllianceBossItem bossItem = slot.GetComponent<AllianceBossItem>();
+				bossItems.Add(bossItem);
+				bossItem.SetActiveState(active);
+				bossItem.SetLockState(locked);
 				// The view level starts at zero, so it is shown plus one; a boss with no view
 				// shows Lv.1.
-				component2.Level.text = $"Lv.{((pBViewAllianceBoss != null) ? (pBViewAllianceBoss.level + 1) : 1)}";
-				bossModels.Add(boss.gid, gameObject);
+				bossItem.Level.text = $"Lv.{((pBViewAllianceBoss != null) ? (pBViewAllianceBoss.level + 1) : 1)}";
+				bossModels.Add(boss.gid, slot);
 				// The model is drawn at 0.3 times the configured boss size.
-				AddModel(boss.gid, 0.3f * boss.bossSize, gameObject.transform, !flag4);
+				AddModel(boss.gid, 0.3f * boss.bossSize, slot.transform, !greyed);
 			}
 			else if (bossModels[boss.gid].name != "base") {
-				setMaterial(bossModels[boss.gid], !flag4);
+				setMaterial(bossModels[boss.gid], !greyed);
 			}
 			else {
 				// Add throws if the same gid comes twice in one pass; the list is cleared at the
 				// top of InitUI.
-				greybossgids.Add(boss.gid, flag4);
+				greybossgids.Add(boss.gid, greyed);
 			}
 		}
 		int guildBossFightTimes = App.Game.ConfigureMgr.Cfg.globalConf.guildBossFightTimes;
@@ -258,8 +258,7 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 			}
 			else {
 				App.Game.GUIFrameMgr.PushStoreFrame();
-				LittleEmpire2.GameLogic.GameState.Battle3DState.EBattleType type = LittleEmpire2.GameLogic.GameState.Battle3DState.EBattleType.eAllianceBoss;
-				(LittleEmpire2.GameLogic.GameState.BattleTypeStateMgr.Instance.Get(type) as LittleEmpire2.GameLogic.GameState.BattleAllianceBossState).CurrentGid = pBAllianceBossConf.gid;
+				(LittleEmpire2.GameLogic.GameState.BattleTypeStateMgr.Instance.Get(LittleEmpire2.GameLogic.GameState.Battle3DState.EBattleType.eAllianceBoss) as LittleEmpire2.GameLogic.GameState.BattleAllianceBossState).CurrentGid = pBAllianceBossConf.gid;
 				LittleEmpire2.GameLogic.GameState.Battle3DState.EnterBattle(LittleEmpire2.GameLogic.GameState.Battle3DState.EBattleType.eAllianceBoss, null, true, false, true);
 			}
 		}
@@ -284,24 +283,24 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 			SelfRank.SetActive(false);
 		}
 		else {
-			int num = ranks.Count;
+			int shownCount = ranks.Count;
 			// The server may add the player's own entry as the last item. It then goes to the
 			// SelfRank row and is left out of the grid.
-			view.PBViewRankItem pBViewRankItem = ranks[ranks.Count - 1];
-			if (pBViewRankItem.name == App.Game.DataSysMgr.DataSysUser.ViewUser.userInfo.name) {
+			view.PBViewRankItem lastEntry = ranks[ranks.Count - 1];
+			if (lastEntry.name == App.Game.DataSysMgr.DataSysUser.ViewUser.userInfo.name) {
 				SelfRank.SetActive(true);
 				// The score is cast to int, so values above int range wrap around.
-				SelfRank.GetComponent<RankItem>().InitRankItem(pBViewRankItem.name, pBViewRankItem.rank, (int)pBViewRankItem.score);
-				num = ranks.Count - 1;
+				SelfRank.GetComponent<RankItem>().InitRankItem(lastEntry.name, lastEntry.rank, (int)lastEntry.score);
+				shownCount = ranks.Count - 1;
 			}
 			else {
 				SelfRank.SetActive(false);
 			}
-			for (int i = 0; i < num; i++) {
-				view.PBViewRankItem pBViewRankItem2 = ranks[i];
-				GameObject gameObject = NGUITools.AddChild(RankGrid, RankItem);
-				gameObject.SetActive(true);
-				gameObject.GetComponent<RankItem>().InitRankItem(pBViewRankItem2.name, pBViewRankItem2.rank, (int)pBViewRankItem2.score);
+			for (int i = 0; i < shownCount; i++) {
+				view.PBViewRankItem entry = ranks[i];
+				GameObject row = NGUITools.AddChild(RankGrid, RankItem);
+				row.SetActive(true);
+				row.GetComponent<RankItem>().InitRankItem(entry.name, entry.rank, (int)entry.score);
 			}
 			RankGrid.GetComponent<UIGrid>().repositionNow = true;
 		}
