@@ -115,7 +115,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 	{
 		Current = this;
 		RefreshSelected();
-		DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
+		DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 		dataSysUser.Change += OnDataChange;
 	}
 
@@ -125,7 +125,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 		{
 			Current = null;
 		}
-		DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
+		DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 		dataSysUser.Change -= OnDataChange;
 	}
 
@@ -158,12 +158,12 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 				EnhanceInputSelectionContainter.SelectedEntry selectedEntry = selectedIDs[i];
 				// Assumes the selection never holds more entries than there are icon slots; a
 				// longer list would index past SelectedIconViews.
-				GameObject gameObject = SelectedIconViews[i];
+				GameObject iconView = SelectedIconViews[i];
 				PBViewHeroArtifact artifactByID = dataSysUser.GetArtifactByID(selectedEntry.ArtifactId);
 				xp += artifactByID.GetAbsorbTotalXP();
 				cashXP += artifactByID.GetConf().absorbXp;
-				gameObject.SetActive(true);
-				gameObject.GetComponent<LotteryItem>().RefreshItemByGid(artifactByID.gid, artifactByID.level, 0, -1);
+				iconView.SetActive(true);
+				iconView.GetComponent<LotteryItem>().RefreshItemByGid(artifactByID.gid, artifactByID.level, 0, -1);
 			}
 			for (int j = selectedIDs.Count; j < SelectedIconViews.Length; j++)
 			{
@@ -177,43 +177,43 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 				// Projected total is cumulative: XP needed for all earlier levels plus XP already
 				// in this level plus what the selected material would add, so it can be compared
 				// directly with the cumulative GetConfLevelUpXp threshold.
-				int num = currentArtifact.GetConfPreviousLevelUpXp() + currentArtifact.xp + xp;
+				int projectedXp = currentArtifact.GetConfPreviousLevelUpXp() + currentArtifact.xp + xp;
 				List<PBArtifactAttrConf> confArtifactAttr = currentArtifact.GetConfArtifactAttr();
-				if (num >= confLevelUpXp)
+				if (projectedXp >= confLevelUpXp)
 				{
 					// First layer is shown full once the current level would be completed; the
 					// second layer carries the overflow into the predicted level.
 					EXProgressBar.SetProgress(1f, 0);
 					PBArtifactConf conf = currentArtifact.GetConf();
-					int num2 = currentArtifact.level + 1;
+					int predictedLevel = currentArtifact.level + 1;
 					// Walks forward while the cumulative threshold of the candidate level is
 					// already covered; stops once it reaches the max level so a very large XP sum
 					// cannot run past the table.
-					while (conf.GetConfLevelUpEXP(num2) <= num)
+					while (conf.GetConfLevelUpEXP(predictedLevel) <= projectedXp)
 					{
-						num2++;
-						if (num2 >= conf.GetMaxLevel())
+						predictedLevel++;
+						if (predictedLevel >= conf.GetMaxLevel())
 						{
 							break;
 						}
 					}
 					// Clamp keeps the predicted level inside 0..max-1 because levels are
 					// zero-based here (shown to players as level + 1).
-					num2 = Mathf.Min(conf.GetMaxLevel() - 1, num2);
-					if (num2 > currentArtifact.level)
+					predictedLevel = Mathf.Min(conf.GetMaxLevel() - 1, predictedLevel);
+					if (predictedLevel > currentArtifact.level)
 					{
 						UpgradeLv.gameObject.SetActive(true);
-						UpgradeLv.text = "+" + (num2 - currentArtifact.level);
+						UpgradeLv.text = "+" + (predictedLevel - currentArtifact.level);
 					}
-					int confLevelUpEXP = conf.GetConfLevelUpEXP(num2);
-					int confLevelUpEXP2 = conf.GetConfLevelUpEXP(num2 - 1);
+					int predictedLevelXp = conf.GetConfLevelUpEXP(predictedLevel);
+					int previousLevelXp = conf.GetConfLevelUpEXP(predictedLevel - 1);
 					// Second bar layer shows progress inside the predicted level. Example:
 					// thresholds 300 for the level before and 500 for the predicted one with a
 					// total of 380 give (380-300)/200 = 0.4.
-					int num3 = confLevelUpEXP - confLevelUpEXP2;
-					int num4 = num - confLevelUpEXP2;
-					float num5 = (float)num4 / (float)num3;
-					EXProgressBar.SetProgress(num5, 1);
+					int levelSpan = predictedLevelXp - previousLevelXp;
+					int xpIntoLevel = projectedXp - previousLevelXp;
+					float progress = (float)xpIntoLevel / (float)levelSpan;
+					EXProgressBar.SetProgress(progress, 1);
 				}
 				else
 				{
@@ -224,15 +224,14 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 						PBAttributeConf attributeConf = App.Game.ConfigureMgr.GetAttributeConf(pBArtifactAttrConf.attrType);
 						EffectLabels[k].text = MultilanguageMgr.GetMutiText(attributeConf.nameId) + ": " + (int)extra;
 					}
-					int xp = currentArtifact.xp;
+					int artifactXp = currentArtifact.xp;
 					// Not reaching the next level: both current and added XP fit within this
 					// level's span, so the ratio stays below 1 and the overflow layer is cleared.
-					float num6 = (float)(xp + this.xp) / (float)currentArtifact.GetConfLevelUpSectionXP();
-					EXProgressBar.SetProgress(num6, 0);
+					float progress = (float)(artifactXp + this.xp) / (float)currentArtifact.GetConfLevelUpSectionXP();
+					EXProgressBar.SetProgress(progress, 0);
 					EXProgressBar.SetProgress(0f, 1);
 				}
-				// This xp is the local copy of the artifact's stored XP, not the sum of the
-				// selection, because the local variable hides the field.
+				// This xp is the field, the XP that the selection adds, not the artifact's stored XP.
 				XPLabel.text = xp.ToString();
 			}
 			// Gold cost scales with the base absorbXp of each material rather than its total
@@ -329,7 +328,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 
 	public void OnAutoSelect()
 	{
-		DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
+		DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
 		List<PBViewHeroArtifact> list = new List<PBViewHeroArtifact>();
 		list.AddRange(dataSysUser.ViewUser.artifacts);
 		// Excludes the artifact being enhanced, any worn artifact and anything not of config type
@@ -346,14 +345,14 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 		int num = 0;
 		// At most six materials are taken, the same limit as the selection, and picking stops once
 		// CheckToMaxExp reports the max level would be reached so no XP is wasted.
-		for (int i = 0; i < Mathf.Min(source.Count, 6); i++)
+		for (int i = 0; i < Mathf.Min(source.Count, EnhanceInputSelectionContainter.MaxSelectionCount); i++)
 		{
 			if (source[i].IsArtifact())
 			{
 				PBViewHeroArtifact artifact = source[i].Artifact;
 				if (artifact.GetConfType() == 3)
 				{
-					if (selectedIDs.Count >= 6)
+					if (selectedIDs.Count >= EnhanceInputSelectionContainter.MaxSelectionCount)
 					{
 						break;
 					}
@@ -365,7 +364,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 					}
 					continue;
 				}
-				if (selectedIDs.Count >= 6)
+				if (selectedIDs.Count >= EnhanceInputSelectionContainter.MaxSelectionCount)
 				{
 					break;
 				}
@@ -376,7 +375,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 					break;
 				}
 			}
-			if (selectedIDs.Count >= 6)
+			if (selectedIDs.Count >= EnhanceInputSelectionContainter.MaxSelectionCount)
 			{
 				break;
 			}
@@ -449,7 +448,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 		{
 			// When no gold can be bought, a toast is shown; otherwise the shop's insufficient-gold
 			// flow opens.
-			if (ShopFrame.Instance.GetMaxBuyNumber(50000007) == 0)
+			if (ShopFrame.Instance.GetMaxBuyNumber(StringTable.GOLD_ITEM_ID) == 0)
 			{
 				UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1904"), 0f);
 			}
@@ -460,12 +459,12 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			List<long> list = new List<long>();
-			DataSysItem dataSysItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(201);
+			List<long> materialIds = new List<long>();
+			DataSysItem dataSysItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
 			bool hasGem = false;
 			foreach (EnhanceInputSelectionContainter.SelectedEntry selectedID in selectedIDs)
 			{
-				list.Add(selectedID.ArtifactId);
+				materialIds.Add(selectedID.ArtifactId);
 			}
 			// The level and object from before the request are captured so the callback can detect
 			// a level-up and compare stats.
@@ -481,31 +480,31 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 						UICommon.ShowToast(string.Format(MultilanguageMgr.GetMutiText("text_329"), currentArtifact.GetConfName(), level + 1), 0f);
 						if (currentArtifact != null && oldArtifact != null)
 						{
-							List<PBArtifactAttrConf> confArtifactAttr = currentArtifact.GetConfArtifactAttr();
-							List<PBArtifactAttrConf> confArtifactAttr2 = oldArtifact.GetConfArtifactAttr();
-							if (confArtifactAttr != null && confArtifactAttr2 != null)
+							List<PBArtifactAttrConf> newAttrs = currentArtifact.GetConfArtifactAttr();
+							List<PBArtifactAttrConf> oldAttrs = oldArtifact.GetConfArtifactAttr();
+							if (newAttrs != null && oldAttrs != null)
 							{
 								int animIndex = 0;
-								for (int i = 0; i < confArtifactAttr.Count && i < confArtifactAttr2.Count; i++)
+								for (int i = 0; i < newAttrs.Count && i < oldAttrs.Count; i++)
 								{
-									PBArtifactAttrConf pBArtifactAttrConf = confArtifactAttr[i];
-									PBArtifactAttrConf pBArtifactAttrConf2 = confArtifactAttr2[i];
+									PBArtifactAttrConf newAttr = newAttrs[i];
+									PBArtifactAttrConf oldAttr = oldAttrs[i];
 									// The small epsilon stops double subtraction such as 4.9999
 									// from truncating to one less than the real stat gain.
-									int num = (int)(pBArtifactAttrConf.extra - pBArtifactAttrConf2.extra + 0.0001);
-									if (num > 0)
+									int statGain = (int)(newAttr.extra - oldAttr.extra + 0.0001);
+									if (statGain > 0)
 									{
-										PBAttributeConf attributeConf = App.Game.ConfigureMgr.GetAttributeConf(pBArtifactAttrConf.attrType);
-										string text = MultilanguageMgr.GetMutiText(attributeConf.nameId) + " +" + num;
-										GameObject gameObject = NGUITools.AddChild(IconView.gameObject, AnimationLabelObj);
-										gameObject.SetActive(true);
-										gameObject.GetComponent<UILabel>().text = text;
-										gameObject.GetComponents<UITweener>().ToList().ForEach(delegate(UITweener e)
+										PBAttributeConf attributeConf = App.Game.ConfigureMgr.GetAttributeConf(newAttr.attrType);
+										string gainText = MultilanguageMgr.GetMutiText(attributeConf.nameId) + " +" + statGain;
+										GameObject gainLabel = NGUITools.AddChild(IconView.gameObject, AnimationLabelObj);
+										gainLabel.SetActive(true);
+										gainLabel.GetComponent<UILabel>().text = gainText;
+										gainLabel.GetComponents<UITweener>().ToList().ForEach(delegate(UITweener e)
 										{
 											// Every tween on every spawned label shares one
 											// counter, so each later tween starts 0.2 s after the
 											// one before it.
-											e.delay = 0.2f * (float)animIndex++;
+											e.delay = 0.2f * animIndex++;
 											e.enabled = true;
 										});
 									}
@@ -529,7 +528,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 				// cannot run it again.
 				HttpArtifactHandler.EnhanceCallback = null;
 			};
-			HttpArtifactSender.SendEnhanceRequest(list, currentArtifact.id);
+			HttpArtifactSender.SendEnhanceRequest(materialIds, currentArtifact.id);
 		}
 	}
 
@@ -541,8 +540,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 			int num = dataSysUser.ViewUser.artifacts.Where((PBViewHeroArtifact artifact) => artifact.heroId == 0 && artifact.GetConfType() == 1).Count();
 			if (num > 0)
 			{
-				App.Game.GUIFrameMgr.Active(146);
-				ArtifactEnhanceSelectionFrame artifactEnhanceSelectionFrame = (ArtifactEnhanceSelectionFrame)App.Game.GUIFrameMgr.GetFrame(146);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactEnhanceSelectionFrame);
+				ArtifactEnhanceSelectionFrame artifactEnhanceSelectionFrame = (ArtifactEnhanceSelectionFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEnhanceSelectionFrame);
 				artifactEnhanceSelectionFrame.ConfirmDelegate = OnItemSelect;
 				artifactEnhanceSelectionFrame.SetSelectedIDs(selectedIDs);
 				artifactEnhanceSelectionFrame.ClearBlockIDs();
