@@ -123,35 +123,34 @@ public class TowerRaidLevelInfoFrameWrapper : MonoBehaviour
 			// end.
 			for (int i = 0; i < this.RaidTowerConf.opponentInfo.Count; i += 4)
 			{
-				GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.PrefabOpponent);
-				XDataTowerRaidOpponentItem component = gameObject.GetComponent<XDataTowerRaidOpponentItem>();
-				component.OpponentId = this.RaidTowerConf.opponentInfo[i];
-				component.OpponentLevel = this.RaidTowerConf.opponentInfo[i + 1];
-				component.gameObject.SetActive(true);
-				component.gameObject.AddToParent(this.TableOpponents.gameObject, true);
+				GameObject opponentObj = UnityEngine.Object.Instantiate<GameObject>(this.PrefabOpponent);
+				XDataTowerRaidOpponentItem opponentItem = opponentObj.GetComponent<XDataTowerRaidOpponentItem>();
+				opponentItem.OpponentId = this.RaidTowerConf.opponentInfo[i];
+				opponentItem.OpponentLevel = this.RaidTowerConf.opponentInfo[i + 1];
+				opponentItem.gameObject.SetActive(true);
+				opponentItem.gameObject.AddToParent(this.TableOpponents.gameObject, true);
 			}
 			this.TableOpponents.repositionNow = true;
-			// The gold1 entry is always added first as a reward of type 98000001 with level 2,
+			// The gold1 entry is always added first as a reward of type ResourceType.gold with level 2,
 			// ahead of the configured rewards.
-			GameObject gameObject2 = UnityEngine.Object.Instantiate<GameObject>(this.PrefabReward);
-			XDataTowerRaidRewardItem component2 = gameObject2.GetComponent<XDataTowerRaidRewardItem>();
-			component2.gameObject.SetActive(true);
-			PBConfReward pBConfReward = new PBConfReward();
-			pBConfReward.count = this.RaidTowerConf.gold1;
-			pBConfReward.level = 2;
-			pBConfReward.type = 98000001;
-			component2.gameObject.GetComponent<TowerRaidRewardItem>().RaidReward = pBConfReward;
-			UIUtils.SetIconFrame(LittleEmpire2.App.Game.ConfigureMgr.ConvertToViewReward(pBConfReward), component2.ICONFrame, component2.ICONTexture, component2.ICON, component2.LabelName, component2.LabelCount, null, null, null, null);
-			component2.gameObject.AddToParent(this.TableRewards.gameObject, true);
+			GameObject goldRewardObj = UnityEngine.Object.Instantiate<GameObject>(this.PrefabReward);
+			XDataTowerRaidRewardItem goldRewardItem = goldRewardObj.GetComponent<XDataTowerRaidRewardItem>();
+			goldRewardItem.gameObject.SetActive(true);
+			PBConfReward goldReward = new PBConfReward();
+			goldReward.count = this.RaidTowerConf.gold1;
+			goldReward.level = 2;
+			goldReward.type = (int)ResourceType.gold;
+			goldRewardItem.gameObject.GetComponent<TowerRaidRewardItem>().RaidReward = goldReward;
+			UIUtils.SetIconFrame(LittleEmpire2.App.Game.ConfigureMgr.ConvertToViewReward(goldReward), goldRewardItem.ICONFrame, goldRewardItem.ICONTexture, goldRewardItem.ICON, goldRewardItem.LabelName, goldRewardItem.LabelCount, null, null, null, null);
+			goldRewardItem.gameObject.AddToParent(this.TableRewards.gameObject, true);
 			for (int j = 0; j < this.RaidTowerConf.reward.Count; j++)
 			{
-				GameObject gameObject3 = UnityEngine.Object.Instantiate<GameObject>(this.PrefabReward);
-				XDataTowerRaidRewardItem component3 = gameObject3.GetComponent<XDataTowerRaidRewardItem>();
-				component3.gameObject.SetActive(true);
-				PBConfReward pBConfReward2 = this.RaidTowerConf.reward[j];
-				component3.gameObject.GetComponent<TowerRaidRewardItem>().RaidReward = pBConfReward2;
-				UIUtils.SetIconFrame(LittleEmpire2.App.Game.ConfigureMgr.ConvertToViewReward(this.RaidTowerConf.reward[j]), component3.ICONFrame, component3.ICONTexture, component3.ICON, component3.LabelName, component3.LabelCount, null, null, null, null);
-				component3.gameObject.AddToParent(this.TableRewards.gameObject, true);
+				GameObject rewardObj = UnityEngine.Object.Instantiate<GameObject>(this.PrefabReward);
+				XDataTowerRaidRewardItem rewardItem = rewardObj.GetComponent<XDataTowerRaidRewardItem>();
+				rewardItem.gameObject.SetActive(true);
+				rewardItem.gameObject.GetComponent<TowerRaidRewardItem>().RaidReward = this.RaidTowerConf.reward[j];
+				UIUtils.SetIconFrame(LittleEmpire2.App.Game.ConfigureMgr.ConvertToViewReward(this.RaidTowerConf.reward[j]), rewardItem.ICONFrame, rewardItem.ICONTexture, rewardItem.ICON, rewardItem.LabelName, rewardItem.LabelCount, null, null, null, null);
+				rewardItem.gameObject.AddToParent(this.TableRewards.gameObject, true);
 			}
 			this.TableRewards.repositionNow = true;
 		}
@@ -159,7 +158,7 @@ public class TowerRaidLevelInfoFrameWrapper : MonoBehaviour
 	
 	private void CloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(354, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TowerRaidLevelInfoFrame, false);
 		LittleEmpire2.App.SoundMgr.Play(AudioResources.bubble, false, false, 1f);
 	}
 }
