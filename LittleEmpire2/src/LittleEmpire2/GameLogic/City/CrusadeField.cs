@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.City
 		private CrusadeField.ChestState GetChestState(int index)
 		{
 			CrusadeField.ChestState result = CrusadeField.ChestState.Closed;
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			PBViewCrusade crusade = dataSysUser.ViewUser.crusade;
 			if (crusade != null)
 			{
@@ -129,8 +129,7 @@ namespace LittleEmpire2.GameLogic.City
 			Animation component = chest.GetComponent<Animation>();
 			string text = "Take 001";
 			AnimationState animationState = component[text];
-			CrusadeField.ChestState chestState = state;
-			switch (chestState)
+			switch (state)
 			{
 			case CrusadeField.ChestState.Closed:
 				animationState.normalizedTime = 0f;
@@ -181,10 +180,10 @@ namespace LittleEmpire2.GameLogic.City
 			if (CrusadeFrameWrapper.ActiveWrapper != null && this.indicatorTransformBase != null)
 			{
 				Vector3 position = this.indicatorTransformBase.position;
-				Vector3 vector = this.mainCam.WorldToScreenPoint(position);
-				Vector3 position2 = CrusadeFrameWrapper.ActiveWrapper.baseType.uiCamera.ScreenToWorldPoint(vector);
-				position2.z = 0f;
-				CrusadeFrameWrapper.ActiveWrapper.baseType.LevelIndicatorObj.transform.position = position2;
+				Vector3 screenPoint = this.mainCam.WorldToScreenPoint(position);
+				Vector3 indicatorPosition = CrusadeFrameWrapper.ActiveWrapper.baseType.uiCamera.ScreenToWorldPoint(screenPoint);
+				indicatorPosition.z = 0f;
+				CrusadeFrameWrapper.ActiveWrapper.baseType.LevelIndicatorObj.transform.position = indicatorPosition;
 			}
 		}
 
@@ -192,14 +191,14 @@ namespace LittleEmpire2.GameLogic.City
 		{
 			if (this.levelSetObj != null)
 			{
-				this.levelTransformSet = new Transform[12];
-				this.chestTransformSet = new Transform[12];
-				this.levelMaskSet = new GameObject[12];
-				this.chestSet = new GameObject[12];
-				this.flagSet = new GameObject[12];
-				UnityEngine.Object @object = Resources.Load("AirWarChest1");
-				UnityEngine.Object object2 = Resources.Load("AirWarChest2");
-				for (int i = 0; i < 12; i++)
+				this.levelTransformSet = new Transform[LevelCount];
+				this.chestTransformSet = new Transform[LevelCount];
+				this.levelMaskSet = new GameObject[LevelCount];
+				this.chestSet = new GameObject[LevelCount];
+				this.flagSet = new GameObject[LevelCount];
+				UnityEngine.Object chest1Prefab = Resources.Load("AirWarChest1");
+				UnityEngine.Object chest2Prefab = Resources.Load("AirWarChest2");
+				for (int i = 0; i < LevelCount; i++)
 				{
 					// In the level prefab, platforms alternate level and chest: even suffix 2*i is
 					// level i, odd 2*i+1 is its chest. Colliders are added here because HitTest
@@ -208,20 +207,20 @@ namespace LittleEmpire2.GameLogic.City
 					this.levelTransformSet[i].gameObject.AddComponent<BoxCollider>();
 					this.chestTransformSet[i] = GameObject.Find(CrusadeField.GetLevelModelName(i * 2 + 1)).transform;
 					this.chestTransformSet[i].gameObject.AddComponent<BoxCollider>();
-					UnityEngine.Object original = object2;
+					UnityEngine.Object original = chest2Prefab;
 					// Every third chest, for i = 2, 5, 8 and 11, uses the AirWarChest1 model; the
 					// others use AirWarChest2.
 					if ((i + 1) % 3 == 0)
 					{
-						original = @object;
+						original = chest1Prefab;
 					}
 					if (original != null)
 					{
-						GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(original);
-						gameObject.transform.parent = this.chestTransformSet[i];
-						gameObject.transform.localPosition = new Vector3(0f, 0f, 1f);
-						this.chestSet[i] = gameObject;
-						this.DoChestAction(gameObject, this.GetChestState(i));
+						GameObject chest = (GameObject)UnityEngine.Object.Instantiate(original);
+						chest.transform.parent = this.chestTransformSet[i];
+						chest.transform.localPosition = new Vector3(0f, 0f, 1f);
+						this.chestSet[i] = chest;
+						this.DoChestAction(chest, this.GetChestState(i));
 					}
 					this.levelMaskSet[i] = GameObject.Find(CrusadeField.GetLevelMaskName(i));
 				}
@@ -233,14 +232,14 @@ namespace LittleEmpire2.GameLogic.City
 		/// </summary>
 		public void RefershFlags()
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			PBViewCrusade crusade = dataSysUser.ViewUser.crusade;
 			if (crusade != null)
 			{
 				UnityEngine.Object @object = Resources.Load("AirWarFlag");
 				int num = 0;
 				// num is 0, so this loop never runs and no flag is created.
-				for (int i = 0; i < num && i < 12; i++)
+				for (int i = 0; i < num && i < LevelCount; i++)
 				{
 					if (@object != null)
 					{
@@ -264,8 +263,7 @@ namespace LittleEmpire2.GameLogic.City
 			// are passed to Destroy as they stand.
 			for (int i = 0; i < array.Length; i++)
 			{
-				GameObject obj = array[i];
-				UnityEngine.Object.Destroy(obj);
+				UnityEngine.Object.Destroy(array[i]);
 			}
 		}
 
@@ -297,39 +295,39 @@ namespace LittleEmpire2.GameLogic.City
 						this.soldierManager = base.gameObject.AddComponent<CrusadeSoldierManager>();
 					}
 				}
-				UnityEngine.Object @object = Resources.Load("Crusade/CrusadeLevelModels");
+				UnityEngine.Object levelModelsPrefab = Resources.Load("Crusade/CrusadeLevelModels");
 				// Both model sets are spawned at z = -420 and parented under the field.
 				// InitLevelObjects then looks them up by absolute path, so the names set here have
 				// to match the path prefixes.
-				this.levelSetObj = (GameObject)UnityEngine.Object.Instantiate(@object, new Vector3(0f, 0f, -420f), Quaternion.identity);
+				this.levelSetObj = (GameObject)UnityEngine.Object.Instantiate(levelModelsPrefab, new Vector3(0f, 0f, -420f), Quaternion.identity);
 				this.levelSetObj.name = "CrusadeLevelModels";
 				this.levelSetObj.transform.parent = this.fieldTransform;
-				UnityEngine.Object object2 = Resources.Load("Crusade/CrusadeLevelCloud");
-				this.levelMaskSetObj = (GameObject)UnityEngine.Object.Instantiate(object2, new Vector3(0f, 0f, -420f), Quaternion.identity);
+				UnityEngine.Object levelCloudPrefab = Resources.Load("Crusade/CrusadeLevelCloud");
+				this.levelMaskSetObj = (GameObject)UnityEngine.Object.Instantiate(levelCloudPrefab, new Vector3(0f, 0f, -420f), Quaternion.identity);
 				this.levelMaskSetObj.name = "CrusadeLevelCloud";
 				this.levelMaskSetObj.transform.parent = this.fieldTransform;
 				this.InitLevelObjects();
 				// Soldiers need the level transforms, so Spawn must come after InitLevelObjects.
 				this.soldierManager.Spawn((from e in this.levelTransformSet
 				select e.position).ToArray<Vector3>());
-				UnityEngine.Object object3 = Resources.Load("Crusade/LevelAirboat");
-				this.airboatObj = (GameObject)UnityEngine.Object.Instantiate(object3);
+				UnityEngine.Object airboatPrefab = Resources.Load("Crusade/LevelAirboat");
+				this.airboatObj = (GameObject)UnityEngine.Object.Instantiate(airboatPrefab);
 				this.airboatObj.transform.parent = this.airboatTransform;
 				if (cameraAI != null)
 				{
 					App.Game.LogicSceneMgr.OperationMgr = new CrusadeOperationMgr();
 					NormalCamAI.Constrain constrain = new NormalCamAI.Constrain();
-					float d = 0f;
-					float num = 20f;
-					float num2 = -280f;
-					float num3 = 380f;
+					float centerX = 0f;
+					float cameraY = 20f;
+					float cameraZ = -280f;
+					float halfWidth = 380f;
 					constrain.CameraMaxY = 100f;
 					constrain.CameraMinY = 0f;
 					// Lets the camera base move 760 units along x, from -380 to 380, but only 2
 					// units in depth starting at -180, which holds the view in a fixed band. The
 					// plane sits at y = -80, z = -280.
-					constrain.cameraBaseBound = new Rect(d - num3, num2 + 100f, num3 * 2f, 2f);
-					constrain.plane = new Plane(Vector3.up, new Vector3(d, num - 100f, num2));
+					constrain.cameraBaseBound = new Rect(centerX - halfWidth, cameraZ + 100f, halfWidth * 2f, 2f);
+					constrain.plane = new Plane(Vector3.up, new Vector3(centerX, cameraY - 100f, cameraZ));
 					cameraAI.SetConstrain(constrain);
 					Quaternion localRotation = cameraAI.Camera.Go.transform.localRotation;
 					Vector3 eulerAngles = localRotation.eulerAngles;
@@ -340,14 +338,14 @@ namespace LittleEmpire2.GameLogic.City
 					this.originCameraPosition = cameraAI.Camera.Go.transform.localPosition;
 					this.originCameraRotation = cameraAI.Camera.Go.transform.localRotation;
 					cameraAI.Camera.Go.transform.localRotation = localRotation;
-					cameraAI.Camera.Go.transform.localPosition = new Vector3(-330f, num, num2);
+					cameraAI.Camera.Go.transform.localPosition = new Vector3(-330f, cameraY, cameraZ);
 					// IsInCrusade is set only when the camera AI exists. Without it, a later Push
 					// would build everything again and Pop would do nothing.
 					this.IsInCrusade = true;
 				}
 				this.FocusCameraOnLevel(levelIndex);
 				this.SetLevelMaskIndex(levelIndex);
-				DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+				DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 				PBViewCrusade crusade = dataSysUser.ViewUser.crusade;
 				if (crusade != null && !crusade.finalFinished)
 				{
@@ -367,7 +365,7 @@ namespace LittleEmpire2.GameLogic.City
 
 		public void ReturnBoatToOriginalPosition()
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			PBViewCrusade crusade = dataSysUser.ViewUser.crusade;
 			if (crusade != null && !crusade.finalFinished)
 			{
@@ -384,7 +382,7 @@ namespace LittleEmpire2.GameLogic.City
 			this.MoveToLevel(0, true, delegate
 			{
 				CrusadeChallengeFrame.Instance.CrusadeLevelIndex = 0;
-				App.Game.GUIFrameMgr.Active(204);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeChallengeFrame);
 			});
 		}
 
@@ -484,7 +482,7 @@ namespace LittleEmpire2.GameLogic.City
 			}
 			// The loop stops at the first missing cloud, so any clouds after a gap keep their old
 			// state.
-			for (int j = Mathf.Max(index, 0); j < 12 && this.levelMaskSet[j] != null; j++)
+			for (int j = Mathf.Max(index, 0); j < LevelCount && this.levelMaskSet[j] != null; j++)
 			{
 				this.levelMaskSet[j].SetActive(true);
 			}
@@ -496,11 +494,11 @@ namespace LittleEmpire2.GameLogic.City
 			Ray ray = App.Game.LogicSceneMgr.Camera.UnityCamera.ScreenPointToRay(clickPos);
 			for (int i = 0; i < this.levelTransformSet.Length; i++)
 			{
-				Transform transform = this.levelTransformSet[i];
+				Transform levelTransform = this.levelTransformSet[i];
 				RaycastHit raycastHit;
 				// Levels are tested before chests, and the first hit wins, so a tap that overlaps
 				// both always opens the level.
-				if (transform.GetComponent<Collider>().Raycast(ray, out raycastHit, float.PositiveInfinity))
+				if (levelTransform.GetComponent<Collider>().Raycast(ray, out raycastHit, float.PositiveInfinity))
 				{
 					this.OnLevelHit(i);
 					result = true;
@@ -511,9 +509,9 @@ namespace LittleEmpire2.GameLogic.City
 			{
 				for (int j = 0; j < this.chestTransformSet.Length; j++)
 				{
-					Transform transform2 = this.chestTransformSet[j];
+					Transform chestTransform = this.chestTransformSet[j];
 					RaycastHit raycastHit;
-					if (transform2.GetComponent<Collider>().Raycast(ray, out raycastHit, float.PositiveInfinity))
+					if (chestTransform.GetComponent<Collider>().Raycast(ray, out raycastHit, float.PositiveInfinity))
 					{
 						this.OnChestHit(j);
 						result = true;
@@ -537,21 +535,21 @@ namespace LittleEmpire2.GameLogic.City
 				{
 					this.airboatTransform.gameObject.SetActive(true);
 				}
-				Vector3 vector;
-				if (index < 12)
+				Vector3 targetPosition;
+				if (index < LevelCount)
 				{
-					vector = this.levelTransformSet[index].position;
+					targetPosition = this.levelTransformSet[index].position;
 				}
 				else
 				{
 					// Index 12, past the last level, flies 100 units beyond level 11 toward the
 					// camera's right. This is used for the final exit.
-					vector = this.levelTransformSet[11].position + App.Game.LogicSceneMgr.Camera.UnityCamera.transform.right * 100f;
+					targetPosition = this.levelTransformSet[11].position + App.Game.LogicSceneMgr.Camera.UnityCamera.transform.right * 100f;
 				}
-				vector += this.AirboatOffset;
+				targetPosition += this.AirboatOffset;
 				// The next level sets the boat's heading. On the last level, next equals target,
 				// so no turn happens afterward.
-				Vector3 vector2 = (index + 1 < 12) ? this.levelTransformSet[index + 1].position : vector;
+				Vector3 nextPosition = (index + 1 < LevelCount) ? this.levelTransformSet[index + 1].position : targetPosition;
 				if (animating)
 				{
 					// A move that arrives while the boat is still animating is dropped, along with
@@ -564,13 +562,13 @@ namespace LittleEmpire2.GameLogic.City
 						{
 							// Level 0 has no predecessor, so the boat enters from 100 units off to
 							// the camera's left.
-							fromPosition = vector - App.Game.LogicSceneMgr.Camera.UnityCamera.transform.right * 100f;
+							fromPosition = targetPosition - App.Game.LogicSceneMgr.Camera.UnityCamera.transform.right * 100f;
 						}
 						else
 						{
 							fromPosition = this.levelTransformSet[index - 1].position + this.AirboatOffset;
 						}
-						base.StartCoroutine(this.CrusadeMoveCoroutine(fromPosition, vector, vector2, animationCallback));
+						base.StartCoroutine(this.CrusadeMoveCoroutine(fromPosition, targetPosition, nextPosition, animationCallback));
 					}
 				}
 				else
@@ -578,7 +576,7 @@ namespace LittleEmpire2.GameLogic.City
 					// This snap places the boat at the level's position plus AirboatOffset. For
 					// index 12 or above it would read past the array.
 					this.MoveAirboatToTransform(this.levelTransformSet[index]);
-					Quaternion rotation = Quaternion.LookRotation(vector2 - vector);
+					Quaternion rotation = Quaternion.LookRotation(nextPosition - targetPosition);
 					rotation = Quaternion.Euler(0f, rotation.eulerAngles.y, 0f);
 					this.airboatTransform.rotation = rotation;
 				}
@@ -599,7 +597,7 @@ namespace LittleEmpire2.GameLogic.City
 				float distance = fromToVector.magnitude;
 				// Speed is constant: t advances by 50 units per second over the distance. At 200
 				// units the trip takes 4 s.
-				float oneDivDuration = 50f / distance;
+				float oneDivDuration = AirboatSpeed / distance;
 				float startTime = Time.time;
 				float t = 0f;
 				while (t < 1f)
@@ -630,7 +628,7 @@ namespace LittleEmpire2.GameLogic.City
 				{
 					this.airboatTransform.rotation = Quaternion.Slerp(fromRotation, nextRotation, t);
 					yield return null;
-					t = (Time.time - rotateStartTime) / 2.5f;
+					t = (Time.time - rotateStartTime) / AirboatRotateDuration;
 				}
 				this.airboatTransform.rotation = nextRotation;
 			}
@@ -640,7 +638,7 @@ namespace LittleEmpire2.GameLogic.City
 
 		private void OnLevelHit(int index)
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			PBViewCrusade crusade = dataSysUser.ViewUser.crusade;
 			// currentStage 0, or no crusade data, means the crusade hasn't started, so any level
 			// tap starts it. Levels beyond the current stage ignore taps.
@@ -657,7 +655,7 @@ namespace LittleEmpire2.GameLogic.City
 						this.MoveToLevel(index, true, delegate
 						{
 							CrusadeChallengeFrame.Instance.CrusadeLevelIndex = index;
-							App.Game.GUIFrameMgr.Active(204);
+							App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeChallengeFrame);
 						});
 					}
 				}
@@ -674,14 +672,14 @@ namespace LittleEmpire2.GameLogic.City
 
 		private void ShowHistoryOpp(int index)
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			PBViewCrusade crusade = dataSysUser.ViewUser.crusade;
-			App.Game.GUIFrameMgr.Active(205);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeConfirmFrame);
 		}
 
 		private void OnChestHit(int index)
 		{
-			DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			PBViewCrusade crusade = dataUser.ViewUser.crusade;
 			if (crusade != null)
 			{
@@ -699,11 +697,11 @@ namespace LittleEmpire2.GameLogic.City
 								if (crusadeReward.commonResponse.success)
 								{
 									this.DoChestAction(this.chestSet[index], CrusadeField.ChestState.OpenAnime);
-									ReceiveRewardFrame receiveRewardFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(316);
+									ReceiveRewardFrame receiveRewardFrame = (ReceiveRewardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame);
 									receiveRewardFrame.Rewards = crusadeReward.response.reward;
-									App.Game.GUIFrameMgr.Active(316);
-									PBViewCrusade crusade2 = dataUser.ViewUser.crusade;
-									if (!crusade2.finalFinished)
+									App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
+									PBViewCrusade latestCrusade = dataUser.ViewUser.crusade;
+									if (!latestCrusade.finalFinished)
 									{
 										this.SetIndicatorForLevel(index + 1);
 										// Claiming a chest unlocks the next level: its cloud
@@ -714,9 +712,9 @@ namespace LittleEmpire2.GameLogic.City
 									{
 										ExpandTerrainWinFrame.Instance.Title = MultilanguageMgr.GetMutiText("text_1001");
 										ExpandTerrainWinFrame.Instance.Text = MultilanguageMgr.GetMutiText("text_1002");
-										App.Game.GUIFrameMgr.Active(236);
+										App.Game.GUIFrameMgr.Active(GUIFrameID.ExpandTerrainWinFrame);
 										this.SetIndicatorActive(false);
-										this.MoveToLevel(12, true, delegate
+										this.MoveToLevel(LevelCount, true, delegate
 										{
 											this.airboatTransform.gameObject.SetActive(false);
 										});
