@@ -99,7 +99,7 @@ public class HeroEvolveConformWapper : MonoBehaviour
 
     private void InitHeroInfoUI()
     {
-        DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(200);
+        DataSysWarrior warriorSys = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR);
         this.CurHero = warriorSys.GetHero(HeroEvolveConformFrame.HeroID);
         this.DestroyModel();
         PBWarriorItemConf info = App.Game.ConfigureMgr.GetWarriorConf(this.CurHero.gid);
@@ -121,8 +121,8 @@ public class HeroEvolveConformWapper : MonoBehaviour
         App.ResourceMgr.GetAsset(modelName + ".prefab", modelName + ".prefab", new ResListener(this.OnLoadMeshPrefab, string.Empty), false, 0, 0);
         // The texture bundle key comes from the first 13 characters of the config texture name,
         // even when the main-character texture is loaded; a shorter name throws here.
-        string str3 = info.texture.Substring(0, 13);
-        App.ResourceMgr.GetAsset(textureName + ".png", str3 + "_tex", new ResListener(this.OnLoadTexture, string.Empty), false, 0, 0);
+        string textureBundleKey = info.texture.Substring(0, 13);
+        App.ResourceMgr.GetAsset(textureName + ".png", textureBundleKey + "_tex", new ResListener(this.OnLoadTexture, string.Empty), false, 0, 0);
         this.SetHeroAttr(this.CurHero);
         // The GUI particle effect is enabled half a second after the screen sets up.
         this.ExecuteLater(delegate
@@ -153,16 +153,16 @@ public class HeroEvolveConformWapper : MonoBehaviour
         Ability[] abilities = warrior.Abilities;
         // Index of the previous grade in the per-grade config arrays; Hero.upgrade is the grade
         // just reached, so it must be at least 1 or every base* lookup below throws.
-        int num2 = Hero.upgrade - 1;
+        int previousGrade = Hero.upgrade - 1;
         PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(Hero.gid);
         AddSkillPoint.text = string.Format(MultilanguageMgr.GetMutiText("text_1068"), warriorConf.GetEvolveSkillPoint(Hero.upgrade - 1).ToString());
-        int hp = warriorConf.baseHp[num2];
-        int attack = warriorConf.baseAttack[num2];
-        int phMagicArmor = warriorConf.basePhysicalArmor[num2];
-        int ap = warriorConf.baseAp[num2];
-        int magicArmor = warriorConf.baseMagicArmor[num2];
+        int hp = warriorConf.baseHp[previousGrade];
+        int attack = warriorConf.baseAttack[previousGrade];
+        int phMagicArmor = warriorConf.basePhysicalArmor[previousGrade];
+        int ap = warriorConf.baseAp[previousGrade];
+        int magicArmor = warriorConf.baseMagicArmor[previousGrade];
 
-        Name.text = Hero.GetName() + (num2 != 0 ? (" + " + num2) : string.Empty);
+        Name.text = Hero.GetName() + (previousGrade != 0 ? (" + " + previousGrade) : string.Empty);
         Name.color = UIUtils.GetTextColorByHeroQuality(warriorConf.GetQuality());
         NameAfter.text = Hero.GetName() + " + " + Hero.upgrade;
         NameAfter.color = UIUtils.GetTextColorByHeroQuality(warriorConf.GetQuality());
@@ -331,10 +331,10 @@ public class HeroEvolveConformWapper : MonoBehaviour
                     materials.Add(material);
                 }
                 PBWarriorItemConf warrior = App.Game.ConfigureMgr.GetWarriorConf(this.CurHero.gid);
-                this.HeroRoot.transform.rotation = Quaternion.Euler(0f, (float)warrior.uiDirection, 0f);
+                this.HeroRoot.transform.rotation = Quaternion.Euler(0f, warrior.uiDirection, 0f);
                 // Applied after the per-hero scale above, so it multiplies whatever scale those
                 // branches set.
-                if ((CurHero != null) && (CurHero.skill3Gid == 40000223) && (CurHero.skill3Level != -1))
+                if ((CurHero != null) && (CurHero.skill3Gid == DataSysWarrior.XiaoXiaoLargenSkillGid) && (CurHero.skill3Level != -1))
                 {
                     go.transform.localScale *= 0.8f;
                 }
