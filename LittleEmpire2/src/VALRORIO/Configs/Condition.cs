@@ -27,26 +27,26 @@ namespace VALRORIO.Configs
 
     internal bool Pass(global::VALRORIO.Actions.Bullet bullet)
     {
-      double num1 = this.left.Get(bullet);
-      double num2 = this.right.Get(bullet);
+      double leftValue = this.left.Get(bullet);
+      double rightValue = this.right.Get(bullet);
       switch (this.comparator)
       {
         case Condition.Comparator.equal:
-          return Math.Abs(num1 - num2) <= THRESHOLD;
+          return Math.Abs(leftValue - rightValue) <= THRESHOLD;
         case Condition.Comparator.notEqual:
-          return Math.Abs(num1 - num2) > THRESHOLD;
+          return Math.Abs(leftValue - rightValue) > THRESHOLD;
         case Condition.Comparator.bigger:
           // Strict comparisons require a margin beyond the tolerance, so near-equal values never
           // count as bigger or smaller.
-          return num1 - num2 > THRESHOLD;
+          return leftValue - rightValue > THRESHOLD;
         case Condition.Comparator.smaller:
-          return num2 - num1 > THRESHOLD;
+          return rightValue - leftValue > THRESHOLD;
         case Condition.Comparator.biggerEqual:
           // Inclusive comparisons accept values up to the tolerance below, keeping them consistent
           // with equal.
-          return num1 - num2 >= -THRESHOLD;
+          return leftValue - rightValue >= -THRESHOLD;
         case Condition.Comparator.smallerEqual:
-          return num2 - num1 >= -THRESHOLD;
+          return rightValue - leftValue >= -THRESHOLD;
         // An unknown comparator value always fails the condition.
         default:
           return false;
