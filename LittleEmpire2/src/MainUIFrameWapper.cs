@@ -744,19 +744,19 @@ public class MainUIFrameWapper : MonoBehaviour
         {
             s = 0;
         }
-        string str1 = SysUtil.SecToStr((userdata.ViewUser.leftStaminaRecoverTime+(s*recovertime)));
-        string str2 = SysUtil.SecToStr(staminatime);
+        string fullRecoverText = SysUtil.SecToStr((userdata.ViewUser.leftStaminaRecoverTime+(s*recovertime)));
+        string nextRecoverText = SysUtil.SecToStr(staminatime);
         if (curStamina >= maxStamina)
         {
-            str1 = "0" + MultilanguageMgr.GetMutiText("text_267");
+            fullRecoverText = "0" + MultilanguageMgr.GetMutiText("text_267");
         }
 
         TipFrame staminaframe = (TipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.TipFrame);
         string automessage = MultilanguageMgr.GetMutiText("text_1219");
         automessage = automessage.Replace("{0}", curStamina.ToString());
         automessage = automessage.Replace("{1}", maxStamina.ToString());
-        automessage = automessage.Replace("{2}", str2);
-        automessage = automessage.Replace("{3}", str1);
+        automessage = automessage.Replace("{2}", nextRecoverText);
+        automessage = automessage.Replace("{3}", fullRecoverText);
         staminaframe.Text = automessage;
 
         staminaframe.Position = new Vector2(GetCurrentButtonX(), GetCurrentButtonY());
@@ -778,10 +778,10 @@ public class MainUIFrameWapper : MonoBehaviour
         {
             s = 0;
         }
-        string str1 = SysUtil.SecToStr((userdata.ViewUser.leftPowerRecoverTime + (s * recovertime)));
+        string fullRecoverText = SysUtil.SecToStr((userdata.ViewUser.leftPowerRecoverTime + (s * recovertime)));
         if (curPower >= maxPower)
         {
-            str1 = "0" + MultilanguageMgr.GetMutiText("text_267");
+            fullRecoverText = "0" + MultilanguageMgr.GetMutiText("text_267");
         }
         TipFrame powerframe = (TipFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.TipFrame);
 
@@ -789,7 +789,7 @@ public class MainUIFrameWapper : MonoBehaviour
         automessage = automessage.Replace("{0}", curPower.ToString());
         automessage = automessage.Replace("{1}", maxPower.ToString());
         automessage = automessage.Replace("{2}", SysUtil.SecToStr(powertime));
-        automessage = automessage.Replace("{3}", str1);
+        automessage = automessage.Replace("{3}", fullRecoverText);
         powerframe.Text = automessage;
 
         powerframe.Position = new Vector2(GetCurrentButtonX(), GetCurrentButtonY());
