@@ -392,27 +392,27 @@ namespace VALRORIO.Configs
     {
       if (artifactInfo == null || artifactInfo.Length < 4)
         return false;
-      int num1 = 0;
-      int num2 = 0;
+      int suitIndex = 0;
+      int suitStarCount = 0;
       // Stars without a suitIndex are ignored rather than breaking the suit.
       for (int index = 2; index < artifactInfo.Length; ++index)
       {
         ArtifactStarConfig artifactStarConfig;
         if (this.artifactStarConfigs.TryGetValue(artifactInfo[index], out artifactStarConfig) && artifactStarConfig.suitIndex > 0)
         {
-          if (num1 == 0)
+          if (suitIndex == 0)
           {
-            num1 = artifactStarConfig.suitIndex;
+            suitIndex = artifactStarConfig.suitIndex;
           }
           else
           {
-            if (num1 != artifactStarConfig.suitIndex)
+            if (suitIndex != artifactStarConfig.suitIndex)
               return false;
           }
-          ++num2;
+          ++suitStarCount;
         }
       }
-      return num2 >= 2;
+      return suitStarCount >= 2;
     }
 
     public List<SpellConfig> GetArtifactStarSpells(int[] artifactInfo)
