@@ -18,7 +18,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public GameObject ImageBall;
         public bool isMyArmy;
         public bool isLeftSide;
-        public override int ID { get { return 200; } }
+        public override int ID { get { return LogicObj.CharacComps.CharacterDataComp; } }
         private Warrior warrior = null;
         private WarriorInfo warriorInfo;
         
@@ -144,14 +144,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public void SetGridsActive(bool active)
         {
             if (!warriorInfo.IsHero) { return; }
-            DataSysBattleGrid dataS = App.Game.DataSysMgr.GetDataSys(10) as DataSysBattleGrid;
+            DataSysBattleGrid dataS = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BATTLE) as DataSysBattleGrid;
             for (int i = 0; i < 2; i++)
             {
-                int l = ((int) LeftGrid) - i;
+                int column = ((int) LeftGrid) - i;
                 for (int j = 0; j < 2; j++)
                 {
-                    int l1 = (int) TopGrid + j;
-                    BattleGridData gridData = dataS.GetGridData(l, l1);
+                    int row = (int) TopGrid + j;
+                    BattleGridData gridData = dataS.GetGridData(column, row);
                     if (gridData != null)
                     {
                         gridData.warriorCurrentIdData = CharacterIDs;
