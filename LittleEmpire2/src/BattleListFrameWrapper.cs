@@ -60,9 +60,9 @@ public class BattleListFrameWrapper : MonoBehaviour
     {
         if (Time.frameCount % 10 == 0)
         {
-            DataSysBattleList dataSysBattleList = App.Game.DataSysMgr.GetDataSys(106) as DataSysBattleList;
+            DataSysBattleList dataSysBattleList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BATTLELIST) as DataSysBattleList;
             RewardTime.text = SysUtil.SecToStr(dataSysBattleList.RewardLeftTime);
-            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
             if (dataSysUser.ViewUser.arena != null)
             {
                 Score.text = dataSysUser.ViewUser.arena.score.ToString();
@@ -139,31 +139,31 @@ public class BattleListFrameWrapper : MonoBehaviour
     {
         ClearShopList();
         Dictionary<int, config.PBArenaShopConf> battleShopDic = App.Game.ConfigureMgr.GetBattleShopDic();
-        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // ToDictionary throws if buyRecord repeats a gid.
         Dictionary<int, view.PBViewUserBuyRecord> buyRecords = dataSysUser.ViewUser.buyRecord.ToDictionary((view.PBViewUserBuyRecord dic) => dic.gid);
         foreach (KeyValuePair<int, PBArenaShopConf> item in battleShopDic)
         {
-            PBArenaShopConf value = item.Value;
-            view.PBViewUserBuyRecord value2 = null;
-            if (buyRecords.ContainsKey(value.gid))
+            PBArenaShopConf shopConf = item.Value;
+            view.PBViewUserBuyRecord buyRecord = null;
+            if (buyRecords.ContainsKey(shopConf.gid))
             {
-                value2 = buyRecords[value.gid];
+                buyRecord = buyRecords[shopConf.gid];
             }
-            GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(BattleShopItemGO);
-            gameObject.SetActive(value: true);
-            gameObject.transform.parent = GridBattleShop.transform;
-            gameObject.transform.ResetLocalTRS();
+            GameObject shopItemObj = UnityEngine.Object.Instantiate<GameObject>(BattleShopItemGO);
+            shopItemObj.SetActive(value: true);
+            shopItemObj.transform.parent = GridBattleShop.transform;
+            shopItemObj.transform.ResetLocalTRS();
             // Add throws on a duplicate gid, so the shop must be cleared first.
-            shopObjs.Add(value.gid, gameObject);
-            BattleShopItem component = gameObject.GetComponent<BattleShopItem>();
-            component.InitBattleShopItem(value, value2);
+            shopObjs.Add(shopConf.gid, shopItemObj);
+            BattleShopItem shopItem = shopItemObj.GetComponent<BattleShopItem>();
+            shopItem.InitBattleShopItem(shopConf, buyRecord);
         }
         // The grid is repositioned and the scroll view reset so newly added items are laid out
         // from the top.
         GridBattleShop.repositionNow = true;
-        UIScrollView component2 = GridBattleShop.transform.parent.gameObject.GetComponent<UIScrollView>();
-        component2.ResetPosition();
+        UIScrollView scrollView = GridBattleShop.transform.parent.gameObject.GetComponent<UIScrollView>();
+        scrollView.ResetPosition();
     }
 
     private void AddTopItem(TopListItemInfo Info)
@@ -180,10 +180,10 @@ public class BattleListFrameWrapper : MonoBehaviour
 
     private void ResetTopItem()
     {
-        UIGrid component = TopGrid.GetComponent<UIGrid>();
-        component.repositionNow = true;
-        UIScrollView component2 = TopGrid.transform.parent.gameObject.GetComponent<UIScrollView>();
-        component2.ResetPosition();
+        UIGrid grid = TopGrid.GetComponent<UIGrid>();
+        grid.repositionNow = true;
+        UIScrollView scrollView = TopGrid.transform.parent.gameObject.GetComponent<UIScrollView>();
+        scrollView.ResetPosition();
     }
 
     private void AddBattleItem(BattleItemInfo Info)
@@ -207,10 +207,10 @@ public class BattleListFrameWrapper : MonoBehaviour
 
     private void ResetBattleItem()
     {
-        UIGrid component = Grid.GetComponent<UIGrid>();
-        component.repositionNow = true;
-        UIScrollView component2 = Grid.transform.parent.gameObject.GetComponent<UIScrollView>();
-        component2.ResetPosition();
+        UIGrid grid = Grid.GetComponent<UIGrid>();
+        grid.repositionNow = true;
+        UIScrollView scrollView = Grid.transform.parent.gameObject.GetComponent<UIScrollView>();
+        scrollView.ResetPosition();
     }
 
     private void SetCost()
@@ -219,7 +219,7 @@ public class BattleListFrameWrapper : MonoBehaviour
         // The template's {0} is filled with the fixed number 2.
         mutiText = mutiText.Replace("{0}", 2.ToString());
         Cost.text = mutiText;
-        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         // Today's refresh cost, as the refresh's dialog reads it: the entry for today's refresh
         // count, or the last one once the count passes the end of the list.
         List<int> refreshMojo = App.Game.ConfigureMgr.Cfg.globalConf.arenaRefreshMojo;
