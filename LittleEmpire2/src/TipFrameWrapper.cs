@@ -40,20 +40,20 @@ public class TipFrameWrapper : MonoBehaviour
 	public void RefreshUI()
 	{
 		this.ContentLabel.text = this.text;
-		float num = NGUITools.screenSize.x * 0.5f;
-		float num2 = NGUITools.screenSize.y * 0.5f;
+		float halfWidth = NGUITools.screenSize.x * 0.5f;
+		float halfHeight = NGUITools.screenSize.y * 0.5f;
 		// Centres the label on pos.x and limits its left edge to within half a screen width of the
 		// centre, e.g. a screen 1000 wide gives a range of -500 to 500.
-		float x = Mathf.Clamp(this.pos.x - this.ContentLabel.width * 0.5f, -num, num);
+		float x = Mathf.Clamp(this.pos.x - this.ContentLabel.width * 0.5f, -halfWidth, halfWidth);
 		// Clamping to the full float range leaves pos.y unchanged.
-		float num3 = Mathf.Clamp(this.pos.y, float.MinValue, float.MaxValue);
-		this.ContentLabel.transform.localPosition = new Vector3(x, num3);
-		this.ArrowTransform.transform.localPosition = new Vector3(this.pos.x, num3);
+		float y = Mathf.Clamp(this.pos.y, float.MinValue, float.MaxValue);
+		this.ContentLabel.transform.localPosition = new Vector3(x, y);
+		this.ArrowTransform.transform.localPosition = new Vector3(this.pos.x, y);
 	}
 	
 	private void OnClick()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(352, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.TipFrame, false);
 	}
 	
 	private void Awake()
