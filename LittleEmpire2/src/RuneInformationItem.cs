@@ -33,12 +33,11 @@ public class RuneInformationItem : MonoBehaviour
 	/// </summary>
 	private void InitiateByData(object data)
 	{
-		string text = (string)data;
-		string[] array = text.Split(new char[]
+		string[] fields = ((string)data).Split(new char[]
 		{
 			','
 		});
-		if (array.Length != 2)
+		if (fields.Length != 2)
 		{
 			return;
 		}
@@ -47,33 +46,33 @@ public class RuneInformationItem : MonoBehaviour
 		{
 			for (int i = 0; i < 3; i++)
 			{
-				GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.star);
-				gameObject.SetActive(true);
-				gameObject.transform.parent = this.starParent.transform;
-				gameObject.transform.localPosition = Vector3.zero;
-				gameObject.transform.localScale = Vector3.one;
-				this.starObject.Add(gameObject);
+				GameObject starClone = UnityEngine.Object.Instantiate<GameObject>(this.star);
+				starClone.SetActive(true);
+				starClone.transform.parent = this.starParent.transform;
+				starClone.transform.localPosition = Vector3.zero;
+				starClone.transform.localScale = Vector3.one;
+				this.starObject.Add(starClone);
 			}
 		}
-		this.currentHeroTeamId = int.Parse(array[0]);
-		this.currentLevel = int.Parse(array[1]);
+		this.currentHeroTeamId = int.Parse(fields[0]);
+		this.currentLevel = int.Parse(fields[1]);
 		// Quality sprites are one-based while the level indexes qualityConf from zero, hence level
 		// + 1.
 		this.RuneIconBack.spriteName = UIUtils.GetSpriteNameByQuality(this.currentLevel + 1);
 		this.RuneIconBackTex.spriteName = UIUtils.GetBackgroundNameByQuality(this.currentLevel + 1);
 		PBHeroRuneConf runeConf = LittleEmpire2.App.Game.ConfigureMgr.GetRuneConf(this.currentHeroTeamId);
 		this.RuneIcon.spriteName = runeConf.icon;
-		string text2 = string.Empty;
+		string attrDesc = string.Empty;
 		for (int j = 0; j < runeConf.ability.Count; j++)
 		{
 			PBAbilityType abilityType = runeConf.ability[j];
 			int vaule = runeConf.qualityConf[this.currentLevel].values[j];
 			PBAttributeConf attributeConf = LittleEmpire2.App.Game.ConfigureMgr.GetAttributeConf(runeConf.ability[j]);
 			// All attribute lines are joined on one label, separated by two spaces.
-			text2 += attributeConf.GetAblityInfo(vaule);
-			text2 += "  ";
+			attrDesc += attributeConf.GetAblityInfo(vaule);
+			attrDesc += "  ";
 		}
-		this.RuneAttDesc.text = text2;
+		this.RuneAttDesc.text = attrDesc;
 		// Level 0 has its own text; higher levels name the quality colour of level + 1.
 		if (this.currentLevel == 0)
 		{
