@@ -30,7 +30,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseActiviyRewardMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(0x6a, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.ActivityRewardFrame, false);
             App.SoundMgr.Play(AudioResources.bubble, false, false, 1f);
         }
 
@@ -40,17 +40,17 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 // Localized text stores line breaks as a literal backslash-n, which becomes a real
                 // newline here. All spaces are then removed.
-                string mutiText = MultilanguageMgr.GetMutiText("text_1420").Replace(@"\n", "\n");
-                mutiText = mutiText.Replace(" ", string.Empty);
-                string text = MultilanguageMgr.GetMutiText("text_1422");
-                DescriptionDialogFrame.Instance.ShowDescriptionDialog(mutiText, text);
+                string desc = MultilanguageMgr.GetMutiText("text_1420").Replace(@"\n", "\n");
+                desc = desc.Replace(" ", string.Empty);
+                string title = MultilanguageMgr.GetMutiText("text_1422");
+                DescriptionDialogFrame.Instance.ShowDescriptionDialog(desc, title);
             }
             else if (this.ActivityType == 0x400)
             {
-                string str3 = MultilanguageMgr.GetMutiText("text_1448").Replace(@"\n", "\n");
-                str3 = str3.Replace(" ", string.Empty);
-                string str4 = MultilanguageMgr.GetMutiText("text_1422");
-                DescriptionDialogFrame.Instance.ShowDescriptionDialog(str3, str4);
+                string desc = MultilanguageMgr.GetMutiText("text_1448").Replace(@"\n", "\n");
+                desc = desc.Replace(" ", string.Empty);
+                string title = MultilanguageMgr.GetMutiText("text_1422");
+                DescriptionDialogFrame.Instance.ShowDescriptionDialog(desc, title);
             }
         }
 
