@@ -89,10 +89,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // Only tracing weapons with actTurning set turn the shooter toward the target.
             if ((this.skillConf != null) && (this.skillConf.actTurning != 0) && (this.weapon is TraceWeaponAction))
             {
-                LogicObj obj2 = App.Game.LogicSceneMgr.GetLogicObjectByWarrior(this.weapon.Source);
-                if (null != obj2)
+                LogicObj shooter = App.Game.LogicSceneMgr.GetLogicObjectByWarrior(this.weapon.Source);
+                if (null != shooter)
                 {
-                    WarriorComp comp = obj2.GetComp(LogicObj.CharacComps.WarriorComp) as WarriorComp;
+                    WarriorComp comp = shooter.GetComp(LogicObj.CharacComps.WarriorComp) as WarriorComp;
                     if (null != comp)
                     {
                         comp.RotateToFace(this.positionUpdator.GetTargetPosition(), 16f);
