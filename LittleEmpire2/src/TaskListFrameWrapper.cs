@@ -53,20 +53,20 @@ public class TaskListFrameWrapper : MonoBehaviour
 	
 	private void AddTaskItem(TaskInfo Info)
 	{
-		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.TaskItemObj);
-		gameObject.SetActive(true);
-		gameObject.transform.parent = this.Grid.transform;
-		gameObject.transform.localPosition = Vector3.zero;
-		gameObject.transform.localScale = Vector3.one;
+		GameObject row = UnityEngine.Object.Instantiate<GameObject>(this.TaskItemObj);
+		row.SetActive(true);
+		row.transform.parent = this.Grid.transform;
+		row.transform.localPosition = Vector3.zero;
+		row.transform.localScale = Vector3.one;
 		// RequireReceiver logs an error if the row prefab has no InitTaskItemID handler.
-		gameObject.SendMessage("InitTaskItemID", Info, SendMessageOptions.RequireReceiver);
-		UIGrid component = this.Grid.GetComponent<UIGrid>();
-		component.repositionNow = true;
+		row.SendMessage("InitTaskItemID", Info, SendMessageOptions.RequireReceiver);
+		UIGrid grid = this.Grid.GetComponent<UIGrid>();
+		grid.repositionNow = true;
 		// Dictionary.Add throws on a duplicate TaskInfo, so each task can be added only once
 		// between clears.
-		this.Objs.Add(Info, gameObject);
-		UIScrollView component2 = this.Grid.transform.parent.gameObject.GetComponent<UIScrollView>();
-		component2.ResetPosition();
+		this.Objs.Add(Info, row);
+		UIScrollView scrollView = this.Grid.transform.parent.gameObject.GetComponent<UIScrollView>();
+		scrollView.ResetPosition();
 		this.InvalidatePanel();
 	}
 	
