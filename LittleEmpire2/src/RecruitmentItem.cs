@@ -39,20 +39,20 @@ public class RecruitmentItem : MonoBehaviour
 	private void InitRecruitmentItem(SoldierProduceInfo In)
 	{
 		this.Info = In;
-		UILabel component = this.NumLabel.GetComponent<UILabel>();
+		UILabel label = this.NumLabel.GetComponent<UILabel>();
 		if (In.ProduceNum <= 0)
 		{
 			In.ProduceNum = 0;
 		}
-		component.text = In.ProduceNum.ToString();
-		component = this.LeftTimeLabel.GetComponent<UILabel>();
+		label.text = In.ProduceNum.ToString();
+		label = this.LeftTimeLabel.GetComponent<UILabel>();
 		// Initial text is not truncated; the next Update replaces it with the integer form.
-		component.text = In.LeftTime.ToString();
-		UISprite component2 = this.Icon.GetComponent<UISprite>();
+		label.text = In.LeftTime.ToString();
+		UISprite iconSprite = this.Icon.GetComponent<UISprite>();
 		PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(this.Info.Type);
 		if (warriorConf != null)
 		{
-			component2.spriteName = warriorConf.icon;
+			iconSprite.spriteName = warriorConf.icon;
 		}
 	}
 
