@@ -67,37 +67,37 @@ public class RankRewardItem : MonoBehaviour
 			this.Rank.text = MultilanguageMgr.GetMutiText("text_1885");
 		}
 		// Running index used only as the dictionary key, so keys are 0..n-1 in reward order.
-		int num = 0;
-		foreach (view.PBViewReward current in RConf.packageMessage.rewards)
+		int rewardIndex = 0;
+		foreach (view.PBViewReward reward in RConf.packageMessage.rewards)
 		{
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.Item);
-			gameObject.SetActive(true);
+			GameObject rewardIcon = UnityEngine.Object.Instantiate<GameObject>(this.Item);
+			rewardIcon.SetActive(true);
 			// Set parent before resetting local position and scale so the reset applies in grid
 			// space.
-			gameObject.transform.parent = this.Grid.transform;
-			gameObject.transform.localPosition = Vector3.zero;
-			gameObject.transform.localScale = Vector3.one;
-			this.Objs.Add(num, gameObject);
-			num++;
-			LotteryItem component = gameObject.GetComponent<LotteryItem>();
-			if (component == null)
+			rewardIcon.transform.parent = this.Grid.transform;
+			rewardIcon.transform.localPosition = Vector3.zero;
+			rewardIcon.transform.localScale = Vector3.one;
+			this.Objs.Add(rewardIndex, rewardIcon);
+			rewardIndex++;
+			LotteryItem lotteryItem = rewardIcon.GetComponent<LotteryItem>();
+			if (lotteryItem == null)
 			{
-				component = gameObject.AddComponent<LotteryItem>();
+				lotteryItem = rewardIcon.AddComponent<LotteryItem>();
 			}
-			component.RefreshItemByGid(current.type, current.level, current.count, -1);
-			component.SetLvVisible(false);
-			component.SetNumberVisible(true);
-			ItemFrame itemFrame = gameObject.GetComponent<ItemFrame>();
+			lotteryItem.RefreshItemByGid(reward.type, reward.level, reward.count, -1);
+			lotteryItem.SetLvVisible(false);
+			lotteryItem.SetNumberVisible(true);
+			ItemFrame itemFrame = rewardIcon.GetComponent<ItemFrame>();
 			if (itemFrame == null)
 			{
-				itemFrame = gameObject.AddComponent<ItemFrame>();
+				itemFrame = rewardIcon.AddComponent<ItemFrame>();
 			}
-			itemFrame.SetItem(current.type, current.level);
-			gameObject.SetActive(true);
+			itemFrame.SetItem(reward.type, reward.level);
+			rewardIcon.SetActive(true);
 		}
 		// Ask the grid to lay out the new children on its next update.
-		UIGrid component2 = this.Grid.GetComponent<UIGrid>();
-		component2.repositionNow = true;
+		UIGrid grid = this.Grid.GetComponent<UIGrid>();
+		grid.repositionNow = true;
 	}
 
 	/// <summary>
