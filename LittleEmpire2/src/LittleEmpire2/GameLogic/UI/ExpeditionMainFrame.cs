@@ -81,8 +81,8 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			// The localized text holds literal "\n" pairs, which are turned into real line breaks
 			// here.
-			var text1 = MultilanguageMgr.GetMutiText("text_842").Replace("\\n", "\n");
-			DescriptionDialogFrame.Instance.ShowDescriptionDialog(text1, string.Empty);
+			var desc = MultilanguageMgr.GetMutiText("text_842").Replace("\\n", "\n");
+			DescriptionDialogFrame.Instance.ShowDescriptionDialog(desc, string.Empty);
 		}
 	}
 }
