@@ -59,8 +59,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		    // read, so changing them has no effect on what is sent.
 		    StringBuilder skillstr = new StringBuilder();
             StringBuilder runestr = new StringBuilder();
-            arenaPVPFightMessage.request.skill.ForEach(item1 => skillstr.AppendFormat(" {0} ",  item1));
-            arenaPVPFightMessage.request.rune.ForEach(item2 => runestr.AppendFormat(" {0} ",  item2));
+            arenaPVPFightMessage.request.skill.ForEach(skill => skillstr.AppendFormat(" {0} ",  skill));
+            arenaPVPFightMessage.request.rune.ForEach(rune => runestr.AppendFormat(" {0} ",  rune));
 		}
 
         /// <summary>
