@@ -423,14 +423,14 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour
 			
 			// Items are added without clearing ArtifactGrid, and the grid is never repositioned
 			// here.
-			foreach(int item in cfg.composites)
+			foreach(int artifactGid in cfg.composites)
 			{
 				GameObject go = NGUITools.AddChild(ArtifactGrid, ArtifactItem);
 				go.SetActive(true);
 				
-				config.PBHeroArtifactConf cfg2 = App.Game.ConfigureMgr.GetHeroArtifactConf(item);
-				ArtifactComposeEffectItem item2 = go.GetComponent<ArtifactComposeEffectItem>();
-				item2.SetArtifact(cfg2, HeroAttrDetailFrame.Instance.ViewHero);
+				config.PBHeroArtifactConf artifactConf = App.Game.ConfigureMgr.GetHeroArtifactConf(artifactGid);
+				ArtifactComposeEffectItem composeItem = go.GetComponent<ArtifactComposeEffectItem>();
+				composeItem.SetArtifact(artifactConf, HeroAttrDetailFrame.Instance.ViewHero);
 			}
 		}
 	}
