@@ -49,15 +49,15 @@ public class ArtifactDictFrameWrapper : MonoBehaviour {
     {
         int quality = 6 - idx;
         List<PBArtifactConf> all = App.Game.ConfigureMgr.GetAllArtifactConf();
-        List<PBArtifactConf> list2 = all.Where<PBArtifactConf>(delegate(PBArtifactConf art)
+        List<PBArtifactConf> artifacts = all.Where<PBArtifactConf>(delegate(PBArtifactConf art)
         {
-            return ((int)art.quality) == quality && art.type.Equals(3);
+            return art.quality == quality && art.type.Equals(3);
         }).OrderBy<PBArtifactConf, int>(delegate(PBArtifactConf art)
         {
             return art.gid;
         }).ToList<PBArtifactConf>();
         this.TableObj.RemoveAllChildren();
-        foreach (PBArtifactConf conf in list2)
+        foreach (PBArtifactConf conf in artifacts)
         {
             GameObject item = NGUITools.AddChild(this.TableObj, this.ItemObj);
             item.SetActive(true);
