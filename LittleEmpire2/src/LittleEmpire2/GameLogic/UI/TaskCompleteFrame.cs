@@ -51,12 +51,12 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleTaskCompleteOkMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(350);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.TaskCompleteFrame);
             // The level-up popup is offered after closing, so it does not stack under this one.
             PlayerUpgradeFrame.Instance.TryToShow();
-            // The task list is refreshed only when frame 351 and the list frame are both active,
-            // keeping its current category.
-            if (App.Game.GUIFrameMgr.IsActive(351))
+            // The task list is refreshed only when GUIFrameID.TaskListFrame and the list frame are
+            // both active, keeping its current category.
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.TaskListFrame))
             {
                 if (TaskListFrame.Instance.IsActive)
                     TaskListFrame.Instance.Refresh(TaskListFrame.Instance.Category);               
