@@ -225,9 +225,9 @@ public class ArtifactComposeEffectItem : MonoBehaviour
     }
 
     //点击按钮后的设置
-    public void SetGrey(bool flag1, bool flag2)
+    public void SetGrey(bool pairingUnmet, bool starLevelUnmet)
     {
-        bool isGrey = flag1 || flag2;
+        bool isGrey = pairingUnmet || starLevelUnmet;
         AvatarSprite.color = isGrey ? Color.grey : Color.white;
         FrameSprite.color = isGrey ? Color.grey : Color.white;
         // Resetting to white drops the quality color set on SpTexture earlier.
@@ -239,11 +239,11 @@ public class ArtifactComposeEffectItem : MonoBehaviour
 
         if (DescLabel1 != null)
         {
-            DescLabel1.color = flag1 ? greyColor : orgColor;
+            DescLabel1.color = pairingUnmet ? greyColor : orgColor;
         }
         if (DescLabel2 != null)
         {
-            DescLabel2.color = flag2 ? greyColor : orgColor;
+            DescLabel2.color = starLevelUnmet ? greyColor : orgColor;
         }
     }
 
@@ -255,7 +255,7 @@ public class ArtifactComposeEffectItem : MonoBehaviour
             ArtifactAdventureListFrame artifactAdventureListFrame=(ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             // The fragment config id is the equipment gid plus 3000000, e.g. gid 1234 gives
             // 3001234.
-            artifactAdventureListFrame.SetEquipFragmentConfig(App.Game.ConfigureMgr.GetEquipFragmentConf(mEquipConf.gid + 3000000));
+            artifactAdventureListFrame.SetEquipFragmentConfig(App.Game.ConfigureMgr.GetEquipFragmentConf(mEquipConf.gid + StringTable.EQUIP_FRAGMENT_BASE));
             App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
     }
