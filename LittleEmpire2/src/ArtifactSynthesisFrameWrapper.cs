@@ -266,21 +266,21 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 			// gid, so each gid is added once.
 			combineDic.Add(artGid, combineInitItem);
 			//Artifact Data Start
-			LootArtifactItem.LootArtInfinitInitItem item1 = new LootArtifactItem.LootArtInfinitInitItem();
+			LootArtifactItem.LootArtInfinitInitItem artInitItem = new LootArtifactItem.LootArtInfinitInitItem();
 			
-			item1.index = tmpNum;
-			item1.maxCount = artSynComponentList.Count;
-			item1.gid = artGid;
-			item1.level = 0;
-			item1.count = dataUser.GetMyArtifactTotalNum(artGid);
-			item1.canSyn = GameLogicUtil.CanThisArtifactBeSynthesis(artGid);
+			artInitItem.index = tmpNum;
+			artInitItem.maxCount = artSynComponentList.Count;
+			artInitItem.gid = artGid;
+			artInitItem.level = 0;
+			artInitItem.count = dataUser.GetMyArtifactTotalNum(artGid);
+			artInitItem.canSyn = GameLogicUtil.CanThisArtifactBeSynthesis(artGid);
 			// With no remembered selection the first artifact in sort order becomes the selection.
 			if(currentCombineGid == 0)
 			{
 				currentCombineGid = artGid;
 			}
 			
-			artDataList.Add(item1);
+			artDataList.Add(artInitItem);
 			
 			indexToGidDic.Add(tmpNum, artGid);
 			
@@ -764,36 +764,36 @@ public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 	/// </summary>
 	void Awake()
 	{
-		XDataArtifactSynthesisFrameWrapper xData2 = GetComponent<XDataArtifactSynthesisFrameWrapper>();
-		if (xData2 != null)
+		XDataArtifactSynthesisFrameWrapper xData = GetComponent<XDataArtifactSynthesisFrameWrapper>();
+		if (xData != null)
 		{
-			this.enabled = xData2.enabled;
+			this.enabled = xData.enabled;
 			
-			this.ArtifactGrid = xData2.ArtifactGrid;
-			this.ArtifactItem = xData2.ArtifactItem;
-			this.ArtifactCombineItem = xData2.ArtifactCombineItem;
-			this.ArtifactPanel = xData2.ArtifactPanel;
-			this.CombinePanel = xData2.CombinePanel;
-			this.CombineButtonCollider = xData2.CombineButtonCollider;
-			this.InfoCollider = xData2.InfoCollider;
-			this.arrowUp0 = xData2.arrowUp0;
-			this.arrowDown0 = xData2.arrowDown0;
-			this.effect = xData2.effect;
+			this.ArtifactGrid = xData.ArtifactGrid;
+			this.ArtifactItem = xData.ArtifactItem;
+			this.ArtifactCombineItem = xData.ArtifactCombineItem;
+			this.ArtifactPanel = xData.ArtifactPanel;
+			this.CombinePanel = xData.CombinePanel;
+			this.CombineButtonCollider = xData.CombineButtonCollider;
+			this.InfoCollider = xData.InfoCollider;
+			this.arrowUp0 = xData.arrowUp0;
+			this.arrowDown0 = xData.arrowDown0;
+			this.effect = xData.effect;
 			
-			if(null != xData2.combiner)
+			if(null != xData.combiner)
 			{
-				this.combiner = xData2.combiner.gameObject.GetComponent<ArtifactCombiner>();
+				this.combiner = xData.combiner.gameObject.GetComponent<ArtifactCombiner>();
 				if(null == this.combiner)
-					this.combiner = xData2.combiner.gameObject.AddComponent<ArtifactCombiner>();
+					this.combiner = xData.combiner.gameObject.AddComponent<ArtifactCombiner>();
 			}
 			
-			this.artGidStack = xData2.artGidStack;
-			this.NoBattleBtn = xData2.NoBattleBtn;
-			this.RemainTimeObj = xData2.RemainTimeObj;
-			this.RemainTimeLabel = xData2.RemainTimeLabel;
+			this.artGidStack = xData.artGidStack;
+			this.NoBattleBtn = xData.NoBattleBtn;
+			this.RemainTimeObj = xData.RemainTimeObj;
+			this.RemainTimeLabel = xData.RemainTimeLabel;
 
-			this.CostLabel = xData2.CostLabel;
-			this.GrabProtectLabel = xData2.GrabProtectLabel;
+			this.CostLabel = xData.CostLabel;
+			this.GrabProtectLabel = xData.GrabProtectLabel;
 		}
 	}
 }
