@@ -728,7 +728,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         int index = 0;
         List<long> carryList = BattleMainFrame.CurrentPrepareBattleHeros();
         int num = carryList.Count;
-        DataSysWarrior warriorData = App.Game.DataSysMgr.GetDataSys((int)DataSysType.WARRIOR) as DataSysWarrior;
+        DataSysWarrior warriorData = App.Game.DataSysMgr.GetDataSys(DataSysType.WARRIOR) as DataSysWarrior;
         // index and i always move together, so slot index in WarriorObjects shows the hero at
         // startIndex + index in carryList. At most one page's width of slots is filled.
         for (int i = startIndex; i < num && index < MAX_WARRIORS_PER_LINE; index++, i++)
@@ -879,7 +879,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         List<LogicObj> ls = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.HeroArmy);
         foreach (LogicObj obj in ls)
         {
-            CharacterDataComp comp = obj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
+            CharacterDataComp comp = obj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 
             if (comp != null && comp.isLeftSide)
             {
@@ -905,7 +905,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 
         if (Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eInstance)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysType.USER) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysType.USER) as DataSysUser;
             PBVipConf vipConf = App.Game.ConfigureMgr.GetVipConf(dataUser.ViewUser.vip.vipLevel);
             // Auto-skill is level-gated only in instances. The toast shows the threshold plus one.
             if (dataUser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.autoSkillLevel)
@@ -958,7 +958,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         UIProgressBar prg = ProgressObj.GetComponent<UIProgressBar>();
         prg.value = 0f;
         TopLeftObject.SetActive(true);
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys((int)DataSysType.USER) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysType.USER) as DataSysUser;
         // Hint arrows on the skill heads appear only for users below level 5.
         showHintArrow = dataUser.ViewUser.level < 5;
         ChangeSpeedUpText(1);
@@ -1100,7 +1100,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 
         if (heros.Length > 0)
         {
-            DataSysWarrior warriorData = App.Game.DataSysMgr.GetDataSys((int)DataSysType.WARRIOR) as DataSysWarrior;
+            DataSysWarrior warriorData = App.Game.DataSysMgr.GetDataSys(DataSysType.WARRIOR) as DataSysWarrior;
 
             // Heroes are ordered by the position of the owned hero that shares their type. A type
             // with no owned hero sorts as -1, which puts it ahead of all positioned heroes.
@@ -1184,7 +1184,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 
     private void OpenRuneChooseFrame(int index)
     {
-        DataSysUser user = App.Game.DataSysMgr.GetDataSys((int)DataSysType.USER) as DataSysUser;
+        DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysType.USER) as DataSysUser;
         // The slot at index n needs rune count n+1. A count missing from the table throws
         // KeyNotFoundException. The first slot has its own toast text.
         int openNeedLevel = runeOpenCountToLevelDic[index + 1];
@@ -1201,7 +1201,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         }
         else
         {
-            App.Game.GUIFrameMgr.Active((int)GUIFrameID.RuneChooseFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.RuneChooseFrame);
         }
     }
 
@@ -1297,7 +1297,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 
     private void RefreshRuneIndictor()
     {
-        DataSysRune runeData = App.Game.DataSysMgr.GetDataSys((int)DataSysType.RUNE) as DataSysRune;
+        DataSysRune runeData = App.Game.DataSysMgr.GetDataSys(DataSysType.RUNE) as DataSysRune;
         if (runeData.CanEquipedMoreRune())
         {
             GoIndictorRune.gameObject.SetActive(true);
