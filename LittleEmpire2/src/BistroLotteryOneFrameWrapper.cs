@@ -88,11 +88,11 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 		};
 		UIEventListener.Get(BtnClose.gameObject).onClick = delegate
 		{
-			App.Game.GUIFrameMgr.DeActive(172);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroLotteryOneFrame);
 		};
 		UIEventListener.Get(BtnViewHero.gameObject).onClick = delegate
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 			// A soul reward has no hero entry of its own, so the else branch opens the hero that
 			// the soul recruits.
 			if (BistroLotteryOneFrame.Instance.rewards[0].type.IsHero())
@@ -103,7 +103,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 			else
 			{
 				PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(BistroLotteryOneFrame.Instance.rewards[0].type);
-				DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+				DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 				dataSysWarrior.GetSoul(soulConf.gid);
 				PBViewHero heroWithSameGid = dataSysWarrior.GetHeroWithSameGid(soulConf.recruitHeroId);
 				UIUtils.ShowHeroInfoDetailAttr(heroWithSameGid, HeroAttrDetailFrameOpenMode.EFromLottery);
@@ -284,7 +284,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 
 	private IEnumerator DelayInstantiateHeroModel()
 	{
-		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+		DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		// heroGid stays 0 only if neither branch sets it; both branches below assign it before the
 		// model is built.
 		int heroGid = 0;
@@ -299,7 +299,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 		else
 		{
 			PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(BistroLotteryOneFrame.Instance.rewards[0].type);
-			DataSysWarrior Data = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+			DataSysWarrior Data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
 			PBViewSoulFragment soul = Data.GetSoul(soulConf.gid);
 			PBViewHero heroWithSameGid = Data.GetHeroWithSameGid(soulConf.recruitHeroId);
 			SetHeroName(heroWithSameGid);
@@ -348,7 +348,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 	{
 		ShowAnimation(enabled: false);
 		StopAllCoroutines();
-		App.Game.GUIFrameMgr.DeActive(172);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroLotteryOneFrame);
 	}
 
 	/// <summary>
@@ -357,7 +357,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 	/// </summary>
 	private void OnRecuitButtonClick()
 	{
-		bool flag = false;
+		bool isCharged = false;
 		CleanHero();
 		if (BistroLotteryOneFrame.Instance.type == BistroLotteryType.ELottery)
 		{
@@ -366,48 +366,48 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 				PBTavernConf tavernConf = App.Game.ConfigureMgr.GetTavernConf(0);
 				// Same test as the tavern at index 0: a draw is charged while the cooldown runs or
 				// once the daily count is used up.
-				flag = ((DataSysHeroRecruit.smallRecruitCDLeftSeconds > 0 || DataSysHeroRecruit.DailyCustomRecuritNum >= tavernConf.maxDailyCount) ? true : false);
-				if (flag && !ShopFrame.Instance.HasEnoughGoldEx(tavernConf.cost.count))
+				isCharged = ((DataSysHeroRecruit.smallRecruitCDLeftSeconds > 0 || DataSysHeroRecruit.DailyCustomRecuritNum >= tavernConf.maxDailyCount) ? true : false);
+				if (isCharged && !ShopFrame.Instance.HasEnoughGoldEx(tavernConf.cost.count))
 				{
 					ShopFrame.Instance.DealInsufficientGold();
 				}
 				else
 				{
-					SendRequest(flag);
+					SendRequest(isCharged);
 				}
 			}
 			else
 			{
-				PBTavernConf tavernConf2 = App.Game.ConfigureMgr.GetTavernConf(1);
-				flag = ((DataSysHeroRecruit.middleRecruitCDLeftSeconds > 0 || DataSysHeroRecruit.DailyElitRecuritNum >= tavernConf2.maxDailyCount) ? true : false);
-				if (flag && !ShopFrame.Instance.HasEnoughMojoEx(tavernConf2.cost.count))
+				PBTavernConf tavernConf = App.Game.ConfigureMgr.GetTavernConf(1);
+				isCharged = ((DataSysHeroRecruit.middleRecruitCDLeftSeconds > 0 || DataSysHeroRecruit.DailyElitRecuritNum >= tavernConf.maxDailyCount) ? true : false);
+				if (isCharged && !ShopFrame.Instance.HasEnoughMojoEx(tavernConf.cost.count))
 				{
 					ShopFrame.Instance.DealInsufficientMojo();
 				}
 				else
 				{
-					SendRequest(flag);
+					SendRequest(isCharged);
 				}
 			}
 			// Tavern draws end here; the code below handles only the two artifact lottery types.
 			return;
 		}
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 		List<PBArtifactLotteryConf> artifactLotteryConfs = App.Game.ConfigureMgr.GetArtifactLotteryConfs();
-		// flag2 stays false for any other lottery type, so that case falls through to the non-Ex
-		// artifact request.
-		bool flag2 = false;
+		// lacksArtifactCoin stays false for any other lottery type, so that case falls through to the
+		// non-Ex artifact request.
+		bool lacksArtifactCoin = false;
 		bool isEx = false;
 		if (BistroLotteryOneFrame.Instance.type == BistroLotteryType.EArtifactOne)
 		{
-			flag2 = dataSysUser.ViewUser.artifactCoin < artifactLotteryConfs[0].cost.count;
+			lacksArtifactCoin = dataSysUser.ViewUser.artifactCoin < artifactLotteryConfs[0].cost.count;
 		}
 		else if (BistroLotteryOneFrame.Instance.type == BistroLotteryType.EArtifactOneEx)
 		{
-			flag2 = dataSysUser.ViewUser.artifactCoin < artifactLotteryConfs[1].cost.count;
+			lacksArtifactCoin = dataSysUser.ViewUser.artifactCoin < artifactLotteryConfs[1].cost.count;
 			isEx = true;
 		}
-		if (flag2)
+		if (lacksArtifactCoin)
 		{
 			UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2362"));
 		}
@@ -440,7 +440,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
 	/// </summary>
 	private void CheckRune(List<PBViewUserReward> rewards)
 	{
-		DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
+		DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 		foreach (PBViewUserReward reward in rewards)
 		{
 			if (reward.type.IsHero())
