@@ -57,7 +57,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
         // follows the task link.
         UIEventListener.Get(BtnGo.gameObject).onClick = (GameObject go) =>
             {
-                DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+                DataSysUser app_data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 if (app_data.ViewUser.guideTask.isComplete)
                 {
                     HttpActivitySender.SendGetGuideTaskRewardMessage(app_data.ViewUser.guideTask.taskGid,
@@ -65,7 +65,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
                         {
                             if (msgRsp.getGuideTaskReward.commonResponse.success)
                             {
-                                ReceiveRewardFrame rewardFrame = App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
+                                ReceiveRewardFrame rewardFrame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ReceiveRewardFrame) as ReceiveRewardFrame;
                                 // The reward list is reused across opens, so it is cleared before
                                 // the configured rewards are added.
                                 if (rewardFrame.Rewards == null)
@@ -87,16 +87,16 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
                                     viewReward.level = pbReward.level;
                                     rewardFrame.Rewards.Add(viewReward);
                                 }
-                                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ReceiveRewardFrame);
+                                App.Game.GUIFrameMgr.Active(GUIFrameID.ReceiveRewardFrame);
                                 App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.reward);
                                 // The reward frame is activated before this popup closes; on a
                                 // failed request the popup just closes.
-                                App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GuideTaskRewardFrame);
+                                App.Game.GUIFrameMgr.DeActive(GUIFrameID.GuideTaskRewardFrame);
                             }
                         },
                         (PBBaseMessage errReq, PBBaseMessage errRsp) =>
                         {
-                            App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GuideTaskRewardFrame);
+                            App.Game.GUIFrameMgr.DeActive(GUIFrameID.GuideTaskRewardFrame);
                         });
                 }
                 else
@@ -109,7 +109,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
                     }
 
                     // The link runs on the next frame, after this popup has been deactivated.
-                    App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.GuideTaskRewardFrame);
+                    App.Game.GUIFrameMgr.DeActive(GUIFrameID.GuideTaskRewardFrame);
                     this.ExecuteNextFrame(()=>{
                         // Both sides are offset by one, so this holds exactly when level is below
                         // unlockLevel, choosing otherTaskLink.
@@ -128,7 +128,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
     /// </summary>
     private void Refresh()
     {
-        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+        DataSysUser app_data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
         if (GuideTaskConf.taskLink == 0
             && !app_data.ViewUser.guideTask.isComplete)
         {
@@ -184,10 +184,10 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
                 item.RefreshItemByGid(GuideTaskConf.rewards[i].type, GuideTaskConf.rewards[i].level, GuideTaskConf.rewards[i].count, -1);
                 // The click handler reads the reward from the clicked item, not from the loop
                 // variable.
-                UIEventListener.Get(itemXData.gameObject).onClick = (GameObject go2) =>
+                UIEventListener.Get(itemXData.gameObject).onClick = (GameObject clickedGo) =>
                 {
-                    LotteryItem item2 = go2.GetComponent<LotteryItem>();
-                    PBViewUserReward reward = item2.Reward;
+                    LotteryItem clickedItem = clickedGo.GetComponent<LotteryItem>();
+                    PBViewUserReward reward = clickedItem.Reward;
                     UIUtils.OnIconClickShowTips(reward.type, reward.level);
                 };
                 itemXData.gameObject.AddToParent(TabCtlRewards.gameObject, true);
