@@ -100,14 +100,14 @@ public class HeroListWapper : MonoBehaviour
 	{
 		UIEventListener.Get(this.BtnRune.gameObject).onClick = delegate(GameObject go)
 		{
-			LittleEmpire2.App.Game.GUIFrameMgr.Active(326);
+			LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.RuneChooseFrame);
 		};
 		this.RefreshRuneIndicitor();
 	}
 
 	private void RefreshRuneIndicitor()
 	{
-		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
+		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 		// The badge shows only while more runes can be equipped. It is evaluated once, in Start.
 		this.SpRuneIndictor.gameObject.SetActive(dataSysRune.CanEquipedMoreRune());
 	}
@@ -172,19 +172,19 @@ public class HeroListWapper : MonoBehaviour
 	private void LoadHeros(int heroType)
 	{
 		this.TableHeros.gameObject.RemoveAllChildren();
-		List<PoolItemData> list = new List<PoolItemData>();
-		DataSysWarrior dataSysWarrior = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
-		list.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitOnBattle));
+		List<PoolItemData> rows = new List<PoolItemData>();
+		DataSysWarrior dataSysWarrior = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
+		rows.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitOnBattle));
 		Dictionary<long, PBViewHero> heroDic = dataSysWarrior.GetHeroDic();
 		this.HeroCount.text = heroDic.Count.ToString();
-		List<PBViewHero> list2 = (from hero in heroDic.Values
+		List<PBViewHero> heroes = (from hero in heroDic.Values
 		where heroType == 0 || hero.GetConf().type == heroType
 		select hero).ToList<PBViewHero>();
 		// Sort order, descending at each step: main character first, then heroes in battle, then
 		// quality, star, upgrade, level, and gid as the final tiebreak.
-		list2.Sort(new CompareChain<PBViewHero>(true).Add((PBViewHero data) => (!data.IsMainCharacter()) ? 0 : 1, false).Add((PBViewHero data) => (!data.IsInBattleState()) ? 0 : 1, false).Add((PBViewHero data) => data.GetQuality(), false).Add((PBViewHero data) => data.star, false).Add((PBViewHero data) => data.upgrade, false).Add((PBViewHero data) => data.level, false).Add((PBViewHero data) => data.gid, false));
+		heroes.Sort(new CompareChain<PBViewHero>(true).Add((PBViewHero data) => (!data.IsMainCharacter()) ? 0 : 1, false).Add((PBViewHero data) => (!data.IsInBattleState()) ? 0 : 1, false).Add((PBViewHero data) => data.GetQuality(), false).Add((PBViewHero data) => data.star, false).Add((PBViewHero data) => data.upgrade, false).Add((PBViewHero data) => data.level, false).Add((PBViewHero data) => data.gid, false));
 		List<HeroListItemData> heroDatas = new List<HeroListItemData>();
-		list2.ForEach(delegate(PBViewHero e)
+		heroes.ForEach(delegate(PBViewHero e)
 		{
 			if (e.IsMainCharacter() && HeroListFrame.eOpenModel == HeroListFrameOpenModel.eHeroExp)
 			{
@@ -199,42 +199,42 @@ public class HeroListWapper : MonoBehaviour
 		// Outside hero-exp mode the deployed section always gets four slots (two rows of two) and
 		// empty ones become blanks; in hero-exp mode it shows only as many slots as there are
 		// heroes.
-		int num = (HeroListFrame.eOpenModel != HeroListFrameOpenModel.eHeroExp) ? 4 : heroDatas.Count;
-		int num2 = 0;
-		for (int i = 0; i < num; i += 2)
+		int deployedSlotCount = (HeroListFrame.eOpenModel != HeroListFrameOpenModel.eHeroExp) ? 4 : heroDatas.Count;
+		int slotIndex = 0;
+		for (int i = 0; i < deployedSlotCount; i += 2)
 		{
 			HeroListContainerPoolItemData heroListContainerPoolItemData = new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.Normal);
 			for (int j = i; j < heroDatas.Count && j < i + 2; j++)
 			{
-				heroDatas[j].Index = num2;
+				heroDatas[j].Index = slotIndex;
 				heroListContainerPoolItemData.AddValue(heroDatas[j]);
-				num2++;
+				slotIndex++;
 			}
 			// When this row starts past the last hero, its first slot is a blank so the row is not
 			// empty.
 			if (i > heroDatas.Count - 1)
 			{
-				heroListContainerPoolItemData.AddValue(new HeroListItemData(HeroListItemData.Type.Blank, null, num2));
-				num2++;
+				heroListContainerPoolItemData.AddValue(new HeroListItemData(HeroListItemData.Type.Blank, null, slotIndex));
+				slotIndex++;
 			}
 			// Second slot of the row gets a blank when there is no hero for it but it is still
-			// inside the slot count. Example with num 4 and one hero: row 0 holds the hero plus a
-			// blank, and row 2 holds two blanks.
-			if (i + 1 > heroDatas.Count - 1 && i + 1 < num)
+			// inside the slot count. Example with deployedSlotCount 4 and one hero: row 0 holds the
+			// hero plus a blank, and row 2 holds two blanks.
+			if (i + 1 > heroDatas.Count - 1 && i + 1 < deployedSlotCount)
 			{
-				heroListContainerPoolItemData.AddValue(new HeroListItemData(HeroListItemData.Type.Blank, null, num2));
-				num2++;
+				heroListContainerPoolItemData.AddValue(new HeroListItemData(HeroListItemData.Type.Blank, null, slotIndex));
+				slotIndex++;
 			}
 			if (heroListContainerPoolItemData.Values.Count > 0)
 			{
-				list.Add(heroListContainerPoolItemData);
+				rows.Add(heroListContainerPoolItemData);
 			}
 		}
 		// The list is reused here for the reserve section, so it is cleared after the deployed
 		// rows have been built.
 		heroDatas.Clear();
 		int countUnBattle = 0;
-		list2.ForEach(delegate(PBViewHero e)
+		heroes.ForEach(delegate(PBViewHero e)
 		{
 			if (!e.IsMainCharacter() && !e.IsInBattleState())
 			{
@@ -245,30 +245,30 @@ public class HeroListWapper : MonoBehaviour
 		// none, it is added later, and only when summonable souls fill the section.
 		if (countUnBattle != 0)
 		{
-			list.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitUnBatttle));
+			rows.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitUnBatttle));
 		}
-		list2.ForEach(delegate(PBViewHero e)
+		heroes.ForEach(delegate(PBViewHero e)
 		{
 			if (!e.IsMainCharacter() && !e.IsInBattleState())
 			{
 				heroDatas.Add(new HeroListItemData(HeroListItemData.Type.Hero, e, -1));
 			}
 		});
-		List<HeroListWapper.SoulTempSortData> list3 = new List<HeroListWapper.SoulTempSortData>();
+		List<HeroListWapper.SoulTempSortData> unsummonableSouls = new List<HeroListWapper.SoulTempSortData>();
 		Dictionary<int, PBSoulFragmentConf> soulDic = LittleEmpire2.App.Game.ConfigureMgr.GetSoulDic();
 		foreach (int current in soulDic.Keys)
 		{
 			PBViewSoulFragment soul = dataSysWarrior.GetSoul(current);
 			PBSoulFragmentConf pBSoulFragmentConf = soulDic[current];
-			int num3 = (soul == null) ? 0 : soul.count;
+			int soulCount = (soul == null) ? 0 : soul.count;
 			// A soul is listed when the player holds fragments or its getType is nonzero; showType
 			// 1 additionally needs fragments.
-			if (num3 != 0 || pBSoulFragmentConf.getType != 0)
+			if (soulCount != 0 || pBSoulFragmentConf.getType != 0)
 			{
-				if (pBSoulFragmentConf.showType != 1 || num3 != 0)
+				if (pBSoulFragmentConf.showType != 1 || soulCount != 0)
 				{
 					int soulGid = pBSoulFragmentConf.recruitHeroId;
-					PBViewHero pBViewHero = list2.Find((PBViewHero hero) => hero.gid == soulGid);
+					PBViewHero pBViewHero = heroes.Find((PBViewHero hero) => hero.gid == soulGid);
 					// Souls whose recruit hero is already in the filtered list are skipped. With a
 					// class filter, a hero that is owned but belongs to another class is not in
 					// that list, so its soul still passes this check and is then dropped by the
@@ -292,10 +292,10 @@ public class HeroListWapper : MonoBehaviour
 						}
 						else if (this.ShowSoul)
 						{
-							list3.Add(new HeroListWapper.SoulTempSortData
+							unsummonableSouls.Add(new HeroListWapper.SoulTempSortData
 							{
 								Conf = pBSoulFragmentConf,
-								Count = num3
+								Count = soulCount
 							});
 						}
 					}
@@ -304,37 +304,37 @@ public class HeroListWapper : MonoBehaviour
 		}
 		if (countUnBattle == 0 && heroDatas.Count != 0)
 		{
-			list.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitUnBatttle));
+			rows.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitUnBatttle));
 		}
 		for (int k = 0; k < heroDatas.Count; k += 2)
 		{
-			HeroListContainerPoolItemData heroListContainerPoolItemData2 = new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.Normal);
+			HeroListContainerPoolItemData reserveRow = new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.Normal);
 			for (int l = k; l < heroDatas.Count && l < k + 2; l++)
 			{
-				heroListContainerPoolItemData2.AddValue(heroDatas[l]);
+				reserveRow.AddValue(heroDatas[l]);
 			}
-			if (heroListContainerPoolItemData2.Values.Count > 0)
+			if (reserveRow.Values.Count > 0)
 			{
-				list.Add(heroListContainerPoolItemData2);
+				rows.Add(reserveRow);
 			}
 		}
-		if (this.ShowSoul && list3.Count > 0)
+		if (this.ShowSoul && unsummonableSouls.Count > 0)
 		{
-			list.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitSummonable));
+			rows.Add(new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.SplitSummonable));
 			// Souls that cannot be summoned yet are ordered by quality, then fragment count, then
 			// gid, all descending.
-			list3.Sort(new CompareChain<HeroListWapper.SoulTempSortData>(true).Add((HeroListWapper.SoulTempSortData data) => data.Conf.quality, false).Add((HeroListWapper.SoulTempSortData data) => data.Count, false).Add((HeroListWapper.SoulTempSortData data) => data.Conf.gid, false));
-			for (int m = 0; m < list3.Count; m += 2)
+			unsummonableSouls.Sort(new CompareChain<HeroListWapper.SoulTempSortData>(true).Add((HeroListWapper.SoulTempSortData data) => data.Conf.quality, false).Add((HeroListWapper.SoulTempSortData data) => data.Count, false).Add((HeroListWapper.SoulTempSortData data) => data.Conf.gid, false));
+			for (int m = 0; m < unsummonableSouls.Count; m += 2)
 			{
-				HeroListContainerPoolItemData heroListContainerPoolItemData3 = new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.Normal);
-				for (int n = m; n < list3.Count && n < m + 2; n++)
+				HeroListContainerPoolItemData soulRow = new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.Normal);
+				for (int n = m; n < unsummonableSouls.Count && n < m + 2; n++)
 				{
-					HeroListItemData value = new HeroListItemData(HeroListItemData.Type.Soul, list3[n].Conf, -1);
-					heroListContainerPoolItemData3.AddValue(value);
+					HeroListItemData value = new HeroListItemData(HeroListItemData.Type.Soul, unsummonableSouls[n].Conf, -1);
+					soulRow.AddValue(value);
 				}
-				if (heroListContainerPoolItemData3.Values.Count > 0)
+				if (soulRow.Values.Count > 0)
 				{
-					list.Add(heroListContainerPoolItemData3);
+					rows.Add(soulRow);
 				}
 			}
 		}
@@ -342,12 +342,11 @@ public class HeroListWapper : MonoBehaviour
 		// start from the previous list's offset or items.
 		this.ScrollHeros.LoopScrollView.ResetPosition();
 		this.ScrollHeros.Clean();
-		this.ScrollHeros.Init(list, delegate(PoolItemObject heroItem, PoolItemData heroData)
+		this.ScrollHeros.Init(rows, delegate(PoolItemObject heroItem, PoolItemData heroData)
 		{
-			HeroListContainerPoolItemData heroListContainerPoolItemData4 = heroData as HeroListContainerPoolItemData;
-			HeroListItemContainer component = heroItem.ItemWidget.GetComponent<HeroListItemContainer>();
-			component.OnDataInitializing(heroListContainerPoolItemData4);
-			component.gameObject.SetActive(true);
+			HeroListItemContainer container = heroItem.ItemWidget.GetComponent<HeroListItemContainer>();
+			container.OnDataInitializing(heroData);
+			container.gameObject.SetActive(true);
 		});
 		// Reposition the table so NGUI lays out the newly created rows.
 		this.TableHeros.repositionNow = true;
@@ -357,48 +356,47 @@ public class HeroListWapper : MonoBehaviour
 	{
 		Debug.Log("---> LoadRunes");
 		this.TableRunes.gameObject.RemoveAllChildren();
-		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
+		DataSysRune dataSysRune = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_RUNE) as DataSysRune;
 		// The quality map is rebuilt first because the sort and the split below both read
 		// GetCurrentQuality.
 		dataSysRune.ReBuildRuneQualityMap();
-		List<PoolItemData> list = new List<PoolItemData>();
-		List<PBHeroRuneConf> list2 = new List<PBHeroRuneConf>();
-		List<PBHeroRuneConf> list3 = new List<PBHeroRuneConf>();
-		// Runes with quality -1 go into list3 and are appended after the runes that have a
-		// quality.
+		List<PoolItemData> rows = new List<PoolItemData>();
+		List<PBHeroRuneConf> runes = new List<PBHeroRuneConf>();
+		List<PBHeroRuneConf> noQualityRunes = new List<PBHeroRuneConf>();
+		// Runes with quality -1 go into noQualityRunes and are appended after the runes that have
+		// a quality.
 		foreach (PBHeroRuneConf current in LittleEmpire2.App.Game.ConfigureMgr.Cfg.heroRuneConf)
 		{
 			if (current.GetCurrentQuality() == -1)
 			{
-				list3.Add(current);
+				noQualityRunes.Add(current);
 			}
 			else
 			{
-				list2.Add(current);
+				runes.Add(current);
 			}
 		}
-		list2.Sort(new CompareChain<PBHeroRuneConf>(false).Add((PBHeroRuneConf item) => item.GetCurrentQuality(), true).Add((PBHeroRuneConf item) => item.gid, true));
-		list3.Sort(new CompareChain<PBHeroRuneConf>(false).Add((PBHeroRuneConf item) => item.GetCurrentQuality(), true).Add((PBHeroRuneConf item) => item.gid, true));
-		list2.AddRange(list3);
+		runes.Sort(new CompareChain<PBHeroRuneConf>(false).Add((PBHeroRuneConf item) => item.GetCurrentQuality(), true).Add((PBHeroRuneConf item) => item.gid, true));
+		noQualityRunes.Sort(new CompareChain<PBHeroRuneConf>(false).Add((PBHeroRuneConf item) => item.GetCurrentQuality(), true).Add((PBHeroRuneConf item) => item.gid, true));
+		runes.AddRange(noQualityRunes);
 		// Rows are added from the end backwards, so the display order is the reverse of the
 		// combined sorted list, one rune per row.
-		int i = list2.Count;
+		int i = runes.Count;
 		while (i > 0)
 		{
 			HeroListContainerPoolItemData heroListContainerPoolItemData = new HeroListContainerPoolItemData(HeroListContainerPoolItemData.Type.Normal);
-			HeroListItemData value = new HeroListItemData(HeroListItemData.Type.Rune, list2[i - 1].gid, -1);
+			HeroListItemData value = new HeroListItemData(HeroListItemData.Type.Rune, runes[i - 1].gid, -1);
 			heroListContainerPoolItemData.AddValue(value);
-			list.Add(heroListContainerPoolItemData);
+			rows.Add(heroListContainerPoolItemData);
 			i--;
 		}
 		this.ScrollRunes.LoopScrollView.ResetPosition();
 		this.ScrollRunes.Clean();
-		this.ScrollRunes.Init(list, delegate(PoolItemObject runeItem, PoolItemData runeData)
+		this.ScrollRunes.Init(rows, delegate(PoolItemObject runeItem, PoolItemData runeData)
 		{
-			HeroListContainerPoolItemData heroListContainerPoolItemData2 = runeData as HeroListContainerPoolItemData;
-			HeroListItemContainer component = runeItem.ItemWidget.GetComponent<HeroListItemContainer>();
-			component.OnDataInitializing(heroListContainerPoolItemData2);
-			component.gameObject.SetActive(true);
+			HeroListItemContainer container = runeItem.ItemWidget.GetComponent<HeroListItemContainer>();
+			container.OnDataInitializing(runeData);
+			container.gameObject.SetActive(true);
 		});
 		this.TableRunes.repositionNow = true;
 	}
@@ -468,14 +466,12 @@ public class HeroListWapper : MonoBehaviour
 		GameObject[] upTabs = this.UpTabs;
 		for (int i = 0; i < upTabs.Length; i++)
 		{
-			GameObject gameObject = upTabs[i];
-			gameObject.SetActive(true);
+			upTabs[i].SetActive(true);
 		}
 		GameObject[] downTabs = this.DownTabs;
 		for (int j = 0; j < downTabs.Length; j++)
 		{
-			GameObject gameObject2 = downTabs[j];
-			gameObject2.SetActive(false);
+			downTabs[j].SetActive(false);
 		}
 		// Tab indices beyond either array still reset all tabs but highlight nothing.
 		if (tab < this.DownTabs.Count<GameObject>())
