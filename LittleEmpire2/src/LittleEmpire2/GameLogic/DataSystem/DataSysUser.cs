@@ -1069,9 +1069,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 {
                     continue;
                 }
-                var index = ViewUser.items.FindIndex(delegate(PBViewItem item2)
+                var index = ViewUser.items.FindIndex(delegate(PBViewItem existing)
                 {
-                    return item2.id == item.id;
+                    return existing.id == item.id;
                 });
                 if (-1 != index)
                 {
