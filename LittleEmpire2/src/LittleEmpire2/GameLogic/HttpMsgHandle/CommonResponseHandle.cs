@@ -66,9 +66,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     return;
                 }
-                // The user data system is taken from slot 14 and used without a null check, so it
-                // has to be registered before any reply arrives.
-                DataSysUser user = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+                // The user data system is used without a null check, so it has to be registered
+                // before any reply arrives.
+                DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
                 if (response.create != null)
                 {
                     user.UpdateCreates(response.create);
@@ -93,7 +93,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         else if (city.level > viewUser.level)
                         {
                             viewUser.level = city.level;
-                            DataSysBuildingCreate buildingCreate = App.Game.DataSysMgr.GetDataSys(100) as DataSysBuildingCreate;
+                            DataSysBuildingCreate buildingCreate = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BUILDINGCREATE) as DataSysBuildingCreate;
                             // Building creation info is rebuilt after a level-up, presumably
                             // because building availability depends on level.
                             buildingCreate.InitBuildingCreateInfo();
@@ -148,15 +148,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 TryParseMailIDs(response);
                 if ((response.notifications != null) && (response.notifications.Count > 0))
                 {
-                    List<PBViewNotification> list = new List<PBViewNotification>();
-                    List<PBViewNotification> list2 = new List<PBViewNotification>();
+                    List<PBViewNotification> shownNotices = new List<PBViewNotification>();
+                    List<PBViewNotification> afterLoginNotices = new List<PBViewNotification>();
                     foreach (PBViewNotification notification in response.notifications)
                     {
                         // Type 2 notices are queued for display after login. Type 0x79 starts an
                         // automatic guide. All other types are shown at once in one dialog.
                         if (notification.type == 2)
                         {
-                            list2.Add(notification);
+                            afterLoginNotices.Add(notification);
                             continue;
                         }
                         if (notification.type == 0x79)
@@ -167,15 +167,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                             handleAutoGuideNotify(guideStr);
                             continue;
                         }
-                        list.Add(notification);
+                        shownNotices.Add(notification);
                     }
-                    if (list.Count > 0)
+                    if (shownNotices.Count > 0)
                     {
-                        ServerNoticeFrame.Instance.ShowDescriptionDialog(list);
+                        ServerNoticeFrame.Instance.ShowDescriptionDialog(shownNotices);
                     }
-                    if (list2.Count > 0)
+                    if (afterLoginNotices.Count > 0)
                     {
-                        ServerNoticeFrame.Instance.SetAfterLoginNotice(list2);
+                        ServerNoticeFrame.Instance.SetAfterLoginNotice(afterLoginNotices);
                     }
                 }
                 if (response.hasActivationCodeSpecified)
@@ -193,16 +193,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         {
                             user.MojoConfs.Clear();
                             user.MojoConfs.AddRange(response.mojoConfs);
-                            List<string> list3 = new List<string>();
+                            List<string> productIds = new List<string>();
                             // Product IDs come only from the first config's prices, joined with
                             // commas. For example, "a", "b" becomes "a,b". An empty config list
                             // would throw.
                             foreach (PBMojoPriceConf conf in response.mojoConfs[0].prices)
                             {
-                                list3.Add(conf.itemId);
+                                productIds.Add(conf.itemId);
                             }
-                            string str = string.Join(",", list3.ToArray());
-                            ChannelDockingManager.Instance.GetProductId(str);
+                            string joinedProductIds = string.Join(",", productIds.ToArray());
+                            ChannelDockingManager.Instance.GetProductId(joinedProductIds);
                             user.ThirdPartyMojoConf = response.thirdPartyMojoConf;
                         }
                     }
@@ -226,8 +226,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (response.offsetInMinuteSpecified)
                 {
                     TimeSpan utcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.UtcNow);
-                    int num = (utcOffset.Hours * 60) + utcOffset.Minutes;
-                    user.offsetInMinute = num - response.offsetInMinute;
+                    int localOffsetMinutes = (utcOffset.Hours * 60) + utcOffset.Minutes;
+                    user.offsetInMinute = localOffsetMinutes - response.offsetInMinute;
                     Debug.Log("--> dataUser.offsetInMinute:" + user.offsetInMinute);
                 }
                 if (response.bossOpenTimeSpecified)
@@ -398,39 +398,38 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         viewUser.newerTaskPattern.Clear();
                         viewUser.newerTaskPattern.AddRange(city.newerTaskPattern);
-                        // Slot 0x10 holds the task data system. The helper data is rebuilt after
-                        // each pattern replacement.
-                        DataSysTaskList list4 = App.Game.DataSysMgr.GetDataSys(0x10) as DataSysTaskList;
-                        list4.BuildServerPartyTaskHelperData();
+                        // The task system's helper data is rebuilt after each pattern replacement.
+                        DataSysTaskList taskList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
+                        taskList.BuildServerPartyTaskHelperData();
                     }
                     if (city.hasNewerTask)
                     {
-                        DataSysTaskList list5 = App.Game.DataSysMgr.GetDataSys(0x10) as DataSysTaskList;
+                        DataSysTaskList taskList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
                         // The view dictionary is rebuilt from scratch. For a duplicate gid, the
                         // later entry wins.
-                        list5.ServerPartyTaskViewDic.Clear();
+                        taskList.ServerPartyTaskViewDic.Clear();
                         foreach (PBViewUserNewerTask task in city.newerTasks)
                         {
-                            list5.ServerPartyTaskViewDic[task.gid] = task;
+                            taskList.ServerPartyTaskViewDic[task.gid] = task;
                         }
-                        list5.RebuildIndicatorData();
+                        taskList.RebuildIndicatorData();
                     }
                     // This and the following block both fire on the same condition. The first one
                     // only hands the attributes to the task system.
                     if (city.userServerAttr != null)
                     {
-                        DataSysTaskList list6 = App.Game.DataSysMgr.GetDataSys(0x10) as DataSysTaskList;
-                        list6.OpenServerAtt = city.userServerAttr;
+                        DataSysTaskList taskList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
+                        taskList.OpenServerAtt = city.userServerAttr;
                     }
                     if (city.userServerAttr != null)
                     {
                         viewUser.userServerAttr = city.userServerAttr;
-                        DataSysTaskList list7 = App.Game.DataSysMgr.GetDataSys(0x10) as DataSysTaskList;
+                        DataSysTaskList taskList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
                         // The end times are absolute seconds: now in seconds plus the remaining
                         // seconds. For example, now 1000 s plus 300 gives 1300. Dividing through a
                         // float loses precision on large millisecond values.
-                        list7.NewerTaskActiveEndTime = (long) (SysUtil.currentTimeMillis() / 1000f) + viewUser.userServerAttr.newerTaskActiveLeftTime;
-                        list7.NewerTaskGotRewardEndTime = (long) (SysUtil.currentTimeMillis() / 1000f) + viewUser.userServerAttr.newerTaskGotRewardLeftTime;
+                        taskList.NewerTaskActiveEndTime = (long) (SysUtil.currentTimeMillis() / 1000f) + viewUser.userServerAttr.newerTaskActiveLeftTime;
+                        taskList.NewerTaskGotRewardEndTime = (long) (SysUtil.currentTimeMillis() / 1000f) + viewUser.userServerAttr.newerTaskGotRewardLeftTime;
                     }
                     if (city.wishShopItems != null)
                     {
@@ -453,8 +452,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     if (city.arena != null)
                     {
                         viewUser.arena = city.arena;
-                        DataSysBattleList list8 = App.Game.DataSysMgr.GetDataSys(0x6a) as DataSysBattleList;
-                        list8.RewardLeftTime = city.arena.rewardLeftTime;
+                        DataSysBattleList battleList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BATTLELIST) as DataSysBattleList;
+                        battleList.RewardLeftTime = city.arena.rewardLeftTime;
                     }
                     if (city.arena != null && city.arena.bestRankSpecified && GooglePlatform.GooglePlusEnabled)
                     {
@@ -492,7 +491,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                             viewUser.army.soldiers.Clear();
                             viewUser.army.soldiers.AddRange(city.army.soldiers);
                         }
-                        DataSysWarrior warrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+                        DataSysWarrior warrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
                         // The warrior system is given the merged army after the key, soldier
                         // levels and soldiers have been applied.
                         warrior.SetArmy(viewUser.army);
@@ -503,7 +502,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     if ((city.inviteUsers != null) && (city.inviteUsers.Count != 0))
                     {
-                        DataSysFriends friends = App.Game.DataSysMgr.GetDataSys(0x69) as DataSysFriends;
+                        DataSysFriends friends = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
                         friends.InviteUsers.Clear();
                         foreach (PBViewUserSimple simple in city.inviteUsers)
                         {
@@ -529,37 +528,37 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     if ((city.friends != null) && (city.friends.Count != 0))
                     {
-                        DataSysFriends friends2 = App.Game.DataSysMgr.GetDataSys(0x69) as DataSysFriends;
-                        friends2.Friends.Clear();
-                        foreach (PBViewUserSimple simple2 in city.friends)
+                        DataSysFriends friends = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
+                        friends.Friends.Clear();
+                        foreach (PBViewUserSimple simple in city.friends)
                         {
-                            FriendInfo info2 = new FriendInfo();
-                            info2.User = simple2;
-                            if (!friends2.Friends.ContainsKey(info2.User.id))
+                            FriendInfo info = new FriendInfo();
+                            info.User = simple;
+                            if (!friends.Friends.ContainsKey(info.User.id))
                             {
-                                friends2.Friends.Add(info2.User.id, info2);
+                                friends.Friends.Add(info.User.id, info);
                             }
                         }
                     }
                     if ((city.friendRelation != null) && (city.friendRelation.Count != 0))
                     {
-                        DataSysFriends friends3 = App.Game.DataSysMgr.GetDataSys(0x69) as DataSysFriends;
+                        DataSysFriends friends = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
                         foreach (PBViewFriendRelation relation in city.friendRelation)
                         {
-                            friends3.UpdateFriendRelation(relation);
+                            friends.UpdateFriendRelation(relation);
                         }
                     }
                     if ((city.gifts != null) && (city.gifts.Count != 0))
                     {
-                        DataSysFriends friends4 = App.Game.DataSysMgr.GetDataSys(0x69) as DataSysFriends;
-                        friends4.PowerList.Clear();
+                        DataSysFriends friends = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
+                        friends.PowerList.Clear();
                         foreach (PBViewFriendGift gift in city.gifts)
                         {
-                            PowerFriendInfo info3 = new PowerFriendInfo();
-                            info3.Gift = gift;
-                            if (!friends4.PowerList.ContainsKey(info3.Gift.friendId))
+                            PowerFriendInfo info = new PowerFriendInfo();
+                            info.Gift = gift;
+                            if (!friends.PowerList.ContainsKey(info.Gift.friendId))
                             {
-                                friends4.PowerList.Add(info3.Gift.friendId, info3);
+                                friends.PowerList.Add(info.Gift.friendId, info);
                             }
                         }
                     }
@@ -598,44 +597,44 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     if ((city.tasks != null) && (city.tasks.Count > 0))
                     {
-                        DataSysTaskList list9 = App.Game.DataSysMgr.GetDataSys(0x10) as DataSysTaskList;
-                        list9.TaskDic.Clear();
-                        foreach (PBViewUserTask task2 in city.tasks)
+                        DataSysTaskList taskList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
+                        taskList.TaskDic.Clear();
+                        foreach (PBViewUserTask task in city.tasks)
                         {
-                            TaskInfo info4 = new TaskInfo();
-                            info4.Task = task2;
-                            info4.TaskType = 1;
+                            TaskInfo info = new TaskInfo();
+                            info.Task = task;
+                            info.TaskType = 1;
                             // Main tasks are type 1 and daily tasks are type 2, keyed by task gid
                             // as a long.
-                            if (!list9.TaskDic.ContainsKey((long) task2.taskGid))
+                            if (!taskList.TaskDic.ContainsKey(task.taskGid))
                             {
-                                list9.TaskDic.Add((long) task2.taskGid, info4);
+                                taskList.TaskDic.Add(task.taskGid, info);
                             }
                         }
                         MainUIFrame.Instance.UpdateMainUIValue();
                         App.Game.EventMgr.SendEvent(new NorGameEvent("UpdateAdvTaskIndicator"));
-                        // Map indicators are refreshed only if frames 0xa8 and 0x11a are open.
-                        if (App.Game.GUIFrameMgr.IsActive(0xa8))
+                        // Map indicators are refreshed only on the map frames that are open.
+                        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BigMapFrame))
                         {
                             BigMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
                         }
-                        if (App.Game.GUIFrameMgr.IsActive(0x11a))
+                        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame))
                         {
                             InstanceMapFrame.Instance.CallWapperFunction("RefreshIndictor", null);
                         }
                     }
                     if ((city.dailytasks != null) && (city.dailytasks.Count > 0))
                     {
-                        DataSysTaskList list10 = App.Game.DataSysMgr.GetDataSys(0x10) as DataSysTaskList;
-                        list10.DailyTaskDic.Clear();
-                        foreach (PBViewUserDailyTask task3 in city.dailytasks)
+                        DataSysTaskList taskList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TASKLIST) as DataSysTaskList;
+                        taskList.DailyTaskDic.Clear();
+                        foreach (PBViewUserDailyTask task in city.dailytasks)
                         {
-                            TaskInfo info5 = new TaskInfo();
-                            info5.DailyTask = task3;
-                            info5.TaskType = 2;
-                            if (!list10.DailyTaskDic.ContainsKey((long) task3.taskGid))
+                            TaskInfo info = new TaskInfo();
+                            info.DailyTask = task;
+                            info.TaskType = 2;
+                            if (!taskList.DailyTaskDic.ContainsKey(task.taskGid))
                             {
-                                list10.DailyTaskDic.Add((long) task3.taskGid, info5);
+                                taskList.DailyTaskDic.Add(task.taskGid, info);
                             }
                         }
                         MainUIFrame.Instance.UpdateMainUIValue();
@@ -662,15 +661,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     if (city.hasPVPRevenge)
                     {
-                        DataSysRevenge item = App.Game.DataSysMgr.GetDataSys(0x12f) as DataSysRevenge;
-                        item.ClearArenaRevengeData();
-                        item.CreateData(city.pvpRevengeList, DataSysRevenge.RevengeBattleType.Arena);
+                        DataSysRevenge revenge = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_REVENGE) as DataSysRevenge;
+                        revenge.ClearArenaRevengeData();
+                        revenge.CreateData(city.pvpRevengeList, DataSysRevenge.RevengeBattleType.Arena);
                     }
                     if (city.hasGrabRevenge)
                     {
-                        DataSysRevenge revenge2 = App.Game.DataSysMgr.GetDataSys(0x12f) as DataSysRevenge;
-                        revenge2.ClearGrabRevengeData();
-                        revenge2.CreateData(city.grabRevengeList, DataSysRevenge.RevengeBattleType.Grab);
+                        DataSysRevenge revenge = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_REVENGE) as DataSysRevenge;
+                        revenge.ClearGrabRevengeData();
+                        revenge.CreateData(city.grabRevengeList, DataSysRevenge.RevengeBattleType.Grab);
                     }
                     if (city.vip != null)
                     {
@@ -683,11 +682,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                             UICommon.ShowToast(mutiText.Replace(oldValue, string.Empty + (city.vip.vipLevel + 1)), 0f);
                         }
                         viewUser.vip = city.vip;
-                        if (App.Game.GUIFrameMgr.IsActive(0xb5))
+                        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BuyDiamondFrame))
                         {
                             BuyDiamondFrame.Instance.Refresh();
                         }
-                        if (App.Game.GUIFrameMgr.IsActive(0xb6))
+                        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BuyDiamond2Frame))
                         {
                             BuyDiamond2Frame.Instance.Refresh();
                         }
@@ -704,7 +703,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         viewUser.buildings.Clear();
                         viewUser.buildings.AddRange(city.buildings);
-                        DataSysBuildings buildings = App.Game.DataSysMgr.GetDataSys(0x65) as DataSysBuildings;
+                        DataSysBuildings buildings = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BUILDINGS) as DataSysBuildings;
                         buildings.BuildList.Clear();
                         // The building list is copied into both the view user and the buildings
                         // system, so the two stay in step.
@@ -714,8 +713,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         viewUser.heroes.Clear();
                         viewUser.heroes.AddRange(city.heroes);
-                        DataSysWarrior warrior2 = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
-                        warrior2.UpdateHeros(viewUser.heroes);
+                        DataSysWarrior warrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
+                        warrior.UpdateHeros(viewUser.heroes);
                     }
                     if (city.hasEquipFragmentSpecified && city.hasEquipFragment)
                     {
@@ -726,22 +725,22 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         viewUser.soulFragments.Clear();
                         viewUser.soulFragments.AddRange(city.soulFragments);
-                        DataSysWarrior warrior3 = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
-                        warrior3.UpdateSouls(viewUser.soulFragments);
+                        DataSysWarrior warrior = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_WARRIOR) as DataSysWarrior;
+                        warrior.UpdateSouls(viewUser.soulFragments);
                     }
                     if (city.hasEquipsSpecified && city.hasEquips)
                     {
                         viewUser.equips.Clear();
                         viewUser.equips.AddRange(city.equips);
-                        DataSysItem item2 = App.Game.DataSysMgr.GetDataSys(0xc9) as DataSysItem;
-                        item2.UpdateEquips(viewUser.equips);
+                        DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSysItem;
+                        dataSysItem.UpdateEquips(viewUser.equips);
                     }
                     if (city.hasGemsSpecified && city.hasGems)
                     {
                         viewUser.gem.Clear();
                         viewUser.gem.AddRange(city.gem);
-                        DataSysItem item3 = App.Game.DataSysMgr.GetDataSys(0xc9) as DataSysItem;
-                        item3.UpdateGems(viewUser.gem);
+                        DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM) as DataSysItem;
+                        dataSysItem.UpdateGems(viewUser.gem);
                     }
                     if (city.hasGemFragmentSpecified && city.hasGemFragment)
                     {
@@ -772,7 +771,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         viewUser.mysteryItem = city.mysteryItem;
                         if (viewUser.mysteryItem.leftMysteryRefreshTimeSpecified)
                         {
-                            DataSysShop shop = App.Game.DataSysMgr.GetDataSys(0x6b) as DataSysShop;
+                            DataSysShop shop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
                             shop.MysteryShopRefreshTime = viewUser.mysteryItem.leftMysteryRefreshTime;
                             shop.NeedRefresh = false;
                             if (viewUser.mysteryItem.isHighlight && viewUser.mysteryItem.isHighlightSpecified)
@@ -784,8 +783,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         }
                         if (viewUser.mysteryItem.dailyMojoRefreshCountSpecified)
                         {
-                            DataSysShop shop2 = App.Game.DataSysMgr.GetDataSys(0x6b) as DataSysShop;
-                            shop2.MysteryDailyRefreshCount = viewUser.mysteryItem.dailyMojoRefreshCount;
+                            DataSysShop shop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
+                            shop.MysteryDailyRefreshCount = viewUser.mysteryItem.dailyMojoRefreshCount;
                         }
                     }
                     if (city.crusadeShop != null)
@@ -793,23 +792,22 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         viewUser.crusadeShop = city.crusadeShop;
                         if (viewUser.crusadeShop.leftRefreshTimeSpecified)
                         {
-                            DataSysShop shop3 = App.Game.DataSysMgr.GetDataSys(0x6b) as DataSysShop;
-                            shop3.GemShopRefreshTime = viewUser.crusadeShop.leftRefreshTime;
-                            shop3.GemShopNeedRefresh = false;
+                            DataSysShop shop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
+                            shop.GemShopRefreshTime = viewUser.crusadeShop.leftRefreshTime;
+                            shop.GemShopNeedRefresh = false;
                         }
                         if (viewUser.crusadeShop.dailyMojoRefreshCountSpecified)
                         {
-                            DataSysShop shop4 = App.Game.DataSysMgr.GetDataSys(0x6b) as DataSysShop;
-                            shop4.CrusadeDailyRefreshCount = viewUser.crusadeShop.dailyMojoRefreshCount;
+                            DataSysShop shop = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
+                            shop.CrusadeDailyRefreshCount = viewUser.crusadeShop.dailyMojoRefreshCount;
                         }
                     }
                     if ((city.userInfo != null) && city.userInfo.renameWaitTimeSpecified)
                     {
                         viewUser.userInfo.renameWaitTime = city.userInfo.renameWaitTime;
-                        DataSysUser user2 = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
                         // The server sends this in milliseconds, and it is stored in seconds. For
                         // example, 90000 becomes 90.
-                        user2.SetNameLeftTime = city.userInfo.renameWaitTime / 1000L;
+                        user.SetNameLeftTime = city.userInfo.renameWaitTime / 1000L;
                     }
                     if (city.hasArtifactSpecified && city.hasArtifact)
                     {
@@ -981,17 +979,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     if (city.instance != null)
                     {
-                        DataSysAdventure advnture = App.Game.DataSysMgr.GetDataSys(0x12d) as DataSysAdventure;
+                        DataSysAdventure advnture = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ADVENTURE) as DataSysAdventure;
                         advnture.UpdateData(city.instance);
                     }
                     if (city.raidInstance != null)
                     {
-                        DataSysEventAdventure adventure2 = App.Game.DataSysMgr.GetDataSys(0x12e) as DataSysEventAdventure;
-                        adventure2.UpdateData(city.raidInstance);
+                        DataSysEventAdventure eventAdventure = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_EVENT_ADVENTURE) as DataSysEventAdventure;
+                        eventAdventure.UpdateData(city.raidInstance);
                     }
                     if (city.userRaidTower != null)
                     {
-                        DataSysTowerRaid raid = App.Game.DataSysMgr.GetDataSys(0x131) as DataSysTowerRaid;
+                        DataSysTowerRaid raid = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_TOWERRAID) as DataSysTowerRaid;
                         raid.UpdateData(city.userRaidTower);
                     }
                     if (city.starChest != null)
@@ -1004,29 +1002,28 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     App.Game.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
                     if ((city.arenaOpps != null) && (city.arenaOpps.Count > 0))
                     {
-                        DataSysBattleList list11 = App.Game.DataSysMgr.GetDataSys(0x6a) as DataSysBattleList;
-                        list11.BattleItemInfos.Clear();
-                        DataSysUser user3 = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+                        DataSysBattleList battleList = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_BATTLELIST) as DataSysBattleList;
+                        battleList.BattleItemInfos.Clear();
                         foreach (PBViewPVPOpponent opponent in city.arenaOpps)
                         {
-                            BattleItemInfo info6 = new BattleItemInfo();
-                            info6.Opponent = opponent;
+                            BattleItemInfo info = new BattleItemInfo();
+                            info.Opponent = opponent;
                             // The player's own entry in the opponent list is marked as self.
-                            if (info6.Opponent.userSimple.id == user3.ViewUser.userInfo.id)
+                            if (info.Opponent.userSimple.id == user.ViewUser.userInfo.id)
                             {
-                                info6.Self = true;
+                                info.Self = true;
                             }
                             else
                             {
-                                info6.Self = false;
+                                info.Self = false;
                             }
-                            if (!list11.BattleItemInfos.ContainsKey(info6.Opponent.userSimple.id))
+                            if (!battleList.BattleItemInfos.ContainsKey(info.Opponent.userSimple.id))
                             {
-                                list11.BattleItemInfos.Add(info6.Opponent.userSimple.id, info6);
+                                battleList.BattleItemInfos.Add(info.Opponent.userSimple.id, info);
                             }
                         }
-                        // Refreshes only when frame 0xa3 is open on tab 0.
-                        if (App.Game.GUIFrameMgr.IsActive(0xa3) && (BattleListFrame.Instance.CurTab == 0))
+                        // Refreshes only when the battle list frame is open on tab 0.
+                        if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleListFrame) && (BattleListFrame.Instance.CurTab == 0))
                         {
                             BattleListFrame.Instance.Refresh();
                         }
