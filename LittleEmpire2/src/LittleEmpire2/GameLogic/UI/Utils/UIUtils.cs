@@ -767,7 +767,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 if (sysUser.ThirdPartyMojoConf == null)
                     App.Game.GUIFrameMgr.Active(GUIFrameID.BuyDiamondFrame);
                 else
-                    App.Game.GUIFrameMgr.Active(182);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BuyDiamond2Frame);
             }
             else
                 UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1113"));
@@ -1132,9 +1132,9 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (DataSysUser.IsEquip(itemGid))
             {
-                // While the hero, bag or 247 frame is open, equipment shows compact equip tips at
-                // level 0 instead of the interaction frame.
-                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame) || App.Game.GUIFrameMgr.IsActive(247))
+                // While the hero, bag or first-buy diamond frame is open, equipment shows compact
+                // equip tips at level 0 instead of the interaction frame.
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.FirstBuyDiamondFrame))
                 {
                     PBViewEquip viewEquip = new PBViewEquip();
                     viewEquip.gid = itemGid;
@@ -1146,7 +1146,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (GlobalTypeExtension.IsEquipFragment((GlobalType)itemGid))
             {
-                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame) || App.Game.GUIFrameMgr.IsActive(247))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.BagFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.FirstBuyDiamondFrame))
                 {
                     PBViewEquip viewEquip = new PBViewEquip();
                     viewEquip.gid = App.Game.ConfigureMgr.GetEquipFragmentConf(itemGid).equipGid;
@@ -1857,9 +1857,9 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 another = another.AddMinutes(sysUser.offsetInMinute);
             }
 
-            string str1240 = dt.ToString("HH:mm");
-            string str1340 = another.ToString("HH:mm");
-            return string.Format(MultilanguageMgr.GetMutiText("text_1240"), str1240, str1340, str1240, str1240, str1240);
+            string noonTime = dt.ToString("HH:mm");
+            string midnightTime = another.ToString("HH:mm");
+            return string.Format(MultilanguageMgr.GetMutiText("text_1240"), noonTime, midnightTime, noonTime, noonTime, noonTime);
         }
         #endregion
 
@@ -1932,21 +1932,21 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 7:
-                    App.Game.GUIFrameMgr.Active(161);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BagFrame);
                     break;
                 case 11:
                     ShowBuyDiamondFrame();
                     break;
                 case 12:
-                    App.Game.GUIFrameMgr.Active(169);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.BistroFrame);
                     break;
                 case 14:
                     break;
                 case 15:
-                    App.Game.GUIFrameMgr.Active(276);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.HeroListFrame);
                     break;
                 case 16:
-                    App.Game.GUIFrameMgr.Active(216);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.EquipFrame);
                     break;
                 case 18:
                     App.Game.GameStateMgr.SwitchTo(GameStateID.ST_LOGIN, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
