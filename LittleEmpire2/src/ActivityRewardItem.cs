@@ -55,10 +55,10 @@ public class ActivityRewardItem : MonoBehaviour
         {
             return;
         }
-        foreach (var obj in Objs.Values)
+        foreach (var rewardObj in Objs.Values)
         {
-            obj.SetActive(false);
-            Destroy(obj);
+            rewardObj.SetActive(false);
+            Destroy(rewardObj);
         }
         Objs.Clear();
     }
