@@ -386,8 +386,8 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 		// Status 0 rejects any placement and shows the error text for that code.
 		if (alliance.allianceSimple.warStatus == 0)
 		{
-			var text = MultilanguageMgr.GetMutiText("error_"+(int)HTTP_GAME_ERRORCODE.ALLIANCE_WAR_MVP_ON);
-			UICommon.ShowToast(text);
+			var errorText = MultilanguageMgr.GetMutiText("error_"+(int)HTTP_GAME_ERRORCODE.ALLIANCE_WAR_MVP_ON);
+			UICommon.ShowToast(errorText);
 			return;
 		}
 
@@ -479,18 +479,18 @@ public class AllianceBattleFormationFrameWrapper : MonoBehaviour
 		var slot = slotObj.GetComponent<AllianceBattleFormationSlot>();
 		slot.MemberId = memberid;
 
-		var obj = slot.ItemObj;
-		if (obj == null)
+		var itemObj = slot.ItemObj;
+		if (itemObj == null)
 		{
-			obj = NGUITools.AddChild(slotObj, this.BattleItem);
-			obj.SetActive(true);
+			itemObj = NGUITools.AddChild(slotObj, this.BattleItem);
+			itemObj.SetActive(true);
 		}
-		slot.ItemObj = obj;
+		slot.ItemObj = itemObj;
 
 		var member = App.Game.DataSysMgr.DataSysUser.GetAllianceMember(memberid);
 		if (member != null)
 		{
-			var memberObj = InitMemberSel(obj, member);
+			var memberObj = InitMemberSel(itemObj, member);
 			memberObj.Index = idx;
 			memberObj.SelectMemberNotify = OnSelectMember;
 		}
