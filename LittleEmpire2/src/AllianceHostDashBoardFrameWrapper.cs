@@ -235,9 +235,9 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
         this.LabDonateTip.text = string.Format(MultilanguageMgr.GetMutiText("text_2182"), App.Game.ConfigureMgr.GetAllianceLvConf(dataUser.ViewUser.alliance.allianceSimple.level).mojoExp * 10 ,App.Game.ConfigureMgr.GetAllianceLvConf(dataUser.ViewUser.alliance.allianceSimple.level).mojoScore *10);
         EventDelegate.Add(this.InputDonate.onChange, () =>
         {
-            int num = 0;
+            int parsedDonate = 0;
             // Non-numeric text only hides the input effect and keeps the previous currentDonate.
-            if (int.TryParse(this.InputDonate.value,out num))
+            if (int.TryParse(this.InputDonate.value,out parsedDonate))
             {
                 this.currentDonate = Convert.ToInt32(this.InputDonate.value);
                 // An amount above today's remaining allowance resets the input and currentDonate
