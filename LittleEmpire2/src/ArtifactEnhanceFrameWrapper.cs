@@ -342,7 +342,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 		// ordering from AutoSelectComparator.
 		source.Sort(new CompareChain<EnhanceItem>(false).Add((EnhanceItem item) => (!item.IsArtifact() || item.Artifact.GetConfType() != 1) ? 1 : 0, false).Add((EnhanceItem item) => (!item.IsArtifact()) ? item.Equip.GetConfQuality() : item.Artifact.GetConfQuality(), false)
 			.Add((EnhanceItem item) => (!item.IsArtifact()) ? item.Equip.gid : item.Artifact.gid, false));
-		int num = 0;
+		int selectedXp = 0;
 		// At most six materials are taken, the same limit as the selection, and picking stops once
 		// CheckToMaxExp reports the max level would be reached so no XP is wasted.
 		for (int i = 0; i < Mathf.Min(source.Count, EnhanceInputSelectionContainter.MaxSelectionCount); i++)
@@ -357,8 +357,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 						break;
 					}
 					selectedIDs.Add(new EnhanceInputSelectionContainter.SelectedEntry(artifact.id));
-					num += artifact.GetAbsorbTotalXP();
-					if (CheckToMaxExp(num))
+					selectedXp += artifact.GetAbsorbTotalXP();
+					if (CheckToMaxExp(selectedXp))
 					{
 						break;
 					}
@@ -369,8 +369,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 					break;
 				}
 				selectedIDs.Add(new EnhanceInputSelectionContainter.SelectedEntry(artifact.id));
-				num += artifact.GetAbsorbTotalXP();
-				if (CheckToMaxExp(num))
+				selectedXp += artifact.GetAbsorbTotalXP();
+				if (CheckToMaxExp(selectedXp))
 				{
 					break;
 				}
@@ -379,7 +379,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 			{
 				break;
 			}
-			if (CheckToMaxExp(num))
+			if (CheckToMaxExp(selectedXp))
 			{
 				break;
 			}
@@ -402,8 +402,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 		int confLevelUpEXP = conf.GetConfLevelUpEXP(conf.GetMaxLevel() - 1);
 		if (confLevelUpEXP > 0)
 		{
-			int num = currentArtifact.GetConfPreviousLevelUpXp() + currentArtifact.xp + xp;
-			if (num >= confLevelUpEXP)
+			int totalXp = currentArtifact.GetConfPreviousLevelUpXp() + currentArtifact.xp + xp;
+			if (totalXp >= confLevelUpEXP)
 			{
 				result = true;
 			}
@@ -537,8 +537,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 		if (!currentArtifact.IsHighestLevel())
 		{
 			DataSysUser dataSysUser = App.Game.DataSysMgr.DataSysUser;
-			int num = dataSysUser.ViewUser.artifacts.Where((PBViewHeroArtifact artifact) => artifact.heroId == 0 && artifact.GetConfType() == 1).Count();
-			if (num > 0)
+			int unwornArtifactCount = dataSysUser.ViewUser.artifacts.Where((PBViewHeroArtifact artifact) => artifact.heroId == 0 && artifact.GetConfType() == 1).Count();
+			if (unwornArtifactCount > 0)
 			{
 				App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactEnhanceSelectionFrame);
 				ArtifactEnhanceSelectionFrame artifactEnhanceSelectionFrame = (ArtifactEnhanceSelectionFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactEnhanceSelectionFrame);
@@ -562,46 +562,46 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 	{
 		// An optional XData component supplies the serialized references; the view components are
 		// added if missing so later code can use them without null checks.
-		XDataArtifactEnhanceFrameWrapper component = GetComponent<XDataArtifactEnhanceFrameWrapper>();
-		if (component != null)
+		XDataArtifactEnhanceFrameWrapper xData = GetComponent<XDataArtifactEnhanceFrameWrapper>();
+		if (xData != null)
 		{
-			base.enabled = component.enabled;
-			EffectLabels = component.EffectLabels;
-			IconSprites = component.IconSprites;
-			TitleLabel = component.TitleLabel;
-			WearerLabel = component.WearerLabel;
-			PassiveSkillLabel = component.PassiveSkillLabel;
-			InfoLabel = component.InfoLabel;
-			XPLabel = component.XPLabel;
-			CashbackLabel = component.CashbackLabel;
-			LevelLabel = component.LevelLabel;
-			LevelLabel1 = component.LevelLabel1;
-			LevelLabel2 = component.LevelLabel2;
-			if (component.IconView != null)
+			base.enabled = xData.enabled;
+			EffectLabels = xData.EffectLabels;
+			IconSprites = xData.IconSprites;
+			TitleLabel = xData.TitleLabel;
+			WearerLabel = xData.WearerLabel;
+			PassiveSkillLabel = xData.PassiveSkillLabel;
+			InfoLabel = xData.InfoLabel;
+			XPLabel = xData.XPLabel;
+			CashbackLabel = xData.CashbackLabel;
+			LevelLabel = xData.LevelLabel;
+			LevelLabel1 = xData.LevelLabel1;
+			LevelLabel2 = xData.LevelLabel2;
+			if (xData.IconView != null)
 			{
-				IconView = component.IconView.gameObject.GetComponent<LotteryItem>();
+				IconView = xData.IconView.gameObject.GetComponent<LotteryItem>();
 				if (IconView == null)
 				{
-					IconView = component.IconView.gameObject.AddComponent<LotteryItem>();
+					IconView = xData.IconView.gameObject.AddComponent<LotteryItem>();
 				}
 			}
-			SelectedIconViews = component.SelectedIconViews;
-			SlotSprites = component.SlotSprites;
-			if (component.EXProgressBar != null)
+			SelectedIconViews = xData.SelectedIconViews;
+			SlotSprites = xData.SlotSprites;
+			if (xData.EXProgressBar != null)
 			{
-				EXProgressBar = component.EXProgressBar.gameObject.GetComponent<ProgressBarView>();
+				EXProgressBar = xData.EXProgressBar.gameObject.GetComponent<ProgressBarView>();
 				if (EXProgressBar == null)
 				{
-					EXProgressBar = component.EXProgressBar.gameObject.AddComponent<ProgressBarView>();
+					EXProgressBar = xData.EXProgressBar.gameObject.AddComponent<ProgressBarView>();
 				}
 			}
-			EnhanceButton = component.EnhanceButton;
-			AnimationLabelObj = component.AnimationLabelObj;
-			ArtifactAtlas = component.ArtifactAtlas;
-			EquipAtlas = component.EquipAtlas;
-			enhanceParticle = component.enhanceParticle;
-			UpgradeLv = component.UpgradeLv;
-			XPProgressLabel = component.XPProgressLabel;
+			EnhanceButton = xData.EnhanceButton;
+			AnimationLabelObj = xData.AnimationLabelObj;
+			ArtifactAtlas = xData.ArtifactAtlas;
+			EquipAtlas = xData.EquipAtlas;
+			enhanceParticle = xData.enhanceParticle;
+			UpgradeLv = xData.UpgradeLv;
+			XPProgressLabel = xData.XPProgressLabel;
 		}
 	}
 }
