@@ -133,13 +133,13 @@ public class ArtifactSingleListWrapper : MonoBehaviour {
 
     private void Awake()
     {
-        XDataArtifactSingleListWrapper component = this.GetComponent<XDataArtifactSingleListWrapper>();
-        if (component != null)
+        XDataArtifactSingleListWrapper xData = this.GetComponent<XDataArtifactSingleListWrapper>();
+        if (xData != null)
         {
-            this.enabled = component.enabled;
-            this.TabList = component.TabList;
-            this.OnlyOneTab = component.OnlyOneTab;
-            this.ArtifactItem = component.ArtifactItem;
+            this.enabled = xData.enabled;
+            this.TabList = xData.TabList;
+            this.OnlyOneTab = xData.OnlyOneTab;
+            this.ArtifactItem = xData.ArtifactItem;
         }
     }
 }
