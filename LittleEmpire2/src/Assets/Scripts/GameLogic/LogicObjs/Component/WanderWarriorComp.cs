@@ -25,11 +25,11 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         {
             if (OwnerGo == null || Owner.LogicObjStateMgr.currentState == null
                 || Owner.LogicObjStateMgr.currentState.ID != LogicObjStateID.AST_IDLE) return;
-            Transform transform = OwnerGo.transform;
+            Transform ownerTransform = OwnerGo.transform;
             if (!started)
             {
                 started = true;
-                home = transform.position;
+                home = ownerTransform.position;
                 target = home;
             }
             if (rest > 0)
@@ -37,16 +37,16 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
                 rest -= Time.deltaTime;
                 return;
             }
-            Vector3 toTarget = target - transform.position;
+            Vector3 toTarget = target - ownerTransform.position;
             float step = Speed * Time.deltaTime;
             if (toTarget.magnitude <= step)
             {
-                transform.position = target;
+                ownerTransform.position = target;
                 target = home + new Vector3(Random.Range(-Radius, Radius), 0, Random.Range(-Radius, Radius));
                 rest = Random.Range(1f, 3f);
                 return;
             }
-            transform.position += toTarget.normalized * step;
+            ownerTransform.position += toTarget.normalized * step;
         }
     }
 }
