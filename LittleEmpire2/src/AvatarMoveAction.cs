@@ -36,10 +36,9 @@ public class AvatarMoveAction : HomeAvatarAction
 
     private void RandomMove()
     {
-        var obj = heroModle;
         //随机夹角角度
         float hypotenuse = 0;
-        var p = new Vector2(obj.transform.localPosition.x, obj.transform.localPosition.z);
+        var p = new Vector2(heroModle.transform.localPosition.x, heroModle.transform.localPosition.z);
         var angleBR = HomeOperationMgr.SignedAngleBetween(Vector2.up, AI.corBr - p, true);
         var angleTR = HomeOperationMgr.SignedAngleBetween(Vector2.up, AI.corTr - p, true);
         var angleTL = HomeOperationMgr.SignedAngleBetween(Vector2.up, AI.corTl - p, true);
@@ -48,7 +47,7 @@ public class AvatarMoveAction : HomeAvatarAction
         while (hypotenuse < 2)
         {
             realAngle = UnityEngine.Random.Range(0, (int)360);
-            obj.transform.eulerAngles = new Vector3(0, realAngle, 0);
+            heroModle.transform.eulerAngles = new Vector3(0, realAngle, 0);
             // The corner angles split the circle into four sectors; each one divides the distance
             // to its edge by the cosine of the heading from that edge's normal.
             if (0 <= realAngle && realAngle < angleBL)
@@ -97,7 +96,7 @@ public class AvatarMoveAction : HomeAvatarAction
         }
 
         heroTweenPos.enabled = true;
-        heroTweenPos.from = obj.transform.localPosition;
+        heroTweenPos.from = heroModle.transform.localPosition;
         heroTweenPos.to = new Vector3(p.x, 0, p.y);
         // Duration is set after the reset, so the tween runs over the new time.
         heroTweenPos.ResetToBeginning();
