@@ -59,14 +59,14 @@ public class Battle1V1FrameWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// Waits 1.5 seconds before clearing logic objects of types 300 and 302, leaving them in place
+    /// Waits 1.5 seconds before clearing the warriors and temporary warriors, leaving them in place
     /// while the screen opens.
     /// </summary>
     private IEnumerator destroyWarriorInBattle()
     {
         yield return new WaitForSeconds(1.5f);
-        App.Game.LogicSceneMgr.DestroyLogicObjsByType(300);
-        App.Game.LogicSceneMgr.DestroyLogicObjsByType(302);
+        App.Game.LogicSceneMgr.DestroyLogicObjsByType(LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.OT_WARRIOR);
+        App.Game.LogicSceneMgr.DestroyLogicObjsByType(LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.OT_TEMP_WARRIOR);
     }
 
     /// <summary>
@@ -84,8 +84,8 @@ public class Battle1V1FrameWrapper : MonoBehaviour
         {
             for (int i = 0; i < crusade.fightedHeros.Count; i += 3)
             {
-                int hero2 = crusade.fightedHeros[i];
-                if (hero.gid == hero2)
+                int heroGid = crusade.fightedHeros[i];
+                if (hero.gid == heroGid)
                 {
                     selectIndex = i / 3;
                     break;
@@ -98,8 +98,8 @@ public class Battle1V1FrameWrapper : MonoBehaviour
         {
             for (int j = 0; j < crusade.fightedHeros.Count; j += 3)
             {
-                int hero3 = crusade.fightedHeros[j];
-                if (!crusade.deadHeros.Contains(hero3))
+                int heroGid = crusade.fightedHeros[j];
+                if (!crusade.deadHeros.Contains(heroGid))
                 {
                     selectIndex = j / 3;
                     break;
@@ -108,8 +108,8 @@ public class Battle1V1FrameWrapper : MonoBehaviour
         }
         for (int k = 0; k < crusade.fightedHeros.Count; k += 3)
         {
-            int hero4 = crusade.fightedHeros[k];
-            view.PBViewHero viewHeroByGid = sysUser.GetViewHeroByGid(hero4);
+            int heroGid = crusade.fightedHeros[k];
+            view.PBViewHero viewHeroByGid = sysUser.GetViewHeroByGid(heroGid);
             // A gid with no view hero gets a hidden icon, so leftIcons positions stay in step
             // with the i / 3 indexes that SelectLeftHero uses.
             if (viewHeroByGid == null)
@@ -119,27 +119,27 @@ public class Battle1V1FrameWrapper : MonoBehaviour
                 leftIcons.Add(placeholder);
                 continue;
             }
-            int num = k / 3;
-            bool isDead = crusade.deadHeros.Contains(hero4);
-            GameObject gameObject = NGUITools.AddChild(LeftGrid, HeroItem);
-            gameObject.SetActive(value: true);
-            gameObject.transform.localScale = new Vector3(0.9f, 0.9f, 0.9f);
-            leftIcons.Add(gameObject);
-            FightHeroItem fh = gameObject.GetComponent<FightHeroItem>();
+            int heroIndex = k / 3;
+            bool isDead = crusade.deadHeros.Contains(heroGid);
+            GameObject heroIcon = NGUITools.AddChild(LeftGrid, HeroItem);
+            heroIcon.SetActive(value: true);
+            heroIcon.transform.localScale = new Vector3(0.9f, 0.9f, 0.9f);
+            leftIcons.Add(heroIcon);
+            FightHeroItem fh = heroIcon.GetComponent<FightHeroItem>();
             fh.RefreshCrusadeLeft(viewHeroByGid);
             fh.SelectedMask.SetActive(value: false);
             if (isDead)
             {
-                if (lastDead.FindIndex((Pair<int, bool> e) => e.First == hero4 && e.Second) != -1)
+                if (lastDead.FindIndex((Pair<int, bool> e) => e.First == heroGid && e.Second) != -1)
                 {
-                    base.StartCoroutine(ShowDeadLater(fh, gameObject));
+                    base.StartCoroutine(ShowDeadLater(fh, heroIcon));
                 }
                 else
                 {
                     fh.SetDead();
                 }
             }
-            else if (selectIndex == num)
+            else if (selectIndex == heroIndex)
             {
                 SelectLeftHero(viewHeroByGid);
             }
@@ -154,18 +154,18 @@ public class Battle1V1FrameWrapper : MonoBehaviour
 
     private void InitBuffIcon()
     {
-        SkillItem component = BuffIcon.GetComponent<SkillItem>();
+        SkillItem buffItem = BuffIcon.GetComponent<SkillItem>();
         Pair<int, int> crusadeBuff = App.Game.DataSysMgr.DataSysUser.GetCrusadeBuff();
-        component.InitItem(new SkillItemData(crusadeBuff.First, false, 0));
+        buffItem.InitItem(new SkillItemData(crusadeBuff.First, false, 0));
     }
 
     /// <summary>
-    /// Opens frame 203 and redraws the buff icon when that frame closes, so a newly picked buff
-    /// shows up here.
+    /// Opens the crusade buff select frame and redraws the buff icon when that frame closes, so a
+    /// newly picked buff shows up here.
     /// </summary>
     public void OnBuffClick()
     {
-        App.Game.GUIFrameMgr.Active(203);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeBuffSelectFrame);
         LittleEmpire2.GameLogic.UI.CrusadeBuffSelectFrame.Instance.OnClose = InitBuffIcon;
     }
 
@@ -175,11 +175,11 @@ public class Battle1V1FrameWrapper : MonoBehaviour
         List<VALRORIO.Data.WarriorInfo> allRightWarriors = dataSysPlayback.GetAllRightWarriors();
         for (int i = 0; i < allRightWarriors.Count; i++)
         {
-            GameObject gameObject = NGUITools.AddChild(RightGrid, HeroItem);
-            gameObject.transform.localScale = new Vector3(0.9f, 0.9f, 0.9f);
-            gameObject.SetActive(value: true);
-            rightIcons.Add(gameObject);
-            FightHeroItem fh = gameObject.GetComponent<FightHeroItem>();
+            GameObject heroIcon = NGUITools.AddChild(RightGrid, HeroItem);
+            heroIcon.transform.localScale = new Vector3(0.9f, 0.9f, 0.9f);
+            heroIcon.SetActive(value: true);
+            rightIcons.Add(heroIcon);
+            FightHeroItem fh = heroIcon.GetComponent<FightHeroItem>();
             VALRORIO.Data.WarriorInfo hero = allRightWarriors[i];
             GetRightHeroInfo(hero, out var hp, out var energy, out var quality, out var name, out var sex, out var power);
             fh.RefreshRight(hero.Type, hero.level, hp, energy, (int)power, sex, quality, hero.config.upgrade);
@@ -189,7 +189,7 @@ public class Battle1V1FrameWrapper : MonoBehaviour
             {
                 if (lastDead.FindIndex((Pair<int, bool> e) => e.First == hero.Type && !e.Second) != -1)
                 {
-                    base.StartCoroutine(ShowDeadLater(fh, gameObject));
+                    base.StartCoroutine(ShowDeadLater(fh, heroIcon));
                 }
                 else
                 {
@@ -260,19 +260,19 @@ public class Battle1V1FrameWrapper : MonoBehaviour
         new HeroModuleUIItem(herogid, sex, parent.transform, delegate (GameObject go)
         {
             go.transform.localPosition = Vector3.zero;
-            float num = 1f;
+            float scaleFactor = 1f;
             // These two heroes are drawn at 0.85 of the base scale of 200, which gives 170, and
             // hero 20000009 is also moved 40 units to the right.
             if (herogid == 20000009)
             {
-                num = 0.85f;
+                scaleFactor = 0.85f;
                 go.transform.localPosition = new Vector3(40f, 0f, 0f);
             }
             else if (herogid == 20000005)
             {
-                num = 0.85f;
+                scaleFactor = 0.85f;
             }
-            go.transform.localScale = Vector3.one * 200f * num;
+            go.transform.localScale = Vector3.one * 200f * scaleFactor;
             go.AddComponent<RenderQueueController>();
             if (left)
             {
@@ -323,15 +323,15 @@ public class Battle1V1FrameWrapper : MonoBehaviour
         view.PBViewCrusade crusade = sysUser.ViewUser.crusade;
         // When the gid is missing, FindIndex gives -1, and -1 / 3 truncates to 0, so the check
         // below never fails and an unknown hero lands on index 0.
-        int num = crusade.fightedHeros.FindIndex((int e) => e == hero.gid);
-        num /= 3;
-        if (num != -1)
+        int heroIndex = crusade.fightedHeros.FindIndex((int e) => e == hero.gid);
+        heroIndex /= 3;
+        if (heroIndex != -1)
         {
             LeftModel.RemoveAllChildren();
             PutHeroToRoot(hero.gid, hero.GetSex(), LeftModel, left: true);
             leftIcons[selectIndex].GetComponent<FightHeroItem>().SelectedMask.SetActive(value: false);
-            leftIcons[num].GetComponent<FightHeroItem>().SelectedMask.SetActive(value: true);
-            selectIndex = num;
+            leftIcons[heroIndex].GetComponent<FightHeroItem>().SelectedMask.SetActive(value: true);
+            selectIndex = heroIndex;
         }
         // The name, colour and stored selection are updated whether or not the hero was found.
         LeftNameLabel.text = hero.GetName() + ((hero.upgrade != 0) ? (" + " + hero.upgrade.ToString()) : string.Empty);
@@ -345,22 +345,22 @@ public class Battle1V1FrameWrapper : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        XDataBattle1V1FrameWrapper component = GetComponent<XDataBattle1V1FrameWrapper>();
-        if (component != null)
+        XDataBattle1V1FrameWrapper xData = GetComponent<XDataBattle1V1FrameWrapper>();
+        if (xData != null)
         {
-            this.enabled = component.enabled;
-            LeftNameLabel = component.LeftNameLabel;
-            RightNameLabel = component.RightNameLabel;
-            DeadAnime = component.DeadAnime;
-            LeftModel = component.LeftModel;
-            RightModel = component.RightModel;
-            PKButton = component.PKButton;
-            BackObj = component.BackObj;
-            LeftGrid = component.LeftGrid;
-            RightGrid = component.RightGrid;
-            HeroItem = component.HeroItem;
-            RuleObj = component.RuleObj;
-            BuffIcon = component.BuffIcon;
+            this.enabled = xData.enabled;
+            LeftNameLabel = xData.LeftNameLabel;
+            RightNameLabel = xData.RightNameLabel;
+            DeadAnime = xData.DeadAnime;
+            LeftModel = xData.LeftModel;
+            RightModel = xData.RightModel;
+            PKButton = xData.PKButton;
+            BackObj = xData.BackObj;
+            LeftGrid = xData.LeftGrid;
+            RightGrid = xData.RightGrid;
+            HeroItem = xData.HeroItem;
+            RuleObj = xData.RuleObj;
+            BuffIcon = xData.BuffIcon;
         }
     }
 }
