@@ -168,14 +168,14 @@ public class BattleListFrameWrapper : MonoBehaviour
 
     private void AddTopItem(TopListItemInfo Info)
     {
-        GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(TopItem);
-        gameObject.SetActive(value: true);
-        gameObject.transform.parent = TopGrid.transform;
-        gameObject.transform.localPosition = Vector3.zero;
-        gameObject.transform.localScale = Vector3.one;
+        GameObject topItem = UnityEngine.Object.Instantiate<GameObject>(TopItem);
+        topItem.SetActive(value: true);
+        topItem.transform.parent = TopGrid.transform;
+        topItem.transform.localPosition = Vector3.zero;
+        topItem.transform.localScale = Vector3.one;
         // RequireReceiver logs an error when the prefab has no InitTopItemInfo handler.
-        gameObject.SendMessage("InitTopItemInfo", Info, SendMessageOptions.RequireReceiver);
-        TopObjs.Add(Info, gameObject);
+        topItem.SendMessage("InitTopItemInfo", Info, SendMessageOptions.RequireReceiver);
+        TopObjs.Add(Info, topItem);
     }
 
     private void ResetTopItem()
@@ -188,13 +188,13 @@ public class BattleListFrameWrapper : MonoBehaviour
 
     private void AddBattleItem(BattleItemInfo Info)
     {
-        GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(BattleItemObj);
-        gameObject.SetActive(value: true);
-        gameObject.transform.parent = Grid.transform;
-        gameObject.transform.localPosition = Vector3.zero;
-        gameObject.transform.localScale = Vector3.one;
-        gameObject.SendMessage("InitBattleItemInfo", Info, SendMessageOptions.RequireReceiver);
-        Objs.Add(Info, gameObject);
+        GameObject battleItem = UnityEngine.Object.Instantiate<GameObject>(BattleItemObj);
+        battleItem.SetActive(value: true);
+        battleItem.transform.parent = Grid.transform;
+        battleItem.transform.localPosition = Vector3.zero;
+        battleItem.transform.localScale = Vector3.one;
+        battleItem.SendMessage("InitBattleItemInfo", Info, SendMessageOptions.RequireReceiver);
+        Objs.Add(Info, battleItem);
         // The player's own entry also fills in the score, rank, power and MyIndex on the frame.
         if (Info.Self)
         {
@@ -235,27 +235,27 @@ public class BattleListFrameWrapper : MonoBehaviour
 
     private void Awake()
     {
-        XDataBattleListFrameWrapper component = GetComponent<XDataBattleListFrameWrapper>();
-        if (component != null)
+        XDataBattleListFrameWrapper xData = GetComponent<XDataBattleListFrameWrapper>();
+        if (xData != null)
         {
-            this.enabled = component.enabled;
-            RewardTime = component.RewardTime;
-            Score = component.Score;
-            No = component.No;
-            Cost = component.Cost;
-            Grid = component.Grid;
-            BattleItemObj = component.BattleItemObj;
-            TopGrid = component.TopGrid;
-            TopItem = component.TopItem;
-            // Takes over the XData component's shop dictionary as well, so both share the same
+            this.enabled = xData.enabled;
+            RewardTime = xData.RewardTime;
+            Score = xData.Score;
+            No = xData.No;
+            Cost = xData.Cost;
+            Grid = xData.Grid;
+            BattleItemObj = xData.BattleItemObj;
+            TopGrid = xData.TopGrid;
+            TopItem = xData.TopItem;
+            // Takes over the XData xData's shop dictionary as well, so both share the same
             // instance.
-            shopObjs = component.shopObjs;
-            GridBattleShop = component.GridBattleShop;
-            BattleShopItemGO = component.BattleShopItemGO;
-            RefreshNeedGem = component.RefreshNeedGem;
-            Power = component.Power;
-            RefreshBtn = component.RefreshBtn;
-            MysteriousShop = component.MysteriousShop;
+            shopObjs = xData.shopObjs;
+            GridBattleShop = xData.GridBattleShop;
+            BattleShopItemGO = xData.BattleShopItemGO;
+            RefreshNeedGem = xData.RefreshNeedGem;
+            Power = xData.Power;
+            RefreshBtn = xData.RefreshBtn;
+            MysteriousShop = xData.MysteriousShop;
         }
     }
 }
