@@ -36,23 +36,23 @@ public class BattleMainFrameWapper : MonoBehaviour
     private void PopOneSkillNameToShow(Queue<SkillNameData> queue, Dictionary<int, SkillShowFlyItem> nameDic, GameObject cloneItem, int leftRight)
     {
         SkillNameData data = queue.Dequeue();  
-        GameObject obj = UnityEngine.Object.Instantiate(cloneItem) as GameObject;
+        GameObject nameItem = UnityEngine.Object.Instantiate(cloneItem) as GameObject;
         if( leftRight == 1 )
         {
-            obj.transform.parent = SkillNameParentLeft.transform;
+            nameItem.transform.parent = SkillNameParentLeft.transform;
         }
         else if( leftRight == 2 )
         {
-            obj.transform.parent = SkillNameParentRight.transform;
+            nameItem.transform.parent = SkillNameParentRight.transform;
         }
         else
         {
-            obj.transform.parent = SkillNameParent.transform;
+            nameItem.transform.parent = SkillNameParent.transform;
         }
-        obj.transform.localPosition = Vector3.zero;
-        obj.transform.localScale = Vector3.one;
-        obj.SetActive(true);
-        SkillShowFlyItem flyItem = obj.AddComponent<SkillShowFlyItem>();
+        nameItem.transform.localPosition = Vector3.zero;
+        nameItem.transform.localScale = Vector3.one;
+        nameItem.SetActive(true);
+        SkillShowFlyItem flyItem = nameItem.AddComponent<SkillShowFlyItem>();
         flyItem.StartMove(data.HeroIcon, data.SkillName,data.leftRight);
         nameDic.Add(flyItem.GetInstanceID(), flyItem);            
     }
@@ -588,20 +588,20 @@ public class BattleMainFrameWapper : MonoBehaviour
     /// <param name="speed">速度 0:1 1：x2</param>
     public void ChangeSpeedUpText(int speed)
     {
-        string text = string.Empty;
+        string speedUpText = string.Empty;
         if (speed == 1)
         {
-            text = MultilanguageMgr.GetMutiText("text_70");
-            SpeedUpLabel.text = text;
-            (SpeedUpLabel.gameObject.transform.GetChild(0)).GetComponent<UILabel>().text = text;
+            speedUpText = MultilanguageMgr.GetMutiText("text_70");
+            SpeedUpLabel.text = speedUpText;
+            (SpeedUpLabel.gameObject.transform.GetChild(0)).GetComponent<UILabel>().text = speedUpText;
         }
         else
         {
             // Any value other than 1 is halved for the multiplier text. For example, 4 shows as
             // x2, and 2 shows as x1.
-            text = MultilanguageMgr.GetMutiText("text_70") + "x" + (speed / 2).ToString();
-            SpeedUpLabel.text = text;
-            (SpeedUpLabel.gameObject.transform.GetChild(0)).GetComponent<UILabel>().text = text;
+            speedUpText = MultilanguageMgr.GetMutiText("text_70") + "x" + (speed / 2).ToString();
+            SpeedUpLabel.text = speedUpText;
+            (SpeedUpLabel.gameObject.transform.GetChild(0)).GetComponent<UILabel>().text = speedUpText;
         }
     }
 
@@ -727,11 +727,11 @@ public class BattleMainFrameWapper : MonoBehaviour
         int startIndex = currentPage * MAX_WARRIORS_PER_LINE;
         int index = 0;
         List<long> carryList = BattleMainFrame.CurrentPrepareBattleHeros();
-        int num = carryList.Count;
+        int carryCount = carryList.Count;
         DataSysWarrior warriorData = App.Game.DataSysMgr.GetDataSys(DataSysType.WARRIOR) as DataSysWarrior;
         // index and i always move together, so slot index in WarriorObjects shows the hero at
         // startIndex + index in carryList. At most one page's width of slots is filled.
-        for (int i = startIndex; i < num && index < MAX_WARRIORS_PER_LINE; index++, i++)
+        for (int i = startIndex; i < carryCount && index < MAX_WARRIORS_PER_LINE; index++, i++)
         {
             WarriorObjects[index].SetActive(true);
             WarriorItem item = WarriorObjects[index].GetComponent<WarriorItem>();
@@ -877,9 +877,9 @@ public class BattleMainFrameWapper : MonoBehaviour
         BattleMainFrame.InitCarryedWarroirDic(true);
 
         List<LogicObj> ls = App.Game.LogicSceneMgr.GetLogicObjsByType((int)LogicObjType.HeroArmy);
-        foreach (LogicObj obj in ls)
+        foreach (LogicObj heroArmyObj in ls)
         {
-            CharacterDataComp comp = obj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
+            CharacterDataComp comp = heroArmyObj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 
             if (comp != null && comp.isLeftSide)
             {
@@ -1152,9 +1152,9 @@ public class BattleMainFrameWapper : MonoBehaviour
 
     public void StopAllAlphaTween()
     {
-        foreach (GameObject obj in WarriorObjects)
+        foreach (GameObject warriorObj in WarriorObjects)
         {
-            TweenAlpha ta = obj.GetComponentInChildren<TweenAlpha>();
+            TweenAlpha ta = warriorObj.GetComponentInChildren<TweenAlpha>();
             if (null != ta)
             {
                 ta.alpha = 1.0f;
@@ -1262,8 +1262,8 @@ public class BattleMainFrameWapper : MonoBehaviour
         {
             if (killAnimeQueue.Count > 0)
             {
-                GameObject obj = killAnimeQueue.Dequeue();
-                obj.SetActive(true);
+                GameObject killAnime = killAnimeQueue.Dequeue();
+                killAnime.SetActive(true);
             }
             yield return null;
         }
