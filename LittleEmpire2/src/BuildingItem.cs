@@ -70,11 +70,11 @@ public class BuildingItem : MonoBehaviour
             image.atlas = grayAtlas;
             image.spriteName = Info.IconId;
             LockLabel.SetActive(true);
-            string text = MultilanguageMgr.GetMutiText("text_192");
+            string lockText = MultilanguageMgr.GetMutiText("text_192");
             // NeedUserLevel is stored zero-based, so it is shown plus one; a stored 9 displays as
             // level 10.
-            text = text.Replace("{0}", (Info.NeedUserLevel + 1).ToString());
-            LockLabel.GetComponent<UILabel>().text = text;
+            lockText = lockText.Replace("{0}", (Info.NeedUserLevel + 1).ToString());
+            LockLabel.GetComponent<UILabel>().text = lockText;
             CountLabel.SetActive(false);
             GoldLabel.SetActive(false);
             TimeLabel.SetActive(false);
@@ -151,8 +151,8 @@ public class BuildingItem : MonoBehaviour
                     if (Info.NextLvMoreCount == -1)
                     {
                         LockLabel.SetActive(true);
-                        var text = MultilanguageMgr.GetMutiText("text_523");
-                        LockLabel.GetComponent<UILabel>().text = text;
+                        var lockText = MultilanguageMgr.GetMutiText("text_523");
+                        LockLabel.GetComponent<UILabel>().text = lockText;
 
                         CountLabel.SetActive(false);
                         GoldLabel.SetActive(false);
@@ -164,9 +164,9 @@ public class BuildingItem : MonoBehaviour
                     else
                     {
                         LockLabel.SetActive(true);
-                        var text = MultilanguageMgr.GetMutiText("text_1123");
-                        text = text.Replace("{0}", (Info.NextLvMoreCount+1).ToString());
-                        LockLabel.GetComponent<UILabel>().text = text;
+                        var lockText = MultilanguageMgr.GetMutiText("text_1123");
+                        lockText = lockText.Replace("{0}", (Info.NextLvMoreCount+1).ToString());
+                        LockLabel.GetComponent<UILabel>().text = lockText;
 
                         CountLabel.SetActive(false);
                         GoldLabel.SetActive(false);
