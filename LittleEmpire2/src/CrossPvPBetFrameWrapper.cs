@@ -66,7 +66,7 @@ public class CrossPvPBetFrameWrapper:MonoBehaviour
 	/// </summary>
 	private void onInputChange(bool left, int limit)
 	{
-	    int num = 0;
+	    int betNum = 0;
 		UIInput input = LeftBetInput; 
 		if (!left)
 		{
@@ -76,32 +76,32 @@ public class CrossPvPBetFrameWrapper:MonoBehaviour
 		// Text that does not parse leaves the input and the stored bet amount unchanged.
 		if (int.TryParse(input.value, out val))
         {
-            num = System.Convert.ToInt32(input.value);
-            if (num > limit)
+            betNum = System.Convert.ToInt32(input.value);
+            if (betNum > limit)
             {
                 input.value = limit.ToString();
-                num = limit;
+                betNum = limit;
                 if (left)
                 {
-                    leftBetNum = num;
+                    leftBetNum = betNum;
                 }
                 else
                 {
-                    rightBetNum = num;
+                    rightBetNum = betNum;
                 }
                 LittleEmpire2.GameLogic.UI.UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2452"), 0);
             }
-            else if (num <= 0)
+            else if (betNum <= 0)
             {
                 input.value = string.Empty;
             }
             else if (left)
             {
-                leftBetNum = num;
+                leftBetNum = betNum;
             }
             else
             {
-                rightBetNum = num;
+                rightBetNum = betNum;
             }
         }
 	}
