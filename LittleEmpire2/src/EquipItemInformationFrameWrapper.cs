@@ -113,7 +113,7 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
 			objAttInfo.transform.localPosition = Vector3.zero;
 			objAttInfo.transform.localScale = Vector3.one;
 			//属性名称
-            var conf1 = App.Game.ConfigureMgr.GetAttributeConf(conf.attrList[i].attrType);
+            var attrConf = App.Game.ConfigureMgr.GetAttributeConf(conf.attrList[i].attrType);
 			//属性值
             var attValueTemp = viewEquip.GetEquipConfAttrTypeValue(conf.attrList[i].attrType);
 
@@ -125,8 +125,8 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
 				attValueTemp = attValueTemp1 + attValueTemp;
 				starList.Remove(conf.attrList[i].attrType);
 			}
-			objAttInfo.GetComponent<UILabel>().text = MultilanguageMgr.GetMutiText(conf1.nameId);
-            objAttInfo.transform.GetChild(0).GetComponent<UILabel>().text = " + " + conf1.GetAblityValueStr(attValueTemp).ToString();
+			objAttInfo.GetComponent<UILabel>().text = MultilanguageMgr.GetMutiText(attrConf.nameId);
+            objAttInfo.transform.GetChild(0).GetComponent<UILabel>().text = " + " + attrConf.GetAblityValueStr(attValueTemp).ToString();
 		}
 
 		for (int i = 0; i < starList.Count; i++)
@@ -138,11 +138,11 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
 			objAttInfo.transform.localPosition = Vector3.zero;
 			objAttInfo.transform.localScale = Vector3.one;
 			//属性名称
-            var conf1 = App.Game.ConfigureMgr.GetAttributeConf(starList[i]);
+            var attrConf = App.Game.ConfigureMgr.GetAttributeConf(starList[i]);
 			//属性值
 			var attValueTemp1 = viewEquip.GetStarConfAttrTypeValue(starList[i]);
-			objAttInfo.GetComponent<UILabel>().text = MultilanguageMgr.GetMutiText(conf1.nameId);
-            objAttInfo.transform.GetChild(0).GetComponent<UILabel>().text = " + " + conf1.GetAblityValueStr(attValueTemp1).ToString();
+			objAttInfo.GetComponent<UILabel>().text = MultilanguageMgr.GetMutiText(attrConf.nameId);
+            objAttInfo.transform.GetChild(0).GetComponent<UILabel>().text = " + " + attrConf.GetAblityValueStr(attValueTemp1).ToString();
 		}
 		
 		AttGrid.ForceReposition();
@@ -155,7 +155,7 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
 		ScrollPanel.GetComponent<UIScrollView>().enabled = suit;
         if (suit)
         {
-            config.PBEquipSuitConf conf2 = App.Game.ConfigureMgr.GetEquipSuitConf(conf.suitId);
+            config.PBEquipSuitConf suitConf = App.Game.ConfigureMgr.GetEquipSuitConf(conf.suitId);
             List<int> suitWaredList = new List<int>(); //穿戴的当前套装装备
             //other hero is compare  with his suit wared list buf with mine;
             if (isShowOtherHero)
@@ -192,16 +192,16 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
                 NGUITools.DestroyChildren(SuitAttGrid.transform);
 
                 SuitTitle.transform.FindChild("belongSuitName").GetComponent<UILabel>().text =
-                    MultilanguageMgr.GetMutiText(conf2.nameId);
+                    MultilanguageMgr.GetMutiText(suitConf.nameId);
                 SuitTitle.transform.localPosition = new Vector3(SuitTitle.transform.localPosition.x, y, SuitTitle.transform.localPosition.z);
-                for (int i = 0; i < conf2.equips.Count; i++)
+                for (int i = 0; i < suitConf.equips.Count; i++)
                 {
                     GameObject itemObj = GameObject.Instantiate(SuitEquipItem) as GameObject;
                     itemObj.SetActive(true);
                     itemObj.transform.parent = SuitGrid.transform;
                     itemObj.transform.localPosition = Vector3.zero;
                     itemObj.transform.localScale = Vector3.one;
-                    itemObj.GetComponent<EquipSuitItem>().InitSuitItem(conf2.equips[i], suitWaredList.Contains(conf2.equips[i]), isSuitAddonActive);//所有装备信息、当前装备是否已穿戴
+                    itemObj.GetComponent<EquipSuitItem>().InitSuitItem(suitConf.equips[i], suitWaredList.Contains(suitConf.equips[i]), isSuitAddonActive);//所有装备信息、当前装备是否已穿戴
                 }
 
                 SuitGrid.ForceReposition();
@@ -212,14 +212,14 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
                 const float labelText = 3;
                 // Bonus entry i is the tier for i + 2 worn pieces, so the first entry is labelled
                 // as the 2-piece bonus and is highlighted once 2 distinct pieces are worn.
-                for (int i = 0; i < conf2.addons.Count; i++)
+                for (int i = 0; i < suitConf.addons.Count; i++)
                 {
                     var bHasTitle = false;
-                    var attrTypes = conf2.addons[i].attrTypes;
-                    var attrValues = conf2.addons[i].attrValues;
+                    var attrTypes = suitConf.addons[i].attrTypes;
+                    var attrValues = suitConf.addons[i].attrValues;
                     // Entries with neither attributes nor a passive skill are skipped, but i still
                     // advances, so later tiers keep their piece counts.
-                    if (attrTypes.Count == 0 && conf2.addons[i].passiveSkillId == 0)
+                    if (attrTypes.Count == 0 && suitConf.addons[i].passiveSkillId == 0)
                         continue;
                     for (int j = 0; j < attrTypes.Count; j++)
                     {
@@ -228,7 +228,7 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
                         objSuit.transform.parent = SuitAttGrid.transform; ;
                         objSuit.transform.localPosition = new Vector3(0, actualHeight, 0);
                         objSuit.transform.localScale = Vector3.one;
-                        var conf1 = App.Game.ConfigureMgr.GetAttributeConf(attrTypes[j]);
+                        var attrConf = App.Game.ConfigureMgr.GetAttributeConf(attrTypes[j]);
 						var label1 = objSuit.GetComponent<UILabel>();
                         // Only the first row of a tier shows the tier title; later rows hide it so
                         // the tier reads as one block.
@@ -243,7 +243,7 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
                         {
 							label1.enabled = false;
                         }
-                        var description = conf1.GetAblityInfo(attrValues[j]);
+                        var description = attrConf.GetAblityInfo(attrValues[j]);
                         var label2 = objSuit.transform.GetChild(0).GetComponent<UILabel>();
                         label2.text = description;
                         // Rows stack downward: each one moves actualHeight down by its label
@@ -257,7 +257,7 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
                             label2.color = new Color(0.5647059f, 0.36078432f, 0.10980392f);
                         }
                     }
-                    if (conf2.addons[i].passiveSkillId != 0)
+                    if (suitConf.addons[i].passiveSkillId != 0)
                     {
                         var objSuit = GameObject.Instantiate(SuitAttItem) as GameObject;
                         objSuit.SetActive(true);
@@ -277,9 +277,9 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
                         {
 							label1.enabled = false;
                         }
-                        var conf1 = App.Game.ConfigureMgr.GetSkillConf(conf2.addons[i].passiveSkillId);
-                        var description = MultilanguageMgr.GetMutiText(conf1.nameId) +
-                                          " Lv." + (conf2.addons[i].passiveSkillLv + 1);
+                        var skillConf = App.Game.ConfigureMgr.GetSkillConf(suitConf.addons[i].passiveSkillId);
+                        var description = MultilanguageMgr.GetMutiText(skillConf.nameId) +
+                                          " Lv." + (suitConf.addons[i].passiveSkillLv + 1);
                         var label2 = objSuit.transform.GetChild(0).GetComponent<UILabel>();
                         label2.text = description;
                         actualHeight -= label2.height;
@@ -295,7 +295,7 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
                         objSuit.transform.localScale = Vector3.one;
                         var label3 = objSuit.GetComponent<UILabel>();
 						label3.enabled = false;
-                        description = conf1.GetLvUpDescription(conf2.addons[i].passiveSkillLv);
+                        description = skillConf.GetLvUpDescription(suitConf.addons[i].passiveSkillLv);
                         var label4 = objSuit.transform.GetChild(0).GetComponent<UILabel>();
                         label4.text = description;
                         actualHeight -= label4.height;
@@ -317,19 +317,19 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
             }
 		
         //装备合成
-        List<config.PBHeroEquipConf> conf3 = App.Game.ConfigureMgr.QueryHeroEquipConfByEquip(viewEquip.gid);
-        if (conf3.Count > 0)
+        List<config.PBHeroEquipConf> heroEquipConfs = App.Game.ConfigureMgr.QueryHeroEquipConfByEquip(viewEquip.gid);
+        if (heroEquipConfs.Count > 0)
         {
             ComposeTable.RemoveAllChildren();
             EquipCompose.SetActive(true);
             Vector3 localPos = EquipCompose.transform.localPosition;
             localPos.y = y;
             EquipCompose.transform.localPosition = localPos;
-            foreach (var item in conf3)
+            foreach (var item in heroEquipConfs)
             {
-                var obj = NGUITools.AddChild(ComposeTable, ComposeObj);
-                obj.SetActive(true);
-                var suitGo = obj.GetComponent<ArtifactComposeEffectItem>();
+                var composeItem = NGUITools.AddChild(ComposeTable, ComposeObj);
+                composeItem.SetActive(true);
+                var suitGo = composeItem.GetComponent<ArtifactComposeEffectItem>();
                 suitGo.SetHeroEquip(item);
                 if (viewHero != null)
                 {
