@@ -106,10 +106,10 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 	
 	    foreach(PBConfReward rewardInfo in config.Rewards)
 	    {
-		    GameObject obj = NGUITools.AddChild(RewardGrid, RewardItem);
-		    obj.SetActive(true);
-		    obj.GetComponent<LotteryItem>().RefreshItemByGid(rewardInfo.type,rewardInfo.level,rewardInfo.count,-1);
-		    UIEventListener.Get(obj.gameObject).onClick = delegate(GameObject go)
+		    GameObject rewardIcon = NGUITools.AddChild(RewardGrid, RewardItem);
+		    rewardIcon.SetActive(true);
+		    rewardIcon.GetComponent<LotteryItem>().RefreshItemByGid(rewardInfo.type,rewardInfo.level,rewardInfo.count,-1);
+		    UIEventListener.Get(rewardIcon.gameObject).onClick = delegate(GameObject go)
 		    {
 				// Finds the reward by the item's grid position instead of the loop variable, so it
 				// assumes the grid order matches config.Rewards.
@@ -157,17 +157,17 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 				Battle3DState.CurrRaidBelongType = config.EventInstanceConfig.BelongType;
 				Battle3DState.CurrRaidInstanceLevelConfig = config;
 				Battle3DState.RaidInstanceDifficulty = config.Difficulty;
-				// Closes frame 232 and stores the frame stack before the request, so the screens
+				// Closes this frame and stores the frame stack before the request, so the screens
 				// can be brought back after the battle.
-				App.Game.GUIFrameMgr.DeActive(232, true);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.EventAdventureLevelInfoFrame, true);
                 App.Game.GUIFrameMgr.PushStoreFrame();
                 //征伐/小怪第4个参数默认为-1，试炼默认为0
-                int num = -1;
+                int instNum = -1;
                 if (type == (int)PBEventInstanceMetaType.kRaidPalace)
                 {
-                    num = 0;
+                    instNum = 0;
                 }
-                HttpBattleSender.RaidInstancePrepareRequest(type, config.Difficulty,num);//通知服务器，这个战斗需要生成
+                HttpBattleSender.RaidInstancePrepareRequest(type, config.Difficulty,instNum);//通知服务器，这个战斗需要生成
             };
 		
 			action();
