@@ -49,10 +49,10 @@ public class FormationSynthItem : MonoBehaviour
 		this.MaterialGrid.RemoveAllChildren();
 		foreach (config.PBConfReward current in pBFormationComposeConf.materials)
 		{
-			GameObject gameObject = NGUITools.AddChild(this.MaterialGrid, this.MaterialItem);
-			gameObject.SetActive(true);
-			LotteryItem component = gameObject.GetComponent<LotteryItem>();
-			component.RefreshItemByGid(current.type, current.level, current.count, -1);
+			GameObject materialObj = NGUITools.AddChild(this.MaterialGrid, this.MaterialItem);
+			materialObj.SetActive(true);
+			LotteryItem materialIcon = materialObj.GetComponent<LotteryItem>();
+			materialIcon.RefreshItemByGid(current.type, current.level, current.count, -1);
 			int itemCount = GameLogicUtil.GetItemCount((GlobalType)current.type);
 			// The two currency types are only recorded here and checked against the user's
 			// balances in OnSynthsis. They get no count label and no click handler.
@@ -66,29 +66,29 @@ public class FormationSynthItem : MonoBehaviour
 			}
 			else
 			{
-				component.NumText.text = string.Format("{0}/{1}", itemCount, current.count);
+				materialIcon.NumText.text = string.Format("{0}/{1}", itemCount, current.count);
 				if (itemCount < current.count)
 				{
 					// UnityEngine.Color components are in the range 0 to 1, so 244 is well outside
 					// that range.
-					component.NumText.color = new Color(244f, 0f, 0f);
-					component.Icon.SetSpriteInGray(true);
+					materialIcon.NumText.color = new Color(244f, 0f, 0f);
+					materialIcon.Icon.SetSpriteInGray(true);
 					// A single material that is short is enough to block crafting.
 					this.needMaterial = true;
 				}
 				else
 				{
-					component.NumText.color = new Color(0f, 244f, 0f);
-					component.Icon.SetSpriteInGray(false);
+					materialIcon.NumText.color = new Color(0f, 244f, 0f);
+					materialIcon.Icon.SetSpriteInGray(false);
 				}
-				UIEventListener.Get(component.gameObject).onClick = delegate(GameObject go)
+				UIEventListener.Get(materialIcon.gameObject).onClick = delegate(GameObject go)
 				{
 					view.PBViewUserReward reward = go.GetComponent<LotteryItem>().Reward;
 					GlobalType type = (GlobalType)reward.type;
 					if (type.IsFormation() || type.IsFormationFragment())
 					{
 						FightAtlasInformationFrame.FormationConf = App.Game.ConfigureMgr.GetFormationConf(reward.type);
-						App.Game.GUIFrameMgr.Active(241);
+						App.Game.GUIFrameMgr.Active(GUIFrameID.FightAtlasInformationFrame);
 					}
 					else
 					{
@@ -109,14 +109,14 @@ public class FormationSynthItem : MonoBehaviour
 
 	private void Awake()
 	{
-		XDataFormationSynthItem component = base.GetComponent<XDataFormationSynthItem>();
-		if (component != null)
+		XDataFormationSynthItem xData = base.GetComponent<XDataFormationSynthItem>();
+		if (xData != null)
 		{
-			this.enabled = component.enabled;
-			this.MaterialGrid = component.MaterialGrid;
-			this.MaterialItem = component.MaterialItem;
-			this.FormationItem = component.FormationItem;
-			this.SynthsisButton = component.SynthsisButton;
+			this.enabled = xData.enabled;
+			this.MaterialGrid = xData.MaterialGrid;
+			this.MaterialItem = xData.MaterialItem;
+			this.FormationItem = xData.FormationItem;
+			this.SynthsisButton = xData.SynthsisButton;
 		}
 	}
 
