@@ -62,10 +62,10 @@ public class FriendToWarFrameWrapper : MonoBehaviour {
     ///
     private void UpdateFriendList()
     {
-        var dataSysFriends = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_FRIENDS) as DataSysFriends;
+        var dataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_FRIENDS) as DataSysFriends;
         int index = 0;
     
-        int num = dataSysFriends.CrusadeList.Values.Count;
+        int friendCount = dataSysFriends.CrusadeList.Values.Count;
         ArrayList list = new ArrayList();
         var fristroweachdata = new  List<PBCrusadeFriendMessage.FriendHero>();
         // Friends are grouped into rows of 4; with 10 friends the rows hold 4, 4 and 2.
@@ -73,10 +73,10 @@ public class FriendToWarFrameWrapper : MonoBehaviour {
         {
             fristroweachdata.Add(friend);
             index++;
-            if (index % 4 == 0|| index==num) {
+            if (index % 4 == 0|| index==friendCount) {
                 list.Add(fristroweachdata);
                 // After the last friend no new row list is made, so no empty row is added.
-                if (index != num) {
+                if (index != friendCount) {
                     fristroweachdata = new List<PBCrusadeFriendMessage.FriendHero>();
                 }
                
@@ -108,13 +108,13 @@ public class FriendToWarFrameWrapper : MonoBehaviour {
 
     private void Awake()
     {
-        var u = this.GetComponent<XDataFriendToWarFrameWrapper>();
-        if (u != null)
+        var xData = this.GetComponent<XDataFriendToWarFrameWrapper>();
+        if (xData != null)
         {
-            this.enabled = u.enabled;
- 			this.Grid = u.Grid;
- 			this.FriendItemObj = u.FriendItemObj;
- 			this.SelNum = u.SelNum;
+            this.enabled = xData.enabled;
+ 			this.Grid = xData.Grid;
+ 			this.FriendItemObj = xData.FriendItemObj;
+ 			this.SelNum = xData.SelNum;
         }
     }
 }
