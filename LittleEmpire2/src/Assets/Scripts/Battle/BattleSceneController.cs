@@ -337,19 +337,19 @@ namespace Assets.Scripts.Battle
 			var preBattle = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
 			var allBattle = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_WARRIOR);
 
-			foreach (var obj in preBattle)
+			foreach (var tempWarrior in preBattle)
 			{
-				var data = obj.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
+				var data = tempWarrior.GetComp(LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 				if (data != null && data.isLeftSide)
 				{
 					Vector3 to;
-					if (obj.IsLoaded)
+					if (tempWarrior.IsLoaded)
 					{
-						to = obj.Go.transform.position;
+						to = tempWarrior.Go.transform.position;
 					}
 					else
 					{
-						to = obj.LocalPosition;
+						to = tempWarrior.LocalPosition;
 					}
 					var hasPerfectMatch = false;
 					var from = Vector3.zero;
@@ -374,7 +374,7 @@ namespace Assets.Scripts.Battle
 					{
 						from = transform.TransformPoint(to + new Vector3(-SceneLength * 0.2f, 0f, 0f));
 					}
-					obj.AddOnLoaded((go) =>
+					tempWarrior.AddOnLoaded((go) =>
 					                {
 										var tran = go.GetComponent<WarriorTransition>();
 										if (tran == null)
@@ -387,9 +387,9 @@ namespace Assets.Scripts.Battle
 									});
 				}
 			}
-			foreach (var obj in allBattle)
+			foreach (var warrior in allBattle)
 			{
-				App.Game.LogicSceneMgr.DestroyLogicObjImm(obj.Guid);
+				App.Game.LogicSceneMgr.DestroyLogicObjImm(warrior.Guid);
 			}
 		}
 
@@ -478,30 +478,30 @@ namespace Assets.Scripts.Battle
 					return;
 				}
 
-				var go = Instantiate<GameObject>(RepeatObject.gameObject).transform;
-				go.name = "Repeate_Clone";
-				go.parent = RepeatObject.parent;
-				go.localPosition = Vector3.zero;
-				go.localRotation = RepeatObject.localRotation;
-				go.gameObject.CopyLightMapIndex(RepeatObject.gameObject);
+				var sceneClone = Instantiate<GameObject>(RepeatObject.gameObject).transform;
+				sceneClone.name = "Repeate_Clone";
+				sceneClone.parent = RepeatObject.parent;
+				sceneClone.localPosition = Vector3.zero;
+				sceneClone.localRotation = RepeatObject.localRotation;
+				sceneClone.gameObject.CopyLightMapIndex(RepeatObject.gameObject);
 
 				var pos2 = RepeatObject.localPosition;
 				pos2.x += SceneLength;
-				go.localPosition = pos2;
-				sceneRoots[1] = go;
+				sceneClone.localPosition = pos2;
+				sceneRoots[1] = sceneClone;
 
 				//create the 3rd object
-				go = Instantiate<GameObject>(RepeatObject.gameObject).transform;
-				go.name = "Repeate_Clone";
-				go.parent = RepeatObject.parent;
-				go.localPosition = Vector3.zero;
-				go.localRotation = RepeatObject.localRotation;
-				go.gameObject.CopyLightMapIndex(RepeatObject.gameObject);
+				sceneClone = Instantiate<GameObject>(RepeatObject.gameObject).transform;
+				sceneClone.name = "Repeate_Clone";
+				sceneClone.parent = RepeatObject.parent;
+				sceneClone.localPosition = Vector3.zero;
+				sceneClone.localRotation = RepeatObject.localRotation;
+				sceneClone.gameObject.CopyLightMapIndex(RepeatObject.gameObject);
 
 				pos2 = RepeatObject.localPosition;
 				pos2.x += 2*SceneLength;
-				go.localPosition = pos2;
-				sceneRoots[2] = go;
+				sceneClone.localPosition = pos2;
+				sceneRoots[2] = sceneClone;
 			}
 		}
 
