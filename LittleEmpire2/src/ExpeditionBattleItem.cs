@@ -51,20 +51,20 @@ public class ExpeditionBattleItem : MonoBehaviour {
     }
 
     /// <summary>
-    /// Lines and node are grayed when flag is false, so SetComplete(false) also re-grays a node
-    /// that SetInBattle had lit.
+    /// Lines and node are grayed when isComplete is false, so SetComplete(false) also re-grays a
+    /// node that SetInBattle had lit.
     /// </summary>
-    private void SetLinesComp(bool flag)
+    private void SetLinesComp(bool isComplete)
     {
         UISprite spt = GetComponent<UISprite>();
         if (spt != null)
-            spt.SetSpriteInGray(!flag);
+            spt.SetSpriteInGray(!isComplete);
 
         foreach (GameObject line in Lines)
         {
-            var v = line.GetComponent<UISprite>();
-            if (v != null)
-                v.SetSpriteInGray(!flag);
+            var lineSprite = line.GetComponent<UISprite>();
+            if (lineSprite != null)
+                lineSprite.SetSpriteInGray(!isComplete);
         }
     }
 
@@ -77,7 +77,7 @@ public class ExpeditionBattleItem : MonoBehaviour {
         CrusadeRewardFrame.Instance.Index = index;
         CrusadeRewardFrame.Instance.InBattle = inBattle;
         CrusadeRewardFrame.Instance.ShowComplete = complete;
-        App.Game.GUIFrameMgr.Active((int)GUIFrameID.CrusadeRewardFrame);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeRewardFrame);
     }
 
     /// <summary>
