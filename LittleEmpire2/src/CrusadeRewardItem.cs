@@ -28,7 +28,7 @@ public class CrusadeRewardItem : MonoBehaviour
 
         waveNum.text = string.Format(MultilanguageMgr.GetMutiText(TextId.SCORE_WAVE_ID), (wave+1).ToString());
 
-        // Count minus one assumes one of the rewards is gold; with num 3 and cellWidth 100 the
+        // Count minus one assumes one of the rewards is gold; with itemNum 3 and cellWidth 100 the
         // grid shifts left by 100.
         ResetGridPosByItemNum(rewards.Count - 1);
 
@@ -65,12 +65,12 @@ public class CrusadeRewardItem : MonoBehaviour
         info.Init(reward.type, reward.level);
     }
 
-    private void ResetGridPosByItemNum(int num)
+    private void ResetGridPosByItemNum(int itemNum)
     {
-        float w = rewardGrid.cellWidth;
-        if (num > 1)
+        float cellWidth = rewardGrid.cellWidth;
+        if (itemNum > 1)
         {
-            float offset = (num - 1) * (w * 0.5f);
+            float offset = (itemNum - 1) * (cellWidth * 0.5f);
             // Only the local x changes; local y and z are kept.
             rewardGrid.gameObject.transform.localPosition = new Vector3(-offset, rewardGrid.gameObject.transform.localPosition.y, rewardGrid.gameObject.transform.localPosition.z);
         }
