@@ -187,7 +187,7 @@ public class ActivityRewardItem : MonoBehaviour
         // activity 1004, where a non-empty valueString means a card is bound.
         if (ActivityRuleConf != null && ActivityRuleConf.value1 != null && int.Parse(ActivityRuleConf.value1) == 2)
         {
-            DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
+            DataSysUser dataUser = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER) as DataSysUser;
 
             PBViewUserActivity viewActivity = dataUser.GetActivity(1004);
             // Throws if activity 1004 or its data is missing.
@@ -206,7 +206,7 @@ public class ActivityRewardItem : MonoBehaviour
                                     ActivityFrame.Instance.Refresh();
                               });                          
                       }
-                      DescriptionDialogFrame dialogFrame = LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.DescriptionDialogFrame) as DescriptionDialogFrame;
+                      DescriptionDialogFrame dialogFrame = LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(GUIFrameID.DescriptionDialogFrame) as DescriptionDialogFrame;
                       dialogFrame.TextLayout = NGUIText.Alignment.Center;
                       DescriptionDialogFrame.Instance.ShowDescriptionDialog(MultilanguageMgr.GetMutiText("text_2082") + viewActivity.data.entry[i].valueString);
                         return;
