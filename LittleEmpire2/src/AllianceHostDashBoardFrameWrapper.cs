@@ -358,13 +358,13 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
     /// </summary>
     private void SendMail()
     {
-        MailComposeFrame frame = (MailComposeFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.MailComposeFrame);
+        MailComposeFrame frame = (MailComposeFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.MailComposeFrame);
         MailItem objItem = new MailItem();
         objItem.Sender = AllianceHostDashBoardFrame.CachedMember.name;
         objItem.SenderID = AllianceHostDashBoardFrame.CachedMember.id;
         frame.IsAllianceMail = false;
         frame.OriginMailItem = objItem;
-        App.Game.GUIFrameMgr.Active((int)GUIFrameID.MailComposeFrame);
+        App.Game.GUIFrameMgr.Active(GUIFrameID.MailComposeFrame);
         CloseUI();
     }
 
@@ -440,7 +440,7 @@ public class AllianceHostDashBoardFrameWrapper : MonoBehaviour
     /// </summary>
     private void CloseUI()
     {
-        App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.AllianceHostDashBoardFrame, false);
+        App.Game.GUIFrameMgr.DeActive(GUIFrameID.AllianceHostDashBoardFrame, false);
     }
 
     void Awake()
