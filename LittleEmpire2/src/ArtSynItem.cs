@@ -223,9 +223,9 @@ public class ArtSynItem : LotteryItem
                 else
                 {
                     PBScrollConf scrollConf = App.Game.ConfigureMgr.GetScrollConf(this.dontHaveArtifactGid);
-                     ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame);
+                     ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
                     frame.SetScrollConfig(scrollConf);
-                    App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
                 }
             }
             else
@@ -240,9 +240,9 @@ public class ArtSynItem : LotteryItem
             if (fragmentType.IsScroll())
             {
                 PBScrollConf scrollConf = App.Game.ConfigureMgr.GetScrollConf(viewArtifact.gid);
-                ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame);
+                ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
                 frame.SetScrollConfig(scrollConf);
-                App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
             }
             else
             {
@@ -264,9 +264,9 @@ public class ArtSynItem : LotteryItem
         // straight to synthesis.
         if (data.flopGuideInstance.Count > 0)
         {
-            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.ArtifactAdventureListFrame);
+            ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
             frame.SetArtifactConfig(data);
-            App.Game.GUIFrameMgr.Active((int)GUIFrameID.ArtifactAdventureListFrame);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
         }
         else
         {
