@@ -173,7 +173,7 @@ public class CrossPvPBetFrameWrapper:MonoBehaviour
 
 	public void OnCloseUI()
 	{
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrossPvPBetFrame);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CrossPvPBetFrame);
 	}
 
 	public void OnTipClick()
