@@ -74,10 +74,10 @@ public class CrusadeFrameWrapper : MonoBehaviour
 		// frame keeps its own copy.
 		if(LittleEmpire2.GameLogic.UI.CrusadeFrame.lastWinRewards.Count > 0)
 		{
-			LittleEmpire2.GameLogic.UI.CrusadeResultFrame frame = LittleEmpire2.App.Game.GUIFrameMgr.GetFrame((int)GUIFrameID.CrusadeResultFrame) as LittleEmpire2.GameLogic.UI.CrusadeResultFrame;
+			LittleEmpire2.GameLogic.UI.CrusadeResultFrame frame = LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(GUIFrameID.CrusadeResultFrame) as LittleEmpire2.GameLogic.UI.CrusadeResultFrame;
             frame.Rewards = new List<global::view.PBViewReward>();
 			frame.Rewards.AddRange(LittleEmpire2.GameLogic.UI.CrusadeFrame.lastWinRewards);
-	        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.CrusadeResultFrame);
+	        LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeResultFrame);
 			LittleEmpire2.GameLogic.UI.CrusadeFrame.lastWinRewards.Clear();
 			LittleEmpire2.GameLogic.UI.CrusadeFrame.lastWinBuffs.Clear();
 		}
@@ -85,7 +85,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
 	
 	private void CheckIfNeedToShowSuggestFriendUI()
 	{
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		view.PBViewCrusade info = dataSysUser.ViewUser.crusade;
 	}
 	
@@ -118,13 +118,13 @@ public class CrusadeFrameWrapper : MonoBehaviour
 	
 	private void RefreshCrusadeCoin()
 	{
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		crusadeCoin.text = dataSysUser.ViewUser.crusadeCoin.ToString();
 	}
 
     private void RefreshUI()
     {
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		view.PBViewCrusade info = dataSysUser.ViewUser.crusade;
 		// With no crusade data, the warrior count is the sum over all army soldier entries and the
 		// action buttons are hidden.
@@ -230,7 +230,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     
     private void ShowFightWarriorInformation()
     {
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		// The gate fails when the crusade data is missing or the user level is below
 		// crusadeOpenLevel. The toast shows crusadeOpenLevel + 1 as the level needed.
 		if(dataSysUser.ViewUser.crusade == null || dataSysUser.ViewUser.level < LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel)
@@ -249,12 +249,12 @@ public class CrusadeFrameWrapper : MonoBehaviour
         {
 			LittleEmpire2.GameLogic.UI.CastleFrame.Instance.CurrentTab = 6;
         }
-		LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.CastleFrame);
+		LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.CastleFrame);
     }
     
     private void OpenWarriorToBattle()
     {
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		if(dataSysUser.ViewUser.crusade == null || dataSysUser.ViewUser.level < LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel)
 		{
 			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(string.Format(MultilanguageMgr.GetMutiText("text_1475"), (LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel + 1).ToString()), 0);
@@ -265,14 +265,14 @@ public class CrusadeFrameWrapper : MonoBehaviour
         LittleEmpire2.GameLogic.UI.HeroToBattleFrame.Instance.ViewOthersHeros = false;
         LittleEmpire2.GameLogic.UI.HeroToBattleFrame.isOpenInCrusade = true;
 		LittleEmpire2.GameLogic.UI.CrusadeFrame.RebuildCrusadeInvolvedHeroData();
-        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.HeroToBattleFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
     }
     
     private void OpenRewardListFrame()
     {
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		view.PBViewCrusade info = dataSysUser.ViewUser.crusade;
-        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.CrusadeRewardFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeRewardFrame);
     }
 	
 	private void GoBackToCity()
@@ -284,13 +284,13 @@ public class CrusadeFrameWrapper : MonoBehaviour
 		{
 			gameState.PopFromCrusadeField();
 		}
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CrusadeFrame, false);
-		LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.ExpeditionMainFrame);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CrusadeFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.ExpeditionMainFrame);
 	}
 	
     private void StartCrusade()
     {
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		if(dataSysUser.ViewUser.crusade == null || dataSysUser.ViewUser.level < LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel)
 		{
 			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(string.Format(MultilanguageMgr.GetMutiText("text_1475"), (LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel + 1).ToString()), 0);
@@ -310,7 +310,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     
     private void ResetCrusade()
     {
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataSysUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser);
 		view.PBViewCrusade info = dataSysUser.ViewUser.crusade;
 		config.PBVipConf vipConf = LittleEmpire2.App.Game.ConfigureMgr.GetVipConf(dataSysUser.ViewUser.vip.vipLevel);
 		// info is not null-checked here. Reset is refused once no runs remain.
@@ -337,28 +337,28 @@ public class CrusadeFrameWrapper : MonoBehaviour
     /// </summary>
     public void ReturnWarriorConfirm()
     {
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
     }
     
     public void ResetConfirm()
     {
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
     }
     
     public void OnWarShop()
     {
         LittleEmpire2.GameLogic.UI.MysteryShopFrame.Instance.IsGemShop = true;
-        LittleEmpire2.App.Game.GUIFrameMgr.Active((int)GUIFrameID.MysteryShopFrame);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.MysteryShopFrame);
     }
 
     public void StartConfirm()
     {
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
     }
     
     public void CancelConfirm()
     {
-		LittleEmpire2.App.Game.GUIFrameMgr.DeActive((int)GUIFrameID.CommonDialogFrame, false);
+		LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
     }
 
     private void ShowGameDetail()
