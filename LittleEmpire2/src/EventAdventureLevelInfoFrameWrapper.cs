@@ -60,8 +60,8 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void RefreshUI()
     {
-	    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
-	    DataSysEventAdventure des = (DataSysEventAdventure)App.Game.DataSysMgr.GetDataSys(302);
+	    DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
+	    DataSysEventAdventure des = (DataSysEventAdventure)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_EVENT_ADVENTURE);
 	    // data is used without a null check, so a type with no data throws here.
 	    DataSysEventAdventure.Data data = des.GetData(config.EventInstanceConfig.Type);
 
@@ -131,8 +131,8 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 	
 	public void OnFightBtn0()
 	{
-        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
-        DataSysEventAdventure des = (DataSysEventAdventure)App.Game.DataSysMgr.GetDataSys(302);
+        DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
+        DataSysEventAdventure des = (DataSysEventAdventure)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_EVENT_ADVENTURE);
         DataSysEventAdventure.Data data = des.GetData(config.EventInstanceConfig.Type);
 	
 		// Checks tries before stamina, so when both are short the player sees the out-of-tries
