@@ -40,7 +40,7 @@ public class EquipItemInformationFrameWrapper : MonoBehaviour
 	
 	void CloseUI()
 	{
-		App.Game.GUIFrameMgr.DeActive(224, false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.EquipItemInformationFrame, false);
 	}
 
 	/// <summary>
