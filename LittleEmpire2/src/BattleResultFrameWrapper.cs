@@ -1113,7 +1113,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		HeroToBattleFrame.Instance.InitOtherDatasWithArmyData(resultPlayback.rightArmyData, resultPlayback.versionId);
 		
 		HeroToBattleFrame.Instance.ViewOthersHeros = true;
-		App.Game.GUIFrameMgr.Active(281);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
 	}
 	
 	public void OpenEquip()
