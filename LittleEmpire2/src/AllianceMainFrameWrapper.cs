@@ -51,48 +51,48 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 	IEnumerator<PBViewAllianceLog> currentLog;
 
 	void Awake() {
-	    XDataAllianceMainFrameWrapper temp = GetComponent<XDataAllianceMainFrameWrapper>();
-		if (temp != null)
+	    XDataAllianceMainFrameWrapper xData = GetComponent<XDataAllianceMainFrameWrapper>();
+		if (xData != null)
 		{
-			base.enabled = temp.enabled;
-			if (temp.Icon != null)
+			base.enabled = xData.enabled;
+			if (xData.Icon != null)
 			{ 
-				Icon = temp.Icon.gameObject.GetComponent<LotteryItem>();
+				Icon = xData.Icon.gameObject.GetComponent<LotteryItem>();
 				if (Icon == null)
 				{
-					Icon = temp.Icon.gameObject.AddComponent<LotteryItem>();
+					Icon = xData.Icon.gameObject.AddComponent<LotteryItem>();
 				}
 			}
-			AllianceName = temp.AllianceName;
-			AlliancePeopleNum = temp.AlliancePeopleNum;
-			AllianceID = temp.AllianceID;
-			ApplyNum = temp.ApplyNum;
-			AllianceDesc = temp.AllianceDesc;
-			AllianceRank = temp.AllianceRank;
-			AllianceExp = temp.AllianceExp;
-			LabAllianceLevel=temp.LabAllianceLevel;
-			SpEditIcon = temp.SpEditIcon;
-			MemberItem = temp.MemberItem;
-			MailButton = temp.MailButton;
-			ApplyButton = temp.ApplyButton;
-			GoButtonManage = temp.GoButtonManage;
-			GoIndictorNewApply = temp.GoIndictorNewApply;
-			GoIndictorNewMail = temp.GoIndictorNewMail;
-			GoIndictorDailyReward = temp.GoIndictorDailyReward;
-			TweenPlayerSubPanel = temp.TweenPlayerSubPanel;
-			AllianceDescBack=temp.AllianceDescBack;
-			TableAttributes=temp.TableAttributes;
-			TableButtons=temp.TableButtons;
-			NoticePanel=	temp.NoticePanel;
-			NoticeLabel	=	temp.NoticeLabel;
-			NoticeEffect = temp.NoticeEffect;
+			AllianceName = xData.AllianceName;
+			AlliancePeopleNum = xData.AlliancePeopleNum;
+			AllianceID = xData.AllianceID;
+			ApplyNum = xData.ApplyNum;
+			AllianceDesc = xData.AllianceDesc;
+			AllianceRank = xData.AllianceRank;
+			AllianceExp = xData.AllianceExp;
+			LabAllianceLevel=xData.LabAllianceLevel;
+			SpEditIcon = xData.SpEditIcon;
+			MemberItem = xData.MemberItem;
+			MailButton = xData.MailButton;
+			ApplyButton = xData.ApplyButton;
+			GoButtonManage = xData.GoButtonManage;
+			GoIndictorNewApply = xData.GoIndictorNewApply;
+			GoIndictorNewMail = xData.GoIndictorNewMail;
+			GoIndictorDailyReward = xData.GoIndictorDailyReward;
+			TweenPlayerSubPanel = xData.TweenPlayerSubPanel;
+			AllianceDescBack=xData.AllianceDescBack;
+			TableAttributes=xData.TableAttributes;
+			TableButtons=xData.TableButtons;
+			NoticePanel=	xData.NoticePanel;
+			NoticeLabel	=	xData.NoticeLabel;
+			NoticeEffect = xData.NoticeEffect;
 			NoticeLabel.gameObject.SetActive(false);
-		    if (temp.listPopulator != null)
+		    if (xData.listPopulator != null)
 		    {
-		        listPopulator = temp.listPopulator.gameObject.GetComponent<InfiniteListPopulator>();
+		        listPopulator = xData.listPopulator.gameObject.GetComponent<InfiniteListPopulator>();
 		        if (listPopulator == null)
 		        {
-		            listPopulator = temp.listPopulator.gameObject.AddComponent<InfiniteListPopulator>();
+		            listPopulator = xData.listPopulator.gameObject.AddComponent<InfiniteListPopulator>();
 		        }
 		    }
 		}
@@ -136,12 +136,12 @@ public class AllianceMainFrameWrapper : MonoBehaviour {
 		PBViewAllianceLog log = currentLog.Current;
 		// A startPatternPos of -1 means the text has no parameters; otherwise textValue fills the
 		// pattern from that position.
-		string str=log.startPatternPos==-1?MultilanguageMgr.GetMutiText(log.textId):MultilanguageMgr.Format(log.textId,log.textValue.ToArray(),log.startPatternPos);
-		NoticeLabel.text=str;
+		string noticeText=log.startPatternPos==-1?MultilanguageMgr.GetMutiText(log.textId):MultilanguageMgr.Format(log.textId,log.textValue.ToArray(),log.startPatternPos);
+		NoticeLabel.text=noticeText;
 		NoticeEffect.enabled = true;
 		// Duration grows with text length, about 0.3 s per character; for example, 40 characters
 		// scroll for 12 s.
-		NoticeEffect.duration=0.3f * str.Length;
+		NoticeEffect.duration=0.3f * noticeText.Length;
 		Vector3 from = NoticeLabel.transform.localPosition;
 		NoticeEffect.from = from;
 		// Moves left by label width plus panel width plus 50 so the text fully leaves the panel; a
