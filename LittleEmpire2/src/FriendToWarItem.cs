@@ -66,8 +66,8 @@ public class FriendToWarItem : MonoBehaviour
 		// Hero data arrives as nested int arrays. The cursor starts at 0 and is advanced by
 		// Create.
 		int[][] ints = PlaybackElem.ToIntsInts(Info.heroinfo.ToArray());
-		int num = 0;
-		this.info = (WarriorInfo.Create(ints, ref num, 2) as HeroInfo);
+		int cursor = 0;
+		this.info = (WarriorInfo.Create(ints, ref cursor, 2) as HeroInfo);
 		config.PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(this.info.Type);
 		this.HeroIcon.spriteName = warriorConf.icon;
 		this.HeadBack.spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade(this.info.config.upgrade);
