@@ -20,13 +20,13 @@ public class FriendToWarListItem : MonoBehaviour
 		{
 			if (this.items[i] == null)
 			{
-				GameObject gameObject = UnityEngine.Object.Instantiate(this.ItemObj) as GameObject;
-				gameObject.transform.parent = base.transform;
+				GameObject clone = UnityEngine.Object.Instantiate(this.ItemObj) as GameObject;
+				clone.transform.parent = base.transform;
 				// Clones are spaced 216 units apart, starting from the template's x. Slot 3, for
 				// example, sits at x + 648.
-				gameObject.transform.localPosition = new Vector3(this.ItemObj.transform.localPosition.x + (float)(i * 216), 0f, 0f);
-				gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-				this.items[i] = gameObject;
+				clone.transform.localPosition = new Vector3(this.ItemObj.transform.localPosition.x + (float)(i * 216), 0f, 0f);
+				clone.transform.localScale = new Vector3(1f, 1f, 1f);
+				this.items[i] = clone;
 			}
 			if (i < list.Count)
 			{
