@@ -63,9 +63,9 @@ public class GemItem2x1 : MonoBehaviour
             else
             {
                 // CAREFUL SetActive需要发生在NGUITools.AddChild之后，原因未知
-                GameObject gameObject = NGUITools.AddChild(grid.gameObject, itemTemplate.gameObject);
-                gameObject.SetActive(true);
-                item = gameObject.GetComponent<GemListItem>();
+                GameObject itemGo = NGUITools.AddChild(grid.gameObject, itemTemplate.gameObject);
+                itemGo.SetActive(true);
+                item = itemGo.GetComponent<GemListItem>();
                 item.SetData(dataList[i]);
                 gemListItems.Add(item);
                 grid.repositionNow = true;
