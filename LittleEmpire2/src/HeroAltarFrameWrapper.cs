@@ -257,12 +257,12 @@ public class HeroAltarFrameWrapper : MonoBehaviour
 		if (soulView != null)
 		{
 			// 碎片已勾选数量大于0个
-			int num = HeroAltarFrame.Instance.GetSoulNumber(soulView.gid);
+			int checkedCount = HeroAltarFrame.Instance.GetSoulNumber(soulView.gid);
 			// The count checked here is from GetSoulNumber, not DicPosAndNumber, so the slot
 			// empties only once that count reaches 0.
-			if (num > 0)
+			if (checkedCount > 0)
 			{
-				HeroAltarFrame.Instance.SetNumberChange(soulView, num - 1);
+				HeroAltarFrame.Instance.SetNumberChange(soulView, checkedCount - 1);
 			}
 			// 碎片已勾选数量为0
 			else
