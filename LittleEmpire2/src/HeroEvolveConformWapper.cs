@@ -136,15 +136,15 @@ public class HeroEvolveConformWapper : MonoBehaviour
     /// </summary>
     private int GetValue(AbilityType Type, Ability[] Abi)
     {
-        float num = 0f;
+        float value = 0f;
         for (int i = 0; i < Abi.Length; i++)
         {
             if (Type == Abi[i].type)
             {
-                num = Abi[i].value;
+                value = Abi[i].value;
             }
         }
-        return (int)num;
+        return (int)value;
     }
 
     private void SetHeroAttr(PBViewHero Hero)
