@@ -1200,10 +1200,10 @@ public class HeroInformationFrameWapper : MonoBehaviour
 			emittedLabel.GetComponent<UILabel>().text = ablityStr;
 
 			float startTime = Time.time;
-			emittedLabel.AddComponent<CustomUpdater>().UpdateProc = delegate(GameObject obj)
+			emittedLabel.AddComponent<CustomUpdater>().UpdateProc = delegate(GameObject labelGo)
 			{
 				if (Time.time - startTime > 3)
-					UnityEngine.Object.Destroy(obj);
+					UnityEngine.Object.Destroy(labelGo);
 			};
 		}
 	}
@@ -2011,9 +2011,9 @@ public class HeroInformationFrameWapper : MonoBehaviour
 		
 		if (CurHero.IsMainCharacter())
 		{
-			bool flag = App.Game.DataSysMgr.DataSysUser.HaveEmptySkillSlot();
-			SkillMgrIndicator.SetActive(flag);
-			SkillIndicator.SetActive(flag);
+			bool hasEmptySkillSlot = App.Game.DataSysMgr.DataSysUser.HaveEmptySkillSlot();
+			SkillMgrIndicator.SetActive(hasEmptySkillSlot);
+			SkillIndicator.SetActive(hasEmptySkillSlot);
 		}
 	}
 
@@ -2938,142 +2938,142 @@ public class HeroInformationFrameWapper : MonoBehaviour
 	{
 		// Takes all UI references from the companion data component on the same object. Without
 		// one, the serialized fields are used as they are.
-		var obj = base.GetComponent<XDataHeroInformationFrameWapper>();
+		var xData = base.GetComponent<XDataHeroInformationFrameWapper>();
 
-		if(obj != null)
+		if(xData != null)
 		{
-			base.enabled = obj.enabled;
-			baseType = obj;
+			base.enabled = xData.enabled;
+			baseType = xData;
 
-			Desc = obj.Desc;
-			Name = obj.Name;
-			Lv = obj.Lv;
-			GoBreakOut = obj.GoBreakOut;
+			Desc = xData.Desc;
+			Name = xData.Name;
+			Lv = xData.Lv;
+			GoBreakOut = xData.GoBreakOut;
 			
-			OnBattleFieldFlag = obj.OnBattleFieldFlag;
-			IconView = obj.IconView;
+			OnBattleFieldFlag = xData.OnBattleFieldFlag;
+			IconView = xData.IconView;
 			
-			AttrTab = obj.AttrTab;
-			SkillTab = obj.SkillTab;
-			GroupTab = obj.GroupTab;
-			TabFightAtlas = obj.TabFightAtlas;
+			AttrTab = xData.AttrTab;
+			SkillTab = xData.SkillTab;
+			GroupTab = xData.GroupTab;
+			TabFightAtlas = xData.TabFightAtlas;
 			
-			ToggleHeroAttr = obj.ToggleHeroAttr;
-			ToggleHeroSkill = obj.ToggleHeroSkill;
-			ToggleHeroAtlas = obj.ToggleHeroAtlas;
+			ToggleHeroAttr = xData.ToggleHeroAttr;
+			ToggleHeroSkill = xData.ToggleHeroSkill;
+			ToggleHeroAtlas = xData.ToggleHeroAtlas;
 
-			GoHeroAttrPanel = obj.GoHeroAttrPanel;
-			GoHeroSkillPanel = obj.GoHeroSkillPanel;
-			GoHeroAtlasPanel = obj.GoHeroAtlasPanel;
+			GoHeroAttrPanel = xData.GoHeroAttrPanel;
+			GoHeroSkillPanel = xData.GoHeroSkillPanel;
+			GoHeroAtlasPanel = xData.GoHeroAtlasPanel;
 
-			BattlePower = obj.BattlePower;
-			BattlePowerAll = obj.BattlePowerAll;
-			Hp = obj.Hp;
-			Atk = obj.Atk;
-			Fq = obj.Fq;
-			Def = obj.Def;
-			Mk = obj.Mk;
-			AtkDistance = obj.AtkDistance;
-			Soul = obj.Soul;
-			SoulLabel = obj.SoulLabel;
-			BtnSoul = obj.BtnSoul;
-			LevelUp = obj.LevelUp;
-			LevelUpLable = obj.LevelUpLable;
-			BtnLevelUp = obj.BtnLevelUp;
-			Xp = obj.Xp;
-			XpLabel = obj.XpLabel;
+			BattlePower = xData.BattlePower;
+			BattlePowerAll = xData.BattlePowerAll;
+			Hp = xData.Hp;
+			Atk = xData.Atk;
+			Fq = xData.Fq;
+			Def = xData.Def;
+			Mk = xData.Mk;
+			AtkDistance = xData.AtkDistance;
+			Soul = xData.Soul;
+			SoulLabel = xData.SoulLabel;
+			BtnSoul = xData.BtnSoul;
+			LevelUp = xData.LevelUp;
+			LevelUpLable = xData.LevelUpLable;
+			BtnLevelUp = xData.BtnLevelUp;
+			Xp = xData.Xp;
+			XpLabel = xData.XpLabel;
 
-			HeroEquips = obj.HeroEquips;
+			HeroEquips = xData.HeroEquips;
 
-			LvSkill = obj.LvSkill;
-			LvNextSkill = obj.LvNextSkill;
-			NameSkill = obj.NameSkill;
-			DescSkill = obj.DescSkill;
-			NextDescSkill = obj.NextDescSkill;
-			BtnUpgradeSkill = obj.BtnUpgradeSkill;
-			BtnUpgradeSkillOneClick = obj.BtnUpgradeSkillOneClick;
-			GoldObj = obj.GoldObj;
-			CostItemObj = obj.CostItemObj;
-			Gold = obj.Gold;
-			SkillFrag = obj.SkillFrag;
-			NeedLv = obj.NeedLv;
-			CostItems = obj.CostItems;
-			UpgradeGroup = obj.UpgradeGroup;
+			LvSkill = xData.LvSkill;
+			LvNextSkill = xData.LvNextSkill;
+			NameSkill = xData.NameSkill;
+			DescSkill = xData.DescSkill;
+			NextDescSkill = xData.NextDescSkill;
+			BtnUpgradeSkill = xData.BtnUpgradeSkill;
+			BtnUpgradeSkillOneClick = xData.BtnUpgradeSkillOneClick;
+			GoldObj = xData.GoldObj;
+			CostItemObj = xData.CostItemObj;
+			Gold = xData.Gold;
+			SkillFrag = xData.SkillFrag;
+			NeedLv = xData.NeedLv;
+			CostItems = xData.CostItems;
+			UpgradeGroup = xData.UpgradeGroup;
 
-			GoHeroModelRoot = obj.GoHeroModelRoot;
-			HeroRoot = obj.HeroRoot;
-			innerPanel = obj.innerPanel;
+			GoHeroModelRoot = xData.GoHeroModelRoot;
+			HeroRoot = xData.HeroRoot;
+			innerPanel = xData.innerPanel;
 
-			if(obj.guiShowAnim != null)
+			if(xData.guiShowAnim != null)
 			{
 				// Uses an existing GUIShowAnim on the referenced object, or adds one, so that
 				// Start can subscribe to its scale updates.
-				guiShowAnim = obj.guiShowAnim.gameObject.GetComponent<GUIShowAnim>();
+				guiShowAnim = xData.guiShowAnim.gameObject.GetComponent<GUIShowAnim>();
 
 				if(guiShowAnim == null)
 				{
-					guiShowAnim = obj.guiShowAnim.gameObject.AddComponent<GUIShowAnim>();
+					guiShowAnim = xData.guiShowAnim.gameObject.AddComponent<GUIShowAnim>();
 				}
 			}
 
-			HeroTypeIcon = obj.HeroTypeIcon;
-			SkillUpgradeEffect = obj.SkillUpgradeEffect;
-			SkillUpgradeAllInOneEffect = obj.SkillUpgradeAllInOneEffect;
-			WeaponAttTweens = obj.WeaponAttTweens;
-			ClothAttTweens = obj.ClothAttTweens;
-			ArmetAttTweens = obj.ArmetAttTweens;
-			DecorationLeftAttTweens = obj.DecorationLeftAttTweens;
-			DecorationRightAttTweens = obj.DecorationRightAttTweens;
-			AllEquipUp = obj.AllEquipUp;
+			HeroTypeIcon = xData.HeroTypeIcon;
+			SkillUpgradeEffect = xData.SkillUpgradeEffect;
+			SkillUpgradeAllInOneEffect = xData.SkillUpgradeAllInOneEffect;
+			WeaponAttTweens = xData.WeaponAttTweens;
+			ClothAttTweens = xData.ClothAttTweens;
+			ArmetAttTweens = xData.ArmetAttTweens;
+			DecorationLeftAttTweens = xData.DecorationLeftAttTweens;
+			DecorationRightAttTweens = xData.DecorationRightAttTweens;
+			AllEquipUp = xData.AllEquipUp;
 
-			PanelObj = obj.PanelObj;
-			Grid = obj.Grid;
-			InfoMasterLv = obj.InfoMasterLv;
-			Star = obj.Star;
-			BreakStar = obj.BreakStar;
-			UpgradeDesc = obj.UpgradeDesc;
-			ImpBtnEffect = obj.ImpBtnEffect;
-			GoLevelUpTweenEffect = obj.GoLevelUpTweenEffect;
-			SkillIndicator = obj.SkillIndicator;
-			GotoShop = obj.GotoShop;
-			AtkAttTweens = obj.AtkAttTweens;
-			DefAttTweens = obj.DefAttTweens;
-			HpAttTweens = obj.HpAttTweens;
-			FqAttTweens = obj.FqAttTweens;
-			MkAttTweens = obj.MkAttTweens;
-			SkillManageBtn = obj.SkillManageBtn;
-			SkillMgrIndicator = obj.SkillMgrIndicator;
-			FateBtn = obj.FateBtn;
-			FateIndicator = obj.FateIndicator;
-			BtnRune = obj.BtnRune;
-			SpRuneIndictor = obj.SpRuneIndictor;
+			PanelObj = xData.PanelObj;
+			Grid = xData.Grid;
+			InfoMasterLv = xData.InfoMasterLv;
+			Star = xData.Star;
+			BreakStar = xData.BreakStar;
+			UpgradeDesc = xData.UpgradeDesc;
+			ImpBtnEffect = xData.ImpBtnEffect;
+			GoLevelUpTweenEffect = xData.GoLevelUpTweenEffect;
+			SkillIndicator = xData.SkillIndicator;
+			GotoShop = xData.GotoShop;
+			AtkAttTweens = xData.AtkAttTweens;
+			DefAttTweens = xData.DefAttTweens;
+			HpAttTweens = xData.HpAttTweens;
+			FqAttTweens = xData.FqAttTweens;
+			MkAttTweens = xData.MkAttTweens;
+			SkillManageBtn = xData.SkillManageBtn;
+			SkillMgrIndicator = xData.SkillMgrIndicator;
+			FateBtn = xData.FateBtn;
+			FateIndicator = xData.FateIndicator;
+			BtnRune = xData.BtnRune;
+			SpRuneIndictor = xData.SpRuneIndictor;
 
-			EnergyLabel = obj.EnergyLabel;
-			CDLabel = obj.CDLabel;
+			EnergyLabel = xData.EnergyLabel;
+			CDLabel = xData.CDLabel;
 
 			// The label positions are cached once so that the relayout in InitiateSkillUI can
 			// always return them to their original places.
 			EnergyLabelPos = EnergyLabel.transform.localPosition;
 			CDLabelPos = CDLabel.transform.localPosition;
 
-			TableToggles = obj.TableToggles;
-			TableSkillButtons = obj.TableSkillButtons;
-			TableSkillCosts = obj.TableSkillCosts;
+			TableToggles = xData.TableToggles;
+			TableSkillButtons = xData.TableSkillButtons;
+			TableSkillCosts = xData.TableSkillCosts;
 
-			ToggleSkill = obj.ToggleSkill;
-			TogglePVE = obj.TogglePVE;
-			TogglePVP = obj.TogglePVP;
+			ToggleSkill = xData.ToggleSkill;
+			TogglePVE = xData.TogglePVE;
+			TogglePVP = xData.TogglePVP;
 
-			SkillObjs = obj.SkillObjs;
-			SkillsPVE = obj.SkillsPVE;
-			SkillsPVP = obj.SkillsPVP;
+			SkillObjs = xData.SkillObjs;
+			SkillsPVE = xData.SkillsPVE;
+			SkillsPVP = xData.SkillsPVP;
 
-			GoSkills = obj.GoSkills;
-			GoSkillsPVE = obj.GoSkillsPVE;
-			GoSkillsPVP = obj.GoSkillsPVP;
+			GoSkills = xData.GoSkills;
+			GoSkillsPVE = xData.GoSkillsPVE;
+			GoSkillsPVP = xData.GoSkillsPVP;
 
-			EquipsEffects = obj.EquipsEffects;
-			GoEffect = obj.GoEffect;
+			EquipsEffects = xData.EquipsEffects;
+			GoEffect = xData.GoEffect;
 		}
 	}
 }
