@@ -144,7 +144,7 @@ public class HeroListWapper : MonoBehaviour
 		// gid, so the pooled rows show fresh data without a rebuild.
 		if (this.cachedHeroDatas != null)
 		{
-			bool flag = false;
+			bool heroFound = false;
 			for (int i = 0; i < this.cachedHeroDatas.Count; i++)
 			{
 				HeroListItemContainerData heroListItemContainerData = (HeroListItemContainerData)this.cachedHeroDatas[i];
@@ -152,16 +152,16 @@ public class HeroListWapper : MonoBehaviour
 				{
 					if (current.DType == HeroListItemData.Type.Hero)
 					{
-						flag = true;
+						heroFound = true;
 						PBViewHero hero = (PBViewHero)current.Value;
 						DataSysUser dataSysUser = LittleEmpire2.App.Game.DataSysMgr.DataSysUser;
 						PBViewHero value = dataSysUser.ViewUser.heroes.Find((PBViewHero e) => e.gid == hero.gid);
 						current.Value = value;
 					}
 				}
-				// Once the first hero is found, the flag is never reset, so every later container
+				// Once the first hero is found, heroFound is never reset, so every later container
 				// is refreshed as well.
-				if (flag)
+				if (heroFound)
 				{
 					this.listPopulator.RefreshItem(heroListItemContainerData, i);
 				}
