@@ -206,11 +206,11 @@ public class InstanceCgController : MonoBehaviour
 
     void PlayNextCamera()
     {
-        var obj = cameraBoxeNames[currentCameraIndex];
-        currentCameraBox = aniObj.transform.FindChild(obj).gameObject;
+        var cameraBoxName = cameraBoxeNames[currentCameraIndex];
+        currentCameraBox = aniObj.transform.FindChild(cameraBoxName).gameObject;
         // Each camera box needs a sibling named with ".Target" appended, or FindChild gives null
         // and this throws.
-        currentCameraTarget = currentCameraBox.transform.parent.FindChild(obj + ".Target").gameObject;
+        currentCameraTarget = currentCameraBox.transform.parent.FindChild(cameraBoxName + ".Target").gameObject;
 
         Animation animation = currentCameraBox.transform.parent.GetComponent<Animation>();
         // AlwaysAnimate keeps the cameras moving even when they are off screen.
