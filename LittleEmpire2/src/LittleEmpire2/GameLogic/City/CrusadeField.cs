@@ -126,20 +126,20 @@ namespace LittleEmpire2.GameLogic.City
 			}
 			// Every chest state plays the one clip and picks the pose through normalizedTime with
 			// speed 0: frame 0 is shut, frame 1 is open. Only OpenAnime lets the clip run.
-			Animation component = chest.GetComponent<Animation>();
-			string text = "Take 001";
-			AnimationState animationState = component[text];
+			Animation animation = chest.GetComponent<Animation>();
+			string clipName = "Take 001";
+			AnimationState animationState = animation[clipName];
 			switch (state)
 			{
 			case CrusadeField.ChestState.Closed:
 				animationState.normalizedTime = 0f;
 				animationState.speed = 0f;
-				component.Play(text);
+				animation.Play(clipName);
 				break;
 			case CrusadeField.ChestState.CanOpen:
 				animationState.normalizedTime = 0f;
 				animationState.speed = 0f;
-				component.Play(text);
+				animation.Play(clipName);
 				// One glow object is shared by all chests and gets reparented to whichever chest
 				// can open, so at most one chest glows at a time.
 				if (this.chestLight == null)
@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.City
 			case CrusadeField.ChestState.Opened:
 				animationState.normalizedTime = 1f;
 				animationState.speed = 0f;
-				component.Play(text);
+				animation.Play(clipName);
 				break;
 			case CrusadeField.ChestState.OpenAnime:
 				// Assumes CanOpen was applied earlier so that chestLight exists. Going straight to
@@ -162,11 +162,11 @@ namespace LittleEmpire2.GameLogic.City
 				this.chestLight.SetActive(false);
 				animationState.normalizedTime = 0f;
 				animationState.speed = 1f;
-				component.Play(text);
-				ParticleSystem componentInChildren = chest.GetComponentInChildren<ParticleSystem>();
-				if (componentInChildren != null)
+				animation.Play(clipName);
+				ParticleSystem particles = chest.GetComponentInChildren<ParticleSystem>();
+				if (particles != null)
 				{
-					componentInChildren.Play();
+					particles.Play();
 				}
 				break;
 			}
@@ -236,17 +236,17 @@ namespace LittleEmpire2.GameLogic.City
 			PBViewCrusade crusade = dataSysUser.ViewUser.crusade;
 			if (crusade != null)
 			{
-				UnityEngine.Object @object = Resources.Load("AirWarFlag");
-				int num = 0;
-				// num is 0, so this loop never runs and no flag is created.
-				for (int i = 0; i < num && i < LevelCount; i++)
+				UnityEngine.Object flagPrefab = Resources.Load("AirWarFlag");
+				int flagCount = 0;
+				// flagCount is 0, so this loop never runs and no flag is created.
+				for (int i = 0; i < flagCount && i < LevelCount; i++)
 				{
-					if (@object != null)
+					if (flagPrefab != null)
 					{
-						GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(@object);
-						gameObject.transform.parent = this.levelTransformSet[i];
-						gameObject.transform.localPosition = new Vector3(0f, 0f, 1f);
-						this.flagSet[i] = gameObject;
+						GameObject flagGo = (GameObject)UnityEngine.Object.Instantiate(flagPrefab);
+						flagGo.transform.parent = this.levelTransformSet[i];
+						flagGo.transform.localPosition = new Vector3(0f, 0f, 1f);
+						this.flagSet[i] = flagGo;
 					}
 				}
 			}
