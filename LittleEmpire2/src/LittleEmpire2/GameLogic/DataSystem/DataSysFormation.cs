@@ -187,12 +187,12 @@ namespace LittleEmpire2.GameLogic.DataSystem
             formation.heroLayoutData.Clear();
             formation.warriorLayoutData.Clear();
 
-            // Only objects of logic type 302 whose CharacterDataComp marks them as my army and as
+            // Only objects of logic type OT_TEMP_WARRIOR whose CharacterDataComp marks them as my army and as
             // heroes are saved; warriorLayoutData is left empty.
-            var logicList = App.Game.LogicSceneMgr.GetLogicObjsByType(302);
-            foreach (var obj in logicList)
+            var logicList = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.OT_TEMP_WARRIOR);
+            foreach (var logicObj in logicList)
             {
-                var heroData = obj.GetComp(CharacterDataCompType) as CharacterDataComp;
+                var heroData = logicObj.GetComp(CharacterDataCompType) as CharacterDataComp;
                 if (null != heroData && heroData.isMyArmy && heroData.IsHero)
                 {
                     formation.heroLayoutData.Add(heroData.ServerId);
