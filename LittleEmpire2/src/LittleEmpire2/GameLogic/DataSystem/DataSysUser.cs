@@ -2341,10 +2341,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public bool HaveMistyInstIndicator()
         {
-            int flag = ViewUser.highLightMarkFlag;
+            int markFlags = ViewUser.highLightMarkFlag;
             int pos = (int)PBHighLightMarkFlag.MIST_INST_ICON_MARK;
             // The flag enum value is a 1-based bit position, while getBit takes a 0-based index.
-            return SysUtil.getBit(flag, pos - 1) == 1;
+            return SysUtil.getBit(markFlags, pos - 1) == 1;
         }
 
         public PBViewUserFormation GetViewFormatin(int gid)
