@@ -541,15 +541,15 @@ namespace LittleEmpire2.GameLogic.DataSystem
         //检查神器是否激活
         public bool IsActiveCompositeId(PBViewHero Hero, int cId)
         {
-            bool flag = false;
+            bool isActive = false;
             PBHeroArtifactConf heroComItem = App.Game.ConfigureMgr.GetHeroArtifactConf(cId);
             DataSysUser user = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysMgr.User);
             PBViewHeroArtifact ins = user.GetArtifactByID(Hero.artifactId);
             if (ins != null && ins.gid == heroComItem.itemId)
             {
-                flag = true;
+                isActive = true;
             }
-            return flag;
+            return isActive;
 
         }
 
