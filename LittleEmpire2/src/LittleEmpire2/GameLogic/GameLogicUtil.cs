@@ -401,36 +401,36 @@ namespace LittleEmpire2.GameLogic
 
         public static bool HaveHeroIndicatorOn()
         {
-            bool flag = false;
+            bool indicatorOn = false;
 
             DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_WARRIOR) as DataSysWarrior;
             var heroes = dataSysWarrior.GetHeroDic();
             foreach (PBViewHero viewHero in heroes.Values)
             {
-                flag = GetHeroIndicatorFlag(viewHero);
-                if (flag)
+                indicatorOn = GetHeroIndicatorFlag(viewHero);
+                if (indicatorOn)
                 {
                     break;
                 }
             }
 
-            if (!flag)
+            if (!indicatorOn)
             {
                 if (CanSummonSouls() || HaveBlankSlotForHero())
                 {
-                    flag = true;
+                    indicatorOn = true;
                 }
             }
 
-            return flag;
+            return indicatorOn;
         }
 
         public static bool HaveTaskIndictor()
         {
-            bool flag = false;
+            bool indicatorOn = false;
             if (App.Game.DataSysMgr.DataSysUser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.taskOpenLevel)
             {
-                return flag;
+                return indicatorOn;
             }
 
             DataSysTaskList dataSysTaskList = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_TASKLIST) as DataSysTaskList;
@@ -438,11 +438,11 @@ namespace LittleEmpire2.GameLogic
             {
                 if (taskInfo.TaskType == 1 && taskInfo.Task.status == 1)
                 {
-                    flag = true;
+                    indicatorOn = true;
                 }
             }
 
-            return flag;
+            return indicatorOn;
         }
 
         public static bool HaveBackPackIndictor()
@@ -465,7 +465,7 @@ namespace LittleEmpire2.GameLogic
         public static bool GetHeroIndicatorFlag(this PBViewHero Hero)
         {
             DataSysUser user = App.Game.DataSysMgr.DataSysUser;
-            bool flag = false;
+            bool indicatorOn = false;
 
             if (!Hero.IsCarriedHero()) return false;
 
@@ -473,20 +473,20 @@ namespace LittleEmpire2.GameLogic
             int openLv = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
             if (level >= openLv && Hero.artifactId == 0 && user.HaveUnEquipedArtifact())
             {
-                flag = true;
+                indicatorOn = true;
             }
 
             bool val = Hero.IsMainCharacter() && IsMainCharCanFateUP();
             bool soldierUp = user.GetHeroLevelUpStatus(Hero.gid);
             bool artifactUp = Hero.artifactGid != 0 ? HaveLvUpArtifact(user.GetArtifactByID(Hero.artifactId)) : false;
-            if (flag || val || HeroHaveUnEquipedEquip(Hero) || user.HaveEmptySkillSlot() 
+            if (indicatorOn || val || HeroHaveUnEquipedEquip(Hero) || user.HaveEmptySkillSlot() 
                 || (IsHeroCanEvolve(Hero.id) && !soldierUp) || IsHeroCanBreakOut(Hero.id)
                 || artifactUp)
             {
-                flag = true;
+                indicatorOn = true;
             }
 
-            return flag;
+            return indicatorOn;
         }
 
         public static bool IsMainCharCanFateUP()
@@ -1059,7 +1059,7 @@ namespace LittleEmpire2.GameLogic
         static bool showShooterIndicatorIfConfigured = true;
         public static bool GetShooterIndicator()
         {
-            bool flag = false;
+            bool indicatorOn = false;
             DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             //"射手指示符"
             PBActivityConf conf = dataSysUser.GetActivityConf((int)1100);
@@ -1076,7 +1076,7 @@ namespace LittleEmpire2.GameLogic
                 {
                     if (showShooterIndicatorIfConfigured)
                     {
-                        flag = true;
+                        indicatorOn = true;
                     }
                     else
                     {
@@ -1084,12 +1084,12 @@ namespace LittleEmpire2.GameLogic
                         {
                             int MojoCount = 0;
                             int.TryParse(conf.rules[index].value1, out MojoCount);
-                            flag = MojoCount <= dataSysUser.ViewUser.mojo;
+                            indicatorOn = MojoCount <= dataSysUser.ViewUser.mojo;
                         }
                     }
                 }
             }
-            return flag;
+            return indicatorOn;
         }
 
         public static void ResetShooterIndicator()
@@ -1324,19 +1324,19 @@ namespace LittleEmpire2.GameLogic
             foreach (PBActivityRuleConf rule in conf.rules)
             {
                 List<int> values = SysUtil.StringToIntList(rule.value1);
-                int flag = 0;
+                int satisfiedCount = 0;
                 for (int i = 0; i < values.Count; i += 3)
                 {
                     if (GetItemCount((GlobalType)values[i]) < values[i + 2])
                     {
-                        flag = 0;
+                        satisfiedCount = 0;
                     }
                     else
                     {
-                        flag++;
+                        satisfiedCount++;
                     }
                 }
-                if (flag == values.Count / 3)
+                if (satisfiedCount == values.Count / 3)
                 {
                     result = true;
                     if (act != null && act.data != null && act.data.entry.Count != 0)
@@ -1414,7 +1414,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool GetMojoIndicator(int ActivityType)
         {
-            bool flag = false;
+            bool indicatorOn = false;
             DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = dataSysUser.GetActivity(ActivityType);
             PBActivityConf conf = dataSysUser.GetActivityConf(ActivityType);
@@ -1460,17 +1460,17 @@ namespace LittleEmpire2.GameLogic
                     }
                     if (status == (int)GetState.complete)
                     {
-                        flag = true;
+                        indicatorOn = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return indicatorOn;
         }
 
         public static bool GetActivity1035Indicator(int ActivityType)
         {
-            bool flag = false;
+            bool indicatorOn = false;
             DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER) as DataSysUser;
             PBViewUserActivity act = dataSysUser.GetActivity(ActivityType);
             PBActivityConf conf = dataSysUser.GetActivityConf(ActivityType);
@@ -1510,12 +1510,12 @@ namespace LittleEmpire2.GameLogic
                     }
                     if (status == (int)GetState.complete)
                     {
-                        flag = true;
+                        indicatorOn = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return indicatorOn;
         }
 
         //校验手机绑定状态
@@ -1561,7 +1561,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool GetSignInIndicator()
         {
-            bool flag = false;
+            bool indicatorOn = false;
             DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBViewUserActivity sign = dataSysUser.GetActivity((int)1023);
             PBActivityConf signConf = dataSysUser.GetActivityConf((int)1023);
@@ -1573,7 +1573,7 @@ namespace LittleEmpire2.GameLogic
                     int day = int.Parse(conf.value1);
                     if (sign == null)
                     {
-                        flag = true;
+                        indicatorOn = true;
                         break;
                     }
                     else if (i == sign.value1)
@@ -1581,32 +1581,32 @@ namespace LittleEmpire2.GameLogic
                         int status = sign.value2;
                         if (status == (int)SIGNTYPE.CAN_SIGN)
                         {
-                            flag = true;
+                            indicatorOn = true;
                             break;
                         }
                         else if (status == (int)SIGNTYPE.CAN_REPAIR_SIGN && dataSysUser.ViewUser.vip.vipLevel >= int.Parse(conf.value2) - 1)
                         {
-                            flag = true;
+                            indicatorOn = true;
                             break;
                         }
                     }
                     i++;
                 }
             }
-            return flag;
+            return indicatorOn;
         }
 
         public static bool GetVipSignInIndicator()
         {
-            bool flag = false;
+            bool indicatorOn = false;
             DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBViewUserActivity sign = dataSysUser.GetActivity((int)ActType.VipSignInAct);
             if (sign != null && sign.value1 == (int)STATUS.NEED_SEL)
             {
-                flag = true;
+                indicatorOn = true;
             }
 
-            return flag;
+            return indicatorOn;
         }
 
         public static int GetVipSignInCurLevelIndex()
@@ -1636,7 +1636,7 @@ namespace LittleEmpire2.GameLogic
 
         public static bool GetNewLoginIndicator()
         {
-            bool flag = false;
+            bool indicatorOn = false;
             DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBActivityConf LoginConf = dataSysUser.GetActivityConf((int)ActType.NewerLoginAct);
             PBViewUserActivity newGift = dataSysUser.GetActivity((int)ActType.NewerLoginAct);
@@ -1647,30 +1647,30 @@ namespace LittleEmpire2.GameLogic
                     int day = int.Parse(rule.value1);
                     if (newGift == null)
                     {
-                        flag = true;
+                        indicatorOn = true;
                         break;
                     }
                     else if (newGift != null && newGift.value1 >= day)
                     {
                         if (newGift.data.entry.Count == 0)
                         {
-                            flag = true;
+                            indicatorOn = true;
                             break;
                         }
                         else if (newGift.data.entry.Count > 0 && !newGift.data.entry[0].valueIntArray.Contains(day))
                         {
-                            flag = true;
+                            indicatorOn = true;
                             break;
                         }
                     }
                 }
             }
-            return flag;
+            return indicatorOn;
         }
 
         public static bool GetNewLevelIndicator()
         {
-            bool flag = false;
+            bool indicatorOn = false;
             DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys((int)DataSysID.DS_USER);
             PBActivityConf levelConf = dataSysUser.GetActivityConf((int)ActType.NewerLevelAct);
             PBViewUserActivity experience = dataSysUser.GetActivity((int)ActType.NewerLevelAct);
@@ -1681,25 +1681,25 @@ namespace LittleEmpire2.GameLogic
                     int levelStage = int.Parse(rule.value1);
                     if (experience == null && dataSysUser.ViewUser.level + 1 >= levelStage)
                     {
-                        flag = true;
+                        indicatorOn = true;
                         break;
                     }
                     else if (experience != null && dataSysUser.ViewUser.level + 1 >= levelStage)
                     {
                         if (experience.data.entry.Count == 0)
                         {
-                            flag = true;
+                            indicatorOn = true;
                             break;
                         }
                         else if (experience.data.entry.Count > 0 && !experience.data.entry[0].valueIntArray.Contains(levelStage - 1))
                         {
-                            flag = true;
+                            indicatorOn = true;
                             break;
                         }
                     }
                 }
             }
-            return flag;
+            return indicatorOn;
         }
 
         public static bool GetActiveNewbieGift()
