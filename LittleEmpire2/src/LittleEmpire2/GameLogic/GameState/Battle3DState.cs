@@ -1366,9 +1366,9 @@ namespace LittleEmpire2.GameLogic.GameState
             // Reuses the placement-phase temp warrior standing on the same side and starting cell,
             // so the fighting unit keeps the already loaded model. The object is detached from its
             // parent before conversion.
-            logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, obj =>
+            logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, tempWarrior =>
             {
-                CharacterDataComp comp = obj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
+                CharacterDataComp comp = tempWarrior.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
                 return null != comp
                     && comp.isLeftSide == warrior.IsShowingLeft
                     && comp.LeftGrid == warrior.InitialLeftGrid
@@ -1387,9 +1387,9 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // Returns the existing temp warrior on this side and cell, if there is one. In that
             // case no new object is created and the callback is not run.
-            var logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, obj =>
+            var logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjTypeID.OT_TEMP_WARRIOR, tempWarrior =>
             {
-                CharacterDataComp comp = obj.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
+                CharacterDataComp comp = tempWarrior.GetComp((int)LogicObj.CharacComps.CharacterDataComp) as CharacterDataComp;
 
                 return (null != comp
                     && comp.isLeftSide == isLeft
