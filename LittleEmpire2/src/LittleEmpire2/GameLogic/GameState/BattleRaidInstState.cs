@@ -376,15 +376,15 @@ namespace LittleEmpire2.GameLogic.GameState
             while (retry)
             {
                 retry = false;
-                foreach (var obj in currentPalaceArmy)
+                foreach (var warriorObj in currentPalaceArmy)
                 {
-                    if (obj.Go == null)
+                    if (warriorObj.Go == null)
                     {
                         yield return null;
                         retry = true;
                         break;
                     }
-                    obj.Go.SetActive(false);
+                    warriorObj.Go.SetActive(false);
                 }
             }
         }
