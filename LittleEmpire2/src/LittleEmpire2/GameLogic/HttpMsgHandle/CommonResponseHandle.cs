@@ -1057,9 +1057,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 MailController.Instance.ProcessMailIDData(response.mailIds);
                 StringBuilder sb = new StringBuilder();
                 sb.Append(string.Format("Got {0} Mail ID(s): ", response.mailIds.Count));
-                foreach (long num in response.mailIds)
+                foreach (long mailId in response.mailIds)
                 {
-                    sb.Append(num + " ");
+                    sb.Append(mailId + " ");
                 }
             }
         }
