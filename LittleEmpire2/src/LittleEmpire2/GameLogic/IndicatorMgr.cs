@@ -19,14 +19,14 @@ namespace LittleEmpire2.GameLogic
 
 		public bool GetBuildingFlag(int buildingType)
 		{
-			bool flag;
-			return buildingFlags.TryGetValue(buildingType, out flag) && flag;
+			bool isOn;
+			return buildingFlags.TryGetValue(buildingType, out isOn) && isOn;
 		}
 
 		public bool GetBuildingButtonFlag(int buildingType, int button)
 		{
-			bool flag;
-			return buttonFlags.TryGetValue(((long)buildingType << 32) | (uint)button, out flag) && flag;
+			bool isOn;
+			return buttonFlags.TryGetValue(((long)buildingType << 32) | (uint)button, out isOn) && isOn;
 		}
 
 		public void Shutdown()
