@@ -15,9 +15,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public override void Load(LoaderParam param)
         {
             SingleObjectLoaderParam p = param as SingleObjectLoaderParam;
-            var obj = App.ResourceMgr.LoadRes(p.resName);
+            var prefab = App.ResourceMgr.LoadRes(p.resName);
 
-            GameObject go = Object.Instantiate(obj) as GameObject;
+            GameObject go = Object.Instantiate(prefab) as GameObject;
             go.transform.position = Vector3.zero;
             MaterialModifier.ModifySkinnedMeshMaterial(go, (material)=>{
                 material.shader = Shader.Find("Custom/Unlit");
