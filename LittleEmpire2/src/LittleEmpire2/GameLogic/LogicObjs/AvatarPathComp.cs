@@ -17,17 +17,17 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         void Update()
         {
             if (OwnerGo == null) return;
-            Transform transform = OwnerGo.transform;
-            if (!destination.HasValue) destination = transform.position + transform.forward * 5f;
-            Vector3 toTarget = destination.Value - transform.position;
+            Transform ownerTransform = OwnerGo.transform;
+            if (!destination.HasValue) destination = ownerTransform.position + ownerTransform.forward * 5f;
+            Vector3 toTarget = destination.Value - ownerTransform.position;
             float step = speed * Time.deltaTime;
             if (toTarget.magnitude <= step)
             {
-                transform.position = destination.Value;
+                ownerTransform.position = destination.Value;
                 enabled = false;
                 return;
             }
-            transform.position += toTarget.normalized * step;
+            ownerTransform.position += toTarget.normalized * step;
         }
     }
 }
