@@ -46,17 +46,17 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         protected bool WalkTo(Vector3 target)
         {
-            Transform transform = Go.transform;
-            Vector3 toTarget = target - transform.position;
+            Transform modelTransform = Go.transform;
+            Vector3 toTarget = target - modelTransform.position;
             toTarget.y = 0;
             float step = WalkSpeed * Time.deltaTime;
             if (toTarget.magnitude <= step)
             {
-                transform.position = new Vector3(target.x, transform.position.y, target.z);
+                modelTransform.position = new Vector3(target.x, modelTransform.position.y, target.z);
                 return true;
             }
-            transform.position += toTarget.normalized * step;
-            transform.LookAt(new Vector3(target.x, transform.position.y, target.z));
+            modelTransform.position += toTarget.normalized * step;
+            modelTransform.LookAt(new Vector3(target.x, modelTransform.position.y, target.z));
             return false;
         }
 
