@@ -46,8 +46,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public virtual void Load(LoaderParam param)
         {
             SingleObjectLoaderParam p = param as SingleObjectLoaderParam;
-            var obj = App.ResourceMgr.LoadRes(p.resName);
-            owner.Go = Object.Instantiate(obj) as GameObject;
+            var prefab = App.ResourceMgr.LoadRes(p.resName);
+            owner.Go = Object.Instantiate(prefab) as GameObject;
             owner.Go.transform.position = Vector3.zero;
         }
 
