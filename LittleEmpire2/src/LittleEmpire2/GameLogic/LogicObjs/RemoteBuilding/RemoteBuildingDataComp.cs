@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
 
 
 
-            GameObject gameObject = null;
+            GameObject shadow = null;
             UnityEngine.Object res = App.ResourceMgr.LoadRes("BuildingShadow/" + modle + "_s");
             if (res == null)
             {
@@ -115,21 +115,21 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
                 // footprint. For example, width 3 and height 4 give a scale of (0.4, 1, 0.3), so X
                 // uses Height and Z uses Width.
                 res = App.ResourceMgr.LoadRes("BuildingShadowPrefab");
-                gameObject = UnityEngine.Object.Instantiate(res) as GameObject;
+                shadow = UnityEngine.Object.Instantiate(res) as GameObject;
 
                 float width = this.Height * 0.1f;
                 float height = this.Width * 0.1f;
 
-                gameObject.transform.localScale = new Vector3(height, 1, width);
+                shadow.transform.localScale = new Vector3(height, 1, width);
 
             }
             else
             {
-                gameObject = UnityEngine.Object.Instantiate(res) as GameObject;
+                shadow = UnityEngine.Object.Instantiate(res) as GameObject;
             }
             // The shadow is parented to the owner and placed 0.05 below its origin.
-            gameObject.transform.parent = Owner.Go.transform;
-            gameObject.transform.position = Owner.Go.transform.position + new Vector3(0, -0.05f, 0);
+            shadow.transform.parent = Owner.Go.transform;
+            shadow.transform.position = Owner.Go.transform.position + new Vector3(0, -0.05f, 0);
         }
 
 
@@ -142,11 +142,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
 
             if (pbBuildingUpgradeConf != null && !string.IsNullOrEmpty(pbBuildingUpgradeConf.effect))
             {
-                UnityEngine.Object obj = App.ResourceMgr.LoadRes("building/" + pbBuildingUpgradeConf.effect);
+                UnityEngine.Object effectRes = App.ResourceMgr.LoadRes("building/" + pbBuildingUpgradeConf.effect);
 
-                if (obj != null)
+                if (effectRes != null)
                 {
-                    GameObject effectGo = UnityEngine.Object.Instantiate(obj) as GameObject;
+                    GameObject effectGo = UnityEngine.Object.Instantiate(effectRes) as GameObject;
                     // The effect is parented to the loaded model, not to the owner, so it goes
                     // away with the model.
                     effectGo.transform.parent = go.transform;
