@@ -369,7 +369,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public int GetCanUseEquipNum(long equipId, List<UIGameItem> equipList, long anotherDecorationId = 0)
         {
-            int num = 0;
+            int usableCount = 0;
             foreach (var item in equipList)
             {
                 if (equipId == item.ViewEquip.id || anotherDecorationId == item.ViewEquip.id)
@@ -378,11 +378,11 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else
                 {
-                    num++;
+                    usableCount++;
                 }
             }
 
-            return num;
+            return usableCount;
         }
 
         /// <summary>
