@@ -501,7 +501,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private bool SyncActives()
         {
-            bool flag = false;
+            bool changed = false;
             // Closes go first so new frames are stacked on what remains.
             if (deActiveQueue.Count > 0)
             {
@@ -517,7 +517,7 @@ namespace LittleEmpire2.GameLogic.UI
                             GetFrame(id).DeActive();
                         }
 
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
@@ -570,11 +570,11 @@ namespace LittleEmpire2.GameLogic.UI
                             frame.Active();
                             frame.Camera.enabled = true;
                         }
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
-            return flag;
+            return changed;
         }
         
         private void UpdateActiveList()
