@@ -102,12 +102,12 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
 
                 foreach (MailItem.AttachmentItemStruct attachment in mailItem.Attachments)
                 {
-                    var obj = NGUITools.AddChild(AttachmentGrid, AttachmentItemObj);
-                    obj.SetActive(true);
-                    LotteryItem largePackItemFrame = obj.GetComponent<LotteryItem>();
+                    var attachmentGo = NGUITools.AddChild(AttachmentGrid, AttachmentItemObj);
+                    attachmentGo.SetActive(true);
+                    LotteryItem largePackItemFrame = attachmentGo.GetComponent<LotteryItem>();
                     largePackItemFrame.RefreshItemByGid(attachment.Type, attachment.Level, attachment.Count);
-                    obj.SetActive(true);
-                    obj.GetComponent<ItemFrame>().SetItem(attachment.Type, attachment.Level);
+                    attachmentGo.SetActive(true);
+                    attachmentGo.GetComponent<ItemFrame>().SetItem(attachment.Type, attachment.Level);
                 }
             }
             else
