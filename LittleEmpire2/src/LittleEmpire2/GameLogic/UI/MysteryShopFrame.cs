@@ -118,10 +118,10 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser UserData = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
             // With at least one of this item, the refresh is paid by the item and no mojo dialog
             // appears.
-            int num = UserData.GetItemCount(50000047);    
+            int ticketCount = UserData.GetItemCount(50000047);    
             if (!IsGemShop)
             {
-                if (num != 0)
+                if (ticketCount != 0)
                 {
                     HttpShopSender.MysteryShopRefreshRequest(false);
                 }
