@@ -253,8 +253,8 @@ namespace LittleEmpire2.GameLogic.UI
         private void OnBuyNumberChange(int wantBuyNumber)
         {
             DataSysShop data = App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP) as DataSysShop;
-            int num = data.CalMultiShopItemMojo(chooseShopItemGid, wantBuyNumber);
-            ShopCountFrame.Instance.SetTotalCost(num);
+            int totalCost = data.CalMultiShopItemMojo(chooseShopItemGid, wantBuyNumber);
+            ShopCountFrame.Instance.SetTotalCost(totalCost);
             App.SoundMgr.Play(AudioResources.clickbutton, false);
         }
 
