@@ -353,8 +353,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         /// </summary>
         public static string GetNoSecIcon(int i)
         {
-            int num = i % 10;
-            return "icon_" + num;
+            int lastDigit = i % 10;
+            return "icon_" + lastDigit;
         }
         #endregion 
 
@@ -841,14 +841,14 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         /// </summary>
         public static string GetHeroGradePostfix(int grade)
         {
-            int a = 1;
-            while (grade >= ColorUpgradeLevel[a])
+            int nextBand = 1;
+            while (grade >= ColorUpgradeLevel[nextBand])
             {
-                a++;
+                nextBand++;
             }
 
-            int num = grade - ColorUpgradeLevel[a - 1];
-            return num == 0 ? string.Empty : " +" + num;
+            int stepInBand = grade - ColorUpgradeLevel[nextBand - 1];
+            return stepInBand == 0 ? string.Empty : " +" + stepInBand;
         }
 
         public static string GetHeroNameWithGrade(string name, int grade)
