@@ -84,10 +84,10 @@ public class LootArtifactItem : LotteryItem
                     if (index == -1)
                     {
                         PBScrollConf scrollConf = App.Game.ConfigureMgr.GetScrollConf(scrollSynConf.gid);
-                        bool flag = false;
+                        bool fragmentFound = false;
                         // The loop variable is never read, so this runs the same fragment search
-                        // once per material entry; the first hit sets flag, and an empty map
-                        // leaves flag false.
+                        // once per material entry; the first hit sets fragmentFound, and an empty map
+                        // leaves fragmentFound false.
                         foreach (var pair in scrollConf.synthesisMaterialMap)
                         {
                             if (user.ViewUser.heroArtFragments.Find(scrollFragment =>
@@ -95,7 +95,7 @@ public class LootArtifactItem : LotteryItem
                                     return App.Game.ConfigureMgr.GetArtifactFragmentConf(scrollFragment.gid).synthesisArtifactGid == scrollSynConf.gid;
                                 }) != null)
                             {
-                                flag = true;
+                                fragmentFound = true;
                                 break;
                             }
                             else
@@ -104,7 +104,7 @@ public class LootArtifactItem : LotteryItem
                             }
                         }
 
-                        if (!flag)
+                        if (!fragmentFound)
                         {
                             // A greyed icon returns here, so the collider and the toggle below are
                             // skipped for it.
