@@ -28,8 +28,8 @@ public class RecruitmentItem : MonoBehaviour
 		{
 			return;
 		}
-		UILabel component = this.LeftTimeLabel.GetComponent<UILabel>();
-		component.text = ((int)this.Info.LeftTime).ToString();
+		UILabel label = this.LeftTimeLabel.GetComponent<UILabel>();
+		label.text = ((int)this.Info.LeftTime).ToString();
 	}
 
 	/// <summary>
@@ -66,13 +66,13 @@ public class RecruitmentItem : MonoBehaviour
 
 	private void Awake()
 	{
-		XDataRecruitmentItem component = base.GetComponent<XDataRecruitmentItem>();
-		if (component != null)
+		XDataRecruitmentItem xData = base.GetComponent<XDataRecruitmentItem>();
+		if (xData != null)
 		{
-			base.enabled = component.enabled;
-			this.Icon = component.Icon;
-			this.NumLabel = component.NumLabel;
-			this.LeftTimeLabel = component.LeftTimeLabel;
+			base.enabled = xData.enabled;
+			this.Icon = xData.Icon;
+			this.NumLabel = xData.NumLabel;
+			this.LeftTimeLabel = xData.LeftTimeLabel;
 			return;
 		}
 	}
