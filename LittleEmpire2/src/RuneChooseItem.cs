@@ -45,21 +45,21 @@ public class RuneChooseItem : MonoBehaviour
 
 	private void Awake()
 	{
-		XDataRuneChooseItem component = base.GetComponent<XDataRuneChooseItem>();
-		if (component != null)
+		XDataRuneChooseItem xData = base.GetComponent<XDataRuneChooseItem>();
+		if (xData != null)
 		{
-			base.enabled = component.enabled;
-			this.AttIcons = component.AttIcons;
-			this.RuneAttDesc = component.RuneAttDesc;
-			this.RuneName = component.RuneName;
-			this.RuneIcon = component.RuneIcon;
-			this.RuneIconBack = component.RuneIconBack;
-			this.RuneIconBackTex = component.RuneIconBackTex;
-			this.SpRuneLock = component.SpRuneLock;
-			this.SpRuneOpen = component.SpRuneOpen;
-			this.SelectedHint = component.SelectedHint;
-			this.starParent = component.starParent;
-			this.star = component.star;
+			base.enabled = xData.enabled;
+			this.AttIcons = xData.AttIcons;
+			this.RuneAttDesc = xData.RuneAttDesc;
+			this.RuneName = xData.RuneName;
+			this.RuneIcon = xData.RuneIcon;
+			this.RuneIconBack = xData.RuneIconBack;
+			this.RuneIconBackTex = xData.RuneIconBackTex;
+			this.SpRuneLock = xData.SpRuneLock;
+			this.SpRuneOpen = xData.SpRuneOpen;
+			this.SelectedHint = xData.SelectedHint;
+			this.starParent = xData.starParent;
+			this.star = xData.star;
 			return;
 		}
 	}
@@ -92,21 +92,21 @@ public class RuneChooseItem : MonoBehaviour
 		// least as long as the ability list.
 		if (this.RuneAttDesc != null && this.RuneAttDesc.Length > 0)
 		{
-			int num = 0;
+			int filledCount = 0;
 			for (int i = 0; i < runeConf.ability.Count; i++)
 			{
 				PBAbilityType abilityType = runeConf.ability[i];
 				int vaule = runeConf.qualityConf[currentRuneQuality].values[i];
 				PBAttributeConf attributeConf = LittleEmpire2.App.Game.ConfigureMgr.GetAttributeConf(runeConf.ability[i]);
-				string text = string.Empty;
-				text += attributeConf.GetAblityInfo(vaule);
-				this.RuneAttDesc[i].text = text;
+				string attDesc = string.Empty;
+				attDesc += attributeConf.GetAblityInfo(vaule);
+				this.RuneAttDesc[i].text = attDesc;
 				this.AttIcons[i].spriteName = attributeConf.icon;
-				num++;
+				filledCount++;
 			}
 			// Slots beyond the rune's abilities are blanked so stale text from a previous rune
 			// never shows.
-			for (int j = num; j < this.RuneAttDesc.Length; j++)
+			for (int j = filledCount; j < this.RuneAttDesc.Length; j++)
 			{
 				this.AttIcons[j].spriteName = "null";
 				this.RuneAttDesc[j].text = string.Empty;
