@@ -47,35 +47,35 @@ public class RuneItem : MonoBehaviour
 
 	private void Awake()
 	{
-		XDataRuneItem component = base.GetComponent<XDataRuneItem>();
-		if (component != null)
+		XDataRuneItem xData = base.GetComponent<XDataRuneItem>();
+		if (xData != null)
 		{
-			base.enabled = component.enabled;
+			base.enabled = xData.enabled;
 			// Each hero slot needs a LotteryItem; it is added when missing, and null slots stay
 			// null.
-			this.HeroList = new LotteryItem[component.HeroList.Length];
-			for (int i = 0; i < component.HeroList.Length; i++)
+			this.HeroList = new LotteryItem[xData.HeroList.Length];
+			for (int i = 0; i < xData.HeroList.Length; i++)
 			{
-				if (component.HeroList[i] != null)
+				if (xData.HeroList[i] != null)
 				{
-					this.HeroList[i] = component.HeroList[i].gameObject.GetComponent<LotteryItem>();
+					this.HeroList[i] = xData.HeroList[i].gameObject.GetComponent<LotteryItem>();
 					if (this.HeroList[i] == null)
 					{
-						this.HeroList[i] = component.HeroList[i].gameObject.AddComponent<LotteryItem>();
+						this.HeroList[i] = xData.HeroList[i].gameObject.AddComponent<LotteryItem>();
 					}
 				}
 			}
-			this.HeroUnActiceMask = component.HeroUnActiceMask;
-			this.RuneName = component.RuneName;
-			this.RuneIcon = component.RuneIcon;
-			this.RuneIconBack = component.RuneIconBack;
-			this.RuneTexture = component.RuneTexture;
-			this.GoRune = component.GoRune;
-			this.RuneAcitveMask = component.RuneAcitveMask;
-			this.AttIcons = component.AttIcons;
-			this.AttDesc = component.AttDesc;
-			this.starParent = component.starParent;
-			this.star = component.star;
+			this.HeroUnActiceMask = xData.HeroUnActiceMask;
+			this.RuneName = xData.RuneName;
+			this.RuneIcon = xData.RuneIcon;
+			this.RuneIconBack = xData.RuneIconBack;
+			this.RuneTexture = xData.RuneTexture;
+			this.GoRune = xData.GoRune;
+			this.RuneAcitveMask = xData.RuneAcitveMask;
+			this.AttIcons = xData.AttIcons;
+			this.AttDesc = xData.AttDesc;
+			this.starParent = xData.starParent;
+			this.star = xData.star;
 			return;
 		}
 	}
@@ -118,7 +118,7 @@ public class RuneItem : MonoBehaviour
 		{
 			if (k < runeConf.heroId.Count)
 			{
-				bool flag = false;
+				bool heroNotCharted = false;
 				int heroGid = runeConf.heroId[k];
 				this.HeroList[k].gameObject.SetActive(true);
 				this.HeroList[k].RefreshItemByGid(heroGid, 0, 0, -1);
@@ -127,13 +127,13 @@ public class RuneItem : MonoBehaviour
 				if (!dataSysUser.ViewUser.chartHeroGid.Contains(heroGid))
 				{
 					haveUnOpendHero = true;
-					flag = true;
+					heroNotCharted = true;
 				}
 				if (this.HeroUnActiceMask.Length > 0)
 				{
-					this.HeroList[k].Icon.SetSpriteInGray(flag);
-					this.HeroList[k].IconBackGound.SetSpriteInGray(flag);
-					if (flag)
+					this.HeroList[k].Icon.SetSpriteInGray(heroNotCharted);
+					this.HeroList[k].IconBackGound.SetSpriteInGray(heroNotCharted);
+					if (heroNotCharted)
 					{
 						this.HeroList[k].IconBackGoundTex.color = Color.white;
 					}
@@ -218,10 +218,10 @@ public class RuneItem : MonoBehaviour
 	private string GetRuneInfo()
 	{
 		PBHeroRuneConf runeConf = LittleEmpire2.App.Game.ConfigureMgr.GetRuneConf(this.currentRuneId);
-		string text = string.Empty;
-		text += "  ";
-		text += MultilanguageMgr.GetMutiText(runeConf.nameId);
-		text += "\r\n";
+		string runeInfo = string.Empty;
+		runeInfo += "  ";
+		runeInfo += MultilanguageMgr.GetMutiText(runeConf.nameId);
+		runeInfo += "\r\n";
 		for (int i = 0; i < runeConf.qualityConf.Count; i++)
 		{
 			for (int j = 0; j < runeConf.ability.Count; j++)
@@ -229,12 +229,12 @@ public class RuneItem : MonoBehaviour
 				PBAbilityType abilityType = runeConf.ability[j];
 				int vaule = runeConf.qualityConf[i].values[j];
 				PBAttributeConf attributeConf = LittleEmpire2.App.Game.ConfigureMgr.GetAttributeConf(runeConf.ability[j]);
-				text += "  ";
-				text += attributeConf.GetAblityInfo(vaule);
-				text += "  ";
-				text += "\r\n";
+				runeInfo += "  ";
+				runeInfo += attributeConf.GetAblityInfo(vaule);
+				runeInfo += "  ";
+				runeInfo += "\r\n";
 			}
 		}
-		return text;
+		return runeInfo;
 	}
 }
