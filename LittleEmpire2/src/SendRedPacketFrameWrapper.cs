@@ -80,21 +80,21 @@ public class SendRedPacketFrameWrapper : MonoBehaviour
 			UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2230"), 0.0f);
 			return;
 		}
-		int num = 0;
-		if(Int32.TryParse(SendMoney.text,out num) && num > 0)
+		int amount = 0;
+		if(Int32.TryParse(SendMoney.text,out amount) && amount > 0)
 		{
 			// Going over the balance opens the buy-diamond flow instead of a toast.
-			if(num > du.ViewUser.mojo)
+			if(amount > du.ViewUser.mojo)
 			{
 				 UICommon.ToBuyDiamond();
 			}
-			else if(num > SendRedPacketFrame.Instance.ItemConf.giftMojo)
+			else if(amount > SendRedPacketFrame.Instance.ItemConf.giftMojo)
 			{
 				UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_2213"), 0.0f);
 			}
 			else
 			{
-				HttpItemSender.SendRedEnvelopeForPlayerRequset(num,SendRedPacketFrame.Instance.SendUserId,
+				HttpItemSender.SendRedEnvelopeForPlayerRequset(amount,SendRedPacketFrame.Instance.SendUserId,
 				                                               SendRedPacketFrame.Instance.ItemConf.gid,SendText.text,(PBBaseMessage msgReq,PBBaseMessage msgRsp) =>
 					{
 						PdtRedEnvelopeForPlayerSendResponse res = msgRsp.redEnvelopeForPlayerSend;
