@@ -141,10 +141,10 @@ public class ShooterController : MonoBehaviour
             var endTime = SysUtil.ServerLongToDateTime(conf.endTime / 1000L);
             var now = DateTime.UtcNow;
             var span = endTime - now;
-            var text = string.Format(MultilanguageMgr.GetMutiText("text_1985"), (int)span.TotalDays, span.Hours, span.Minutes, span.Seconds);
-            BaseType.LeftTimeLabel.text = text;
+            var leftTimeText = string.Format(MultilanguageMgr.GetMutiText("text_1985"), (int)span.TotalDays, span.Hours, span.Minutes, span.Seconds);
+            BaseType.LeftTimeLabel.text = leftTimeText;
             if (countdownLabel != null)
-                countdownLabel.text = text;
+                countdownLabel.text = leftTimeText;
         }
     }
 
