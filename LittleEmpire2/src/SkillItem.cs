@@ -267,8 +267,8 @@ public class SkillMgrItemExtra : ISkillItemExtra
             else if (skillData.Candidate && !skillData.Equiped())
             {
 
-                bool flag = ChangeSkillPosition(skillData.ConfSkill.spellType, skillData.ViewSkill);
-                if (!flag)
+                bool placed = ChangeSkillPosition(skillData.ConfSkill.spellType, skillData.ViewSkill);
+                if (!placed)
                 {
                     return;
                 }
@@ -296,12 +296,12 @@ public class SkillMgrItemExtra : ISkillItemExtra
     bool ChangeSkillPosition(int spelltype, PBViewSkill newskill)
     {
         var dataSysUserLocal = App.Game.DataSysMgr.DataSysUser;
-        bool flag = true;
+        bool placed = true;
         switch (spelltype)
         {
             case 3:
                 {
-                    flag = HeroSkillManageFrame.Instance.ReplaceSkillPosition(1, newskill);
+                    placed = HeroSkillManageFrame.Instance.ReplaceSkillPosition(1, newskill);
                     break;
                 }
 
@@ -309,7 +309,7 @@ public class SkillMgrItemExtra : ISkillItemExtra
                 {
                     if (dataSysUserLocal.IsMainCharSkillSlotLock(3))
                     {
-                        flag = HeroSkillManageFrame.Instance.ReplaceSkillPosition(2, newskill);
+                        placed = HeroSkillManageFrame.Instance.ReplaceSkillPosition(2, newskill);
                     }
                     else
                     {
@@ -320,16 +320,16 @@ public class SkillMgrItemExtra : ISkillItemExtra
 
             case 10:
                 {
-                    flag = HeroSkillManageFrame.Instance.ReplaceSkillPosition(4, newskill);
+                    placed = HeroSkillManageFrame.Instance.ReplaceSkillPosition(4, newskill);
                     break;
                 }
         }
 
-        if (!flag)
+        if (!placed)
         {
             UICommon.ShowToast("Skill is locked.");
         }
-        return flag;
+        return placed;
     }
 
     private void ShowSkillDesc(SkillItemData skillData)
