@@ -246,9 +246,9 @@ public class TalkFrameWrapper : MonoBehaviour
 
     public void SetLabaNum()
     {
-        DataSysUser userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
-        int num = userData.GetItemCount(50000020);
-        LabaNum.text = num.ToString();
+        DataSysUser userData = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_USER);
+        int labaCount = userData.GetItemCount(50000020);
+        LabaNum.text = labaCount.ToString();
     }
 
     private void UpdateTextContents()
@@ -837,13 +837,13 @@ public class TalkFrameWrapper : MonoBehaviour
     void UseLaba()
     {
         config.PBItemConf mItemConf = App.Game.ConfigureMgr.GetItemConf(50000020);
-        DataSysItem dataItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(201);
-        DataSysShop dataShop = (DataSysShop)App.Game.DataSysMgr.GetDataSys(107);
+        DataSysItem dataItem = (DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_ITEM);
+        DataSysShop dataShop = (DataSysShop)App.Game.DataSysMgr.GetDataSys(DataSysID.DS_SHOP);
         int mojo = dataShop.CalSingleShopItemMojo(50000020);
         string content = MultilanguageMgr.GetMutiText("text_452");
         string confirm = MultilanguageMgr.GetMutiText("text_453");
-        int num = dataItem.GetItemCount(50000020);
-        if (num > 0)
+        int labaCount = dataItem.GetItemCount(50000020);
+        if (labaCount > 0)
         {
             string Usecontent = MultilanguageMgr.GetMutiText("text_1122");
             UICommon.ShowCommonDlg(Usecontent, true,
