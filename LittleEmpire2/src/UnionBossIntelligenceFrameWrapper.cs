@@ -62,14 +62,14 @@ public class UnionBossIntelligenceFrameWrapper : MonoBehaviour
         dpsRew.SetActive(true);
         // Gold grows linearly with boss level. For example, base 100, grow 20 and level 3 give
         // 160.
-        int num = conf.goldRewardBase + conf.goldRewardGrow * level;
-        dpsRew.GetComponent<LotteryItem>().RefreshItemByGid(98000001, 0, num);
+        int rewardAmount = conf.goldRewardBase + conf.goldRewardGrow * level;
+        dpsRew.GetComponent<LotteryItem>().RefreshItemByGid(98000001, 0, rewardAmount);
 
         dpsRew = NGUITools.AddChild(DPSGrid, RewardObj);
         dpsRew.SetActive(true);
         // Score follows the same rule: its base plus its growth times the boss level.
-        num = conf.scoreRewardBase + conf.scoreRewardGrow * level;
-        dpsRew.GetComponent<LotteryItem>().RefreshItemByGid(98000014, 0, num);
+        rewardAmount = conf.scoreRewardBase + conf.scoreRewardGrow * level;
+        dpsRew.GetComponent<LotteryItem>().RefreshItemByGid(98000014, 0, rewardAmount);
     }
 
 	public void OnSummonClick()
