@@ -53,13 +53,13 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 	{
 		orgBossPos = BossParent.transform.localPosition;
 		// Below 880 units of screen width the boss area is shrunk and shifted. Example: width 730
-		// gives num -150, scale (750-150)/750 = 0.8, and an x shift of -150*0.8/2 = -60.
-		float num = NGUITools.screenSize.x - MinScreenSize;
-		if (num < 0f) {
-			float d = (750f + num) / 750f;
-			Vector3 a = Vector3.one * d;
-			BossParent.transform.localScale = a;
-			BossParent.transform.localPosition = orgBossPos + new Vector3(num * d / 2f, 0f, 0f);
+		// gives widthOverMin -150, scale (750-150)/750 = 0.8, and an x shift of -150*0.8/2 = -60.
+		float widthOverMin = NGUITools.screenSize.x - MinScreenSize;
+		if (widthOverMin < 0f) {
+			float scale = (750f + widthOverMin) / 750f;
+			Vector3 bossScale = Vector3.one * scale;
+			BossParent.transform.localScale = bossScale;
+			BossParent.transform.localPosition = orgBossPos + new Vector3(widthOverMin * scale / 2f, 0f, 0f);
 		}
 	}
 	private void Update()
@@ -210,8 +210,8 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 	}
 	private void DescriptClick()
 	{
-		string text = LittleEmpire2.MultilanguageMgr.GetMutiText("text_5042").Replace("\\n", "\n");
-		LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.Instance.ShowDescriptionDialog(text, string.Empty);
+		string description = LittleEmpire2.MultilanguageMgr.GetMutiText("text_5042").Replace("\\n", "\n");
+		LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.Instance.ShowDescriptionDialog(description, string.Empty);
 	}
 	private void sendHttpRefresh()
 	{
@@ -308,23 +308,23 @@ public class UnionBossMainFrameWrapper : UnityEngine.MonoBehaviour
 	private void Awake()
 	{
 		// Copies the serialized references from the companion data component when one is present.
-		XDataUnionBossMainFrameWrapper component = GetComponent<XDataUnionBossMainFrameWrapper>();
-		if (component != null) {
-			enabled = component.enabled;
-			EndTime = component.EndTime;
-			OpenTime = component.OpenTime;
-			RankGrid = component.RankGrid;
-			RankItem = component.RankItem;
-			HistoryObj = component.HistoryObj;
-			InBattleObj = component.InBattleObj;
-			SelfRank = component.SelfRank;
-			RankTitle = component.RankTitle;
-			BossKiller = component.BossKiller;
-			BossPosObj = component.BossPosObj;
-			BattlePosObj = component.BattlePosObj;
-			BossName = component.BossName;
-			AttackTimes = component.AttackTimes;
-			BossParent = component.BossParent;
+		XDataUnionBossMainFrameWrapper xData = GetComponent<XDataUnionBossMainFrameWrapper>();
+		if (xData != null) {
+			enabled = xData.enabled;
+			EndTime = xData.EndTime;
+			OpenTime = xData.OpenTime;
+			RankGrid = xData.RankGrid;
+			RankItem = xData.RankItem;
+			HistoryObj = xData.HistoryObj;
+			InBattleObj = xData.InBattleObj;
+			SelfRank = xData.SelfRank;
+			RankTitle = xData.RankTitle;
+			BossKiller = xData.BossKiller;
+			BossPosObj = xData.BossPosObj;
+			BattlePosObj = xData.BattlePosObj;
+			BossName = xData.BossName;
+			AttackTimes = xData.AttackTimes;
+			BossParent = xData.BossParent;
 		}
 	}
 }
