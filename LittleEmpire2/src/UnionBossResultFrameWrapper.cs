@@ -26,9 +26,9 @@ public class UnionBossResultFrameWrapper : UnityEngine.MonoBehaviour
 		// bossHp is a percentage from 0 to 100, scaled to the bar's 0..1 range.
 		BossProgress.value = (float)battleResult.bossHp / 100f;
 		foreach (view.PBViewReward item in battleResult.reward) {
-			GameObject gameObject = NGUITools.AddChild(GridObj, RewardItem);
-			gameObject.SetActive(true);
-			gameObject.GetComponent<LotteryItem>().RefreshRewardItem(item, false);
+			GameObject rewardGo = NGUITools.AddChild(GridObj, RewardItem);
+			rewardGo.SetActive(true);
+			rewardGo.GetComponent<LotteryItem>().RefreshRewardItem(item, false);
 		}
 		GridObj.GetComponent<UIGrid>().repositionNow = true;
 	}
@@ -42,14 +42,14 @@ public class UnionBossResultFrameWrapper : UnityEngine.MonoBehaviour
 	}
 	private void Awake()
 	{
-		XDataUnionBossResultFrameWrapper component = GetComponent<XDataUnionBossResultFrameWrapper>();
-		if (component != null) {
-			enabled = component.enabled;
-			Damage = component.Damage;
-			DmgPercent = component.DmgPercent;
-			BossProgress = component.BossProgress;
-			GridObj = component.GridObj;
-			RewardItem = component.RewardItem;
+		XDataUnionBossResultFrameWrapper xData = GetComponent<XDataUnionBossResultFrameWrapper>();
+		if (xData != null) {
+			enabled = xData.enabled;
+			Damage = xData.Damage;
+			DmgPercent = xData.DmgPercent;
+			BossProgress = xData.BossProgress;
+			GridObj = xData.GridObj;
+			RewardItem = xData.RewardItem;
 		}
 	}
 }
