@@ -119,8 +119,8 @@ public class UseCountFrameWrapper : UnityEngine.MonoBehaviour
 		if (shopItemGid == 50000007) {
 			config.PBItemConf itemConf = LittleEmpire2.App.Game.ConfigureMgr.GetItemConf(50000007);
 			int gold = itemConf.gold;
-			int num = gold * GetCurrentUseNumber();
-			LabelBuyLimitInfo.text = string.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_737"), num, GetMaxUseNumber());
+			int totalGold = gold * GetCurrentUseNumber();
+			LabelBuyLimitInfo.text = string.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_737"), totalGold, GetMaxUseNumber());
 		}
 	}
 	private void SetTypeStyle()
@@ -176,28 +176,28 @@ public class UseCountFrameWrapper : UnityEngine.MonoBehaviour
 	}
 	private void Awake()
 	{
-		XDataUseCountFrameWrapper component = GetComponent<XDataUseCountFrameWrapper>();
-		if (component != null) {
-			enabled = component.enabled;
-			LabelBuyLimitInfo = component.LabelBuyLimitInfo;
-			LabelBuyLimitInfo2 = component.LabelBuyLimitInfo2;
-			LabelTitleBar = component.LabelTitleBar;
-			LabelItemName = component.LabelItemName;
-			LabelNumAdd = component.LabelNumAdd;
-			LabelNumDel = component.LabelNumDel;
-			LabelNum = component.LabelNum;
-			LabelTotalCost = component.LabelTotalCost;
-			LabelAddPriceDescription = component.LabelAddPriceDescription;
-			SpriteIcon = component.SpriteIcon;
-			SpriteIconFrame = component.SpriteIconFrame;
-			SpriteIconFrameBg = component.SpriteIconFrameBg;
-			SpriteMojoOrGold = component.SpriteMojoOrGold;
-			CameraObject = component.CameraObject;
-			GOConfirmButton = component.GOConfirmButton;
-			GOAddButtonSingle = component.GOAddButtonSingle;
-			GODelButtonSingle = component.GODelButtonSingle;
-			GOAddButtonMulti = component.GOAddButtonMulti;
-			GODelButtonMulti = component.GODelButtonMulti;
+		XDataUseCountFrameWrapper xData = GetComponent<XDataUseCountFrameWrapper>();
+		if (xData != null) {
+			enabled = xData.enabled;
+			LabelBuyLimitInfo = xData.LabelBuyLimitInfo;
+			LabelBuyLimitInfo2 = xData.LabelBuyLimitInfo2;
+			LabelTitleBar = xData.LabelTitleBar;
+			LabelItemName = xData.LabelItemName;
+			LabelNumAdd = xData.LabelNumAdd;
+			LabelNumDel = xData.LabelNumDel;
+			LabelNum = xData.LabelNum;
+			LabelTotalCost = xData.LabelTotalCost;
+			LabelAddPriceDescription = xData.LabelAddPriceDescription;
+			SpriteIcon = xData.SpriteIcon;
+			SpriteIconFrame = xData.SpriteIconFrame;
+			SpriteIconFrameBg = xData.SpriteIconFrameBg;
+			SpriteMojoOrGold = xData.SpriteMojoOrGold;
+			CameraObject = xData.CameraObject;
+			GOConfirmButton = xData.GOConfirmButton;
+			GOAddButtonSingle = xData.GOAddButtonSingle;
+			GODelButtonSingle = xData.GODelButtonSingle;
+			GOAddButtonMulti = xData.GOAddButtonMulti;
+			GODelButtonMulti = xData.GODelButtonMulti;
 		}
 	}
 }
