@@ -514,11 +514,11 @@ namespace VALRORIO.Configs
         // key.
         if (index2 - index1 <= 1)
         {
-          float num;
+          float value;
           // At or past the last key the last value is returned with no extrapolation.
           if (index1 == queries.Length - 1)
           {
-            num = queries[index1].Value;
+            value = queries[index1].Value;
           }
           else
           {
@@ -528,9 +528,9 @@ namespace VALRORIO.Configs
             float Key = queries[index1 + 1].Key;
             // Between keys 10 and 20 with values 0.1 and 0.3, key 15 gives 0.2; below the first
             // key this extrapolates from the first two points.
-            num = Value1 + (Value2 - Value1) * (key - key1) / (Key - key1);
+            value = Value1 + (Value2 - Value1) * (key - key1) / (Key - key1);
           }
-          return num;
+          return value;
         }
         int index3 = (index1 + index2) / 2;
         KeyValuePair<float, float> keyValuePair = queries[index3];
