@@ -436,7 +436,7 @@ namespace VALRORIO.Configs
         /// </summary>
         bool IsValidPassive(Warrior self, Bullet bullet)
         {
-            var flag = false;
+            var valid = false;
             try
             {
                 if (self.IsFighting)
@@ -444,22 +444,22 @@ namespace VALRORIO.Configs
                     switch (registerTarget)
                     {
                         case RegisterTarget.self:
-                            flag = true;
+                            valid = true;
                             break;
                         case RegisterTarget.source:
-                            flag = bullet.source == self;
+                            valid = bullet.source == self;
                             break;
                         case RegisterTarget.target:
-                            flag = bullet.target == self;
+                            valid = bullet.target == self;
                             break;
                     }
                 }
             }
             catch (Exception)
             {
-                flag = false;
+                valid = false;
             }
-            return flag;
+            return valid;
         }
 
         /// <summary>
