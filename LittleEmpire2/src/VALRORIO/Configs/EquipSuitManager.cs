@@ -44,9 +44,9 @@ namespace VALRORIO.Configs {
 
         int suitId;
         if (equipSuitMap.TryGetValue(equipId, out suitId)) {
-          int num = 0;
-          if (suitCount.TryGetValue(suitId, out num)) {
-            suitCount[suitId] = num + 1;
+          int pieceCount = 0;
+          if (suitCount.TryGetValue(suitId, out pieceCount)) {
+            suitCount[suitId] = pieceCount + 1;
           } else {
             suitCount[suitId] = 1;
           }
