@@ -388,7 +388,7 @@ namespace VALRORIO.Ralrorex
             {
                 int index = i / 2;
                 int gid = data[i + 1];
-                int num = data[i];
+                int count = data[i];
 
                 // 如果大于7位，处理成英雄领导
                 // 否则y处理成士兵领导
@@ -397,7 +397,7 @@ namespace VALRORIO.Ralrorex
                     gid = 22000000 + gid;
                 }
 
-				items[index] = new HeroLeadSoldierConfigs.Item(gid, num);
+				items[index] = new HeroLeadSoldierConfigs.Item(gid, count);
             }
             return items;
         }
@@ -432,7 +432,7 @@ namespace VALRORIO.Ralrorex
                         levelItems[eveLevelIndex++] = CreateLeadItem(lastId);
                     }else
                     {
-                        // Otherwise count is the number of following ints, which are (num, gid)
+                        // Otherwise count is the number of following ints, which are (count, gid)
                         // pairs for CreateLeadItem. A count of 4 consumes four values and yields
                         // two items.
                         lastId = new int[count];
