@@ -53,8 +53,8 @@ public class WorldBossRewardFrameWrapper : MonoBehaviour
     /// </summary>
     private int getBit(int value, int index)
     {
-        int b = value & (1 << index);
-        return b > 0 ? 1 : 0;
+        int bit = value & (1 << index);
+        return bit > 0 ? 1 : 0;
     }
 
     private void RefreshUI()
@@ -78,17 +78,17 @@ public class WorldBossRewardFrameWrapper : MonoBehaviour
                 // them, so the bit index stays matched to the config index.
                 if (conf.highScore > scoreMax)
                     continue;
-                int b = getBit(state, i);
+                int status = getBit(state, i);
                 // Status codes for the item: 0 can be claimed, 1 has been claimed, 2 is not
                 // reached yet.
                 if (data.score < conf.highScore)
                 {
-                    b = 2;
+                    status = 2;
                 }
                 var go = NGUITools.AddChild(ListObj, RewardItem);
                 go.SetActive(true);
                 WorldBossRewardItem item = go.GetComponent<WorldBossRewardItem>();
-                item.Init(conf, b);
+                item.Init(conf, status);
                 item.SetRequestParams(i, 0, 2);
 			}
         }
@@ -103,18 +103,18 @@ public class WorldBossRewardFrameWrapper : MonoBehaviour
                 int indx = data.killedBoss.IndexOf(conf.gid);
                 // killedBoss and lastBeatBoss are flat (gid, status) pairs; a missing gid means
                 // not reached (2).
-                int b = indx == -1 ? 2 : data.killedBoss[indx + 1];
-                string text = String.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2141"), LittleEmpire2.MultilanguageMgr.GetMutiText(warrior.nameId));
+                int status = indx == -1 ? 2 : data.killedBoss[indx + 1];
+                string desc = String.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2141"), LittleEmpire2.MultilanguageMgr.GetMutiText(warrior.nameId));
                 WorldBossRewardItem item = go.GetComponent<WorldBossRewardItem>();
-                item.Init(conf.killRewards, text, b);
+                item.Init(conf.killRewards, desc, status);
                 item.SetRequestParams(0, conf.gid, 3);
                 go = NGUITools.AddChild(ListObj, RewardItem);
                 go.SetActive(true);
-                text = String.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2142"), LittleEmpire2.MultilanguageMgr.GetMutiText(warrior.nameId));
+                desc = String.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_2142"), LittleEmpire2.MultilanguageMgr.GetMutiText(warrior.nameId));
                 item = go.GetComponent<WorldBossRewardItem>();
                 indx = data.lastBeatBoss.IndexOf(conf.gid);
-                b = indx == -1 ? 2 : data.lastBeatBoss[indx + 1];
-                item.Init(conf.lastBeatRewards, text, b);
+                status = indx == -1 ? 2 : data.lastBeatBoss[indx + 1];
+                item.Init(conf.lastBeatRewards, desc, status);
                 item.SetRequestParams(0, conf.gid, 4);
             }
         }
@@ -127,7 +127,7 @@ public class WorldBossRewardFrameWrapper : MonoBehaviour
 	/// </summary>
 	private void refreshAllObtain()
 	{
-		bool flag = false;
+		bool hasClaimable = false;
         var data = LittleEmpire2.App.Game.DataSysMgr.DataSysUser.ViewUser.userBossWar;
         int state = data.getRewardStatus;
         int scoreMax = getMaxScore();
@@ -137,39 +137,39 @@ public class WorldBossRewardFrameWrapper : MonoBehaviour
             config.PBBossScoreRewardConf conf = allConf[i];
             if (conf.highScore > scoreMax)
                 continue;
-            int b = getBit(state, i);
+            int status = getBit(state, i);
             if (data.score < conf.highScore)
             {
-                b = 2;
+                status = 2;
             }
-			if (b == 0)
+			if (status == 0)
 			{
-                flag = true;
+                hasClaimable = true;
 				break;
 			}
 		}
-        if (!flag)
+        if (!hasClaimable)
         {
             List<config.PBBossConf> bossConf = LittleEmpire2.App.Game.ConfigureMgr.Cfg.bossConf;
             foreach (var conf in bossConf)
             {
                 int indx = data.killedBoss.IndexOf(conf.gid);
-                int b = indx == -1 ? 2 : data.killedBoss[indx + 1];
-                if (b == 0)
+                int status = indx == -1 ? 2 : data.killedBoss[indx + 1];
+                if (status == 0)
                 {
-                    flag = true;
+                    hasClaimable = true;
                     break;
                 }
                 indx = data.lastBeatBoss.IndexOf(conf.gid);
-                b = indx == -1 ? 2 : data.lastBeatBoss[indx + 1];
-                if (b == 0)
+                status = indx == -1 ? 2 : data.lastBeatBoss[indx + 1];
+                if (status == 0)
                 {
-                    flag = true;
+                    hasClaimable = true;
                     break;
                 }
             }
         }
-		this.ObtainAll.SetActive(flag);
+		this.ObtainAll.SetActive(hasClaimable);
 	}
 
     public void OnToggleChange()
