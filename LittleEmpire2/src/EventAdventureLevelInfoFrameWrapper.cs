@@ -7,6 +7,7 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.UnityEx;
 using UnityEngine;
 using PBEventInstanceMetaType = config.PBRaidConf.PBRaidType;
 
@@ -94,14 +95,9 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 	    //Description
 	    DescriptionLabel.text = MultilanguageMgr.GetMutiText(config.EventInstanceConfig.TextID);
 	
-	    // Earlier reward items are removed before the current rewards are added to the grid.
-	    for (int i = RewardGrid.transform.childCount - 1; i >= 0; i--)
-	    {
-		    Transform child = RewardGrid.transform.GetChild(i);
-		    if (child.gameObject == RewardItem) continue;
-		    child.parent = null;
-		    Destroy(child.gameObject);
-	    }
+	    // Earlier reward items are removed before the current rewards are added to the grid; the
+	    // hidden template stays.
+	    RewardGrid.RemoveChildrenWithComponent<LotteryItem>(false);
 	    NoDropLabel.gameObject.SetActive(config.Rewards.Count == 0);
 	
 	    foreach(PBConfReward rewardInfo in config.Rewards)

@@ -166,11 +166,7 @@ public class GuideTaskRewardFrameWrapper : MonoBehaviour
         // existing children.
         if (mRewardsConf != GuideTaskConf)
         {
-            foreach (Transform child in TabCtlRewards.GetChildList())
-            {
-                child.parent = null;
-                Destroy(child.gameObject);
-            }
+            TabCtlRewards.gameObject.RemoveChildrenWithComponent<LotteryItem>(false);
             mRewardsConf = GuideTaskConf;
         }
         if (TabCtlRewards.GetChildList().Count == 0)
