@@ -16,17 +16,24 @@ using Xunit;
 [Collection("EngineLoop")]
 public class NetworkTests
 {
-	[Fact]
-	public void SentRequestReachesTheServer_AndItsReplyReachesTheDataSystems()
+	// A server on a free loopback port.
+	static HttpListener Listen(out string url)
 	{
-		StartTests.StartGame();
 		var port = new TcpListener(IPAddress.Loopback, 0);
 		port.Start();
-		string url = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+		url = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
 		port.Stop();
 		var server = new HttpListener();
 		server.Prefixes.Add(url);
 		server.Start();
+		return server;
+	}
+
+	[Fact]
+	public void SentRequestReachesTheServer_AndItsReplyReachesTheDataSystems()
+	{
+		StartTests.StartGame();
+		HttpListener server = Listen(out string url);
 		var serializer = new DataModelSerializer();
 		PBBaseMessage received = null;
 		server.GetContextAsync().ContinueWith(t =>
@@ -69,13 +76,7 @@ public class NetworkTests
 	{
 		using var s = new Session();
 		s.Login();
-		var port = new TcpListener(IPAddress.Loopback, 0);
-		port.Start();
-		string url = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
-		port.Stop();
-		var server = new HttpListener();
-		server.Prefixes.Add(url);
-		server.Start();
+		HttpListener server = Listen(out string url);
 		server.GetContextAsync().ContinueWith(t =>
 		{
 			byte[] page = System.Text.Encoding.ASCII.GetBytes("<html><body>Sign in to the Wi-Fi</body></html>");
