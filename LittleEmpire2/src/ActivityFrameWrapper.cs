@@ -552,7 +552,7 @@ public class ActivityFrameWrapper : MonoBehaviour {
     void InitActivityIcon() {
         RefreshActivityIcon(true);
         if (CurActivityType != 0) {
-            OnClkActivityIcon(CurActivityType);
+            Refresh();
         } else if (ActivityConfs.Count > 0) {
             OnClkActivityIcon(ActivityConfs[0].type);
         }
