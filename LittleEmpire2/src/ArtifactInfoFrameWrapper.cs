@@ -169,7 +169,6 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         {
             LeftRightButtonObjs.SetActive(false);
             RightButton.gameObject.SetActive(false);
-            this.hideComposeGuide = true;
             if (App.Game.GUIFrameMgr.IsActive((int)GUIFrameID.ArtifactSynthesisFrame) == false &&
                 this.hideComposeGuide == false)
             {
