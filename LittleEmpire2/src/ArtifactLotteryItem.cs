@@ -53,14 +53,14 @@ public class ArtifactLotteryItem : MonoBehaviour
         UIEventListener.Get(BtnOnClick.gameObject).onClick = (go) => 
             {
 
-                // isSending blocks a second request only while this handler runs; it is reset
-                // right after the send, before the response callback.
+                // isSending blocks a second request until the draw's successful response arrives.
                 if (!isSending && !isCostable)
                 {
                     isSending = true;
                     HttpShopSender.SendPBArtifactLotteryMessageRequest(ArtifactLotteryConf.type, IsTen,
                                                                        (msgReq, msgRsp) =>
                     {
+                        isSending = false;
                         // Draw results go only to the single or ten-draw frame, chosen by type and
                         // IsTen; failed responses show nothing here.
                         if (msgRsp.artifactLottery.commonResponse.success)
@@ -107,7 +107,6 @@ public class ArtifactLotteryItem : MonoBehaviour
                     ArtifactSynthesisFrame.Instance.CallWapperFunction("RefreshLotteryPanel", null);
                     
 
-                    isSending = false;
                     return;
                 }
                 else if(isCostable)
