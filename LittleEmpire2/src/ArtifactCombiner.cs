@@ -103,11 +103,14 @@ using view;
         ArtifactName.text = MultilanguageMgr.GetMutiText(ArtifactConf.nameId);
 
        
-            // synConf replaces the empty list, so totalComponents follows the config entry count.
+            // synConf replaces the empty list, so totalComponents follows the config entry count;
+            // a scroll's pieces come from its scroll config's synthesis entries instead.
             List = ArtifactConf.synConf;
+            if (((GlobalType)artifactGid).IsScroll())
+                ScrollList = App.Game.ConfigureMgr.GetScrollConf(artifactGid).synthesisMaterialMap;
        
 
-        totalComponents = List.Count;
+        totalComponents = ((GlobalType)artifactGid).IsScroll() ? ScrollList.Count : List.Count;
         TotalNum = totalComponents;
         // Evenly spaced pieces: with 4 entries the interval is 90 degrees. With 0 entries this
         // divides by zero, but the loop below then runs no times.
@@ -131,7 +134,6 @@ using view;
             item.Index = i;
 
             int gid;
-            // ScrollList is never filled here, so this branch indexes an empty list.
             if (((GlobalType)artifactGid).IsScroll())
             {
                 gid = ScrollList[i].gid;
