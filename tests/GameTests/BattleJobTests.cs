@@ -766,6 +766,17 @@ public class BattleJobTests
 		Assert.Contains("EventAdventure(Clone)/OpenTimeLabels3: label \"Opens at 23:00\"", s.Do("screen"));
 	}
 
+	// The hero group's raid of the same type, listed first, is not the basic events' one.
+	[Fact]
+	public void EventsScreen_ShowsTheRaidOfItsOwnBelongType()
+	{
+		using var s = LoggedIn(more: city => city.raidInstance = new view.PBViewRaidInstance(),
+			moreConf: conf => conf.raidConfs.Insert(0, new PBRaidConf { gid = 2, type = 1, belong = 2, nameId = "hero_event_1" }));
+		s.Do("building AncientBattleG");
+		s.Do("frames 2");
+		Assert.Contains("EventAdventure(Clone)/NameLabels0: label \"event_1\"", s.Do("screen"));
+	}
+
 	[Fact]
 	public void EventLevelFight_FromTheEventsScreen_RunsToItsEnd_AndShowsTheResult()
 	{

@@ -37,9 +37,9 @@ namespace LittleEmpire2.GameLogic.Conf
         /// <returns></returns>
         public EventInstanceConfig GetConfig(int type,int belongType)
         {
-            // Matches on Type only; belongType is ignored. The first match in list order wins, and
-            // null is returned when none matches. Calling this before InitConfig throws.
-            EventInstanceConfig resultConf = configList.Find(e => e.Type == type);
+            // The first match on both in list order wins, and null is returned when none matches.
+            // Calling this before InitConfig throws.
+            EventInstanceConfig resultConf = configList.Find(e => e.Type == type && e.BelongType == belongType);
             return resultConf;
         }
     }
