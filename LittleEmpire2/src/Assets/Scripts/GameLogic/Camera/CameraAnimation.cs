@@ -242,9 +242,9 @@ namespace Assets.Scripts.GameLogic.Camera
 				// The clip is held while an iTween is attached to this object.
 				if (!activeClip.Update(null == GetComponent<iTween>(), GetComponent<UnityEngine.Camera>().transform))
 				{
+					activeClip = null;
 					if (null != onFinished)
 						onFinished();
-					activeClip = null;
 				}
 			}
 		}
