@@ -29,8 +29,7 @@ namespace LittleEmpire2
 					this.startX = this.endX;
 					this.startZ = this.endZ;
 					this.endX = this.weapon.TargetWorldX;
-					// Against a wall, endZ takes startZ, and this runs after startZ is set on a
-					// restart but before it is set on a first start.
+					// Against a wall, endZ takes startZ, which is set just above.
 					if (this.weapon.FirstTarget != null && this.weapon.FirstTarget.IsWall)
 					{
 						this.endZ = this.startZ;
@@ -42,6 +41,10 @@ namespace LittleEmpire2
 				}
 				else
 				{
+					Vector3 startPosition = WeaponUpdator.GetWeaponStartPosition(this.weapon, conf);
+					this.startX = startPosition.x;
+					this.startHeight = startPosition.y;
+					this.startZ = startPosition.z;
 					this.endX = this.weapon.TargetWorldX;
 					if (this.weapon.FirstTarget != null && this.weapon.FirstTarget.IsWall)
 					{
@@ -51,10 +54,6 @@ namespace LittleEmpire2
 					{
 						this.endZ = this.weapon.TargetWorldZ;
 					}
-					Vector3 startPosition = WeaponUpdator.GetWeaponStartPosition(this.weapon, conf);
-					this.startX = startPosition.x;
-					this.startHeight = startPosition.y;
-					this.startZ = startPosition.z;
 				}
 				// The end height comes from the target's chest or head bone plus the configured
 				// offset. If the bone is missing, endHeight keeps its earlier value.
