@@ -30,16 +30,17 @@ namespace LittleEmpire2.SkillPlayer
 			speedZ = distanceZ / duration;
 
 			startHeight = _weapon.transform.position.y;
-			// Unknown hitBone names leave endHeight at its previous value.
-			if (_data.hitBone.Equals("Chest"))
+			// Hit bones number as the battle's effect points: 1 chest, 2 head, 3 foot. Other values
+			// leave endHeight at its previous value.
+			if (_data.hitBone == 1)
 			{
 				endHeight = 0.5f;
 			}
-			else if (_data.hitBone.Equals("Head"))
+			else if (_data.hitBone == 2)
 			{
 				endHeight = 1f;
 			}
-			else if (_data.hitBone.Equals("Ground"))
+			else if (_data.hitBone == 3)
 			{
 				endHeight = 0f;
 			}
