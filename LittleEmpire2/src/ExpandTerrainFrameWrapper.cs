@@ -171,11 +171,10 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
 				CurMonsterItem.SendMessage("InitMonsterModelItem", MonsterItemInfo);
 			}
 		}
-		// The description uses the config at enlargeProgress; unlike the loop above, a null result
-		// is not checked here.
+		// The description uses the config at enlargeProgress; with none it is left empty.
 		PBEnlargeInstanceConf CurEnlargeConf = App.Game.ConfigureMgr.GetEnlargeInstanceConf(User.ViewUser.cityLevel + 1, User.ViewUser.enlargeProgress);
 		UILabel DescLab = Desc.GetComponent<UILabel>();
-		DescLab.text = MultilanguageMgr.GetMutiText(CurEnlargeConf.descriptionId);
+		DescLab.text = CurEnlargeConf == null ? string.Empty : MultilanguageMgr.GetMutiText(CurEnlargeConf.descriptionId);
 	}
 
 	// XData GameObject Data Extractor
