@@ -545,7 +545,7 @@ namespace LittleEmpire2.GameLogic
                 ownSoulFrag = dysWarrior.GetSoul(mHeroConf.sfId).count;
             }
             needSoulFrag = mHeroConf.GetSfUpCount(hero.star);
-            if (ownSoulFrag > needSoulFrag)
+            if (ownSoulFrag >= needSoulFrag)
             {
                 return true;
             }
