@@ -15,6 +15,8 @@ namespace view
         public int nextGetRewardCustomTime { get; set; }
         [global::ProtoBuf.ProtoMember(5, Name=@"nextGetRewardElitTime")]
         public int nextGetRewardElitTime { get; set; }
+        [global::ProtoBuf.ProtoMember(6, Name=@"lotteryCustomCount")]
+        public int lotteryCustomCount { get; set; }
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -32,9 +32,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             currentSmallRecruitAvailableNum = 1;
             smallRecruitCDLeftSeconds = tavern.nextGetRewardCustomTime;
             middleRecruitCDLeftSeconds = tavern.nextGetRewardElitTime;
-            // This copies the same daily custom count into both CustomRecuritNum and
-            // DailyCustomRecuritNum.
-            CustomRecuritNum = tavern.dailyCustomCount;
+            CustomRecuritNum = tavern.lotteryCustomCount;
             ElitRecuritNum = tavern.lotteryElitCount;
             DailyCustomRecuritNum = tavern.dailyCustomCount;
             DailyElitRecuritNum = tavern.dailyElitCount;
