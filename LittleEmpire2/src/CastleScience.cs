@@ -32,13 +32,11 @@ public class CastleScience : MonoBehaviour
 
     }
 
-    /// <summary>
-    /// The tech config and the name label are looked up, but only the level label is written here.
-    /// </summary>
     void InitCastleScience(int Id)
     {
         PBTechConf Conf = LittleEmpire2.App.Game.ConfigureMgr.GetTechConf(Id);
         UILabel label = NameLabel.GetComponent<UILabel>();
+        label.text = MultilanguageMgr.GetMutiText(Conf.nameId);
 
         label = LevelLabel.GetComponent<UILabel>();
         DataSysUser sysuser = App.Game.DataSysMgr.GetDataSys((int)GlobalType.User) as DataSysUser;

@@ -11,6 +11,8 @@ namespace config
         public int gid { get; set; }
         [global::ProtoBuf.ProtoMember(3, Name=@"levelConf")]
         public global::System.Collections.Generic.List<config.PBTechLevelConf> levelConf { get; set; } = new global::System.Collections.Generic.List<config.PBTechLevelConf>();
+        [global::ProtoBuf.ProtoMember(4, Name=@"nameId")]
+        public string nameId { get; set; } = "";
 
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
