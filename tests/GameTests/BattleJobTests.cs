@@ -719,6 +719,32 @@ public class BattleJobTests
 	}
 
 	[Fact]
+	public void CrossServerPvPFight_ThatTheServerRefuses_ShowsOnlyItsOwnError_AndReturnsHomeStillLoggedIn()
+	{
+		using var s = LoggedIn(more: city =>
+		{
+			WithHeroes(city);
+			city.forwardBattle = new view.ViewForwardBattle { qualifyingEndCountDown = 3600 };
+			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true };
+			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival" });
+		});
+		s.Do("button CrossPvpMsg");
+		s.Do("frames 2");
+		s.Do("button CrossPvpEntry(Clone)/Opps0/OnChallenge");
+		Assert.True(BattleLoaded());
+		s.Do("button AutoFormation");
+		// An error that the common error handling answers with a new login.
+		s.Reply("ForwardBattleFight", "{\"commonResponse\":{\"success\":false,\"error\":1}}");
+		s.Do("button BattleConfirmButton");
+		s.Sent(PBBaseMessage.Action.ForwardBattleFight);
+		Assert.True(Session.Until(() => s.Do("screen").Contains("CommonDialog(Clone)/Desc: label \"error_1\"")));
+		s.Do("button CommonDialogSure");
+		Assert.True(Session.Until(() => App.Game.GameStateMgr.ActiveState is HomeState));
+		// The game was not logged out on the way.
+		Assert.True(App.Game.DataSysMgr.DataSysUser.LevelInit);
+	}
+
+	[Fact]
 	public void CrossServerPvPFinalStage_ShowsTheVSTable_AndSendsTheUsersChangedLayout()
 	{
 		// The knockout's first round, the next one in two hours (the server's milliseconds): the layout may change.

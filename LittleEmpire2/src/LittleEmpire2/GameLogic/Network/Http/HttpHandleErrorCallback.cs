@@ -10,11 +10,14 @@ namespace LittleEmpire2.GameLogic.Network.Http
         }
 
         /// <summary>
-        /// This override only calls the base, so the common error dialog is still shown.
+        /// The caller's error handler takes the error alone: the common error dialog is not shown.
         /// </summary>
         public override void OnError(PBBaseMessage requestMessage, PBBaseMessage responseMessage)
         {
-            base.OnError(requestMessage, responseMessage);
+            if (ErrorCallback != null)
+            {
+                ErrorCallback(requestMessage, responseMessage);
+            }
         }
     }
 }
