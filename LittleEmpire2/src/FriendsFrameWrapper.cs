@@ -135,11 +135,11 @@ public class FriendsFrameWrapper : MonoBehaviour {
 
     private void FriendTabShow()
     {
-        // Only the TabAround toggle is set on; the other three are set off.
+        // Only the TabFriend toggle is set on; the other three are set off.
         UIToggle toggleHandle= TabFriend.GetComponent<UIToggle>();
-        toggleHandle.value = false;
-        toggleHandle = TabAround.GetComponent<UIToggle>();
         toggleHandle.value = true;
+        toggleHandle = TabAround.GetComponent<UIToggle>();
+        toggleHandle.value = false;
         toggleHandle = TabRequest.GetComponent<UIToggle>();
         toggleHandle.value = false;
         toggleHandle = TabBlackList.GetComponent<UIToggle>();
