@@ -725,14 +725,15 @@ public class BattleJobTests
 		{
 			WithHeroes(city);
 			city.forwardBattle = new view.ViewForwardBattle { qualifyingEndCountDown = 3600 };
-			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true };
-			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival" });
+			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true, danGrading = 1, smallGrading = 1, score = 40, leftGradingCount = 2 };
+			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival", serverName = "S2", level = 4 });
 		});
 		s.Do("button CrossPvpMsg");
 		s.Do("frames 2");
 		s.Do("button CrossPvpEntry(Clone)/Opps0/OnChallenge");
 		Assert.True(BattleLoaded());
 		s.Do("button AutoFormation");
+		s.Do("frames 5");
 		// An error that the common error handling answers with a new login.
 		s.Reply("ForwardBattleFight", "{\"commonResponse\":{\"success\":false,\"error\":1}}");
 		s.Do("button BattleConfirmButton");
