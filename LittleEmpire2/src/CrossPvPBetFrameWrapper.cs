@@ -62,7 +62,7 @@ public class CrossPvPBetFrameWrapper:MonoBehaviour
 
 	/// <summary>
 	/// Clamps the typed amount to limit, the coins still allowed on that side. Above it, the box is
-	/// reset to limit with a toast; zero or negative clears the box.
+	/// reset to limit with a toast; zero or negative clears the box and the stored amount.
 	/// </summary>
 	private void onInputChange(bool left, int limit)
 	{
@@ -72,8 +72,10 @@ public class CrossPvPBetFrameWrapper:MonoBehaviour
 		{
 		    input = RightBetInput;
 		}
+		// The side's stored amount is cleared first, so an empty box, zero or text that does not
+		// parse leaves nothing to bet.
+		if (left) leftBetNum = 0; else rightBetNum = 0;
 		int val;
-		// Text that does not parse leaves the input and the stored bet amount unchanged.
 		if (int.TryParse(input.value, out val))
         {
             betNum = System.Convert.ToInt32(input.value);

@@ -775,6 +775,29 @@ public class BattleJobTests
 		Assert.Equal(2, Received(s, PBBaseMessage.Action.ForwardBattleVSTable).Count);
 	}
 
+	// An amount typed, then cleared, leaves nothing to bet: the bet's tap sends no bet.
+	[Fact]
+	public void CrossServerPvPBet_WhoseAmountIsClearedBeforeTheTap_SendsNoBet()
+	{
+		long next = (long)(DateTime.UtcNow - DateTime.UnixEpoch).TotalMilliseconds + 7200000;
+		using var s = LoggedIn(more: city =>
+		{
+			city.forwardBattle = new view.ViewForwardBattle { round = 1, top8Time = next };
+			city.forwardBattleUser = new view.PBViewForwardBattleUser();
+		});
+		s.Reply("ForwardBattleVSTable", "{\"response\":{\"vs\":[{\"userId\":5,\"name\":\"Left\"},{\"userId\":7,\"name\":\"Rival\"}],\"visId\":[3]}}");
+		s.Reply("ForwardBattleBetInfo", "{\"response\":{\"betInfo\":{}}}");
+		s.Do("button CrossPvpMsg");
+		Assert.True(Session.Until(() => s.Do("screen").Contains("Rival")));
+		s.Do("button CrossPvPFinalStage(Clone)/OnNodeClick 0");
+		Assert.True(Session.Until(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.CrossPvPBetFrame)));
+		s.Do("type CrossPvPBet(Clone)/LeftBetInput 50");
+		s.Do("type CrossPvPBet(Clone)/LeftBetInput 0");
+		s.Do("button CrossPvPBet(Clone)/OnLeftBetClick");
+		s.Do("frames 5");
+		Assert.Empty(Received(s, PBBaseMessage.Action.ForwardBattleBet));
+	}
+
 	// A user 13 hours west of the server: the boss's opening, at noon the server's time, shows at the user's 23:00.
 	[Fact]
 	public void EventsScreen_ForAUserWestOfTheServer_ShowsTheBossOpeningInTheUsersTime()
