@@ -260,9 +260,9 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleBuildingType3Msg(GUIMsg msg)
         {
-            if (CurrentTab == (int)eBuildingCategory.Mill) return;
-            CallWapperFunction("BuildingListTab2Show", null);
-            UpdateBuildingItem((int)eBuildingCategory.Mill);
+            if (CurrentTab == (int)eBuildingCategory.Ornament) return;
+            CallWapperFunction("BuildingListTab3Show", null);
+            UpdateBuildingItem((int)eBuildingCategory.Ornament);
         }
 
         void HandleToTransformMsg(GUIMsg msg)

@@ -7,5 +7,6 @@ namespace LittleEmpire2.GameLogic.UI
     {
         Resource = 1,
         Mill = 2,
+        Ornament = 3,
     }
 }
