@@ -44,6 +44,8 @@ namespace LittleEmpire2.GameLogic.UI.Components
         /// <param name="count">物品数量</param>
         public void AddItem(string spriteName, int count)
         {
+            // The template's count label is set before copying, so each copy carries its own count.
+            countLabel.text = count.ToString();
             // ItemSprite is a template, so it may stay inactive; each copy is activated.
             GameObject Object = GameObject.Instantiate(ItemSprite.gameObject) as GameObject;
             Object.SetActive(true);
@@ -57,8 +59,6 @@ namespace LittleEmpire2.GameLogic.UI.Components
             UISprite objectSprite = Object.GetComponent<UISprite>();
 
             objectSprite.spriteName = spriteName;
-            // There is a single shared count label, so it shows the count of the last item added.
-            countLabel.text = count.ToString();
         }
 
         /// <summary>
