@@ -4,6 +4,7 @@ using LittleEmpire2;
 using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.LogicObjs;
@@ -305,11 +306,15 @@ public class FightHeroPrepareFrameWrapper : MonoBehaviour
         foreach (PBAbilityType type in allBattleAttrib.Keys)
         {
             PBAttributeConf attrConf = App.Game.ConfigureMgr.GetAttributeConf(type);
+            AttIcons[count].spriteName = attrConf.icon;
+            AttName[count].text = MultilanguageMgr.GetMutiText(attrConf.nameId);
+            AttDesc[count].text = "+" + attrConf.GetAblityValueStr(allBattleAttrib[type]);
             count++;
         }
         // Clears the five attribute rows beyond the number of distinct abilities.
         for(int i = count; i < 5; i++)
         {
+            AttIcons[i].spriteName = string.Empty;
             AttName[i].text = string.Empty;
             AttDesc[i].text = string.Empty;
         }
