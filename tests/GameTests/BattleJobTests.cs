@@ -688,16 +688,19 @@ public class BattleJobTests
 		Assert.Contains("Battle1V1(Clone)/LeftNameLabel: label \"hero_010001\"", s.Do("screen"));
 	}
 
+	// A joined user with heroes, in the qualifying round, offered the opponent "Rival" (id 7).
+	static Session LoggedInWithACrossServerOpponent() => LoggedIn(more: city =>
+	{
+		WithHeroes(city);
+		city.forwardBattle = new view.ViewForwardBattle { qualifyingEndCountDown = 3600 };
+		city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true, danGrading = 1, smallGrading = 1, score = 40, leftGradingCount = 2 };
+		city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival", serverName = "S2", level = 4 });
+	});
+
 	[Fact]
 	public void CrossServerPvPFight_AgainstTheChosenOpponent_RunsToItsEnd_AndShowsTheResult()
 	{
-		using var s = LoggedIn(more: city =>
-		{
-			WithHeroes(city);
-			city.forwardBattle = new view.ViewForwardBattle { qualifyingEndCountDown = 3600 };
-			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true, danGrading = 1, smallGrading = 1, score = 40, leftGradingCount = 2 };
-			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival", serverName = "S2", level = 4 });
-		});
+		using var s = LoggedInWithACrossServerOpponent();
 		s.Do("button CrossPvpMsg");
 		s.Do("frames 2");
 		string shown = s.Do("screen");
@@ -721,13 +724,7 @@ public class BattleJobTests
 	[Fact]
 	public void CrossServerPvPFight_ThatTheServerRefuses_ShowsOnlyItsOwnError_AndReturnsHomeStillLoggedIn()
 	{
-		using var s = LoggedIn(more: city =>
-		{
-			WithHeroes(city);
-			city.forwardBattle = new view.ViewForwardBattle { qualifyingEndCountDown = 3600 };
-			city.forwardBattleUser = new view.PBViewForwardBattleUser { isJoin = true, danGrading = 1, smallGrading = 1, score = 40, leftGradingCount = 2 };
-			city.forwardOpps.Add(new view.PBViewForwardBattleOpponent { userId = 7, name = "Rival", serverName = "S2", level = 4 });
-		});
+		using var s = LoggedInWithACrossServerOpponent();
 		s.Do("button CrossPvpMsg");
 		s.Do("frames 2");
 		s.Do("button CrossPvpEntry(Clone)/Opps0/OnChallenge");
